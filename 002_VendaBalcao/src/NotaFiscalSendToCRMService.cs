@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace VendaBalcao
+{
+    internal class NotaFiscalSendToCRMService
+    {
+        public async Task<JsonResponse> SendAsync(string xmlString)
+        {
+            using (HttpClient httpClient = new HttpClient())
+            {
+                httpClient.BaseAddress = new Uri("https://crm.vendor.example");
+                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("YOUR_API_KEY");
+                httpClient.DefaultRequestHeaders.ExpectContinue = true;
+
+                int count = 0;
+                while (count < 4)
+                {
+                    count++;
+                    try
+                    {
+                        using (var multiContent = new MultipartFormDataContent())
+                        {
+                            var mediaContent = new ByteArrayContent(Encoding.UTF8.GetBytes(xmlString));
+                            multiContent.Add(mediaContent, "File", "xml");
+
+                            using (var response = await httpClient.PostAsync("/api/nfe/post", multiContent))
+                            {
+                                if (response.IsSuccessStatusCode)
+                                {
+                                    var json = await response.Content.ReadAsStringAsync();
+                                    var jsonResponse = JsonConvert.DeserializeObject<JsonResponse>(json);
+                                    if (jsonResponse.Success)
+                                    {
+                                        jsonResponse.Messages = new List<string>
+                                        {
+                                            $"Documento postado com sucesso"
+                                        };
+
+                                        return jsonResponse;
+                                    }
+
+                                    return jsonResponse;
+                                }
+                                else
+                                {
+                                    return new JsonResponse
+                                    {
+                                        Success = false,
+                                        ErrorCode = (int) response.StatusCode,
+                                        Messages = new List<string> { response.ReasonPhrase }
+                                    };
+                                }
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        Thread.Sleep(500);
+                    }
+                }
+            }
+
+            return new JsonResponse
+            {
+                ErrorCode = -1,
+                Success = false,
+                Messages = new List<string>
+                {
+                    "Não foi possível enviar a nota"
+                }
+            };
+        }
+    }
+}
