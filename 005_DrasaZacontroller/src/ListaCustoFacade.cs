@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using RALTARIA.Conexao;
 using DrasaZa.business;
 using DrasaZa.data;
-using DrasaZa.util;
 
 
 namespace DrasaZa.controller

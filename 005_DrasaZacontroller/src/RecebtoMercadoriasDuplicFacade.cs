@@ -1,6 +1,5 @@
 using System;
 using DrasaZa.business;
-using DrasaZa.business.Utils;
 using System.Data.SqlClient;
 using System.Data;
 using DrasaZa.data;
