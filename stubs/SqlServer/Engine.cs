@@ -1,0 +1,705 @@
+// Stand-in for Microsoft SQL Server: how the stand-in answers the program's stored procedures
+// (PR_<ENTITY>_<VERB>) and SQL text from what the program stored in a SQLite file. It is no SQL
+// engine and holds none of the real procedures. Not the project's own code; see README.md.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn
+{
+    /// <summary>A parameter of an RPC request.</summary>
+    sealed class Param
+    {
+        public int Ordinal;
+        public string Name;     // without '@'
+        public TypeInfo Type;
+        public object Value;    // null for SQL NULL (and for "not supplied")
+        public bool Output;
+        public bool Default;
+    }
+
+    sealed class ResultSet
+    {
+        public List<ResultColumn> Columns = new List<ResultColumn>();
+        public List<object[]> Rows = new List<object[]>();
+    }
+
+    /// <summary>What a request produced: result sets, the DONE row count, output parameter values.</summary>
+    sealed class Outcome
+    {
+        public List<ResultSet> Sets = new List<ResultSet>();
+        public long Affected = -1;   // rows inserted, updated or deleted; -1 when nothing was changed
+        public Dictionary<string, object> Outputs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+    }
+
+    /// <summary>An error the stand-in reports as a SQL Server ERROR token.</summary>
+    sealed class SqlError : Exception
+    {
+        public readonly int Number;
+        public SqlError(int number, string message) : base(message) { Number = number; }
+    }
+
+    sealed class Engine
+    {
+        enum Kind { Upsert, UpdateOnly, Delete, Query }
+
+        sealed class KeyRule { public List<string> Match = new List<string>(); public string Auto; public bool None, Fixed; }
+
+        readonly Dictionary<string, string[]> _columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
+
+        static readonly HashSet<string> QueryVerbs = new HashSet<string>
+        {
+            "LISTA", "LISTAR", "CANCELAR", "ESTORNAR", "ESTORNO", "COPIA", "FINALIZAR", "GERA", "GERAR", "BAIXAR",
+            "BAIXA", "APROVAR", "CONFIRMAR", "INUTILIZAR", "LIBERA", "TRANSFERIR", "CONVERTER"
+        };
+
+        public Engine(string dir)
+        {
+            string procs = Path.Combine(dir, "procedures.txt");
+            if (File.Exists(procs))
+                foreach (var raw in File.ReadAllLines(procs))
+                {
+                    var line = raw.Trim();
+                    int colon = line.IndexOf(':');
+                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
+                    var cols = line.Substring(colon + 1).Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).ToArray();
+                    _columns[line.Substring(0, colon).Trim()] = cols;
+                }
+            string keys = Path.Combine(dir, "keys.txt");
+            if (File.Exists(keys))
+                foreach (var raw in File.ReadAllLines(keys))
+                {
+                    var line = raw.Trim();
+                    int colon = line.IndexOf(':');
+                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
+                    var rule = new KeyRule { Fixed = true };
+                    foreach (var part in line.Substring(colon + 1).Split(';').Select(p => p.Trim()))
+                    {
+                        if (part == "-") rule.None = true;
+                        else if (part.StartsWith("auto=")) rule.Auto = part.Substring(5).Trim();
+                        else rule.Match.AddRange(part.Split(',').Select(c => c.Trim().TrimStart('@')).Where(c => c.Length > 0));
+                    }
+                    _keys[line.Substring(0, colon).Trim()] = rule;
+                }
+        }
+
+        public int KnownProcedures => _columns.Count;
+
+        // ------------------------------------------------------------------ procedures
+
+        public Outcome Call(SqliteConnection db, string procName, List<Param> ps, bool inTransaction)
+        {
+            string name = CleanName(procName);
+            if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+            {
+                if (ps.Count == 0) throw new SqlError(201, "Procedure or function 'sp_executesql' expects parameter '@statement', which was not supplied.");
+                string sql = Codec.ToText(ps[0].Value) ?? "";
+                // @stmt and @params come first (unnamed from SqlClient), then the statement's own parameters.
+                var rest = ps.Skip(1).ToList();
+                var trancount = Regex.Match(sql, @"^\s*set\s+@(\w+)\s*=\s*@@trancount\s*;?\s*$", RegexOptions.IgnoreCase);
+                if (trancount.Success)
+                {   // SqlClient asks this itself to learn whether its transaction is still open
+                    var answer = new Outcome();
+                    answer.Outputs[trancount.Groups[1].Value] = inTransaction ? 1L : 0L;
+                    foreach (var p in rest.Where(p => p.Output && !answer.Outputs.ContainsKey(p.Name))) answer.Outputs[p.Name] = p.Value;
+                    return answer;
+                }
+                if (rest.Count > 0 && (string.IsNullOrEmpty(rest[0].Name) || rest[0].Name.Equals("params", StringComparison.OrdinalIgnoreCase)))
+                    rest.RemoveAt(0);
+                return RunSql(db, sql, rest);
+            }
+            if (!name.StartsWith("PR_", StringComparison.OrdinalIgnoreCase))
+                throw new SqlError(2812, "Could not find stored procedure '" + procName + "'. (The SQL Server stand-in answers only the program's PR_ procedures and sp_executesql.)");
+
+            name = name.ToUpperInvariant();
+            var words = name.Substring(3).Split('_').Where(w => w.Length > 0).ToList();
+            int v = VerbIndex(words);
+            Kind kind = Kind.Query;
+            if (v >= 0)
+            {
+                string verb = words[v];
+                if (verb == "SALVAR" || verb == "INCLUIR" || verb == "ALTERAR" || verb.StartsWith("ATUALIZA")) kind = Kind.Upsert;
+                else if (verb == "ALTERA" || verb == "EDITAR") kind = Kind.UpdateOnly;
+                else if (verb.StartsWith("EXCLUI")) kind = Kind.Delete;
+            }
+            var outcome = new Outcome();
+            switch (kind)
+            {
+                case Kind.Upsert:
+                case Kind.UpdateOnly:
+                {
+                    string entity = string.Join("_", words.Take(v));
+                    if (inTransaction) Save(db, name, entity, kind, ps, outcome);
+                    else Atomically(db, () => Save(db, name, entity, kind, ps, outcome));
+                    break;
+                }
+                case Kind.Delete:
+                    Delete(db, string.Join("_", words.Take(v)), ps, outcome);
+                    break;
+                default:
+                    Query(db, name, QueryTable(db, words, v), ps, outcome);
+                    break;
+            }
+            foreach (var p in ps.Where(p => p.Output))
+                if (!outcome.Outputs.ContainsKey(p.Name))
+                {
+                    object val = p.Value;
+                    var set = outcome.Sets.FirstOrDefault();
+                    if (set != null && set.Rows.Count > 0)
+                    {
+                        int i = set.Columns.FindIndex(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        if (i >= 0) val = set.Rows[0][i];
+                    }
+                    outcome.Outputs[p.Name] = val;
+                }
+            return outcome;
+        }
+
+        static string CleanName(string n)
+        {
+            n = n.Trim();
+            n = Regex.Replace(n, @"^(\[?\w+\]?\.)?(\[?dbo\]?\.)", "", RegexOptions.IgnoreCase);
+            return n.Trim('[', ']');
+        }
+
+        /// <summary>Index of the verb word: the first word after the first one that reads as a verb.</summary>
+        static int VerbIndex(List<string> words)
+        {
+            for (int i = 1; i < words.Count; i++)
+            {
+                string w = words[i];
+                if (w == "SALVAR" || w == "INCLUIR" || w == "ALTERAR" || w == "ALTERA" || w == "EDITAR" ||
+                    w.StartsWith("ATUALIZA") || w.StartsWith("EXCLUI") || QueryVerbs.Contains(w))
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>The table a reading procedure reads: the entity before the verb, else the longest run of
+        /// the name's words (REL_ etc. dropped) that names a stored table.</summary>
+        string QueryTable(SqliteConnection db, List<string> words, int verb)
+        {
+            if (verb > 0)
+            {
+                string entity = string.Join("_", words.Take(verb));
+                string t = FindTable(db, entity);
+                if (t != null) return t;
+            }
+            var w = words.Where((x, i) => i != verb).ToList();
+            while (w.Count > 1 && (w[0] == "REL" || w[0] == "GRAF" || w[0] == "GRAFICO" || w[0] == "EXISTE")) w.RemoveAt(0);
+            for (int len = w.Count; len >= 1; len--)
+                for (int s = 0; s + len <= w.Count; s++)
+                {
+                    string t = FindTable(db, string.Join("_", w.Skip(s).Take(len)));
+                    if (t != null) return t;
+                }
+            return null;
+        }
+
+        // ------------------------------------------------------------------ save
+
+        static bool IsEmptyKey(object v)
+        {
+            if (v == null || v is DBNull) return true;
+            if (v is string s) { s = s.Trim(); return s.Length == 0 || s == "0"; }
+            try { return Codec.ToDouble(v) == 0; } catch { return false; }
+        }
+
+        static bool IsKeyName(string n)
+        {
+            n = n.ToLowerInvariant();
+            if (n.StartsWith("fk_")) return false;
+            return n == "id" || n == "codigo" || n.StartsWith("cod_") || n.StartsWith("id_") || n.StartsWith("seq_") || n.StartsWith("numr_");
+        }
+
+        static bool IsDetailName(string n)
+        {
+            n = n.ToLowerInvariant();
+            return n == "item" || n.StartsWith("item_") || n.StartsWith("seq_item");
+        }
+
+        /// <summary>Which entity word a code parameter belongs to (-1: none): cod_clie → CLIENTE, numr_op → ORDEM_PRODUCAO.</summary>
+        static int RelatedWord(string param, List<string> entityWords)
+        {
+            string suffix = param.ToLowerInvariant();
+            suffix = suffix.Substring(suffix.IndexOf('_') + 1);
+            var parts = suffix.Split('_').Where(p => p.Length > 0).ToList();
+            var ew = entityWords.Select(w => w.ToLowerInvariant()).ToList();
+            string joined = string.Concat(parts);
+            for (int k = 2; k <= ew.Count; k++)
+                if (joined == string.Concat(ew.Take(k).Select(w => w[0]))) return 0;
+            for (int j = 0; j < ew.Count; j++)
+                foreach (var p in parts)
+                    if (p.Length >= 2 && (p == ew[j] || (p.Length >= 3 && ew[j].Length >= 3 && (ew[j].StartsWith(p) || p.StartsWith(ew[j])))))
+                        return j;
+            return -1;
+        }
+
+        static int PrefixRank(string n)
+        {
+            n = n.ToLowerInvariant();
+            return n.StartsWith("seq_") ? 0 : n.StartsWith("id_") ? 1 : n.StartsWith("cod_") ? 2 : 3;
+        }
+
+        /// <summary>The save procedure's row identity: the entity's own code parameter (plus item numbers of a
+        /// detail table), or what keys.txt says for that procedure.</summary>
+        KeyRule ResolveKey(string proc, string entity, List<Param> ps)
+        {
+            if (_keys.TryGetValue(proc, out var fixedRule)) return fixedRule;
+            var rule = new KeyRule();
+            var words = entity.Split('_').ToList();
+            var cands = ps.Where(p => IsKeyName(p.Name)).ToList();
+            Param own = cands.FirstOrDefault(p => p.Name.Equals("id", StringComparison.OrdinalIgnoreCase) || p.Name.Equals("codigo", StringComparison.OrdinalIgnoreCase));
+            bool parentCode = false;
+            if (own == null)
+            {
+                var related = cands.Select(p => new { p, w = RelatedWord(p.Name, words) }).Where(x => x.w >= 0)
+                    .OrderBy(x => x.w).ThenBy(x => PrefixRank(x.p.Name)).ThenBy(x => x.p.Ordinal).FirstOrDefault();
+                if (related != null) { own = related.p; parentCode = words.Count > 1 && related.w < words.Count - 1; }
+                else own = cands.FirstOrDefault();
+            }
+            if (own == null) { rule.None = true; return rule; }
+            rule.Match.Add(own.Name);
+            if (parentCode)
+                rule.Match.AddRange(ps.Where(p => p != own && IsDetailName(p.Name) && !p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)).Select(p => p.Name));
+            return rule;
+        }
+
+        void Save(SqliteConnection db, string proc, string entity, Kind kind, List<Param> ps, Outcome outcome)
+        {
+            string table = EnsureTable(db, entity, ps);
+            var rule = ResolveKey(proc, entity, ps);
+            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            var types = new Dictionary<string, TypeInfo>(StringComparer.OrdinalIgnoreCase);
+            foreach (var p in ps)
+            {
+                values[p.Name] = p.Value;
+                types[p.Name] = p.Type;
+            }
+            if (rule.None)
+            {
+                if (kind == Kind.Upsert) outcome.Affected = Insert(db, table, values);
+                return;
+            }
+            foreach (var c in rule.Match.Concat(rule.Auto != null ? new[] { rule.Auto } : new string[0]))
+                if (!values.ContainsKey(c)) EnsureColumn(db, table, c, TypeInfo.IntN(4));
+
+            string auto = rule.Auto ?? rule.Match[0];
+            bool autoIsMatch = rule.Match.Contains(auto, StringComparer.OrdinalIgnoreCase);
+            var empty = rule.Match.Where(c => IsEmptyKey(values.TryGetValue(c, out var x) ? x : null)).ToList();
+            object result = null;
+
+            if (autoIsMatch)
+            {
+                // numbered when empty: every key column of the general rule, only the first of a keys.txt rule
+                var numbered = empty.Where(c => !rule.Fixed || c.Equals(rule.Match[0], StringComparison.OrdinalIgnoreCase)).ToList();
+                if (numbered.Count > 0)
+                {
+                    if (kind == Kind.UpdateOnly) return;
+                    foreach (var c in numbered)
+                    {
+                        var where = rule.Match.Where(m => !m.Equals(c, StringComparison.OrdinalIgnoreCase) && !IsEmptyKey(values.TryGetValue(m, out var x) ? x : null))
+                            .ToDictionary(m => m, m => values[m], StringComparer.OrdinalIgnoreCase);
+                        values[c] = NextNumber(db, table, c, where, types.TryGetValue(c, out var t) ? t : null);
+                    }
+                    outcome.Affected = Insert(db, table, values);
+                }
+                else
+                {
+                    var where = rule.Match.Where(m => !empty.Contains(m)).ToDictionary(m => m, m => values[m], StringComparer.OrdinalIgnoreCase);
+                    long n = where.Count > 0 ? Update(db, table, values, where) : 0;
+                    if (n == 0 && kind == Kind.Upsert) n = Insert(db, table, values);
+                    outcome.Affected = n;
+                }
+                result = values[rule.Match[0]];
+            }
+            else
+            {
+                var where = rule.Match.Where(m => !IsEmptyKey(values.TryGetValue(m, out var x) ? x : null))
+                    .ToDictionary(m => m, m => values[m], StringComparer.OrdinalIgnoreCase);
+                long n = where.Count > 0 ? Update(db, table, values, where) : 0;
+                if (n == 0)
+                {
+                    if (kind == Kind.UpdateOnly) return;
+                    values[auto] = NextNumber(db, table, auto, new Dictionary<string, object>(), null);
+                    n = Insert(db, table, values);
+                    where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [auto] = values[auto] };
+                }
+                outcome.Affected = n;
+                result = Scalar(db, "SELECT " + Q(auto) + " FROM " + Q(table) + Where(where, out var args) + " LIMIT 1", args);
+            }
+
+            string resultName = autoIsMatch ? rule.Match[0] : auto;
+            var resultParam = ps.FirstOrDefault(p => p.Name.Equals(resultName, StringComparison.OrdinalIgnoreCase));
+            TypeInfo rt = resultParam != null && !Untyped(resultParam) ? ResultType(resultParam.Type, result) : ColumnType(ColumnDecl(db, table, resultName), new[] { result }, 0);
+            var set = new ResultSet();
+            set.Columns.Add(new ResultColumn(resultParam != null ? resultParam.Name : resultName, rt));
+            set.Rows.Add(new[] { FromStore(result) });
+            outcome.Sets.Add(set);
+            if (resultParam != null && resultParam.Output) outcome.Outputs[resultParam.Name] = FromStore(result);
+        }
+
+        /// <summary>The key's column type for the one-row answer of a save (as the parameter that made it).</summary>
+        static TypeInfo ResultType(TypeInfo paramType, object value)
+        {
+            var t = paramType.Nullable();
+            if (t.Type == TdsType.IntN || t.Type == TdsType.DecimalN || t.Type == TdsType.NumericN || t.Type == TdsType.FltN || t.Type == TdsType.MoneyN)
+                return t;
+            if (t.IsAnsi || t.IsUnicode) return TypeInfo.NVarChar(false);
+            return ColumnType("", new[] { value }, 0);
+        }
+
+        long NextNumber(SqliteConnection db, string table, string column, Dictionary<string, object> where, TypeInfo type)
+        {
+            var v = Scalar(db, "SELECT IFNULL(MAX(CAST(" + Q(column) + " AS INTEGER)), 0) + 1 FROM " + Q(table) + Where(where, out var args), args);
+            return Convert.ToInt64(v, CultureInfo.InvariantCulture);
+        }
+
+        long Insert(SqliteConnection db, string table, Dictionary<string, object> values)
+        {
+            var cols = values.Keys.ToList();
+            using var cmd = db.CreateCommand();
+            cmd.CommandText = "INSERT INTO " + Q(table) + " (" + string.Join(", ", cols.Select(Q)) + ") VALUES (" +
+                string.Join(", ", cols.Select((c, i) => "$v" + i)) + ")";
+            for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("$v" + i, Codec.ToStore(values[cols[i]]));
+            return cmd.ExecuteNonQuery();
+        }
+
+        long Update(SqliteConnection db, string table, Dictionary<string, object> values, Dictionary<string, object> where)
+        {
+            var cols = values.Keys.Where(k => !where.ContainsKey(k)).ToList();
+            string w = Where(where, out var args);
+            if (cols.Count == 0)
+                return Convert.ToInt64(Scalar(db, "SELECT COUNT(*) FROM " + Q(table) + w, args));
+            using var cmd = db.CreateCommand();
+            cmd.CommandText = "UPDATE " + Q(table) + " SET " + string.Join(", ", cols.Select((c, i) => Q(c) + " = $u" + i)) + w;
+            for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("$u" + i, Codec.ToStore(values[cols[i]]));
+            foreach (var a in args) cmd.Parameters.Add(a);
+            return cmd.ExecuteNonQuery();
+        }
+
+        // ------------------------------------------------------------------ delete and query
+
+        void Delete(SqliteConnection db, string entity, List<Param> ps, Outcome outcome)
+        {
+            string table = FindTable(db, entity);
+            outcome.Affected = 0;
+            if (table == null) return;
+            var cols = TableColumns(db, table);
+            var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (var p in ps)
+                if (p.Value != null && cols.Any(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase)))
+                    where[p.Name] = p.Value;
+            if (where.Count == 0) return;
+            using var cmd = db.CreateCommand();
+            cmd.CommandText = "DELETE FROM " + Q(table) + Where(where, out var args);
+            foreach (var a in args) cmd.Parameters.Add(a);
+            outcome.Affected = cmd.ExecuteNonQuery();
+        }
+
+        void Query(SqliteConnection db, string proc, string table, List<Param> ps, Outcome outcome)
+        {
+            _columns.TryGetValue(proc, out var listed);
+            if (listed != null && listed.Length == 0) listed = null;
+            if (table == null)
+            {
+                if (listed == null) return;
+                var empty = new ResultSet();
+                foreach (var c in listed) empty.Columns.Add(new ResultColumn(c, TypeInfo.NVarChar(false)));
+                outcome.Sets.Add(empty);
+                return;
+            }
+            var stored = TableColumns(db, table);
+            var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (var p in ps)
+            {
+                if (p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
+                var col = stored.FirstOrDefault(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                if (col != null) where[col.Name] = p.Value;
+            }
+            var rows = new List<object[]>();
+            using (var cmd = db.CreateCommand())
+            {
+                cmd.CommandText = "SELECT " + string.Join(", ", stored.Select(c => Q(c.Name))) + " FROM " + Q(table) + Where(where, out var args) + " ORDER BY rowid";
+                foreach (var a in args) cmd.Parameters.Add(a);
+                using var r = cmd.ExecuteReader();
+                while (r.Read())
+                {
+                    var row = new object[stored.Count];
+                    for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : r.GetValue(i);
+                    rows.Add(row);
+                }
+            }
+            var names = listed ?? stored.Select(c => c.Name).ToArray();
+            var set = new ResultSet();
+            var map = names.Select(n => stored.FindIndex(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase))).ToArray();
+            foreach (var row in rows) set.Rows.Add(map.Select(i => i < 0 ? null : row[i]).ToArray());
+            for (int k = 0; k < names.Length; k++)
+            {
+                string decl = map[k] < 0 ? "" : stored[map[k]].Decl;
+                set.Columns.Add(new ResultColumn(names[k], ColumnType(decl, set.Rows.Select(r => r[k]), DeclScale(decl))));
+            }
+            Finish(set);
+            outcome.Sets.Add(set);
+        }
+
+        // ------------------------------------------------------------------ SQL text
+
+        /// <summary>Runs a SQL text batch on the store after trivial rewrites; SQLite's refusal becomes a SQL Server error.</summary>
+        public Outcome RunSql(SqliteConnection db, string sql, List<Param> ps)
+        {
+            string text = Rewrite(sql);
+            var outcome = new Outcome();
+            if (text.Trim().Trim(';').Trim().Length == 0) { outcome.Affected = -1; return outcome; }
+            try
+            {
+                using var cmd = db.CreateCommand();
+                cmd.CommandText = text;
+                foreach (var p in ps)
+                    cmd.Parameters.AddWithValue("@" + p.Name, Codec.ToStore(p.Value));
+                using var r = cmd.ExecuteReader();
+                do
+                {
+                    if (r.FieldCount == 0) continue;
+                    var set = new ResultSet();
+                    var decls = new string[r.FieldCount];
+                    for (int i = 0; i < r.FieldCount; i++)
+                    {
+                        try { decls[i] = r.GetDataTypeName(i); } catch { decls[i] = ""; }
+                    }
+                    while (r.Read())
+                    {
+                        var row = new object[r.FieldCount];
+                        for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : r.GetValue(i);
+                        set.Rows.Add(row);
+                    }
+                    for (int i = 0; i < r.FieldCount; i++)
+                        set.Columns.Add(new ResultColumn(r.GetName(i), ColumnType(decls[i], set.Rows.Select(x => x[i]), 0)));
+                    Finish(set);
+                    outcome.Sets.Add(set);
+                } while (r.NextResult());
+                outcome.Affected = r.RecordsAffected;
+            }
+            catch (SqliteException e)
+            {
+                throw new SqlError(50000, "The SQL Server stand-in does not run this statement (it is no SQL engine; SQLite says: " +
+                    e.Message.Replace("SQLite Error " + e.SqliteErrorCode + ": ", "") + "): " + Shorten(sql));
+            }
+            catch (InvalidOperationException e)
+            {
+                throw new SqlError(50000, "The SQL Server stand-in does not run this statement (" + e.Message + "): " + Shorten(sql));
+            }
+            return outcome;
+        }
+
+        static string Shorten(string s)
+        {
+            s = Regex.Replace(s ?? "", @"\s+", " ").Trim();
+            return s.Length > 300 ? s.Substring(0, 300) + "..." : s;
+        }
+
+        /// <summary>Trivial rewrites only: database/schema prefixes, N'' literals, a few same-meaning functions.</summary>
+        static string Rewrite(string sql)
+        {
+            string s = sql;
+            s = Regex.Replace(s, @"(\[\w+\]|\b\w+)\s*\.\s*(\[dbo\]|\bdbo)\s*\.\s*", "", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"(\[dbo\]|\bdbo)\s*\.\s*", "", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bwith\s*\(\s*nolock\s*\)|\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bN'", "'");
+            s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bisnull\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bas\s+(date|datetime|smalldatetime|datetime2)\s*\)", "AS TEXT)", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bset\s+nocount\s+(on|off)\s*;?", "", RegexOptions.IgnoreCase);
+            return s;
+        }
+
+        // ------------------------------------------------------------------ store helpers
+
+        sealed class StoredColumn { public string Name; public string Decl; }
+
+        static string Q(string identifier) => "\"" + identifier.Replace("\"", "\"\"") + "\"";
+
+        static string Where(Dictionary<string, object> where, out List<SqliteParameter> args)
+        {
+            args = new List<SqliteParameter>();
+            if (where.Count == 0) return "";
+            var parts = new List<string>();
+            int i = 0;
+            foreach (var kv in where)
+            {
+                string n = "$w" + i++;
+                object v = Codec.ToStore(kv.Value);
+                if (v is string s && s.Contains('%')) parts.Add(Q(kv.Key) + " LIKE " + n);
+                else if (v is string) parts.Add(Q(kv.Key) + " = " + n + " COLLATE NOCASE");
+                else parts.Add(Q(kv.Key) + " = " + n);
+                args.Add(new SqliteParameter(n, v));
+            }
+            return " WHERE " + string.Join(" AND ", parts);
+        }
+
+        static object Scalar(SqliteConnection db, string sql, List<SqliteParameter> args)
+        {
+            using var cmd = db.CreateCommand();
+            cmd.CommandText = sql;
+            foreach (var a in args) cmd.Parameters.Add(a);
+            var v = cmd.ExecuteScalar();
+            return v is DBNull ? null : v;
+        }
+
+        static void Atomically(SqliteConnection db, Action work)
+        {
+            Exec(db, "BEGIN IMMEDIATE");
+            try { work(); Exec(db, "COMMIT"); }
+            catch { try { Exec(db, "ROLLBACK"); } catch { } throw; }
+        }
+
+        public static void Exec(SqliteConnection db, string sql)
+        {
+            using var cmd = db.CreateCommand();
+            cmd.CommandText = sql;
+            cmd.ExecuteNonQuery();
+        }
+
+        static string FindTable(SqliteConnection db, string name)
+        {
+            if (string.IsNullOrEmpty(name)) return null;
+            var v = Scalar(db, "SELECT name FROM sqlite_master WHERE type IN ('table','view') AND name = $n COLLATE NOCASE",
+                new List<SqliteParameter> { new SqliteParameter("$n", name) });
+            return v as string;
+        }
+
+        static List<StoredColumn> TableColumns(SqliteConnection db, string table)
+        {
+            var list = new List<StoredColumn>();
+            using var cmd = db.CreateCommand();
+            cmd.CommandText = "PRAGMA table_info(" + Q(table) + ")";
+            using var r = cmd.ExecuteReader();
+            while (r.Read()) list.Add(new StoredColumn { Name = r.GetString(1), Decl = r.IsDBNull(2) ? "" : r.GetString(2) });
+            return list;
+        }
+
+        static string ColumnDecl(SqliteConnection db, string table, string column) =>
+            TableColumns(db, table).FirstOrDefault(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase))?.Decl ?? "";
+
+        static bool Untyped(Param p) => p.Type == null || (p.Value == null && p.Type.Type == TdsType.NVarChar && !p.Output) || p.Type.Type == TdsType.Null;
+
+        string EnsureTable(SqliteConnection db, string entity, List<Param> ps)
+        {
+            string table = FindTable(db, entity);
+            if (table == null)
+            {
+                var cols = ps.GroupBy(p => p.Name, StringComparer.OrdinalIgnoreCase).Select(g => g.First())
+                    .Select(p => Q(p.Name) + (Untyped(p) ? "" : " " + p.Type.SqlDeclaration()));
+                try { Exec(db, "CREATE TABLE " + Q(entity) + " (" + string.Join(", ", cols) + ")"); }
+                catch (SqliteException) when (FindTable(db, entity) != null) { }
+                return FindTable(db, entity) ?? entity;
+            }
+            var have = new HashSet<string>(TableColumns(db, table).Select(c => c.Name), StringComparer.OrdinalIgnoreCase);
+            foreach (var p in ps)
+                if (!have.Contains(p.Name))
+                {
+                    EnsureColumn(db, table, p.Name, Untyped(p) ? null : p.Type);
+                    have.Add(p.Name);
+                }
+            return table;
+        }
+
+        static void EnsureColumn(SqliteConnection db, string table, string column, TypeInfo type)
+        {
+            if (TableColumns(db, table).Any(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase))) return;
+            try { Exec(db, "ALTER TABLE " + Q(table) + " ADD COLUMN " + Q(column) + (type == null ? "" : " " + type.SqlDeclaration())); }
+            catch (SqliteException e) when (e.Message.Contains("duplicate column")) { }
+        }
+
+        // ------------------------------------------------------------------ result column types
+
+        static int DeclScale(string decl)
+        {
+            var m = Regex.Match(decl ?? "", @"\(\s*\d+\s*,\s*(\d+)\s*\)");
+            return m.Success ? int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : 0;
+        }
+
+        /// <summary>TDS type of a result column: from the stored column's declared type, checked against the
+        /// values; from the values themselves when the column has no SQL Server type.</summary>
+        static TypeInfo ColumnType(string decl, IEnumerable<object> values, int minScale)
+        {
+            var vals = values.Where(v => v != null).ToList();
+            string d = (decl ?? "").ToUpperInvariant();
+            int paren = d.IndexOf('(');
+            string baseType = (paren >= 0 ? d.Substring(0, paren) : d).Trim();
+            TypeInfo t = null;
+            switch (baseType)
+            {
+                case "INT": case "SMALLINT": case "TINYINT": case "BIGINT":
+                    t = baseType == "BIGINT" || vals.Any(v => v is long l && (l > int.MaxValue || l < int.MinValue)) ? TypeInfo.IntN(8) : TypeInfo.IntN(4);
+                    if (baseType == "SMALLINT" && t.MaxLen == 4 && vals.All(v => v is long l && l >= short.MinValue && l <= short.MaxValue)) t = TypeInfo.IntN(2);
+                    if (baseType == "TINYINT" && t.MaxLen == 4 && vals.All(v => v is long l && l >= 0 && l <= 255)) t = TypeInfo.IntN(1);
+                    break;
+                case "BIT": t = TypeInfo.BitN(); break;
+                case "FLOAT": case "DOUBLE": case "DOUBLE PRECISION": t = TypeInfo.FltN(); break;
+                case "MONEY": t = TypeInfo.MoneyN(8); break;
+                case "SMALLMONEY": t = TypeInfo.MoneyN(4); break;
+                case "DECIMAL": case "NUMERIC":
+                {
+                    int scale = Math.Max(minScale, vals.Count == 0 ? 0 : vals.Max(Codec.ScaleOf));
+                    int intDigits = 1;
+                    foreach (var v in vals)
+                        try { intDigits = Math.Max(intDigits, Math.Truncate(Math.Abs(Codec.ToDecimal(v))).ToString(CultureInfo.InvariantCulture).Length); } catch { }
+                    int precision = Math.Min(38, Math.Max(18, intDigits + scale));
+                    t = TypeInfo.DecimalN((byte)precision, (byte)Math.Min(scale, precision - 1));
+                    break;
+                }
+                case "DATETIME": case "SMALLDATETIME": case "DATE": case "DATETIME2": case "DATETIMEOFFSET":
+                    t = TypeInfo.DateTimN(); break;
+                case "CHAR": case "NCHAR": case "VARCHAR": case "NVARCHAR": case "NTEXT": case "XML": case "UNIQUEIDENTIFIER": case "SYSNAME":
+                    t = TypeInfo.NVarChar(d.Contains("MAX") || baseType == "NTEXT" || baseType == "XML" || vals.Any(v => Codec.ToText(v).Length > 4000));
+                    break;
+                case "VARBINARY": case "BINARY": case "IMAGE":
+                    t = TypeInfo.VarBinary(true); break;
+            }
+            if (t != null && Fits(t, vals)) return t;
+            return Infer(vals);
+        }
+
+        static bool Fits(TypeInfo t, List<object> vals)
+        {
+            var scratch = new TdsWriter();
+            foreach (var v in vals)
+            {
+                if (t.Type == TdsType.IntN && !(v is long) && !(v is double dd && Math.Floor(dd) == dd) && !(v is string)) return false;
+                if (t.Type == TdsType.BitN && v is string s && s.Trim() != "0" && s.Trim() != "1") return false;
+                try { scratch.Value(t, FromStore(v)); } catch { return false; }
+            }
+            return true;
+        }
+
+        static TypeInfo Infer(List<object> vals)
+        {
+            if (vals.Count == 0) return TypeInfo.NVarChar(false);
+            if (vals.All(v => v is long))
+                return vals.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? TypeInfo.IntN(4) : TypeInfo.IntN(8);
+            if (vals.All(v => v is long || v is double)) return TypeInfo.FltN();
+            if (vals.All(v => v is byte[])) return TypeInfo.VarBinary(true);
+            return TypeInfo.NVarChar(vals.Any(v => Codec.ToText(v).Length > 4000));
+        }
+
+        static object FromStore(object v) => v is DBNull ? null : v;
+
+        /// <summary>Stored values into the shape the column's TDS type sends (text for text columns).</summary>
+        static void Finish(ResultSet set)
+        {
+            for (int k = 0; k < set.Columns.Count; k++)
+            {
+                var t = set.Columns[k].Type;
+                if (t.IsUnicode || t.IsAnsi)
+                    foreach (var row in set.Rows) row[k] = row[k] == null ? null : Codec.ToText(row[k]);
+            }
+        }
+    }
+}
