@@ -409,9 +409,13 @@ namespace SqlServerStandIn
             if (listed != null && listed.Length == 0) listed = null;
             if (table == null)
             {
-                if (listed == null) return;
+                // nothing stored yet: an empty result set, with the listed columns (else the parameters' names,
+                // which is what the table would be made of)
+                var emptyNames = listed ?? ps.Where(p => !string.IsNullOrEmpty(p.Name)).Select(p => p.Name)
+                    .Distinct(StringComparer.OrdinalIgnoreCase).ToArray();
+                if (emptyNames.Length == 0) return;
                 var empty = new ResultSet();
-                foreach (var c in listed) empty.Columns.Add(new ResultColumn(c, TypeInfo.NVarChar(false)));
+                foreach (var c in emptyNames) empty.Columns.Add(new ResultColumn(c, TypeInfo.NVarChar(false)));
                 outcome.Sets.Add(empty);
                 return;
             }
