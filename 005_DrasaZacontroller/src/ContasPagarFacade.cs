@@ -935,7 +935,7 @@ namespace DrasaZa.controller
         }
 
         /// <summary>
-        /// Sets status to the CANCELADO code and saves through SalvarContasPagar. The caller's
+        /// Sets status to the Cancelado code and saves through SalvarContasPagar. The caller's
         /// object is changed in place.
         /// </summary>
         public string CancelarContasPagar(ContasPagar objVO)
@@ -944,7 +944,7 @@ namespace DrasaZa.controller
             {
                 // GetHashCode of an int returns the same int, so the status text is just the
                 // enum's number.
-                objVO.status = ((int)ContasPagar.Status.CANCELADO).GetHashCode().ToString();
+                objVO.status = ((int)ContasPagar.Status.Cancelado).GetHashCode().ToString();
                 return SalvarContasPagar(objVO);
             }
             catch (Exception ex)
@@ -954,14 +954,14 @@ namespace DrasaZa.controller
         }
 
         /// <summary>
-        /// Sets status to the PAGO code and saves through SalvarContasPagar. The caller's object is
+        /// Sets status to the Baixado code and saves through SalvarContasPagar. The caller's object is
         /// changed in place.
         /// </summary>
         public string BaixarContasPagar(ContasPagar objVO)
         {
             try
             {
-                objVO.status = ((int)ContasPagar.Status.PAGO).GetHashCode().ToString();
+                objVO.status = ((int)ContasPagar.Status.Baixado).GetHashCode().ToString();
                 return SalvarContasPagar(objVO);
             }
             catch (Exception ex)

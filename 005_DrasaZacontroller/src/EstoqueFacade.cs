@@ -1394,7 +1394,7 @@ namespace DrasaZa.controller
                 // status "1" would read "Aberto". Any other status leaves dsc_status unset.
                 if (objEstoque.status_temp == Estoque.status_estoque_temp.Aberto.GetHashCode().ToString())
                     objEstoque.dsc_status = "Aberto";
-                else if (objEstoque.status_temp == Estoque.status_estoque_temp.Finalizado.GetHashCode().ToString())
+                else if (objEstoque.status_temp == Estoque.status_estoque_temp.Baixado.GetHashCode().ToString())
                     objEstoque.dsc_status = "Finalizado";
                 else if (objEstoque.status_temp == Estoque.status_estoque_temp.Cancelado.GetHashCode().ToString())
                     objEstoque.dsc_status = "Cancelado";

@@ -141,7 +141,7 @@ namespace DrasaZa.controller
                     vo.desc_status = "Aprovado";
                 else if (vo.status == ((int)StatusOS.Cancelado).ToString())
                     vo.desc_status = "Cancelado";
-                else if (vo.status == ((int)StatusOS.NotaGerada).ToString())
+                else if (vo.status == ((int)StatusOS.Nota_Gerada).ToString())
                     vo.desc_status = "Nota Gerada";
                 else if (vo.status == ((int)StatusOS.Finalizado).ToString())
                     vo.desc_status = "Finalizado";

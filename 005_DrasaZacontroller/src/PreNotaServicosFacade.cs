@@ -157,15 +157,15 @@ namespace DrasaZa.controller
                 // rendered as text, so the codes stored in the table must equal the underlying
                 // integer values of StatusPreNS. Reordering or renumbering the enum changes which
                 // rows match each label.
-                if (oPreNotaServicos.status == StatusPreNS.ABERTA.GetHashCode().ToString())
+                if (oPreNotaServicos.status == StatusPreNS.Aberta.GetHashCode().ToString())
                 {
                     oPreNotaServicos.desc_status = "Aberta";
                 }
-                else if (oPreNotaServicos.status == StatusPreNS.GERADA.GetHashCode().ToString())
+                else if (oPreNotaServicos.status == StatusPreNS.Nota_Gerada.GetHashCode().ToString())
                 {
                     oPreNotaServicos.desc_status = "Nota Gerada";
                 }
-                else if (oPreNotaServicos.status == StatusPreNS.CANCELADA.GetHashCode().ToString())
+                else if (oPreNotaServicos.status == StatusPreNS.Cancelada.GetHashCode().ToString())
                 {
                     oPreNotaServicos.desc_status = "Cancelada";
                 }

@@ -1,0 +1,24 @@
+#!/usr/bin/env bash
+# Builds every project of the solution and runs all the tests under Mono, with the SQL Server stand-in (stubs/SqlServer)
+# started on its own port and an empty store (the tests' App.config points at it).
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build DrasaZa.sln -nologo -v q -clp:ErrorsOnly
+
+PORT=14333
+DB=$(mktemp -d)/test.db
+dotnet stubs/SqlServer/bin/Debug/SqlServer.dll "$PORT" "$DB" > /tmp/sqlserver-standin-test.log 2>&1 &
+STANDIN=$!
+trap 'kill $STANDIN 2>/dev/null || true' EXIT
+for i in $(seq 1 50); do grep -q listening /tmp/sqlserver-standin-test.log && break; sleep 0.2; done
+
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+status=0
+xvfb-run -a mono "$RUNNER" tests/DrasaZa.Tests/bin/Debug/DrasaZa.Tests.dll -xml /tmp/test-results.xml || status=$?
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse('/tmp/test-results.xml').getroot().find('assembly')
+print(f"Tests: {int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+PY
+exit $status

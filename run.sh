@@ -1,0 +1,28 @@
+#!/usr/bin/env bash
+# Starts the SQL Server stand-in (stubs/SqlServer, port 1433, store in ./data/drasaza.db) and then one program under Mono:
+#   ./run.sh VendaBalcao            the desktop program (under Xvfb when no DISPLAY is set)
+#   ./run.sh InstalacaoBasePDV      the console installer
+#   ./run.sh UninfeExample          the NFe client example, with the NFe web service stand-in (stubs/NFeService)
+# Build first with ./build-and-test.sh (or dotnet build DrasaZa.sln).
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+mkdir -p data
+dotnet stubs/SqlServer/bin/Debug/SqlServer.dll 1433 data/drasaza.db > data/sqlserver-standin.log 2>&1 &
+pids=($!)
+trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+for i in $(seq 1 50); do grep -q listening data/sqlserver-standin.log && break; sleep 0.2; done
+
+case "${1:-}" in
+  VendaBalcao)
+    exe=002_VendaBalcao/bin/Debug/VendaBalcao.exe
+    if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi ;;
+  InstalacaoBasePDV)
+    mono 003_InstalacaoBasePDV/bin/Debug/InstalacaoBasePDV.exe ;;
+  UninfeExample)
+    dotnet stubs/NFeService/bin/Debug/NFeService.dll 8085 > data/nfeservice-standin.log 2>&1 &
+    pids+=($!)
+    sleep 1
+    mono 001_uninfebrcomjallemexnfe/example/bin/Debug/UninfeExample.exe ;;
+  *) echo "usage: $0 VendaBalcao|InstalacaoBasePDV|UninfeExample"; exit 2 ;;
+esac
