@@ -49,12 +49,23 @@ namespace JThomas.Controls
             get { return typeof(DataGridViewMaskedTextEditingControl); }
         }
 
+        private static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
+
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's DataGridViewTextBoxCell.InitializeEditingControl puts its own TextBox in place of the editing
+            // control the grid made from EditType, so there the text-box base is skipped and its part done here.
+            if (!OnMono)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             var box = DataGridView.EditingControl as DataGridViewMaskedTextEditingControl;
             if (box == null)
                 return;
+            if (OnMono)
+            {
+                box.EditingControlDataGridView = DataGridView;
+                box.EditingControlRowIndex = rowIndex;
+                box.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+            }
             var column = OwningColumn as DataGridViewMaskedTextColumn;
             box.Load(column != null ? column.Mask : string.Empty, initialFormattedValue as string);
         }
