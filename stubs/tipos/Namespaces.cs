@@ -1,0 +1,10 @@
+// Stand-in for: "tipos" types library (assembly tipos).
+// 002_VendaBalcao only imports these namespaces with 'using' and calls no type or member in them,
+// so each namespace holds only an internal marker that makes the namespace exist for those directives.
+
+namespace tipos
+{
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for: transacoesBancarias bank-transactions library (assembly transacoesBancarias).
+// 002_VendaBalcao only imports these namespaces with 'using' and calls no type or member in them,
+// so each namespace holds only an internal marker that makes the namespace exist for those directives.
+
+namespace transacoesBancarias
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
