@@ -2,18 +2,10 @@ namespace VendaBalcao {
     /// <summary>
     ///Representa um conjunto fortemente tipado de dados.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("dsRelDemonstrativoFinanceiro")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class dsRelDemonstrativoFinanceiro : global::System.Data.DataSet {
         /// <summary>
         ///Representa a tabela fortemente tipada de PR_DEMONSTRATIVO_FINANCEIRO_LISTA.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PR_DEMONSTRATIVO_FINANCEIRO_LISTADataTable : global::System.Data.TypedTableBase<PR_DEMONSTRATIVO_FINANCEIRO_LISTARow> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
