@@ -201,11 +201,11 @@ namespace VendaBalcao
                     {
                         // A control number is generated when there is none. For code "399" it is
                         // also regenerated whenever nosso_numero is still blank.
-                        objCR.numr_controle_banco = BoletoRemessaGerarNumrControleBanco(objCR);
+                        objCR.numr_controle_banco = Convert.ToInt32(BoletoRemessaGerarNumrControleBanco(objCR));
                     }
 
                     //Opções de boleto ou remessa
-                    if (boletoOuRemessa == BoletoOuRemessa.RemessaRegistrada)
+                    if (boletoOuRemessa == BoletoOuRemessa.Remessa)
                     {
                         objCR.data_remessa = DateTime.Now;
 
@@ -237,7 +237,7 @@ namespace VendaBalcao
                     boleto.Variacao = objBancoCarteira.variacao;                    
                     // The modality goes on the slip only for remittance files and only when one
                     // was supplied.
-                    if (boletoOuRemessa == BoletoOuRemessa.RemessaRegistrada && iModalidade != null)
+                    if (boletoOuRemessa == BoletoOuRemessa.Remessa && iModalidade != null)
                         boleto.ModalidadeCobranca = int.Parse(iModalidade.ToString());
 
                     //Verificando se vai ter desconto
@@ -747,7 +747,7 @@ namespace VendaBalcao
                         BoletoRemessaImprimir(lstBB, objCR, sLogin, 1, out string sEmailBoleto, exibirTelaImpressao);
                         objCR.emails_boleto = sEmailBoleto;
                     }
-                    else if (boletoOuRemessa == BoletoOuRemessa.RemessaRegistrada)
+                    else if (boletoOuRemessa == BoletoOuRemessa.Remessa)
                     {
                         if(banco == 33)
                         {
@@ -795,7 +795,7 @@ namespace VendaBalcao
 
                 // The file is written once, after every receivable has been processed, using the
                 // last assignor and layout.
-                if (boletoOuRemessa == BoletoOuRemessa.RemessaRegistrada)
+                if (boletoOuRemessa == BoletoOuRemessa.Remessa)
                     if (BoletoRemessaArquivo(new BoletoNet.Banco(banco), cedente, boletos, tipoArquivo, sNUMCONVBANC))
                         MessageBox.Show("Arquivo gerado com sucesso!", "Teste", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

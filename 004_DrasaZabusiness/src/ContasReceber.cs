@@ -1073,5 +1073,26 @@ namespace DrasaZa.business
             get { return _vlr_receber_filha; }
             set { _vlr_receber_filha = value; }
         }
+
+        private string _parcela;
+        private string _inf_complementar;
+
+        /// <summary>
+        /// Instalment of the title, e.g. "1/3".
+        /// </summary>
+        public string parcela
+        {
+            get { return _parcela; }
+            set { _parcela = value; }
+        }
+
+        /// <summary>
+        /// Additional information printed on the bank slip.
+        /// </summary>
+        public string inf_complementar
+        {
+            get { return _inf_complementar; }
+            set { _inf_complementar = value; }
+        }
     }
 }

@@ -47,5 +47,13 @@ namespace DrasaZa.business
             get { return _fk_adm_cli; }
             set { _fk_adm_cli = value; }
         }
+
+        /// <summary>
+        /// Filter by the area the sub-areas belong to.
+        /// </summary>
+        public SubArea(int? fk_seq_area)
+        {
+            _fk_seq_area = fk_seq_area;
+        }
     }
 }

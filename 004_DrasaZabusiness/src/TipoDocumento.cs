@@ -96,5 +96,22 @@ namespace DrasaZa.business
             get { return _flag_apenas_N1_vazio; }
             set { _flag_apenas_N1_vazio = value; }
         }
+
+        /// <summary>
+        /// Kind of document type; the value is kept in receita_despesa as its number ("1", "2").
+        /// </summary>
+        public enum ReceitaDespesa
+        {
+            Receita = 1,
+            Despesa = 2
+        }
+
+        /// <summary>
+        /// Filter by the code of one document type.
+        /// </summary>
+        public TipoDocumento(int? cod_tipo_doc)
+        {
+            _cod_tipo_doc = cod_tipo_doc;
+        }
     }
 }
