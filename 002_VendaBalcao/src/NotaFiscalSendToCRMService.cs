@@ -11,12 +11,32 @@ namespace VendaBalcao
 {
     internal class NotaFiscalSendToCRMService
     {
-        public async Task<JsonResponse> SendAsync(string xmlString)
+        static private readonly NotaFiscalSendToCRMService objService = new NotaFiscalSendToCRMService();
+        static public NotaFiscalSendToCRMService Instance { get { return objService; } }
+
+        /// <summary>
+        /// Envia o XML do documento ao CRM quando a empresa o tem habilitado (enviarCRM), com a
+        /// empresa, o número, a série e o tipo do documento junto do arquivo.
+        /// </summary>
+        public Task<JsonResponse> SendAsync(bool enviarCRM, int codEmp, int numrNf, int numrSerie, Utilitario.TipoDocumentoCRM tipoDocumentoCRM, string xmlString)
         {
-            using (HttpClient httpClient = new HttpClient())
+            if (!enviarCRM)
+                return Task.FromResult(new JsonResponse { Success = false, ErrorCode = 0, Messages = new List<string> { "Envio ao CRM não habilitado para a empresa" } });
+
+            return SendAsync(xmlString, new Dictionary<string, string>
             {
-                httpClient.BaseAddress = new Uri("https://crm.vendor.example");
-                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("YOUR_API_KEY");
+                { "CodEmpresa", codEmp.ToString() },
+                { "NumeroNota", numrNf.ToString() },
+                { "Serie", numrSerie.ToString() },
+                { "TipoDocumento", tipoDocumentoCRM.ToString() }
+            });
+        }
+
+        public async Task<JsonResponse> SendAsync(string xmlString, Dictionary<string, string> campos = null)
+        {
+            // Endereço e token do CRM vêm do serviço de APIs do fabricante (configuração WeldabexApiUrl).
+            using (HttpClient httpClient = await new WeldabexServices.Http.ClientCredentialsApiService().CriarHttpClientAsync())
+            {
                 httpClient.DefaultRequestHeaders.ExpectContinue = true;
 
                 int count = 0;
@@ -29,6 +49,8 @@ namespace VendaBalcao
                         {
                             var mediaContent = new ByteArrayContent(Encoding.UTF8.GetBytes(xmlString));
                             multiContent.Add(mediaContent, "File", "xml");
+                            if (campos != null)
+                                foreach (var campo in campos) multiContent.Add(new StringContent(campo.Value), campo.Key);
 
                             using (var response = await httpClient.PostAsync("/api/nfe/post", multiContent))
                             {

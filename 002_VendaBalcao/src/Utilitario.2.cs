@@ -282,6 +282,7 @@ namespace VendaBalcao
         {
             using (var client = new HttpClient())
             {
+                client.BaseAddress = new Uri(Properties.Settings.Default.WeldabexApiUrl);
                 var data = new
                 {
                     cnpj_emp = _cnpj_emp,
@@ -475,6 +476,7 @@ namespace VendaBalcao
         {
             using (var client = new HttpClient())
             {
+                client.BaseAddress = new Uri(Properties.Settings.Default.WeldabexApiUrl);
                 client.DefaultRequestHeaders.Accept.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 var data = new

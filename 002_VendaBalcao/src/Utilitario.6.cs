@@ -17,7 +17,6 @@ using System.Threading.Tasks;
 using System.Diagnostics.Eventing.Reader;
 using static VendaBalcao.Utilitario;
 using System.Security.Policy;
-using NFSELibrary.Business.Models;
 using VendaBalcao.WeldabexServices.Apps;
 using VendaBalcao.WeldabexServices.Http;
 using VendaBalcao;
