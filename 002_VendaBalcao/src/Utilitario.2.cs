@@ -498,7 +498,7 @@ namespace VendaBalcao
         /// current culture. For example 1234.5 with 2 decimals gives "1,234.50" under en-US. A null
         /// value gives the zero text.
         /// </summary>
-        public string FormatarValorParaTexto(int qtdeCadasDecimais, double? valor)
+        public string FormatarValorParaTexto(int qtdeCadasDecimais, double? valor = null)
         {
             string valorFormatado = "";
             try
