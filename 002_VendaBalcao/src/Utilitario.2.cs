@@ -282,6 +282,7 @@ namespace VendaBalcao
         {
             using (var client = new HttpClient())
             {
+                client.BaseAddress = new Uri(Properties.Settings.Default.WeldabexApiUrl);
                 var data = new
                 {
                     cnpj_emp = _cnpj_emp,
@@ -475,6 +476,7 @@ namespace VendaBalcao
         {
             using (var client = new HttpClient())
             {
+                client.BaseAddress = new Uri(Properties.Settings.Default.WeldabexApiUrl);
                 client.DefaultRequestHeaders.Accept.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 var data = new
@@ -496,7 +498,7 @@ namespace VendaBalcao
         /// current culture. For example 1234.5 with 2 decimals gives "1,234.50" under en-US. A null
         /// value gives the zero text.
         /// </summary>
-        public string FormatarValorParaTexto(int qtdeCadasDecimais, double? valor)
+        public string FormatarValorParaTexto(int qtdeCadasDecimais, double? valor = null)
         {
             string valorFormatado = "";
             try
