@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts the SQL Server stand-in (stubs/SqlServer, port 1433, store in ./data/drasaza.db) and then one program under Mono:
+# Starts the SQL Server stand-in (stubs/SqlServer, port 1433, store in ./data/drasaza.db), the licence/billing service
+# stand-in (stubs/LicenseService, port 8086) and then one program under Mono:
 #   ./run.sh VendaBalcao            the desktop program (under Xvfb when no DISPLAY is set)
 #   ./run.sh InstalacaoBasePDV      the console installer
 #   ./run.sh UninfeExample          the NFe client example, with the NFe web service stand-in (stubs/NFeService)
@@ -11,6 +12,8 @@ mkdir -p data
 dotnet stubs/SqlServer/bin/Debug/SqlServer.dll 1433 data/drasaza.db > data/sqlserver-standin.log 2>&1 &
 pids=($!)
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+dotnet stubs/LicenseService/bin/Debug/LicenseService.dll 8086 > data/license-standin.log 2>&1 &
+pids+=($!)
 for i in $(seq 1 50); do grep -q listening data/sqlserver-standin.log && break; sleep 0.2; done
 
 case "${1:-}" in

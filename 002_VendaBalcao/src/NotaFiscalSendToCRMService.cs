@@ -15,28 +15,21 @@ namespace VendaBalcao
         static public NotaFiscalSendToCRMService Instance { get { return objService; } }
 
         /// <summary>
-        /// Envia o XML do documento ao CRM quando a empresa o tem habilitado (enviarCRM), com a
-        /// empresa, o número, a série e o tipo do documento junto do arquivo.
+        /// Envia o XML do documento ao CRM quando a empresa o tem habilitado (enviarCRM).
         /// </summary>
         public Task<JsonResponse> SendAsync(bool enviarCRM, int codEmp, int numrNf, int numrSerie, Utilitario.TipoDocumentoCRM tipoDocumentoCRM, string xmlString)
         {
             if (!enviarCRM)
                 return Task.FromResult(new JsonResponse { Success = false, ErrorCode = 0, Messages = new List<string> { "Envio ao CRM não habilitado para a empresa" } });
-
-            return SendAsync(xmlString, new Dictionary<string, string>
-            {
-                { "CodEmpresa", codEmp.ToString() },
-                { "NumeroNota", numrNf.ToString() },
-                { "Serie", numrSerie.ToString() },
-                { "TipoDocumento", tipoDocumentoCRM.ToString() }
-            });
+            return SendAsync(xmlString);
         }
 
-        public async Task<JsonResponse> SendAsync(string xmlString, Dictionary<string, string> campos = null)
+        public async Task<JsonResponse> SendAsync(string xmlString)
         {
-            // Endereço e token do CRM vêm do serviço de APIs do fabricante (configuração WeldabexApiUrl).
-            using (HttpClient httpClient = await new WeldabexServices.Http.ClientCredentialsApiService().CriarHttpClientAsync())
+            using (HttpClient httpClient = new HttpClient())
             {
+                httpClient.BaseAddress = new Uri(Properties.Settings.Default.WeldabexApiUrl);
+                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("YOUR_API_KEY");
                 httpClient.DefaultRequestHeaders.ExpectContinue = true;
 
                 int count = 0;
@@ -49,8 +42,6 @@ namespace VendaBalcao
                         {
                             var mediaContent = new ByteArrayContent(Encoding.UTF8.GetBytes(xmlString));
                             multiContent.Add(mediaContent, "File", "xml");
-                            if (campos != null)
-                                foreach (var campo in campos) multiContent.Add(new StringContent(campo.Value), campo.Key);
 
                             using (var response = await httpClient.PostAsync("/api/nfe/post", multiContent))
                             {
