@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace VendaBalcao
+{
+    /// <summary>
+    /// Search dialog for the ICMS tax situations. The caller puts the typed code in
+    /// _CodSitTributICMS before opening it; it comes back with the chosen code and description, or
+    /// empty when the dialog is closed without a choice.
+    /// </summary>
+    public partial class frmBuscaSitTributICMS : Form
+    {
+        public string _CodSitTributICMS = string.Empty;
+        public string _DescSitTributICMS = string.Empty;
+
+        private int _CodEmp;
+
+        public frmBuscaSitTributICMS(int iCodEmp)
+        {
+            InitializeComponent();
+            _CodEmp = iCodEmp;
+        }
+
+        private void frmBuscaSitTributICMS_Load(object sender, EventArgs e)
+        {
+            txtCodigo.Text = _CodSitTributICMS;
+            _CodSitTributICMS = string.Empty;
+            Pesquisar();
+        }
+
+        private void txtFiltro_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                Pesquisar();
+        }
+
+        private void btnPesquisar_Click(object sender, EventArgs e)
+        {
+            Pesquisar();
+        }
+
+        private void btnSelecionar_Click(object sender, EventArgs e)
+        {
+            Selecionar();
+        }
+
+        private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                Selecionar();
+        }
+
+        private void btnVoltar_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// Lists the situations and keeps those whose code starts with, and whose description
+        /// holds, the typed text.
+        /// </summary>
+        private void Pesquisar()
+        {
+            try
+            {
+                string sCod = txtCodigo.Text.Trim();
+                string sDesc = txtDescricao.Text.Trim().ToUpper();
+                List<SituacaoTribut_ICMS> lista = SituacaoTribut_ICMSFacade.Instance.ListSituacaoTribut_ICMS(new SituacaoTribut_ICMS { fk_cod_emp = _CodEmp })
+                    .Where(s => (sCod == string.Empty || (s.sit_tribut_icms ?? string.Empty).Trim().StartsWith(sCod))
+                             && (sDesc == string.Empty || (s.descr ?? string.Empty).ToUpper().Contains(sDesc)))
+                    .ToList();
+                dtgLista.DataSource = lista;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao pesquisar situação tributária..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Selecionar()
+        {
+            if (dtgLista.CurrentRow == null)
+                return;
+            SituacaoTribut_ICMS sit = (SituacaoTribut_ICMS)dtgLista.CurrentRow.DataBoundItem;
+            _CodSitTributICMS = sit.sit_tribut_icms;
+            _DescSitTributICMS = sit.descr;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+    }
+}
