@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace VendaBalcao
+{
+    /// <summary>
+    /// Asks a manager (a master user of the company) for login and password. _TemPermissao becomes
+    /// true, _autorizado_por takes the manager's login and the dialog answers OK only when they match.
+    /// </summary>
+    public partial class frmValidaSenhaGerente : Form
+    {
+        public bool _TemPermissao = false;
+        public string _autorizado_por = string.Empty;
+
+        private int _CodEmp;
+
+        public frmValidaSenhaGerente(int iCodEmp)
+        {
+            InitializeComponent();
+            _CodEmp = iCodEmp;
+        }
+
+        private void btnConfirmar_Click(object sender, EventArgs e)
+        {
+            if (txtUsuario.Text.Trim() == string.Empty || txtSenha.Text == string.Empty)
+            {
+                MessageBox.Show("Informe o usuário e a senha.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtUsuario.Focus();
+                return;
+            }
+            try
+            {
+                string sLogin = txtUsuario.Text.Trim();
+                List<Usuario> lstUsuario = UsuarioFacade.Instance.ListUsuario(new Usuario { login_user = sLogin, fk_cod_emp = _CodEmp });
+                Usuario usuario = lstUsuario.FirstOrDefault(u => string.Equals((u.login_user ?? string.Empty).Trim(), sLogin, StringComparison.OrdinalIgnoreCase)
+                                                               && u.password_user == txtSenha.Text
+                                                               && u.master == "S");
+                if (usuario == null)
+                {
+                    MessageBox.Show("Usuário ou senha inválidos, ou usuário sem permissão master.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtSenha.Text = string.Empty;
+                    txtSenha.Focus();
+                    return;
+                }
+                _TemPermissao = true;
+                _autorizado_por = usuario.login_user;
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao validar a senha..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            _TemPermissao = false;
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+    }
+}
