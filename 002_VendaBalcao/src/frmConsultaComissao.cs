@@ -55,9 +55,9 @@ namespace VendaBalcao
                 List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(empresa);
 
                 // If the company list is empty, indexing [0] throws and the label keeps its
-                // designer text. Only a tipo_comissao equal to the VENDA number as a string shows
+                // designer text. Only a tipo_comissao equal to the Faturamento number as a string shows
                 // "Venda"; any other value shows "Baixa".
-                lblTipoComissao.Text = String.Format("Gerenciar Comissões na {0}", lstEmpresa[0].tipo_comissao == ((int)Empresa.TipoComissao.VENDA).ToString() ? "Venda" : "Baixa");
+                lblTipoComissao.Text = String.Format("Gerenciar Comissões na {0}", lstEmpresa[0].tipo_comissao == ((int)Empresa.TipoComissao.Faturamento).ToString() ? "Venda" : "Baixa");
             }
             catch (Exception exc)
             {

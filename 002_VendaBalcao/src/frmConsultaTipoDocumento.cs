@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using VendaBalcao.DrasaZa.business;
-using VendaBalcao.DrasaZa.controller;
+using DrasaZa.business;
+using DrasaZa.controller;
 
 
 namespace VendaBalcao
@@ -97,7 +97,7 @@ namespace VendaBalcao
             }
 
 
-            else if (_ReceitaDespesa == TipoDocumento.ReceitaDespesa.RECEITA)
+            else if (_ReceitaDespesa == TipoDocumento.ReceitaDespesa.Receita)
             {
 
                 // With a single group, the form shrinks to fit one 244-wide list at x=8.
@@ -111,7 +111,7 @@ namespace VendaBalcao
                 btnSelecionar.Left = 152;
             }
 
-            else if (_ReceitaDespesa == TipoDocumento.ReceitaDespesa.DESPESA)
+            else if (_ReceitaDespesa == TipoDocumento.ReceitaDespesa.Despesa)
             {
 
                 this.Width = 269;
@@ -141,16 +141,16 @@ namespace VendaBalcao
 
             if (_ReceitaDespesa == null) // Pesquisa todos os tipos de docto
             {
-                Utilitario.Instance.CarregaListViewTipoDocumento(lsvReceita, VendaBalcao.DrasaZa.business.TipoDocumento.ReceitaDespesa.RECEITA, sDescrParaPesquisa);
-                Utilitario.Instance.CarregaListViewTipoDocumento(lsvDespesa, VendaBalcao.DrasaZa.business.TipoDocumento.ReceitaDespesa.DESPESA, sDescrParaPesquisa);
+                Utilitario.Instance.CarregaListViewTipoDocumento(lsvReceita, TipoDocumento.ReceitaDespesa.Receita, sDescrParaPesquisa);
+                Utilitario.Instance.CarregaListViewTipoDocumento(lsvDespesa, TipoDocumento.ReceitaDespesa.Despesa, sDescrParaPesquisa);
             }
-            else if (_ReceitaDespesa == VendaBalcao.DrasaZa.business.TipoDocumento.ReceitaDespesa.RECEITA) // Carregar somente os tipos de Receita
+            else if (_ReceitaDespesa == TipoDocumento.ReceitaDespesa.Receita) // Carregar somente os tipos de Receita
             {
-                Utilitario.Instance.CarregaListViewTipoDocumento(lsvReceita, VendaBalcao.DrasaZa.business.TipoDocumento.ReceitaDespesa.RECEITA, sDescrParaPesquisa);
+                Utilitario.Instance.CarregaListViewTipoDocumento(lsvReceita, TipoDocumento.ReceitaDespesa.Receita, sDescrParaPesquisa);
             }
-            else if (_ReceitaDespesa == VendaBalcao.DrasaZa.business.TipoDocumento.ReceitaDespesa.DESPESA) // Carregar somente os tipos de Despesa
+            else if (_ReceitaDespesa == TipoDocumento.ReceitaDespesa.Despesa) // Carregar somente os tipos de Despesa
             {
-                Utilitario.Instance.CarregaListViewTipoDocumento(lsvDespesa, VendaBalcao.DrasaZa.business.TipoDocumento.ReceitaDespesa.DESPESA, sDescrParaPesquisa);
+                Utilitario.Instance.CarregaListViewTipoDocumento(lsvDespesa, TipoDocumento.ReceitaDespesa.Despesa, sDescrParaPesquisa);
             }
         }
 

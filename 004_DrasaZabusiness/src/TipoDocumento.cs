@@ -96,5 +96,14 @@ namespace DrasaZa.business
             get { return _flag_apenas_N1_vazio; }
             set { _flag_apenas_N1_vazio = value; }
         }
+
+        /// <summary>
+        /// Income or expense group of a document type; receita_despesa holds its number as text.
+        /// </summary>
+        public enum ReceitaDespesa
+        {
+            Receita = 1,
+            Despesa = 2
+        }
     }
 }
