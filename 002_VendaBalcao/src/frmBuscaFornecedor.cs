@@ -10,7 +10,7 @@ namespace VendaBalcao
     /// <summary>
     /// Supplier search dialog. The name and CNPJ/CPF given to the constructor pre-fill the
     /// filters; the chosen supplier comes back in _CodForn (0 when closed without a choice),
-    /// _NomeFantasia, _RazaoSocial, _CNPJ and _Uf.
+    /// _NomeFantasia, _RazaoSocial, _CNPJ, _Uf and _CodPagto (its payment condition).
     /// </summary>
     public partial class frmBuscaFornecedor : Form
     {
@@ -19,6 +19,7 @@ namespace VendaBalcao
         public string _RazaoSocial = string.Empty;
         public string _CNPJ = string.Empty;
         public string _Uf = string.Empty;
+        public int? _CodPagto = null;
 
         private string _FiltroNome;
         private string _FiltroCnpj;
@@ -104,6 +105,7 @@ namespace VendaBalcao
             _RazaoSocial = forn.razao_soc_forn;
             _CNPJ = forn.cnpj_forn;
             _Uf = forn.uf;
+            _CodPagto = forn.fk_cod_pgto;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
