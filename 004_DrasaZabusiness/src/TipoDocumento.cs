@@ -98,7 +98,6 @@ namespace DrasaZa.business
         }
 
         /// <summary>
-        /// Kind of document type; the value is kept in receita_despesa as its number ("1", "2").
         /// Income or expense group of a document type; receita_despesa holds its number as text.
         /// </summary>
         public enum ReceitaDespesa
