@@ -89,7 +89,7 @@ namespace VendaBalcao
 
             try
             {
-                this.Salvar(CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode());
+                this.Salvar(CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode());
             }
             catch (Exception ex)
             {
@@ -105,7 +105,7 @@ namespace VendaBalcao
             
             try
             {
-                this.Salvar(CotacaoCompras.StatusCompra.Aprovado.GetHashCode());
+                this.Salvar(CotacaoCompras.StatusCompra.Aguardando_Geracao_PC.GetHashCode());
             }
             catch (Exception ex)
             {
@@ -202,9 +202,9 @@ namespace VendaBalcao
                         this.ExcluirItem(e.RowIndex);
                     else if (dtgCotacaoItens["status", e.RowIndex].Value.ToString() == CotacaoCompras.StatusCompra.Aberto.GetHashCode().ToString() && _OrigemRequisicao == "N")
                         this.ExcluirItem(e.RowIndex);
-                    else if (dtgCotacaoItens["status", e.RowIndex].Value.ToString() == CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode().ToString())
+                    else if (dtgCotacaoItens["status", e.RowIndex].Value.ToString() == CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode().ToString())
                         this.CancelarItem(e.RowIndex);
-                    else if (dtgCotacaoItens["status", e.RowIndex].Value.ToString() == CotacaoCompras.StatusCompra.Aprovado.GetHashCode().ToString())
+                    else if (dtgCotacaoItens["status", e.RowIndex].Value.ToString() == CotacaoCompras.StatusCompra.Aguardando_Geracao_PC.GetHashCode().ToString())
                         this.CancelarItem(e.RowIndex);
                 }
                 else if (e.ColumnIndex == 4) //produto
@@ -887,7 +887,7 @@ namespace VendaBalcao
                         oCotacaoItensCompras.relacao_check_forn += _row.Cells["check_forn" + i].Value.ToString();
 
                         //Flag para saber se existe algum item aprovado para dispara o status Rejeitado nos demais itens
-                        if (_row.Cells["check_forn" + i].Value.ToString() == "S" && _row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode().ToString())
+                        if (_row.Cells["check_forn" + i].Value.ToString() == "S" && _row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode().ToString())
                             bExisteAprovado = true;
 
                         //conta para garantir que não tenha dois ou mais registros com check forn igual a s geraria duplicidade no pedido
@@ -932,13 +932,13 @@ namespace VendaBalcao
                     // CancelarItem gets saved.
                     if (bEnviadoAprov)
                         oCotacaoItensCompras.relacao_status += CotacaoCompras.StatusCompra.Rejeitado.GetHashCode().ToString();
-                    else if (iAcaoSalvar == CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode())
-                        oCotacaoItensCompras.relacao_status += CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode().ToString();
-                    else if (iAcaoSalvar == CotacaoCompras.StatusCompra.Aprovado.GetHashCode() && bExisteAprovado)
+                    else if (iAcaoSalvar == CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode())
+                        oCotacaoItensCompras.relacao_status += CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode().ToString();
+                    else if (iAcaoSalvar == CotacaoCompras.StatusCompra.Aguardando_Geracao_PC.GetHashCode() && bExisteAprovado)
                     {
                         //se existe algum aprovado, seta aprovado em todos os itens, e prossegue rejeitando os não aprovados
-                        oCotacaoItensCompras.relacao_status += CotacaoCompras.StatusCompra.Aprovado.GetHashCode().ToString();
-                        if (_row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode().ToString())
+                        oCotacaoItensCompras.relacao_status += CotacaoCompras.StatusCompra.Aguardando_Geracao_PC.GetHashCode().ToString();
+                        if (_row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode().ToString())
                             bExisteProduto = true;
                     }
                     else
@@ -948,7 +948,7 @@ namespace VendaBalcao
                 } //fim de percorrer grid dos produtos
 
                 //as alterações so sao feintas para os registros que possuem status = enviadoaprovacao e são marcados como check = s
-                if (iAcaoSalvar == CotacaoCompras.StatusCompra.Aprovado.GetHashCode())
+                if (iAcaoSalvar == CotacaoCompras.StatusCompra.Aguardando_Geracao_PC.GetHashCode())
                 {
                     // Approving needs at least one row that was EnviadoAprovacao and has a marked
                     // supplier.
@@ -1069,7 +1069,7 @@ namespace VendaBalcao
                 {
                     // The earlier status is kept so a failed save can put it back in the grid.
                     _objStatusAnter = dtgCotacaoItens["status", iRowIndex].Value;
-                    dtgCotacaoItens["status", iRowIndex].Value = CotacaoCompras.StatusCompra.InativoItem.GetHashCode().ToString();
+                    dtgCotacaoItens["status", iRowIndex].Value = CotacaoCompras.StatusCompra.Cancelado.GetHashCode().ToString();
                     try
                     {
                         // Saved with the Aberto action. The row keeps InativoItem because Salvar
@@ -1131,7 +1131,7 @@ namespace VendaBalcao
                     }
                     legendaGroupBox.Visible = false;
                 }
-                else if (_StatusCotacao == CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode().ToString())
+                else if (_StatusCotacao == CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode().ToString())
                 {
                     //ver se o usuario é o administrador=S, se for pode aprovar se n ele ve ebotão mas n consegue aprovar
                     if (_UsuarioMaster == "S")
@@ -1202,7 +1202,7 @@ namespace VendaBalcao
                 else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Aberto.GetHashCode().ToString())
                     this.FormatarGridItemStatusAberto(row);
                 //enviado aprov
-                else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.EnviadoAprovacao.GetHashCode().ToString())
+                else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Aguardando_Aprovacao.GetHashCode().ToString())
                 {
                     row.Cells["excluir"].Value = ResourceImages.Ico_Cancelar;
                     row.Cells["excluir"].ToolTipText = "Cancelar Item";
@@ -1217,7 +1217,7 @@ namespace VendaBalcao
                     this.FormatarGridItemFornecedoresReadOnly(row, true, false);
                 }
                 //aprovado
-                else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Aprovado.GetHashCode().ToString())
+                else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Aguardando_Geracao_PC.GetHashCode().ToString())
                 {
                     row.Cells["excluir"].Value = ResourceImages.Ico_Cancelar;
                     row.Cells["excluir"].ToolTipText = "Cancelar Item";
@@ -1243,7 +1243,7 @@ namespace VendaBalcao
                     this.FormatarGridItemFornecedoresReadOnly(row, true, true);
                 }
                 //excluido item
-                else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.InativoItem.GetHashCode().ToString())
+                else if (row.Cells["status"].Value.ToString() == CotacaoCompras.StatusCompra.Cancelado.GetHashCode().ToString())
                 {
                     row.Cells["excluir"].Value = ResourceImages.Ico_Excluir_des;
                     row.Cells["excluir"].ToolTipText = "";

@@ -105,7 +105,7 @@ namespace VendaBalcao
             // Printing needs a saved order code.
             if (!txtCodPedido.Text.Equals(string.Empty))
             {
-                frmRelPedidoCompras frmImprimirPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtCodPedido.Text), PedidoCompras.TipoRelPedidoCompras.ModeloPadrao, false);
+                frmRelPedidoCompras frmImprimirPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtCodPedido.Text), PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao, false);
                 frmImprimirPedido.ShowDialog();
             }
         }
@@ -114,7 +114,7 @@ namespace VendaBalcao
         {
             if (!txtCodPedido.Text.Equals(string.Empty))
             {
-                frmRelPedidoCompras frmImprimirPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtCodPedido.Text), PedidoCompras.TipoRelPedidoCompras.ModeloPadrao, false);
+                frmRelPedidoCompras frmImprimirPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtCodPedido.Text), PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao, false);
                 frmImprimirPedido.ShowDialog();
             }
         }
@@ -124,7 +124,7 @@ namespace VendaBalcao
             if (!txtCodPedido.Text.Equals(string.Empty))
             {
                 frmRelPedidoCompras frmImprimirPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtCodPedido.Text),
-                                                PedidoCompras.TipoRelPedidoCompras.ModeloEspecificacaoProduto, false);
+                                                PedidoCompras.TipoRelPedidoCompras.Modelo_2_EspecificProd, false);
                 frmImprimirPedido.ShowDialog();
             }
         }
@@ -248,7 +248,7 @@ namespace VendaBalcao
                             objPedItensCompras.fk_cod_emp = this._CodEmp;
                             objPedItensCompras.seq_item_compras = int.Parse(dtgItens["seq_item_compras", e.RowIndex].Value.ToString());
                             objPedItensCompras.status = ((int)PedidoCompras.StatusCompra.Encerrado).GetHashCode().ToString();
-                            objPedItensCompras.tipo_baixa = ((int)PedidoItensCompras.TipoBaixa.batMANUAL).GetHashCode();
+                            objPedItensCompras.tipo_baixa = ((int)PedidoItensCompras.TipoBaixa.Manual).GetHashCode();
                             objPedItensCompras.baixado_por = this._CodUsuario;
                             
                             string resultadoMetodo = DrasaZa.controller.PedidoItensComprasFacade.Instance.SalvarPedidoItensCompras(objPedItensCompras);
@@ -1375,7 +1375,7 @@ namespace VendaBalcao
                     else if (linha.Cells["status"].Value.ToString() == ((int)PedidoCompras.StatusCompra.Efetivado).GetHashCode().ToString()) this.FormatarGridPedidoItensStatusEfetivado(linha);
                     else if (linha.Cells["status"].Value.ToString() == ((int)PedidoCompras.StatusCompra.Cancelado).GetHashCode().ToString()) this.FormatarGridPedidoItensStatusCancelado(linha);
                     else if (linha.Cells["status"].Value.ToString() == ((int)PedidoCompras.StatusCompra.Encerrado).GetHashCode().ToString()) this.FormatarGridPedidoItensStatusEncerrado(linha);
-                    else if (linha.Cells["status"].Value.ToString() == ((int)PedidoCompras.StatusCompra.RecebimentoParcial).GetHashCode().ToString()) this.FormatarGridPedidoItensStatusRecebimentoParcial(linha);
+                    else if (linha.Cells["status"].Value.ToString() == ((int)PedidoCompras.StatusCompra.Recebimento_Parcial).GetHashCode().ToString()) this.FormatarGridPedidoItensStatusRecebimentoParcial(linha);
                 }
                 catch { }
             }

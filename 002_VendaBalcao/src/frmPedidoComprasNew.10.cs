@@ -51,7 +51,7 @@ namespace VendaBalcao
             {
                 if (MessageBox.Show("Confirma o cancelamento do Pedido de Compras?", "Cancelamento", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    SalvarPedidoCompras(PedidoCompras.StatusCompra.CANCELADO);
+                    SalvarPedidoCompras(PedidoCompras.StatusCompra.Cancelado);
                 }
             }
             catch
@@ -72,16 +72,16 @@ namespace VendaBalcao
                     // or closed keep their status. The status cell holds the enum's integer value
                     // as text.
                     if (prod.Cells["status"].Value == null)
-                        prod.Cells["status"].Value = PedidoCompras.StatusCompra.APROVADO.GetHashCode().ToString();
-                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.ABERTO.GetHashCode().ToString())
-                        prod.Cells["status"].Value = PedidoCompras.StatusCompra.APROVADO.GetHashCode().ToString();
+                        prod.Cells["status"].Value = PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString();
+                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString())
+                        prod.Cells["status"].Value = PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString();
                 }
                 
                 // The approver and time are set before saving so the save carries them.
                 _efetivado_por = _CodUsuario;
                 _dt_efetivacao = DateTime.Now;
 
-                SalvarPedidoCompras(PedidoCompras.StatusCompra.APROVADO);
+                SalvarPedidoCompras(PedidoCompras.StatusCompra.Efetivado);
             }
             catch (Exception ex)
             {
@@ -165,7 +165,7 @@ namespace VendaBalcao
             if (!txtDocumento.Text.Equals(string.Empty))
             {
                 frmRelPedidoCompras frmRel = new frmRelPedidoCompras((int)_CodEmp, int.Parse(txtDocumento.Text),
-                    PedidoCompras.TipoRelPedidoCompras.MODELO_PADRAO, false);
+                    PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao, false);
                 frmRel.ShowDialog();
             }
         }
@@ -176,7 +176,7 @@ namespace VendaBalcao
             if (!txtDocumento.Text.Equals(string.Empty))
             {
                 frmRelPedidoCompras frmRel = new frmRelPedidoCompras((int)_CodEmp, int.Parse(txtDocumento.Text),
-                    PedidoCompras.TipoRelPedidoCompras.PRODUTO_ESPECIFICO, false);
+                    PedidoCompras.TipoRelPedidoCompras.Modelo_2_EspecificProd, false);
                 frmRel.ShowDialog();
             }
         }
@@ -215,19 +215,19 @@ namespace VendaBalcao
                     else if (prod.Cells["status"].Value.ToString() == "")                    
                         prod.DefaultCellStyle.BackColor = Color.White;
                     
-                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.ABERTO.GetHashCode().ToString())
+                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString())
                         prod.DefaultCellStyle.BackColor = Color.White;
                     
-                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.APROVADO.GetHashCode().ToString())
+                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString())
                         prod.DefaultCellStyle.BackColor = Color.YellowGreen;
                     
-                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.CANCELADO.GetHashCode().ToString())
+                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.Cancelado.GetHashCode().ToString())
                         prod.DefaultCellStyle.BackColor = Color.Gray;
                     
-                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.EM_ABERTO.GetHashCode().ToString())
+                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString())
                         prod.DefaultCellStyle.BackColor = Color.Salmon;
 
-                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.FECHADO.GetHashCode().ToString())
+                    else if (prod.Cells["status"].Value.ToString() == PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString())
                         prod.DefaultCellStyle.BackColor = Color.SteelBlue;
                 }
                 catch

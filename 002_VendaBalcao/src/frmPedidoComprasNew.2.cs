@@ -55,7 +55,7 @@ namespace VendaBalcao
         private void btnImprimir_Click(object sender, EventArgs e)
         {
             // The document number must be numeric, so an order has to be loaded before printing.
-            frmRelPedidoCompras frmPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtDocumento.Text.Trim()), PedidoCompras.TipoRelPedidoCompras.PedidoCompras, false);
+            frmRelPedidoCompras frmPedido = new frmRelPedidoCompras(_CodEmp, int.Parse(txtDocumento.Text.Trim()), PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao, false);
             frmPedido.ShowDialog();   
         }
 
@@ -74,7 +74,7 @@ namespace VendaBalcao
                 // An order that is already Efetivado is reversed by saving it back with status
                 // EmAberto. Any other status goes to EfetivarPedido.
                 if (MessageBox.Show("Confirma o estorno do Pedido de Compras?", "Efetivação", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                    SalvarPedidoCompras(PedidoCompras.StatusCompra.EmAberto);
+                    SalvarPedidoCompras(PedidoCompras.StatusCompra.Aberto);
             }
 
             else
@@ -108,8 +108,8 @@ namespace VendaBalcao
                             // source order's items on screen are saved under the new number. The
                             // copy always starts as EmAberto, whatever the status of the source.
                             txtDocumento.Text = (int.Parse(retorno)).ToString();
-                            _status_pedido = (int)PedidoCompras.StatusCompra.EmAberto; 
-                            SalvarPedidoCompras(PedidoCompras.StatusCompra.EmAberto);
+                            _status_pedido = (int)PedidoCompras.StatusCompra.Aberto; 
+                            SalvarPedidoCompras(PedidoCompras.StatusCompra.Aberto);
 
                             // Declining puts the old number back, so the CarregarPedidoCompras
                             // below reloads the source order instead of the copy.
@@ -157,14 +157,14 @@ namespace VendaBalcao
             {
                 // Items can be added only while the order is EmAberto. The tax-tab add button
                 // follows the main one.
-                btnAdicionar.Visible = (_status_pedido == (int)PedidoCompras.StatusCompra.EmAberto);
+                btnAdicionar.Visible = (_status_pedido == (int)PedidoCompras.StatusCompra.Aberto);
                 btnAdicionarTabTributo.Visible = btnAdicionar.Visible;
 
                 foreach (DataGridViewRow row in dtgItens.Rows)
                 {
                     // Open orders show edit and delete icons. Any other status shows view and a
                     // disabled delete icon, marking the rows as read-only.
-                    if (_status_pedido == (int)PedidoCompras.StatusCompra.EmAberto)
+                    if (_status_pedido == (int)PedidoCompras.StatusCompra.Aberto)
                     {
                         row.Cells["editar"].Value = ResourceImages.Ico_Editar;
                         row.Cells["excluir"].Value = ResourceImages.Ico_Excluir;

@@ -270,8 +270,8 @@ namespace VendaBalcao
                 }
                 catch
                 {
-                    _status_pedido = PedidoCompras.StatusCompra.ABERTO.GetHashCode();
-                    lstPV[0].status = PedidoCompras.StatusCompra.ABERTO.GetHashCode().ToString();
+                    _status_pedido = PedidoCompras.StatusCompra.Aberto.GetHashCode();
+                    lstPV[0].status = PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString();
                 }
 
                 HabilitaCampos(true);
@@ -279,16 +279,16 @@ namespace VendaBalcao
                 // Save is offered only for open orders. Effectivating also needs permission "T" or
                 // the master user flag. For an effectivated order the button would read
                 // "Estornar", but it is shown only when the order is open.
-                btnSalvar.Visible = ((lstPV[0].status.ToString() == PedidoCompras.StatusCompra.ABERTO.GetHashCode().ToString()));
-                btnEfetivarPedido.Visible = ((lstPV[0].status.ToString() == PedidoCompras.StatusCompra.ABERTO.GetHashCode().ToString()) && (_TipoPermissao == "T" || _UsuarioMaster == "S"));
-                btnEfetivarPedido.Text = ((lstPV[0].status.ToString() == PedidoCompras.StatusCompra.EFETIVADO.GetHashCode().ToString()) ? "Estornar Pedido" : "Efetivar Pedido");
+                btnSalvar.Visible = ((lstPV[0].status.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString()));
+                btnEfetivarPedido.Visible = ((lstPV[0].status.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString()) && (_TipoPermissao == "T" || _UsuarioMaster == "S"));
+                btnEfetivarPedido.Text = ((lstPV[0].status.ToString() == PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString()) ? "Estornar Pedido" : "Efetivar Pedido");
                 btnSplitImprimir.Visible = true;
                 btnCopiarPedido.Visible = (_TipoPermissao == "T");
-                btnEnviarEmail.Visible = (lstPV[0].status.ToString() != PedidoCompras.StatusCompra.CANCELADO.GetHashCode().ToString());
+                btnEnviarEmail.Visible = (lstPV[0].status.ToString() != PedidoCompras.StatusCompra.Cancelado.GetHashCode().ToString());
                 btnCancelarPedido.Visible = (_TipoPermissao == "T");
 
                 //Pedido Cancelado continua com os botões invisíveis.
-                if (lstPV[0].status.ToString() == PedidoCompras.StatusCompra.CANCELADO.GetHashCode().ToString())
+                if (lstPV[0].status.ToString() == PedidoCompras.StatusCompra.Cancelado.GetHashCode().ToString())
                 {
                     btnSalvar.Visible = false;
                     btnCancelarPedido.Visible = false;
@@ -361,7 +361,7 @@ namespace VendaBalcao
                 // This shows the stored total_pedido, not a total computed from the grid lines.
                 lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, lstPV[0].total_pedido);
 
-                if (_status_pedido == PedidoCompras.StatusCompra.ABERTO.GetHashCode())
+                if (_status_pedido == PedidoCompras.StatusCompra.Aberto.GetHashCode())
                     btnSugestaoCompras.Visible = true;
                 else
                     btnSugestaoCompras.Visible = false;
@@ -387,27 +387,27 @@ namespace VendaBalcao
         /// </summary>
         private void CarregarStatus(int? status)
         {
-            if (status == PedidoCompras.StatusCompra.ABERTO.GetHashCode())
+            if (status == PedidoCompras.StatusCompra.Aberto.GetHashCode())
             {
                 lblStatus.Text = "1 - ABERTO";
                 lblStatus.ForeColor = Color.Gold;
             }
-            else if (status == PedidoCompras.StatusCompra.EFETIVADO.GetHashCode())
+            else if (status == PedidoCompras.StatusCompra.Efetivado.GetHashCode())
             {
                 lblStatus.Text = "2 - EFETIVADO";
                 lblStatus.ForeColor = Color.Black;
             }
-            else if (status == PedidoCompras.StatusCompra.ENCERRADO.GetHashCode())
+            else if (status == PedidoCompras.StatusCompra.Encerrado.GetHashCode())
             {
                 lblStatus.Text = "3 - ENCERRADO";
                 lblStatus.ForeColor = Color.YellowGreen;
             }
-            else if (status == PedidoCompras.StatusCompra.CANCELADO.GetHashCode())
+            else if (status == PedidoCompras.StatusCompra.Cancelado.GetHashCode())
             {
                 lblStatus.Text = "4 - CANCELADO";
                 lblStatus.ForeColor = Color.DimGray;
             }
-            else if (status == PedidoCompras.StatusCompra.RECEBIMENTO_PARCIAL.GetHashCode())
+            else if (status == PedidoCompras.StatusCompra.Recebimento_Parcial.GetHashCode())
             {
                 lblStatus.Text = "5 - RECEBIMENTO PARCIAL";
                 lblStatus.ForeColor = Color.YellowGreen;
@@ -416,7 +416,7 @@ namespace VendaBalcao
             {
                 lblStatus.Text = "1 - ABERTO";
                 lblStatus.ForeColor = Color.Gold;
-                _status_pedido = PedidoCompras.StatusCompra.ABERTO.GetHashCode();
+                _status_pedido = PedidoCompras.StatusCompra.Aberto.GetHashCode();
             }
             else
             {

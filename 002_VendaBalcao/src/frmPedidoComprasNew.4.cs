@@ -34,7 +34,7 @@ namespace VendaBalcao
             else if (_status_pedido != 0)
                 pedidoCompras.status = _status_pedido.ToString();
             else
-                pedidoCompras.status = PedidoCompras.StatusCompra.Cadastrado.GetHashCode().ToString();
+                pedidoCompras.status = PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString();
 
             try
             {
@@ -309,11 +309,11 @@ namespace VendaBalcao
                          return;
                }
                }
-                btnEfetivarPedido.Visible = (pedidoCompras.status.ToString() == PedidoCompras.StatusCompra.Cadastrado.GetHashCode().ToString());
+                btnEfetivarPedido.Visible = (pedidoCompras.status.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString());
                 // The final visibility depends on _status_pedido, not on the status passed in.
-                btnEfetivarPedido.Visible = (_status_pedido == PedidoCompras.StatusCompra.Cadastrado.GetHashCode() || _status_pedido == PedidoCompras.StatusCompra.Confirmado.GetHashCode());
+                btnEfetivarPedido.Visible = (_status_pedido == PedidoCompras.StatusCompra.Aberto.GetHashCode() || _status_pedido == PedidoCompras.StatusCompra.Efetivado.GetHashCode());
                 // A confirmed order offers reversal, and any other status offers confirmation.
-                btnEfetivarPedido.Text = (_status_pedido.ToString() == PedidoCompras.StatusCompra.Confirmado.GetHashCode().ToString() ? "Estornar Pedido" : "Efetivar Pedido");
+                btnEfetivarPedido.Text = (_status_pedido.ToString() == PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString() ? "Estornar Pedido" : "Efetivar Pedido");
                 btnSplitImprimir.Visible = true;
                 btnCancelarPedido.Visible = true;
                 // The order is reloaded so the screen shows the stored state.
@@ -322,7 +322,7 @@ namespace VendaBalcao
                 string msg = "cadastrado";
                 // The message word follows the requested status. A null status or any other status
                 // reports "cadastrado".
-                if (status != null && status == PedidoCompras.StatusCompra.Confirmado)
+                if (status != null && status == PedidoCompras.StatusCompra.Efetivado)
                     msg = "efetivado";
                 else if (status != null && status == PedidoCompras.StatusCompra.Canceledo)
                     msg = "cancelado";

@@ -655,15 +655,15 @@ namespace VendaBalcao
                             {
                                 strRelacaoStatus += "|";
                             }
-                            // A row with no status defaults to PEDIDO_ENVIADO, stored as its
+                            // A row with no status defaults to Aberto, stored as its
                             // integer value.
-                            strRelacaoStatus += (R.Cells["status"] != null && R.Cells["status"].Value.ToString() != string.Empty ? R.Cells["status"].Value.ToString() : ((int)PedidoCompras.StatusCompra.PEDIDO_ENVIADO).ToString());
+                            strRelacaoStatus += (R.Cells["status"] != null && R.Cells["status"].Value.ToString() != string.Empty ? R.Cells["status"].Value.ToString() : ((int)PedidoCompras.StatusCompra.Aberto).ToString());
                         }
                         catch
                         {
-                            // Any failure reading the status also falls back to the PEDIDO_ENVIADO
+                            // Any failure reading the status also falls back to the Aberto
                             // integer, so the status list always gets an entry for the row.
-                            strRelacaoStatus += ((int)PedidoCompras.StatusCompra.PEDIDO_ENVIADO).ToString();
+                            strRelacaoStatus += ((int)PedidoCompras.StatusCompra.Aberto).ToString();
                         }
                         try
                         {

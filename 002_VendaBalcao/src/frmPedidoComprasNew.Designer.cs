@@ -50,15 +50,15 @@ namespace VendaBalcao
                     permBaixar = false; // Apenas pedidos com status baixado podem ter seus itens encerrados
                 else if (dtgItens["status", e.RowIndex].Value.ToString() == string.Empty)
                     permBaixar = false; // Apenas pedidos com status baixado podem ter seus itens encerrados
-                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Parcialmente_Baixado.GetHashCode().ToString())
+                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Recebimento_Parcial.GetHashCode().ToString())
                     permBaixar = false; // Apenas pedidos com status baixado podem ter seus itens encerrados
-                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Baixado.GetHashCode().ToString())
+                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString())
                     permBaixar = false; // Itens já baixados não podem ser encerrados novamente
                 else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString())
                     permBaixar = false; // Apenas pedidos efetivadas podem ter seus itens encerrados
 
                 //Check se já não esta baixado
-                if (dtgItens["status", e.RowIndex].Value != null && dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Baixado.GetHashCode().ToString())
+                if (dtgItens["status", e.RowIndex].Value != null && dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString())
                 {
                     System.Windows.Forms.MessageBox.Show("O item já foi Encerrado!", "Atenção...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     return;
@@ -81,7 +81,7 @@ namespace VendaBalcao
                     _itensCompra.cod_pedido = int.Parse(txtDocumento.Text);
                     _itensCompra.fk_cod_emp = _CodEmp;
                     _itensCompra.seq_item_compras = int.Parse(dtgItens["seq_item_compras", e.RowIndex].Value.ToString());
-                    _itensCompra.status = DrasaZa.business.PedidoCompras.StatusCompra.Baixado.GetHashCode().ToString();
+                    _itensCompra.status = DrasaZa.business.PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString();
                     _itensCompra.tipo_baixa = DrasaZa.business.PedidoItensCompras.TipoBaixa.Manual.GetHashCode();
                     _itensCompra.baixado_por = _CodUsuario;
 

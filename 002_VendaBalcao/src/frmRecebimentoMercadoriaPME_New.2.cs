@@ -628,7 +628,7 @@ namespace VendaBalcao
                 // is removed anyway.
                 try
                 {
-                    if (lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.ABERTA.GetHashCode().ToString())
+                    if (lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
                     {
                         ExcluirItemGrid(iPos);
                     }

@@ -473,7 +473,7 @@ namespace VendaBalcao
                 objRecebto.fk_cod_emp = _CodEmp;
                 // Saving always resets the status to ABERTO. It is stored as the enum's hash code,
                 // which for an enum is its underlying integer value.
-                objRecebto.status = RecebtoMercadoria.status_recebto_merc.ABERTO.GetHashCode().ToString();
+                objRecebto.status = RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString();
                 try
                 {
                     objRecebto.fk_cod_forn = int.Parse(_CodForn.ToString());
@@ -774,7 +774,7 @@ namespace VendaBalcao
             btnContasPagar.Visible = false;
             btnIncluir.Visible = true;
 
-            if (sCodStatus == RecebtoMercadoria.status_recebto_merc.ABERTO.GetHashCode().ToString())
+            if (sCodStatus == RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
             {
                 lblStatus.Text = "Aberto";
                 lblStatus.ForeColor = Color.AliceBlue;
@@ -782,14 +782,14 @@ namespace VendaBalcao
                 btnFinalizarRecebto.Visible = true;
                 btnContasPagar.Visible = true;
             }
-            else if (sCodStatus == RecebtoMercadoria.status_recebto_merc.BAIXADO.GetHashCode().ToString())
+            else if (sCodStatus == RecebtoMercadoria.status_recebto_merc.F.GetHashCode().ToString())
             {
                 lblStatus.Text = "Baixado";
                 lblStatus.ForeColor = Color.YellowGreen;
                 btnEstornarRecebto.Visible = true;
                 btnIncluir.Visible = false;
             }
-            else if (sCodStatus == RecebtoMercadoria.status_recebto_merc.CANCELADO.GetHashCode().ToString())
+            else if (sCodStatus == RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString())
             {
                 lblStatus.Text = "Cancelado";
                 lblStatus.ForeColor = Color.DimGray;

@@ -369,7 +369,7 @@ namespace VendaBalcao
 					// GetHashCode on an int returns the int itself, so this stores the enum's
 					// numeric value as text. btnEstornarRecebto compares against the same
 					// expression, so both places must change together.
-					objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.M_finalizado).GetHashCode().ToString();
+					objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.F).GetHashCode().ToString();
 					//Monta o vencimento e os valores das duplicatas em formato de string
 					RecebtoMercadoriasDuplic objRecebtoDupl = new RecebtoMercadoriasDuplic();
 					objRecebtoDupl.fk_cod_emp = _CodEmp;
@@ -588,7 +588,7 @@ namespace VendaBalcao
         /// </summary>
         private void btnEstornarRecebto_Click(object sender, EventArgs e)
         {
-            if (lstRecebto[0].status == ((int)RecebtoMercadoria.status_recebto_merc.M_finalizado).GetHashCode().ToString())
+            if (lstRecebto[0].status == ((int)RecebtoMercadoria.status_recebto_merc.F).GetHashCode().ToString())
             {
                 try
                 {

@@ -39,7 +39,7 @@ namespace VendaBalcao
         {
             // Status is stored as text holding the enum's numeric value, because GetHashCode on an
             // enum returns its underlying integer. Only a receipt in status OK can be reversed.
-            if (lstRecebto[0].status == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.OK.GetHashCode().ToString())
+            if (lstRecebto[0].status == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.F.GetHashCode().ToString())
             {
                 try
                 {
@@ -78,7 +78,7 @@ namespace VendaBalcao
                                     objPedItem.cod_pedido = new Nullable<int>(int.Parse(item.Cells["fk_cod_pedido"].Value.ToString()));
                                     objPedItem.fk_cod_emp = _CodEmp;
                                     objPedItem.seq_item_compras = new Nullable<int>(int.Parse(item.Cells["item_pedido"].Value.ToString()));
-                                    objPedItem.status = DrasaZa.business.PedidoCompras.StatusCompra.AB.GetHashCode().ToString();
+                                    objPedItem.status = DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString();
 
                                     DrasaZa.controller.PedidoItensComprasFacade.Instance.SalvarPedidoItensCompras(objPedItem);
                                 }
@@ -331,7 +331,7 @@ namespace VendaBalcao
                     objRecebto.fk_cod_forn = _CodForn;
                     // Cancelling only changes the status to CA. Unlike a reversal, it does not
                     // reopen the linked purchase order items here.
-                    objRecebto.status = DrasaZa.business.RecebtoMercadoria.status_recebto_merc.CA.GetHashCode().ToString();
+                    objRecebto.status = DrasaZa.business.RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString();
 
                     DrasaZa.controller.RecebtoMercadoriaFacade.Instance.AlterarStatusRecebto(objRecebto);
 

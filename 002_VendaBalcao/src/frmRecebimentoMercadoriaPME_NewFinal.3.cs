@@ -492,7 +492,7 @@ namespace VendaBalcao
                     // The status is compared with the enum's numeric value as text. The item is
                     // removed only when the status matches. If no receipt is loaded, or reading
                     // the status fails, the catch removes the item anyway.
-                    if (this.lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.recibo_conferido.GetHashCode().ToString())
+                    if (this.lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
                     {
                         ExcluirItemGrid(iPos);
                     }

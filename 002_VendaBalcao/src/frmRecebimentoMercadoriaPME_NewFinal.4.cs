@@ -628,7 +628,7 @@ namespace VendaBalcao
 
                 // The receipt is always saved as Digitado. The cast to int followed by GetHashCode
                 // returns the same integer, so the text is just that enum's number.
-                this.objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.Digitado).GetHashCode().ToString();
+                this.objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.A).GetHashCode().ToString();
 
                 try
                 {
@@ -713,10 +713,10 @@ namespace VendaBalcao
                         // The third-party material type is matched by the combo index against the
                         // enum values. An index matching neither leaves tipo_material_terceiro
                         // unset.
-                        if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialCedido).GetHashCode().ToString())
-                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialCedido).GetHashCode().ToString();
-                        else if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialEmPoderTerceiros).GetHashCode().ToString())
-                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialEmPoderTerceiros).GetHashCode().ToString();
+                        if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Remessa).GetHashCode().ToString())
+                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Remessa).GetHashCode().ToString();
+                        else if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Retorno).GetHashCode().ToString())
+                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Retorno).GetHashCode().ToString();
 
                         int diasRetorno = 0;
                         // Days to return that are blank or non-numeric are saved as 0 instead of

@@ -28,7 +28,7 @@ namespace VendaBalcao
             // Status codes are compared as the enum's integer value turned to text. An empty or
             // unknown code is treated as a new receipt: editable and saveable, with no status
             // label.
-            if (sCodStatus == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.Aberto.GetHashCode().ToString())
+            if (sCodStatus == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
             {
                 lblStatus.Text = "Aberto";
                 lblStatus.ForeColor = Color.AliceBlue;
@@ -40,7 +40,7 @@ namespace VendaBalcao
                 // it was.
                 FormatarTela(true);
             }
-            else if (sCodStatus == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.Finalizado.GetHashCode().ToString())
+            else if (sCodStatus == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.F.GetHashCode().ToString())
             {
                 lblStatus.Text = "Finalizado";
                 lblStatus.ForeColor = Color.YellowGreen;
@@ -49,7 +49,7 @@ namespace VendaBalcao
                 btnCancelarRecebto.Visible = false;
                 FormatarTela(false);
             }
-            else if (sCodStatus == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.Cancelado.GetHashCode().ToString())
+            else if (sCodStatus == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString())
             {
                 lblStatus.Text = "Cancelado";
                 lblStatus.ForeColor = Color.DimGray;
@@ -709,7 +709,7 @@ namespace VendaBalcao
                 _totalIPI += i.vlr_ipi;
             }
 
-            if (cboRespFrete.SelectedIndex == RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+            if (cboRespFrete.SelectedIndex == RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
             {
                 _TotalNota += _totalFrete;
             }
@@ -794,7 +794,7 @@ namespace VendaBalcao
                         vlrCalc = 0;
 
                     Double valFrete;
-                    if (cboRespFrete.SelectedIndex == RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                    if (cboRespFrete.SelectedIndex == RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                     {
                         valFrete = (vlrTotalFrete * vlrCalc) / 100;
                         lstItemRecebto[i].vlr_frete_item = valFrete;

@@ -60,7 +60,7 @@ namespace VendaBalcao
                         // freight-in-tax-base box is checked. GetHashCode on an enum gives its
                         // underlying value, so this compares the combo index with the enum's
                         // number and depends on the combo items being in enum order.
-                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                         {
                             // Example: unitario 10, frete 6, seguro 0, outras 0, ICMS ST 2, IPI 2,
                             // qtde 4 gives 10 + 10 / 4 = 12.5. The per-item extras are totals for
@@ -96,7 +96,7 @@ namespace VendaBalcao
                         // over.
                         vCustoUnitario = 0;
                         // Same freight rule as for products with no cost record.
-                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                             vCustoUnitario = itemRecebto.unitario + (itemRecebto.vlr_frete_item + itemRecebto.vlr_seguro_item + itemRecebto.outras_desp_item + itemRecebto.vlr_icms_st + itemRecebto.vlr_ipi) / itemRecebto.qtde;
                         else
                             vCustoUnitario = itemRecebto.unitario + (itemRecebto.vlr_seguro_item + itemRecebto.outras_desp_item + itemRecebto.vlr_icms_st + itemRecebto.vlr_ipi) / itemRecebto.qtde;
@@ -117,7 +117,7 @@ namespace VendaBalcao
                         {
                             // The rounded cost only decides whether the item is listed;
                             // vlr_compra_novo below is recomputed from the raw values.
-                            if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                            if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                             {
                                 // Keeps the stored code, name and cost, so the dialog can show the
                                 // old cost next to the new one.

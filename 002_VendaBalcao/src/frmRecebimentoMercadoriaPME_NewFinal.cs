@@ -384,12 +384,12 @@ namespace VendaBalcao
                                 filtroPedItenComp.fk_cod_forn = _CodForn.HasValue ? _CodForn.GetValueOrDefault() : 0;
                                 PedidoItensCompras consultaPedido = filtroPedItenComp;
                                 List<PedidoItensCompras> lstPedItemComp = PedidoItensComprasFacade.Instance.ListRecebimentoMercadoria(consultaPedido);
-                                string status = PedidoCompras.StatusCompra.F.GetHashCode().ToString();
+                                string status = PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString();
                                 // If the query still returns items for this order and item, the
                                 // status becomes FP rather than F.
                                 if (lstPedItemComp.Count > 0)
                                 {
-                                    status = PedidoCompras.StatusCompra.FP.GetHashCode().ToString();
+                                    status = PedidoCompras.StatusCompra.Recebimento_Parcial.GetHashCode().ToString();
                                 }
                                 PedidoItensCompras objAux = new PedidoItensCompras();
                                 objAux.cod_pedido = int.Parse(objRow.Cells["fk_cod_pedido"].Value.ToString());
@@ -398,7 +398,7 @@ namespace VendaBalcao
                                 objAux.status = status;
                                 // The item is marked as settled automatically and records the
                                 // current login as the user who settled it.
-                                objAux.tipo_baixa = PedidoItensCompras.TipoBaixa.Automatica.GetHashCode();
+                                objAux.tipo_baixa = PedidoItensCompras.TipoBaixa.RecebimentoDeMercadoria.GetHashCode();
                                 objAux.baixado_por = _Login;
                                 PedidoItensComprasFacade.Instance.SalvarPedidoItensCompras(objAux);
                             }

@@ -97,7 +97,8 @@ namespace DrasaZa.business
             Encerrado,
             Cancelado,
             Aguardando_Aprovacao,
-            Aguardando_Geracao_PC
+            Aguardando_Geracao_PC,
+            Rejeitado
         }
 
         /// <summary>

@@ -584,5 +584,22 @@ namespace DrasaZa.business
             F = 2,
             C = 3
         }
+
+        /// <summary>
+        /// Who pays the freight; the value is the index of the freight combo (resp_frete).
+        /// </summary>
+        public enum RespFrete
+        {
+            Emitente = 0
+        }
+
+        /// <summary>
+        /// Kind of third-party material; the value is the index of the combo (tipo_material_terceiro).
+        /// </summary>
+        public enum Tipo_Material_Terceiro
+        {
+            Remessa = 0,
+            Retorno = 1
+        }
     }
 }

@@ -146,5 +146,17 @@ namespace DrasaZa.business
             get { return _relacao_cod_requisicao; }
             set { _relacao_cod_requisicao = value; }
         }
+
+        /// <summary>
+        /// Status of a requisition and of its items, held as the number in text.
+        /// </summary>
+        public enum StatusRequisicao
+        {
+            Aberto = 1,
+            AguardandoAprovacao = 2,
+            Requisitado = 3,
+            Encerrado = 4,
+            Cancelado = 5
+        }
     }
 }
