@@ -2,19 +2,13 @@ using System;
 using System.Windows.Forms;
 using DrasaZa.controller;
 using DrasaZa.business;
-using ExtendedControls;
 using System.Collections.Generic;
 using WinControls.ListView;
 using System.Linq;
 using Clipboard = System.Windows.Forms.Clipboard;
 using Microsoft.Reporting.WinForms;
-using UniNfeServicosLibrary;
 using UniNFSeLibrary;
 using UniNFSeLibrary.Servicos.Tipos;
-using NFSEClasses;
-using UniNFSeCancelamentoLibrary.Tipos;
-using Ionic.Utils.Zip;
-using UNE.NFe.Servicos;
 
 namespace VendaBalcao
 {
@@ -324,7 +318,7 @@ namespace VendaBalcao
                 // reports "cadastrado".
                 if (status != null && status == PedidoCompras.StatusCompra.Efetivado)
                     msg = "efetivado";
-                else if (status != null && status == PedidoCompras.StatusCompra.Canceledo)
+                else if (status != null && status == PedidoCompras.StatusCompra.Cancelado)
                     msg = "cancelado";
 
                 // When _SalvarSemCritica is set, the success message is suppressed so other flows

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Net.Mail;
 using System.Windows.Forms;
-using ExtendedControls;
 
 namespace VendaBalcao
 {

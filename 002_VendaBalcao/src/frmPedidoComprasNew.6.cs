@@ -4,16 +4,10 @@ namespace VendaBalcao
     using System.Collections.Generic;
     using System.Data;
     using System.Windows.Forms;
-    using tipos;
     using DrasaZa.controller;
-    using vendabalcao.Funcoes;
     using DrasaZa.business;
-    using ProjetoGeral.business;
     using BoletoNet;
-    using core;
     using DrasaZa;
-    using DrasaZa.reports;
-    using ProjetoGeral.controller;
 
     public partial class frmPedidoComprasNew : Form
     {

@@ -1,706 +1,1144 @@
-using System;
-using System.Windows.Forms;
-
 namespace VendaBalcao
 {
-    public partial class frmPedidoComprasNew : System.Windows.Forms.Form
+    partial class frmPedidoComprasNew
     {
-        #region "CÓDIGO DA APLICAÇÃO - EVENTOS CAMPOS
-
-        private void dtgItens_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void InitializeComponent()
         {
-            if (e.ColumnIndex == 0)
-            {//Editar
-                if (_status_pedido == DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode()) //0 Aberto
-                {
-                    //Carrega Dados item selecionado
-                    EditarItens(e.RowIndex, false/*Edição*/);
-
-                    double _valor_compra = 0, _valor_venda = 0, _PercMargemMedia = 0;
-
-                    //Recalcula os itens do produto
-                    CalcularItensGrid(ref _valor_compra, ref _valor_venda, ref _PercMargemMedia);
-                }
-                else
-                {
-                    LimparItem();
-                    EditarItens(e.RowIndex, true/*Visualizar*/);
-                }
-            }
-
-            if (e.ColumnIndex == 1 && e.RowIndex != -1)
-            {//Excluir
-                if (_status_pedido == DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode()) //0 Aberto
-                {
-                    dtgItens.Rows.Remove(dtgItens.Rows[e.RowIndex]);
-
-                    double _valor_compra = 0, _valor_venda = 0, _PercMargemMedia = 0;
-
-                    //Recalcula os itens do produto
-                    CalcularItensGrid(ref _valor_compra, ref _valor_venda, ref _PercMargemMedia);
-                }
-            }
-
-            if (e.ColumnIndex == 2 && e.RowIndex != -1)
-            {//Encerrar Item
-                //Verificar Status do cupom recuperar lançamento
-                Boolean permBaixar = true;
-
-                if (dtgItens["status", e.RowIndex].Value == null)
-                    permBaixar = false; // Apenas pedidos com status baixado podem ter seus itens encerrados
-                else if (dtgItens["status", e.RowIndex].Value.ToString() == string.Empty)
-                    permBaixar = false; // Apenas pedidos com status baixado podem ter seus itens encerrados
-                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Recebimento_Parcial.GetHashCode().ToString())
-                    permBaixar = false; // Apenas pedidos com status baixado podem ter seus itens encerrados
-                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString())
-                    permBaixar = false; // Itens já baixados não podem ser encerrados novamente
-                else if (dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString())
-                    permBaixar = false; // Apenas pedidos efetivadas podem ter seus itens encerrados
-
-                //Check se já não esta baixado
-                if (dtgItens["status", e.RowIndex].Value != null && dtgItens["status", e.RowIndex].Value.ToString() == DrasaZa.business.PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString())
-                {
-                    System.Windows.Forms.MessageBox.Show("O item já foi Encerrado!", "Atenção...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                    return;
-                }
-                else if (!permBaixar)
-                {
-                    System.Windows.Forms.MessageBox.Show("Para Baixa do item é necessário que o pedido de compras esteja Efetivado!", "Atenção...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                    return;
-                }
-
-                //Encerrar
-                DialogResult _result = System.Windows.Forms.MessageBox.Show("Deseja baixar manualmente esse item?", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-
-                if (_result == DialogResult.No)
-                    return;
-
-                try
-                {
-                    DrasaZa.business.PedidoItensCompras _itensCompra = new DrasaZa.business.PedidoItensCompras();
-                    _itensCompra.cod_pedido = int.Parse(txtDocumento.Text);
-                    _itensCompra.fk_cod_emp = _CodEmp;
-                    _itensCompra.seq_item_compras = int.Parse(dtgItens["seq_item_compras", e.RowIndex].Value.ToString());
-                    _itensCompra.status = DrasaZa.business.PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString();
-                    _itensCompra.tipo_baixa = DrasaZa.business.PedidoItensCompras.TipoBaixa.Manual.GetHashCode();
-                    _itensCompra.baixado_por = _CodUsuario;
-
-                    string resultado = DrasaZa.controller.PedidoItensComprasFacade.Instance.SalvarPedidoItensCompras(_itensCompra);
-                    if (resultado == null)
-                    {
-                        System.Windows.Forms.MessageBox.Show("Baixa realizada com sucesso", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                        CarregarPedidoCompras();
-                    }
-                    else
-                        throw new Exception(resultado);
-
-                }
-                catch (Exception erro)
-                {
-                    throw erro;
-                }
-            }
+            this.components = new System.ComponentModel.Container();
+            this.lblDocumento = new System.Windows.Forms.Label();
+            this.txtDocumento = new System.Windows.Forms.TextBox();
+            this.txtData = new System.Windows.Forms.MaskedTextBox();
+            this.lblEmissaoValidade = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtCnpjCpfForn = new System.Windows.Forms.MaskedTextBox();
+            this.dtgItens = new System.Windows.Forms.DataGridView();
+            this.label4 = new System.Windows.Forms.Label();
+            this.lblTotalCupom = new System.Windows.Forms.Label();
+            this.txtNomeFantasiaForn = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.pnlCapaPedido = new System.Windows.Forms.Panel();
+            this.pnlItens = new System.Windows.Forms.Panel();
+            this.btnIncluir = new System.Windows.Forms.Button();
+            this.txtAdicionais = new System.Windows.Forms.TextBox();
+            this.btnSalvar = new System.Windows.Forms.Button();
+            this.cboCondPagto = new System.Windows.Forms.ComboBox();
+            this.lblCondPagto = new System.Windows.Forms.Label();
+            this.btnPesqCli = new System.Windows.Forms.Button();
+            this.cboStatus = new System.Windows.Forms.ComboBox();
+            this.btnCadastrarPV = new System.Windows.Forms.Button();
+            this.btnCarregar = new System.Windows.Forms.Button();
+            this.btnIncluirCondPagto = new System.Windows.Forms.Button();
+            this.btnIncluirCliente = new System.Windows.Forms.Button();
+            this.tbcItens = new System.Windows.Forms.TabControl();
+            this.tabDados = new System.Windows.Forms.TabPage();
+            this.txtCodProduto = new System.Windows.Forms.TextBox();
+            this.txtCFOP = new System.Windows.Forms.TextBox();
+            this.txtProduto = new System.Windows.Forms.TextBox();
+            this.txtCodigo = new System.Windows.Forms.TextBox();
+            this.txtUnitario = new System.Windows.Forms.TextBox();
+            this.txtQtde = new System.Windows.Forms.TextBox();
+            this.lblCodProduto = new System.Windows.Forms.Label();
+            this.btnIncluirProduto = new System.Windows.Forms.Button();
+            this.cboCfop = new System.Windows.Forms.ComboBox();
+            this.btnAdicionar = new System.Windows.Forms.Button();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.btnPesqProduto = new System.Windows.Forms.Button();
+            this.lblCodigo = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.txtUF_For = new System.Windows.Forms.TextBox();
+            this.tabTributos = new System.Windows.Forms.TabPage();
+            this.btnAdicionarTabTributo = new System.Windows.Forms.Button();
+            this.chkCalcularImpostos = new System.Windows.Forms.CheckBox();
+            this.txtAliqReaisCofins = new System.Windows.Forms.TextBox();
+            this.label58 = new System.Windows.Forms.Label();
+            this.txtAliqReaisPIS = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.txtBaseICMS = new System.Windows.Forms.TextBox();
+            this.txtvlrICMS = new System.Windows.Forms.TextBox();
+            this.txtICMSST = new System.Windows.Forms.TextBox();
+            this.txtRedICMS = new System.Windows.Forms.TextBox();
+            this.txtp_icms = new System.Windows.Forms.TextBox();
+            this.lblBaseICMS = new System.Windows.Forms.Label();
+            this.lblVlrICMS = new System.Windows.Forms.Label();
+            this.lblICMSST = new System.Windows.Forms.Label();
+            this.cboSitTributICMS = new System.Windows.Forms.ComboBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.lblRedICMS = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txtBaseCofins = new System.Windows.Forms.TextBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.txtVlrCofins = new System.Windows.Forms.TextBox();
+            this.txtPercCofins = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.cboSitTributCofins = new System.Windows.Forms.ComboBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.txtBasePIS = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.txtVlrPis = new System.Windows.Forms.TextBox();
+            this.txtPercPIS = new System.Windows.Forms.TextBox();
+            this.label50 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.cboSitTributPis = new System.Windows.Forms.ComboBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.txtBaseIPI = new System.Windows.Forms.TextBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.txtVlrIPI = new System.Windows.Forms.TextBox();
+            this.txtp_ipi = new System.Windows.Forms.TextBox();
+            this.lblVlrIPI = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.cboSitTributIPI = new System.Windows.Forms.ComboBox();
+            this.label47 = new System.Windows.Forms.Label();
+            this.txtIVA = new System.Windows.Forms.TextBox();
+            this.label59 = new System.Windows.Forms.Label();
+            this.btnPesquisarPedido = new System.Windows.Forms.Button();
+            this.txtDtEntrega = new System.Windows.Forms.MaskedTextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.btnCancelarPedido = new System.Windows.Forms.Button();
+            this.btnEfetivarPedido = new System.Windows.Forms.Button();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.btnCopiarPedido = new System.Windows.Forms.Button();
+            this.btnEnviarEmail = new System.Windows.Forms.Button();
+            this.btnExcluir = new System.Windows.Forms.Button();
+            this.label32 = new System.Windows.Forms.Label();
+            this.btnPesqListaPreco = new System.Windows.Forms.Button();
+            this.txtVlrICMSSt = new System.Windows.Forms.TextBox();
+            this.lblVlrICMSSt = new System.Windows.Forms.Label();
+            this.txtBaseICMSST = new System.Windows.Forms.TextBox();
+            this.lblBaseICMSSt = new System.Windows.Forms.Label();
+            this.btnCalcularImpostos = new System.Windows.Forms.Button();
+            this.txtObsEntrega = new System.Windows.Forms.TextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.lblCadastradoPor = new System.Windows.Forms.Label();
+            this.lblAlteradoPor = new System.Windows.Forms.Label();
+            this.txtDescontoItem = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.cboOrigem = new System.Windows.Forms.ComboBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.cboRespFrete = new System.Windows.Forms.ComboBox();
+            this.txtOutrasDesp = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtValorSeguro = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txtValorFrete = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.chkConsumidorFinal = new System.Windows.Forms.CheckBox();
+            this.lblSubCentroCusto = new System.Windows.Forms.Label();
+            this.lblCentroCusto = new System.Windows.Forms.Label();
+            this.cmbCentroCusto = new System.Windows.Forms.ComboBox();
+            this.cmbSubCentroCusto = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cboUnidade = new System.Windows.Forms.ComboBox();
+            this.btnSugestaoCompras = new System.Windows.Forms.Button();
+            this.ImprimirContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.modeloPadrao = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.modeloEspecificProd = new System.Windows.Forms.ToolStripMenuItem();
+            this.txtObservacao = new System.Windows.Forms.TextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.legendaGroupBox = new System.Windows.Forms.GroupBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pcbStatusEncerrado = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.lblStatusEncerrado = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.txtQtdeRecebida = new System.Windows.Forms.TextBox();
+            this.editar = new System.Windows.Forms.DataGridViewImageColumn();
+            this.excluir = new System.Windows.Forms.DataGridViewImageColumn();
+            this.reservar = new System.Windows.Forms.DataGridViewImageColumn();
+            this.cod_produto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nome_produto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.qtde = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.unitario = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_icems = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_icms = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_ipi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_ipi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cod_cfop = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_seq_cod_produto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cod_kit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cod_barras = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.desconto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_desconto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.base_icms_st = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_icms_st = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sit_tributaria_ICMS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.iva = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.base_icms = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_red_bc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_icms_st = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sit_tributaria_ipi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.base_ipi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sit_tributaria_pis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_aliq_pis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.base_pis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_pis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_pis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sit_tributaria_cofins = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_aliq_cofins = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.base_cofins = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.perc_cofins = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vlr_cofins = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dt_entrega = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.item_pedido = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cod_sub_cc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cod_cc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.obs_entrega = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.qtde_recebida = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.seq_item_compras = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cmbContato = new System.Windows.Forms.ComboBox();
+            this.txtRazaoSocialForn = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            this.editar.Name = "editar";
+            this.editar.HeaderText = "editar";
+            this.excluir.Name = "excluir";
+            this.excluir.HeaderText = "excluir";
+            this.reservar.Name = "reservar";
+            this.reservar.HeaderText = "reservar";
+            this.cod_produto.Name = "cod_produto";
+            this.cod_produto.HeaderText = "cod_produto";
+            this.cod_produto.DataPropertyName = "cod_produto";
+            this.nome_produto.Name = "nome_produto";
+            this.nome_produto.HeaderText = "nome_produto";
+            this.nome_produto.DataPropertyName = "nome_produto";
+            this.qtde.Name = "qtde";
+            this.qtde.HeaderText = "qtde";
+            this.qtde.DataPropertyName = "qtde";
+            this.unitario.Name = "unitario";
+            this.unitario.HeaderText = "unitario";
+            this.unitario.DataPropertyName = "unitario";
+            this.perc_icems.Name = "perc_icems";
+            this.perc_icems.HeaderText = "perc_icems";
+            this.perc_icems.DataPropertyName = "perc_icems";
+            this.vlr_icms.Name = "vlr_icms";
+            this.vlr_icms.HeaderText = "vlr_icms";
+            this.vlr_icms.DataPropertyName = "vlr_icms";
+            this.perc_ipi.Name = "perc_ipi";
+            this.perc_ipi.HeaderText = "perc_ipi";
+            this.perc_ipi.DataPropertyName = "perc_ipi";
+            this.vlr_ipi.Name = "vlr_ipi";
+            this.vlr_ipi.HeaderText = "vlr_ipi";
+            this.vlr_ipi.DataPropertyName = "vlr_ipi";
+            this.total.Name = "total";
+            this.total.HeaderText = "total";
+            this.total.DataPropertyName = "total";
+            this.cod_cfop.Name = "cod_cfop";
+            this.cod_cfop.HeaderText = "cod_cfop";
+            this.cod_cfop.DataPropertyName = "cod_cfop";
+            this.fk_seq_cod_produto.Name = "fk_seq_cod_produto";
+            this.fk_seq_cod_produto.HeaderText = "fk_seq_cod_produto";
+            this.fk_seq_cod_produto.DataPropertyName = "fk_seq_cod_produto";
+            this.fk_cod_kit.Name = "fk_cod_kit";
+            this.fk_cod_kit.HeaderText = "fk_cod_kit";
+            this.fk_cod_kit.DataPropertyName = "fk_cod_kit";
+            this.cod_barras.Name = "cod_barras";
+            this.cod_barras.HeaderText = "cod_barras";
+            this.cod_barras.DataPropertyName = "cod_barras";
+            this.desconto.Name = "desconto";
+            this.desconto.HeaderText = "desconto";
+            this.desconto.DataPropertyName = "desconto";
+            this.perc_desconto.Name = "perc_desconto";
+            this.perc_desconto.HeaderText = "perc_desconto";
+            this.perc_desconto.DataPropertyName = "perc_desconto";
+            this.base_icms_st.Name = "base_icms_st";
+            this.base_icms_st.HeaderText = "base_icms_st";
+            this.base_icms_st.DataPropertyName = "base_icms_st";
+            this.vlr_icms_st.Name = "vlr_icms_st";
+            this.vlr_icms_st.HeaderText = "vlr_icms_st";
+            this.vlr_icms_st.DataPropertyName = "vlr_icms_st";
+            this.sit_tributaria_ICMS.Name = "sit_tributaria_ICMS";
+            this.sit_tributaria_ICMS.HeaderText = "sit_tributaria_ICMS";
+            this.sit_tributaria_ICMS.DataPropertyName = "sit_tributaria_ICMS";
+            this.iva.Name = "iva";
+            this.iva.HeaderText = "iva";
+            this.iva.DataPropertyName = "iva";
+            this.base_icms.Name = "base_icms";
+            this.base_icms.HeaderText = "base_icms";
+            this.base_icms.DataPropertyName = "base_icms";
+            this.perc_red_bc.Name = "perc_red_bc";
+            this.perc_red_bc.HeaderText = "perc_red_bc";
+            this.perc_red_bc.DataPropertyName = "perc_red_bc";
+            this.perc_icms_st.Name = "perc_icms_st";
+            this.perc_icms_st.HeaderText = "perc_icms_st";
+            this.perc_icms_st.DataPropertyName = "perc_icms_st";
+            this.sit_tributaria_ipi.Name = "sit_tributaria_ipi";
+            this.sit_tributaria_ipi.HeaderText = "sit_tributaria_ipi";
+            this.sit_tributaria_ipi.DataPropertyName = "sit_tributaria_ipi";
+            this.base_ipi.Name = "base_ipi";
+            this.base_ipi.HeaderText = "base_ipi";
+            this.base_ipi.DataPropertyName = "base_ipi";
+            this.sit_tributaria_pis.Name = "sit_tributaria_pis";
+            this.sit_tributaria_pis.HeaderText = "sit_tributaria_pis";
+            this.sit_tributaria_pis.DataPropertyName = "sit_tributaria_pis";
+            this.vlr_aliq_pis.Name = "vlr_aliq_pis";
+            this.vlr_aliq_pis.HeaderText = "vlr_aliq_pis";
+            this.vlr_aliq_pis.DataPropertyName = "vlr_aliq_pis";
+            this.base_pis.Name = "base_pis";
+            this.base_pis.HeaderText = "base_pis";
+            this.base_pis.DataPropertyName = "base_pis";
+            this.perc_pis.Name = "perc_pis";
+            this.perc_pis.HeaderText = "perc_pis";
+            this.perc_pis.DataPropertyName = "perc_pis";
+            this.vlr_pis.Name = "vlr_pis";
+            this.vlr_pis.HeaderText = "vlr_pis";
+            this.vlr_pis.DataPropertyName = "vlr_pis";
+            this.sit_tributaria_cofins.Name = "sit_tributaria_cofins";
+            this.sit_tributaria_cofins.HeaderText = "sit_tributaria_cofins";
+            this.sit_tributaria_cofins.DataPropertyName = "sit_tributaria_cofins";
+            this.vlr_aliq_cofins.Name = "vlr_aliq_cofins";
+            this.vlr_aliq_cofins.HeaderText = "vlr_aliq_cofins";
+            this.vlr_aliq_cofins.DataPropertyName = "vlr_aliq_cofins";
+            this.base_cofins.Name = "base_cofins";
+            this.base_cofins.HeaderText = "base_cofins";
+            this.base_cofins.DataPropertyName = "base_cofins";
+            this.perc_cofins.Name = "perc_cofins";
+            this.perc_cofins.HeaderText = "perc_cofins";
+            this.perc_cofins.DataPropertyName = "perc_cofins";
+            this.vlr_cofins.Name = "vlr_cofins";
+            this.vlr_cofins.HeaderText = "vlr_cofins";
+            this.vlr_cofins.DataPropertyName = "vlr_cofins";
+            this.dt_entrega.Name = "dt_entrega";
+            this.dt_entrega.HeaderText = "dt_entrega";
+            this.dt_entrega.DataPropertyName = "dt_entrega";
+            this.item_pedido.Name = "item_pedido";
+            this.item_pedido.HeaderText = "item_pedido";
+            this.item_pedido.DataPropertyName = "item_pedido";
+            this.status.Name = "status";
+            this.status.HeaderText = "status";
+            this.status.DataPropertyName = "status";
+            this.fk_cod_sub_cc.Name = "fk_cod_sub_cc";
+            this.fk_cod_sub_cc.HeaderText = "fk_cod_sub_cc";
+            this.fk_cod_sub_cc.DataPropertyName = "fk_cod_sub_cc";
+            this.fk_cod_cc.Name = "fk_cod_cc";
+            this.fk_cod_cc.HeaderText = "fk_cod_cc";
+            this.fk_cod_cc.DataPropertyName = "fk_cod_cc";
+            this.obs_entrega.Name = "obs_entrega";
+            this.obs_entrega.HeaderText = "obs_entrega";
+            this.obs_entrega.DataPropertyName = "obs_entrega";
+            this.qtde_recebida.Name = "qtde_recebida";
+            this.qtde_recebida.HeaderText = "qtde_recebida";
+            this.qtde_recebida.DataPropertyName = "qtde_recebida";
+            this.seq_item_compras.Name = "seq_item_compras";
+            this.seq_item_compras.HeaderText = "seq_item_compras";
+            this.seq_item_compras.DataPropertyName = "seq_item_compras";
+            // dtgItens
+            this.dtgItens.Name = "dtgItens";
+            this.dtgItens.AllowUserToAddRows = false;
+            this.dtgItens.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.editar, this.excluir, this.reservar, this.cod_produto, this.nome_produto, this.qtde, this.unitario, this.perc_icems, this.vlr_icms, this.perc_ipi, this.vlr_ipi, this.total, this.cod_cfop, this.fk_seq_cod_produto, this.fk_cod_kit, this.cod_barras, this.desconto, this.perc_desconto, this.base_icms_st, this.vlr_icms_st, this.sit_tributaria_ICMS, this.iva, this.base_icms, this.perc_red_bc, this.perc_icms_st, this.sit_tributaria_ipi, this.base_ipi, this.sit_tributaria_pis, this.vlr_aliq_pis, this.base_pis, this.perc_pis, this.vlr_pis, this.sit_tributaria_cofins, this.vlr_aliq_cofins, this.base_cofins, this.perc_cofins, this.vlr_cofins, this.dt_entrega, this.item_pedido, this.status, this.fk_cod_sub_cc, this.fk_cod_cc, this.obs_entrega, this.qtde_recebida, this.seq_item_compras });
+            this.dtgItens.Columns.Add("origem", "origem");
+            this.dtgItens.Columns["origem"].DataPropertyName = "origem";
+            this.dtgItens.Columns.Add("qtde_confronto", "qtde_confronto");
+            this.dtgItens.Columns["qtde_confronto"].DataPropertyName = "qtde_confronto";
+            this.dtgItens.Columns.Add("perc_comissao_gerente", "perc_comissao_gerente");
+            this.dtgItens.Columns["perc_comissao_gerente"].DataPropertyName = "perc_comissao_gerente";
+            this.dtgItens.Columns.Add("perc_comissao_vendedor", "perc_comissao_vendedor");
+            this.dtgItens.Columns["perc_comissao_vendedor"].DataPropertyName = "perc_comissao_vendedor";
+            this.dtgItens.Columns.Add("fk_id_estoque", "fk_id_estoque");
+            this.dtgItens.Columns["fk_id_estoque"].DataPropertyName = "fk_id_estoque";
+            this.dtgItens.Columns.Add("fk_cod_orcamento", "fk_cod_orcamento");
+            this.dtgItens.Columns["fk_cod_orcamento"].DataPropertyName = "fk_cod_orcamento";
+            this.dtgItens.Columns.Add("fk_item_orcamento", "fk_item_orcamento");
+            this.dtgItens.Columns["fk_item_orcamento"].DataPropertyName = "fk_item_orcamento";
+            this.dtgItens.Columns.Add("vlr_custo_produto", "vlr_custo_produto");
+            this.dtgItens.Columns["vlr_custo_produto"].DataPropertyName = "vlr_custo_produto";
+            this.dtgItens.Columns.Add("perc_lucro", "perc_lucro");
+            this.dtgItens.Columns["perc_lucro"].DataPropertyName = "perc_lucro";
+            this.dtgItens.Columns.Add("perc_lucro_ini", "perc_lucro_ini");
+            this.dtgItens.Columns["perc_lucro_ini"].DataPropertyName = "perc_lucro_ini";
+            this.dtgItens.Columns.Add("perc_lucro_fim", "perc_lucro_fim");
+            this.dtgItens.Columns["perc_lucro_fim"].DataPropertyName = "perc_lucro_fim";
+            this.dtgItens.Columns.Add("fk_cod_unidade", "fk_cod_unidade");
+            this.dtgItens.Columns["fk_cod_unidade"].DataPropertyName = "fk_cod_unidade";
+            this.dtgItens.Columns.Add("fk_cod_cotacao", "fk_cod_cotacao");
+            this.dtgItens.Columns["fk_cod_cotacao"].DataPropertyName = "fk_cod_cotacao";
+            this.dtgItens.Columns.Add("fk_cod_item_cotacao", "fk_cod_item_cotacao");
+            this.dtgItens.Columns["fk_cod_item_cotacao"].DataPropertyName = "fk_cod_item_cotacao";
+            this.dtgItens.Columns.Add("tipo_baixa", "tipo_baixa");
+            this.dtgItens.Columns["tipo_baixa"].DataPropertyName = "tipo_baixa";
+            this.dtgItens.Columns.Add("dt_baixa", "dt_baixa");
+            this.dtgItens.Columns["dt_baixa"].DataPropertyName = "dt_baixa";
+            this.dtgItens.Columns.Add("baixado_por", "baixado_por");
+            this.dtgItens.Columns["baixado_por"].DataPropertyName = "baixado_por";
+            this.dtgItens.Columns.Add("fk_numr_op", "fk_numr_op");
+            this.dtgItens.Columns["fk_numr_op"].DataPropertyName = "fk_numr_op";
+            this.dtgItens.Columns.Add("vlr_bc_II", "vlr_bc_II");
+            this.dtgItens.Columns["vlr_bc_II"].DataPropertyName = "vlr_bc_II";
+            this.ImprimirContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.modeloPadrao, this.toolStripSeparator1, this.modeloEspecificProd });
+            this.modeloPadrao.Text = "modeloPadrao";
+            this.modeloEspecificProd.Text = "modeloEspecificProd";
+            this.lblDocumento.Name = "lblDocumento";
+            this.lblDocumento.Location = new System.Drawing.Point(10, 10);
+            this.lblDocumento.Size = new System.Drawing.Size(150, 20);
+            this.lblDocumento.Text = "Documento";
+            this.Controls.Add(this.lblDocumento);
+            this.txtDocumento.Name = "txtDocumento";
+            this.txtDocumento.Location = new System.Drawing.Point(166, 10);
+            this.txtDocumento.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtDocumento);
+            this.txtData.Name = "txtData";
+            this.txtData.Location = new System.Drawing.Point(322, 10);
+            this.txtData.Size = new System.Drawing.Size(110, 24);
+            this.Controls.Add(this.txtData);
+            this.lblEmissaoValidade.Name = "lblEmissaoValidade";
+            this.lblEmissaoValidade.Location = new System.Drawing.Point(438, 10);
+            this.lblEmissaoValidade.Size = new System.Drawing.Size(150, 20);
+            this.lblEmissaoValidade.Text = "Emissao Validade";
+            this.Controls.Add(this.lblEmissaoValidade);
+            this.label3.Name = "label3";
+            this.label3.Location = new System.Drawing.Point(594, 10);
+            this.label3.Size = new System.Drawing.Size(150, 20);
+            this.label3.Text = "";
+            this.Controls.Add(this.label3);
+            this.txtCnpjCpfForn.Name = "txtCnpjCpfForn";
+            this.txtCnpjCpfForn.Location = new System.Drawing.Point(750, 10);
+            this.txtCnpjCpfForn.Size = new System.Drawing.Size(110, 24);
+            this.Controls.Add(this.txtCnpjCpfForn);
+            this.label4.Name = "label4";
+            this.label4.Location = new System.Drawing.Point(866, 10);
+            this.label4.Size = new System.Drawing.Size(150, 20);
+            this.label4.Text = "";
+            this.Controls.Add(this.label4);
+            this.lblTotalCupom.Name = "lblTotalCupom";
+            this.lblTotalCupom.Location = new System.Drawing.Point(1022, 10);
+            this.lblTotalCupom.Size = new System.Drawing.Size(150, 20);
+            this.lblTotalCupom.Text = "Total Cupom";
+            this.Controls.Add(this.lblTotalCupom);
+            this.txtNomeFantasiaForn.Name = "txtNomeFantasiaForn";
+            this.txtNomeFantasiaForn.Location = new System.Drawing.Point(10, 40);
+            this.txtNomeFantasiaForn.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtNomeFantasiaForn);
+            this.label24.Name = "label24";
+            this.label24.Location = new System.Drawing.Point(166, 40);
+            this.label24.Size = new System.Drawing.Size(150, 20);
+            this.label24.Text = "";
+            this.Controls.Add(this.label24);
+            this.btnIncluir.Name = "btnIncluir";
+            this.btnIncluir.Location = new System.Drawing.Point(322, 40);
+            this.btnIncluir.Size = new System.Drawing.Size(110, 24);
+            this.btnIncluir.Text = "Incluir";
+            this.Controls.Add(this.btnIncluir);
+            this.txtAdicionais.Name = "txtAdicionais";
+            this.txtAdicionais.Location = new System.Drawing.Point(438, 40);
+            this.txtAdicionais.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtAdicionais);
+            this.btnSalvar.Name = "btnSalvar";
+            this.btnSalvar.Location = new System.Drawing.Point(594, 40);
+            this.btnSalvar.Size = new System.Drawing.Size(110, 24);
+            this.btnSalvar.Text = "Salvar";
+            this.Controls.Add(this.btnSalvar);
+            this.cboCondPagto.Name = "cboCondPagto";
+            this.cboCondPagto.Location = new System.Drawing.Point(710, 40);
+            this.cboCondPagto.Size = new System.Drawing.Size(150, 24);
+            this.cboCondPagto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboCondPagto);
+            this.lblCondPagto.Name = "lblCondPagto";
+            this.lblCondPagto.Location = new System.Drawing.Point(866, 40);
+            this.lblCondPagto.Size = new System.Drawing.Size(150, 20);
+            this.lblCondPagto.Text = "Cond Pagto";
+            this.Controls.Add(this.lblCondPagto);
+            this.btnPesqCli.Name = "btnPesqCli";
+            this.btnPesqCli.Location = new System.Drawing.Point(1022, 40);
+            this.btnPesqCli.Size = new System.Drawing.Size(110, 24);
+            this.btnPesqCli.Text = "Pesq Cli";
+            this.Controls.Add(this.btnPesqCli);
+            this.cboStatus.Name = "cboStatus";
+            this.cboStatus.Location = new System.Drawing.Point(10, 70);
+            this.cboStatus.Size = new System.Drawing.Size(150, 24);
+            this.cboStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboStatus);
+            this.btnCadastrarPV.Name = "btnCadastrarPV";
+            this.btnCadastrarPV.Location = new System.Drawing.Point(166, 70);
+            this.btnCadastrarPV.Size = new System.Drawing.Size(110, 24);
+            this.btnCadastrarPV.Text = "Cadastrar PV";
+            this.Controls.Add(this.btnCadastrarPV);
+            this.btnCarregar.Name = "btnCarregar";
+            this.btnCarregar.Location = new System.Drawing.Point(282, 70);
+            this.btnCarregar.Size = new System.Drawing.Size(110, 24);
+            this.btnCarregar.Text = "Carregar";
+            this.Controls.Add(this.btnCarregar);
+            this.btnIncluirCondPagto.Name = "btnIncluirCondPagto";
+            this.btnIncluirCondPagto.Location = new System.Drawing.Point(398, 70);
+            this.btnIncluirCondPagto.Size = new System.Drawing.Size(110, 24);
+            this.btnIncluirCondPagto.Text = "Incluir Cond Pagto";
+            this.Controls.Add(this.btnIncluirCondPagto);
+            this.btnIncluirCliente.Name = "btnIncluirCliente";
+            this.btnIncluirCliente.Location = new System.Drawing.Point(514, 70);
+            this.btnIncluirCliente.Size = new System.Drawing.Size(110, 24);
+            this.btnIncluirCliente.Text = "Incluir Cliente";
+            this.Controls.Add(this.btnIncluirCliente);
+            this.txtCodProduto.Name = "txtCodProduto";
+            this.txtCodProduto.Location = new System.Drawing.Point(630, 70);
+            this.txtCodProduto.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtCodProduto);
+            this.txtCFOP.Name = "txtCFOP";
+            this.txtCFOP.Location = new System.Drawing.Point(786, 70);
+            this.txtCFOP.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtCFOP);
+            this.txtProduto.Name = "txtProduto";
+            this.txtProduto.Location = new System.Drawing.Point(942, 70);
+            this.txtProduto.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtProduto);
+            this.txtCodigo.Name = "txtCodigo";
+            this.txtCodigo.Location = new System.Drawing.Point(10, 100);
+            this.txtCodigo.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtCodigo);
+            this.txtUnitario.Name = "txtUnitario";
+            this.txtUnitario.Location = new System.Drawing.Point(166, 100);
+            this.txtUnitario.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtUnitario);
+            this.txtQtde.Name = "txtQtde";
+            this.txtQtde.Location = new System.Drawing.Point(322, 100);
+            this.txtQtde.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtQtde);
+            this.lblCodProduto.Name = "lblCodProduto";
+            this.lblCodProduto.Location = new System.Drawing.Point(478, 100);
+            this.lblCodProduto.Size = new System.Drawing.Size(150, 20);
+            this.lblCodProduto.Text = "Cod Produto";
+            this.Controls.Add(this.lblCodProduto);
+            this.btnIncluirProduto.Name = "btnIncluirProduto";
+            this.btnIncluirProduto.Location = new System.Drawing.Point(634, 100);
+            this.btnIncluirProduto.Size = new System.Drawing.Size(110, 24);
+            this.btnIncluirProduto.Text = "Incluir Produto";
+            this.Controls.Add(this.btnIncluirProduto);
+            this.cboCfop.Name = "cboCfop";
+            this.cboCfop.Location = new System.Drawing.Point(750, 100);
+            this.cboCfop.Size = new System.Drawing.Size(150, 24);
+            this.cboCfop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboCfop);
+            this.btnAdicionar.Name = "btnAdicionar";
+            this.btnAdicionar.Location = new System.Drawing.Point(906, 100);
+            this.btnAdicionar.Size = new System.Drawing.Size(110, 24);
+            this.btnAdicionar.Text = "Adicionar";
+            this.Controls.Add(this.btnAdicionar);
+            this.label27.Name = "label27";
+            this.label27.Location = new System.Drawing.Point(1022, 100);
+            this.label27.Size = new System.Drawing.Size(150, 20);
+            this.label27.Text = "";
+            this.Controls.Add(this.label27);
+            this.label19.Name = "label19";
+            this.label19.Location = new System.Drawing.Point(10, 130);
+            this.label19.Size = new System.Drawing.Size(150, 20);
+            this.label19.Text = "";
+            this.Controls.Add(this.label19);
+            this.btnPesqProduto.Name = "btnPesqProduto";
+            this.btnPesqProduto.Location = new System.Drawing.Point(166, 130);
+            this.btnPesqProduto.Size = new System.Drawing.Size(110, 24);
+            this.btnPesqProduto.Text = "Pesq Produto";
+            this.Controls.Add(this.btnPesqProduto);
+            this.lblCodigo.Name = "lblCodigo";
+            this.lblCodigo.Location = new System.Drawing.Point(282, 130);
+            this.lblCodigo.Size = new System.Drawing.Size(150, 20);
+            this.lblCodigo.Text = "Codigo";
+            this.Controls.Add(this.lblCodigo);
+            this.label20.Name = "label20";
+            this.label20.Location = new System.Drawing.Point(438, 130);
+            this.label20.Size = new System.Drawing.Size(150, 20);
+            this.label20.Text = "";
+            this.Controls.Add(this.label20);
+            this.label21.Name = "label21";
+            this.label21.Location = new System.Drawing.Point(594, 130);
+            this.label21.Size = new System.Drawing.Size(150, 20);
+            this.label21.Text = "";
+            this.Controls.Add(this.label21);
+            this.label45.Name = "label45";
+            this.label45.Location = new System.Drawing.Point(750, 130);
+            this.label45.Size = new System.Drawing.Size(150, 20);
+            this.label45.Text = "";
+            this.Controls.Add(this.label45);
+            this.label46.Name = "label46";
+            this.label46.Location = new System.Drawing.Point(906, 130);
+            this.label46.Size = new System.Drawing.Size(150, 20);
+            this.label46.Text = "";
+            this.Controls.Add(this.label46);
+            this.txtUF_For.Name = "txtUF_For";
+            this.txtUF_For.Location = new System.Drawing.Point(10, 160);
+            this.txtUF_For.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtUF_For);
+            this.btnAdicionarTabTributo.Name = "btnAdicionarTabTributo";
+            this.btnAdicionarTabTributo.Location = new System.Drawing.Point(166, 160);
+            this.btnAdicionarTabTributo.Size = new System.Drawing.Size(110, 24);
+            this.btnAdicionarTabTributo.Text = "Adicionar Tab Tributo";
+            this.Controls.Add(this.btnAdicionarTabTributo);
+            this.chkCalcularImpostos.Name = "chkCalcularImpostos";
+            this.chkCalcularImpostos.Location = new System.Drawing.Point(282, 160);
+            this.chkCalcularImpostos.Size = new System.Drawing.Size(150, 24);
+            this.chkCalcularImpostos.Text = "Calcular Impostos";
+            this.Controls.Add(this.chkCalcularImpostos);
+            this.txtAliqReaisCofins.Name = "txtAliqReaisCofins";
+            this.txtAliqReaisCofins.Location = new System.Drawing.Point(438, 160);
+            this.txtAliqReaisCofins.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtAliqReaisCofins);
+            this.label58.Name = "label58";
+            this.label58.Location = new System.Drawing.Point(594, 160);
+            this.label58.Size = new System.Drawing.Size(150, 20);
+            this.label58.Text = "";
+            this.Controls.Add(this.label58);
+            this.txtAliqReaisPIS.Name = "txtAliqReaisPIS";
+            this.txtAliqReaisPIS.Location = new System.Drawing.Point(750, 160);
+            this.txtAliqReaisPIS.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtAliqReaisPIS);
+            this.label57.Name = "label57";
+            this.label57.Location = new System.Drawing.Point(906, 160);
+            this.label57.Size = new System.Drawing.Size(150, 20);
+            this.label57.Text = "";
+            this.Controls.Add(this.label57);
+            this.txtBaseICMS.Name = "txtBaseICMS";
+            this.txtBaseICMS.Location = new System.Drawing.Point(10, 190);
+            this.txtBaseICMS.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtBaseICMS);
+            this.txtvlrICMS.Name = "txtvlrICMS";
+            this.txtvlrICMS.Location = new System.Drawing.Point(166, 190);
+            this.txtvlrICMS.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtvlrICMS);
+            this.txtICMSST.Name = "txtICMSST";
+            this.txtICMSST.Location = new System.Drawing.Point(322, 190);
+            this.txtICMSST.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtICMSST);
+            this.txtRedICMS.Name = "txtRedICMS";
+            this.txtRedICMS.Location = new System.Drawing.Point(478, 190);
+            this.txtRedICMS.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtRedICMS);
+            this.txtp_icms.Name = "txtp_icms";
+            this.txtp_icms.Location = new System.Drawing.Point(634, 190);
+            this.txtp_icms.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtp_icms);
+            this.lblBaseICMS.Name = "lblBaseICMS";
+            this.lblBaseICMS.Location = new System.Drawing.Point(790, 190);
+            this.lblBaseICMS.Size = new System.Drawing.Size(150, 20);
+            this.lblBaseICMS.Text = "Base ICMS";
+            this.Controls.Add(this.lblBaseICMS);
+            this.lblVlrICMS.Name = "lblVlrICMS";
+            this.lblVlrICMS.Location = new System.Drawing.Point(946, 190);
+            this.lblVlrICMS.Size = new System.Drawing.Size(150, 20);
+            this.lblVlrICMS.Text = "Vlr ICMS";
+            this.Controls.Add(this.lblVlrICMS);
+            this.lblICMSST.Name = "lblICMSST";
+            this.lblICMSST.Location = new System.Drawing.Point(10, 220);
+            this.lblICMSST.Size = new System.Drawing.Size(150, 20);
+            this.lblICMSST.Text = "ICMSST";
+            this.Controls.Add(this.lblICMSST);
+            this.cboSitTributICMS.Name = "cboSitTributICMS";
+            this.cboSitTributICMS.Location = new System.Drawing.Point(166, 220);
+            this.cboSitTributICMS.Size = new System.Drawing.Size(150, 24);
+            this.cboSitTributICMS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboSitTributICMS);
+            this.label34.Name = "label34";
+            this.label34.Location = new System.Drawing.Point(322, 220);
+            this.label34.Size = new System.Drawing.Size(150, 20);
+            this.label34.Text = "";
+            this.Controls.Add(this.label34);
+            this.lblRedICMS.Name = "lblRedICMS";
+            this.lblRedICMS.Location = new System.Drawing.Point(478, 220);
+            this.lblRedICMS.Size = new System.Drawing.Size(150, 20);
+            this.lblRedICMS.Text = "Red ICMS";
+            this.Controls.Add(this.lblRedICMS);
+            this.label22.Name = "label22";
+            this.label22.Location = new System.Drawing.Point(634, 220);
+            this.label22.Size = new System.Drawing.Size(150, 20);
+            this.label22.Text = "";
+            this.Controls.Add(this.label22);
+            this.txtBaseCofins.Name = "txtBaseCofins";
+            this.txtBaseCofins.Location = new System.Drawing.Point(790, 220);
+            this.txtBaseCofins.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtBaseCofins);
+            this.label53.Name = "label53";
+            this.label53.Location = new System.Drawing.Point(946, 220);
+            this.label53.Size = new System.Drawing.Size(150, 20);
+            this.label53.Text = "";
+            this.Controls.Add(this.label53);
+            this.txtVlrCofins.Name = "txtVlrCofins";
+            this.txtVlrCofins.Location = new System.Drawing.Point(10, 250);
+            this.txtVlrCofins.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtVlrCofins);
+            this.txtPercCofins.Name = "txtPercCofins";
+            this.txtPercCofins.Location = new System.Drawing.Point(166, 250);
+            this.txtPercCofins.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtPercCofins);
+            this.label54.Name = "label54";
+            this.label54.Location = new System.Drawing.Point(322, 250);
+            this.label54.Size = new System.Drawing.Size(150, 20);
+            this.label54.Text = "";
+            this.Controls.Add(this.label54);
+            this.label55.Name = "label55";
+            this.label55.Location = new System.Drawing.Point(478, 250);
+            this.label55.Size = new System.Drawing.Size(150, 20);
+            this.label55.Text = "";
+            this.Controls.Add(this.label55);
+            this.cboSitTributCofins.Name = "cboSitTributCofins";
+            this.cboSitTributCofins.Location = new System.Drawing.Point(634, 250);
+            this.cboSitTributCofins.Size = new System.Drawing.Size(150, 24);
+            this.cboSitTributCofins.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboSitTributCofins);
+            this.label56.Name = "label56";
+            this.label56.Location = new System.Drawing.Point(790, 250);
+            this.label56.Size = new System.Drawing.Size(150, 20);
+            this.label56.Text = "";
+            this.Controls.Add(this.label56);
+            this.txtBasePIS.Name = "txtBasePIS";
+            this.txtBasePIS.Location = new System.Drawing.Point(946, 250);
+            this.txtBasePIS.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtBasePIS);
+            this.label49.Name = "label49";
+            this.label49.Location = new System.Drawing.Point(10, 280);
+            this.label49.Size = new System.Drawing.Size(150, 20);
+            this.label49.Text = "";
+            this.Controls.Add(this.label49);
+            this.txtVlrPis.Name = "txtVlrPis";
+            this.txtVlrPis.Location = new System.Drawing.Point(166, 280);
+            this.txtVlrPis.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtVlrPis);
+            this.txtPercPIS.Name = "txtPercPIS";
+            this.txtPercPIS.Location = new System.Drawing.Point(322, 280);
+            this.txtPercPIS.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtPercPIS);
+            this.label50.Name = "label50";
+            this.label50.Location = new System.Drawing.Point(478, 280);
+            this.label50.Size = new System.Drawing.Size(150, 20);
+            this.label50.Text = "";
+            this.Controls.Add(this.label50);
+            this.label51.Name = "label51";
+            this.label51.Location = new System.Drawing.Point(634, 280);
+            this.label51.Size = new System.Drawing.Size(150, 20);
+            this.label51.Text = "";
+            this.Controls.Add(this.label51);
+            this.cboSitTributPis.Name = "cboSitTributPis";
+            this.cboSitTributPis.Location = new System.Drawing.Point(790, 280);
+            this.cboSitTributPis.Size = new System.Drawing.Size(150, 24);
+            this.cboSitTributPis.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboSitTributPis);
+            this.label52.Name = "label52";
+            this.label52.Location = new System.Drawing.Point(946, 280);
+            this.label52.Size = new System.Drawing.Size(150, 20);
+            this.label52.Text = "";
+            this.Controls.Add(this.label52);
+            this.txtBaseIPI.Name = "txtBaseIPI";
+            this.txtBaseIPI.Location = new System.Drawing.Point(10, 310);
+            this.txtBaseIPI.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtBaseIPI);
+            this.label48.Name = "label48";
+            this.label48.Location = new System.Drawing.Point(166, 310);
+            this.label48.Size = new System.Drawing.Size(150, 20);
+            this.label48.Text = "";
+            this.Controls.Add(this.label48);
+            this.txtVlrIPI.Name = "txtVlrIPI";
+            this.txtVlrIPI.Location = new System.Drawing.Point(322, 310);
+            this.txtVlrIPI.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtVlrIPI);
+            this.txtp_ipi.Name = "txtp_ipi";
+            this.txtp_ipi.Location = new System.Drawing.Point(478, 310);
+            this.txtp_ipi.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtp_ipi);
+            this.lblVlrIPI.Name = "lblVlrIPI";
+            this.lblVlrIPI.Location = new System.Drawing.Point(634, 310);
+            this.lblVlrIPI.Size = new System.Drawing.Size(150, 20);
+            this.lblVlrIPI.Text = "Vlr IPI";
+            this.Controls.Add(this.lblVlrIPI);
+            this.label23.Name = "label23";
+            this.label23.Location = new System.Drawing.Point(790, 310);
+            this.label23.Size = new System.Drawing.Size(150, 20);
+            this.label23.Text = "";
+            this.Controls.Add(this.label23);
+            this.cboSitTributIPI.Name = "cboSitTributIPI";
+            this.cboSitTributIPI.Location = new System.Drawing.Point(946, 310);
+            this.cboSitTributIPI.Size = new System.Drawing.Size(150, 24);
+            this.cboSitTributIPI.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboSitTributIPI);
+            this.label47.Name = "label47";
+            this.label47.Location = new System.Drawing.Point(10, 340);
+            this.label47.Size = new System.Drawing.Size(150, 20);
+            this.label47.Text = "";
+            this.Controls.Add(this.label47);
+            this.txtIVA.Name = "txtIVA";
+            this.txtIVA.Location = new System.Drawing.Point(166, 340);
+            this.txtIVA.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtIVA);
+            this.label59.Name = "label59";
+            this.label59.Location = new System.Drawing.Point(322, 340);
+            this.label59.Size = new System.Drawing.Size(150, 20);
+            this.label59.Text = "";
+            this.Controls.Add(this.label59);
+            this.btnPesquisarPedido.Name = "btnPesquisarPedido";
+            this.btnPesquisarPedido.Location = new System.Drawing.Point(478, 340);
+            this.btnPesquisarPedido.Size = new System.Drawing.Size(110, 24);
+            this.btnPesquisarPedido.Text = "Pesquisar Pedido";
+            this.Controls.Add(this.btnPesquisarPedido);
+            this.txtDtEntrega.Name = "txtDtEntrega";
+            this.txtDtEntrega.Location = new System.Drawing.Point(594, 340);
+            this.txtDtEntrega.Size = new System.Drawing.Size(110, 24);
+            this.Controls.Add(this.txtDtEntrega);
+            this.label10.Name = "label10";
+            this.label10.Location = new System.Drawing.Point(710, 340);
+            this.label10.Size = new System.Drawing.Size(150, 20);
+            this.label10.Text = "";
+            this.Controls.Add(this.label10);
+            this.btnCancelarPedido.Name = "btnCancelarPedido";
+            this.btnCancelarPedido.Location = new System.Drawing.Point(866, 340);
+            this.btnCancelarPedido.Size = new System.Drawing.Size(110, 24);
+            this.btnCancelarPedido.Text = "Cancelar Pedido";
+            this.Controls.Add(this.btnCancelarPedido);
+            this.btnEfetivarPedido.Name = "btnEfetivarPedido";
+            this.btnEfetivarPedido.Location = new System.Drawing.Point(982, 340);
+            this.btnEfetivarPedido.Size = new System.Drawing.Size(110, 24);
+            this.btnEfetivarPedido.Text = "Efetivar Pedido";
+            this.Controls.Add(this.btnEfetivarPedido);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Location = new System.Drawing.Point(10, 370);
+            this.lblStatus.Size = new System.Drawing.Size(150, 20);
+            this.lblStatus.Text = "Status";
+            this.Controls.Add(this.lblStatus);
+            this.btnCopiarPedido.Name = "btnCopiarPedido";
+            this.btnCopiarPedido.Location = new System.Drawing.Point(166, 370);
+            this.btnCopiarPedido.Size = new System.Drawing.Size(110, 24);
+            this.btnCopiarPedido.Text = "Copiar Pedido";
+            this.Controls.Add(this.btnCopiarPedido);
+            this.btnEnviarEmail.Name = "btnEnviarEmail";
+            this.btnEnviarEmail.Location = new System.Drawing.Point(282, 370);
+            this.btnEnviarEmail.Size = new System.Drawing.Size(110, 24);
+            this.btnEnviarEmail.Text = "Enviar Email";
+            this.Controls.Add(this.btnEnviarEmail);
+            this.btnExcluir.Name = "btnExcluir";
+            this.btnExcluir.Location = new System.Drawing.Point(398, 370);
+            this.btnExcluir.Size = new System.Drawing.Size(110, 24);
+            this.btnExcluir.Text = "Excluir";
+            this.Controls.Add(this.btnExcluir);
+            this.label32.Name = "label32";
+            this.label32.Location = new System.Drawing.Point(514, 370);
+            this.label32.Size = new System.Drawing.Size(150, 20);
+            this.label32.Text = "";
+            this.Controls.Add(this.label32);
+            this.btnPesqListaPreco.Name = "btnPesqListaPreco";
+            this.btnPesqListaPreco.Location = new System.Drawing.Point(670, 370);
+            this.btnPesqListaPreco.Size = new System.Drawing.Size(110, 24);
+            this.btnPesqListaPreco.Text = "Pesq Lista Preco";
+            this.Controls.Add(this.btnPesqListaPreco);
+            this.txtVlrICMSSt.Name = "txtVlrICMSSt";
+            this.txtVlrICMSSt.Location = new System.Drawing.Point(786, 370);
+            this.txtVlrICMSSt.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtVlrICMSSt);
+            this.lblVlrICMSSt.Name = "lblVlrICMSSt";
+            this.lblVlrICMSSt.Location = new System.Drawing.Point(942, 370);
+            this.lblVlrICMSSt.Size = new System.Drawing.Size(150, 20);
+            this.lblVlrICMSSt.Text = "Vlr ICMSSt";
+            this.Controls.Add(this.lblVlrICMSSt);
+            this.txtBaseICMSST.Name = "txtBaseICMSST";
+            this.txtBaseICMSST.Location = new System.Drawing.Point(10, 400);
+            this.txtBaseICMSST.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtBaseICMSST);
+            this.lblBaseICMSSt.Name = "lblBaseICMSSt";
+            this.lblBaseICMSSt.Location = new System.Drawing.Point(166, 400);
+            this.lblBaseICMSSt.Size = new System.Drawing.Size(150, 20);
+            this.lblBaseICMSSt.Text = "Base ICMSSt";
+            this.Controls.Add(this.lblBaseICMSSt);
+            this.btnCalcularImpostos.Name = "btnCalcularImpostos";
+            this.btnCalcularImpostos.Location = new System.Drawing.Point(322, 400);
+            this.btnCalcularImpostos.Size = new System.Drawing.Size(110, 24);
+            this.btnCalcularImpostos.Text = "Calcular Impostos";
+            this.Controls.Add(this.btnCalcularImpostos);
+            this.txtObsEntrega.Name = "txtObsEntrega";
+            this.txtObsEntrega.Location = new System.Drawing.Point(438, 400);
+            this.txtObsEntrega.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtObsEntrega);
+            this.label28.Name = "label28";
+            this.label28.Location = new System.Drawing.Point(594, 400);
+            this.label28.Size = new System.Drawing.Size(150, 20);
+            this.label28.Text = "";
+            this.Controls.Add(this.label28);
+            this.label42.Name = "label42";
+            this.label42.Location = new System.Drawing.Point(750, 400);
+            this.label42.Size = new System.Drawing.Size(150, 20);
+            this.label42.Text = "";
+            this.Controls.Add(this.label42);
+            this.label43.Name = "label43";
+            this.label43.Location = new System.Drawing.Point(906, 400);
+            this.label43.Size = new System.Drawing.Size(150, 20);
+            this.label43.Text = "";
+            this.Controls.Add(this.label43);
+            this.lblCadastradoPor.Name = "lblCadastradoPor";
+            this.lblCadastradoPor.Location = new System.Drawing.Point(10, 430);
+            this.lblCadastradoPor.Size = new System.Drawing.Size(150, 20);
+            this.lblCadastradoPor.Text = "Cadastrado Por";
+            this.Controls.Add(this.lblCadastradoPor);
+            this.lblAlteradoPor.Name = "lblAlteradoPor";
+            this.lblAlteradoPor.Location = new System.Drawing.Point(166, 430);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(150, 20);
+            this.lblAlteradoPor.Text = "Alterado Por";
+            this.Controls.Add(this.lblAlteradoPor);
+            this.txtDescontoItem.Name = "txtDescontoItem";
+            this.txtDescontoItem.Location = new System.Drawing.Point(322, 430);
+            this.txtDescontoItem.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtDescontoItem);
+            this.label25.Name = "label25";
+            this.label25.Location = new System.Drawing.Point(478, 430);
+            this.label25.Size = new System.Drawing.Size(150, 20);
+            this.label25.Text = "";
+            this.Controls.Add(this.label25);
+            this.cboOrigem.Name = "cboOrigem";
+            this.cboOrigem.Location = new System.Drawing.Point(634, 430);
+            this.cboOrigem.Size = new System.Drawing.Size(150, 24);
+            this.cboOrigem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboOrigem);
+            this.label33.Name = "label33";
+            this.label33.Location = new System.Drawing.Point(790, 430);
+            this.label33.Size = new System.Drawing.Size(150, 20);
+            this.label33.Text = "";
+            this.Controls.Add(this.label33);
+            this.label13.Name = "label13";
+            this.label13.Location = new System.Drawing.Point(946, 430);
+            this.label13.Size = new System.Drawing.Size(150, 20);
+            this.label13.Text = "";
+            this.Controls.Add(this.label13);
+            this.cboRespFrete.Name = "cboRespFrete";
+            this.cboRespFrete.Location = new System.Drawing.Point(10, 460);
+            this.cboRespFrete.Size = new System.Drawing.Size(150, 24);
+            this.cboRespFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboRespFrete);
+            this.txtOutrasDesp.Name = "txtOutrasDesp";
+            this.txtOutrasDesp.Location = new System.Drawing.Point(166, 460);
+            this.txtOutrasDesp.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtOutrasDesp);
+            this.label9.Name = "label9";
+            this.label9.Location = new System.Drawing.Point(322, 460);
+            this.label9.Size = new System.Drawing.Size(150, 20);
+            this.label9.Text = "";
+            this.Controls.Add(this.label9);
+            this.txtValorSeguro.Name = "txtValorSeguro";
+            this.txtValorSeguro.Location = new System.Drawing.Point(478, 460);
+            this.txtValorSeguro.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtValorSeguro);
+            this.label7.Name = "label7";
+            this.label7.Location = new System.Drawing.Point(634, 460);
+            this.label7.Size = new System.Drawing.Size(150, 20);
+            this.label7.Text = "";
+            this.Controls.Add(this.label7);
+            this.txtValorFrete.Name = "txtValorFrete";
+            this.txtValorFrete.Location = new System.Drawing.Point(790, 460);
+            this.txtValorFrete.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtValorFrete);
+            this.label6.Name = "label6";
+            this.label6.Location = new System.Drawing.Point(946, 460);
+            this.label6.Size = new System.Drawing.Size(150, 20);
+            this.label6.Text = "";
+            this.Controls.Add(this.label6);
+            this.chkConsumidorFinal.Name = "chkConsumidorFinal";
+            this.chkConsumidorFinal.Location = new System.Drawing.Point(10, 490);
+            this.chkConsumidorFinal.Size = new System.Drawing.Size(150, 24);
+            this.chkConsumidorFinal.Text = "Consumidor Final";
+            this.Controls.Add(this.chkConsumidorFinal);
+            this.lblSubCentroCusto.Name = "lblSubCentroCusto";
+            this.lblSubCentroCusto.Location = new System.Drawing.Point(166, 490);
+            this.lblSubCentroCusto.Size = new System.Drawing.Size(150, 20);
+            this.lblSubCentroCusto.Text = "Sub Centro Custo";
+            this.Controls.Add(this.lblSubCentroCusto);
+            this.lblCentroCusto.Name = "lblCentroCusto";
+            this.lblCentroCusto.Location = new System.Drawing.Point(322, 490);
+            this.lblCentroCusto.Size = new System.Drawing.Size(150, 20);
+            this.lblCentroCusto.Text = "Centro Custo";
+            this.Controls.Add(this.lblCentroCusto);
+            this.cmbCentroCusto.Name = "cmbCentroCusto";
+            this.cmbCentroCusto.Location = new System.Drawing.Point(478, 490);
+            this.cmbCentroCusto.Size = new System.Drawing.Size(150, 24);
+            this.cmbCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cmbCentroCusto);
+            this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
+            this.cmbSubCentroCusto.Location = new System.Drawing.Point(634, 490);
+            this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 24);
+            this.cmbSubCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cmbSubCentroCusto);
+            this.label1.Name = "label1";
+            this.label1.Location = new System.Drawing.Point(790, 490);
+            this.label1.Size = new System.Drawing.Size(150, 20);
+            this.label1.Text = "";
+            this.Controls.Add(this.label1);
+            this.cboUnidade.Name = "cboUnidade";
+            this.cboUnidade.Location = new System.Drawing.Point(946, 490);
+            this.cboUnidade.Size = new System.Drawing.Size(150, 24);
+            this.cboUnidade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cboUnidade);
+            this.btnSugestaoCompras.Name = "btnSugestaoCompras";
+            this.btnSugestaoCompras.Location = new System.Drawing.Point(10, 520);
+            this.btnSugestaoCompras.Size = new System.Drawing.Size(110, 24);
+            this.btnSugestaoCompras.Text = "Sugestao Compras";
+            this.Controls.Add(this.btnSugestaoCompras);
+            this.txtObservacao.Name = "txtObservacao";
+            this.txtObservacao.Location = new System.Drawing.Point(126, 520);
+            this.txtObservacao.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtObservacao);
+            this.label26.Name = "label26";
+            this.label26.Location = new System.Drawing.Point(282, 520);
+            this.label26.Size = new System.Drawing.Size(150, 20);
+            this.label26.Text = "";
+            this.Controls.Add(this.label26);
+            this.label2.Name = "label2";
+            this.label2.Location = new System.Drawing.Point(438, 520);
+            this.label2.Size = new System.Drawing.Size(150, 20);
+            this.label2.Text = "";
+            this.Controls.Add(this.label2);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Location = new System.Drawing.Point(594, 520);
+            this.pictureBox4.Size = new System.Drawing.Size(24, 24);
+            this.Controls.Add(this.pictureBox4);
+            this.pcbStatusEncerrado.Name = "pcbStatusEncerrado";
+            this.pcbStatusEncerrado.Location = new System.Drawing.Point(624, 520);
+            this.pcbStatusEncerrado.Size = new System.Drawing.Size(24, 24);
+            this.Controls.Add(this.pcbStatusEncerrado);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Location = new System.Drawing.Point(654, 520);
+            this.pictureBox2.Size = new System.Drawing.Size(24, 24);
+            this.Controls.Add(this.pictureBox2);
+            this.label5.Name = "label5";
+            this.label5.Location = new System.Drawing.Point(684, 520);
+            this.label5.Size = new System.Drawing.Size(150, 20);
+            this.label5.Text = "";
+            this.Controls.Add(this.label5);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Location = new System.Drawing.Point(840, 520);
+            this.pictureBox3.Size = new System.Drawing.Size(24, 24);
+            this.Controls.Add(this.pictureBox3);
+            this.label8.Name = "label8";
+            this.label8.Location = new System.Drawing.Point(870, 520);
+            this.label8.Size = new System.Drawing.Size(150, 20);
+            this.label8.Text = "";
+            this.Controls.Add(this.label8);
+            this.lblStatusEncerrado.Name = "lblStatusEncerrado";
+            this.lblStatusEncerrado.Location = new System.Drawing.Point(1026, 520);
+            this.lblStatusEncerrado.Size = new System.Drawing.Size(150, 20);
+            this.lblStatusEncerrado.Text = "Status Encerrado";
+            this.Controls.Add(this.lblStatusEncerrado);
+            this.label11.Name = "label11";
+            this.label11.Location = new System.Drawing.Point(10, 550);
+            this.label11.Size = new System.Drawing.Size(150, 20);
+            this.label11.Text = "";
+            this.Controls.Add(this.label11);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Location = new System.Drawing.Point(166, 550);
+            this.pictureBox1.Size = new System.Drawing.Size(24, 24);
+            this.Controls.Add(this.pictureBox1);
+            this.txtQtdeRecebida.Name = "txtQtdeRecebida";
+            this.txtQtdeRecebida.Location = new System.Drawing.Point(196, 550);
+            this.txtQtdeRecebida.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtQtdeRecebida);
+            this.cmbContato.Name = "cmbContato";
+            this.cmbContato.Location = new System.Drawing.Point(352, 550);
+            this.cmbContato.Size = new System.Drawing.Size(150, 24);
+            this.cmbContato.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Controls.Add(this.cmbContato);
+            this.txtRazaoSocialForn.Name = "txtRazaoSocialForn";
+            this.txtRazaoSocialForn.Location = new System.Drawing.Point(508, 550);
+            this.txtRazaoSocialForn.Size = new System.Drawing.Size(150, 24);
+            this.Controls.Add(this.txtRazaoSocialForn);
+            this.pnlCapaPedido.Name = "pnlCapaPedido";
+            this.pnlCapaPedido.Location = new System.Drawing.Point(10, 584);
+            this.pnlCapaPedido.Size = new System.Drawing.Size(1160, 20);
+            this.Controls.Add(this.pnlCapaPedido);
+            this.pnlItens.Name = "pnlItens";
+            this.pnlItens.Location = new System.Drawing.Point(10, 608);
+            this.pnlItens.Size = new System.Drawing.Size(1160, 20);
+            this.Controls.Add(this.pnlItens);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Text = "";
+            this.groupBox2.Location = new System.Drawing.Point(10, 632);
+            this.groupBox2.Size = new System.Drawing.Size(1160, 20);
+            this.Controls.Add(this.groupBox2);
+            this.legendaGroupBox.Name = "legendaGroupBox";
+            this.legendaGroupBox.Text = "legendaGroupBox";
+            this.legendaGroupBox.Location = new System.Drawing.Point(10, 656);
+            this.legendaGroupBox.Size = new System.Drawing.Size(1160, 20);
+            this.Controls.Add(this.legendaGroupBox);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Text = "";
+            this.groupBox1.Location = new System.Drawing.Point(10, 680);
+            this.groupBox1.Size = new System.Drawing.Size(1160, 20);
+            this.Controls.Add(this.groupBox1);
+            this.tbcItens.Name = "tbcItens";
+            this.tbcItens.Location = new System.Drawing.Point(10, 704);
+            this.tbcItens.Size = new System.Drawing.Size(1160, 300);
+            this.tabDados.Name = "tabDados";
+            this.tabDados.Text = "Dados";
+            this.tbcItens.Controls.Add(this.tabDados);
+            this.tabTributos.Name = "tabTributos";
+            this.tabTributos.Text = "Tributos";
+            this.tbcItens.Controls.Add(this.tabTributos);
+            this.dtgItens.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabDados.Controls.Add(this.dtgItens);
+            this.Controls.Add(this.tbcItens);
+            this.Load += this.frmPedidoComprasNew_Load;
+            this.txtCodigo.KeyDown += this.txtCodigo_KeyDown;
+            this.btnAdicionar.Click += this.btnAdicionar_Click;
+            this.btnSalvar.Click += this.btnSalvar_Click;
+            this.cmbCentroCusto.SelectedIndexChanged += this.cmbCentroCusto_SelectedIndexChanged;
+            this.cboRespFrete.Leave += this.cboRespFrete_Leave;
+            this.modeloPadrao.Click += this.modeloPadrao_Click;
+            this.modeloEspecificProd.Click += this.modeloEspecificProd_Click;
+            this.txtValorFrete.Leave += this.txtValorFrete_Leave;
+            this.dtgItens.CellClick += this.dtgItens_CellClick;
+            this.txtDocumento.KeyDown += this.txtDocumento_KeyDown;
+            this.dtgItens.CellFormatting += this.dtgItens_CellFormatting;
+            this.cboCondPagto.KeyDown += this.cboCondPagto_KeyDown;
+            this.txtProduto.KeyDown += this.txtProduto_KeyDown;
+            this.btnPesqProduto.Click += this.btnPesqProduto_Click;
+            this.txtValorSeguro.KeyDown += this.txtValorSeguro_KeyDown;
+            this.txtOutrasDesp.KeyDown += this.txtOutrasDesp_KeyDown;
+            this.txtQtde.KeyDown += this.txtQtde_KeyDown;
+            this.txtUnitario.KeyDown += this.txtUnitario_KeyDown;
+            this.txtp_ipi.KeyDown += this.txtp_ipi_KeyDown;
+            this.btnPesqCli.Click += this.btnPesqCli_Click;
+            this.btnCarregar.Click += this.btnCarregar_Click;
+            this.btnIncluirCliente.Click += this.btnIncluirCliente_Click;
+            this.btnIncluirCondPagto.Click += this.btnIncluirCondPagto_Click;
+            this.txtCFOP.TextChanged += this.txtCFOP_TextChanged;
+            this.cboCfop.SelectedIndexChanged += this.cboCfop_SelectedIndexChanged;
+            this.cboSitTributICMS.SelectedIndexChanged += this.cboSitTributICMS_SelectedIndexChanged;
+            this.btnIncluirProduto.Click += this.btnIncluirProduto_Click;
+            this.cboSitTributPis.SelectedIndexChanged += this.cboSitTributPis_SelectedIndexChanged;
+            this.cboSitTributCofins.SelectedIndexChanged += this.cboSitTributCofins_SelectedIndexChanged;
+            this.txtUnitario.KeyDown += this.txtUnitario_KeyDown_1;
+            this.txtDescontoItem.KeyDown += this.txtDescontoItem_KeyDown;
+            this.txtp_icms.KeyDown += this.txtp_icms_KeyDown_1;
+            this.txtUnitario.TextChanged += this.txtUnitario_TextChanged;
+            this.txtQtde.TextChanged += this.txtQtde_TextChanged;
+            this.txtp_ipi.KeyDown += this.txtp_ipi_KeyDown_1;
+            this.txtPercPIS.KeyDown += this.txtPercPIS_KeyDown;
+            this.txtPercCofins.KeyDown += this.txtPercCofins_KeyDown;
+            this.txtBaseICMS.KeyDown += this.txtBaseICMS_KeyDown;
+            this.txtBaseIPI.KeyDown += this.txtBaseIPI_KeyDown;
+            this.txtBasePIS.KeyDown += this.txtBasePIS_KeyDown;
+            this.txtBaseCofins.KeyDown += this.txtBaseCofins_KeyDown;
+            this.txtUnitario.Leave += this.txtUnitario_Leave;
+            this.txtQtde.Leave += this.txtQtde_Leave;
+            this.txtp_icms.Leave += this.txtp_icms_Leave;
+            this.btnPesquisarPedido.Click += this.btnPesquisarPedido_Click;
+            this.chkCalcularImpostos.CheckedChanged += this.chkCalcularImpostos_CheckedChanged;
+            this.btnCancelarPedido.Click += this.btnCancelarPedido_Click;
+            this.btnEfetivarPedido.Click += this.btnEfetivarPedido_Click;
+            this.btnCopiarPedido.Click += this.btnCopiarPedido_Click;
+            this.dtgItens.DataBindingComplete += this.dtgItens_DataBindingComplete;
+            this.btnExcluir.Click += this.btnExcluir_Click;
+            this.txtp_icms.Leave += this.txtp_icms_Leave_1;
+            this.btnCalcularImpostos.Click += this.btnCalcularImpostos_Click;
+            // frmPedidoComprasNew
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1180, 760);
+            this.Name = "frmPedidoComprasNew";
+            this.Text = "frmPedidoComprasNew";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
-
-        private void txtCnpjCpf_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                txtNomeFantasiaForn.Text = string.Empty;
-                PesquisarFornecedor();
-            }
-        }
-
-        private void txtDocumento_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
-            {
-                btnCarregar_Click(null, null);
-            }
-        }
-
-        private void dtgItens_CellFormatting(object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
-        {
-            if (e.ColumnIndex == 12)
-            {
-                dtgItens.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = "Editar";
-            }
-            else if (e.ColumnIndex == 13)
-            {
-                dtgItens.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = "Excluir";
-            }
-        }
-
-        private void txtCnpjCpf_TextChanged(object sender, System.EventArgs e)
-        {
-            if (txtCnpjCpfForn.Text.ToString().Replace("_", "").Replace("-", "").Replace("/", "").Replace(".", "") == string.Empty)
-            {
-                txtCnpjCpfForn.Mask = "";
-            }
-        }
-
-        private void cboCondPagto_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
-            {
-                cboCondPagto.Focus();
-            }
-        }
-
-        private void txtProduto_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                //Buscar Produto
-                Telas.VendaBalcao.frmConsultaProdutoNome _produtos = new Telas.VendaBalcao.frmConsultaProdutoNome(txtCodProduto.Text.Trim(), txtProduto.Text.ToString().Trim(), _CodEmp, _UsuarioMaster.Equals("S"));
-                _produtos.ShowDialog();
-
-                if (_produtos._ret_cod_barras != null)
-                {
-                    txtCodigo.Text = _produtos._ret_cod_barras.ToString();
-                    txtCodProduto.Text = _produtos._ret_codigo;
-                    txtProduto.Text = _produtos._ret_descricao.ToString();
-                    _isento_icms = _produtos._isento_icms;
-                    _isento_ipi = _produtos._isento_ipi;
-                    _sit_tributaria_IPI = _produtos._sit_tributaria_IPI.Trim();
-
-                    //Selecionar Situação tributária                    
-                    cboSitTributICMS.SelectedValue = _produtos._sit_tributaria_ICMS.Trim();
-
-                    if (cboSitTributICMS.SelectedValue != null)
-                    {
-                        ConfiguraBaseReducao(
-                            (
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_Base_de_Calculo_20 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN101 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN102 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN103 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN203 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN300 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN400 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN500 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN900));
-
-                        ConfiguraSubstituicaoTributaria(
-                           (
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Tributada_Com_Cobranca_de_ICMS_por_Subst_Tribut_10 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Isenta_Nao_Tributada_Cobranca_ICMS_ST_30 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202));
-                    }
-                    else
-                    {
-                        System.Windows.Forms.MessageBox.Show("Produto não possui Situação Tributária informada no cadastro de Produtos!", "Atenção...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                    }
-
-                    _iva = _produtos._iva;
-
-                    PesquisarProduto();
-                    txtUnitario.Focus();
-                }
-            }
-        }
-
-        private void btnPesqProduto_Click(object sender, System.EventArgs e)
-        {
-            if (txtNomeFantasiaForn.Text.Trim() == string.Empty)
-            {
-                System.Windows.Forms.MessageBox.Show("Informe o fornecedor antes de selecionar os itens do Pedido de Compras!");
-                txtNomeFantasiaForn.Focus();
-            }
-            else
-            {
-                //Buscar Produto
-                Telas.VendaBalcao.frmConsultaProdutoNome _produtos = new Telas.VendaBalcao.frmConsultaProdutoNome(txtCodProduto.Text.Trim(), txtProduto.Text.ToString().Trim(), _CodEmp, _UsuarioMaster.Equals("S"));
-                _produtos.ShowDialog();
-
-                if (_produtos._ret_cod_barras != null)
-                {
-                    txtCodigo.Text = _produtos._ret_cod_barras.ToString();
-                    txtCodProduto.Text = _produtos._ret_codigo;
-                    txtProduto.Text = _produtos._ret_descricao.ToString();
-                    _isento_icms = _produtos._isento_icms;
-                    _isento_ipi = _produtos._isento_ipi;
-
-                    PesquisarProduto();
-
-                    //Selecionar Situação tributária Simples Nacional
-                    //Se retorno for Tributado pelo Simples Nacional preenche igual ao Cupom Fiscal
-                    if (cboSitTributICMS.SelectedValue != null)
-                    {
-                        ConfiguraBaseReducao(
-                            (
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_Base_de_Calculo_20 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN101 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN102 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN103 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN203 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN300 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN400 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN500 ||
-                                    cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN900));
-
-                        ConfiguraSubstituicaoTributaria(
-                           (
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Tributada_Com_Cobranca_de_ICMS_por_Subst_Tribut_10 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Isenta_Nao_Tributada_Cobranca_ICMS_ST_30 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                                   cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202));
-                    }
-
-                    _iva = _produtos._iva;
-
-                    txtUnitario.Focus();
-
-                    #region "Se Não tiver Sit. tributaria PIS e COFINS dos produtos configura nao tributada"
-
-                    cboSitTributPis_SelectedIndexChanged(null, null);
-                    cboSitTributCofins_SelectedIndexChanged(null, null);
-
-                    #endregion
-                }
-            }
-        }
-
-
-        private void txtValorSeguro_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                double _valor_compra = 0, _valor_venda = 0, _PercMargemMedia = 0;
-                CalcularItensGrid(ref _valor_compra, ref _valor_venda, ref _PercMargemMedia);
-            }
-        }
-
-        private void txtDesconto_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                double _valor_compra = 0, _valor_venda = 0, _PercMargemMedia = 0;
-                CalcularItensGrid(ref _valor_compra, ref _valor_venda, ref _PercMargemMedia);
-            }
-        }
-
-        private void txtOutrasDesp_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                double _valor_compra = 0, _valor_venda = 0, _PercMargemMedia = 0;
-                CalcularItensGrid(ref _valor_compra, ref _valor_venda, ref _PercMargemMedia);
-            }
-        }
-
-        private void txtQtde_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                if (txtQtde.Text == string.Empty)
-                {
-                    txtQtde.Text = Utilitario.Instance.FormatarValorParaTexto(3, 1);
-                }
-
-                txtCodigo.Focus();
-                txtQtde.Focus();
-                CalcularImpostos();
-            }
-        }
-
-        private void txtUnitario_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
-            {
-                txtDescontoItem.Focus();
-            }
-        }
-
-        private void txtp_ipi_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
-            {
-                txtp_icms.Focus();
-            }
-        }
-
-        private void btnPesqCli_Click(object sender, System.EventArgs e)
-        {
-            try
-            {
-                Forms.frmBuscaFornecedor _fontes = new Forms.frmBuscaFornecedor(txtNomeFantasiaForn.Text, "");
-                _fontes.ShowDialog();
-                if (_fontes._CodForn != null && _fontes._CodForn != 0)
-                {
-                    txtNomeFantasiaForn.Text = _fontes._NomeFantasia;
-                    txtRazaoSocialForn.Text = _fontes._RazaoSocial;
-                    txtUF_For.Text = _fontes._Uf;
-                    try
-                    {
-                        if (_fontes._CNPJ.Length > 11)
-                        {//CNPJ
-                            txtCnpjCpfForn.Mask = "00,000,000/0000-00";
-                        }
-                        else if (_fontes._CNPJ.Length == 11)
-                        {//CPF
-                            txtCnpjCpfForn.Mask = "000,000,000-00";
-                        }
-
-                        txtCnpjCpfForn.Text.Replace(",", ".");
-                        txtCnpjCpfForn.Text = _fontes._CNPJ;
-                        btnSugestaoCompras.Visible = true;
-                    }
-                    catch { }
-
-                    try
-                    {
-                        cboCondPagto.SelectedValue = _fontes._CodPagto.ToString();
-                    }
-                    catch { }
-
-                    _CodForn = int.Parse(_fontes._CodForn.ToString());
-                    try
-                    {
-                        CarregarContatos();
-                    }
-                    catch
-                    {
-                    }
-                    CarregarSitTributICMS();
-                }
-            }
-            catch (Exception erro)
-            {
-                System.Windows.Forms.MessageBox.Show("Erro ao buscar fornecedor! Detalhe: " + erro.Message);
-            }
-        }
-
-        private void btnCadastrarNf_Click(object sender, System.EventArgs e)
-        {
-            Limpar_Campos_RazaoSocial_UF_Cli();
-            LimparTela();
-            HabilitaCampos(true);
-            _status_pedido = DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode(); //0 Aberto
-            lblStatus.Text = "1 - CADASTRADO";
-            lblStatus.ForeColor = System.Drawing.Color.Gold;
-            txtDtEntrega.Text = DateTime.Now.Day.ToString().PadLeft(2, '0') + DateTime.Now.Month.ToString().PadLeft(2, '0') + DateTime.Now.Year.ToString();
-            txtDocumento.Enabled = true;
-            btnCarregar.Enabled = false;
-            btnSalvar.Enabled = true;
-            btnSalvar.Visible = true;
-        }
-
-        private void btnPesqNf_Click(object sender, System.EventArgs e)
-        {
-            Limpar_Campos_RazaoSocial_UF_Cli();
-            LimparTela();
-            txtDocumento.Enabled = true;
-            btnCarregar.Enabled = true;
-            txtDocumento.Focus();
-            txtDocumento.SelectAll();
-        }
-
-        private void btnPesqCupom_Click(object sender, System.EventArgs e)
-        {
-            Limpar_Campos_RazaoSocial_UF_Cli();
-            LimparTela();
-            HabilitaCampos(false);
-            txtDocumento.Enabled = true;
-            btnCarregar.Enabled = true;
-            txtDocumento.Focus();
-            txtDocumento.SelectAll();
-        }
-
-        private void btnCarregar_Click(object sender, System.EventArgs e)
-        {
-            if (txtDocumento.Text.Trim().Equals(string.Empty))
-            {
-                System.Windows.Forms.MessageBox.Show("Código do Pedido de Compras é obrigatório!", "Informação...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                txtDocumento.Focus();
-                txtDocumento.SelectAll();
-            }
-            else
-                CarregarPedidoCompras();
-        }
-
-        private void btnIncluirCliente_Click(object sender, System.EventArgs e)
-        {
-            try
-            {
-                DrasaZa.business.Fornecedor _fornecedor = new DrasaZa.business.Fornecedor();
-                _fornecedor.cnpj_forn = txtCnpjCpfForn.Text;
-                _fornecedor.nome_fant_forn = txtNomeFantasiaForn.Text;
-
-                string nome = txtNomeFantasiaForn.Text;
-                string cnpj = txtCnpjCpfForn.Text;
-
-                System.Collections.Generic.List<DrasaZa.business.Fornecedor> ListaFonecedor = DrasaZa.controller.FornecedorFacade.Instance.ListFornecedor(_fornecedor);
-                if (ListaFonecedor.Count == 0)
-                {
-                    var frmFornecedor = new VendaBalcao.Telas.Fornecedor.FrmFornecedor(_CodEmp, null, _CodUsuario, _CasasDecimais);
-                    frmFornecedor.ShowDialog();
-                }
-                else
-                {
-                    var frmcliente = new VendaBalcao.Telas.Cliente.frmCliente(_CodEmp, _CodUsuario, _CasasDecimais);
-                    frmcliente.ShowDialog();
-                }
-            }
-            catch (Exception)
-            {
-                System.Windows.Forms.MessageBox.Show("Erro ao acessar cadastro de clientes!", "Erro");
-            }
-        }
-
-        private void btnIncluirCondPagto_Click(object sender, System.EventArgs e)
-        {
-            try
-            {
-                VendaBalcao.Telas.Financeiro.frmCondicaoPagamento _frmCondPagto = new VendaBalcao.Telas.Financeiro.frmCondicaoPagamento(_CodEmp, _CodUsuario);
-                _frmCondPagto.ShowDialog();
-                VendaBalcao.Utilitario.Instance.CarregaComboBoxCondPagtoeContraApresentacao(cboCondPagto);
-            }
-            catch (Exception)
-            {
-                System.Windows.Forms.MessageBox.Show("Erro ao acessar cadastro de condição de pagamento!", "Erro");
-            }
-        }
-
-        private void txtCFOP_TextChanged(object sender, System.EventArgs e)
-        {
-            try
-            {
-                if (txtCFOP.Text.Trim().Length == 4)
-                {
-                    cboCfop.SelectedValue = txtCFOP.Text.Trim();
-
-                    //Zerar Percentual PIS, Cofins
-                    txtPercPIS.Text = string.Empty;
-                    txtPercCofins.Text = string.Empty;
-                }
-                else
-                {
-                    cboCfop.SelectedIndex = -1;
-                }
-            }
-            catch { }
-        }
-
-        private void cboCfop_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            try
-            {
-                if (cboCfop.SelectedIndex > -1)
-                {
-                    txtCFOP.Text = cboCfop.SelectedValue.ToString();
-                }
-            }
-            catch { }
-
-            BuscaCFOPImpostoAliquotaUFFornecedor();
-
-            CalcularImpostos();
-        }
-
-        private void cboSitTributICMS_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            if (cboSitTributICMS.SelectedValue != null)
-            {
-                ConfiguraBaseReducao(
-                    (
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_Base_de_Calculo_20 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN101 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN102 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN103 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN203 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN300 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN400 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN500 ||
-                            cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN900));
-
-                ConfiguraSubstituicaoTributaria(
-                   (
-                           cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Tributada_Com_Cobranca_de_ICMS_por_Subst_Tribut_10 ||
-                           cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 ||
-                           cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.ST_ICMS.Instance.Isenta_Nao_Tributada_Cobranca_ICMS_ST_30 ||
-                           cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                           cboSitTributICMS.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202));
-            }
-            else
-            {
-                ConfiguraBaseReducao(false);
-                ConfiguraSubstituicaoTributaria(false);
-            }
-        }
-
-        private void btnIncluirProduto_Click(object sender, System.EventArgs e)
-        {
-            VendaBalcao.Telas.Produto.FrmProduto _frmFamilias = new VendaBalcao.Telas.Produto.FrmProduto(_CodEmp, null, _CodUsuario, _CasasDecimais);
-            _frmFamilias.ShowDialog();
-            _frmFamilias.Dispose();
-        }
-
-        private void cboSitTributPis_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            bool enabled = false;
-            try
-            {
-                enabled = (cboSitTributPis.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_Pis.ST_PIS.Instance.Oper_Tribut_Alíq_Unid_Med_Prod);
-            }
-            catch { enabled = false; }
-
-            txtAliqReaisPIS.Enabled = enabled;
-            txtPercPIS.Enabled = !enabled;
-            txtBasePIS.Enabled = !enabled;
-        }
-
-        private void cboSitTributCofins_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            bool enabled = false;
-            try
-            {
-                enabled = (cboSitTributCofins.SelectedValue.ToString() == DrasaZa.business.SituacaoTribut_Cofins.ST_Cofins.Instance.Oper_Tribut_Alíq_Unid_Med_Prod);
-            }
-            catch { enabled = false; }
-
-            txtAliqReaisCofins.Enabled = enabled;
-            txtPercCofins.Enabled = !enabled;
-            txtBaseCofins.Enabled = !enabled;
-        }
-
-        private void txtUnitario_KeyDown_1(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtDescontoItem_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtp_icms_KeyDown_1(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtUnitario_TextChanged(object sender, System.EventArgs e)
-        {
-            CalcularImpostos();
-        }
-
-        private void txtQtde_TextChanged(object sender, System.EventArgs e)
-        {
-            CalcularImpostos();
-        }
-
-        private void txtp_ipi_KeyDown_1(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtPercPIS_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtPercCofins_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtBaseICMS_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtBaseIPI_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtBasePIS_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtBaseCofins_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtTaxaSiscomex_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtPercII_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Tab)
-            {
-                CalcularImpostos();
-            }
-        }
-
-        private void txtUnitario_Leave(object sender, System.EventArgs e)
-        {
-            CalcularImpostos();
-        }
-
-        private void txtQtde_Leave(object sender, System.EventArgs e)
-        {
-            CalcularImpostos();
-        }
-
-        private void txtPercII_Leave(object sender, System.EventArgs e)
-        {
-            CalcularImpostos();
-        }
-
-        private void txtp_icms_Leave(object sender, System.EventArgs e)
-        {
-            CalcularImpostos();
-        }
-        #endregion
     }
 }

@@ -6,7 +6,6 @@ using System.Net.Mail;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Net.NetworkInformation;
-using Bematech;
 
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Linq;
-using DrasaZa.business.Utilitario;
-using WinControlsLibrary;
-using WinControlsLibrary.util;
 using System.Runtime.CompilerServices;
 
 

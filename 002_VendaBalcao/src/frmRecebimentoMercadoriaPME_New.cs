@@ -1,4 +1,3 @@
-using ExtendedControls;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System;

@@ -4,38 +4,23 @@ using System.Windows.Forms;
 using System.Linq;
 using DrasaZa.controller;
 using DrasaZa.business;
-using VendaBalcao.Properties;
 using System.Media;
-using Bematech;
 using System.Security.Cryptography;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
-using NFe_NFCe = DrasaZa.controller.NFe_NFCe;
-using VendaBalcao.Classes;
 using WinControls;
 
 #region NFe
-using NFeServices;
 using UniNFeLibrary;
-using DrasaZa.controller.classes;
-using DrasaZa.business.NFeFramework;
 using Microsoft.Reporting.WinForms;
 using System.Xml.XPath;
 #endregion NFe
 
-using Comp = VendaBalcao.Classes.Compartilhada;
 
-using EspelhoNFCe = VendaBalcao.Classes.EspelhoNFe.NFCe.Relatorio;
 using static DrasaZa.business.RecebtoMercadoria;
 using System.Net.Http;
 using Newtonsoft.Json;
-using DrasaZa.business.Boletos;
 using Newtonsoft.Json.Linq;
-using DrasaZa.business.NotaFaturamento;
-using Boleto.Net;
-using transacoesBancarias;
-using Report.Boleto;
-using NFSeService_NFPSe;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using Ionic.Zlib;

@@ -9,7 +9,6 @@ using DrasaZa.controller;
 using BarcodeLib;
 using UniNFeLibrary;
 using Microsoft.VisualBasic;
-using ExtendedControls;
 using System.Web;
 using Newtonsoft.Json.Linq;
 

@@ -7,19 +7,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using System.Net.Http;
-using Bematech;
 using DrasaZa.business;
 using DrasaZa.controller;
-using UniNfe.NFe.DAL;
-using ExtendedControls;
-using UniNfe.TrataExcecao;
 
 using System.Management;
-using UniNfe;
-using UniNfe.NFe.BLL;
 
-using UniNfe.NFe.Model;
-using NFSeConfig;
 using UniNFSeLibrary;
 using UniNFSeLibrary.Modelos;
 using UniNFSeLibrary.Exceptions;

@@ -1,8 +1,6 @@
-using ExtendedControls;
 using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
-using LibVendaBalcao;
 using System.Drawing.Printing;
 
 namespace VendaBalcao

@@ -4,15 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ExtendedControls;
 using HiQPdf;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using NFEConfig;
 using Newtonsoft.Json;
-using NFSEConfig;
 using DrasaZa.business;
-using DrasaZa.business.Base;
 using DrasaZa.controller;
 using UniNFeLibrary;
 

@@ -43,7 +43,7 @@ namespace DrasaZa.business
                 get { return objST_PIS; }
             }
 
-            public string Oper_Tribut_Al = "01";
+            public string Oper_Tribut_Alíq_Unid_Med_Prod = "03";
 
             public string Operacao_Isenta_Contribuicao = "07";
 
