@@ -674,5 +674,17 @@ namespace VendaBalcao
         }
 
 
+
+        /// <summary>
+        /// Who pays the freight, stored in resp_frete as the number (same codes as the sales order).
+        /// </summary>
+        private enum RespFrete
+        {
+            Emitente_0,
+            Destinatario_1,
+            Terceiros_2,
+            Sem_Frete_9 = 9,
+            Emitente_Vlr_Contabil = 5
+        }
     }
 }

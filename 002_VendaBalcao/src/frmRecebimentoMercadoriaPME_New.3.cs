@@ -356,11 +356,11 @@ namespace VendaBalcao
                 #endregion
                 #region Prepara Lotes
                 List<RecebtoMercadoriaItensLote> lstLotesItemAtual;
-                // Batches are matched to an item by receipt, type and item number together, so an
-                // item can own several batches.
+                // Batches are matched to an item by item number (batches carry no receipt id until
+                // the receipt is saved, nor a type), so an item can own several batches.
                 lstLotesItemAtual = lstRecebtoLote.FindAll(delegate (RecebtoMercadoriaItensLote n)
                 {
-                    return n.fk_cod_recebto == item.fk_cod_recebto && n.fk_cod_tipo == item.fk_cod_tipo && n.item == item.item;
+                    return n.item == item.item;
                 });
                 if (lstLotesItemAtual.Count > 0)
                 {

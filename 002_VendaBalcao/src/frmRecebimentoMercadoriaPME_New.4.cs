@@ -528,7 +528,7 @@ namespace VendaBalcao
                 //Atualiza o custo do produto na tabela Produto antes de ser atualizado o estoque
                 foreach (RecebtoMercadoriaItens item in lstItemRecebto)
                 {
-                    List<CustoProduto> lst = CustoProdutoFacade.Instance.ListCustoProduto(new CustoProduto(_CodEmp, CustoProduto.FlagTipoPesq.CustoPorProduto)
+                    List<CustoProduto> lst = CustoProdutoFacade.Instance.ListCustoProduto(new CustoProduto(_CodEmp, CustoProduto.FlagTipoPesq.PesqNoCustoProduto)
                     {
                         fk_seq_cod_produto = item.fk_seq_cod_produto
                     });

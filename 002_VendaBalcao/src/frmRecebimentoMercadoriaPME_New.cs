@@ -57,7 +57,7 @@ namespace VendaBalcao
         /// treated as a new product and not as one more item picked from a purchase order.
         /// </summary>
         private int? _SeqProdAtual = null; //Auxilia a identificar se na busca de produtos está se querendo incluir um novo produto ou se deseja incluir mais de um produto de origem de busca de Pedido de Compra 
-        public TelaRecebtoMerc _Tela;
+        public frmRecebimentoMercadoriaPME_NewFinal.TelaRecebtoMerc _Tela;
         /// <summary>
         /// Null means no receipt is loaded. CarregarRecebimento parses it with int.Parse on
         /// ToString(), so a null here throws and ends in the load-error message box.

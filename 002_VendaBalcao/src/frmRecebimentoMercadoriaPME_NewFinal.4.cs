@@ -502,7 +502,7 @@ namespace VendaBalcao
                     // Batches are joined to their item by fk_item == item.item. Every matching
                     // batch adds its own "|"-separated entry, so relacaoLote has one entry per
                     // batch, not one per item, and an item with no batch adds nothing.
-                    List<RecebtoMercadoriaItensLote> lstLoteTemporario = this.lstRecebtoLote.FindAll((Predicate<RecebtoMercadoriaItensLote>)(f => f.fk_item == item.item));
+                    List<RecebtoMercadoriaItensLote> lstLoteTemporario = this.lstRecebtoLote.FindAll((Predicate<RecebtoMercadoriaItensLote>)(f => f.item == item.item));
                     if (lstLoteTemporario.Count > 0)
                     {
                         foreach (RecebtoMercadoriaItensLote recebtoMercadoriaItensLote in lstLoteTemporario)

@@ -39,7 +39,7 @@ namespace VendaBalcao
                 {
                     // Looks up the stored cost per product; only the first returned row is used as
                     // the current cost.
-                    List<DrasaZa.business.CustoProduto> lCustoProduto = CustoProdutoFacade.Instance.ListCustoProduto(new DrasaZa.business.CustoProduto(_CodEmp, DrasaZa.business.CustoProduto.FlagTipoPesq.IdSeq_CodProduto)
+                    List<DrasaZa.business.CustoProduto> lCustoProduto = CustoProdutoFacade.Instance.ListCustoProduto(new DrasaZa.business.CustoProduto(_CodEmp, DrasaZa.business.CustoProduto.FlagTipoPesq.PesqNoCustoProduto)
                     {
                         fk_seq_cod_produto = itemRecebto.fk_seq_cod_produto
                     }

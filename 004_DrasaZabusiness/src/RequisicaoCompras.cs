@@ -158,5 +158,30 @@ namespace DrasaZa.business
             Encerrado = 4,
             Cancelado = 5
         }
+
+        /// <summary>
+        /// Read-only text of the stored status (a StatusRequisicao number held as text).
+        /// </summary>
+        public string status_desc
+        {
+            get
+            {
+                switch (this._status)
+                {
+                    case "1":
+                        return "Aberto";
+                    case "2":
+                        return "Aguardando Aprovação";
+                    case "3":
+                        return "Requisitado";
+                    case "4":
+                        return "Encerrado";
+                    case "5":
+                        return "Cancelado";
+                    default:
+                        return string.Empty;
+                }
+            }
+        }
     }
 }

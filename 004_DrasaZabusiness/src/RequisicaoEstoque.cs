@@ -195,5 +195,18 @@ namespace DrasaZa.business
             get { return _produto_desativado; }
             set { _produto_desativado = value; }
         }
+
+        public RequisicaoEstoque(int? iCodEmp, int? iIdRequisicao)
+        {
+            _fk_cod_emp = iCodEmp;
+            _id_requisicao = iIdRequisicao;
+        }
+
+        public RequisicaoEstoque(int? iCodEmp, int? iIdRequisicao, int? iIdRequisicaoCabecalho)
+        {
+            _fk_cod_emp = iCodEmp;
+            _id_requisicao = iIdRequisicao;
+            _fk_id_requisicao_cabecalho = iIdRequisicaoCabecalho;
+        }
     }
 }
