@@ -893,6 +893,7 @@ namespace VendaBalcao
             this.cboOrigem.Location = new System.Drawing.Point(634, 430);
             this.cboOrigem.Size = new System.Drawing.Size(150, 24);
             this.cboOrigem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboOrigem.Items.AddRange(new object[] { "0 - Nacional", "1 - Estrangeira - Importação direta", "2 - Estrangeira - Adquirida no mercado interno", "3 - Nacional, conteúdo de importação superior a 40%", "4 - Nacional, produção conforme processos produtivos básicos", "5 - Nacional, conteúdo de importação inferior ou igual a 40%", "6 - Estrangeira - Importação direta, sem similar nacional", "7 - Estrangeira - Adquirida no mercado interno, sem similar nacional", "8 - Nacional, conteúdo de importação superior a 70%" });
             this.Controls.Add(this.cboOrigem);
             this.label33.Name = "label33";
             this.label33.Location = new System.Drawing.Point(790, 430);
@@ -908,6 +909,7 @@ namespace VendaBalcao
             this.cboRespFrete.Location = new System.Drawing.Point(10, 460);
             this.cboRespFrete.Size = new System.Drawing.Size(150, 24);
             this.cboRespFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboRespFrete.Items.AddRange(new object[] { "0 - Emitente", "1 - Destinatário", "2 - Terceiros", "9 - Sem Frete", "Emitente (Valor Contábil)" });
             this.Controls.Add(this.cboRespFrete);
             this.txtOutrasDesp.Name = "txtOutrasDesp";
             this.txtOutrasDesp.Location = new System.Drawing.Point(166, 460);

@@ -168,7 +168,7 @@ namespace VendaBalcao
             this.validade.DataPropertyName = "validade";
             this.qtde_lote.Name = "qtde_lote";
             this.qtde_lote.HeaderText = "qtde_lote";
-            this.qtde_lote.DataPropertyName = "qtde_lote";
+            this.qtde_lote.DataPropertyName = "qtde";
             this.editar.Name = "editar";
             this.editar.HeaderText = "editar";
             this.excluir.Name = "excluir";
@@ -196,7 +196,7 @@ namespace VendaBalcao
             this.fk_cod_unidade.DataPropertyName = "fk_cod_unidade";
             this.vlr_unitario.Name = "vlr_unitario";
             this.vlr_unitario.HeaderText = "vlr_unitario";
-            this.vlr_unitario.DataPropertyName = "vlr_unitario";
+            this.vlr_unitario.DataPropertyName = "unitario";
             this.vlr_icms_st.Name = "vlr_icms_st";
             this.vlr_icms_st.HeaderText = "vlr_icms_st";
             this.vlr_icms_st.DataPropertyName = "vlr_icms_st";
@@ -220,7 +220,7 @@ namespace VendaBalcao
             this.total_prod.DataPropertyName = "total_prod";
             this.cod_pedido.Name = "cod_pedido";
             this.cod_pedido.HeaderText = "cod_pedido";
-            this.cod_pedido.DataPropertyName = "cod_pedido";
+            this.cod_pedido.DataPropertyName = "fk_cod_pedido";
             this.item_pedido.Name = "item_pedido";
             this.item_pedido.HeaderText = "item_pedido";
             this.item_pedido.DataPropertyName = "item_pedido";
@@ -728,6 +728,7 @@ namespace VendaBalcao
             this.cboRespFrete.Location = new System.Drawing.Point(634, 430);
             this.cboRespFrete.Size = new System.Drawing.Size(150, 24);
             this.cboRespFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboRespFrete.Items.AddRange(new object[] { "0 - Emitente", "1 - Destinatário", "2 - Terceiros", "3 - Sem Frete" });
             this.Controls.Add(this.cboRespFrete);
             this.cboCondPagto.Name = "cboCondPagto";
             this.cboCondPagto.Location = new System.Drawing.Point(790, 430);

@@ -42,6 +42,37 @@ namespace VendaBalcao
 			//Formata colunas grid de itens com valores no padrão de monetário com a qtde de casas decimais do estoque
             Utilitario.Instance.FormatarControleParaValor(_CasasDecimais, dtgItens, new string[] { "vlr_unitario", "total_prod" });
         }
+
+        /// <summary>
+        /// Opens the receipt of a supplier's invoice (the older receipt screen's entry: supplier,
+        /// invoice, emission date and status). Without an invoice the screen opens blank.
+        /// </summary>
+        public frmRecebimentoMercadoriaPME_New(int? iCodForn, string sNota, int iCodEmp, DateTime? dtEmissao, string sStatus, int iCasasDecimais)
+            : this(iCodEmp, null, iCasasDecimais)
+        {
+            int iNota;
+            if (string.IsNullOrEmpty(sNota) || !int.TryParse(sNota.Trim(), out iNota))
+                return;
+            List<RecebtoMercadoria> lst = RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(new RecebtoMercadoria()
+            {
+                fk_cod_emp = _CodEmp,
+                fk_cod_forn = iCodForn,
+                nf = iNota,
+                dtEmissaoIni = dtEmissao,
+                dtEmissaoFim = dtEmissao,
+                status = sStatus
+            });
+            if (lst.Count > 0)
+            {
+                _IdRecebto = lst[0].id;
+                CarregarRecebimento();
+            }
+        }
+
+        public frmRecebimentoMercadoriaPME_New(int? iCodForn, string sNota, int iCodEmp, DateTime? dtEmissao, int iCasasDecimais)
+            : this(iCodForn, sNota, iCodEmp, dtEmissao, null, iCasasDecimais)
+        {
+        }
         #endregion
 
         #region VARIÁVEIS INTERNAS

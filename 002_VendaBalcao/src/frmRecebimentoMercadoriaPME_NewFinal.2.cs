@@ -37,7 +37,7 @@ namespace VendaBalcao
         private void btnEstornarRecebto_Click(object sender, EventArgs e)
         {
             // Status is stored as text holding the enum's numeric value, because GetHashCode on an
-            // enum returns its underlying integer. Only a receipt in status OK can be reversed.
+            // enum returns its underlying integer. Only a finalised receipt (F) can be reversed.
             if (lstRecebto[0].status == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.F.GetHashCode().ToString())
             {
                 try

@@ -213,7 +213,7 @@ namespace VendaBalcao
             this.fk_cod_unidade.DataPropertyName = "fk_cod_unidade";
             this.vlr_unitario.Name = "vlr_unitario";
             this.vlr_unitario.HeaderText = "vlr_unitario";
-            this.vlr_unitario.DataPropertyName = "vlr_unitario";
+            this.vlr_unitario.DataPropertyName = "unitario";
             this.vlr_icms_st.Name = "vlr_icms_st";
             this.vlr_icms_st.HeaderText = "vlr_icms_st";
             this.vlr_icms_st.DataPropertyName = "vlr_icms_st";
@@ -277,7 +277,7 @@ namespace VendaBalcao
             this.validade.DataPropertyName = "validade";
             this.qtde_lote.Name = "qtde_lote";
             this.qtde_lote.HeaderText = "qtde_lote";
-            this.qtde_lote.DataPropertyName = "qtde_lote";
+            this.qtde_lote.DataPropertyName = "qtde";
             // dtgItens
             this.dtgItens.Name = "dtgItens";
             this.dtgItens.AllowUserToAddRows = false;
@@ -487,6 +487,7 @@ namespace VendaBalcao
             this.cboRespFrete.Location = new System.Drawing.Point(634, 160);
             this.cboRespFrete.Size = new System.Drawing.Size(150, 24);
             this.cboRespFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboRespFrete.Items.AddRange(new object[] { "0 - Emitente", "1 - Destinatário", "2 - Terceiros", "3 - Sem Frete" });
             this.Controls.Add(this.cboRespFrete);
             this.cboCondPagto.Name = "cboCondPagto";
             this.cboCondPagto.Location = new System.Drawing.Point(790, 160);
@@ -520,6 +521,7 @@ namespace VendaBalcao
             this.cboTipoMaterialTerceiros.Location = new System.Drawing.Point(594, 190);
             this.cboTipoMaterialTerceiros.Size = new System.Drawing.Size(150, 24);
             this.cboTipoMaterialTerceiros.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTipoMaterialTerceiros.Items.AddRange(new object[] { "Remessa", "Retorno" });
             this.Controls.Add(this.cboTipoMaterialTerceiros);
             this.btnCancelarRecebto.Name = "btnCancelarRecebto";
             this.btnCancelarRecebto.Location = new System.Drawing.Point(750, 190);
@@ -856,6 +858,7 @@ namespace VendaBalcao
             this.cboOrigem.Location = new System.Drawing.Point(634, 490);
             this.cboOrigem.Size = new System.Drawing.Size(150, 24);
             this.cboOrigem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboOrigem.Items.AddRange(new object[] { "0 - Nacional", "1 - Estrangeira - Importação direta", "2 - Estrangeira - Adquirida no mercado interno", "3 - Nacional, conteúdo de importação superior a 40%", "4 - Nacional, produção conforme processos produtivos básicos", "5 - Nacional, conteúdo de importação inferior ou igual a 40%", "6 - Estrangeira - Importação direta, sem similar nacional", "7 - Estrangeira - Adquirida no mercado interno, sem similar nacional", "8 - Nacional, conteúdo de importação superior a 70%" });
             this.Controls.Add(this.cboOrigem);
             this.label33.Name = "label33";
             this.label33.Location = new System.Drawing.Point(790, 490);

@@ -450,7 +450,7 @@ namespace VendaBalcao
             {
                 if (form._Tela == TelaRecebtoMerc.Antiga && form._Nota != null)
                 {
-                    frmRecebimentoMercadoriaPME frmRecebimento = new frmRecebimentoMercadoriaPME(form._CodForn, form._Nota, _CodEmp, form._dtEmissao, form._status, _CasasDecimais);
+                    frmRecebimentoMercadoriaPME_New frmRecebimento = new frmRecebimentoMercadoriaPME_New(form._CodForn, form._Nota, _CodEmp, form._dtEmissao, form._status, _CasasDecimais);
                     frmRecebimento.ShowDialog();
                     frmRecebimento.Dispose();
                 }
