@@ -231,12 +231,12 @@ namespace VendaBalcao
             this.dgvLote.Name = "dgvLote";
             this.dgvLote.AllowUserToAddRows = false;
             this.dgvLote.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvLote.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.excluir_lote, this.lote, this.qtde_lote });
+            this.dgvLote.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.excluir_lote, this.lote, this.fabricacao, this.validade, this.qtde_lote });
             // dtgItens
             this.dtgItens.Name = "dtgItens";
             this.dtgItens.AllowUserToAddRows = false;
             this.dtgItens.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.fabricacao, this.validade, this.editar, this.excluir, this.nome_produto, this.qtde, this.cod_cfop, this.cod_cfop_entrada, this.nome_cc, this.nome_cc_sub, this.fk_cod_unidade, this.vlr_unitario, this.vlr_icms_st, this.vlr_ipi, this.desconto, this.vlr_frete_item, this.vlr_seguro_item, this.outras_desp_item, this.total_prod, this.cod_pedido, this.item_pedido, this.id });
+            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.editar, this.excluir, this.nome_produto, this.qtde, this.cod_cfop, this.cod_cfop_entrada, this.nome_cc, this.nome_cc_sub, this.fk_cod_unidade, this.vlr_unitario, this.vlr_icms_st, this.vlr_ipi, this.desconto, this.vlr_frete_item, this.vlr_seguro_item, this.outras_desp_item, this.total_prod, this.cod_pedido, this.item_pedido, this.id });
             this.btnSalvar.Name = "btnSalvar";
             this.btnSalvar.Location = new System.Drawing.Point(10, 10);
             this.btnSalvar.Size = new System.Drawing.Size(110, 24);

@@ -282,12 +282,12 @@ namespace VendaBalcao
             this.dtgItens.Name = "dtgItens";
             this.dtgItens.AllowUserToAddRows = false;
             this.dtgItens.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.editar, this.excluir, this.cod_produto, this.nome_produto, this.qtde, this.cod_cfop_entrada, this.nome_cc, this.nome_cc_sub, this.fk_cod_unidade, this.vlr_unitario, this.vlr_icms_st, this.vlr_ipi, this.desconto, this.vlr_frete_item, this.vlr_seguro_item, this.outras_desp_item, this.total_prod, this.fk_cod_pedido, this.item_pedido, this.id, this.origem_merc, this.pRedBCST, this.vlr_pauta, this.fabricacao, this.validade });
+            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.editar, this.excluir, this.cod_produto, this.nome_produto, this.qtde, this.cod_cfop_entrada, this.nome_cc, this.nome_cc_sub, this.fk_cod_unidade, this.vlr_unitario, this.vlr_icms_st, this.vlr_ipi, this.desconto, this.vlr_frete_item, this.vlr_seguro_item, this.outras_desp_item, this.total_prod, this.fk_cod_pedido, this.item_pedido, this.id, this.origem_merc, this.pRedBCST, this.vlr_pauta });
             // dgvLote
             this.dgvLote.Name = "dgvLote";
             this.dgvLote.AllowUserToAddRows = false;
             this.dgvLote.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvLote.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.excluir_lote, this.lote, this.qtde_lote });
+            this.dgvLote.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.excluir_lote, this.lote, this.fabricacao, this.validade, this.qtde_lote });
             // dtgDuplicatas
             this.dtgDuplicatas.Name = "dtgDuplicatas";
             this.dtgDuplicatas.AllowUserToAddRows = false;
