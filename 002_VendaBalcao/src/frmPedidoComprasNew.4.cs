@@ -2,19 +2,13 @@ using System;
 using System.Windows.Forms;
 using DrasaZa.controller;
 using DrasaZa.business;
-using ExtendedControls;
 using System.Collections.Generic;
 using WinControls.ListView;
 using System.Linq;
 using Clipboard = System.Windows.Forms.Clipboard;
 using Microsoft.Reporting.WinForms;
-using UniNfeServicosLibrary;
 using UniNFSeLibrary;
 using UniNFSeLibrary.Servicos.Tipos;
-using NFSEClasses;
-using UniNFSeCancelamentoLibrary.Tipos;
-using Ionic.Utils.Zip;
-using UNE.NFe.Servicos;
 
 namespace VendaBalcao
 {
@@ -34,7 +28,7 @@ namespace VendaBalcao
             else if (_status_pedido != 0)
                 pedidoCompras.status = _status_pedido.ToString();
             else
-                pedidoCompras.status = PedidoCompras.StatusCompra.Cadastrado.GetHashCode().ToString();
+                pedidoCompras.status = PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString();
 
             try
             {
@@ -309,11 +303,11 @@ namespace VendaBalcao
                          return;
                }
                }
-                btnEfetivarPedido.Visible = (pedidoCompras.status.ToString() == PedidoCompras.StatusCompra.Cadastrado.GetHashCode().ToString());
+                btnEfetivarPedido.Visible = (pedidoCompras.status.ToString() == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString());
                 // The final visibility depends on _status_pedido, not on the status passed in.
-                btnEfetivarPedido.Visible = (_status_pedido == PedidoCompras.StatusCompra.Cadastrado.GetHashCode() || _status_pedido == PedidoCompras.StatusCompra.Confirmado.GetHashCode());
+                btnEfetivarPedido.Visible = (_status_pedido == PedidoCompras.StatusCompra.Aberto.GetHashCode() || _status_pedido == PedidoCompras.StatusCompra.Efetivado.GetHashCode());
                 // A confirmed order offers reversal, and any other status offers confirmation.
-                btnEfetivarPedido.Text = (_status_pedido.ToString() == PedidoCompras.StatusCompra.Confirmado.GetHashCode().ToString() ? "Estornar Pedido" : "Efetivar Pedido");
+                btnEfetivarPedido.Text = (_status_pedido.ToString() == PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString() ? "Estornar Pedido" : "Efetivar Pedido");
                 btnSplitImprimir.Visible = true;
                 btnCancelarPedido.Visible = true;
                 // The order is reloaded so the screen shows the stored state.
@@ -322,9 +316,9 @@ namespace VendaBalcao
                 string msg = "cadastrado";
                 // The message word follows the requested status. A null status or any other status
                 // reports "cadastrado".
-                if (status != null && status == PedidoCompras.StatusCompra.Confirmado)
+                if (status != null && status == PedidoCompras.StatusCompra.Efetivado)
                     msg = "efetivado";
-                else if (status != null && status == PedidoCompras.StatusCompra.Canceledo)
+                else if (status != null && status == PedidoCompras.StatusCompra.Cancelado)
                     msg = "cancelado";
 
                 // When _SalvarSemCritica is set, the success message is suppressed so other flows

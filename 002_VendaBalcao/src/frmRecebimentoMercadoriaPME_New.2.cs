@@ -6,7 +6,6 @@ using System.Net.Mail;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Net.NetworkInformation;
-using Bematech;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -628,7 +627,7 @@ namespace VendaBalcao
                 // is removed anyway.
                 try
                 {
-                    if (lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.ABERTA.GetHashCode().ToString())
+                    if (lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
                     {
                         ExcluirItemGrid(iPos);
                     }

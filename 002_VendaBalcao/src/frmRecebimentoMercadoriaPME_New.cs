@@ -1,4 +1,3 @@
-using ExtendedControls;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System;
@@ -43,6 +42,37 @@ namespace VendaBalcao
 			//Formata colunas grid de itens com valores no padrão de monetário com a qtde de casas decimais do estoque
             Utilitario.Instance.FormatarControleParaValor(_CasasDecimais, dtgItens, new string[] { "vlr_unitario", "total_prod" });
         }
+
+        /// <summary>
+        /// Opens the receipt of a supplier's invoice (the older receipt screen's entry: supplier,
+        /// invoice, emission date and status). Without an invoice the screen opens blank.
+        /// </summary>
+        public frmRecebimentoMercadoriaPME_New(int? iCodForn, string sNota, int iCodEmp, DateTime? dtEmissao, string sStatus, int iCasasDecimais)
+            : this(iCodEmp, null, iCasasDecimais)
+        {
+            int iNota;
+            if (string.IsNullOrEmpty(sNota) || !int.TryParse(sNota.Trim(), out iNota))
+                return;
+            List<RecebtoMercadoria> lst = RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(new RecebtoMercadoria()
+            {
+                fk_cod_emp = _CodEmp,
+                fk_cod_forn = iCodForn,
+                nf = iNota,
+                dtEmissaoIni = dtEmissao,
+                dtEmissaoFim = dtEmissao,
+                status = sStatus
+            });
+            if (lst.Count > 0)
+            {
+                _IdRecebto = lst[0].id;
+                CarregarRecebimento();
+            }
+        }
+
+        public frmRecebimentoMercadoriaPME_New(int? iCodForn, string sNota, int iCodEmp, DateTime? dtEmissao, int iCasasDecimais)
+            : this(iCodForn, sNota, iCodEmp, dtEmissao, null, iCasasDecimais)
+        {
+        }
         #endregion
 
         #region VARIÁVEIS INTERNAS
@@ -58,7 +88,7 @@ namespace VendaBalcao
         /// treated as a new product and not as one more item picked from a purchase order.
         /// </summary>
         private int? _SeqProdAtual = null; //Auxilia a identificar se na busca de produtos está se querendo incluir um novo produto ou se deseja incluir mais de um produto de origem de busca de Pedido de Compra 
-        public TelaRecebtoMerc _Tela;
+        public frmRecebimentoMercadoriaPME_NewFinal.TelaRecebtoMerc _Tela;
         /// <summary>
         /// Null means no receipt is loaded. CarregarRecebimento parses it with int.Parse on
         /// ToString(), so a null here throws and ends in the load-error message box.
@@ -369,7 +399,7 @@ namespace VendaBalcao
 					// GetHashCode on an int returns the int itself, so this stores the enum's
 					// numeric value as text. btnEstornarRecebto compares against the same
 					// expression, so both places must change together.
-					objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.M_finalizado).GetHashCode().ToString();
+					objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.F).GetHashCode().ToString();
 					//Monta o vencimento e os valores das duplicatas em formato de string
 					RecebtoMercadoriasDuplic objRecebtoDupl = new RecebtoMercadoriasDuplic();
 					objRecebtoDupl.fk_cod_emp = _CodEmp;
@@ -588,7 +618,7 @@ namespace VendaBalcao
         /// </summary>
         private void btnEstornarRecebto_Click(object sender, EventArgs e)
         {
-            if (lstRecebto[0].status == ((int)RecebtoMercadoria.status_recebto_merc.M_finalizado).GetHashCode().ToString())
+            if (lstRecebto[0].status == ((int)RecebtoMercadoria.status_recebto_merc.F).GetHashCode().ToString())
             {
                 try
                 {

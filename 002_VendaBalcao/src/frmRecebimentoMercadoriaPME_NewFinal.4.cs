@@ -4,38 +4,23 @@ using System.Windows.Forms;
 using System.Linq;
 using DrasaZa.controller;
 using DrasaZa.business;
-using VendaBalcao.Properties;
 using System.Media;
-using Bematech;
 using System.Security.Cryptography;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
-using NFe_NFCe = DrasaZa.controller.NFe_NFCe;
-using VendaBalcao.Classes;
 using WinControls;
 
 #region NFe
-using NFeServices;
 using UniNFeLibrary;
-using DrasaZa.controller.classes;
-using DrasaZa.business.NFeFramework;
 using Microsoft.Reporting.WinForms;
 using System.Xml.XPath;
 #endregion NFe
 
-using Comp = VendaBalcao.Classes.Compartilhada;
 
-using EspelhoNFCe = VendaBalcao.Classes.EspelhoNFe.NFCe.Relatorio;
 using static DrasaZa.business.RecebtoMercadoria;
 using System.Net.Http;
 using Newtonsoft.Json;
-using DrasaZa.business.Boletos;
 using Newtonsoft.Json.Linq;
-using DrasaZa.business.NotaFaturamento;
-using Boleto.Net;
-using transacoesBancarias;
-using Report.Boleto;
-using NFSeService_NFPSe;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using Ionic.Zlib;
@@ -517,7 +502,7 @@ namespace VendaBalcao
                     // Batches are joined to their item by fk_item == item.item. Every matching
                     // batch adds its own "|"-separated entry, so relacaoLote has one entry per
                     // batch, not one per item, and an item with no batch adds nothing.
-                    List<RecebtoMercadoriaItensLote> lstLoteTemporario = this.lstRecebtoLote.FindAll((Predicate<RecebtoMercadoriaItensLote>)(f => f.fk_item == item.item));
+                    List<RecebtoMercadoriaItensLote> lstLoteTemporario = this.lstRecebtoLote.FindAll((Predicate<RecebtoMercadoriaItensLote>)(f => f.item == item.item));
                     if (lstLoteTemporario.Count > 0)
                     {
                         foreach (RecebtoMercadoriaItensLote recebtoMercadoriaItensLote in lstLoteTemporario)
@@ -628,7 +613,7 @@ namespace VendaBalcao
 
                 // The receipt is always saved as Digitado. The cast to int followed by GetHashCode
                 // returns the same integer, so the text is just that enum's number.
-                this.objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.Digitado).GetHashCode().ToString();
+                this.objRecebto.status = ((int)RecebtoMercadoria.status_recebto_merc.A).GetHashCode().ToString();
 
                 try
                 {
@@ -713,10 +698,10 @@ namespace VendaBalcao
                         // The third-party material type is matched by the combo index against the
                         // enum values. An index matching neither leaves tipo_material_terceiro
                         // unset.
-                        if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialCedido).GetHashCode().ToString())
-                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialCedido).GetHashCode().ToString();
-                        else if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialEmPoderTerceiros).GetHashCode().ToString())
-                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.MaterialEmPoderTerceiros).GetHashCode().ToString();
+                        if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Remessa).GetHashCode().ToString())
+                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Remessa).GetHashCode().ToString();
+                        else if (this.cboTipoMaterialTerceiros.SelectedIndex.ToString() == ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Retorno).GetHashCode().ToString())
+                            this.objRecebto.tipo_material_terceiro = ((int)RecebtoMercadoria.Tipo_Material_Terceiro.Retorno).GetHashCode().ToString();
 
                         int diasRetorno = 0;
                         // Days to return that are blank or non-numeric are saved as 0 instead of

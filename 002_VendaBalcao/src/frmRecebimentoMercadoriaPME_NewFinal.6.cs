@@ -7,19 +7,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using System.Net.Http;
-using Bematech;
 using DrasaZa.business;
 using DrasaZa.controller;
-using UniNfe.NFe.DAL;
-using ExtendedControls;
-using UniNfe.TrataExcecao;
 
 using System.Management;
-using UniNfe;
-using UniNfe.NFe.BLL;
 
-using UniNfe.NFe.Model;
-using NFSeConfig;
 using UniNFSeLibrary;
 using UniNFSeLibrary.Modelos;
 using UniNFSeLibrary.Exceptions;
@@ -47,7 +39,7 @@ namespace VendaBalcao
                 {
                     // Looks up the stored cost per product; only the first returned row is used as
                     // the current cost.
-                    List<DrasaZa.business.CustoProduto> lCustoProduto = CustoProdutoFacade.Instance.ListCustoProduto(new DrasaZa.business.CustoProduto(_CodEmp, DrasaZa.business.CustoProduto.FlagTipoPesq.IdSeq_CodProduto)
+                    List<DrasaZa.business.CustoProduto> lCustoProduto = CustoProdutoFacade.Instance.ListCustoProduto(new DrasaZa.business.CustoProduto(_CodEmp, DrasaZa.business.CustoProduto.FlagTipoPesq.PesqNoCustoProduto)
                     {
                         fk_seq_cod_produto = itemRecebto.fk_seq_cod_produto
                     }
@@ -60,7 +52,7 @@ namespace VendaBalcao
                         // freight-in-tax-base box is checked. GetHashCode on an enum gives its
                         // underlying value, so this compares the combo index with the enum's
                         // number and depends on the combo items being in enum order.
-                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                         {
                             // Example: unitario 10, frete 6, seguro 0, outras 0, ICMS ST 2, IPI 2,
                             // qtde 4 gives 10 + 10 / 4 = 12.5. The per-item extras are totals for
@@ -96,7 +88,7 @@ namespace VendaBalcao
                         // over.
                         vCustoUnitario = 0;
                         // Same freight rule as for products with no cost record.
-                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                        if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                             vCustoUnitario = itemRecebto.unitario + (itemRecebto.vlr_frete_item + itemRecebto.vlr_seguro_item + itemRecebto.outras_desp_item + itemRecebto.vlr_icms_st + itemRecebto.vlr_ipi) / itemRecebto.qtde;
                         else
                             vCustoUnitario = itemRecebto.unitario + (itemRecebto.vlr_seguro_item + itemRecebto.outras_desp_item + itemRecebto.vlr_icms_st + itemRecebto.vlr_ipi) / itemRecebto.qtde;
@@ -117,7 +109,7 @@ namespace VendaBalcao
                         {
                             // The rounded cost only decides whether the item is listed;
                             // vlr_compra_novo below is recomputed from the raw values.
-                            if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.CIF.GetHashCode() || chkComporBaseImpostos.Checked)
+                            if (cboRespFrete.SelectedIndex == DrasaZa.business.RecebtoMercadoria.RespFrete.Emitente.GetHashCode() || chkComporBaseImpostos.Checked)
                             {
                                 // Keeps the stored code, name and cost, so the dialog can show the
                                 // old cost next to the new one.

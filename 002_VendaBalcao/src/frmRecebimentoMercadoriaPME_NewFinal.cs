@@ -4,15 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ExtendedControls;
 using HiQPdf;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using NFEConfig;
 using Newtonsoft.Json;
-using NFSEConfig;
 using DrasaZa.business;
-using DrasaZa.business.Base;
 using DrasaZa.controller;
 using UniNFeLibrary;
 
@@ -384,12 +380,12 @@ namespace VendaBalcao
                                 filtroPedItenComp.fk_cod_forn = _CodForn.HasValue ? _CodForn.GetValueOrDefault() : 0;
                                 PedidoItensCompras consultaPedido = filtroPedItenComp;
                                 List<PedidoItensCompras> lstPedItemComp = PedidoItensComprasFacade.Instance.ListRecebimentoMercadoria(consultaPedido);
-                                string status = PedidoCompras.StatusCompra.F.GetHashCode().ToString();
+                                string status = PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString();
                                 // If the query still returns items for this order and item, the
                                 // status becomes FP rather than F.
                                 if (lstPedItemComp.Count > 0)
                                 {
-                                    status = PedidoCompras.StatusCompra.FP.GetHashCode().ToString();
+                                    status = PedidoCompras.StatusCompra.Recebimento_Parcial.GetHashCode().ToString();
                                 }
                                 PedidoItensCompras objAux = new PedidoItensCompras();
                                 objAux.cod_pedido = int.Parse(objRow.Cells["fk_cod_pedido"].Value.ToString());
@@ -398,7 +394,7 @@ namespace VendaBalcao
                                 objAux.status = status;
                                 // The item is marked as settled automatically and records the
                                 // current login as the user who settled it.
-                                objAux.tipo_baixa = PedidoItensCompras.TipoBaixa.Automatica.GetHashCode();
+                                objAux.tipo_baixa = PedidoItensCompras.TipoBaixa.RecebimentoDeMercadoria.GetHashCode();
                                 objAux.baixado_por = _Login;
                                 PedidoItensComprasFacade.Instance.SalvarPedidoItensCompras(objAux);
                             }
@@ -454,7 +450,7 @@ namespace VendaBalcao
             {
                 if (form._Tela == TelaRecebtoMerc.Antiga && form._Nota != null)
                 {
-                    frmRecebimentoMercadoriaPME frmRecebimento = new frmRecebimentoMercadoriaPME(form._CodForn, form._Nota, _CodEmp, form._dtEmissao, form._status, _CasasDecimais);
+                    frmRecebimentoMercadoriaPME_New frmRecebimento = new frmRecebimentoMercadoriaPME_New(form._CodForn, form._Nota, _CodEmp, form._dtEmissao, form._status, _CasasDecimais);
                     frmRecebimento.ShowDialog();
                     frmRecebimento.Dispose();
                 }

@@ -146,5 +146,42 @@ namespace DrasaZa.business
             get { return _relacao_cod_requisicao; }
             set { _relacao_cod_requisicao = value; }
         }
+
+        /// <summary>
+        /// Status of a requisition and of its items, held as the number in text.
+        /// </summary>
+        public enum StatusRequisicao
+        {
+            Aberto = 1,
+            AguardandoAprovacao = 2,
+            Requisitado = 3,
+            Encerrado = 4,
+            Cancelado = 5
+        }
+
+        /// <summary>
+        /// Read-only text of the stored status (a StatusRequisicao number held as text).
+        /// </summary>
+        public string status_desc
+        {
+            get
+            {
+                switch (this._status)
+                {
+                    case "1":
+                        return "Aberto";
+                    case "2":
+                        return "Aguardando Aprovação";
+                    case "3":
+                        return "Requisitado";
+                    case "4":
+                        return "Encerrado";
+                    case "5":
+                        return "Cancelado";
+                    default:
+                        return string.Empty;
+                }
+            }
+        }
     }
 }
