@@ -233,5 +233,38 @@ namespace DrasaZa.business
             get { return _veiculo; }
             set { _veiculo = value; }
         }
+
+        public ControleTransporteResiduos(int iCodEmp)
+        {
+            _fk_cod_emp = iCodEmp;
+        }
+
+        public ControleTransporteResiduos(int iCodEmp, int? iNumrControle)
+        {
+            _fk_cod_emp = iCodEmp;
+            _numr_controle = iNumrControle;
+        }
+
+        /// <summary>The supplier's CNPJ masked as 00.000.000/0000-00 (14 digits) or 000.000.000-00 (11 digits); otherwise as stored.</summary>
+        public string cnpj_forn_formatado
+        {
+            get { return FormatarCnpj(_cnpj_forn); }
+        }
+
+        /// <summary>The carrier's CNPJ masked as 00.000.000/0000-00 (14 digits) or 000.000.000-00 (11 digits); otherwise as stored.</summary>
+        public string cnpj_transp_formatado
+        {
+            get { return FormatarCnpj(_cnpj_transp); }
+        }
+
+        private static string FormatarCnpj(string sCnpj)
+        {
+            ulong n;
+            if (sCnpj != null && sCnpj.Length == 14 && ulong.TryParse(sCnpj, out n))
+                return n.ToString(@"00\.000\.000\/0000\-00");
+            if (sCnpj != null && sCnpj.Length == 11 && ulong.TryParse(sCnpj, out n))
+                return n.ToString(@"000\.000\.000\-00");
+            return sCnpj;
+        }
     }
 }
