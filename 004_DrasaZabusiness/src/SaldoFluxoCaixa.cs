@@ -104,5 +104,23 @@ namespace DrasaZa.business
             get { return _exibir_abertos_sem_banco; }
             set { _exibir_abertos_sem_banco = value; }
         }
+    
+
+        private string _nome_banco;
+        private string _tipo_lista;
+
+        /// <summary>Name of the chosen bank, shown in the report heading (not a filter).</summary>
+        public string nome_banco
+        {
+            get { return _nome_banco; }
+            set { _nome_banco = value; }
+        }
+
+        /// <summary>Layout of the analytic cash-flow report: "CONSOLIDADO" for the consolidated one.</summary>
+        public string tipo_lista
+        {
+            get { return _tipo_lista; }
+            set { _tipo_lista = value; }
+        }
     }
 }

@@ -1,0 +1,106 @@
+namespace VendaBalcao
+{
+    partial class frmConsultaRelFaturamentoGerencial
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.DateTimePicker dtpPeriodoIni;
+        private System.Windows.Forms.DateTimePicker dtpPeriodoFim;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.GroupBox grpTipoRelatorio;
+        private System.Windows.Forms.RadioButton rdbEmitidas;
+        private System.Windows.Forms.RadioButton rdbCanceladas;
+        private System.Windows.Forms.Button btnGerarRelatorio;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.dtpPeriodoIni = new System.Windows.Forms.DateTimePicker();
+            this.dtpPeriodoFim = new System.Windows.Forms.DateTimePicker();
+            this.label2 = new System.Windows.Forms.Label();
+            this.grpTipoRelatorio = new System.Windows.Forms.GroupBox();
+            this.rdbEmitidas = new System.Windows.Forms.RadioButton();
+            this.rdbCanceladas = new System.Windows.Forms.RadioButton();
+            this.btnGerarRelatorio = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 10);
+            this.label1.Name = "label1";
+            this.label1.Text = "Período de Emissão";
+            this.dtpPeriodoIni.Location = new System.Drawing.Point(10, 26);
+            this.dtpPeriodoIni.Name = "dtpPeriodoIni";
+            this.dtpPeriodoIni.Size = new System.Drawing.Size(110, 20);
+            this.dtpPeriodoIni.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpPeriodoIni.TabIndex = 1;
+            this.dtpPeriodoFim.Location = new System.Drawing.Point(150, 26);
+            this.dtpPeriodoFim.Name = "dtpPeriodoFim";
+            this.dtpPeriodoFim.Size = new System.Drawing.Size(110, 20);
+            this.dtpPeriodoFim.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpPeriodoFim.TabIndex = 2;
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(128, 29);
+            this.label2.Name = "label2";
+            this.label2.Text = "a";
+            this.rdbEmitidas.Location = new System.Drawing.Point(15, 18);
+            this.rdbEmitidas.Name = "rdbEmitidas";
+            this.rdbEmitidas.Size = new System.Drawing.Size(123, 20);
+            this.rdbEmitidas.Text = "Notas emitidas";
+            this.rdbEmitidas.UseVisualStyleBackColor = true;
+            this.rdbEmitidas.Checked = true;
+            this.rdbEmitidas.TabIndex = 3;
+            this.grpTipoRelatorio.Controls.Add(this.rdbEmitidas);
+            this.rdbCanceladas.Location = new System.Drawing.Point(143, 18);
+            this.rdbCanceladas.Name = "rdbCanceladas";
+            this.rdbCanceladas.Size = new System.Drawing.Size(137, 20);
+            this.rdbCanceladas.Text = "Notas canceladas";
+            this.rdbCanceladas.UseVisualStyleBackColor = true;
+            this.rdbCanceladas.TabIndex = 4;
+            this.grpTipoRelatorio.Controls.Add(this.rdbCanceladas);
+            this.grpTipoRelatorio.Location = new System.Drawing.Point(10, 56);
+            this.grpTipoRelatorio.Name = "grpTipoRelatorio";
+            this.grpTipoRelatorio.Size = new System.Drawing.Size(380, 44);
+            this.grpTipoRelatorio.TabStop = false;
+            this.grpTipoRelatorio.Text = "Tipo de Relatório";
+            this.btnGerarRelatorio.Location = new System.Drawing.Point(223, 116);
+            this.btnGerarRelatorio.Name = "btnGerarRelatorio";
+            this.btnGerarRelatorio.Size = new System.Drawing.Size(165, 30);
+            this.btnGerarRelatorio.Text = "Gerar Relatório";
+            this.btnGerarRelatorio.UseVisualStyleBackColor = true;
+            this.btnGerarRelatorio.Click += new System.EventHandler(this.btnGerarRelatorio_Click);
+            this.btnGerarRelatorio.TabIndex = 5;
+            // 
+            // frmConsultaRelFaturamentoGerencial
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(400, 158);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.dtpPeriodoIni);
+            this.Controls.Add(this.dtpPeriodoFim);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.grpTipoRelatorio);
+            this.Controls.Add(this.btnGerarRelatorio);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "frmConsultaRelFaturamentoGerencial";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Relatório de Faturamento Gerencial";
+            this.Load += new System.EventHandler(this.frmConsultaRelFaturamentoGerencial_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
