@@ -1,0 +1,124 @@
+namespace VendaBalcao
+{
+    partial class frmConsultaRelEmissaoDANFE
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.DateTimePicker dtpPeriodoIni;
+        private System.Windows.Forms.DateTimePicker dtpPeriodoFim;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtNF;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txtCliente;
+        private System.Windows.Forms.Button btnPesqClie;
+        private System.Windows.Forms.Button btnGerarRelatorio;
+        private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.dtpPeriodoIni = new System.Windows.Forms.DateTimePicker();
+            this.dtpPeriodoFim = new System.Windows.Forms.DateTimePicker();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtNF = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txtCliente = new System.Windows.Forms.TextBox();
+            this.btnPesqClie = new System.Windows.Forms.Button();
+            this.btnGerarRelatorio = new System.Windows.Forms.Button();
+            this.reportViewer1 = new Microsoft.Reporting.WinForms.ReportViewer();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 10);
+            this.label1.Name = "label1";
+            this.label1.Text = "Período de Emissão";
+            this.dtpPeriodoIni.Location = new System.Drawing.Point(10, 26);
+            this.dtpPeriodoIni.Name = "dtpPeriodoIni";
+            this.dtpPeriodoIni.Size = new System.Drawing.Size(110, 20);
+            this.dtpPeriodoIni.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpPeriodoIni.TabIndex = 1;
+            this.dtpPeriodoFim.Location = new System.Drawing.Point(150, 26);
+            this.dtpPeriodoFim.Name = "dtpPeriodoFim";
+            this.dtpPeriodoFim.Size = new System.Drawing.Size(110, 20);
+            this.dtpPeriodoFim.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpPeriodoFim.TabIndex = 2;
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(128, 29);
+            this.label2.Name = "label2";
+            this.label2.Text = "a";
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(10, 56);
+            this.label3.Name = "label3";
+            this.label3.Text = "Nº da Nota Fiscal";
+            this.txtNF.Location = new System.Drawing.Point(10, 72);
+            this.txtNF.Name = "txtNF";
+            this.txtNF.Size = new System.Drawing.Size(120, 20);
+            this.txtNF.TabIndex = 3;
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(10, 102);
+            this.label4.Name = "label4";
+            this.label4.Text = "Cliente";
+            this.txtCliente.Location = new System.Drawing.Point(10, 118);
+            this.txtCliente.Name = "txtCliente";
+            this.txtCliente.Size = new System.Drawing.Size(340, 20);
+            this.txtCliente.TabIndex = 4;
+            this.btnPesqClie.Location = new System.Drawing.Point(352, 116);
+            this.btnPesqClie.Name = "btnPesqClie";
+            this.btnPesqClie.Size = new System.Drawing.Size(36, 24);
+            this.btnPesqClie.Text = "...";
+            this.btnPesqClie.UseVisualStyleBackColor = true;
+            this.btnPesqClie.Click += new System.EventHandler(this.btnPesqClie_Click);
+            this.btnPesqClie.TabIndex = 5;
+            this.txtCliente.TextChanged += new System.EventHandler(this.txtCliente_TextChanged);
+            this.btnGerarRelatorio.Location = new System.Drawing.Point(223, 156);
+            this.btnGerarRelatorio.Name = "btnGerarRelatorio";
+            this.btnGerarRelatorio.Size = new System.Drawing.Size(165, 30);
+            this.btnGerarRelatorio.Text = "Gerar Relatório";
+            this.btnGerarRelatorio.UseVisualStyleBackColor = true;
+            this.btnGerarRelatorio.Click += new System.EventHandler(this.btnGerarRelatorio_Click);
+            this.btnGerarRelatorio.TabIndex = 6;
+            this.reportViewer1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.reportViewer1.Location = new System.Drawing.Point(0, 198);
+            this.reportViewer1.Name = "reportViewer1";
+            this.reportViewer1.Size = new System.Drawing.Size(900, 420);
+            this.reportViewer1.TabIndex = 7;
+            // 
+            // frmConsultaRelEmissaoDANFE
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(900, 618);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.dtpPeriodoIni);
+            this.Controls.Add(this.dtpPeriodoFim);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtNF);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txtCliente);
+            this.Controls.Add(this.btnPesqClie);
+            this.Controls.Add(this.btnGerarRelatorio);
+            this.Controls.Add(this.reportViewer1);
+            this.Name = "frmConsultaRelEmissaoDANFE";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Relatório de Emissão de DANFE";
+            this.Load += new System.EventHandler(this.frmConsultaRelEmissaoDANFE_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}

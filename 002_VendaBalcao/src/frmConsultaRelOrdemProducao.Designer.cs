@@ -1,0 +1,93 @@
+namespace VendaBalcao
+{
+    partial class frmConsultaRelOrdemProducao
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtNumrOp;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker dtpPeriodoIni;
+        private System.Windows.Forms.DateTimePicker dtpPeriodoFim;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Button btnGerarRelatorio;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtNumrOp = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.dtpPeriodoIni = new System.Windows.Forms.DateTimePicker();
+            this.dtpPeriodoFim = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.btnGerarRelatorio = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 10);
+            this.label1.Name = "label1";
+            this.label1.Text = "Nº da OP (em branco: lista do período)";
+            this.txtNumrOp.Location = new System.Drawing.Point(10, 26);
+            this.txtNumrOp.Name = "txtNumrOp";
+            this.txtNumrOp.Size = new System.Drawing.Size(150, 20);
+            this.txtNumrOp.TabIndex = 1;
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(10, 56);
+            this.label2.Name = "label2";
+            this.label2.Text = "Período de Criação";
+            this.dtpPeriodoIni.Location = new System.Drawing.Point(10, 72);
+            this.dtpPeriodoIni.Name = "dtpPeriodoIni";
+            this.dtpPeriodoIni.Size = new System.Drawing.Size(110, 20);
+            this.dtpPeriodoIni.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpPeriodoIni.TabIndex = 2;
+            this.dtpPeriodoFim.Location = new System.Drawing.Point(150, 72);
+            this.dtpPeriodoFim.Name = "dtpPeriodoFim";
+            this.dtpPeriodoFim.Size = new System.Drawing.Size(110, 20);
+            this.dtpPeriodoFim.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpPeriodoFim.TabIndex = 3;
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(128, 75);
+            this.label3.Name = "label3";
+            this.label3.Text = "a";
+            this.btnGerarRelatorio.Location = new System.Drawing.Point(223, 110);
+            this.btnGerarRelatorio.Name = "btnGerarRelatorio";
+            this.btnGerarRelatorio.Size = new System.Drawing.Size(165, 30);
+            this.btnGerarRelatorio.Text = "Gerar Relatório";
+            this.btnGerarRelatorio.UseVisualStyleBackColor = true;
+            this.btnGerarRelatorio.Click += new System.EventHandler(this.btnGerarRelatorio_Click);
+            this.btnGerarRelatorio.TabIndex = 4;
+            // 
+            // frmConsultaRelOrdemProducao
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(400, 152);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txtNumrOp);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.dtpPeriodoIni);
+            this.Controls.Add(this.dtpPeriodoFim);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.btnGerarRelatorio);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "frmConsultaRelOrdemProducao";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Relatório de Ordens de Produção";
+            this.Load += new System.EventHandler(this.frmConsultaRelOrdemProducao_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
