@@ -584,5 +584,14 @@ namespace DrasaZa.business
             F = 2,
             C = 3
         }
+
+        private string _ordena_dt_rel;
+
+        /// <summary>Sort of the goods-receipt report: "NF" by invoice issue date, "ENT" by entry date.</summary>
+        public string ordena_dt_rel
+        {
+            get { return _ordena_dt_rel; }
+            set { _ordena_dt_rel = value; }
+        }
     }
 }

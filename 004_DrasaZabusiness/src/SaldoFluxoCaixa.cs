@@ -104,7 +104,6 @@ namespace DrasaZa.business
             get { return _exibir_abertos_sem_banco; }
             set { _exibir_abertos_sem_banco = value; }
         }
-    
 
         private string _nome_banco;
         private string _tipo_lista;
