@@ -211,7 +211,7 @@ namespace VendaBalcao
 
                 // The first checked radio in this chain wins. If none is checked, the result falls
                 // back to Sem_Quebra.
-                ContasPagar.TipoQuebraRelatorio VarQuebraRelatorio = rdbFornecedor.Checked ? ContasPagar.TipoQuebraRelatorio.Fornecedor : rdbCentroCusto.Checked ? ContasPagar.TipoQuebraRelatorio.Centro_de_custo : rdbCentroeSubCentro.Checked ? ContasPagar.TipoQuebraRelatorio.SubCentro_de_Custo : ContasPagar.TipoQuebraRelatorio.Sem_Quebra;
+                ContasPagar.TipoQuebraRelatorio VarQuebraRelatorio = rdbFornecedor.Checked ? ContasPagar.TipoQuebraRelatorio.Fornecedor : rdbCentroCusto.Checked ? ContasPagar.TipoQuebraRelatorio.Centro_Custo : rdbCentroeSubCentro.Checked ? ContasPagar.TipoQuebraRelatorio.Centro_Custo_e_Sub_Centro_Custo : ContasPagar.TipoQuebraRelatorio.Sem_Quebra;
 
                 // The report opens non-modally in the same MDI parent, so this filter form stays
                 // usable for further runs.

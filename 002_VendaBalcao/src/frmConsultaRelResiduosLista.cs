@@ -1,4 +1,3 @@
-using Componentes.Utils;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System;

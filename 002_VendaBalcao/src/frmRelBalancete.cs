@@ -93,8 +93,8 @@ namespace VendaBalcao
                 reportViewer1.LocalReport.ReportPath = "rptRelBalancete.rdlc";
 
                 Contabilizacao oContabilizacao = new Contabilizacao(_CodEmp);
-                // Passes the numeric value of Composta as text.
-                oContabilizacao.flag_tipo_pesquisa = Contabilizacao.FlagTipoPesquisa.Composta.GetHashCode().ToString();
+                // Passes the numeric value of Balancete as text.
+                oContabilizacao.flag_tipo_pesquisa = Contabilizacao.FlagTipoPesquisa.Balancete.GetHashCode().ToString();
 
                 System.Globalization.Calendar newCalendar = new System.Globalization.GregorianCalendar();
                 oContabilizacao.periodo_ini = new DateTime(this._Periodo.Year, this._Periodo.Month, 1);

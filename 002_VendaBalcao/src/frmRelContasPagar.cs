@@ -12,7 +12,7 @@ namespace VendaBalcao
         DrasaZa.business.Empresa objEmp;
         List<DrasaZa.business.Empresa> lstEmp;
         DrasaZa.business.ContasPagar _obj = new DrasaZa.business.ContasPagar();
-        DrasaZa.business.ContasPagar.TipoQuebraRelatorio _tipoQuebra = DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Data;
+        DrasaZa.business.ContasPagar.TipoQuebraRelatorio _tipoQuebra = DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Sem_Quebra;
         bool _MostrarObs = false;
         bool _RelSimples = false;
         /// <summary>
@@ -47,10 +47,10 @@ namespace VendaBalcao
                 if(_RelSimples)
                     nomeRelatorio = "rpt_RelContasPagarSimples.rdlc";
                 else
-                    nomeRelatorio = _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Data ? "rpt_RelContasPagar.rdlc" :
-                                    _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.FornCliente ? "rpt_RelContasPagarForn.rdlc" :
-                                    _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.CentroCusto ? "rpt_RelContasPagarCC.rdlc" :
-                                    _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.SubCentroCusto ? "rpt_RelContasPagarSubCC.rdlc" :"rpt_RelContasPagar.rdlc";
+                    nomeRelatorio = _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Sem_Quebra ? "rpt_RelContasPagar.rdlc" :
+                                    _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Fornecedor ? "rpt_RelContasPagarForn.rdlc" :
+                                    _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Centro_Custo ? "rpt_RelContasPagarCC.rdlc" :
+                                    _tipoQuebra == DrasaZa.business.ContasPagar.TipoQuebraRelatorio.Centro_Custo_e_Sub_Centro_Custo ? "rpt_RelContasPagarSubCC.rdlc" :"rpt_RelContasPagar.rdlc";
                 
                 // Set before SetParameters, because the parameters are checked against this
                 // report's definition.

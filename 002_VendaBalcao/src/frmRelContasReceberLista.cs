@@ -47,22 +47,22 @@ namespace VendaBalcao
 
             try
             {
-                if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.CLIENTE)
+                if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.Cliente)
                 {
                     rptSelect = "rptRelContasReceberCliente.rdlc";
                     nmTitulo = "Relatório de Contas a Receber por Cliente";
                 }
-                else if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.CENTRO_CUSTO)
+                else if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.CentroCusto)
                 {
                     rptSelect = "rptRelContasReceberCc.rdlc";
                     nmTitulo = "Relatório de Contas a Receber por Centro de Custo";
                 }
-                else if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.CENTRO_CUSTO_SUB)
+                else if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.CentroCustoSub)
                 {
                     rptSelect = "rptRelContasReceberCcSub.rdlc";
                     nmTitulo = "Relatório de Contas a Receber por Centro de Custo e Sub Centro";
                 }
-                else if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.FORMA_PAGAMENTO)
+                else if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.FormaPagto)
                 {
                     rptSelect = "rptRelContasReceberFormaPagto.rdlc";
                     nmTitulo = "Relatório de Contas a Receber";
@@ -129,7 +129,7 @@ namespace VendaBalcao
                 // Only these two layouts receive mostrar_obs and periodo_consulta. Keep this
                 // condition in step with the parameters each .rdlc declares, because SetParameters
                 // rejects names a report does not define.
-                if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.PADRAO || tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.FORMA_PAGAMENTO) //se for o relatorio padrao ou por forma de pagto
+                if (tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.SemQuebra || tipoRelatorio == DrasaZa.business.ContasReceber.TipoQuebraRelatorio.FormaPagto) //se for o relatorio padrao ou por forma de pagto
                 {
                     parametros.Add(new ReportParameter("mostrar_obs", (_MostrarObs ? "S" : "N")));
 

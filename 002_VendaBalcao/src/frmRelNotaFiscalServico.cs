@@ -7,7 +7,6 @@ using Microsoft.Reporting.WinForms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.IO;
-using DrasaZa.util;
 
 namespace VendaBalcao
 {

@@ -8,7 +8,6 @@ using Microsoft.Reporting.WinForms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.IO;
-using DrasaZa.util;
 using System.Security.Policy;
 
 namespace VendaBalcao

@@ -7,7 +7,6 @@ using Microsoft.Reporting.WinForms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.IO;
-using DrasaZa.util;
 
 namespace VendaBalcao
 {
@@ -45,14 +44,14 @@ namespace VendaBalcao
 
                 //busca os dados dos itens da OP
                 OrdemProducao objOP = new OrdemProducao(_cod_emp, _numr_op);
-                // For an order that is not cancelled, only items with status ABERTA or CONCLUIDA
+                // For an order that is not cancelled, only items with status Aberto or Encerrada
                 // are requested, as the two enum values joined by "|". For a cancelled order this
                 // filter is left unset.
-                if (listaOP[0].status != ((int)DrasaZa.business.OrdemProducao.StatusOP.CANCELADA).ToString())
+                if (listaOP[0].status != ((int)DrasaZa.business.OrdemProducao.StatusOP.Cancelada).ToString())
                 {
-                    objOP.relacao_status_item = ((int)DrasaZa.business.OrdemProducao.StatusOP.ABERTA).ToString();
+                    objOP.relacao_status_item = ((int)DrasaZa.business.OrdemProducao.StatusOP.Aberto).ToString();
                     objOP.relacao_status_item += "|";
-                    objOP.relacao_status_item += ((int)DrasaZa.business.OrdemProducao.StatusOP.CONCLUIDA).ToString();
+                    objOP.relacao_status_item += ((int)DrasaZa.business.OrdemProducao.StatusOP.Encerrada).ToString();
                 }
                 DataSet ds = OrdemProducaoFacade.Instance.ListaOrdemProducaoRel(objOP);
 
@@ -112,9 +111,9 @@ namespace VendaBalcao
                 parametros.Add(new ReportParameter("observacao", listaOP[0].observacao));
                 try
                 {
-                    // The cancelled-order background image is set only for status CANCELADA.
+                    // The cancelled-order background image is set only for status Cancelada.
                     // Otherwise an empty path is sent.
-                    if (listaOP[0].status == ((int)DrasaZa.business.OrdemProducao.StatusOP.CANCELADA).ToString()) { parametros.Add(new ReportParameter("caminho_imagem_fundo", @"C:\PDV\Imagens Empresa\Pedido_Cancelado_2.gif")); } 
+                    if (listaOP[0].status == ((int)DrasaZa.business.OrdemProducao.StatusOP.Cancelada).ToString()) { parametros.Add(new ReportParameter("caminho_imagem_fundo", @"C:\PDV\Imagens Empresa\Pedido_Cancelado_2.gif")); } 
                     else { parametros.Add(new ReportParameter("caminho_imagem_fundo", String.Empty)); }
                 }
                 catch{ parametros.Add(new ReportParameter("caminho_imagem_fundo", String.Empty)); }

@@ -7,7 +7,6 @@ using System.Security.Policy;
 using Microsoft.Reporting.WinForms;
 using DrasaZa.business;
 using DrasaZa.controller;
-using ExtendedControls;
 
 namespace VendaBalcao
 {
@@ -39,8 +38,8 @@ namespace VendaBalcao
                 DrasaZa.business.OrdemProducaoItens obj = new DrasaZa.business.OrdemProducaoItens();
                 obj.fk_cod_emp = _cod_emp;                
                 // For an int-backed enum, GetHashCode returns the underlying value. The filter
-                // therefore gets Aprovado's number as text.
-                obj.status_item = DrasaZa.business.OrdemProducao.StatusOP.Aprovado.GetHashCode().ToString();
+                // therefore gets Efetivado's number as text.
+                obj.status_item = DrasaZa.business.OrdemProducao.StatusOP.Efetivado.GetHashCode().ToString();
                 // Only approved items created within this date range are listed.
                 obj.dt_criacao_ini = _dt_criacao_ini;
                 obj.dt_criacao_fim = _dt_criacao_fim;                

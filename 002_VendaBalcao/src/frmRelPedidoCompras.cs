@@ -18,7 +18,7 @@ namespace VendaBalcao {
         /// </summary>
         public string _Caminho_Nome_Arq = string.Empty;
 
-        private PedidoCompras.TipoRelPedidoCompras _TipoRelPedidoCompras = PedidoCompras.TipoRelPedidoCompras.Normal;
+        private PedidoCompras.TipoRelPedidoCompras _TipoRelPedidoCompras = PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao;
         
         /// <summary>
         /// Variável de controle para visualização ou envio por e-mail do relatório
@@ -64,10 +64,10 @@ namespace VendaBalcao {
                 //----
                 // Definindo o caminho/nome do arquivo rdlc e formatação do relatório em Pdf
                 switch (this._TipoRelPedidoCompras) {
-                    case PedidoCompras.TipoRelPedidoCompras.Normal:
+                    case PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao:
                         NomeRelatorio = "rptRelPedidoCompras.rdlc";
                         break;
-                    case PedidoCompras.TipoRelPedidoCompras.NormalPorProduto:
+                    case PedidoCompras.TipoRelPedidoCompras.Modelo_2_EspecificProd:
                         NomeRelatorio = "rptRelPedidoComprasEspecificProd.rdlc";
                         break;
                     default:
@@ -100,15 +100,15 @@ namespace VendaBalcao {
                 //Irá realizar a busca dos dados do pedido (ITENS DOS PEDIDOS)
                 if (listaPedCom[0].status != PedidoCompras.StatusCompra.Cancelado.GetHashCode().ToString()) {
                     // Pedido não cancelado: filtra os itens pelos status válidos
-                    objPedCompra.status = PedidoCompras.StatusCompra.NaoIniciada.GetHashCode().ToString();
-                    // The codes are joined with "|" in the order NaoIniciada, Iniciada, Paciais,
-                    // Finalizado, e.g. "a|b|c|d". A cancelled order leaves status unset.
+                    objPedCompra.status = PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString();
+                    // The codes are joined with "|" in the order Aberto, Efetivado, Recebimento_Parcial,
+                    // Encerrado, e.g. "a|b|c|d". A cancelled order leaves status unset.
                     objPedCompra.status += "|";
-                    objPedCompra.status += PedidoCompras.StatusCompra.Iniciada.GetHashCode().ToString();
+                    objPedCompra.status += PedidoCompras.StatusCompra.Efetivado.GetHashCode().ToString();
                     objPedCompra.status += "|";
-                    objPedCompra.status += PedidoCompras.StatusCompra.Paciais.GetHashCode().ToString();
+                    objPedCompra.status += PedidoCompras.StatusCompra.Recebimento_Parcial.GetHashCode().ToString();
                     objPedCompra.status += "|";
-                    objPedCompra.status += PedidoCompras.StatusCompra.Finalizado.GetHashCode().ToString();
+                    objPedCompra.status += PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString();
                 }
                 DataSet pedCom = PedidoItensComprasFacade.Instance.ListaPedidoItensCompras(objPedCompra);
 
@@ -224,11 +224,11 @@ namespace VendaBalcao {
                 }
 
                 // Caso o pedido esteja provisório, realizar a sobreposição de "Provisório" na imagem do relatório
-                listaParametros.Add(new ReportParameter("em_aprovacao", (listaPedCom[0].status == PedidoCompras.StatusCompra.NaoIniciada.GetHashCode().ToString()) ? "(Em Aprovação)" : string.Empty));
+                listaParametros.Add(new ReportParameter("em_aprovacao", (listaPedCom[0].status == PedidoCompras.StatusCompra.Aberto.GetHashCode().ToString()) ? "(Em Aprovação)" : string.Empty));
 
-                // Only the Normal layout receives resp_frete. SetParameters rejects a name that
+                // Only the Modelo_1_Padrao layout receives resp_frete. SetParameters rejects a name that
                 // the loaded rdlc does not declare.
-                if (this._TipoRelPedidoCompras == PedidoCompras.TipoRelPedidoCompras.Normal) {
+                if (this._TipoRelPedidoCompras == PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao) {
                     // Responsável Pelo Frete
                     try {
                         listaParametros.Add(new ReportParameter("resp_frete", pedCom.Tables[0].Rows[0]["dsc_resp_frete"].ToString()));
@@ -257,7 +257,7 @@ namespace VendaBalcao {
                     this.reportViewer1.RefreshReport();
                 } else {
                     var reportViewer2 = new Microsoft.Reporting.WinForms.ReportViewer();
-                    reportViewer2.LocalReport.ReportPath = Application.StartupPath + (this._TipoRelPedidoCompras == PedidoCompras.TipoRelPedidoCompras.NormalPorProduto ? @"\rptRelPedidoComprasEspecificProd.rdlc" : @"\rptRelPedidoCompras.rdlc");
+                    reportViewer2.LocalReport.ReportPath = Application.StartupPath + (this._TipoRelPedidoCompras == PedidoCompras.TipoRelPedidoCompras.Modelo_2_EspecificProd ? @"\rptRelPedidoComprasEspecificProd.rdlc" : @"\rptRelPedidoCompras.rdlc");
 
                     string texto = "PDF";  //"HTML4.0" ou "PDF"
                     string deviceInfo = "<DeviceInfo>" + "<SimplePageHeaders>True</SimplePageHeaders>" + "</DeviceInfo>";

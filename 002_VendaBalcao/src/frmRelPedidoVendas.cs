@@ -63,36 +63,36 @@ namespace VendaBalcao
             {
                 List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cod_emp = _CodEmp});
                 // Any value not listed here, and any failure such as an empty company list, falls
-                // back to tipo1. tipoEspecial is never picked by this mapping; it is reachable
+                // back to Modelo_1_Padrao. Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp is never picked by this mapping; it is reachable
                 // only through the constructor that takes the layout directly.
-                if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipo2))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipo2;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipoItensComFoto))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipoItensComFoto;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.EspecifiqProduto))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.EspecifiqProduto;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipoResumido))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipoResumido;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipoItensFotoEspecific))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipoItensFotoEspecific;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipoProspeccao))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipoProspeccao;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipo8))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipo8;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.EspecifiqProdutoMod2))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.EspecifiqProdutoMod2;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipo2Compacto))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipo2Compacto;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipoOrdemExpedicao))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipoOrdemExpedicao;
-                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.tipo2Compacto2))
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipo2Compacto2;
+                if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_4_EspecificProc))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_4_EspecificProc;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_6_ItensComFotoComEspecificProd))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_6_ItensComFotoComEspecificProd;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_9_EspecificProd_Mod2))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_9_EspecificProd_Mod2;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao;
+                else if (lstEmpresa[0].tipo_rel_pedido_vendas == Convert.ToInt32(Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto))
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto;
                 else
-                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipo1;
+                    this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_1_Padrao;
             }
             catch
             {
-                this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.tipo1;
+                this._enumTipoRelPedidoVendas = Empresa.TipoRelPedidoVendas.Modelo_1_Padrao;
             }
 
             CarregarRelatorio();
@@ -152,60 +152,60 @@ namespace VendaBalcao
                 this.Name = _Tela == ConfigTelaFrmPedidoVendas.OrcamentoVendas ? "Orcamento de Vendas - Impressão" : "Pedido de Vendas - Impressão";
                 string sReportPath = string.Empty;
 
-                // tipo1, tipoResumido, tipo2Compacto2 and tipoEspecial all use
+                // Modelo_1_Padrao, Modelo_5, Modelo_12 and Modelo_13 all use
                 // rpt_Rel_Pedidos_Vendas.rdlc and differ only in the parameters sent below. Any
                 // enum value not listed throws, which the outer catch turns into an error message.
                 switch (this._enumTipoRelPedidoVendas)
                 {
-                    case Empresa.TipoRelPedidoVendas.tipo1:                        
+                    case Empresa.TipoRelPedidoVendas.Modelo_1_Padrao:                        
                         sReportPath = "rpt_Rel_Pedidos_Vendas.rdlc";
                         break;
                     
-                    case Empresa.TipoRelPedidoVendas.tipo2:                        
+                    case Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos:                        
                         sReportPath = "rpt_Rel_Pedidos_Vendas_Mod2.rdlc";  
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipoItensComFoto:                        
+                    case Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto:                        
                         sReportPath = "rpt_Rel_Pedidos_Vendas_ItensComFoto.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.EspecifiqProduto:                        
+                    case Empresa.TipoRelPedidoVendas.Modelo_4_EspecificProc:                        
                         sReportPath = "rpt_Rel_Pedidos_Vendas_EspecificProd.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipoResumido:                        
+                    case Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp:                        
                         sReportPath = "rpt_Rel_Pedidos_Vendas.rdlc";
                         break;                          
 
-                    case Empresa.TipoRelPedidoVendas.tipoItensFotoEspecific:
+                    case Empresa.TipoRelPedidoVendas.Modelo_6_ItensComFotoComEspecificProd:
                         sReportPath = "rptRelPedidoVendasFotoEspecificacao.rdlc";
                         break;  
 
-                    case Empresa.TipoRelPedidoVendas.tipoProspeccao:
+                    case Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao:
                         sReportPath = "rpt_Rel_Pedidos_Vendas_Prospeccao.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipo8:
+                    case Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos:
                         sReportPath = "rpt_Rel_Pedidos_Vendas_Mod8.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.EspecifiqProdutoMod2:
+                    case Empresa.TipoRelPedidoVendas.Modelo_9_EspecificProd_Mod2:
                         sReportPath = "rpt_Rel_Pedidos_Vendas_EspecificProd_Mod2.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipo2Compacto:
+                    case Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS:
                         sReportPath = "rpt_Rel_Pedidos_Vendas_2.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipoOrdemExpedicao:
+                    case Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao:
                         sReportPath = "rpt_Rel_Pedidos_Vendas_OrdemExpedicao.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipo2Compacto2:
+                    case Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto:
                         sReportPath = "rpt_Rel_Pedidos_Vendas.rdlc";
                         break;
 
-                    case Empresa.TipoRelPedidoVendas.tipoEspecial:
+                    case Empresa.TipoRelPedidoVendas.Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp:
                         sReportPath = "rpt_Rel_Pedidos_Vendas.rdlc";
                         break;
 
@@ -288,16 +288,16 @@ namespace VendaBalcao
                 }
                 parms.Add(new ReportParameter("nome_empresa", Empresa1[0].nome_emp));
 
-                // tipoResumido and tipoEspecial are sent blank company address, email, phone and
-                // CNPJ; of the two, only tipoEspecial gets exibir_canhoto set to true.
-                if ((_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoResumido) || (_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoEspecial))
+                // Modelo_5 and Modelo_13 are sent blank company address, email, phone and
+                // CNPJ; of the two, only Modelo_13 gets exibir_canhoto set to true.
+                if ((_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp) || (_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp))
                 {
                     parms.Add(new ReportParameter("endereco_empresa", string.Empty));                    
                     parms.Add(new ReportParameter("email_empresa", string.Empty));
                     parms.Add(new ReportParameter("telefone_empresa", string.Empty));
                     parms.Add(new ReportParameter("cnpj_empresa", string.Empty));
 
-                    if (_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoResumido)
+                    if (_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp)
                         parms.Add(new ReportParameter("exibir_canhoto", "false"));
                     else
                         parms.Add(new ReportParameter("exibir_canhoto", "true"));
@@ -472,7 +472,7 @@ namespace VendaBalcao
                 // Only these four layouts receive data_pedido and hora_pedido. The date shown
                 // follows the status: 1 uses dt_criacao, 2 and 4 dt_efetivacao, 3 dt_alteracao;
                 // any other status or an unparsable date leaves both blank.
-                if ((this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo1) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoOrdemExpedicao) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2Compacto) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2Compacto2))
+                if ((this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_1_Padrao) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto))
                 {
                     try
                     {
@@ -519,7 +519,7 @@ namespace VendaBalcao
                     parms.Add(new ReportParameter("tipo_relatorio", "PEDIDO DE VENDAS"));
                     // The status column is read as text, so it is compared with the enum's numeric
                     // value written as a string.
-                    parms.Add(new ReportParameter("em_aprovacao", ds.Tables[0].Rows[0]["status"].ToString() == ((int)StatusVenda.AguardandoConfirmacao).ToString() ? "(Em Aprovação)" : string.Empty));   
+                    parms.Add(new ReportParameter("em_aprovacao", ds.Tables[0].Rows[0]["status"].ToString() == ((int)StatusVenda.Aberto).ToString() ? "(Em Aprovação)" : string.Empty));   
                     try
                     {
                         parms.Add(new ReportParameter("ImgFundo", ds.Tables[0].Rows[0]["status"].ToString() == ((int)StatusVenda.Cancelado).ToString() ? @"C:\PDV\Imagens Empresa\Pedido_Cancelado_2.gif" : string.Empty));
@@ -596,7 +596,7 @@ namespace VendaBalcao
                     parms.Add(new ReportParameter("resp_frete", string.Empty));
                 }
 
-                if ((this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo1) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2Compacto2))
+                if ((this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_1_Padrao) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto))
                 {
                     try
                     {
@@ -609,16 +609,16 @@ namespace VendaBalcao
                     
                     try
                     {
-                        parms.Add(new ReportParameter("exibir_canhoto", (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo1 ? "false" : "true")));
+                        parms.Add(new ReportParameter("exibir_canhoto", (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_1_Padrao ? "false" : "true")));
                     }
                     catch
                     {
-                        parms.Add(new ReportParameter("exibir_canhoto", (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo1 ? "false" : "true")));
+                        parms.Add(new ReportParameter("exibir_canhoto", (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_1_Padrao ? "false" : "true")));
                     }
                 }
 
                 // Only these layouts receive razao_soc_clie.
-                if ((this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo1) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2Compacto2) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2Compacto) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoResumido) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoEspecial))
+                if ((this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_1_Padrao) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp) || (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp))
                 {                    
                     parms.Add(new ReportParameter("razao_soc_clie", ds.Tables[0].Rows[0]["razao_soc_clie"].ToString()));                    
                 }
@@ -626,7 +626,7 @@ namespace VendaBalcao
                 // tipo2 receives both the delivery (_entr) and billing (_fatr) blocks; tipo8 below
                 // receives only the delivery block. Their phones are always split 4+4, e.g.
                 // 12345678 becomes (ddd)1234-5678, and a shorter value leaves the field blank.
-                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2)
+                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos)
                 {
                     try
                     {
@@ -699,7 +699,7 @@ namespace VendaBalcao
                 // Each prospect field is wrapped on its own so a missing column or bad date blanks
                 // just that field. idade is derived from the same dt_nascimento_prospeccao value
                 // as the date above.
-                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoProspeccao)
+                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao)
                 {
                     try
                     {
@@ -828,7 +828,7 @@ namespace VendaBalcao
                     }
                 }
 
-                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo8)
+                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos)
                 {
                     try
                     {
@@ -866,7 +866,7 @@ namespace VendaBalcao
                     }
                 }
 
-                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.EspecifiqProdutoMod2)
+                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_9_EspecificProd_Mod2)
                 {
                     // This layout names the client's legal name razao_social_clie, unlike
                     // razao_soc_clie used by the others, though both read the same column.
@@ -887,7 +887,7 @@ namespace VendaBalcao
 
                 // usuario_logado receives the user code passed to the constructor. The carrier
                 // phone is sent unformatted after the area code, e.g. "(ddd) 12345678".
-                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoOrdemExpedicao)
+                if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao)
                 {
                     parms.Add(new ReportParameter("usuario_logado", _CodUsuario));
 
@@ -911,11 +911,11 @@ namespace VendaBalcao
                 this.reportViewer1.LocalReport.DataSources.Clear();
                 this.reportViewer1.LocalReport.DataSources.Add(source);
 
-                // Only on screen: tipo2Compacto gets a wider window, 1026 against 820 for every
+                // Only on screen: Modelo_10_PadraoComICMS gets a wider window, 1026 against 820 for every
                 // other layout.
                 if (!this._EnviarEmail)
                 {
-                    if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2Compacto)
+                    if (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS)
                         this.Width = 1026;
                     else
                         this.Width = 820;
@@ -928,7 +928,7 @@ namespace VendaBalcao
 
                     Microsoft.Reporting.WinForms.ReportViewer reportViewerPrint = new Microsoft.Reporting.WinForms.ReportViewer();
 
-                    reportViewerPrint.LocalReport.ReportPath = Application.StartupPath + (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipo2 ? @"\rpt_Rel_Pedidos_Vendas_Mod2.rdlc" : @"\rpt_Rel_Pedidos_Vendas.rdlc");
+                    reportViewerPrint.LocalReport.ReportPath = Application.StartupPath + (this._enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos ? @"\rpt_Rel_Pedidos_Vendas_Mod2.rdlc" : @"\rpt_Rel_Pedidos_Vendas.rdlc");
 
                     string reportType = "PDF";                    
                     string encoding;
@@ -1019,7 +1019,7 @@ namespace VendaBalcao
         /// </summary>
         private void ExcluirDiretorioTemporario()
         {
-            if (!(_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.tipoItensComFoto))
+            if (!(_enumTipoRelPedidoVendas == Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto))
                 return;
 
             try

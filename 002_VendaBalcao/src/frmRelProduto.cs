@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ExtendedControls;
 using System.IO;
 using System.Data;
 using Microsoft.Reporting.WinForms;

@@ -95,9 +95,9 @@ namespace VendaBalcao
                         // Status is stored as the text of the enum's numeric value, because
                         // GetHashCode on an int-based enum returns that value. Only a cancelled
                         // proforma gets the watermark.
-                        if (_lista[0].status == ProformaInvoice.StatusProforma.Aprovada.GetHashCode().ToString())
+                        if (_lista[0].status == ProformaInvoice.StatusProforma.Efetivado.GetHashCode().ToString())
                             imgFundo = string.Empty;
-                        else if (_lista[0].status == ProformaInvoice.StatusProforma.Cancelada.GetHashCode().ToString())
+                        else if (_lista[0].status == ProformaInvoice.StatusProforma.Cancelado.GetHashCode().ToString())
                             imgFundo = @"C:\PDV\Imagens Empresa\Proforma_Cancelada.gif";
                         else
                             imgFundo = string.Empty;

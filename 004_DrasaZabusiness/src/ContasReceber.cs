@@ -1073,5 +1073,15 @@ namespace DrasaZa.business
             get { return _vlr_receber_filha; }
             set { _vlr_receber_filha = value; }
         }
+
+        /// <summary>Grouping of the receivables list report (frmRelContasReceberLista picks its layout by it).</summary>
+        public enum TipoQuebraRelatorio
+        {
+            SemQuebra = 1,
+            Cliente = 2,
+            CentroCusto = 3,
+            CentroCustoSub = 4,
+            FormaPagto = 5
+        }
     }
 }

@@ -96,5 +96,12 @@ namespace DrasaZa.business
             get { return _flag_apenas_N1_vazio; }
             set { _flag_apenas_N1_vazio = value; }
         }
+
+        /// <summary>Kind of document type; receita_despesa holds the member's number as text ("1" or "2").</summary>
+        public enum ReceitaDespesa
+        {
+            Receita = 1,
+            Despesa = 2
+        }
     }
 }
