@@ -1,4 +1,3 @@
-using VendaBalcao.ResourcesImages;
 
 namespace VendaBalcao
 {
