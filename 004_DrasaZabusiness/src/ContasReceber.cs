@@ -1093,6 +1093,8 @@ namespace DrasaZa.business
         {
             get { return _inf_complementar; }
             set { _inf_complementar = value; }
+        }
+
         /// <summary>Grouping of the receivables list report (frmRelContasReceberLista picks its layout by it).</summary>
         public enum TipoQuebraRelatorio
         {

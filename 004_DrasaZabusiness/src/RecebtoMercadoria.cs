@@ -600,6 +600,8 @@ namespace DrasaZa.business
         {
             Remessa = 0,
             Retorno = 1
+        }
+
         private string _ordena_dt_rel;
 
         /// <summary>Sort of the goods-receipt report: "NF" by invoice issue date, "ENT" by entry date.</summary>

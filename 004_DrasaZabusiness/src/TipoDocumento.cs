@@ -100,7 +100,6 @@ namespace DrasaZa.business
         /// <summary>
         /// Income or expense group of a document type; receita_despesa holds its number as text.
         /// </summary>
-        /// <summary>Kind of document type; receita_despesa holds the member's number as text ("1" or "2").</summary>
         public enum ReceitaDespesa
         {
             Receita = 1,
