@@ -7,19 +7,6 @@ namespace VendaBalcao
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -2197,5 +2184,215 @@ namespace VendaBalcao
         }
 
         #endregion
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem cadastrosBásicosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmEmpresaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmProspeccaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmClienteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmFornecedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmCondicaoPagamentoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem formaDePagamentoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmTransportadoraToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem motoristaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmVendedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmCFOPToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmCentroCustoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmSubCentroCustoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmInformacoesComplementaresToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmCidadeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmFuncionarioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmAreaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmSubAreaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moedaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmUsuaioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem produtosServiçosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmGrupoProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tipoDeProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmComposicaoProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem serviçosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmUddMedidaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmNcmToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem coresToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem medidasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem categoriasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportarImportarPreçoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem financeiroToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem frmBancoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmTipoDocumentoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPlanoContasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem departamentoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tabelaDeComissãoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem testeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem agrupamentoEstoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem configuraçãoFiscalDeEntradaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem configuraçãoFiscalDeEntradaPorFornecedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comprasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmRequisicaoComprasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmCotacaoComprasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPedidoComprasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmProformaInvoiceToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem estoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem recebimentoDeMercadoriasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmImportRecebimentoMercadoriaXMLNfeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmRecebimentoMercadoriaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmLancamentoKitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultarEstoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem consultaEstoqueMínimoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem consultaReservasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmMovimentaEstoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmMovimentaEstoqueKitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmRequisicaoEstoqueDeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ordemDeProduçãoKardexToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmEstoqueRastreamentoProduto;
+        private System.Windows.Forms.ToolStripMenuItem custoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmListaCustoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmCustoProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmListaPrecoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem precoDeCompraDoProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripFaturamento;
+        private System.Windows.Forms.ToolStripMenuItem preOrcamentoDeVendasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmOrcamentoVendasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmOrdemProducaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPedidoVendasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPedidoVendasListaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPedidoVendasControlePesagemToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmOrcamentoVendasFollowUpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem nfetoolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmNfeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmListaNotaFiscalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmGravarXMLEnviadoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmImportCadastrosBasicosXMLNfeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmInutilizaNFeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem correçãoNotasEmDuplicidadeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem serviçosToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmOrdemServicoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPreNotaServicoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmNfServicos_NewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmNfServicosEnvioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmRecebimentoServicosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripFinanceiro;
+        private System.Windows.Forms.ToolStripMenuItem frmContasPagarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmContasReceberToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmContaCorrenteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmDemonstrativoFinanceiroToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmPlanejamentoFinanceiroToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmReciboAluguelToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem remessaRetornoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmChequesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmGerenciadorContratoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportacoesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmContabilizacaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmExportacaoClienteFornecedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmImportacaoClienteFornecedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmSaldoContabilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmSpedFiscalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem apuraçãoICMSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem integraçãoDeImpostosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pDVToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmVendaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmVendaNFToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11;
+        private System.Windows.Forms.ToolStripMenuItem frmGeraArquivosNFPToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem cadastrosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelClienteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFornecedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelProspeccao;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFuncionario;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelProduto;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelTransportadora;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaComissaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comprasToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelPedidoCompras;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelCotacaoCompras;
+        private System.Windows.Forms.ToolStripMenuItem contablizaçãoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelBalanceteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem custoToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelCustoProduto;
+        private System.Windows.Forms.ToolStripMenuItem customizadosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelResiduosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelDevolucaoContratoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelLocacaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem estoqueToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelMovimentacaoEstoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelEstoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelEstoqueTerceiroToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelEstoqueLoteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelEstoqueSegurancaMinimoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelOrdemProducaoKardex;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaListaPrecosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelLivroInventario;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaProdutoLocalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelMovimentacaoEstoque;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelCompras;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelRequisicaoEstoqueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelEtiquetaNotaFiscalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmGerarEtiquetasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem faturamentoToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem emissaoDeDanfeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFaturamentoClienteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelLimiteCreditoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaNotaFiscalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaFaturamentoClienteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFaturamentoProdutoClienteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelOrcamentoVendasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelPedidoVendasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFaturamentoGerencialToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelVendasLucratividadeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelVendasPorProdutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelVendasProdutosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelOrdemProducaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelOPAntecipacaoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem financeiroToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelContaCorrenteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelContasPagarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelContasReceberToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFluxoCaixaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFluxoCaixaMod2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mapaResumoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFinanceiroTipoDocumentoAnual;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelMovimentacaoBancaria;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFinanceiroTipoDocumentoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelChequeTitulo;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelGerenciadorContrato;
+        private System.Windows.Forms.ToolStripMenuItem fiscalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaApuracaoICMS;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaApuracaoIcmsIpi;
+        private System.Windows.Forms.ToolStripMenuItem frmRelConsultaApuracaoImpostos;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaApuracaoIPI;
+        private System.Windows.Forms.ToolStripMenuItem notaFiscalToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelEmissaoDANFE;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaNotaFiscal;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaFaturamentoCliente;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelFaturamentoGerencial;
+        private System.Windows.Forms.ToolStripMenuItem pDVToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem frmConsulta_RelCupomFiscalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaCupomAnaliticoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem serviçosToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelNotaFiscalServicoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelOrdemServico;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelPreNotaServicoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelRecebtoServicosImpostosRetidos;
+        private System.Windows.Forms.ToolStripMenuItem graficosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem faturamentoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelGrafEvolucaoVendasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelGrafProdutosMaisVendidosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem financeiroToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelGrafFluxoCaixaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comissõesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConsultaRelGrafMelhoresVendedoresToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem sobreOPDVPellalioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem configuraçãoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConfiguracaoBemafi32ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bancoDeDadosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmBackupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmConverte_ST_CSOSNToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem sairToolStripMenuItem;
     }
 }
