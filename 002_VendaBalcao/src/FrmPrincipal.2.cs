@@ -1,4 +1,3 @@
-using ExclusaoLogicaController;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System;

@@ -1,4 +1,3 @@
-using ExtendedControls;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System;
@@ -6,8 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using VendaBalcao.Relatorios;
-using VendaBalcao.Testes;
 
 namespace VendaBalcao
 {
@@ -988,7 +985,7 @@ namespace VendaBalcao
                 string nome_acesso = menu.Name.Replace("ToolStripMenuItem", "");
                 // Find returns null when no row matches. The null access below then throws into
                 // the catch, and the menu stays enabled.
-                oFuncaoAcesso = _lstFuncaoAcesso.Find(delegate(FuncaoAcesso oFuncaoAcc) { return oFuncaoAcc.nome_funcao_acesso == nome_acesso; });
+                oFuncaoAcesso = _lstFuncaoAcesso.Find(delegate(FuncaoAcesso oFuncaoAcc) { return oFuncaoAcc.nome_acesso == nome_acesso; });
 
                 // Only "N" locks a menu. Any other value, or a missing row, leaves the item as the
                 // designer created it.

@@ -1142,5 +1142,39 @@ namespace DrasaZa.controller
             }
             return objds;
         }
+
+        /// <summary>
+        /// History of the Simples tax rate of the company (PR_EMPRESA_HIST_IMPOSTO_SIMPLES_LISTA).
+        /// </summary>
+        public DataSet ListaHistoricoImpostosSimples(DrasaZa.business.Empresa objVO)
+        {
+            return ListaHistoricoEmpresa("PR_EMPRESA_HIST_IMPOSTO_SIMPLES_LISTA", objVO);
+        }
+
+        /// <summary>
+        /// History of the ICMS credit rate of the company (PR_EMPRESA_HIST_CREDITO_ICMS_LISTA).
+        /// </summary>
+        public DataSet ListaHistoricoCreditoIcms(DrasaZa.business.Empresa objVO)
+        {
+            return ListaHistoricoEmpresa("PR_EMPRESA_HIST_CREDITO_ICMS_LISTA", objVO);
+        }
+
+        private DataSet ListaHistoricoEmpresa(string procedure, DrasaZa.business.Empresa objVO)
+        {
+            DataSet objds = new DataSet();
+            using (SqlConnection objConnection = new SqlConnection(DataConexao.Instance.StrConnectionString))
+            {
+                using (SqlCommand objCommand = new SqlCommand(procedure, objConnection))
+                {
+                    objCommand.CommandType = CommandType.StoredProcedure;
+                    objCommand.Parameters.AddWithValue("@cod_emp", objVO.cod_emp.HasValue ? (object)objVO.cod_emp.Value : DBNull.Value);
+                    using (SqlDataAdapter objAdapter = new SqlDataAdapter(objCommand))
+                    {
+                        objAdapter.Fill(objds);
+                    }
+                }
+            }
+            return objds;
+        }
     }
 }
