@@ -4,7 +4,6 @@ using DrasaZa.controller;
 using DrasaZa.business;
 using System.Data;
 using System.Collections.Generic;
-using ExtendedControls;
 
 namespace VendaBalcao
 {

@@ -6,7 +6,6 @@ using System.Linq;
 
 using DrasaZa.business;
 using DrasaZa.controller;
-using ExtendedControls;
 
 namespace VendaBalcao
 {

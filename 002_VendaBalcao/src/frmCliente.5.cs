@@ -308,16 +308,16 @@ namespace VendaBalcao
                     {
 						if(objVO.relacao_flag_contato != null)
 								objVO.relacao_flag_contato += "|";
-						// A row with no contact code is a new contact (flag I). A row with a code
-						// already exists and is flagged A for update.
+						// A row with no contact code is a new contact (Incluir). A row with a code
+						// already exists and is flagged Alterar for update.
 						if(row.Cells["cod_contato"].Value == null)
-                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.I;
+                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.Incluir;
                         else if(row.Cells["cod_contato"].Value.ToString() == "")
-                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.I;
+                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.Incluir;
                         else if (row.Cells["cod_contato"].Value.ToString() == System.String.Empty)
-                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.I;
+                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.Incluir;
                         else
-                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.A;
+                            objVO.relacao_flag_contato += (int)Cliente.flag_contato.Alterar;
 
 						if(objVO.relacao_nome_contato != null)
 								objVO.relacao_nome_contato += "|";
@@ -509,7 +509,7 @@ namespace VendaBalcao
                     {
 						if(objVO.relacao_flag_contato != null)
 							objVO.relacao_flag_contato += "|";
-                        objVO.relacao_flag_contato += (int)Cliente.flag_contato.E;
+                        objVO.relacao_flag_contato += (int)Cliente.flag_contato.Excluir;
 						if(objVO.relacao_cod_contato != null)
 							objVO.relacao_cod_contato += "|";
                         objVO.relacao_cod_contato += v[l];

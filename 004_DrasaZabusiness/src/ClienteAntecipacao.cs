@@ -86,5 +86,15 @@ namespace DrasaZa.business
             get { return _valor_antecipacao; }
             set { _valor_antecipacao = value; }
         }
+
+        /// <summary>
+        /// Running balance shown on the customer screen; computed there, not stored.
+        /// </summary>
+        private double _saldo;
+        public double saldo
+        {
+            get { return _saldo; }
+            set { _saldo = value; }
+        }
     }
 }
