@@ -205,9 +205,9 @@ namespace VendaBalcao
 
                 // Seleciona o cadastro que terá os preços atualizados
                 if (rdbListaPreco.Checked)
-                    custo.atualizar_cadastro = ListaCusto.AtualizaCadastro.LISTA_PRECO.GetHashCode().ToString();
+                    custo.atualizar_cadastro = ListaCusto.AtualizaCadastro.ListaPreco.GetHashCode().ToString();
                 else if (rdbProduto.Checked)
-                    custo.atualizar_cadastro = ListaCusto.AtualizaCadastro.PRODUTO.GetHashCode().ToString();
+                    custo.atualizar_cadastro = ListaCusto.AtualizaCadastro.Produto.GetHashCode().ToString();
                 else
                 {
                     MessageBox.Show("Selecione qual cadastro será atualizado (Lista de Preço ou Produto)!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -326,7 +326,7 @@ namespace VendaBalcao
             try
             {
                 // Pesquisa as despesas básicas (vinculadas a uma Lista de Custo)
-                CustoProduto custoProduto = new CustoProduto(_CodEmp, CustoProduto.FlagTipoPesq.DESPESAS_BASICAS);
+                CustoProduto custoProduto = new CustoProduto(_CodEmp, CustoProduto.FlagTipoPesq.PesqNoCustoProduto);
 
                 if (cboGrupoProdutoFiltro.SelectedIndex > 0)
                     custoProduto.fk_cod_grupo = cboGrupoProdutoFiltro.SelectedValue.ToString();
@@ -424,8 +424,8 @@ namespace VendaBalcao
                 {
                     // If the stored value matches neither option, both radios stay unchecked, and
                     // saving is blocked until the user picks one.
-                    rdbListaPreco.Checked = listCusto[0].atualizar_cadastro == ListaCusto.AtualizaCadastro.LISTA_PRECO.GetHashCode().ToString();
-                    rdbProduto.Checked = listCusto[0].atualizar_cadastro == ListaCusto.AtualizaCadastro.PRODUTO.GetHashCode().ToString();
+                    rdbListaPreco.Checked = listCusto[0].atualizar_cadastro == ListaCusto.AtualizaCadastro.ListaPreco.GetHashCode().ToString();
+                    rdbProduto.Checked = listCusto[0].atualizar_cadastro == ListaCusto.AtualizaCadastro.Produto.GetHashCode().ToString();
 
                     if (listCusto[0].fk_id_lista_preco.HasValue)
                         this.cboListaPreco.SelectedValue = listCusto[0].fk_id_lista_preco;

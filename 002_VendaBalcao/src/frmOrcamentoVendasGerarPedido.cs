@@ -555,7 +555,7 @@ namespace VendaBalcao
 					if (ordemProducao.relacao_status_item != null) ordemProducao.relacao_status_item += "|";
 					// GetHashCode on an enum returns its underlying value, so this appends the
 					// numeric status.
-					ordemProducao.relacao_status_item += OrdemProducao.StatusOP.Aguardando_Inicio_da_Ordem_de_Producao.GetHashCode();
+					ordemProducao.relacao_status_item += OrdemProducao.StatusOP.Aberto.GetHashCode();
 
 					if (ordemProducao.relacao_fk_cod_orcamento != null) ordemProducao.relacao_fk_cod_orcamento += "|";
 					ordemProducao.relacao_fk_cod_orcamento += Linha.Cells["cod_orcamento"].Value.ToString();

@@ -211,7 +211,7 @@ namespace VendaBalcao
             frmRelPedidoVendas frmRel = new frmRelPedidoVendas(
                 this._CodEmp, _CasasDecimais, int.Parse(this.txtDocumento.Text.Trim()),
                 null, null, null, false, this._Tela,
-                Empresa.TipoRelPedidoVendas.Modelo_Expedicao_Pedido, this._CodUsuario);
+                Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao, this._CodUsuario);
 
             frmRel.ShowDialog();
 
@@ -229,10 +229,10 @@ namespace VendaBalcao
                 // GetHashCode on an enum returns its underlying int, so this compares the stored
                 // default layout number. The user is asked only when no default is set or the
                 // default is a different layout.
-                if (modelo != (Empresa.TipoRelPedidoVendas.Modelo_Expedicao_Pedido).GetHashCode() || modelo == null)
+                if (modelo != (Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao).GetHashCode() || modelo == null)
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_Expedicao_Pedido, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_11_OrdemExpedicao, lstEmp);
             }
             catch { }
         }
@@ -298,7 +298,7 @@ namespace VendaBalcao
             frmRelPedidoVendas frmRel = new frmRelPedidoVendas(
                 this._CodEmp, _CasasDecimais, int.Parse(this.txtDocumento.Text.Trim()),
                 null, null, null, false, this._Tela,
-                Empresa.TipoRelPedidoVendas.modelo12, this._CodUsuario);
+                Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto, this._CodUsuario);
 
             frmRel.ShowDialog();
 
@@ -311,10 +311,10 @@ namespace VendaBalcao
 
                 int? modelo = lstEmp[0].tipo_rel_pedido_vendas;
 
-                if (modelo != (Empresa.TipoRelPedidoVendas.modelo12).GetHashCode() || modelo == null)
+                if (modelo != (Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto).GetHashCode() || modelo == null)
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.modelo12, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_12_Padrao_ComCanhoto, lstEmp);
             }
             catch { }
         }
@@ -357,7 +357,7 @@ namespace VendaBalcao
             frmRelPedidoVendas frmRel = new frmRelPedidoVendas(
                 this._CodEmp, _CasasDecimais, int.Parse(this.txtDocumento.Text.Trim()),
                 null, null, null, false, this._Tela,
-                Empresa.TipoRelPedidoVendas.modeloCanhotoSemDadosEmp, this._CodUsuario);
+                Empresa.TipoRelPedidoVendas.Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp, this._CodUsuario);
 
             frmRel.ShowDialog();
 
@@ -370,10 +370,10 @@ namespace VendaBalcao
 
                 int? modelo = lstEmp[0].tipo_rel_pedido_vendas;
 
-                if (modelo != (Empresa.TipoRelPedidoVendas.modeloCanhotoSemDadosEmp).GetHashCode() || modelo == null)
+                if (modelo != (Empresa.TipoRelPedidoVendas.Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp).GetHashCode() || modelo == null)
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.modeloCanhotoSemDadosEmp, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_13_Padrao_ComCanhoto_Sem_Dados_Emp, lstEmp);
             }
             catch { }
         }

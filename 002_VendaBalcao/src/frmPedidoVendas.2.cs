@@ -306,7 +306,7 @@ namespace VendaBalcao
         {
             // The same button does two jobs: a document not yet finished is approved, and a
             // finished one is reversed back to open.
-            if (_status_pedido_venda != (int)StatusVenda.Finalizado) //Finalizado
+            if (_status_pedido_venda != (int)StatusVenda.Efetivo) //Finalizado
             {
 
                 if (MessageBox.Show("Confirma a efetivação do " + _titulo + "?", "Efetivação", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -535,7 +535,7 @@ namespace VendaBalcao
 
         private void modelo1_Click(object sender, EventArgs e)
         {            
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip1, _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_1_Padrao, _CodUsuario);
             f.ShowDialog();
 
             // After printing, the user may make this layout the default. The company record is
@@ -552,16 +552,16 @@ namespace VendaBalcao
                 int? tipo_rel_ped = lstEmp[0].tipo_rel_pedido_vendas;
                 // A null stored layout compares as not equal to the enum value, so the first test
                 // already covers the null case and the user is asked.
-                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Tip1) || (tipo_rel_ped == null))
+                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Modelo_1_Padrao) || (tipo_rel_ped == null))
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Tip1, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_1_Padrao, lstEmp);
             }
             catch { }
         }
 
         private void modeloComICMS_Click(object sender, EventArgs e)
         {
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip10, _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS, _CodUsuario);
             f.ShowDialog();
 
             try
@@ -574,16 +574,16 @@ namespace VendaBalcao
                 int? tipo_rel_ped = lstEmp[0].tipo_rel_pedido_vendas;
                 // The same default-layout question as the other print options, for the ICMS
                 // layout.
-                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Tip10) || (tipo_rel_ped == null))
+                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS) || (tipo_rel_ped == null))
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Tip10, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_10_PadraoComICMS, lstEmp);
             }
             catch { }
         }
 
         private void modelo2_Click(object sender, EventArgs e)
         {
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip2, _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos, _CodUsuario);
             f.ShowDialog();
 
             try
@@ -595,9 +595,9 @@ namespace VendaBalcao
 
                 int? tipo_rel_ped = lstEmp[0].tipo_rel_pedido_vendas;
                 // The same default-layout question, for layout Tip2.
-                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Tip2) || (tipo_rel_ped == null))                                    
+                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos) || (tipo_rel_ped == null))                                    
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Tip2, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_2_Com3Enderecos, lstEmp);
             }
             catch { }
         }
@@ -648,7 +648,7 @@ namespace VendaBalcao
 
         private void modeloItensComFoto_Click(object sender, EventArgs e)
         {
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip3, _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto, _CodUsuario);
             f.ShowDialog();
 
             try
@@ -660,9 +660,9 @@ namespace VendaBalcao
 
                 int? tipo_rel_ped = lstEmp[0].tipo_rel_pedido_vendas;
                 // The same default-layout question, for the layout with item photos.
-                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Tip3) || (tipo_rel_ped == null))
+                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto) || (tipo_rel_ped == null))
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Tip3, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_3_ItensComFoto, lstEmp);
             }
             catch { }
         }
@@ -726,13 +726,13 @@ namespace VendaBalcao
         private void modeloEspecificProd_Click(object sender, EventArgs e)
         {
             // This layout and Tip9 are printed without offering to make them the default.
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip4, _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_4_EspecificProc, _CodUsuario);
             f.ShowDialog();
         }
 
         private void modeloComEspecificaçãoDoProdutoMod2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip9 , _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_9_EspecificProd_Mod2 , _CodUsuario);
             f.ShowDialog();
         }
 
@@ -798,7 +798,7 @@ namespace VendaBalcao
 
         private void modeloSemDadosEmp_Click(object sender, EventArgs e)
         {
-            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Tip5, _CodUsuario);
+            frmRelPedidoVendas f = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp, _CodUsuario);
             f.ShowDialog();
 
             try 
@@ -810,9 +810,9 @@ namespace VendaBalcao
 
                 int? tipo_rel_ped = lstEmp[0].tipo_rel_pedido_vendas;
                 // The same default-layout question, for the layout without company data.
-                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Tip5) || (tipo_rel_ped == null))
+                if ((tipo_rel_ped != (int)Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp) || (tipo_rel_ped == null))
                     if (MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Tip5, lstEmp);
+                        SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_5_Padrao_Sem_Dados_Emp, lstEmp);
             }
             catch { }
         }

@@ -53,7 +53,7 @@ namespace VendaBalcao
         {
             // Requires a loaded order: int.Parse throws when the document field is empty or not
             // numeric.
-            frmRelPedidoVendas Relatorio = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, DrasaZa.business.Empresa.TipoRelPedidoVendas.Modelo3, _CodUsuario);
+            frmRelPedidoVendas Relatorio = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, DrasaZa.business.Empresa.TipoRelPedidoVendas.Modelo_6_ItensComFotoComEspecificProd, _CodUsuario);
             Relatorio.ShowDialog();
         }
 

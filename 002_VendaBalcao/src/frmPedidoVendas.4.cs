@@ -952,7 +952,7 @@ namespace VendaBalcao
                                 // For an int, GetHashCode returns the value itself, so this writes
                                 // the numeric code of the open ("aberto") status.
                                 strStatusItem = strStatusItem + 
-                                    ((int)DrasaZa.business.Orcamento_Vendas.StatusOrcamento.aberto).GetHashCode().ToString();
+                                    ((int)DrasaZa.business.Orcamento_Vendas.StatusOrcamento.EmAberto).GetHashCode().ToString();
                             }
 
                         }

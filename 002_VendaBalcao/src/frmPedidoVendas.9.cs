@@ -668,7 +668,7 @@ namespace VendaBalcao
             int? fk_cod_tabela = null;
             DateTime? dt_emissao_ini = null;
             DateTime? dt_emissao_fin = null;
-            var frm = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, _CodPedido, fk_cod_tabela, dt_emissao_ini, dt_emissao_fin, false, _Tela, Empresa.TipoRelPedidoVendas.modeloComProspeccao, _CodUsuario);
+            var frm = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, _CodPedido, fk_cod_tabela, dt_emissao_ini, dt_emissao_fin, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao, _CodUsuario);
             frm.ShowDialog();
 
             try
@@ -680,8 +680,8 @@ namespace VendaBalcao
                 iTpRptPedV = empresa[0].tipo_rel_pedido_vendas;
                 // Offers to make this layout the company default only when it is not already the
                 // default.
-                if (iTpRptPedV != ((int)Empresa.TipoRelPedidoVendas.modeloComProspeccao) && MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                    SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.modeloComProspeccao, empresa);
+                if (iTpRptPedV != ((int)Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao) && MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_7_Prospeccao, empresa);
             }
             catch { }
 
@@ -696,7 +696,7 @@ namespace VendaBalcao
             int? fk_cod_tabela = null;
             DateTime? dt_emissao_ini = null;
             DateTime? dt_emissao_fin = null;
-            var frm = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, _CodPedido, fk_cod_tabela, dt_emissao_ini, dt_emissao_fin, false, _Tela, Empresa.TipoRelPedidoVendas.modelo8Itens, _CodUsuario);
+            var frm = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, _CodPedido, fk_cod_tabela, dt_emissao_ini, dt_emissao_fin, false, _Tela, Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos, _CodUsuario);
             frm.ShowDialog();
             try
             {
@@ -705,8 +705,8 @@ namespace VendaBalcao
                 var empresa = EmpresaFacade.Instance.ListEmpresa(lst);
                 int? iTpRptPedV = null;
                 iTpRptPedV = empresa[0].tipo_rel_pedido_vendas;
-                if (iTpRptPedV != ((int)Empresa.TipoRelPedidoVendas.modelo8Itens) && MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                    SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.modelo8Itens, empresa);
+                if (iTpRptPedV != ((int)Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos) && MessageBox.Show("Deseja tornar este modelo de relatório, como o modelo padrão para os relatórios de vendas?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    SalvarImprimirContextMenuStrip(Empresa.TipoRelPedidoVendas.Modelo_8_Com2Enderecos, empresa);
             }
             catch { }
         }

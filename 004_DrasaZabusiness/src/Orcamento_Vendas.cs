@@ -222,5 +222,19 @@ namespace DrasaZa.business
         public string relacao_item_codigo_beneficio_fiscal { get { return _relacao_item_codigo_beneficio_fiscal; } set { _relacao_item_codigo_beneficio_fiscal = value; } }
         public string relacao_cod_orcamento { get { return _relacao_cod_orcamento; } set { _relacao_cod_orcamento = value; } }
         public string relacao_item_orcamento { get { return _relacao_item_orcamento; } set { _relacao_item_orcamento = value; } }
+
+        /// <summary>
+        /// Quote status codes. 1 to 4 follow the order of the status filter of frmOrcamentoVendasLista,
+        /// which sends the combo index as the code.
+        /// </summary>
+        public enum StatusOrcamento
+        {
+            EmAberto = 1,
+            Efetivado = 2,
+            Cancelado = 3,
+            Aguardando_Conversao_em_Pedido_de_Venda = 4,
+            AguardandoConfirmacao = 5,
+            PreOrcamento = 6
+        }
     }
 }

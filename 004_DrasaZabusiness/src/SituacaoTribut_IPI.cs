@@ -26,5 +26,30 @@ namespace DrasaZa.business
             get { return _descr; }
             set { _descr = value; }
         }
+
+        /// <summary>
+        /// IPI tax situation codes (CST) compared with sit_tribut_ipi values. Single shared instance, read through Instance.
+        /// </summary>
+        public class ST_IPI
+        {
+            private static readonly ST_IPI objST_IPI = new ST_IPI();
+
+            private ST_IPI()
+            {
+            }
+
+            public static ST_IPI Instance
+            {
+                get { return objST_IPI; }
+            }
+
+            public string Entrada_com_recuperacao_de_credito_00 = "00";
+            public string Entrada_tributaria_com_aliquota_zero_01 = "01";
+            public string Entrada_isenta_02 = "02";
+            public string Entrada_nao_tributada_03 = "03";
+            public string Entrada_imune_04 = "04";
+            public string Entrada_com_suspensao_05 = "05";
+            public string Saida_Tributada_50 = "50";
+        }
     }
 }

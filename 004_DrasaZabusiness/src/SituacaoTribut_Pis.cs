@@ -26,5 +26,33 @@ namespace DrasaZa.business
             get { return _descr; }
             set { _descr = value; }
         }
+
+        /// <summary>
+        /// PIS tax situation codes (CST) compared with sit_tribut_pis values. Single shared instance, read through Instance.
+        /// </summary>
+        public class ST_PIS
+        {
+            private static readonly ST_PIS objST_PIS = new ST_PIS();
+
+            private ST_PIS()
+            {
+            }
+
+            public static ST_PIS Instance
+            {
+                get { return objST_PIS; }
+            }
+
+            public string Oper_Tribut_Al = "01";
+            public string Oper_Tribut_Alíq_Unid_Med_Prod = "03";
+            public string Operacao_Isenta_Contribuicao = "07";
+            public string Operacao_sem_Incidencia_da_Contribuicao = "08";
+            public string Operacao_com_Suspensao_da_Contribuicao = "09";
+            public string Operacao_de_Aquisicao_sem_Direito_a_Credito = "70";
+            public string Operacao_de_Aquisicao_com_Isencao = "71";
+            public string Operacao_de_Aquisicao_com_Suspensao = "72";
+            public string Operacao_de_Aquisicao_a_Aliquota_Zero = "73";
+            public string Operacao_de_Aquisicao_sem_Incidencia_da_Contribuicao = "74";
+        }
     }
 }
