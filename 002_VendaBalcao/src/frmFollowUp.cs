@@ -4,7 +4,6 @@ namespace VendaBalcao
     using System.Collections.Generic;
     using System.Windows.Forms;
     using System.Drawing;
-    using Utils;
     using DrasaZa.controller;
     using DrasaZa.business;
 

@@ -6,13 +6,8 @@ using DrasaZa.controller;
 using DrasaZa.business;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
-using ExtendedControls;
 using System.Data.Common;
 using System.Net.Mail;
-using RelatorioGenerico;
-using Conexao;
-using Bematech.Fiscal;
-using Bematech.Utils;
 
 namespace VendaBalcao
 {

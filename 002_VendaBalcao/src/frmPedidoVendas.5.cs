@@ -1,4 +1,3 @@
-using ExtendedControls;
 using Microsoft.Reporting.WinForms;
 using DrasaZa.business;
 using DrasaZa.controller;

@@ -3,10 +3,7 @@ using System;
 using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
-using ExtendedControls.Forms;
 
-using IBS.Boleto.Abstract;
-using IBS.Boleto.Boletos;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -14,7 +11,6 @@ using HiQPdf;
 
 using Microsoft.Win32;
 
-using UniNFe;
 using System.Data.SqlClient;
 
 namespace VendaBalcao

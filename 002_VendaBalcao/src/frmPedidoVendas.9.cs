@@ -1,6 +1,5 @@
 #region
 
-using ExtendedControls;
 using Microsoft.Reporting.WinForms;
 using DrasaZa.business;
 using DrasaZa.controller;

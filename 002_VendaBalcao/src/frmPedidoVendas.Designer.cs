@@ -562,6 +562,10 @@ namespace VendaBalcao
             this.dtgItens.AutoGenerateColumns = false;
             this.dtgItens.AllowUserToAddRows = false;
             this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.editar, this.excluir, this.reservar, this.cod_produto, this.nome_produto, this.qtde, this.unitario, this.total, this.perc_desconto, this.valor_desconto, this.desconto, this.cod_cfop, this.ref_cfop, this.dsc_cfop, this.cod_cest, this.sit_tributaria_ICMS, this.base_icms, this.perc_icems, this.vlr_icms, this.perc_red_bc, this.iva, this.base_icms_st, this.perc_icms_st, this.vlr_icms_st, this.sit_tributaria_ipi, this.base_ipi, this.perc_ipi, this.vlr_ipi, this.sit_tributaria_pis, this.vlr_aliq_pis, this.base_pis, this.perc_pis, this.vlr_pis, this.sit_tributaria_cofins, this.vlr_aliq_cofins, this.base_cofins, this.perc_cofins, this.vlr_cofins, this.dt_entrega, this.qtde_confronto, this.perc_comissao_vendedor, this.vlr_comissao_vendedor, this.perc_comissao_gerente, this.vlr_comissao_gerente, this.fk_seq_cod_produto, this.fk_cod_kit, this.cod_barras, this.item_pedido, this.item_orcamento, this.fk_id_estoque, this.fk_cod_orcamento, this.fk_item_orcamento, this.status, this.vlr_custo_produto, this.perc_lucro, this.perc_lucro_ini, this.perc_lucro_fim, this.item_escala_relevante, this.item_cnpj_fabricante, this.item_codigo_beneficio_fiscal });
+            this.cod_dupl.Name = "cod_dupl";
+            this.cod_dupl.HeaderText = "cod_dupl";
+            this.cod_dupl.DataPropertyName = "cod_dupl";
+            this.cod_dupl.Visible = false;
             this.numr_dupl.Name = "numr_dupl";
             this.numr_dupl.HeaderText = "Duplicata";
             this.numr_dupl.DataPropertyName = "numr_dupl";
@@ -570,14 +574,10 @@ namespace VendaBalcao
             this.parcela_lancto.DataPropertyName = "parcela_lancto";
             this.dt_vencto.Name = "dt_vencto";
             this.dt_vencto.HeaderText = "Vencimento";
-            this.dt_vencto.DataPropertyName = "dt_vencto";
+            this.dt_vencto.DataPropertyName = "data_vencimento";
             this.vlr_parcela.Name = "vlr_parcela";
             this.vlr_parcela.HeaderText = "Valor";
-            this.vlr_parcela.DataPropertyName = "vlr_parcela";
-            this.cod_dupl.Name = "cod_dupl";
-            this.cod_dupl.HeaderText = "cod_dupl";
-            this.cod_dupl.DataPropertyName = "cod_dupl";
-            this.cod_dupl.Visible = false;
+            this.vlr_parcela.DataPropertyName = "valor_receber";
             this.qtde_parcelas.Name = "qtde_parcelas";
             this.qtde_parcelas.HeaderText = "qtde_parcelas";
             this.qtde_parcelas.DataPropertyName = "qtde_parcelas";
@@ -586,7 +586,7 @@ namespace VendaBalcao
             this.dataGridViewImageColumn1.HeaderText = "";
             this.dtgDuplicatas.AutoGenerateColumns = false;
             this.dtgDuplicatas.AllowUserToAddRows = false;
-            this.dtgDuplicatas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.numr_dupl, this.parcela_lancto, this.dt_vencto, this.vlr_parcela, this.cod_dupl, this.qtde_parcelas, this.dataGridViewImageColumn1 });
+            this.dtgDuplicatas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.cod_dupl, this.numr_dupl, this.parcela_lancto, this.dt_vencto, this.vlr_parcela, this.qtde_parcelas, this.dataGridViewImageColumn1 });
             this.modelo1.Text = "Modelo 1 - Padrão";
             this.modelo2.Text = "Modelo 2 - 3 endereços";
             this.modeloItensComFoto.Text = "Modelo 3 - Itens com foto";
@@ -1655,6 +1655,9 @@ namespace VendaBalcao
             this.modeloCanhotoSemDadosEmp.Click += this.modeloCanhotoSemDadosEmp_Click;
             this.dtgDuplicatas.CellValueChanged += this.dtgDuplicatas_CellValueChanged;
             this.dtgDuplicatas.CurrentCellDirtyStateChanged += this.dtgDuplicatas_CurrentCellDirtyStateChanged;
+            this.txtCFOP.TextChanged += this.txtCFOP_TextChanged;
+            this.cboCfop.SelectedIndexChanged += this.cboCfop_SelectedIndexChanged;
+            this.btnCarregar.Click += this.btnCarregar_Click;
             this.btnPesquisarPedido.Click += this.btnPesquisarPedido_Click;
             this.chkCalcularImpostos.CheckedChanged += this.chkCalcularImpostos_CheckedChanged;
             this.btnGerarNF.Click += this.btnGerarNF_Click;
