@@ -242,9 +242,6 @@ namespace VendaBalcao
             DataSet dsDados = CarregarProdutos();
             iTextSharp.text.Table TablePDF;
             iTextSharp.text.Document PDFDoc = new iTextSharp.text.Document(_Papel, 0.9f, 0.2f, 1.2f, 0.5f);
-            // Compress is a static field, so it affects every Document created afterwards in the
-            // process.
-            iTextSharp.text.Document.Compress = true;
             // Columns and rows are the paper size divided by the label size, rounded to the
             // nearest whole number with halves to even. On A4, 21 / 5 = 4.2 gives 4 columns and
             // 29.7 / 3 = 9.9 gives 10 rows.
@@ -294,7 +291,7 @@ namespace VendaBalcao
                 cb = wri.DirectContent;
                 // One BarcodeEAN is reused for every label, and its Code and Size are set again
                 // before each image.
-                BarcodeEAN codeEAN = new BarcodeEAN();
+                BarcodeEan codeEAN = new BarcodeEan();
                 codeEAN.CodeType = iTextSharp.text.pdf.Barcode.EAN13;
                 codeEAN.StartStopText = false;
                 
@@ -328,7 +325,7 @@ namespace VendaBalcao
                             cb.SetHorizontalScaling(comprimento);
                             codeEAN.Size = float.Parse(txtTamFonte.Text);
 
-                            iTextSharp.text.Image img = codeEAN.CreateImageWithBarcode(cb, iTextSharp.text.Color.BLACK, iTextSharp.text.Color.BLACK);
+                            iTextSharp.text.Image img = codeEAN.CreateImageWithBarcode(cb, iTextSharp.text.BaseColor.Black, iTextSharp.text.BaseColor.Black);
                             img.WidthPercentage = 100f;
 
                             iTextSharp.text.Paragraph paragraph = null;
@@ -568,7 +565,7 @@ namespace VendaBalcao
                         code128.StartStopText = false;
                         code128.CodeType = iTextSharp.text.pdf.Barcode.EAN13;
                         code128.Extended = true;
-                        iTextSharp.text.Image img = code128.CreateImageWithBarcode(cbCodigo, iTextSharp.text.Color.BLACK, iTextSharp.text.Color.BLACK);
+                        iTextSharp.text.Image img = code128.CreateImageWithBarcode(cbCodigo, iTextSharp.text.BaseColor.Black, iTextSharp.text.BaseColor.Black);
                         cbCodigo.SetTextMatrix(1.5f, 3f);
                         img.ScaleToFit(60f, 5f);
                         img.SetAbsolutePosition(posX + 1.5f, posY + 1f);
