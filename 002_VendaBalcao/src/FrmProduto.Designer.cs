@@ -156,6 +156,12 @@ namespace VendaBalcao
             this.tabComposicao.SuspendLayout();
             this.tabConsulta.SuspendLayout();
             this.grpFiltro.SuspendLayout();
+            this.tabGeral.AutoScroll = true;
+            this.tabImagem.AutoScroll = true;
+            this.tabSitTrubutaria.AutoScroll = true;
+            this.tabVendas.AutoScroll = true;
+            this.tabComposicao.AutoScroll = true;
+            this.tabConsulta.AutoScroll = true;
             this.SuspendLayout();
             this.colCodProduto.Name = "colCodProduto";
             this.colCodProduto.HeaderText = "Código";

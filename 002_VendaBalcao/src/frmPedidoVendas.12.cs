@@ -599,7 +599,7 @@ namespace VendaBalcao
                 try { if (pv.fk_sub_cod_cc != null) cmbSubCentroCusto.SelectedValue = pv.fk_sub_cod_cc; } catch { }
                 try { if (pv.resp_frete != null) cboRespFrete.SelectedValue = pv.resp_frete; } catch { }
                 try { if (pv.fk_seq_banco != null) cboBanco.SelectedValue = pv.fk_seq_banco; } catch { }
-                try { if (pv.tipo_comissao != null) cboTipoComissao.SelectedValue = pv.tipo_comissao; } catch { }
+                try { if (pv.tipo_comissao != null) cboTipoComissao.SelectedIndex = int.Parse(pv.tipo_comissao) - 1; } catch { }
 
                 if (_fk_cod_transp != null)
                 {
@@ -842,7 +842,7 @@ namespace VendaBalcao
                     orc.fk_cod_cc = cmbCentroCusto.SelectedIndex > 0 ? Convert.ToString(cmbCentroCusto.SelectedValue) : null;
                     orc.fk_sub_cod_cc = cmbSubCentroCusto.SelectedIndex > 0 ? Convert.ToString(cmbSubCentroCusto.SelectedValue) : null;
                     orc.resp_frete = cboRespFrete.SelectedValue == null ? null : cboRespFrete.SelectedValue.ToString();
-                    orc.tipo_comissao = cboTipoComissao.SelectedValue == null ? null : cboTipoComissao.SelectedValue.ToString();
+                    orc.tipo_comissao = cboTipoComissao.SelectedIndex >= 0 ? (cboTipoComissao.SelectedIndex + 1).ToString() : null;
                     orc.consumidor_final = chkConsumidorFinal.Checked ? "S" : "N";
                     orc.calcula_imposto = chkCalcularImpostos.Checked ? "S" : "N";
                     orc.despesa_compor_bc = chkComporBaseImpostos.Checked ? "S" : "N";
@@ -945,7 +945,7 @@ namespace VendaBalcao
                     pv.fk_cod_cc = cmbCentroCusto.SelectedIndex > 0 ? Convert.ToString(cmbCentroCusto.SelectedValue) : null;
                     pv.fk_sub_cod_cc = cmbSubCentroCusto.SelectedIndex > 0 ? Convert.ToString(cmbSubCentroCusto.SelectedValue) : null;
                     pv.resp_frete = cboRespFrete.SelectedValue == null ? null : cboRespFrete.SelectedValue.ToString();
-                    pv.tipo_comissao = cboTipoComissao.SelectedValue == null ? null : cboTipoComissao.SelectedValue.ToString();
+                    pv.tipo_comissao = cboTipoComissao.SelectedIndex >= 0 ? (cboTipoComissao.SelectedIndex + 1).ToString() : null;
                     pv.contra_apresentacao = _ContraApresentacao;
                     pv.consumidor_final = chkConsumidorFinal.Checked ? "S" : "N";
                     pv.calcula_imposto = chkCalcularImpostos.Checked ? "S" : "N";
