@@ -248,7 +248,13 @@ namespace VendaBalcao
         {
             try
             {
-                Utilitario.Instance.CarregaComboBoxBanco(cboBanco, _CodEmp);
+                List<Banco> lst = new List<Banco>();
+                lst.Add(new Banco() { nome_banco = "..." });
+                lst.AddRange(BancoFacade.Instance.ListBanco(new Banco() { fk_cod_emp = _CodEmp }));
+
+                cboBanco.DisplayMember = "nome_banco";
+                cboBanco.ValueMember = "seq_banco";
+                cboBanco.DataSource = lst;
             }
             catch { }
         }

@@ -90,7 +90,7 @@ namespace VendaBalcao
             cboBanco.SelectedIndex = -1; 
             txtCnpjCpf.Text = string.Empty;
             txtCliente.Text = string.Empty;           
-            lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(this._CasasDecimais);
+            lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(this._CasasDecimais, 0d);
             // A fresh table discards every item row of the previous order.
             dtgItens.DataSource = CriarTabela();
             _uf_cliente = string.Empty;
