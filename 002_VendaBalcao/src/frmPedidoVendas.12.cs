@@ -1166,5 +1166,270 @@ namespace VendaBalcao
         }
 
         #endregion
+
+        #region Botões que iniciam a tela
+
+        private void btnIncluir_Click(object sender, EventArgs e)
+        {
+            LimparTela();
+            txtDocumento.Text = string.Empty;
+            _codPed = 0;
+            _status_pedido_venda = 0;
+            lstPV = new List<PedidoVendas>();
+            HabilitaCampos(true);
+            CarregarStatus(null);
+            txtCnpjCpf.Focus();
+        }
+
+        private void btnSalvar_Click(object sender, EventArgs e)
+        {
+            SalvarPedidoVendas();
+        }
+
+        private void btnPesqCli_Click(object sender, EventArgs e)
+        {
+            _fk_cod_clie = 0;
+            PesquisarCliente();
+        }
+
+        private void txtCnpjCpf_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                _fk_cod_clie = 0;
+                PesquisarCliente();
+            }
+        }
+
+        /// <summary>
+        /// The editar column loads the row into the item fields (and takes it out of the grid until
+        /// it is added again); the excluir column removes the row.
+        /// </summary>
+        private void dtgItens_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            string sColuna = dtgItens.Columns[e.ColumnIndex].Name;
+            bool bSomenteConsulta = _status_pedido_venda != 0 && _status_pedido_venda != (int)StatusVenda.Aberto;
+
+            if (sColuna == "editar")
+            {
+                EditarItens(e.RowIndex, bSomenteConsulta);
+            }
+            else if (sColuna == "excluir" && !bSomenteConsulta)
+            {
+                if (MessageBox.Show("Confirma a exclusão do item?", "Exclusão", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+                dtgItens.Rows.RemoveAt(e.RowIndex);
+                ReCalcularItensGrid();
+                CalcularPesoLiquido_e_PesoBruto();
+            }
+        }
+
+        private void txtCodProduto_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                CarregarProdutoItem();
+        }
+
+        private void txtCodProduto_Leave(object sender, EventArgs e)
+        {
+            if (txtCodProduto.Text.Trim() != string.Empty && _fk_seq_cod_produto == 0)
+                CarregarProdutoItem();
+        }
+
+        /// <summary>
+        /// Fills the item fields with the product whose code is in txtCodProduto: name, price, bar
+        /// code and its tax situations and rates, then the rates of its NCM for the chosen CFOP.
+        /// </summary>
+        private void CarregarProdutoItem()
+        {
+            try
+            {
+                List<Produto> lst = ProdutoFacade.Instance.ListProduto(new Produto() { fk_cod_emp = _CodEmp, cod_produto = txtCodProduto.Text.Trim() });
+                if (lst.Count == 0)
+                {
+                    MessageBox.Show("Produto não encontrado!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    _fk_seq_cod_produto = 0;
+                    return;
+                }
+
+                Produto p = lst[0];
+                if (p.desativado == "S")
+                {
+                    MessageBox.Show("O produto encontra-se desativado no cadastro.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+
+                _fk_seq_cod_produto = p.seq_cod_produto ?? 0;
+                _fk_cod_kit = string.Empty;
+                _cod_cest = p.cest;
+                _preco_menor_venda = p.preco_menor_venda;
+                _isento_icms = p.isento;
+                _isento_ipi = p.isento_ipi;
+                _iva = p.iva;
+
+                txtProduto.Text = p.nome_grupo;
+                txtCodigo.Text = p.cod_barras;
+                txtUnitario.Text = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, p.preco_venda);
+                if (txtQtde.Text.Trim() == string.Empty) txtQtde.Text = "1";
+
+                try { cboSitTributICMS.SelectedValue = p.sit_tributaria_ICMS; } catch { }
+                try { cboSitTributIPI.SelectedValue = p.sit_tributaria_IPI; } catch { }
+                try { cboSitTributPis.SelectedValue = p.sit_tributaria_Pis; } catch { }
+                try { cboSitTributCofins.SelectedValue = p.sit_tributaria_Cofins; } catch { }
+                txtp_icms.Text = p.percent_icms.ToString("0.00");
+                txtp_ipi.Text = p.percent_ipi.ToString("0.00");
+                txtPercPIS.Text = p.percent_pis.ToString("0.00");
+                txtPercCofins.Text = p.percent_cofins.ToString("0.00");
+                txtRedICMS.Text = p.perc_red_bc.ToString("0.00");
+                txtIVA.Text = p.iva.ToString("0.00");
+                txtVlrPauta.Text = p.vlr_pauta == null ? string.Empty : ((double)p.vlr_pauta).ToString("0.00");
+                txtPercRedST.Text = p.pRedBCST == null ? string.Empty : ((double)p.pRedBCST).ToString("0.00");
+
+                CarregarAliquotasNCM();
+                CalcularDesconto();
+                CalcularImpostos();
+                btnPesqListaPreco.Visible = cboListaPreco.SelectedIndex > 0 && _fk_seq_cod_produto != 0;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar o produto..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Adds the item in the item fields to the grid, recalculates the taxes and totals and
+        /// clears the item fields. The unit price may not go under the product's lowest price.
+        /// </summary>
+        private void btnAdicionar_Click(object sender, EventArgs e)
+        {
+            double dQtde, dUnitario;
+            if (_fk_seq_cod_produto == 0 && _fk_cod_kit == string.Empty)
+            {
+                MessageBox.Show("Informe o produto!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtCodProduto.Focus();
+                return;
+            }
+            if (!double.TryParse(txtQtde.Text.Trim(), out dQtde) || dQtde <= 0)
+            {
+                MessageBox.Show("Informe a quantidade!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtQtde.Focus();
+                return;
+            }
+            if (!double.TryParse(txtUnitario.Text.Trim(), out dUnitario) || dUnitario <= 0)
+            {
+                MessageBox.Show("Informe o valor unitário!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtUnitario.Focus();
+                return;
+            }
+            if (_preco_menor_venda > 0 && dUnitario < _preco_menor_venda)
+            {
+                MessageBox.Show("O valor unitário é menor que o menor preço de venda do produto (" + _preco_menor_venda.ToString("#,##0.00") + ")!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtUnitario.Focus();
+                return;
+            }
+            if (txtCFOP.Text.Trim() == string.Empty && cboCfop.SelectedValue == null)
+            {
+                MessageBox.Show("Informe o CFOP!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cboCfop.Focus();
+                return;
+            }
+
+            CalcularDesconto();
+            CalcularImpostos();
+
+            DataTable dt = dtgItens.DataSource as DataTable;
+            if (dt == null)
+            {
+                dt = CriarTabela();
+                dtgItens.DataSource = dt;
+            }
+
+            DataRow r = dt.NewRow();
+            Atribuir(r, "cod_produto", txtCodProduto.Text.Trim());
+            Atribuir(r, "nome_produto", txtProduto.Text.Trim());
+            Atribuir(r, "qtde", dQtde);
+            Atribuir(r, "unitario", dUnitario);
+            Atribuir(r, "total", dQtde * dUnitario);
+            Atribuir(r, "cod_barras", txtCodigo.Text.Trim());
+            Atribuir(r, "fk_seq_cod_produto", _fk_seq_cod_produto == 0 ? null : _fk_seq_cod_produto.ToString());
+            Atribuir(r, "fk_cod_kit", _fk_cod_kit);
+            Atribuir(r, "cod_cest", _cod_cest);
+            Atribuir(r, "cod_cfop", txtCFOP.Text.Trim() != string.Empty ? txtCFOP.Text.Trim() : Convert.ToString(cboCfop.SelectedValue));
+            Atribuir(r, "dsc_cfop", cboCfop.Text);
+            Atribuir(r, "ref_cfop", Utilitario.Instance.ObterReferenciaCFOP(cboCfop.Text));
+            Atribuir(r, "desconto", txtDescontoItem.Text);
+            Atribuir(r, "perc_desconto", txtDescontoPerc.Text);
+            Atribuir(r, "valor_desconto", txtDescontoValor.Text);
+            Atribuir(r, "sit_tributaria_ICMS", cboSitTributICMS.SelectedValue);
+            Atribuir(r, "perc_icems", txtp_icms.Text);
+            Atribuir(r, "base_icms", txtBaseICMS.Text);
+            Atribuir(r, "vlr_icms", txtvlrICMS.Text);
+            Atribuir(r, "perc_red_bc", txtRedICMS.Text);
+            Atribuir(r, "iva", txtIVA.Text);
+            Atribuir(r, "perc_icms_st", txtICMSST.Text);
+            Atribuir(r, "base_icms_st", txtBaseICMSST.Text);
+            Atribuir(r, "vlr_icms_st", txtVlrICMSSt.Text);
+            Atribuir(r, "pRedBCST", txtPercRedST.Text);
+            Atribuir(r, "vlr_pauta", txtVlrPauta.Text);
+            Atribuir(r, "sit_tributaria_ipi", cboSitTributIPI.SelectedValue);
+            Atribuir(r, "perc_ipi", txtp_ipi.Text);
+            Atribuir(r, "base_ipi", txtBaseIPI.Text);
+            Atribuir(r, "vlr_ipi", txtVlrIPI.Text);
+            Atribuir(r, "cenq_ipi", cboEnqIPI.SelectedValue);
+            Atribuir(r, "sit_tributaria_pis", cboSitTributPis.SelectedValue);
+            Atribuir(r, "perc_pis", txtPercPIS.Text);
+            Atribuir(r, "base_pis", txtBasePIS.Text);
+            Atribuir(r, "vlr_aliq_pis", txtAliqReaisPIS.Text);
+            Atribuir(r, "vlr_pis", txtVlrPis.Text);
+            Atribuir(r, "sit_tributaria_cofins", cboSitTributCofins.SelectedValue);
+            Atribuir(r, "perc_cofins", txtPercCofins.Text);
+            Atribuir(r, "base_cofins", txtBaseCofins.Text);
+            Atribuir(r, "vlr_aliq_cofins", txtAliqReaisCofins.Text);
+            Atribuir(r, "vlr_cofins", txtVlrCofins.Text);
+            Atribuir(r, "perc_comissao_vendedor", txtComissaoVendedor.Text);
+            Atribuir(r, "vlr_comissao_vendedor", txtVlrComissaoVendedor.Text);
+            Atribuir(r, "perc_comissao_gerente", txtComissaoGerente.Text);
+            Atribuir(r, "vlr_comissao_gerente", txtVlrComissaoGerente.Text);
+            Atribuir(r, "perc_comissao_vendedor_3", txtPercComissaoVendedor3.Text);
+            Atribuir(r, "vlr_comissao_vendedor_3", txtVlrComissaoVendedor3.Text);
+            Atribuir(r, "perc_comissao_vendedor_4", txtPercComissaoVendedor4.Text);
+            Atribuir(r, "vlr_comissao_vendedor_4", txtVlrComissaoVendedor4.Text);
+            Atribuir(r, "dt_entrega", txtDtEntrega.MaskCompleted ? txtDtEntrega.Text : null);
+            Atribuir(r, "qtde_confronto", txtQtdeFazenda.Text);
+            Atribuir(r, "lote", txtLote.Text.Trim());
+            Atribuir(r, "fk_id_estoque", _IdEstoque);
+            Atribuir(r, "obs_entrega", txtObsEntrega.Text);
+            Atribuir(r, "status", _StatusItem ?? (int)StatusVenda.Aberto);
+            Atribuir(r, "fk_cod_orcamento", _fk_cod_orcamento);
+            Atribuir(r, "fk_item_orcamento", _fk_item_orcamento);
+            Atribuir(r, "item_escala_relevante", cboProducaoEscala.SelectedValue);
+            Atribuir(r, "item_cnpj_fabricante", txtCnpjFabricante.Text);
+            Atribuir(r, "item_codigo_beneficio_fiscal", txtCodBeneficioFiscal.Text.Trim());
+            Atribuir(r, "cnae", txtCNAE.Text);
+            Atribuir(r, "perc_carga_media", txtPercCargaMedia.Text);
+            dt.Rows.Add(r);
+
+            ReCalcularItensGrid();
+            CalcularPesoLiquido_e_PesoBruto();
+            LimparItem();
+            txtCodProduto.Focus();
+        }
+
+        /// <summary>
+        /// Puts a value in a column of the item table, converted to the column's type; empty text
+        /// or a value that does not convert leaves the column empty.
+        /// </summary>
+        private static void Atribuir(DataRow r, string sColuna, object valor)
+        {
+            if (!r.Table.Columns.Contains(sColuna) || valor == null) return;
+            if (valor is string && ((string)valor).Trim() == string.Empty) return;
+            try
+            {
+                r[sColuna] = Convert.ChangeType(valor, r.Table.Columns[sColuna].DataType);
+            }
+            catch { }
+        }
+
+        #endregion
     }
 }
