@@ -1735,10 +1735,7 @@ namespace VendaBalcao
             this.btnPesqTransp.Size = new System.Drawing.Size(100, 23);
             this.btnPesqTransp.Name = "btnPesqTransp";
             this.btnPesqTransp.Text = "...";
-            this.pnlTransportadora.Location = new System.Drawing.Point(8, 174);
-            this.pnlTransportadora.Size = new System.Drawing.Size(950, 160);
-            this.pnlTransportadora.Name = "pnlTransportadora";
-            this.pnlTransportadora.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtCnpjTransp, this.txtCpfCnpjResp, this.txtOutrasDesp, this.txtValorSeguro, this.txtValorFrete, this.txtMotorista, this.txtTransportadora, this.txtObsEntrega, this.txtClienteResp, this.txtVolume, this.cboVeiculoTransp, this.cboRespFrete, this.btnIncluirTransportadora, this.btnPesqTransp, this.pnlTransportadora });
+            this.pnlTransportadora.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtCnpjTransp, this.txtCpfCnpjResp, this.txtOutrasDesp, this.txtValorSeguro, this.txtValorFrete, this.txtMotorista, this.txtTransportadora, this.txtObsEntrega, this.txtClienteResp, this.txtVolume, this.cboVeiculoTransp, this.cboRespFrete, this.btnIncluirTransportadora, this.btnPesqTransp });
             this.txtCNAE.Location = new System.Drawing.Point(8, 18);
             this.txtCNAE.Size = new System.Drawing.Size(110, 20);
             this.txtCNAE.Name = "txtCNAE";
@@ -1766,6 +1763,10 @@ namespace VendaBalcao
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "ICMS";
             this.tabPage1.Controls.AddRange(new System.Windows.Forms.Control[] { this.groupBox2, this.groupBox3, this.groupBox1 });
+            this.pnlTransportadora.Location = new System.Drawing.Point(8, 8);
+            this.pnlTransportadora.Size = new System.Drawing.Size(950, 160);
+            this.pnlTransportadora.Name = "pnlTransportadora";
+            this.tabPage2.Controls.AddRange(new System.Windows.Forms.Control[] { this.pnlTransportadora });
             this.btnSplitImprimir.ContextMenuStrip = this.ImprimirContextMenuStrip;
             this.txtObservacoes.Multiline = true;
             this.txtAdicionais.Multiline = true;
