@@ -835,7 +835,7 @@ namespace VendaBalcao
                     orc.fk_cod_emp = _CodEmp;
                     orc.cod_orcamento = iCodigo;
                     orc.fk_cod_clie = _fk_cod_clie;
-                    orc.status = status.HasValue ? iStatus : (_status_pedido_venda == 0 ? (int)Orcamento_Vendas.StatusOrcamento.EmAberto : _status_pedido_venda);
+                    orc.status = status.HasValue ? (int)StatusOrcamentoDe(status.Value) : (_status_pedido_venda == 0 ? (int)Orcamento_Vendas.StatusOrcamento.EmAberto : _status_pedido_venda);
                     orc.dt_validade = dtEmissao;
                     orc.criado_por = _CodUsuario;
                     orc.alterado_por = _CodUsuario;
@@ -1057,12 +1057,27 @@ namespace VendaBalcao
             if (!string.IsNullOrEmpty(sRetorno))
                 txtDocumento.Text = sRetorno.Trim();
 
-            _status_pedido_venda = iStatus ?? (int)StatusVenda.Aberto;
+            _status_pedido_venda = _Tela == ConfigTelaFrmPedidoVendas.OrcamentoVendas && status.HasValue ? (int)StatusOrcamentoDe(status.Value) : (iStatus ?? (int)StatusVenda.Aberto);
 
             if (!_SalvarSemCritica)
             {
                 MessageBox.Show("Registro salvo com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 CarregarPedidoVendas();
+            }
+        }
+
+        /// <summary>
+        /// The quote status an order action stands for: effecting a quote leaves it waiting to be
+        /// turned into an order.
+        /// </summary>
+        private static Orcamento_Vendas.StatusOrcamento StatusOrcamentoDe(StatusVenda status)
+        {
+            switch (status)
+            {
+                case StatusVenda.Efetivo: return Orcamento_Vendas.StatusOrcamento.Aguardando_Conversao_em_Pedido_de_Venda;
+                case StatusVenda.Cancelado: return Orcamento_Vendas.StatusOrcamento.Cancelado;
+                case StatusVenda.Encerrado: return Orcamento_Vendas.StatusOrcamento.Efetivado;
+                default: return Orcamento_Vendas.StatusOrcamento.EmAberto;
             }
         }
 
