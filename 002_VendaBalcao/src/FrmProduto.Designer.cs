@@ -12,6 +12,10 @@ namespace VendaBalcao
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.grpFiltro = new System.Windows.Forms.GroupBox();
+            this.lblCodProdFiltro = new System.Windows.Forms.Label();
+            this.lblNomeProdFiltro = new System.Windows.Forms.Label();
+            this.lblFamiliaFiltro = new System.Windows.Forms.Label();
             this.BtnProcurar = new System.Windows.Forms.Button();
             this.ImgProd = new System.Windows.Forms.PictureBox();
             this.cboCest = new System.Windows.Forms.ComboBox();
@@ -108,7 +112,6 @@ namespace VendaBalcao
             this.lblComissaoGerente = new System.Windows.Forms.Label();
             this.tabComposicao = new System.Windows.Forms.TabPage();
             this.tabConsulta = new System.Windows.Forms.TabPage();
-            this.grpFiltro = new System.Windows.Forms.GroupBox();
             this.colCodProduto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colNomeProduto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colUnidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -147,6 +150,7 @@ namespace VendaBalcao
             this.lblComissao = new System.Windows.Forms.Label();
             this.lblQtde = new System.Windows.Forms.Label();
             this.lblCaminhoFoto = new System.Windows.Forms.Label();
+            this.grpFiltro.SuspendLayout();
             this.grpInfVenda.SuspendLayout();
             this.tabGeral.SuspendLayout();
             this.tabImagem.SuspendLayout();
@@ -155,7 +159,6 @@ namespace VendaBalcao
             this.tbcProduto.SuspendLayout();
             this.tabComposicao.SuspendLayout();
             this.tabConsulta.SuspendLayout();
-            this.grpFiltro.SuspendLayout();
             this.tabGeral.AutoScroll = true;
             this.tabImagem.AutoScroll = true;
             this.tabSitTrubutaria.AutoScroll = true;
@@ -171,7 +174,7 @@ namespace VendaBalcao
             this.colNomeProduto.DataPropertyName = "nome_grupo";
             this.colUnidade.Name = "colUnidade";
             this.colUnidade.HeaderText = "Unidade";
-            this.colUnidade.DataPropertyName = "cod_unidade";
+            this.colUnidade.DataPropertyName = "fk_cod_unidade";
             this.colPrecoVenda.Name = "colPrecoVenda";
             this.colPrecoVenda.HeaderText = "Preço de venda";
             this.colPrecoVenda.DataPropertyName = "preco_venda";
@@ -232,6 +235,41 @@ namespace VendaBalcao
             this.tabImagem.Name = "tabImagem";
             this.tabImagem.Text = "Imagem";
             this.tabImagem.UseVisualStyleBackColor = true;
+            this.grpFiltro.Location = new System.Drawing.Point(8, 8);
+            this.grpFiltro.Size = new System.Drawing.Size(850, 70);
+            this.grpFiltro.Name = "grpFiltro";
+            this.grpFiltro.Text = "Filtro";
+            this.dtGrdProduto.Location = new System.Drawing.Point(8, 86);
+            this.dtGrdProduto.Size = new System.Drawing.Size(850, 400);
+            this.dtGrdProduto.Name = "dtGrdProduto";
+            this.tabConsulta.Controls.AddRange(new System.Windows.Forms.Control[] { this.grpFiltro, this.dtGrdProduto });
+            this.lblFamiliaFiltro.AutoSize = true;
+            this.lblFamiliaFiltro.Location = new System.Drawing.Point(8, 18);
+            this.lblFamiliaFiltro.Name = "lblFamiliaFiltro";
+            this.lblFamiliaFiltro.Text = "Família:";
+            this.cboFamiliaFiltro.Location = new System.Drawing.Point(8, 33);
+            this.cboFamiliaFiltro.Size = new System.Drawing.Size(160, 21);
+            this.cboFamiliaFiltro.Name = "cboFamiliaFiltro";
+            this.cboFamiliaFiltro.FormattingEnabled = true;
+            this.chkExibirProdutosAtivos.Location = new System.Drawing.Point(180, 18);
+            this.chkExibirProdutosAtivos.Size = new System.Drawing.Size(160, 20);
+            this.chkExibirProdutosAtivos.Name = "chkExibirProdutosAtivos";
+            this.chkExibirProdutosAtivos.Text = "Somente ativos";
+            this.lblCodProdFiltro.AutoSize = true;
+            this.lblCodProdFiltro.Location = new System.Drawing.Point(352, 18);
+            this.lblCodProdFiltro.Name = "lblCodProdFiltro";
+            this.lblCodProdFiltro.Text = "Código:";
+            this.txtCodProdFiltro.Location = new System.Drawing.Point(352, 33);
+            this.txtCodProdFiltro.Size = new System.Drawing.Size(140, 20);
+            this.txtCodProdFiltro.Name = "txtCodProdFiltro";
+            this.lblNomeProdFiltro.AutoSize = true;
+            this.lblNomeProdFiltro.Location = new System.Drawing.Point(504, 18);
+            this.lblNomeProdFiltro.Name = "lblNomeProdFiltro";
+            this.lblNomeProdFiltro.Text = "Nome:";
+            this.txtNomeProdFiltro.Location = new System.Drawing.Point(504, 33);
+            this.txtNomeProdFiltro.Size = new System.Drawing.Size(140, 20);
+            this.txtNomeProdFiltro.Name = "txtNomeProdFiltro";
+            this.grpFiltro.Controls.AddRange(new System.Windows.Forms.Control[] { this.cboFamiliaFiltro, this.lblFamiliaFiltro, this.chkExibirProdutosAtivos, this.txtCodProdFiltro, this.lblCodProdFiltro, this.txtNomeProdFiltro, this.lblNomeProdFiltro });
             this.BtnProcurar.Location = new System.Drawing.Point(8, 8);
             this.BtnProcurar.Size = new System.Drawing.Size(100, 23);
             this.BtnProcurar.Name = "BtnProcurar";
@@ -397,21 +435,6 @@ namespace VendaBalcao
             this.txtValorPartida.Size = new System.Drawing.Size(140, 20);
             this.txtValorPartida.Name = "txtValorPartida";
             this.tabGeral.Controls.AddRange(new System.Windows.Forms.Control[] { this.cboCest, this.lblCest, this.cboFamiliaProd, this.lblFamiliaProd, this.cboUddMedida, this.lblUddMedida, this.cboUddMedidaTributaria, this.chkProdutoAtivo, this.txtCodBarrasProduto, this.txtCodProd, this.lblCodProd, this.txtCodProdANP, this.txtCodProduto, this.txtDesativadoMotivo, this.lblDesativadoMotivo, this.txtDescricaoProduto, this.txtEsoqueSegur, this.txtEspecificacoes, this.txtEstoqueMinimo, this.lblEstoqueMinimo, this.txtFatorConversao, this.txtGaveta, this.txtLocalEst, this.lblLocalEst, this.txtNCM, this.lblNCM, this.txtNomeProd, this.lblNomeProd, this.txtNomeProdutoANP, this.txtNomeTecnico, this.txtPercentualGLGNi, this.txtPercentualGLGNn, this.txtPercentualGLP, this.txtPesoBruto, this.lblPesoBruto, this.txtPesoLiquido, this.lblPesoLiquido, this.txtSubLocal, this.txtValorPartida });
-            this.cboFamiliaFiltro.Location = new System.Drawing.Point(8, 18);
-            this.cboFamiliaFiltro.Size = new System.Drawing.Size(160, 21);
-            this.cboFamiliaFiltro.Name = "cboFamiliaFiltro";
-            this.cboFamiliaFiltro.FormattingEnabled = true;
-            this.chkExibirProdutosAtivos.Location = new System.Drawing.Point(180, 18);
-            this.chkExibirProdutosAtivos.Size = new System.Drawing.Size(160, 20);
-            this.chkExibirProdutosAtivos.Name = "chkExibirProdutosAtivos";
-            this.chkExibirProdutosAtivos.Text = "Somente ativos";
-            this.txtCodProdFiltro.Location = new System.Drawing.Point(352, 18);
-            this.txtCodProdFiltro.Size = new System.Drawing.Size(140, 20);
-            this.txtCodProdFiltro.Name = "txtCodProdFiltro";
-            this.txtNomeProdFiltro.Location = new System.Drawing.Point(504, 18);
-            this.txtNomeProdFiltro.Size = new System.Drawing.Size(140, 20);
-            this.txtNomeProdFiltro.Name = "txtNomeProdFiltro";
-            this.grpFiltro.Controls.AddRange(new System.Windows.Forms.Control[] { this.cboFamiliaFiltro, this.chkExibirProdutosAtivos, this.txtCodProdFiltro, this.txtNomeProdFiltro });
             this.cboMoedaOrigem.Location = new System.Drawing.Point(8, 8);
             this.cboMoedaOrigem.Size = new System.Drawing.Size(160, 21);
             this.cboMoedaOrigem.Name = "cboMoedaOrigem";
@@ -534,14 +557,6 @@ namespace VendaBalcao
             this.txtVlrPauta.Size = new System.Drawing.Size(140, 20);
             this.txtVlrPauta.Name = "txtVlrPauta";
             this.tabSitTrubutaria.Controls.AddRange(new System.Windows.Forms.Control[] { this.cboMoedaOrigem, this.cboOrigem, this.lblOrigem, this.cboPaisOrigem, this.cboProducaoEscala, this.cboSitTributCofins, this.lblSitTributCofins, this.cboSitTributICMS, this.lblSitTributICMS, this.cboSitTributIPI, this.lblSitTributIPI, this.cboSitTributPis, this.lblSitTributPis, this.chkICMSPauta, this.chkIsentoICMS, this.chkIsentoIPI, this.txtCnpjFabricante, this.txtCodBeneficioFiscal, this.txtDadosFabricante, this.txtICMS, this.lblICMS, this.txtIPI, this.lblIPI, this.txtIVA, this.lblIVA, this.txtPercCofins, this.lblPercCofins, this.txtPercPis, this.lblPercPis, this.txtPercRedBCSt, this.txtRedBC, this.lblRedBC, this.txtVlrPauta });
-            this.dtGrdProduto.Location = new System.Drawing.Point(8, 8);
-            this.dtGrdProduto.Size = new System.Drawing.Size(850, 420);
-            this.dtGrdProduto.Name = "dtGrdProduto";
-            this.grpFiltro.Location = new System.Drawing.Point(8, 436);
-            this.grpFiltro.Size = new System.Drawing.Size(850, 70);
-            this.grpFiltro.Name = "grpFiltro";
-            this.grpFiltro.Text = "Filtro";
-            this.tabConsulta.Controls.AddRange(new System.Windows.Forms.Control[] { this.dtGrdProduto, this.grpFiltro });
             this.dtgListaPreco.Location = new System.Drawing.Point(8, 8);
             this.dtgListaPreco.Size = new System.Drawing.Size(700, 200);
             this.dtgListaPreco.Name = "dtgListaPreco";
@@ -689,6 +704,7 @@ namespace VendaBalcao
             this.ClientSize = new System.Drawing.Size(900, 640);
             this.Name = "FrmProduto";
             this.Text = "Cadastro de Produtos";
+            this.grpFiltro.ResumeLayout(false);
             this.grpInfVenda.ResumeLayout(false);
             this.tabGeral.ResumeLayout(false);
             this.tabImagem.ResumeLayout(false);
@@ -697,13 +713,16 @@ namespace VendaBalcao
             this.tbcProduto.ResumeLayout(false);
             this.tabComposicao.ResumeLayout(false);
             this.tabConsulta.ResumeLayout(false);
-            this.grpFiltro.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         #endregion
 
+        private System.Windows.Forms.GroupBox grpFiltro;
+        private System.Windows.Forms.Label lblCodProdFiltro;
+        private System.Windows.Forms.Label lblNomeProdFiltro;
+        private System.Windows.Forms.Label lblFamiliaFiltro;
         private System.Windows.Forms.Button BtnProcurar;
         private System.Windows.Forms.PictureBox ImgProd;
         private System.Windows.Forms.ComboBox cboCest;
@@ -800,7 +819,6 @@ namespace VendaBalcao
         private System.Windows.Forms.Label lblComissaoGerente;
         private System.Windows.Forms.TabPage tabComposicao;
         private System.Windows.Forms.TabPage tabConsulta;
-        private System.Windows.Forms.GroupBox grpFiltro;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCodProduto;
         private System.Windows.Forms.DataGridViewTextBoxColumn colNomeProduto;
         private System.Windows.Forms.DataGridViewTextBoxColumn colUnidade;
