@@ -7,9 +7,6 @@ using DrasaZa.business;
 using BarcodeLib;
 using System.Linq;
 using VendaBalcao;
-using DrasaZa.controller.NFe;
-using DrasaZa.controller.NFS;
-using DrasaZa.controller.Boleto;
 using System.Xml.Serialization;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -53,7 +50,7 @@ namespace VendaBalcao
         {
             // Requires a loaded order: int.Parse throws when the document field is empty or not
             // numeric.
-            frmRelPedidoVendas Relatorio = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, DrasaZa.business.Empresa.TipoRelPedidoVendas.Modelo3, _CodUsuario);
+            frmRelPedidoVendas Relatorio = new frmRelPedidoVendas(_CodEmp, _CasasDecimais, int.Parse(txtDocumento.Text.Trim()), null, null, null, false, _Tela, DrasaZa.business.Empresa.TipoRelPedidoVendas.Modelo_6_ItensComFotoComEspecificProd, _CodUsuario);
             Relatorio.ShowDialog();
         }
 
@@ -93,7 +90,7 @@ namespace VendaBalcao
             cboBanco.SelectedIndex = -1; 
             txtCnpjCpf.Text = string.Empty;
             txtCliente.Text = string.Empty;           
-            lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(this._CasasDecimais);
+            lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(this._CasasDecimais, 0d);
             // A fresh table discards every item row of the previous order.
             dtgItens.DataSource = CriarTabela();
             _uf_cliente = string.Empty;
