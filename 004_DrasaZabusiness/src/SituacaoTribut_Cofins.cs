@@ -29,7 +29,6 @@ namespace DrasaZa.business
 
         /// <summary>
         /// CST codes of COFINS. Single shared instance, read through Instance.
-        /// COFINS tax situation codes (CST) compared with sit_tribut_cofins values. Single shared instance, read through Instance.
         /// </summary>
         public class ST_Cofins
         {
@@ -60,15 +59,6 @@ namespace DrasaZa.business
 
             public string Operacao_de_Aquisicao_a_Aliquota_Zero = "73";
 
-            public string Oper_Tribut_Al = "01";
-            public string Oper_Tribut_Alíq_Unid_Med_Prod = "03";
-            public string Operacao_Isenta_Contribuicao = "07";
-            public string Operacao_sem_Incidencia_da_Contribuicao = "08";
-            public string Operacao_com_Suspensao_da_Contribuicao = "09";
-            public string Operacao_de_Aquisicao_sem_Direito_a_Credito = "70";
-            public string Operacao_de_Aquisicao_com_Isencao = "71";
-            public string Operacao_de_Aquisicao_com_Suspensao = "72";
-            public string Operacao_de_Aquisicao_a_Aliquota_Zero = "73";
             public string Operacao_de_Aquisicao_sem_Incidencia_da_Contribuicao = "74";
         }
     }

@@ -172,7 +172,6 @@ namespace DrasaZa.business
 
         /// <summary>
         /// CST codes of ICMS (normal regime), as held in sit_tribut_icms. Single shared instance, read through Instance.
-        /// ICMS tax situation codes (CST) of the normal regime. Single shared instance, read through Instance.
         /// </summary>
         public class ST_ICMS
         {
@@ -202,42 +201,6 @@ namespace DrasaZa.business
             public string ICMS_Cobrado_Anteriormente_por_Subst_Tribut_60 = "60";
 
             public string Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 = "70";
-        }
-            public string Tributada_Com_Cobranca_de_ICMS_por_Subst_Tribut_10 = "10";
-            public string Com_Reducao_de_Base_de_Calculo_20 = "20";
-            public string Isenta_Nao_Tributada_Cobranca_ICMS_ST_30 = "30";
-            public string Isenta_40 = "40";
-            public string Nao_Tributada_41 = "41";
-            public string ICMS_Cobrado_Anteriormente_por_Subst_Tribut_60 = "60";
-            public string Com_Reducao_de_base_de_Calculo_e_Cobranca_de_ICMS_por_Subst_Tribut_70 = "70";
-        }
-
-        /// <summary>
-        /// ICMS codes (CSOSN) of the Simples Nacional regime. Single shared instance, read through Instance.
-        /// </summary>
-        public class CSOSN_ICMS
-        {
-            private static readonly CSOSN_ICMS objCSOSN_ICMS = new CSOSN_ICMS();
-
-            private CSOSN_ICMS()
-            {
-            }
-
-            public static CSOSN_ICMS Instance
-            {
-                get { return objCSOSN_ICMS; }
-            }
-
-            public string ICMSSN101 = "101";
-            public string ICMSSN102 = "102";
-            public string ICMSSN103 = "103";
-            public string ICMSSN201 = "201";
-            public string ICMSSN202 = "202";
-            public string ICMSSN203 = "203";
-            public string ICMSSN300 = "300";
-            public string ICMSSN400 = "400";
-            public string ICMSSN500 = "500";
-            public string ICMSSN900 = "900";
         }
     }
 }

@@ -29,7 +29,6 @@ namespace DrasaZa.business
 
         /// <summary>
         /// CST codes of IPI. Single shared instance, read through Instance.
-        /// IPI tax situation codes (CST) compared with sit_tribut_ipi values. Single shared instance, read through Instance.
         /// </summary>
         public class ST_IPI
         {
@@ -56,11 +55,6 @@ namespace DrasaZa.business
 
             public string Entrada_com_suspensao_05 = "05";
 
-            public string Entrada_tributaria_com_aliquota_zero_01 = "01";
-            public string Entrada_isenta_02 = "02";
-            public string Entrada_nao_tributada_03 = "03";
-            public string Entrada_imune_04 = "04";
-            public string Entrada_com_suspensao_05 = "05";
             public string Saida_Tributada_50 = "50";
         }
     }
