@@ -21,5 +21,52 @@ namespace VendaBalcao.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8086/wsRestricao_Acesso.asmx")]
+        public string VendaBalcao_wsRestricaoAcesso_wsRestricao_Acesso {
+            get {
+                return ((string)(this["VendaBalcao_wsRestricaoAcesso_wsRestricao_Acesso"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8086/wsCliente_Notas.asmx")]
+        public string VendaBalcao_wsClienteNotas_wsCliente_Notas {
+            get {
+                return ((string)(this["VendaBalcao_wsClienteNotas_wsCliente_Notas"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8086/")]
+        public string WeldabexApiUrl {
+            get {
+                return ((string)(this["WeldabexApiUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string WeldabexClientId {
+            get {
+                return ((string)(this["WeldabexClientId"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string WeldabexClientSecret {
+            get {
+                return ((string)(this["WeldabexClientSecret"]));
+            }
+        }
     }
 }

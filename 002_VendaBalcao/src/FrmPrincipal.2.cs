@@ -74,7 +74,7 @@ namespace VendaBalcao
         }
         private void notaFiscalToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            if (IsOpenForm(typeof(frmNfServicos))) return;
+            if (IsOpenForm(typeof(frmNfServicos_New))) return;
             var frm = new frmNfServicos_New(_CodEmp, _login, _CasasDecimais, _cnpj_emp) { MdiParent = this };
             frm.Show();
         }

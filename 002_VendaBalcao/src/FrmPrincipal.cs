@@ -169,20 +169,20 @@ namespace VendaBalcao
             // the PME receiving screen.
             if (_pacote.Contains("NFE") || _pacote.Contains("NFSE/NFE"))
             {
-                if (!IsOpenForm(typeof(frmRecebimentoMercadoria)))
+                if (!IsOpenForm(typeof(frmRecebimentoMercadoriaPME_NewFinal)))
                 {
-                    frmRecebimentoMercadoria oFrm = new frmRecebimentoMercadoria(null, null, _CodEmp, null, _login);
+                    frmRecebimentoMercadoriaPME_NewFinal oFrm = new frmRecebimentoMercadoriaPME_NewFinal(_CodEmp, _login, _CasasDecimais);
                     oFrm.MdiParent = this;
                     oFrm.Show();
                 }
             }
             else
             {
-                if (!IsOpenForm(typeof(frmRecebimentoMercadoriaPME)))
+                if (!IsOpenForm(typeof(frmRecebimentoMercadoriaPME_New)))
                 {
                     // The (string) cast fixes which constructor overload a bare null argument
                     // binds to.
-                    frmRecebimentoMercadoriaPME oFrm = new frmRecebimentoMercadoriaPME(null, (string)null, _CodEmp, null, _CasasDecimais);
+                    frmRecebimentoMercadoriaPME_New oFrm = new frmRecebimentoMercadoriaPME(null, (string)null, _CodEmp, null, _CasasDecimais);
                     oFrm.MdiParent = this;
                     oFrm.Show();
                 }

@@ -15,7 +15,7 @@ namespace VendaBalcao
     /// </summary>
     public partial class frmConsultaCliente : Form
     {
-        public int? _ret_cod_clie = 0;
+        public int _ret_cod_clie = 0;
         public string _ret_nome_fant_clie = string.Empty;
         public string _ret_cpf_cnpj_clie = string.Empty;
 
@@ -105,7 +105,7 @@ namespace VendaBalcao
             if (dtgLista.CurrentRow == null)
                 return;
             Cliente clie = (Cliente)dtgLista.CurrentRow.DataBoundItem;
-            _ret_cod_clie = clie.cod_clie;
+            _ret_cod_clie = clie.cod_clie.GetValueOrDefault();
             _ret_nome_fant_clie = clie.nome_fant_clie;
             _ret_cpf_cnpj_clie = clie.cpf_cnpj_clie;
             this.DialogResult = DialogResult.OK;
