@@ -47,5 +47,18 @@ namespace DrasaZa.business
             get { return _fk_adm_cli; }
             set { _fk_adm_cli = value; }
         }
+
+        public SubArea(int? iFkSeqArea, int? iSeqSubArea)
+        {
+            fk_seq_area = iFkSeqArea;
+            seq_sub_area = iSeqSubArea;
+        }
+
+        public SubArea(int? iFkSeqArea, int? iSeqSubArea, string sNomeSubArea)
+        {
+            fk_seq_area = iFkSeqArea;
+            seq_sub_area = iSeqSubArea;
+            nome_sub_area = sNomeSubArea;
+        }
     }
 }

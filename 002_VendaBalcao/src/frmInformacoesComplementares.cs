@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace VendaBalcao
+{
+    /// <summary>
+    /// Registration of the complementary texts printed on invoices, through
+    /// InformacoesComplementaresFacade.
+    /// </summary>
+    public partial class frmInformacoesComplementares : Form
+    {
+        private int _CodEmp;
+        private string _Login;
+        // Key of the record being changed; null means the next save creates a new one.
+        private int? _id = null;
+
+        public frmInformacoesComplementares(int iCodEmp, string sLogin)
+        {
+            InitializeComponent();
+            _CodEmp = iCodEmp;
+            _Login = sLogin;
+        }
+
+        private void frmInformacoesComplementares_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Limpar();
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao abrir a tela..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnPesquisar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao pesquisar..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnNovo_Click(object sender, EventArgs e)
+        {
+            Limpar();
+        }
+
+        private void btnSalvar_Click(object sender, EventArgs e)
+        {
+            Salvar();
+        }
+
+        private void btnExcluir_Click(object sender, EventArgs e)
+        {
+            Excluir();
+        }
+
+        private void btnSair_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                Editar((InformacoesComplementares)dtgLista.Rows[e.RowIndex].DataBoundItem);
+        }
+
+        /// <summary>
+        /// Lists the records through the facade; a blank filter lists them all.
+        /// </summary>
+        private void Pesquisar()
+        {
+            InformacoesComplementares filtro = new InformacoesComplementares();
+            if (txtFiltro.Text.Trim() != string.Empty)
+                filtro.descricao = txtFiltro.Text.Trim();
+            dtgLista.AutoGenerateColumns = false;
+            dtgLista.DataSource = InformacoesComplementaresFacade.Instance.ListInformacoesComplementares(filtro);
+        }
+
+        private void Editar(InformacoesComplementares obj)
+        {
+            if (obj == null)
+                return;
+            _id = obj.id;
+            txtDescricao.Text = Convert.ToString(obj.descricao);
+        }
+
+        private void Limpar()
+        {
+            _id = null;
+            txtDescricao.Text = string.Empty;
+            txtDescricao.Focus();
+        }
+
+        /// <summary>
+        /// Checks the required fields, then creates or updates the record through the facade.
+        /// </summary>
+        private void Salvar()
+        {
+            if (txtDescricao.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("Informe descrição!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtDescricao.Focus();
+                return;
+            }
+            try
+            {
+                InformacoesComplementares obj = new InformacoesComplementares();
+                obj.id = _id;
+                obj.descricao = txtDescricao.Text.Trim();
+                string sRetorno = InformacoesComplementaresFacade.Instance.SalvarInformacoesComplementares(obj);
+                int iRetorno;
+                if (sRetorno == null || !(int.TryParse(sRetorno, out iRetorno) || sRetorno == Convert.ToString(obj.id)))
+                    throw new Exception(sRetorno ?? "nenhum retorno do cadastro");
+                MessageBox.Show("Registro salvo com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Limpar();
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Ocorreu a seguinte divergência: " + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Excluir()
+        {
+            if (_id == null)
+            {
+                MessageBox.Show("Selecione na lista o registro a excluir (duplo clique).", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("Confirma a exclusão?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            try
+            {
+                InformacoesComplementares obj = new InformacoesComplementares();
+                obj.id = _id;
+                string sRetorno = InformacoesComplementaresFacade.Instance.ExcluirInformacoesComplementares(obj);
+                int iRetorno;
+                // Nothing back (or a number) means deleted; any other text is the reason it was not.
+                if (sRetorno != null && sRetorno.Trim() != string.Empty && !int.TryParse(sRetorno, out iRetorno))
+                    throw new Exception(sRetorno);
+                MessageBox.Show("Registro excluído com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Limpar();
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao excluir..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace VendaBalcao
+{
+    /// <summary>
+    /// Currency registration through MoedaFacade (symbol and description).
+    /// </summary>
+    public partial class frmMoeda : Form
+    {
+        private int _CodEmp;
+        // Key of the record being changed; null means the next save creates a new one.
+        private int? _id = null;
+
+        public frmMoeda(int iCodEmp)
+        {
+            InitializeComponent();
+            _CodEmp = iCodEmp;
+        }
+
+        private void frmMoeda_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Limpar();
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao abrir a tela..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnPesquisar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao pesquisar..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnNovo_Click(object sender, EventArgs e)
+        {
+            Limpar();
+        }
+
+        private void btnSalvar_Click(object sender, EventArgs e)
+        {
+            Salvar();
+        }
+
+        private void btnExcluir_Click(object sender, EventArgs e)
+        {
+            Excluir();
+        }
+
+        private void btnSair_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                Editar((Moeda)dtgLista.Rows[e.RowIndex].DataBoundItem);
+        }
+
+        /// <summary>
+        /// Lists the records through the facade; a blank filter lists them all.
+        /// </summary>
+        private void Pesquisar()
+        {
+            Moeda filtro = new Moeda();
+            if (txtFiltro.Text.Trim() != string.Empty)
+                filtro.dsc_moeda = txtFiltro.Text.Trim();
+            dtgLista.AutoGenerateColumns = false;
+            dtgLista.DataSource = MoedaFacade.Instance.ListMoeda(filtro);
+        }
+
+        private void Editar(Moeda obj)
+        {
+            if (obj == null)
+                return;
+            _id = obj.id;
+            txtSimbolo.Text = Convert.ToString(obj.simbolo);
+            txtDscMoeda.Text = Convert.ToString(obj.dsc_moeda);
+        }
+
+        private void Limpar()
+        {
+            _id = null;
+            txtSimbolo.Text = string.Empty;
+            txtDscMoeda.Text = string.Empty;
+            txtSimbolo.Focus();
+        }
+
+        /// <summary>
+        /// Checks the required fields, then creates or updates the record through the facade.
+        /// </summary>
+        private void Salvar()
+        {
+            if (txtSimbolo.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("Informe símbolo!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtSimbolo.Focus();
+                return;
+            }
+            if (txtDscMoeda.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("Informe descrição!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtDscMoeda.Focus();
+                return;
+            }
+            try
+            {
+                Moeda obj = new Moeda();
+                obj.id = _id;
+                obj.simbolo = txtSimbolo.Text.Trim();
+                obj.dsc_moeda = txtDscMoeda.Text.Trim();
+                string sRetorno = MoedaFacade.Instance.SalvarMoeda(obj);
+                int iRetorno;
+                if (sRetorno == null || !(int.TryParse(sRetorno, out iRetorno) || sRetorno == Convert.ToString(obj.id)))
+                    throw new Exception(sRetorno ?? "nenhum retorno do cadastro");
+                MessageBox.Show("Registro salvo com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Limpar();
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Ocorreu a seguinte divergência: " + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Excluir()
+        {
+            if (_id == null)
+            {
+                MessageBox.Show("Selecione na lista o registro a excluir (duplo clique).", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("Confirma a exclusão?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            try
+            {
+                Moeda obj = new Moeda();
+                obj.id = _id;
+                if (!MoedaFacade.Instance.ExcluirMoeda(obj))
+                    throw new Exception("o registro não foi excluído");
+                MessageBox.Show("Registro excluído com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Limpar();
+                Pesquisar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao excluir..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
