@@ -91,5 +91,74 @@ namespace DrasaZa.controller
 
             return objVO;
         }
+
+        /// <summary>
+        /// Creates (flag_inclusao "S") or updates a user of the company; returns the procedure's
+        /// first value as text, or null when it returns nothing.
+        /// </summary>
+        public string SalvarUsuario(Usuario objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[12];
+                objSqlParameter[0] = new SqlParameter("@login_user", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.login_user;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[2] = new SqlParameter("@nome_user", SqlDbType.VarChar);
+                objSqlParameter[2].Value = objVO.nome_user;
+                objSqlParameter[3] = new SqlParameter("@password_user", SqlDbType.VarChar);
+                objSqlParameter[3].Value = objVO.password_user;
+                objSqlParameter[4] = new SqlParameter("@master", SqlDbType.Char);
+                objSqlParameter[4].Value = objVO.master;
+                objSqlParameter[5] = new SqlParameter("@ativo", SqlDbType.Char);
+                objSqlParameter[5].Value = objVO.ativo;
+                objSqlParameter[6] = new SqlParameter("@email", SqlDbType.VarChar);
+                objSqlParameter[6].Value = objVO.email;
+                objSqlParameter[7] = new SqlParameter("@criacao_pedido", SqlDbType.Char);
+                objSqlParameter[7].Value = objVO.criacao_pedido;
+                objSqlParameter[8] = new SqlParameter("@criacao_cotacao", SqlDbType.Char);
+                objSqlParameter[8].Value = objVO.criacao_cotacao;
+                objSqlParameter[9] = new SqlParameter("@criacao_item_venda", SqlDbType.Char);
+                objSqlParameter[9].Value = objVO.criacao_item_venda;
+                objSqlParameter[10] = new SqlParameter("@flag_inclusao", SqlDbType.Char);
+                objSqlParameter[10].Value = objVO.flag_inclusao;
+                objSqlParameter[11] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
+                objSqlParameter[11].Value = objVO.fk_adm_cli;
+
+                object objRetorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_USUARIO_SALVAR", objSqlParameter);
+                if (objRetorno != null)
+                    return objRetorno.ToString();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the user by login and company; returns the procedure's first value as text, or null.
+        /// </summary>
+        public string ExcluirUsuario(Usuario objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[2];
+                objSqlParameter[0] = new SqlParameter("@login_user", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.login_user;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+
+                object objRetorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_USUARIO_EXCLUIR", objSqlParameter);
+                if (objRetorno != null)
+                    return objRetorno.ToString();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }
