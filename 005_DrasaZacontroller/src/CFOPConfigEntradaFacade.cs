@@ -273,5 +273,31 @@ namespace DrasaZa.controller
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// Deletes the entry configuration lines of a CFOP (fk_cod_tipo) in the company; returns the procedure's first value as text, or null.
+        /// </summary>
+        public string Excluir(CFOPConfigEntrada objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[3];
+                objSqlParameter[0] = new SqlParameter("@fk_cod_tipo", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.fk_cod_tipo;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.fk_adm_cli;
+
+                object objRetorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CFOP_CONFIG_ENTRADA_EXCLUIR", objSqlParameter);
+                if (objRetorno != null)
+                    return objRetorno.ToString();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

@@ -260,5 +260,31 @@ namespace DrasaZa.controller
         }
 
         #endregion
+
+        /// <summary>
+        /// Deletes the entry configuration lines of a supplier (fk_cod_forn) in the company; returns the procedure's first value as text, or null.
+        /// </summary>
+        public string Excluir(CFOPFornecedorConfigEntrada objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[3];
+                objSqlParameter[0] = new SqlParameter("@fk_cod_forn", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.fk_cod_forn;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.fk_adm_cli;
+
+                object objRetorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CFOP_FORN_CONFIG_ENTRADA_EXCLUIR", objSqlParameter);
+                if (objRetorno != null)
+                    return objRetorno.ToString();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

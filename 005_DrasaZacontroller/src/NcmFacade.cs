@@ -251,5 +251,29 @@ namespace DrasaZa.controller
             catch (Exception ex) 
                 { throw ex; }
         } 
+
+        /// <summary>
+        /// Deletes an NCM (cod_ncm) with its lines of the company; returns the procedure's first value as text, or null.
+        /// </summary>
+        public string ExcluirNcm(business.Ncm objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[2];
+                objSqlParameter[0] = new SqlParameter("@cod_ncm", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.cod_ncm;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+
+                object objRetorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_NCM_EXCLUIR", objSqlParameter);
+                if (objRetorno != null)
+                    return objRetorno.ToString();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }
