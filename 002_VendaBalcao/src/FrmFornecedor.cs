@@ -74,8 +74,16 @@ namespace VendaBalcao
 
         private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex < 0)
+                return;
+            try
+            {
                 Editar((Fornecedor)dtgLista.Rows[e.RowIndex].DataBoundItem);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar o registro..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -84,6 +92,7 @@ namespace VendaBalcao
         private void Pesquisar()
         {
             Fornecedor filtro = new Fornecedor();
+            filtro.fk_cod_emp = _CodEmp;
             if (txtFiltro.Text.Trim() != string.Empty)
                 filtro.nome_fant_forn = txtFiltro.Text.Trim();
             dtgLista.AutoGenerateColumns = false;

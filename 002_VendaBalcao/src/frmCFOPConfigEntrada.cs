@@ -153,8 +153,9 @@ namespace VendaBalcao
                 obj.relacao_perc_red_bc = Relacao("perc_red_bc", true);
                 string sRetorno = CFOPConfigEntradaFacade.Instance.Salvar(obj);
                 int iRetorno;
-                if (sRetorno == null || !(int.TryParse(sRetorno, out iRetorno) || sRetorno == Convert.ToString(obj.fk_cod_tipo)))
-                    throw new Exception(sRetorno ?? "nenhum retorno do cadastro");
+                // Nothing back (or a number, or the code) means saved; any other text is the reason it was not.
+                if (sRetorno != null && sRetorno.Trim() != string.Empty && !int.TryParse(sRetorno, out iRetorno) && sRetorno != Convert.ToString(obj.fk_cod_tipo))
+                    throw new Exception(sRetorno);
                 MessageBox.Show("Registro salvo com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Limpar();
                 Pesquisar();

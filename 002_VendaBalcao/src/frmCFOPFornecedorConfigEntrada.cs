@@ -30,7 +30,7 @@ namespace VendaBalcao
             {
                 cboFkCodForn.DisplayMember = "nome_fant_forn";
                 cboFkCodForn.ValueMember = "cod_forn";
-                cboFkCodForn.DataSource = FornecedorFacade.Instance.ListFornecedor(new Fornecedor());
+                cboFkCodForn.DataSource = FornecedorFacade.Instance.ListFornecedor(new Fornecedor() { fk_cod_emp = _CodEmp });
                 Limpar();
                 Pesquisar();
             }
@@ -157,8 +157,9 @@ namespace VendaBalcao
                 obj.relacao_perc_red_bc = Relacao("perc_red_bc", true);
                 string sRetorno = CFOPFornecedorConfigEntradaFacade.Instance.Salvar(obj);
                 int iRetorno;
-                if (sRetorno == null || !(int.TryParse(sRetorno, out iRetorno) || sRetorno == Convert.ToString(obj.fk_cod_forn)))
-                    throw new Exception(sRetorno ?? "nenhum retorno do cadastro");
+                // Nothing back (or a number, or the code) means saved; any other text is the reason it was not.
+                if (sRetorno != null && sRetorno.Trim() != string.Empty && !int.TryParse(sRetorno, out iRetorno) && sRetorno != Convert.ToString(obj.fk_cod_forn))
+                    throw new Exception(sRetorno);
                 MessageBox.Show("Registro salvo com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Limpar();
                 Pesquisar();

@@ -75,8 +75,16 @@ namespace VendaBalcao
 
         private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex < 0)
+                return;
+            try
+            {
                 Editar((PlanoContas)dtgLista.Rows[e.RowIndex].DataBoundItem);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar o registro..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

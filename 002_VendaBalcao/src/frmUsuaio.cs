@@ -74,8 +74,16 @@ namespace VendaBalcao
 
         private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex < 0)
+                return;
+            try
+            {
                 Editar((Usuario)dtgLista.Rows[e.RowIndex].DataBoundItem);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar o registro..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -163,8 +171,9 @@ namespace VendaBalcao
                 obj.flag_inclusao = _editando ? "N" : "S";
                 string sRetorno = UsuarioFacade.Instance.SalvarUsuario(obj);
                 int iRetorno;
-                if (sRetorno == null || !(int.TryParse(sRetorno, out iRetorno) || sRetorno == Convert.ToString(obj.login_user)))
-                    throw new Exception(sRetorno ?? "nenhum retorno do cadastro");
+                // Nothing back (or a number, or the code) means saved; any other text is the reason it was not.
+                if (sRetorno != null && sRetorno.Trim() != string.Empty && !int.TryParse(sRetorno, out iRetorno) && sRetorno != Convert.ToString(obj.login_user))
+                    throw new Exception(sRetorno);
                 MessageBox.Show("Registro salvo com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Limpar();
                 Pesquisar();

@@ -80,8 +80,16 @@ namespace VendaBalcao
 
         private void dtgLista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex < 0)
+                return;
+            try
+            {
                 Editar((Representante)dtgLista.Rows[e.RowIndex].DataBoundItem);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar o registro..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -179,8 +187,6 @@ namespace VendaBalcao
                 obj.gerente = chkGerente.Checked ? "S" : "N";
                 obj.desativado = chkDesativado.Checked ? "S" : "N";
                 obj.fk_cod_emp = _CodEmp;
-                obj.criado_por = _Login;
-                obj.alterado_por = _Login;
                 string sRetorno = RepresentanteFacade.Instance.SalvarRepresentante(obj);
                 int iRetorno;
                 if (sRetorno == null || !(int.TryParse(sRetorno, out iRetorno) || sRetorno == Convert.ToString(obj.cod_vendedor)))
