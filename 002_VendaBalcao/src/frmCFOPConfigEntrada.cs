@@ -93,6 +93,9 @@ namespace VendaBalcao
         {
             CFOPConfigEntrada filtro = new CFOPConfigEntrada();
             filtro.fk_cod_emp = _CodEmp;
+            // The CFOP chosen above narrows the list to its lines.
+            if (cboFkCodTipo.SelectedValue != null)
+                filtro.fk_cod_tipo = Convert.ToInt32(cboFkCodTipo.SelectedValue);
             dtgLista.AutoGenerateColumns = false;
             dtgLista.DataSource = CFOPConfigEntradaFacade.Instance.ListCFOPConfigEntrada(filtro);
         }

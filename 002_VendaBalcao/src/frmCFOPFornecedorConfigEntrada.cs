@@ -93,6 +93,9 @@ namespace VendaBalcao
         {
             CFOPFornecedorConfigEntrada filtro = new CFOPFornecedorConfigEntrada();
             filtro.fk_cod_emp = _CodEmp;
+            // The supplier chosen above narrows the list to its lines.
+            if (cboFkCodForn.SelectedValue != null)
+                filtro.fk_cod_forn = Convert.ToInt32(cboFkCodForn.SelectedValue);
             int iFiltro;
             if (int.TryParse(txtFiltro.Text.Trim(), out iFiltro))
                 filtro.fk_cod_forn = iFiltro;
