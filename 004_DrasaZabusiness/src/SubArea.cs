@@ -54,6 +54,17 @@ namespace DrasaZa.business
         public SubArea(int? fk_seq_area)
         {
             _fk_seq_area = fk_seq_area;
+        public SubArea(int? iFkSeqArea, int? iSeqSubArea)
+        {
+            fk_seq_area = iFkSeqArea;
+            seq_sub_area = iSeqSubArea;
+        }
+
+        public SubArea(int? iFkSeqArea, int? iSeqSubArea, string sNomeSubArea)
+        {
+            fk_seq_area = iFkSeqArea;
+            seq_sub_area = iSeqSubArea;
+            nome_sub_area = sNomeSubArea;
         }
     }
 }
