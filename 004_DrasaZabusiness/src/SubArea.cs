@@ -54,6 +54,8 @@ namespace DrasaZa.business
         public SubArea(int? fk_seq_area)
         {
             _fk_seq_area = fk_seq_area;
+        }
+
         public SubArea(int? iFkSeqArea, int? iSeqSubArea)
         {
             fk_seq_area = iFkSeqArea;

@@ -99,7 +99,6 @@ namespace DrasaZa.business
 
         /// <summary>
         /// Income or expense group of a document type; receita_despesa holds its number as text.
-        /// Kind of a document type; receita_despesa holds the member's number as text.
         /// </summary>
         public enum ReceitaDespesa
         {
