@@ -182,7 +182,7 @@ namespace VendaBalcao
                 {
                     // The (string) cast fixes which constructor overload a bare null argument
                     // binds to.
-                    frmRecebimentoMercadoriaPME_New oFrm = new frmRecebimentoMercadoriaPME(null, (string)null, _CodEmp, null, _CasasDecimais);
+                    frmRecebimentoMercadoriaPME_New oFrm = new frmRecebimentoMercadoriaPME_New(null, (string)null, _CodEmp, null, _CasasDecimais);
                     oFrm.MdiParent = this;
                     oFrm.Show();
                 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Xml.Serialization;
-using LogNFSe.Validacao;
 
 
 namespace VendaBalcao
