@@ -366,7 +366,7 @@ namespace VendaBalcao
                                                                 
                                 if (protocolo == string.Empty)
                                 {
-                                    if (!situacaoDoLote.Equals(((int)SituacaoLoteRPS_Ginfes.NaoRecebido).GetHashCode().ToString()) && !situacaoDoLote.Equals(((int)SituacaoLoteRPS_Ginfes.NaoProcessado).GetHashCode().ToString()))
+                                    if (!situacaoDoLote.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_Recebido).GetHashCode().ToString()) && !situacaoDoLote.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_Processado).GetHashCode().ToString()))
                                     {
                                         _Gerar = new UniNFSeLibrary.GerarXmlEnvioNFServico();
                                         sNomeArqGerado = string.Empty;                                        

@@ -739,8 +739,8 @@ namespace VendaBalcao
                                     // neither unreceived nor unprocessed. In those two states the
                                     // result is not yet available, so the code goes straight on to
                                     // reload the invoice and report.
-                                    if (!situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_processado).ToString()) &&
-                                        !situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_recebido).ToString()))
+                                    if (!situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_Processado).ToString()) &&
+                                        !situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_Recebido).ToString()))
                                     {                                    
                                         PaginaEnvioNFServico = new UniNFSeLibrary.GerarXmlEnvioNFServico();
                                         ErroGerarArquivoEnvio = string.Empty;
@@ -796,14 +796,14 @@ namespace VendaBalcao
                                     // Financial identifications are updated only on confirmed
                                     // success. An unprocessed batch leaves them unchanged, and the
                                     // user is asked to refresh the status later.
-                                    if (situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Processado_com_sucesso).ToString()))
+                                    if (situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Processado_com_Sucesso).ToString()))
                                     {
                                         //Atualizar Identificacoes no Financeiro
                                         AtualizarIdentificacoesFinanceiro();
 
                                         MessageBox.Show("Nota enviada com sucesso! Protocolo gerado: " + retorno);
                                     }
-                                    else if (situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_processado).ToString()))
+                                    else if (situacao.Equals(((int)SituacaoLoteRPS_Ginfes.Nao_Processado).ToString()))
                                     {
                                         MessageBox.Show("Lote não processado! Tente atualizar novamente!");
                                     }                                

@@ -136,7 +136,7 @@ namespace VendaBalcao
                                     // with "2". The detailed lot query runs only when the lot is
                                     // neither not processed nor merely received.
                                     if (!strStatus.Equals(((int)DrasaZa.business.SituacaoLoteRPS_Ginfes.Nao_Processado).GetHashCode().ToString())
-                                        && !strStatus.Equals(((int)DrasaZa.business.SituacaoLoteRPS_Ginfes.Recebido).GetHashCode().ToString()))
+                                        && !strStatus.Equals(((int)DrasaZa.business.SituacaoLoteRPS_Ginfes.Nao_Recebido).GetHashCode().ToString()))
                                     {
                                         GerarXmlEnvioNFServico = new UniNFSeLibrary.GerarXmlEnvioNFServico();
                                         sCaminhoNFSe = string.Empty;
@@ -197,7 +197,7 @@ namespace VendaBalcao
                                     // Only the success and not-processed states produce a message
                                     // box. Any other status just reloads the invoice without
                                     // notice.
-                                    if (strStatus.Equals(((int)DrasaZa.business.SituacaoLoteRPS_Ginfes.Processado_com_sucesso).GetHashCode().ToString()))
+                                    if (strStatus.Equals(((int)DrasaZa.business.SituacaoLoteRPS_Ginfes.Processado_com_Sucesso).GetHashCode().ToString()))
                                     {
                                         //Mensagem informando que a consulta foi efetuada com sucesso
                                         System.Windows.Forms.MessageBox.Show("Consulta de status concluída com sucesso!");

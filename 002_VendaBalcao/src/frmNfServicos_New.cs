@@ -151,7 +151,7 @@ namespace VendaBalcao
             txtDTEmissao.Text = DateTime.Now.ToShortDateString();
             // GetHashCode on an enum gives its underlying integer, which is the status code passed
             // as text.
-            ExibeStatusOS(StatusOS.Atendimento.GetHashCode().ToString());
+            ExibeStatusOS(StatusOS.Aberto.GetHashCode().ToString());
             txtCliente.Focus();
         }
 
@@ -508,9 +508,9 @@ namespace VendaBalcao
                 objNFServ.criado_por = _CodUsuario;
                 objNFServ.alterado_por = _CodUsuario;
 
-                // Every save starts from the Atendimento status. The status shown after saving is
+                // Every save starts from the Aberto status. The status shown after saving is
                 // set separately below.
-                objNFServ.status = StatusOS.Atendimento.GetHashCode().ToString();
+                objNFServ.status = StatusOS.Aberto.GetHashCode().ToString();
 
                 // Index 0 is taken as the option that needs no installments. Any later choice
                 // requires at least one row in the grid.
@@ -743,7 +743,7 @@ namespace VendaBalcao
                         
                         if (nf_nova)
                         {
-                            ExibeStatusOS(StatusNFServico.Digitacao.GetHashCode().ToString());
+                            ExibeStatusOS(StatusNFServico.Cadastrada.GetHashCode().ToString());
                         }
                         else
                         {

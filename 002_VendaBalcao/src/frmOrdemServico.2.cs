@@ -177,7 +177,7 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Sets the order status to the numeric value of StatusOS.OSAprovada, written as text, then
+        /// Sets the order status to the numeric value of StatusOS.Aprovado, written as text, then
         /// reloads the screen. When the facade returns false, a message is shown and nothing is
         /// reloaded.
         /// </summary>
@@ -193,7 +193,7 @@ namespace VendaBalcao
                     objOrdServ.id = int.Parse(txtNrOS.Text.Trim());
                     // GetHashCode on an enum returns its underlying integer, so the status is
                     // stored as that number in text form.
-                    objOrdServ.status = StatusOS.OSAprovada.GetHashCode().ToString();
+                    objOrdServ.status = StatusOS.Aprovado.GetHashCode().ToString();
 
                     if (OrdemServicosFacade.Instance.AlterarStatusOS(objOrdServ))
                     {

@@ -487,7 +487,7 @@ namespace VendaBalcao
             this.btnSplitImprimir.Visible = false;
             this.btnCancelarOS.Visible = false;
 
-            if (sCodStatus == ((int)StatusOS.aberto).ToString())
+            if (sCodStatus == ((int)StatusOS.Aberto).ToString())
             {
                 lblStatus.Text = "Aberto";
                 lblStatus.ForeColor = Color.AliceBlue;
@@ -507,7 +507,7 @@ namespace VendaBalcao
                     this.btnCancelarOS.Visible = true;
                 }
             }
-            else if (sCodStatus == ((int)StatusOS.aprovado).ToString())
+            else if (sCodStatus == ((int)StatusOS.Aprovado).ToString())
             {
                 lblStatus.Text = "Aprovado";
                 lblStatus.ForeColor = Color.YellowGreen;
@@ -520,7 +520,7 @@ namespace VendaBalcao
 
                 this.btnCancelarOS.Visible = true;
             }
-            else if (sCodStatus == ((int)StatusOS.cancelado).ToString())
+            else if (sCodStatus == ((int)StatusOS.Cancelado).ToString())
             {
                 lblStatus.Text = "Cancelado";
                 lblStatus.ForeColor = Color.DimGray;
@@ -531,7 +531,7 @@ namespace VendaBalcao
                 this.btnGerarNota.Visible = true;
                 this.btnAprovarOS.Visible = false;
             }
-            else if (sCodStatus == ((int)StatusOS.notaGerada).ToString())
+            else if (sCodStatus == ((int)StatusOS.Nota_Gerada).ToString())
             {
                 lblStatus.Text = "Nota Fiscal Gerada";
                 lblStatus.ForeColor = Color.Gold;
@@ -542,7 +542,7 @@ namespace VendaBalcao
                 this.btnCancelarOS.Visible = true;
                 this.btnGerarNota.Visible = false;
             }
-            else if (sCodStatus == ((int)StatusOS.finalizado).ToString())
+            else if (sCodStatus == ((int)StatusOS.Finalizado).ToString())
             {
                 lblStatus.Text = "Finalizado";
                 lblStatus.ForeColor = Color.GreenYellow;

@@ -211,7 +211,7 @@ namespace VendaBalcao
 		private void itemImpressaoPadrao_Click(object sender, EventArgs e){
 			// txtNrOS must hold an integer, or Parse throws before the report opens. ShowDialog
 			// blocks, so the code below runs only after the report window closes.
-			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Padrao);
+			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Modelo_Padrao);
 			frmRelOS.ShowDialog();
 
 			//O trecho a seguir executa quando fecha a tela de Relatório Ordem Servico
@@ -225,16 +225,16 @@ namespace VendaBalcao
 				List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(objEmpresa);
 
 				//Pergunta Apenas se o item escolhido não corresponder ao já cadastrado, como default
-				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Padrao)
+				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Modelo_Padrao)
 					if (MessageBox.Show("Deseja tornar este modelo de impressão, como o modelo padrão para Ordem de Serviços?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Padrao, lstEmpresa);
+						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Modelo_Padrao, lstEmpresa);
 			}
 			catch { }						
 		}
 
 		private void itemImpressaoMod2_Click(object sender, EventArgs e){
-			// Same flow as the default layout, using the MP2005 layout.
-			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.MP2005);
+			// Same flow as the default layout, using model 2 (Modelo_Cliente).
+			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Modelo_Cliente);
 			frmRelOS.ShowDialog();
 
 			//O trecho a seguir executa quando fecha a tela de Relatório Ordem Servico
@@ -244,16 +244,16 @@ namespace VendaBalcao
 				List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(objEmpresa);
 
 				//Pergunta Apenas se o item escolhido não corresponder ao já cadastrado, como default
-				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.MP2005)
+				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Modelo_Cliente)
 					if (MessageBox.Show("Deseja tornar este modelo de impressão, como o modelo padrão para Ordem de Serviços?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.MP2005, lstEmpresa);
+						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Modelo_Cliente, lstEmpresa);
 			}
 			catch { }			
 		}
 
 		private void itemImpressaoMod3_Click(object sender, EventArgs e){
-			// Same flow as the default layout, using Modelo3.
-			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Modelo3);
+			// Same flow as the default layout, using Modelo_Obra.
+			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Modelo_Obra);
 			frmRelOS.ShowDialog();
 
 			//O trecho a seguir executa quando fecha a tela de Relatório Ordem Servico
@@ -263,9 +263,9 @@ namespace VendaBalcao
 				List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(objEmpresa);
 
 				//Pergunta Apenas se o item escolhido não corresponder ao já cadastrado, como default
-				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Modelo3)
+				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Modelo_Obra)
 					if (MessageBox.Show("Deseja tornar este modelo de impressão, como o modelo padrão para Ordem de Serviços?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Modelo3, lstEmpresa);
+						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Modelo_Obra, lstEmpresa);
 			}
 			catch { }			
 		}
@@ -300,41 +300,41 @@ namespace VendaBalcao
 				Empresa objEmpresa = new Empresa();
 				objEmpresa.cod_emp = this._CodEmp;
 				// Exactly one of the five menu items gets the tick, and _ModeloImpressao follows
-				// it. Any stored value not matched below, Padrao included, falls back to the
+				// it. Any stored value not matched below, Modelo_Padrao included, falls back to the
 				// default layout.
 				List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(objEmpresa);
 
 				//Troca a imagem
-				if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.Modelo3) {
-					this._ModeloImpressao = (int)Empresa.TipoRelOS.Modelo3;
+				if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.Modelo_Obra) {
+					this._ModeloImpressao = (int)Empresa.TipoRelOS.Modelo_Obra;
 					this.menuImpressao.Items["itemImpressaoPadrao"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod2"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod3"].Image = ResourceImages.Ico_Selecionar;
 					this.menuImpressao.Items["itemImpressaoMod4"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod5"].Image = null;
-				}else if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.MP2005) {
-					this._ModeloImpressao = (int)Empresa.TipoRelOS.MP2005;
+				}else if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.Modelo_Cliente) {
+					this._ModeloImpressao = (int)Empresa.TipoRelOS.Modelo_Cliente;
 					this.menuImpressao.Items["itemImpressaoPadrao"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod2"].Image = ResourceImages.Ico_Selecionar;
 					this.menuImpressao.Items["itemImpressaoMod3"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod4"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod5"].Image = null;
-				}else if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.ModeloCuponSelbeto) {
-					this._ModeloImpressao = (int)Empresa.TipoRelOS.ModeloCuponSelbeto;
+				}else if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.Modulo_Produto_Unico) {
+					this._ModeloImpressao = (int)Empresa.TipoRelOS.Modulo_Produto_Unico;
 					this.menuImpressao.Items["itemImpressaoPadrao"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod2"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod3"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod4"].Image = ResourceImages.Ico_Selecionar;
 					this.menuImpressao.Items["itemImpressaoMod5"].Image = null;
-				}else if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.Elsatra) {
-					this._ModeloImpressao = (int)Empresa.TipoRelOS.Elsatra;
+				}else if (lstEmpresa[0].tipo_rel_os == (int)Empresa.TipoRelOS.Modulo_Produto_Unico_Obra) {
+					this._ModeloImpressao = (int)Empresa.TipoRelOS.Modulo_Produto_Unico_Obra;
 					this.menuImpressao.Items["itemImpressaoPadrao"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod2"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod3"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod4"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod5"].Image = ResourceImages.Ico_Selecionar;
 				}else {
-					this._ModeloImpressao = (int)Empresa.TipoRelOS.Padrao;
+					this._ModeloImpressao = (int)Empresa.TipoRelOS.Modelo_Padrao;
 					this.menuImpressao.Items["itemImpressaoPadrao"].Image = ResourceImages.Ico_Selecionar;
 					this.menuImpressao.Items["itemImpressaoMod2"].Image = null;
 					this.menuImpressao.Items["itemImpressaoMod3"].Image = null;
@@ -400,8 +400,8 @@ namespace VendaBalcao
 		}
 
 		private void itemImpressaoMod4_Click(object sender, EventArgs e){
-			// Same flow as the default layout, using ModeloCuponSelbeto.
-			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.ModeloCuponSelbeto);
+			// Same flow as the default layout, using Modulo_Produto_Unico.
+			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Modulo_Produto_Unico);
 			frmRelOS.ShowDialog();
 
 			//O trecho a seguir executa quando fecha a tela de Relatório Ordem Servico
@@ -411,15 +411,15 @@ namespace VendaBalcao
 				List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(objEmpresa);
 
 				//Pergunta Apenas se o item escolhido não corresponder ao já cadastrado, como default
-				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.ModeloCuponSelbeto)
+				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Modulo_Produto_Unico)
 					if (MessageBox.Show("Deseja tornar este modelo de impressão, como o modelo padrão para Ordem de Serviços?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.ModeloCuponSelbeto, lstEmpresa);
+						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Modulo_Produto_Unico, lstEmpresa);
 			}
 			catch { }
 		}
 		private void itemImpressaoMod5_Click(object sender, EventArgs e){
-			// Same flow as the default layout, using Elsatra.
-			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Elsatra);
+			// Same flow as the default layout, using Modulo_Produto_Unico_Obra.
+			frmRelOrdemServicos frmRelOS = new frmRelOrdemServicos(_CodEmp, int.Parse(txtNrOS.Text.Trim()), false, (int)Empresa.TipoRelOS.Modulo_Produto_Unico_Obra);
 			frmRelOS.ShowDialog();
 
 			//O trecho a seguir executa quando fecha a tela de Relatório Ordem Servico
@@ -429,9 +429,9 @@ namespace VendaBalcao
 				List<Empresa> lstEmpresa = EmpresaFacade.Instance.ListEmpresa(objEmpresa);
 
 				//Pergunta Apenas se o item escolhido não corresponder ao já cadastrado, como default
-				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Elsatra)
+				if (lstEmpresa[0].tipo_rel_os != (int)Empresa.TipoRelOS.Modulo_Produto_Unico_Obra)
 					if (MessageBox.Show("Deseja tornar este modelo de impressão, como o modelo padrão para Ordem de Serviços?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Elsatra, lstEmpresa);
+						SalvarImprimirContextMenuStrip(Empresa.TipoRelOS.Modulo_Produto_Unico_Obra, lstEmpresa);
 			}
 			catch { }
 		}

@@ -271,7 +271,7 @@ namespace VendaBalcao
                 PreNotaServicos objPreNS = new PreNotaServicos();
                 objPreNS.fk_cod_emp = this._CodEmp;
                 objPreNS.criado_por = this._Login;
-                objPreNS.status = StatusPreNS.Aberto.GetHashCode().ToString();
+                objPreNS.status = StatusPreNS.Aberta.GetHashCode().ToString();
                 objPreNS.origem_OS = "S";
                 // Any failed check returns before saving, so nothing is stored unless every ticked
                 // row passes.

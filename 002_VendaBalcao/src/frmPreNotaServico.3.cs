@@ -360,7 +360,7 @@ namespace VendaBalcao
 
             // The status codes are compared as the enum's integer value in text form. GetHashCode
             // on an enum gives its underlying value.
-            if (sCodStatus == StatusPreNS.ABERTO.GetHashCode().ToString())
+            if (sCodStatus == StatusPreNS.Aberta.GetHashCode().ToString())
             {
                 lblStatus.Text = "Aberto";
                 lblStatus.ForeColor = Color.AliceBlue;
@@ -372,7 +372,7 @@ namespace VendaBalcao
                 btnAdicionar4.Visible = true;
                 btnGerarNota.Visible = true;
 
-                _Status = StatusPreNS.ABERTO.GetHashCode().ToString();
+                _Status = StatusPreNS.Aberta.GetHashCode().ToString();
                 // Cancel, print and e-mail only appear for a pre-invoice that has already been
                 // saved and has a number.
                 if (txtNrPreNota.Text.Trim() != string.Empty)
@@ -382,7 +382,7 @@ namespace VendaBalcao
                     btnEnviarEmail.Visible = true;
                 }
             }
-            else if (sCodStatus == StatusPreNS.CANCELADO.GetHashCode().ToString())
+            else if (sCodStatus == StatusPreNS.Cancelada.GetHashCode().ToString())
             {
                 lblStatus.Text = "Cancelado";
                 lblStatus.ForeColor = Color.DimGray;
@@ -391,9 +391,9 @@ namespace VendaBalcao
                 btnCancelarPreNota.Visible = false;
                 btnGerarNota.Visible = false;
 
-                _Status = StatusPreNS.CANCELADO.GetHashCode().ToString();
+                _Status = StatusPreNS.Cancelada.GetHashCode().ToString();
             }
-            else if (sCodStatus == StatusPreNS.NOTA_GERADA.GetHashCode().ToString())
+            else if (sCodStatus == StatusPreNS.Nota_Gerada.GetHashCode().ToString())
             {
                 lblStatus.Text = "Nota Fiscal Gerada";
                 lblStatus.ForeColor = Color.Gold;
@@ -406,7 +406,7 @@ namespace VendaBalcao
                 btnImprimir.Visible = true;
                 btnEnviarEmail.Visible = true;
 
-                _Status = StatusPreNS.NOTA_GERADA.GetHashCode().ToString();
+                _Status = StatusPreNS.Nota_Gerada.GetHashCode().ToString();
             }
             else
             {
@@ -787,7 +787,7 @@ namespace VendaBalcao
                     if (fkOs.id != item.fk_id_ord_serv)
                     {
                         fkOs = new OrdemServicos();
-                        fkOs.fk_cod_emp = item.fk_cod_emp;
+                        fkOs.fk_cod_emp = (int)item.fk_cod_emp;
                         fkOs.id = item.fk_id_ord_serv;
 
                         lstOS = OrdemServicosFacade.Instance.ListOrdemServicos(fkOs);
@@ -795,7 +795,7 @@ namespace VendaBalcao
                         // This assumes the lookup returns at least one order. An empty list
                         // throws, and the catch reports the exception's message.
                         fkOs = lstOS[0];
-                        fkOs.status = ((int)StatusOS.CANCELADO).ToString();
+                        fkOs.status = ((int)StatusOS.Cancelado).ToString();
 
                         sMensagem = OrdemServicosFacade.Instance.SalvarOrdemServicos(fkOs);
                         // An empty message stops the loop, so any orders after this one are not

@@ -419,7 +419,7 @@ namespace VendaBalcao
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
-            Salvar(StatusPreNS.BLOQUEADA);
+            Salvar(StatusPreNS.Aberta);
         }
 
         private void btnAdicionar_Click(object sender, EventArgs e)
@@ -444,7 +444,7 @@ namespace VendaBalcao
             LimparTela();
             txtDTEmissao.Text = DateTime.Now.ToShortDateString();
 
-            ExibeStatus(((int)StatusPreNS.BLOQUEADA).ToString());
+            ExibeStatus(((int)StatusPreNS.Aberta).ToString());
         }
 
         private void btnPesquisarPreNota_Click(object sender, EventArgs e)
@@ -459,9 +459,9 @@ namespace VendaBalcao
         {
             if (e.ColumnIndex == 0)
             {
-                // Statuses are compared as the enum's integer rendered as text. Only BLOQUEADA
+                // Statuses are compared as the enum's integer rendered as text. Only Aberta
                 // allows editing, and the second argument is true in every other status.
-                if (_Status == ((int)StatusPreNS.BLOQUEADA).ToString())
+                if (_Status == ((int)StatusPreNS.Aberta).ToString())
                 {
                     EditarItemGrid(e.RowIndex, false);
                 }
@@ -472,8 +472,8 @@ namespace VendaBalcao
             }
             else if (e.ColumnIndex == 1)
             {
-                // Deleting is allowed only in BLOQUEADA status.
-                if (_Status == ((int)StatusPreNS.BLOQUEADA).ToString())
+                // Deleting is allowed only in Aberta status.
+                if (_Status == ((int)StatusPreNS.Aberta).ToString())
                 {
                     if (MessageBox.Show("Confirma exclusão do item?", "Exclusão item", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -632,7 +632,7 @@ namespace VendaBalcao
             {
                 foreach (DataGridViewRow row in dtgItens.Rows)
                 {
-                    if (_Status == ((int)StatusPreNS.BLOQUEADA).ToString())
+                    if (_Status == ((int)StatusPreNS.Aberta).ToString())
                     {
                         row.Cells["edita"].Value = ResourceImages.Ico_Editar;
                         row.Cells["exclui"].Value = ResourceImages.Ico_Excluir;
@@ -642,7 +642,7 @@ namespace VendaBalcao
                         row.Cells["edita"].Value = ResourceImages.Ico_Visualizar;
                     }
                 }
-                if (_Status == ((int)StatusPreNS.BLOQUEADA).ToString())
+                if (_Status == ((int)StatusPreNS.Aberta).ToString())
                 {
                     dtgItens.Columns["exclui"].Visible = true;
                 }
@@ -657,7 +657,7 @@ namespace VendaBalcao
         {
             if (e.ColumnIndex == 0)
             {
-                if (_Status == ((int)StatusPreNS.BLOQUEADA).ToString())
+                if (_Status == ((int)StatusPreNS.Aberta).ToString())
                 {
                     dtgItens.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = "Editar";
                 }
