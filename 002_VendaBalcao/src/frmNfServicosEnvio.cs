@@ -530,7 +530,7 @@ namespace VendaBalcao
                 List<RestricaoAcessoLocal> lstLocal = RestricaoAcessoLocalFacade.Instance.ListRestricaoAcessoLocal(local);
                 if (lstLocal.Count > 0)
                 {
-                    return lstLocal[0].restrito == Restrito.Nao.GetHashCode();
+                    return lstLocal[0].restrito == Restrito.Nao_Restrito.GetHashCode();
                 }
 
                 return false;

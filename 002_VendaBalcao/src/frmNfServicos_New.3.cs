@@ -351,10 +351,10 @@ namespace VendaBalcao
                 //Lista de objeto da Restrição de Acesso
                 List<DrasaZa.business.RestricaoAcessoLocal> lstRestricaoAcessoLocal = DrasaZa.controller.RestricaoAcessoLocalFacade.Instance.ListRestricaoAcessoLocal(ocRestricaoAcessoLocal);
 
-                // Returns true only when the first restriction record has restrito equal to Sim.
+                // Returns true only when the first restriction record has restrito equal to Nao_Restrito (not blocked).
                 // No record gives false.
                 if (lstRestricaoAcessoLocal.Count > 0)
-                    return (lstRestricaoAcessoLocal[0].restrito == (int)DrasaZa.business.Restrito.Sim);
+                    return (lstRestricaoAcessoLocal[0].restrito == (int)DrasaZa.business.Restrito.Nao_Restrito);
                 else
                     return false;
             }

@@ -8,11 +8,8 @@ using System.Web.Services.Protocols;
 using DrasaZa.business;
 using DrasaZa.controller;
 using UniNFeLibrary;
-using NFEConfig;
-using UniNFeThreads;
 using System.Management;
 using UniNFSeLibrary;
-using NFSEConfig;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;
 namespace VendaBalcao

@@ -112,7 +112,7 @@ namespace VendaBalcao
                 List<RestricaoAcessoLocal> lstRestricao = RestricaoAcessoLocalFacade.Instance.ListRestricaoAcessoLocal(restricao);
                 if (lstRestricao.Count > 0)
                 {
-                    int iTipo = (int)Restrito.Bloquear;
+                    int iTipo = (int)Restrito.Nao_Restrito;
                     return (lstRestricao[0].restrito == iTipo);
                 }
                 else

@@ -6,7 +6,6 @@ using DrasaZa.business;
 using DrasaZa.controller;
 using UniNFeLibrary;
 using UniNFeLibrary.Classes.ConversaoXML;
-using ExtendedControls;
 
 namespace VendaBalcao
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using Microsoft.Reporting.WinForms;
-using Boleto.Net;
 
 namespace VendaBalcao
 {
