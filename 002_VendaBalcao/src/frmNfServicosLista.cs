@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
@@ -22,8 +23,8 @@ namespace VendaBalcao
 
             _CodEmp = iCodEmp;
             // The default period is the last 30 days.
-            txtDtIni.Text = DateTime.Now.AddDays(-30).ToString("dd/MM/yyyy");
-            txtDtFim.Text = DateTime.Now.ToString("dd/MM/yyyy");
+            txtDtIni.Text = DateTime.Now.AddDays(-30).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            txtDtFim.Text = DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         private void Pesquisar()
@@ -49,7 +50,8 @@ namespace VendaBalcao
                 if (txtDtIni.Text.Replace("/", "").Trim() != string.Empty && txtDtFim.Text.Replace("/", "").Trim() != string.Empty)
                 {
                     DateTime dtIni, dtFim;
-                    if (!DateTime.TryParse(txtDtIni.Text, out dtIni) || !DateTime.TryParse(txtDtFim.Text, out dtFim))
+                    if (!DateTime.TryParseExact(txtDtIni.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtIni)
+                        || !DateTime.TryParseExact(txtDtFim.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtFim))
                     {
                         MessageBox.Show("Data inválida", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
