@@ -40,6 +40,7 @@ namespace VendaBalcao
                 if (_CodClie != null)
                 {
                     Cliente objCliente = new Cliente();
+                    objCliente.fk_cod_emp = _CodEmp;
                     objCliente.cod_clie = _CodClie;
                     List<Cliente> lstCliente = ClienteFacade.Instance.ListCliente(objCliente);
                     if (lstCliente.Count > 0)
