@@ -782,13 +782,12 @@ namespace VendaBalcao
             this.numr_dupl.DataPropertyName = "numr_dupl";
             this.numr_dupl.HeaderText = "Nº Duplicata";
             this.parcela_lancto.Name = "parcela_lancto";
-            this.parcela_lancto.DataPropertyName = "parcela_lancto";
             this.parcela_lancto.HeaderText = "Parcela";
             this.dt_vencto.Name = "dt_vencto";
-            this.dt_vencto.DataPropertyName = "dt_vencto";
+            this.dt_vencto.DataPropertyName = "data_vencimento";
             this.dt_vencto.HeaderText = "Vencimento";
             this.vlr_parcela.Name = "vlr_parcela";
-            this.vlr_parcela.DataPropertyName = "vlr_parcela";
+            this.vlr_parcela.DataPropertyName = "valor_receber";
             this.vlr_parcela.HeaderText = "Valor";
             this.cod_dupl.Name = "cod_dupl";
             this.cod_dupl.DataPropertyName = "cod_dupl";
