@@ -8,11 +8,8 @@ using System.Web.Services.Protocols;
 using DrasaZa.business;
 using DrasaZa.controller;
 using UniNFeLibrary;
-using NFEConfig;
-using UniNFeThreads;
 using System.Management;
 using UniNFSeLibrary;
-using NFSEConfig;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;
 namespace VendaBalcao
@@ -36,138 +33,6 @@ namespace VendaBalcao
         private string _observacao_cc = "";
         private int _Tipo_Amb;
         private List<Empresa> lstEmpresa;
-        private IContainer components = null;
-        private Label lblTotalOS;
-        private Label label9;
-        private TextBox txtObservacoes;
-        private Label lblObservacoes;
-        private Button btnImprimir;
-        private Button btnExcluir;
-        private Button btnSalvar;
-        private TextBox txtPercCofins;
-        private Label label55;
-        private TextBox txtPercPIS;
-        private Label label51;
-        private Label label18;
-        private TextBox txtPercINSSRet;
-        private Label label7;
-        private TextBox txtPercISSRet;
-        private Label label22;
-        private TextBox txtPercIRPJRet;
-        private Label label28;
-        private TextBox txtPercCSLLRet;
-        private Label label30;
-        private TextBox txtPercCofinsRet;
-        private Label label32;
-        private TextBox txtPercPISRet;
-        private Panel pnlCapaPedido;
-        private Label lblSubCentroCusto;
-        private Label lblCentroCusto;
-        private ComboBox cboCentroCusto;
-        private ComboBox cboSubCentroCusto;
-        private Label lblStatus;
-        private Button btnIncluirCliente;
-        private Button btnIncluirCondPagto;
-        private Button btnPesqCli;
-        private ComboBox cboTipoCliente;
-        private Label label29;
-        private ComboBox cboCondPagto;
-        private Label lblCondPagto;
-        private MaskedTextBox txtDTEmissao;
-        private TextBox txtCliente;
-        private Label label24;
-        private Label lblDocumento;
-        private TextBox txtNrNF;
-        private Label lblEmissaoValidade;
-        private Label label3;
-        private MaskedTextBox txtCnpjCpf;
-        private Button btnPesquisarPedido;
-        private Button btnCadastrarPV;
-        private Button btnEnviarNFE;
-        private Panel pnlStatus;
-        private Label lblAviso;
-        private PictureBox picStatus;
-        private Label lblProtocoloRps;
-        private BindingSource bindSrc;
-        private TextBox txtPercISS;
-        private Label label10;
-        private Button btnCancelar;
-        private GroupBox grpItensNFSe;
-        private GroupBox groupBox1;
-        private GroupBox grpImpostos;
-        private TextBox txtCodServico;
-        private Label label8;
-        private MaskedTextBox txtDtGarantia;
-        private Label label2;
-        private MaskedTextBox txtDtOrcamento;
-        private Label label1;
-        private TextBox txtDescServico;
-        private TextBox txtUnitario;
-        private TextBox txtQtde;
-        private Button btnIncluirServico;
-        private Label label19;
-        private Button btnPesqServico;
-        private Label label20;
-        private Label label21;
-        private TextBox txtVlrPISRet;
-        private Label label4;
-        private Label label13;
-        private TextBox txtVlrINSSRet;
-        private Label label12;
-        private TextBox txtVlrISSRet;
-        private Label label11;
-        private TextBox txtVlrIRPJRet;
-        private Label label6;
-        private TextBox txtVlrCSLLRet;
-        private Label label5;
-        private TextBox txtVlrCofinsRet;
-        private Label label16;
-        private TextBox txtVlrISS;
-        private Label label15;
-        private TextBox txtVlrCofins;
-        private Label label14;
-        private TextBox txtVlrPis;
-        private GroupBox groupBox4;
-        private Button btnCalcularDuplicatas;
-        private Label lblTotalDuplicatas;
-        private Label label17;
-        private DataGridView dtgDuplicatas;
-        private CheckBox chkReterImpostos;
-        private Button btnPesqSitTributPIS;
-        private TextBox txtSitTributPIS;
-        private Label label23;
-        private Button btnPesqSitTributCofins;
-        private TextBox txtSitTributCofins;
-        private Label label25;
-        private Button btnCalcularImpostos;
-        private DataGridViewImageColumn excluir;
-        private DataGridViewTextBoxColumn numr_dupl;
-        private DataGridViewTextBoxColumn parcela_lancto;
-        private DataGridViewTextBoxColumn dt_vencto;
-        private DataGridViewTextBoxColumn vlr_parcela;
-        private DataGridViewTextBoxColumn cod_dupl;
-        private DataGridViewTextBoxColumn qtde_parcelas;
-        private TextBox txtRazao_Social;
-        private Label label45;
-        private Button btnAtualizarStatus;
-        private TextBox txtNrNFSe;
-        private Label lblNrRPS;
-        private Button btnInfAdicionais;
-        private Button btnCopiarNF;
-        private TextBox txtVlrDeducao;
-        private Label lblDeducao;
-        private TextBox txtVlrProdutos;
-        private Label label35;
-        private TextBox txtCodART;
-        private Label label26;
-        private TextBox txtCodObra;
-        private Label label27;
-        private ComboBox cboLocalPrestacao;
-        private Label label31;
-        private CheckBox chkCalculoManual;
-        private GroupBox groupBox2;
-        private Label label36;
-        private TextBox txtVlrDescIncondic;
         public frmNfServicos_New(int iCodEmp, String sCodUsuario, int iCasasDecimais, string sCNPJ)
         {
             InitializeComponent();
@@ -283,7 +148,7 @@ namespace VendaBalcao
             txtDTEmissao.Text = DateTime.Now.ToShortDateString();
             // GetHashCode on an enum gives its underlying integer, which is the status code passed
             // as text.
-            ExibeStatusOS(StatusOS.Atendimento.GetHashCode().ToString());
+            ExibeStatusOS(StatusOS.Aberto.GetHashCode().ToString());
             txtCliente.Focus();
         }
 
@@ -640,9 +505,9 @@ namespace VendaBalcao
                 objNFServ.criado_por = _CodUsuario;
                 objNFServ.alterado_por = _CodUsuario;
 
-                // Every save starts from the Atendimento status. The status shown after saving is
+                // Every save starts from the Aberto status. The status shown after saving is
                 // set separately below.
-                objNFServ.status = StatusOS.Atendimento.GetHashCode().ToString();
+                objNFServ.status = StatusOS.Aberto.GetHashCode().ToString();
 
                 // Index 0 is taken as the option that needs no installments. Any later choice
                 // requires at least one row in the grid.
@@ -875,7 +740,7 @@ namespace VendaBalcao
                         
                         if (nf_nova)
                         {
-                            ExibeStatusOS(StatusNFServico.Digitacao.GetHashCode().ToString());
+                            ExibeStatusOS(StatusNFServico.Cadastrada.GetHashCode().ToString());
                         }
                         else
                         {
