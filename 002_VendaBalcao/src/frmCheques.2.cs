@@ -29,7 +29,7 @@ namespace VendaBalcao
 
                     // The status cell is compared as text against the enum's integer value, so the
                     // grid must hold the numeric status code and not its name.
-                    if (dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.BAIXADO).ToString())
+                    if (dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Baixado).ToString())
                         return;
 
                     // A cheque marked returned a second time ("S" in devolvido1) blocks settling
@@ -37,7 +37,7 @@ namespace VendaBalcao
                     // silently.
                     if (lstChequeNovo.Where(cq=> cq.devolvido1 == "S").Count() > 0)
                     {
-                        if (dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.ABERTO).ToString())
+                        if (dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Aberto).ToString())
                             MessageBox.Show("Cheque(s) com segunda devolução. Os títulos já foram estornados e deverão ser vinculados a outros cheques!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -162,7 +162,7 @@ namespace VendaBalcao
             {
                 // Only expense document types are offered, because this filter belongs to the
                 // payables tab.
-                frmConsultaTipoDocumento frmConTipdoc = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.DESPESA, false);
+                frmConsultaTipoDocumento frmConTipdoc = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
                 frmConTipdoc.ShowDialog();
                 if (frmConTipdoc._cod_tipo_doc != null)
                 {
@@ -192,9 +192,9 @@ namespace VendaBalcao
         private void tabControleCheques_Selected(object sender, TabControlEventArgs e)
         {
             if (lstContasPagar.Count > 0)
-                _ReceitaDespesa = TipoDocumento.ReceitaDespesa.DESPESA.ToString();
+                _ReceitaDespesa = TipoDocumento.ReceitaDespesa.Despesa.ToString();
             else if (lstContasReceber.Count > 0)
-                _ReceitaDespesa = TipoDocumento.ReceitaDespesa.RECEITA.ToString();
+                _ReceitaDespesa = TipoDocumento.ReceitaDespesa.Receita.ToString();
 
             if (tabControleCheques.SelectedTab == tabDadosCheque)
             {
@@ -242,7 +242,7 @@ namespace VendaBalcao
             {
                 // Cheques already linked to receivables cannot be reused for payables, so the user
                 // is sent back to the cheque tab.
-                if (_ReceitaDespesa.Equals(TipoDocumento.ReceitaDespesa.RECEITA.ToString()))
+                if (_ReceitaDespesa.Equals(TipoDocumento.ReceitaDespesa.Receita.ToString()))
                 {
                     MessageBox.Show("Cheque(s) utilizado(s) no Contas a Receber. Não podem ser utilizados no Contas a Pagar!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     tabControleCheques.SelectedTab = tabDadosCheque;
@@ -279,7 +279,7 @@ namespace VendaBalcao
 
             if (tabControleCheques.SelectedTab == tabContasReceber)
             {
-                if (_ReceitaDespesa.Equals(TipoDocumento.ReceitaDespesa.DESPESA.ToString()))
+                if (_ReceitaDespesa.Equals(TipoDocumento.ReceitaDespesa.Despesa.ToString()))
                 {
                     MessageBox.Show("Cheque(s) utilizado(s) no Contas a Pagar. Não podem ser utilizados no Contas a Receber!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     tabControleCheques.SelectedTab = tabDadosCheque;
@@ -327,7 +327,7 @@ namespace VendaBalcao
                 nIdChequeGrupo = _idChequeGrupo;
 
             Form frmDesvincularChequeTitulo = new frmDesvincularChequeTitulo(int.Parse(cboEmpContasPagar.SelectedValue.ToString()), _CodFunc, _TipoDocto, _idCheque, _CodFornecedor, nIdChequeGrupo, txtNFPagarFiltro.Text,
-                txtDtVctoFiltroDe.Text, txtDtVctoFiltroAte.Text, _CodUsuario, ref bTodosItens, TipoDocumento.ReceitaDespesa.DESPESA, 0, string.Empty);
+                txtDtVctoFiltroDe.Text, txtDtVctoFiltroAte.Text, _CodUsuario, ref bTodosItens, TipoDocumento.ReceitaDespesa.Despesa, 0, string.Empty);
             if (bTodosItens)
             {
                 frmDesvincularChequeTitulo.ShowDialog();
@@ -487,9 +487,9 @@ namespace VendaBalcao
                     if (lstGrupoTitulo.Count > 0)
                     {
                         if (lstGrupoTitulo[0].id_cta_pagar > 0 && lstGrupoTitulo[0].id_cta_pagar != null)
-                            _ReceitaDespesa = TipoDocumento.ReceitaDespesa.DESPESA.ToString();
+                            _ReceitaDespesa = TipoDocumento.ReceitaDespesa.Despesa.ToString();
                         else if (lstGrupoTitulo[0].id_cta_receber > 0 && lstGrupoTitulo[0].id_cta_receber != null)
-                            _ReceitaDespesa = TipoDocumento.ReceitaDespesa.RECEITA.ToString();
+                            _ReceitaDespesa = TipoDocumento.ReceitaDespesa.Receita.ToString();
                     }
                 }
                 else

@@ -30,7 +30,7 @@ namespace VendaBalcao
                         dtGrdContasReceber.Rows[row.Index].Cells["baixar_rec"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                         dtGrdContasReceber.Rows[row.Index].DefaultCellStyle.BackColor = Color.Gray;
                     }
-                    else if (dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.EmAberto).ToString())
+                    else if (dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                     {
                         try
                         {
@@ -50,7 +50,7 @@ namespace VendaBalcao
                         bool depositosBaixados = true;
                         // Only for received or other-status titles, when the new cheques exist and
                         // none of them belongs to a group.
-                        if ((dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Recebido).ToString()
+                        if ((dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Baixado).ToString()
                             || dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Outros).ToString())
                             && lstChequeNovo.Count > 0 && lstChequeNovo.Where(cn => cn.fk_cheque_grupo != 0).Count() == 0)
                             depositosBaixados = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString()) == 0;
@@ -62,7 +62,7 @@ namespace VendaBalcao
                             dtGrdContasReceber.Rows[row.Index].Cells["baixar_rec"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                             dtGrdContasReceber.Rows[row.Index].DefaultCellStyle.BackColor = Color.Salmon;
                         }
-                        else if (dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Recebido).ToString()
+                        else if (dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Baixado).ToString()
                             || lstChequeNovo.Where(cn => cn.fk_cheque_grupo > 0).Count() > 0)
                         {
                             dtGrdContasReceber.Rows[row.Index].Cells["baixar_rec"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
@@ -163,7 +163,7 @@ namespace VendaBalcao
                 // message is shown only for open titles, other statuses return silently.
                 if (lstChequeNovo.Count(cq => cq.devolvido1 == "S") > 0)
                 {
-                    if (dtGrdContasReceber.Rows[e.RowIndex].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.EmAberto).ToString())
+                    if (dtGrdContasReceber.Rows[e.RowIndex].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                         MessageBox.Show("Cheque(s) com segunda devolução. Os títulos já foram estornados e deverão ser vinculados a outros cheques!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }

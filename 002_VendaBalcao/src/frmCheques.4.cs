@@ -140,9 +140,9 @@ namespace VendaBalcao
                                 // The status is compared with the enum's integer value as text, so
                                 // the stored status must hold that number, e.g. "2", and not the
                                 // enum name. The last entry of the list is the one checked.
-                                if (lstLancamento[lstLancamento.Count - 1].status != ContasPagar.Status.EFETIVADO.GetHashCode().ToString() &&
+                                if (lstLancamento[lstLancamento.Count - 1].status != ContasPagar.Status.Efetivado.GetHashCode().ToString() &&
                                     lstLancamento[lstLancamento.Count - 1].status !=
-                                    ContasPagar.Status.ESPECIAL.GetHashCode().ToString() &&
+                                    ContasPagar.Status.Especial.GetHashCode().ToString() &&
                                     !(obj.flagEstornado == 1 && obj.valorEstorno == 0))
                                 {
                                     lstLancamento[lstLancamento.Count - 1].selecionar = true;
@@ -225,8 +225,8 @@ namespace VendaBalcao
                             // Unlike payables, no NF-e or cancellation filter is applied here. The
                             // last entry decides selection, and the first entry is added to the
                             // grid.
-                            if (lstRecibo[lstRecibo.Count - 1].status != ContasReceber.StatusDuplicata.EFETIVADO.GetHashCode().ToString() &&
-                                lstRecibo[lstRecibo.Count - 1].status != ContasReceber.StatusDuplicata.ESPECIAL.GetHashCode().ToString() &&
+                            if (lstRecibo[lstRecibo.Count - 1].status != ContasReceber.StatusDuplicata.Efetivado.GetHashCode().ToString() &&
+                                lstRecibo[lstRecibo.Count - 1].status != ContasReceber.StatusDuplicata.Especial.GetHashCode().ToString() &&
                                 !(obj.flagEstornado == 1 && obj.valorEstorno == 0))
                             {
                                 lstRecibo[lstRecibo.Count - 1].selecionar = true;

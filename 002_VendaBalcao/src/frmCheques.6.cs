@@ -73,7 +73,7 @@ namespace VendaBalcao
                     // during a link with a balance.
                     if (lstContasPagar.Count > 0)
                         lstContasPagarPedentes.AddRange(lstContasPagar.Where(c => c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Baixado).ToString() &&
-                                                        c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Estornado).ToString()));
+                                                        c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Cancelado_por_estorno).ToString()));
                 }
 
                 lstContasPagar = new List<ContasPagar>();

@@ -293,7 +293,7 @@ namespace VendaBalcao
                 {
                     //Salvar parcelas com baixas atuais, para carregar no Grid e passar a selção
                     if (lstContasReceber.Count > 0)
-                        listaParcComSaldo.AddRange(lstContasReceber.Where(c => c.dsc_status != DrasaZa.business.ContasReceber.StatusDuplicata.Baixada.ToString() && c.dsc_status != DrasaZa.business.ContasReceber.StatusDuplicata.BaixadaParcial.ToString()));
+                        listaParcComSaldo.AddRange(lstContasReceber.Where(c => c.dsc_status != DrasaZa.business.ContasReceber.StatusDuplicata.Baixado.ToString() && c.dsc_status != DrasaZa.business.ContasReceber.StatusDuplicata.Baixado_Parcialmente.ToString()));
                 }
 
                 lstContasReceber = new System.Collections.Generic.List<DrasaZa.business.ContasReceber>();

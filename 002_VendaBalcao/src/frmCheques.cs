@@ -469,7 +469,7 @@ namespace VendaBalcao
                         dtGrdPesqLancto.Rows[row.Index].Cells["baixar_pagto"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                         dtGrdPesqLancto.Rows[row.Index].DefaultCellStyle.BackColor = Color.Gray;
                     }
-                    else if (dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Pendente).ToString())
+                    else if (dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Aberto).ToString())
                     {
                         try
                         {
@@ -491,7 +491,7 @@ namespace VendaBalcao
                         // group: it is disabled and shown salmon. This applies only while
                         // lstChequeNovo is not empty.
                         if ((dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Vinculado).ToString() ||
-                             dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Estornado).ToString())
+                             dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Cancelado_por_estorno).ToString())
                             && lstChequeNovo.Count > 0 && lstChequeNovo.Where(c => c.fk_cheque_grupo == int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString())).Count() == 0
                             && int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString()) != 0)
                         {
@@ -504,7 +504,7 @@ namespace VendaBalcao
                             dtGrdPesqLancto.Rows[row.Index].Cells["baixar_pagto"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                             dtGrdPesqLancto.Rows[row.Index].DefaultCellStyle.BackColor = Color.YellowGreen;
                         }
-                        else if (dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Estornado).ToString())
+                        else if (dtGrdPesqLancto.Rows[row.Index].Cells["status_lancto"].Value.ToString() == ((int)ContasPagar.Status.Cancelado_por_estorno).ToString())
                         {
                             dtGrdPesqLancto.Rows[row.Index].DefaultCellStyle.BackColor = Color.Gold;
                         }

@@ -4,14 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaZa.business;
-using VendaBalcao.Utils;
 using DrasaZa.controller;
 using System.Data.SqlClient;
-using VendaBalcao.torladex.pme.VendaBalcao.Forms;
 using DrasaZa.business.pme;
-using DrasaZa.business.pme.NotaFiscalEletronica;
-using DrasaZa.controller.pme.NotaFiscalEletronica;
-using DrasaZa.bean.pme;
 using DrasaZa.controller.pme;
 
 namespace VendaBalcao

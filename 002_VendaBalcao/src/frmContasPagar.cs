@@ -24,7 +24,7 @@ namespace VendaBalcao
                 try
                 {
                     //Define a cor de cada linha de acordo com o status do lançamento
-                    if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.EM_ABERTO).ToString())
+                    if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Aberto).ToString())
                     {
                         // A due date that cannot be parsed only skips colouring for that open row;
                         // the tooltips below are still set.
@@ -47,7 +47,7 @@ namespace VendaBalcao
 
                         }
                     }
-                    else if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.BAIXADO).ToString())
+                    else if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Baixado).ToString())
                     {
                         // Settled bills get the disabled pay and cancel icons; CellClick only acts
                         // on columns 11 and 12 for open bills, so these icons mirror that rule.
@@ -55,14 +55,14 @@ namespace VendaBalcao
                         dtGrdPesqBx.Rows[row.Index].Cells["cancelar_bx"].Value = ResourceImages.Ico_Cancelar_Dupl_Des;
                         dtGrdPesqBx.Rows[row.Index].DefaultCellStyle.BackColor = System.Drawing.Color.YellowGreen;
                     }
-                    else if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.BAIXADO_PARCIALMENTE).ToString())
+                    else if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Baixado_Parcialmente).ToString())
                     {
                         dtGrdPesqBx.Rows[row.Index].Cells["baixar_bx"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                         dtGrdPesqBx.Rows[row.Index].Cells["cancelar_bx"].Value = ResourceImages.Ico_Cancelar_Dupl_Des;
                         dtGrdPesqBx.Rows[row.Index].DefaultCellStyle.BackColor = System.Drawing.Color.Gold;
                     }
-                    else if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.CANCELADO).ToString()
-                        || dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.EXCLUIDO).ToString())
+                    else if (dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Cancelado).ToString()
+                        || dtGrdPesqBx.Rows[row.Index].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Cancelado_por_estorno).ToString())
                     {
                         dtGrdPesqBx.Rows[row.Index].Cells["baixar_bx"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                         dtGrdPesqBx.Rows[row.Index].Cells["cancelar_bx"].Value = ResourceImages.Ico_Cancelar_Dupl_Des;
@@ -111,7 +111,7 @@ namespace VendaBalcao
 
                 // Pay and cancel are only possible while the bill is open; reverse and attachment
                 // are checked for every status below.
-                if (dtGrdPesqBx.Rows[e.RowIndex].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.EM_ABERTO).ToString())
+                if (dtGrdPesqBx.Rows[e.RowIndex].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Aberto).ToString())
                 {
                     //Baixar Título
                     if (e.ColumnIndex == 11)
@@ -209,8 +209,8 @@ namespace VendaBalcao
 
                     // Only settled or partly settled bills can be reversed; clicks on other
                     // statuses in this column do nothing.
-                    if (dtGrdPesqBx.Rows[e.RowIndex].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.BAIXADO).ToString()
-                        || dtGrdPesqBx.Rows[e.RowIndex].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.BAIXADO_PARCIALMENTE).ToString())
+                    if (dtGrdPesqBx.Rows[e.RowIndex].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Baixado).ToString()
+                        || dtGrdPesqBx.Rows[e.RowIndex].Cells["status_baixa"].Value.ToString() == ((int)ContasPagar.Status.Baixado_Parcialmente).ToString())
                     {
                         //Solicitar aprovação gerencial para estorno do crédito
                         MessageBox.Show("Para estornar este título é necessária aprovação.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -262,14 +262,14 @@ namespace VendaBalcao
             foreach (DataGridViewRow row in dtGrdVcto.Rows)
             {
                 //Inibe as colunas Data e Valor para edição quando parcela já está paga ou cancelada
-                row.Cells[1].ReadOnly = row.Cells[4].Value.ToString() != ((int)ContasPagar.Status.EM_ABERTO).ToString();
+                row.Cells[1].ReadOnly = row.Cells[4].Value.ToString() != ((int)ContasPagar.Status.Aberto).ToString();
                 // Must come after the line above, since it copies that read-only flag.
                 row.Cells[2].ReadOnly = row.Cells[1].ReadOnly;
 
                 //Ajusta as cores das linhas de acordo com status do título
                 try
                 {
-                    if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.EM_ABERTO).ToString())
+                    if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.Aberto).ToString())
                     {
                         // Unlike the settlement grid, open parcels not overdue are not reset to
                         // White, so they keep the grid's default or previous colour.
@@ -285,12 +285,12 @@ namespace VendaBalcao
                         {
                         }
                     }
-                    else if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.BAIXADO).ToString())
+                    else if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.Baixado).ToString())
                         row.DefaultCellStyle.BackColor = System.Drawing.Color.YellowGreen;
-                    else if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.BAIXADO_PARCIALMENTE).ToString())
+                    else if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.Baixado_Parcialmente).ToString())
                         row.DefaultCellStyle.BackColor = System.Drawing.Color.Gold;
-                    else if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.CANCELADO).ToString()
-                        || row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.EXCLUIDO).ToString())
+                    else if (row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.Cancelado).ToString()
+                        || row.Cells[4].Value.ToString() == ((int)ContasPagar.Status.Cancelado_por_estorno).ToString())
                         row.DefaultCellStyle.BackColor = System.Drawing.Color.Gray;
                 }
                 catch
@@ -413,7 +413,7 @@ namespace VendaBalcao
             {
                 // Only payment document types are offered; the dialog's second argument is passed
                 // as false.
-                frmConsultaTipoDocumento frmConsultaTD = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.PAGAMENTO, false);
+                frmConsultaTipoDocumento frmConsultaTD = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
                 frmConsultaTD.ShowDialog();
                 // A null code means the dialog closed without a choice, so the current selection
                 // is kept.
@@ -433,7 +433,7 @@ namespace VendaBalcao
         {
             try
             {
-                frmConsultaTipoDocumento frmConsultaTD = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.PAGAMENTO, false);
+                frmConsultaTipoDocumento frmConsultaTD = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
                 frmConsultaTD.ShowDialog();
                 if (frmConsultaTD._cod_tipo_doc != null)
                 {
@@ -450,7 +450,7 @@ namespace VendaBalcao
         {
             try
             {
-                frmConsultaTipoDocumento frmConsultaTD = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.PAGAMENTO, false);
+                frmConsultaTipoDocumento frmConsultaTD = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
                 frmConsultaTD.ShowDialog();
                 if (frmConsultaTD._cod_tipo_doc != null)
                 {
@@ -553,7 +553,7 @@ namespace VendaBalcao
                 frmTipoDoc.ShowDialog();
                 // A new document type is used only when it is a payment type; a revenue type
                 // created here is ignored.
-                if (frmTipoDoc._ret_cod_tipo_doc != null && frmTipoDoc._ret_receita_despesa == ((int)TipoDocumento.ReceitaDespesa.PAGAMENTO).ToString())
+                if (frmTipoDoc._ret_cod_tipo_doc != null && frmTipoDoc._ret_receita_despesa == ((int)TipoDocumento.ReceitaDespesa.Despesa).ToString())
                 {
                     _CodTipoDocLancto = frmTipoDoc._ret_cod_tipo_doc;
                     txtDscTipoDocLancto.Text = frmTipoDoc._ret_dsc_tipo_doc;

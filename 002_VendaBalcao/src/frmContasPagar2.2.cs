@@ -359,7 +359,7 @@ namespace VendaBalcao
                 // For enums GetHashCode returns the underlying value, so status holds the numeric
                 // status code as text. Paid, partly paid, cancelled and reversed instalments get
                 // the disabled edit icon.
-                if ( status == ContasPagar.Status.Pago.GetHashCode().ToString() || status == ContasPagar.Status.PagoParcial.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado.GetHashCode().ToString() || status == ContasPagar.Status.Estornado.GetHashCode().ToString() )
+                if ( status == ContasPagar.Status.Baixado.GetHashCode().ToString() || status == ContasPagar.Status.Baixado_Parcialmente.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado_por_estorno.GetHashCode().ToString() )
                 {
                     dtgView.Rows[row.Index].Cells[0].Value = ResourceImages.Ico_Editar_des;
                 }
@@ -386,7 +386,7 @@ namespace VendaBalcao
 
                 // Instalments that are paid, partly paid, cancelled or reversed show disabled
                 // icons and become read-only, so their payment type cannot be changed.
-                if ( status == ContasPagar.Status.Pago.GetHashCode().ToString() || status == ContasPagar.Status.PagoParcial.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado.GetHashCode().ToString() || status == ContasPagar.Status.Estornado.GetHashCode().ToString() )
+                if ( status == ContasPagar.Status.Baixado.GetHashCode().ToString() || status == ContasPagar.Status.Baixado_Parcialmente.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado_por_estorno.GetHashCode().ToString() )
                 {
                     dtgView.Rows[row.Index].Cells["baixar"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                     dtgView.Rows[row.Index].Cells["cancelar"].Value = ResourceImages.Ico_Cancelar_Dupl_Des;
@@ -399,7 +399,7 @@ namespace VendaBalcao
 
         private void tratarCorStatusParcelas( DataGridView dtgView, DataGridViewRow row, string status, DateTime dataVencimento )
         {
-            if ( status == ContasPagar.Status.Vencido.GetHashCode().ToString() )
+            if ( status == ContasPagar.Status.Venceu.GetHashCode().ToString() )
             {
                 // Today is rebuilt at midnight, so an instalment due today is not highlighted. One
                 // due yesterday turns salmon.
@@ -407,15 +407,15 @@ namespace VendaBalcao
                     dtgView.Rows[row.Index].DefaultCellStyle.BackColor = Color.Salmon;
 
             }
-            else if ( status == ContasPagar.Status.Pago.GetHashCode().ToString() )
+            else if ( status == ContasPagar.Status.Baixado.GetHashCode().ToString() )
             {
                 dtgView.Rows[row.Index].DefaultCellStyle.BackColor = Color.YellowGreen;
             }
-            else if ( status == ContasPagar.Status.PagoParcial.GetHashCode().ToString() )
+            else if ( status == ContasPagar.Status.Baixado_Parcialmente.GetHashCode().ToString() )
             {
                 dtgView.Rows[row.Index].DefaultCellStyle.BackColor = Color.Gold;
             }
-            else if ( status == ContasPagar.Status.Cancelado.GetHashCode().ToString() || status == ContasPagar.Status.Estornado.GetHashCode().ToString() )
+            else if ( status == ContasPagar.Status.Cancelado.GetHashCode().ToString() || status == ContasPagar.Status.Cancelado_por_estorno.GetHashCode().ToString() )
             {
                 dtgView.Rows[row.Index].DefaultCellStyle.BackColor = Color.Gray;
             }
@@ -489,7 +489,7 @@ namespace VendaBalcao
 
             // Only paid or partly paid instalments can be reversed. Any other status returns false
             // with no message shown.
-            if ( dtgParcelas.Rows[rowIndex].Cells["status_baixa"].Value.ToString() == ContasPagar.Status.Pago.GetHashCode().ToString() || dtgParcelas.Rows[rowIndex].Cells["status_baixa"].Value.ToString() == ContasPagar.Status.PagoParcial.GetHashCode().ToString() )
+            if ( dtgParcelas.Rows[rowIndex].Cells["status_baixa"].Value.ToString() == ContasPagar.Status.Baixado.GetHashCode().ToString() || dtgParcelas.Rows[rowIndex].Cells["status_baixa"].Value.ToString() == ContasPagar.Status.Baixado_Parcialmente.GetHashCode().ToString() )
             {
                 
                 MessageBox.Show( "Para estornar este título é necessária aprovação.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning );

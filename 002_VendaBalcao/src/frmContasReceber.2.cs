@@ -620,7 +620,7 @@ namespace VendaBalcao
             _id_cta_receber = null;
             LimparLancto();
             txtDtEmisLancto.Text = DateTime.Today.ToString("dd/MM/yyyy");
-            lblStatus.Text = ContasReceber.StatusDuplicata.EmAberto.ToString();
+            lblStatus.Text = ContasReceber.StatusDuplicata.Aberto.ToString();
             cmbEmpLancto.Focus();
             // These controls are enabled only for a new entry. Editing an existing entry appears
             // to leave installments and customer locked.

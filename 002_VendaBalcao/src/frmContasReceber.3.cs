@@ -548,8 +548,8 @@ namespace VendaBalcao
                 // with the new total count set on them.
                 foreach (ContasReceber aux in objVOContasProcura)
                 {
-                    if (aux.status.ToString() == ContasReceber.StatusDuplicata.Paga.GetHashCode().ToString() ||
-                        aux.status.ToString() == ContasReceber.StatusDuplicata.PagaParcialmente.GetHashCode().ToString())
+                    if (aux.status.ToString() == ContasReceber.StatusDuplicata.Baixado.GetHashCode().ToString() ||
+                        aux.status.ToString() == ContasReceber.StatusDuplicata.Baixado_Parcialmente.GetHashCode().ToString())
                     {
                         Count++;
                         ContasReceber objPar = new ContasReceber();
@@ -581,8 +581,8 @@ namespace VendaBalcao
                         // gives three rows of 300.
                         objVO.valor_receber = double.Parse(txtVlrTitulo.Text);
                         objVO.qtde_parcelas = int.Parse(txtQtdeParcelasVencto.Text.Trim());
-                        objVO.dsc_status = ContasReceber.StatusDuplicata.Aberta.ToString();
-                        objVO.status = ContasReceber.StatusDuplicata.Aberta.GetHashCode().ToString();
+                        objVO.dsc_status = ContasReceber.StatusDuplicata.Aberto.ToString();
+                        objVO.status = ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString();
                         objParcelas.Add(objVO);
                     }
                     // Rows with status "1" add valor_receber to the total and all others add

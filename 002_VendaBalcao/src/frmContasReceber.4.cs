@@ -150,7 +150,7 @@ namespace VendaBalcao
 
                 // The status is stored as the numeric value of the enum, rendered as a string.
                 // Comparison must go through ((int)enum).ToString(), not the enum name.
-                if (lstContasReceberBaixa[e.RowIndex].status != ((int)ContasReceber.StatusDuplicata.aberto).ToString())
+                if (lstContasReceberBaixa[e.RowIndex].status != ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                 {
                     return; // só baixa se o título estiver em aberto
                 }
@@ -194,7 +194,7 @@ namespace VendaBalcao
 
 
                 // Cancelling uses the same rule as settling: only an open title can be cancelled.
-                if (lstContasReceberBaixa[e.RowIndex].status != ((int)ContasReceber.StatusDuplicata.aberto).ToString())
+                if (lstContasReceberBaixa[e.RowIndex].status != ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                 {
                     return; // só cancela se o título estiver em aberto
                 }
@@ -227,8 +227,8 @@ namespace VendaBalcao
 
                 // Only fully or partly settled titles can be reversed. Any other status falls
                 // through with no action and no message.
-                if (lstContasReceberBaixa[e.RowIndex].status == ((int)ContasReceber.StatusDuplicata.baixado).ToString() ||
-                    lstContasReceberBaixa[e.RowIndex].status == ((int)ContasReceber.StatusDuplicata.baixadoParcial).ToString())
+                if (lstContasReceberBaixa[e.RowIndex].status == ((int)ContasReceber.StatusDuplicata.Baixado).ToString() ||
+                    lstContasReceberBaixa[e.RowIndex].status == ((int)ContasReceber.StatusDuplicata.Baixado_Parcialmente).ToString())
                 {
                     // Users who are not master need manager approval, validated against the
                     // company chosen in the filter combo. That combo must hold a selected value,
@@ -333,7 +333,7 @@ namespace VendaBalcao
                 {
                     // GetHashCode on an enum returns its underlying int. This yields the same
                     // string as the cast used in the click handler.
-                    if (iRow.Cells["status_baixa"].Value.ToString() != ContasReceber.StatusDuplicata.aberto.GetHashCode().ToString())
+                    if (iRow.Cells["status_baixa"].Value.ToString() != ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString())
                     {
                         // Rows that are not open get the disabled icons. The click handler
                         // enforces the same rule independently of these icons.
@@ -411,7 +411,7 @@ namespace VendaBalcao
         {
             // Only open rows can be edited. The status is compared as the numeric string of the
             // enum value.
-            if(dtGridParcelas.Rows[e.RowIndex].Cells["status_parcelas"].Value.ToString() != DrasaZa.business.ContasReceber.StatusDuplicata.aberto.GetHashCode().ToString())
+            if(dtGridParcelas.Rows[e.RowIndex].Cells["status_parcelas"].Value.ToString() != DrasaZa.business.ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString())
                 e.Cancel = true;
             else
                 e.Cancel = false;
@@ -511,7 +511,7 @@ namespace VendaBalcao
                 iContasReceber.fk_cod_clie = _CodClieRem;
                 // Only open titles are searched. The cast followed by GetHashCode still produces
                 // the numeric string of the enum value.
-                iContasReceber.status = ((int)ContasReceber.StatusDuplicata.aberto).GetHashCode().ToString();
+                iContasReceber.status = ((int)ContasReceber.StatusDuplicata.Aberto).GetHashCode().ToString();
 
                 // Status combo index 0, 1 or 2 maps to listar_vencidas "T", "N" or "S". Any other
                 // index leaves the field unset.

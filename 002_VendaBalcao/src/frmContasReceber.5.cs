@@ -15,88 +15,6 @@ namespace VendaBalcao
 {
     public partial class frmContasReceber : Form
     {
-        private String _Login;
-        private int? _CodEmp;
-        
-        private ComboBox cmbBcoLancto;
-        private TextBox NotaFiscalFiltroBaixaTextBox;
-        private ComboBox BancoFiltroBaixaComboBox;
-        private TextBox CNPJFiltroBaixaTextBox;
-        private TextBox ClienteFiltroBaixaTextBox;
-        private TextBox TituloFiltroBaixaTextBox;
-        private ComboBox EmpresaFiltroBaixaComboBox;
-        private ComboBox StatusFiltroBaixaComboBox;
-        private MaskedTextBox PgtoAteFiltroBaixaTextBox;
-        private MaskedTextBox PgtoDeFiltroBaixaTextBox;
-        private MaskedTextBox VenctoAteFiltroBaixaTextBox;
-        private MaskedTextBox VenctoDeFiltroBaixaTextBox;
-        private MaskedTextBox txtDtVctoFiltroAte;
-        private MaskedTextBox txtDtVctoFiltroDe;
-        private TextBox txtCnpjFornConsulta;
-        private TextBox txtNomeFornConsulta;
-        private ComboBox cmbEmpConsulta;
-        private TextBox txtTitConsulta;
-        private ComboBox cmbBcoConsulta;
-        private TextBox PedidoFiltroBaixaTextBox;
-        private ComboBox cboBancoRem;
-        private TextBox txtCaminhoRet;
-        private OpenFileDialog openFileDialog;
-        private ComboBox cboBancoRet;
-        private ComboBox cboEmpresaRet;
-        private Button btnBaixarRet;
-        private DataGridView dtgRetorno;
-        private TextBox txtDscTipoDocLancto;
-        private TextBox txtDscTipoDocLanctoFiltro;
-        private TextBox txtDscTipoDocBaixaFiltro;
-        private TextBox txtDiasDesconto;
-        private TextBox txtValorDesconto;
-        private RadioButton rdbDescontoPercentual;
-        private RadioButton rdbDescontoValor;
-        private TextBox txtValorMulta;
-        private RadioButton rdbMultaPercentual;
-        private RadioButton rdbMultaValor;
-        private TextBox txtValorJuros;
-        private RadioButton rdbJurosPercentual;
-        private RadioButton rdbJurosValor;
-        private TextBox txtCarteiraVariacaoConvenioRem;
-        private ComboBox cboModalidadeRem;
-        public TextBox txtPedidoConsulta;
-        public TextBox txtNotaFiscalConsulta;
-        private TextBox txtValorReceberFim;
-        private TextBox txtValorReceberIni;
-        private TextBox txtValorReceberFimBx;
-        private TextBox txtValorReceberIniBx;
-        private DataGridViewTextBoxColumn numr_dupl;
-        private DataGridViewTextBoxColumn valor_receber;
-        private DataGridViewTextBoxColumn data_vencimento;
-        private DataGridViewTextBoxColumn cod_dupl;
-        private DataGridViewTextBoxColumn status;
-        private ComboBox cboFormaPagamento;
-        private Label lblFormaPagamento;
-        private DataGridViewTextBoxColumn numr_dupl_ret;
-        private DataGridViewTextBoxColumn parcela;
-        private DataGridViewTextBoxColumn valor_receber_ret;
-        private DataGridViewTextBoxColumn valor_pago_ret;
-        private DataGridViewMaskedTextColumn data_vencimento_novo_ret;
-        private DataGridViewTextBoxColumn codigo_ocorrencia;
-        private DataGridViewTextBoxColumn desc_status_retorno;
-        private DataGridViewTextBoxColumn status_ret;
-        private DataGridViewTextBoxColumn cod_dupl_ret;
-        private DataGridViewTextBoxColumn fk_cod_emp_ret;
-        private DataGridViewTextBoxColumn data_pagamento_ret;
-        private DataGridViewTextBoxColumn id_cta_receber_retorn;
-        private DataGridViewTextBoxColumn seq_arquivo_rem;
-        private DataGridViewCheckBoxColumn retorno_liquidar_titulo;
-        private DataGridViewTextBoxColumn carteira;
-        private TextBox txtDiasProtesto;
-        private DataGridViewTextBoxColumn id_cta_receber;
-        private int? _CodClieLancto;
-        private int? _CodClieLanctoFiltro;
-        private int? _CodTipoDocLancto;
-        private int? _CodTipoDocLanctoFiltro;
-        private int? _CodClieBaixaFiltro;
-        private int? _CodTipoDocBaixaFiltro;
-        private BancoCarteira _BancoCarteiraRem = new BancoCarteira();
         
         private void btnLerRet_Click(object sender, EventArgs e)
         {
@@ -390,7 +308,7 @@ namespace VendaBalcao
 
                     String Status = "";
 
-                    if (lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.ABERTO).ToString())
+                    if (lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                     {
                         mostraBotao = true;
                         // Some returns report only the principal. The principal stands in as the
@@ -402,8 +320,8 @@ namespace VendaBalcao
                         // needs a new due date before it can be settled.
                         Status = (detalhe.ValorPago >= lstLocCR[0].valor_receber) ? "Pronto para ser baixado" : "Baixa Parcial - Informe Data Novo Venc.";
                     }
-                    else if (lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.BAIXADO).ToString() ||
-                             lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.RENEGOCIADO).ToString())
+                    else if (lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.Baixado).ToString() ||
+                             lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.Renegociado).ToString())
                         Status = "Título já baixado";
                     else
                         Status = "Título cancelado";
@@ -436,7 +354,7 @@ namespace VendaBalcao
                     // The new-due-date cell is editable, and marked in gold, only for an open bill
                     // with a partial payment. This is the same rule that btnBaixarRet_Click checks
                     // before it settles anything.
-                    if (detalhe.ValorPago < lstLocCR[0].valor_receber && lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.ABERTO).ToString())
+                    if (detalhe.ValorPago < lstLocCR[0].valor_receber && lstLocCR[0].status == ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                     {
                         dtgRetorno["data_vencimento_novo_ret", Idx].ReadOnly = false;
                         dtgRetorno["data_vencimento_novo_ret", Idx].Style.BackColor = System.Drawing.Color.Gold;
@@ -483,7 +401,7 @@ namespace VendaBalcao
                 // and for those a partial payment with no new date is only caught when parsing
                 // throws.
                 if (rowRetorno.Cells["codigo_ocorrencia"].Value.ToString() == "6" && 
-                    rowRetorno.Cells["status_ret"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.ABERTO).ToString())
+                    rowRetorno.Cells["status_ret"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                 {
                     
                     if (!pagarTodoTitulo &&
@@ -526,7 +444,7 @@ namespace VendaBalcao
                 ResumeLayout();
 
                 // Rows whose bill was not open when the file was read are never saved again.
-                if (rowRetorno.Cells["status_ret"].Value.ToString() != ((int)ContasReceber.StatusDuplicata.ABERTO).ToString())
+                if (rowRetorno.Cells["status_ret"].Value.ToString() != ((int)ContasReceber.StatusDuplicata.Aberto).ToString())
                     rowRetorno.Cells["desc_status_retorno"].Value = "Título já baixado";
                 else
                 {

@@ -22,7 +22,7 @@ namespace VendaBalcao
                 ContasReceber c = new ContasReceber();
                 c.fk_cod_emp = _CodEmp;
                 c.seq_banco = int.Parse(cboBancoBor.SelectedValue.ToString());
-                c.status = ContasReceber.StatusDuplicata.ABERTO.GetHashCode().ToString();
+                c.status = ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString();
 
                 // A date filter applies only when both ends are filled. Removing '/' and the mask
                 // placeholder '_' makes an untouched masked box count as empty. If only one end is
@@ -153,7 +153,7 @@ namespace VendaBalcao
                 ContasReceber c = new ContasReceber();
                 c.fk_cod_emp = _CodEmp;
                 c.seq_banco = int.Parse(cboBancoBor.SelectedValue.ToString());
-                c.status = ContasReceber.StatusDuplicata.ABERTO.GetHashCode().ToString();
+                c.status = ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString();
 
                 if (!txtDataEmissaoIniBor.Text.Replace("/", "").Replace("_", "").Trim().Equals(String.Empty) && !txtDataEmissaoFimBor.Text.Replace("/", "").Replace("_", "").Trim().Equals(String.Empty))
                 {
@@ -333,7 +333,7 @@ namespace VendaBalcao
                 {
                     // Only titles still open are cancelled. Other selected rows are skipped
                     // without notice.
-                    if (dr.Cells["status_baixa"].Value.ToString() == ContasReceber.StatusDuplicata.ABERTO.GetHashCode().ToString())
+                    if (dr.Cells["status_baixa"].Value.ToString() == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString())
                         CancelarTitulo(dr.Index, false);
                 }
             }

@@ -269,7 +269,7 @@ namespace VendaBalcao
                     }
 
                     if (lstContasReceberParcelas[e.RowIndex].status == DrasaZa.business.ContasReceber.StatusDuplicata.Baixado.GetHashCode().ToString() ||
-                        lstContasReceberParcelas[e.RowIndex].status == DrasaZa.business.ContasReceber.StatusDuplicata.BaixadoParcialmente.GetHashCode().ToString())
+                        lstContasReceberParcelas[e.RowIndex].status == DrasaZa.business.ContasReceber.StatusDuplicata.Baixado_Parcialmente.GetHashCode().ToString())
                     {
                         // Users who are not master need manager approval through the password
                         // dialog. A master user only confirms, with No as the default button.

@@ -174,7 +174,7 @@ namespace VendaBalcao
             foreach (ContasReceber contasReceber1 in source1)
             {
                 ContasReceber c = contasReceber1;
-                if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Pago).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
+                if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                     ++num1;
             }
             // The total count is the requested new instalments plus the kept ones. With 2 kept and
@@ -183,7 +183,7 @@ namespace VendaBalcao
             foreach (ContasReceber contasReceber1 in source1)
             {
                 ContasReceber c = contasReceber1;
-                if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Pago).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
+                if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     // The kept instalment is the same object from the fetched list. Only its
                     // qtde_parcelas is changed, to the new total.
@@ -635,7 +635,7 @@ namespace VendaBalcao
         // Any status not listed here keeps its style and stays locked.
         if (row.Cells[nomeColunaStatus].Value.ToString() == ((int) ContasReceber.StatusDuplicata.Cancelado).GetHashCode().ToString() || row.Cells[nomeColunaStatus].Value.ToString() == ((int) ContasReceber.StatusDuplicata.Estornado).GetHashCode().ToString())
           row.DefaultCellStyle.BackColor = Color.Gray;
-        else if (row.Cells[nomeColunaStatus].Value.ToString() == ((int) ContasReceber.StatusDuplicata.Pago).GetHashCode().ToString())
+        else if (row.Cells[nomeColunaStatus].Value.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString())
           row.DefaultCellStyle.BackColor = Color.YellowGreen;
         else if (row.Cells[nomeColunaStatus].Value.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
         {

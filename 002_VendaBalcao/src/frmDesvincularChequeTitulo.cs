@@ -153,16 +153,16 @@ namespace VendaBalcao
             {
                 // The status cell text is compared with the enum's integer value. GetHashCode on
                 // an int returns that same int.
-                if (dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.BAIXADO).GetHashCode().ToString())
+                if (dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.Baixado).GetHashCode().ToString())
                 {
                     dtGrdPesqLancto.Rows[item.Index].DefaultCellStyle.BackColor = System.Drawing.Color.YellowGreen;
                 }
-                else if (dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.BAIXADO_PARCIAL).GetHashCode().ToString())
+                else if (dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     dtGrdPesqLancto.Rows[item.Index].DefaultCellStyle.BackColor = System.Drawing.Color.Gold;
                 }
-                else if (dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.CANCELADO).GetHashCode().ToString()
-                    || dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.ESTORNADO).GetHashCode().ToString())
+                else if (dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.Cancelado).GetHashCode().ToString()
+                    || dtGrdPesqLancto.Rows[item.Index].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.Cancelado_por_estorno).GetHashCode().ToString())
                 {
                     dtGrdPesqLancto.Rows[item.Index].DefaultCellStyle.BackColor = System.Drawing.Color.Gray;
                 }
@@ -185,8 +185,8 @@ namespace VendaBalcao
 
                 // Only settled or partly settled titles can be reversed. Clicks on any other
                 // status are ignored with no message.
-                if (dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.BAIXADO).GetHashCode().ToString()
-                   || dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.BAIXADO_PARCIAL).GetHashCode().ToString())
+                if (dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.Baixado).GetHashCode().ToString()
+                   || dtGrdPesqLancto.Rows[e.RowIndex].Cells["status_lancto"].Value.ToString() == ((int)DrasaZa.business.ContasPagar.Status.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     f = new frmValidaSenhaGerente(int.Parse(_CodEmp.ToString()));
                     f.ShowDialog();
@@ -209,16 +209,16 @@ namespace VendaBalcao
             {
                 // The status cell text is compared with the enum's integer value. GetHashCode on
                 // an int returns that same int.
-                if (dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.BAIXADO).GetHashCode().ToString())
+                if (dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString())
                 {
                     dtGrdContasReceber.Rows[item.Index].DefaultCellStyle.BackColor = System.Drawing.Color.YellowGreen;
                 }
-                else if (dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.BAIXADO_PARCIAL).GetHashCode().ToString())
+                else if (dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     dtGrdContasReceber.Rows[item.Index].DefaultCellStyle.BackColor = System.Drawing.Color.Gold;
                 }
-                else if (dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.CANCELADO).GetHashCode().ToString()
-                    || dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.ESTORNADO).GetHashCode().ToString())
+                else if (dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Cancelado).GetHashCode().ToString()
+                    || dtGrdContasReceber.Rows[item.Index].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Estornado).GetHashCode().ToString())
                 {
                     dtGrdContasReceber.Rows[item.Index].DefaultCellStyle.BackColor = System.Drawing.Color.Gray;
                 }
@@ -237,8 +237,8 @@ namespace VendaBalcao
                 frmValidaSenhaGerente f;
 
                 // Only settled or partly settled receivables can be reversed.
-                if (dtGrdContasReceber.Rows[e.RowIndex].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.BAIXADO).GetHashCode().ToString()
-                   || dtGrdContasReceber.Rows[e.RowIndex].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.BAIXADO_PARCIAL).GetHashCode().ToString())
+                if (dtGrdContasReceber.Rows[e.RowIndex].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString()
+                   || dtGrdContasReceber.Rows[e.RowIndex].Cells["status"].Value.ToString() == ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     f = new frmValidaSenhaGerente(int.Parse(_CodEmp.ToString()));
                     f.ShowDialog();

@@ -204,21 +204,21 @@ namespace VendaBalcao
             {
                 // The status cell holds the enum's integer value as text, so it is compared with
                 // the enum converted through GetHashCode.
-                if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.CANCELADA.GetHashCode().ToString()
-                            || row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.ACORDADA.GetHashCode().ToString())
+                if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.Cancelado.GetHashCode().ToString()
+                            || row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.Acordada.GetHashCode().ToString())
                 {
                     //cinza
                     row.DefaultCellStyle.BackColor = Color.Gray;
                 }
-                else if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.BAIX_PARCIAL.GetHashCode().ToString())
+                else if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.Baixado_Parcialmente.GetHashCode().ToString())
                 {
                     row.DefaultCellStyle.BackColor = Color.YellowGreen;
                 }
-                else if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.POSTERGADA.GetHashCode().ToString())
+                else if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.Postergada.GetHashCode().ToString())
                 {
                     row.DefaultCellStyle.BackColor = Color.Gold;
                 }
-                else if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.ABERTO.GetHashCode().ToString())
+                else if (row.Cells[nomeColunaStatus].Value.ToString() == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString())
                 {
                     // If the due date cannot be parsed, the error is swallowed and the row keeps
                     // its previous colour.
@@ -296,7 +296,7 @@ namespace VendaBalcao
                                 {
                                     // First() throws when there is no open instalment. The inner
                                     // catch reports it and returns before anything is issued.
-                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.ABERTO.GetHashCode().ToString()).OrderBy(x => x.data_vencimento).First();
+                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString()).OrderBy(x => x.data_vencimento).First();
                                 }
                                 else
                                 {
@@ -305,7 +305,7 @@ namespace VendaBalcao
                                     // Only instalments due strictly after the last-issued date
                                     // qualify. The instalment that set that date is therefore
                                     // skipped next time.
-                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.ABERTO.GetHashCode().ToString()).Where(x => x.data_vencimento > dataUltimo).OrderBy(x => x.data_vencimento).First();
+                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString()).Where(x => x.data_vencimento > dataUltimo).OrderBy(x => x.data_vencimento).First();
                                 }
 
                                 // Any return from this loop happens before BoletoRemessa, so no

@@ -719,7 +719,7 @@ namespace VendaBalcao
                 FormatarGridStatus(row, "historicoP_status", "historicoP_data_vencimento");
 
                 // Only open installments keep the selection cell in column 0 editable.
-                if (row.Cells["historicoP_status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.EmAberto).GetHashCode().ToString())
+                if (row.Cells["historicoP_status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Aberto).GetHashCode().ToString())
                     row.Cells[0].ReadOnly = false;
                 else
                     row.Cells[0].ReadOnly = true;

@@ -18,7 +18,11 @@ namespace DrasaZa.business {
             Baixado = 2,
             Cancelado = 3,
             Baixado_Parcialmente = 4,
-            Cancelado_por_estorno = 5
+            Cancelado_por_estorno = 5,
+            Venceu = 6,
+            Vinculado = 7,
+            Efetivado = 8,
+            Especial = 9
         }
         /// <summary>
         /// Report grouping options start at 1, so 0 is not a valid option. Keep the explicit

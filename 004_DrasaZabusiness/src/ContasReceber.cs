@@ -1073,5 +1073,23 @@ namespace DrasaZa.business
             get { return _vlr_receber_filha; }
             set { _vlr_receber_filha = value; }
         }
+
+        /// <summary>
+        /// Status of a receivable title, stored as its number in status.
+        /// </summary>
+        public enum StatusDuplicata
+        {
+            Aberto = 1,
+            Baixado = 2,
+            Cancelado = 3,
+            Baixado_Parcialmente = 4,
+            Estornado = 5,
+            Renegociado = 6,
+            Acordada = 7,
+            Postergada = 8,
+            Efetivado = 9,
+            Especial = 10,
+            Outros = 11
+        }
     }
 }

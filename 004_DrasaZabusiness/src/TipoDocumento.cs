@@ -96,5 +96,14 @@ namespace DrasaZa.business
             get { return _flag_apenas_N1_vazio; }
             set { _flag_apenas_N1_vazio = value; }
         }
+
+        /// <summary>
+        /// Kind of a document type: receivable (Receita) or payable (Despesa); filters carry the number.
+        /// </summary>
+        public enum ReceitaDespesa
+        {
+            Receita = 1,
+            Despesa = 2
+        }
     }
 }

@@ -1,0 +1,966 @@
+// w2fin-gen: designer part written from the names the form's files use
+namespace VendaBalcao
+{
+    partial class frmContasPagar
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.cmbEmpConsulta = new System.Windows.Forms.ComboBox();
+            this.txtTitConsulta = new System.Windows.Forms.TextBox();
+            this.txtNfConsulta = new System.Windows.Forms.TextBox();
+            this.txtValorPagarIni = new System.Windows.Forms.TextBox();
+            this.txtValorPagarFim = new System.Windows.Forms.TextBox();
+            this.txtDtVctoFiltroDe = new System.Windows.Forms.MaskedTextBox();
+            this.txtDtVctoFiltroAte = new System.Windows.Forms.MaskedTextBox();
+            this.cmbBcoConsulta = new System.Windows.Forms.ComboBox();
+            this.chkDebitoConta = new System.Windows.Forms.CheckBox();
+            this.chkOcultaCancelados = new System.Windows.Forms.CheckBox();
+            this.cboStatus = new System.Windows.Forms.ComboBox();
+            this.lsvDoctoLancto = new System.Windows.Forms.ListView();
+            this.txtVlrTitulo = new System.Windows.Forms.TextBox();
+            this.txtDtPrimVencto = new System.Windows.Forms.MaskedTextBox();
+            this.txtQtdeParcelas = new System.Windows.Forms.TextBox();
+            this.cmbBcoLancto = new System.Windows.Forms.ComboBox();
+            this.cmbEmpLancto = new System.Windows.Forms.ComboBox();
+            this.txtTitLancto = new System.Windows.Forms.TextBox();
+            this.txtNotaFiscalLancto = new System.Windows.Forms.TextBox();
+            this.cmbSubCentroCusto = new System.Windows.Forms.ComboBox();
+            this.txtDtEmisLancto = new System.Windows.Forms.MaskedTextBox();
+            this.txtObsLancto = new System.Windows.Forms.TextBox();
+            this.chkDebtoConta = new System.Windows.Forms.CheckBox();
+            this.lblCadastradoPor = new System.Windows.Forms.Label();
+            this.txtCnpjFornLancto = new System.Windows.Forms.TextBox();
+            this.txtNomeFornLancto = new System.Windows.Forms.TextBox();
+            this.txtDscTipoDocLancto = new System.Windows.Forms.TextBox();
+            this.txtNomeFuncLancto = new System.Windows.Forms.TextBox();
+            this.txtCtaReduzida = new System.Windows.Forms.TextBox();
+            this.txtDescricaoConta = new System.Windows.Forms.TextBox();
+            this.lblAlteradoPor = new System.Windows.Forms.Label();
+            this.cmbEmpBaixa = new System.Windows.Forms.ComboBox();
+            this.txtTitBx = new System.Windows.Forms.TextBox();
+            this.txtNotaFiscalBx = new System.Windows.Forms.TextBox();
+            this.txtValorPagarIniBx = new System.Windows.Forms.TextBox();
+            this.txtValorPagarFimBx = new System.Windows.Forms.TextBox();
+            this.txtDtVctoFiltroDeBx = new System.Windows.Forms.MaskedTextBox();
+            this.txtDtVctoFiltroAteBx = new System.Windows.Forms.MaskedTextBox();
+            this.txtDtPgtoFiltroDeBx = new System.Windows.Forms.MaskedTextBox();
+            this.txtDtPgtoFiltroAteBx = new System.Windows.Forms.MaskedTextBox();
+            this.cmbBcoBaixa = new System.Windows.Forms.ComboBox();
+            this.cmbStatus = new System.Windows.Forms.ComboBox();
+            this.chkOcultarCanceladosBaixa = new System.Windows.Forms.CheckBox();
+            this.lsvDoctoBaixa = new System.Windows.Forms.ListView();
+            this.txtTotalPagar = new System.Windows.Forms.TextBox();
+            this.txtTotalPago = new System.Windows.Forms.TextBox();
+            this.txtTotalCancelado = new System.Windows.Forms.TextBox();
+            this.txtCNPJFornBx = new System.Windows.Forms.TextBox();
+            this.txtNomeFuncBaixaFiltro = new System.Windows.Forms.TextBox();
+            this.txtDscTipoDocLanctoFiltro = new System.Windows.Forms.TextBox();
+            this.txtNomeFornBx = new System.Windows.Forms.TextBox();
+            this.txtDscTipoDocBaixaFiltro = new System.Windows.Forms.TextBox();
+            this.btnPlanoLancto = new System.Windows.Forms.Button();
+            this.tbcContasPagar = new System.Windows.Forms.TabControl();
+            this.tabLanctos = new System.Windows.Forms.TabPage();
+            this.tabBaixas = new System.Windows.Forms.TabPage();
+            this.btnPesquisaLancto = new System.Windows.Forms.Button();
+            this.btnCancelarLancto = new System.Windows.Forms.Button();
+            this.btnPesquisaBx = new System.Windows.Forms.Button();
+            this.btnSalvaLancto = new System.Windows.Forms.Button();
+            this.btnNovoLcto = new System.Windows.Forms.Button();
+            this.btnLimparLancto = new System.Windows.Forms.Button();
+            this.btnProcessaParcelas = new System.Windows.Forms.Button();
+            this.cmbCentroCusto = new System.Windows.Forms.ComboBox();
+            this.dtGrdPesqLancto = new System.Windows.Forms.DataGridView();
+            this.txtNomeFornConsulta = new System.Windows.Forms.TextBox();
+            this.txtCnpjFornConsulta = new System.Windows.Forms.TextBox();
+            this.txtCpfFuncLanctoFiltro = new System.Windows.Forms.TextBox();
+            this.txtNomeFuncLanctoFiltro = new System.Windows.Forms.TextBox();
+            this.dtGrdPesqBx = new System.Windows.Forms.DataGridView();
+            this.dtGrdVcto = new System.Windows.Forms.DataGridView();
+            this.btnPesqFuncLancto = new System.Windows.Forms.Button();
+            this.btnPesqFuncLanctoFiltro = new System.Windows.Forms.Button();
+            this.btnPesqFuncBaixaFiltro = new System.Windows.Forms.Button();
+            this.txtCpfFuncBaixaFiltro = new System.Windows.Forms.TextBox();
+            this.btnLimparLanctoConsulta = new System.Windows.Forms.Button();
+            this.btnLimparBaixaConsulta = new System.Windows.Forms.Button();
+            this.btnPesqTipoDocLancto = new System.Windows.Forms.Button();
+            this.btnPesqTipoDocLanctoFiltro = new System.Windows.Forms.Button();
+            this.btnPesqTipoDocBaixaFiltro = new System.Windows.Forms.Button();
+            this.chkBoletoRecebido = new System.Windows.Forms.CheckBox();
+            this.btnFornLancto = new System.Windows.Forms.Button();
+            this.btnFornConsulta = new System.Windows.Forms.Button();
+            this.btnFornBx = new System.Windows.Forms.Button();
+            this.btnIncluirFornecedor = new System.Windows.Forms.Button();
+            this.btnIncluirDocumento = new System.Windows.Forms.Button();
+            this.btnIncluirFuncLancto = new System.Windows.Forms.Button();
+            this.txtCpfFuncLancto = new System.Windows.Forms.TextBox();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqLancto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqBx)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdVcto)).BeginInit();
+            this.SuspendLayout();
+            // cmbEmpConsulta
+            this.cmbEmpConsulta.Name = "cmbEmpConsulta";
+            this.cmbEmpConsulta.Location = new System.Drawing.Point(8, 8);
+            this.cmbEmpConsulta.Size = new System.Drawing.Size(150, 21);
+            this.cmbEmpConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtTitConsulta
+            this.txtTitConsulta.Name = "txtTitConsulta";
+            this.txtTitConsulta.Location = new System.Drawing.Point(164, 8);
+            this.txtTitConsulta.Size = new System.Drawing.Size(150, 20);
+            // txtNfConsulta
+            this.txtNfConsulta.Name = "txtNfConsulta";
+            this.txtNfConsulta.Location = new System.Drawing.Point(320, 8);
+            this.txtNfConsulta.Size = new System.Drawing.Size(150, 20);
+            // txtValorPagarIni
+            this.txtValorPagarIni.Name = "txtValorPagarIni";
+            this.txtValorPagarIni.Location = new System.Drawing.Point(476, 8);
+            this.txtValorPagarIni.Size = new System.Drawing.Size(150, 20);
+            // txtValorPagarFim
+            this.txtValorPagarFim.Name = "txtValorPagarFim";
+            this.txtValorPagarFim.Location = new System.Drawing.Point(632, 8);
+            this.txtValorPagarFim.Size = new System.Drawing.Size(150, 20);
+            // txtDtVctoFiltroDe
+            this.txtDtVctoFiltroDe.Name = "txtDtVctoFiltroDe";
+            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(788, 8);
+            this.txtDtVctoFiltroDe.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoFiltroDe.Mask = "00/00/0000";
+            this.txtDtVctoFiltroDe.ValidatingType = typeof(System.DateTime);
+            // txtDtVctoFiltroAte
+            this.txtDtVctoFiltroAte.Name = "txtDtVctoFiltroAte";
+            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(884, 8);
+            this.txtDtVctoFiltroAte.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoFiltroAte.Mask = "00/00/0000";
+            this.txtDtVctoFiltroAte.ValidatingType = typeof(System.DateTime);
+            // cmbBcoConsulta
+            this.cmbBcoConsulta.Name = "cmbBcoConsulta";
+            this.cmbBcoConsulta.Location = new System.Drawing.Point(8, 35);
+            this.cmbBcoConsulta.Size = new System.Drawing.Size(150, 21);
+            this.cmbBcoConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // chkDebitoConta
+            this.chkDebitoConta.Name = "chkDebitoConta";
+            this.chkDebitoConta.Location = new System.Drawing.Point(164, 35);
+            this.chkDebitoConta.Size = new System.Drawing.Size(150, 20);
+            this.chkDebitoConta.Text = "Debito Conta";
+            // chkOcultaCancelados
+            this.chkOcultaCancelados.Name = "chkOcultaCancelados";
+            this.chkOcultaCancelados.Location = new System.Drawing.Point(320, 35);
+            this.chkOcultaCancelados.Size = new System.Drawing.Size(150, 20);
+            this.chkOcultaCancelados.Text = "Oculta Cancelados";
+            // cboStatus
+            this.cboStatus.Name = "cboStatus";
+            this.cboStatus.Location = new System.Drawing.Point(476, 35);
+            this.cboStatus.Size = new System.Drawing.Size(150, 21);
+            this.cboStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboStatus.Items.AddRange(new object[] { "...", "Aberto", "Baixado", "Cancelado", "Baixado Parcialmente", "Cancelado por estorno", "Vencidas" });
+            // lsvDoctoLancto
+            this.lsvDoctoLancto.Name = "lsvDoctoLancto";
+            this.lsvDoctoLancto.Location = new System.Drawing.Point(632, 35);
+            this.lsvDoctoLancto.Size = new System.Drawing.Size(200, 80);
+            this.lsvDoctoLancto.View = System.Windows.Forms.View.List;
+            this.lsvDoctoLancto.CheckBoxes = true;
+            // txtVlrTitulo
+            this.txtVlrTitulo.Name = "txtVlrTitulo";
+            this.txtVlrTitulo.Location = new System.Drawing.Point(8, 121);
+            this.txtVlrTitulo.Size = new System.Drawing.Size(150, 20);
+            // txtDtPrimVencto
+            this.txtDtPrimVencto.Name = "txtDtPrimVencto";
+            this.txtDtPrimVencto.Location = new System.Drawing.Point(164, 121);
+            this.txtDtPrimVencto.Size = new System.Drawing.Size(90, 20);
+            this.txtDtPrimVencto.Mask = "00/00/0000";
+            this.txtDtPrimVencto.ValidatingType = typeof(System.DateTime);
+            // txtQtdeParcelas
+            this.txtQtdeParcelas.Name = "txtQtdeParcelas";
+            this.txtQtdeParcelas.Location = new System.Drawing.Point(260, 121);
+            this.txtQtdeParcelas.Size = new System.Drawing.Size(150, 20);
+            // cmbBcoLancto
+            this.cmbBcoLancto.Name = "cmbBcoLancto";
+            this.cmbBcoLancto.Location = new System.Drawing.Point(416, 121);
+            this.cmbBcoLancto.Size = new System.Drawing.Size(150, 21);
+            this.cmbBcoLancto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // cmbEmpLancto
+            this.cmbEmpLancto.Name = "cmbEmpLancto";
+            this.cmbEmpLancto.Location = new System.Drawing.Point(572, 121);
+            this.cmbEmpLancto.Size = new System.Drawing.Size(150, 21);
+            this.cmbEmpLancto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtTitLancto
+            this.txtTitLancto.Name = "txtTitLancto";
+            this.txtTitLancto.Location = new System.Drawing.Point(728, 121);
+            this.txtTitLancto.Size = new System.Drawing.Size(150, 20);
+            // txtNotaFiscalLancto
+            this.txtNotaFiscalLancto.Name = "txtNotaFiscalLancto";
+            this.txtNotaFiscalLancto.Location = new System.Drawing.Point(8, 148);
+            this.txtNotaFiscalLancto.Size = new System.Drawing.Size(150, 20);
+            // cmbSubCentroCusto
+            this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
+            this.cmbSubCentroCusto.Location = new System.Drawing.Point(164, 148);
+            this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
+            this.cmbSubCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtDtEmisLancto
+            this.txtDtEmisLancto.Name = "txtDtEmisLancto";
+            this.txtDtEmisLancto.Location = new System.Drawing.Point(320, 148);
+            this.txtDtEmisLancto.Size = new System.Drawing.Size(90, 20);
+            this.txtDtEmisLancto.Mask = "00/00/0000";
+            this.txtDtEmisLancto.ValidatingType = typeof(System.DateTime);
+            // txtObsLancto
+            this.txtObsLancto.Name = "txtObsLancto";
+            this.txtObsLancto.Location = new System.Drawing.Point(416, 148);
+            this.txtObsLancto.Size = new System.Drawing.Size(150, 20);
+            // chkDebtoConta
+            this.chkDebtoConta.Name = "chkDebtoConta";
+            this.chkDebtoConta.Location = new System.Drawing.Point(572, 148);
+            this.chkDebtoConta.Size = new System.Drawing.Size(150, 20);
+            this.chkDebtoConta.Text = "Debto Conta";
+            // lblCadastradoPor
+            this.lblCadastradoPor.Name = "lblCadastradoPor";
+            this.lblCadastradoPor.Location = new System.Drawing.Point(728, 148);
+            this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblCadastradoPor.Text = "Cadastrado Por";
+            // txtCnpjFornLancto
+            this.txtCnpjFornLancto.Name = "txtCnpjFornLancto";
+            this.txtCnpjFornLancto.Location = new System.Drawing.Point(8, 175);
+            this.txtCnpjFornLancto.Size = new System.Drawing.Size(150, 20);
+            // txtNomeFornLancto
+            this.txtNomeFornLancto.Name = "txtNomeFornLancto";
+            this.txtNomeFornLancto.Location = new System.Drawing.Point(164, 175);
+            this.txtNomeFornLancto.Size = new System.Drawing.Size(150, 20);
+            // txtDscTipoDocLancto
+            this.txtDscTipoDocLancto.Name = "txtDscTipoDocLancto";
+            this.txtDscTipoDocLancto.Location = new System.Drawing.Point(320, 175);
+            this.txtDscTipoDocLancto.Size = new System.Drawing.Size(150, 20);
+            // txtNomeFuncLancto
+            this.txtNomeFuncLancto.Name = "txtNomeFuncLancto";
+            this.txtNomeFuncLancto.Location = new System.Drawing.Point(476, 175);
+            this.txtNomeFuncLancto.Size = new System.Drawing.Size(150, 20);
+            // txtCtaReduzida
+            this.txtCtaReduzida.Name = "txtCtaReduzida";
+            this.txtCtaReduzida.Location = new System.Drawing.Point(632, 175);
+            this.txtCtaReduzida.Size = new System.Drawing.Size(150, 20);
+            // txtDescricaoConta
+            this.txtDescricaoConta.Name = "txtDescricaoConta";
+            this.txtDescricaoConta.Location = new System.Drawing.Point(788, 175);
+            this.txtDescricaoConta.Size = new System.Drawing.Size(150, 20);
+            // lblAlteradoPor
+            this.lblAlteradoPor.Name = "lblAlteradoPor";
+            this.lblAlteradoPor.Location = new System.Drawing.Point(8, 201);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblAlteradoPor.Text = "Alterado Por";
+            // cmbEmpBaixa
+            this.cmbEmpBaixa.Name = "cmbEmpBaixa";
+            this.cmbEmpBaixa.Location = new System.Drawing.Point(8, 8);
+            this.cmbEmpBaixa.Size = new System.Drawing.Size(150, 21);
+            this.cmbEmpBaixa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtTitBx
+            this.txtTitBx.Name = "txtTitBx";
+            this.txtTitBx.Location = new System.Drawing.Point(164, 8);
+            this.txtTitBx.Size = new System.Drawing.Size(150, 20);
+            // txtNotaFiscalBx
+            this.txtNotaFiscalBx.Name = "txtNotaFiscalBx";
+            this.txtNotaFiscalBx.Location = new System.Drawing.Point(320, 8);
+            this.txtNotaFiscalBx.Size = new System.Drawing.Size(150, 20);
+            // txtValorPagarIniBx
+            this.txtValorPagarIniBx.Name = "txtValorPagarIniBx";
+            this.txtValorPagarIniBx.Location = new System.Drawing.Point(476, 8);
+            this.txtValorPagarIniBx.Size = new System.Drawing.Size(150, 20);
+            // txtValorPagarFimBx
+            this.txtValorPagarFimBx.Name = "txtValorPagarFimBx";
+            this.txtValorPagarFimBx.Location = new System.Drawing.Point(632, 8);
+            this.txtValorPagarFimBx.Size = new System.Drawing.Size(150, 20);
+            // txtDtVctoFiltroDeBx
+            this.txtDtVctoFiltroDeBx.Name = "txtDtVctoFiltroDeBx";
+            this.txtDtVctoFiltroDeBx.Location = new System.Drawing.Point(788, 8);
+            this.txtDtVctoFiltroDeBx.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoFiltroDeBx.Mask = "00/00/0000";
+            this.txtDtVctoFiltroDeBx.ValidatingType = typeof(System.DateTime);
+            // txtDtVctoFiltroAteBx
+            this.txtDtVctoFiltroAteBx.Name = "txtDtVctoFiltroAteBx";
+            this.txtDtVctoFiltroAteBx.Location = new System.Drawing.Point(884, 8);
+            this.txtDtVctoFiltroAteBx.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoFiltroAteBx.Mask = "00/00/0000";
+            this.txtDtVctoFiltroAteBx.ValidatingType = typeof(System.DateTime);
+            // txtDtPgtoFiltroDeBx
+            this.txtDtPgtoFiltroDeBx.Name = "txtDtPgtoFiltroDeBx";
+            this.txtDtPgtoFiltroDeBx.Location = new System.Drawing.Point(8, 35);
+            this.txtDtPgtoFiltroDeBx.Size = new System.Drawing.Size(90, 20);
+            this.txtDtPgtoFiltroDeBx.Mask = "00/00/0000";
+            this.txtDtPgtoFiltroDeBx.ValidatingType = typeof(System.DateTime);
+            // txtDtPgtoFiltroAteBx
+            this.txtDtPgtoFiltroAteBx.Name = "txtDtPgtoFiltroAteBx";
+            this.txtDtPgtoFiltroAteBx.Location = new System.Drawing.Point(104, 35);
+            this.txtDtPgtoFiltroAteBx.Size = new System.Drawing.Size(90, 20);
+            this.txtDtPgtoFiltroAteBx.Mask = "00/00/0000";
+            this.txtDtPgtoFiltroAteBx.ValidatingType = typeof(System.DateTime);
+            // cmbBcoBaixa
+            this.cmbBcoBaixa.Name = "cmbBcoBaixa";
+            this.cmbBcoBaixa.Location = new System.Drawing.Point(200, 35);
+            this.cmbBcoBaixa.Size = new System.Drawing.Size(150, 21);
+            this.cmbBcoBaixa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // cmbStatus
+            this.cmbStatus.Name = "cmbStatus";
+            this.cmbStatus.Location = new System.Drawing.Point(356, 35);
+            this.cmbStatus.Size = new System.Drawing.Size(150, 21);
+            this.cmbStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbStatus.Items.AddRange(new object[] { "...", "Aberto", "Baixado", "Cancelado", "Baixado Parcialmente", "Cancelado por estorno", "Vencidas" });
+            // chkOcultarCanceladosBaixa
+            this.chkOcultarCanceladosBaixa.Name = "chkOcultarCanceladosBaixa";
+            this.chkOcultarCanceladosBaixa.Location = new System.Drawing.Point(512, 35);
+            this.chkOcultarCanceladosBaixa.Size = new System.Drawing.Size(150, 20);
+            this.chkOcultarCanceladosBaixa.Text = "Ocultar Cancelados Baixa";
+            // lsvDoctoBaixa
+            this.lsvDoctoBaixa.Name = "lsvDoctoBaixa";
+            this.lsvDoctoBaixa.Location = new System.Drawing.Point(668, 35);
+            this.lsvDoctoBaixa.Size = new System.Drawing.Size(200, 80);
+            this.lsvDoctoBaixa.View = System.Windows.Forms.View.List;
+            this.lsvDoctoBaixa.CheckBoxes = true;
+            // txtTotalPagar
+            this.txtTotalPagar.Name = "txtTotalPagar";
+            this.txtTotalPagar.Location = new System.Drawing.Point(8, 121);
+            this.txtTotalPagar.Size = new System.Drawing.Size(150, 20);
+            // txtTotalPago
+            this.txtTotalPago.Name = "txtTotalPago";
+            this.txtTotalPago.Location = new System.Drawing.Point(164, 121);
+            this.txtTotalPago.Size = new System.Drawing.Size(150, 20);
+            // txtTotalCancelado
+            this.txtTotalCancelado.Name = "txtTotalCancelado";
+            this.txtTotalCancelado.Location = new System.Drawing.Point(320, 121);
+            this.txtTotalCancelado.Size = new System.Drawing.Size(150, 20);
+            // txtCNPJFornBx
+            this.txtCNPJFornBx.Name = "txtCNPJFornBx";
+            this.txtCNPJFornBx.Location = new System.Drawing.Point(476, 121);
+            this.txtCNPJFornBx.Size = new System.Drawing.Size(150, 20);
+            // txtNomeFuncBaixaFiltro
+            this.txtNomeFuncBaixaFiltro.Name = "txtNomeFuncBaixaFiltro";
+            this.txtNomeFuncBaixaFiltro.Location = new System.Drawing.Point(632, 121);
+            this.txtNomeFuncBaixaFiltro.Size = new System.Drawing.Size(150, 20);
+            // txtDscTipoDocLanctoFiltro
+            this.txtDscTipoDocLanctoFiltro.Name = "txtDscTipoDocLanctoFiltro";
+            this.txtDscTipoDocLanctoFiltro.Location = new System.Drawing.Point(124, 201);
+            this.txtDscTipoDocLanctoFiltro.Size = new System.Drawing.Size(150, 20);
+            // txtNomeFornBx
+            this.txtNomeFornBx.Name = "txtNomeFornBx";
+            this.txtNomeFornBx.Location = new System.Drawing.Point(788, 121);
+            this.txtNomeFornBx.Size = new System.Drawing.Size(150, 20);
+            // txtDscTipoDocBaixaFiltro
+            this.txtDscTipoDocBaixaFiltro.Name = "txtDscTipoDocBaixaFiltro";
+            this.txtDscTipoDocBaixaFiltro.Location = new System.Drawing.Point(8, 147);
+            this.txtDscTipoDocBaixaFiltro.Size = new System.Drawing.Size(150, 20);
+            // btnPlanoLancto
+            this.btnPlanoLancto.Name = "btnPlanoLancto";
+            this.btnPlanoLancto.Location = new System.Drawing.Point(280, 201);
+            this.btnPlanoLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPlanoLancto.Text = "Plano Lancto";
+            // tbcContasPagar
+            this.tbcContasPagar.Name = "tbcContasPagar";
+            this.tbcContasPagar.Dock = System.Windows.Forms.DockStyle.Fill;
+            // tabLanctos
+            this.tabLanctos.Name = "tabLanctos";
+            this.tabLanctos.Text = "Lanctos";
+            this.tabLanctos.AutoScroll = true;
+            this.tabLanctos.UseVisualStyleBackColor = true;
+            // tabBaixas
+            this.tabBaixas.Name = "tabBaixas";
+            this.tabBaixas.Text = "Baixas";
+            this.tabBaixas.AutoScroll = true;
+            this.tabBaixas.UseVisualStyleBackColor = true;
+            // btnPesquisaLancto
+            this.btnPesquisaLancto.Name = "btnPesquisaLancto";
+            this.btnPesquisaLancto.Location = new System.Drawing.Point(396, 201);
+            this.btnPesquisaLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisaLancto.Text = "Pesquisa Lancto";
+            // btnCancelarLancto
+            this.btnCancelarLancto.Name = "btnCancelarLancto";
+            this.btnCancelarLancto.Location = new System.Drawing.Point(512, 201);
+            this.btnCancelarLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnCancelarLancto.Text = "Cancelar Lancto";
+            // btnPesquisaBx
+            this.btnPesquisaBx.Name = "btnPesquisaBx";
+            this.btnPesquisaBx.Location = new System.Drawing.Point(164, 147);
+            this.btnPesquisaBx.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisaBx.Text = "Pesquisa Bx";
+            // btnSalvaLancto
+            this.btnSalvaLancto.Name = "btnSalvaLancto";
+            this.btnSalvaLancto.Location = new System.Drawing.Point(628, 201);
+            this.btnSalvaLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnSalvaLancto.Text = "Salva Lancto";
+            // btnNovoLcto
+            this.btnNovoLcto.Name = "btnNovoLcto";
+            this.btnNovoLcto.Location = new System.Drawing.Point(744, 201);
+            this.btnNovoLcto.Size = new System.Drawing.Size(110, 25);
+            this.btnNovoLcto.Text = "Novo Lcto";
+            // btnLimparLancto
+            this.btnLimparLancto.Name = "btnLimparLancto";
+            this.btnLimparLancto.Location = new System.Drawing.Point(860, 201);
+            this.btnLimparLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparLancto.Text = "Limpar Lancto";
+            // btnProcessaParcelas
+            this.btnProcessaParcelas.Name = "btnProcessaParcelas";
+            this.btnProcessaParcelas.Location = new System.Drawing.Point(8, 232);
+            this.btnProcessaParcelas.Size = new System.Drawing.Size(110, 25);
+            this.btnProcessaParcelas.Text = "Processa Parcelas";
+            // cmbCentroCusto
+            this.cmbCentroCusto.Name = "cmbCentroCusto";
+            this.cmbCentroCusto.Location = new System.Drawing.Point(124, 232);
+            this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
+            this.cmbCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // dtGrdPesqLancto
+            this.dtGrdPesqLancto.Name = "dtGrdPesqLancto";
+            this.dtGrdPesqLancto.Location = new System.Drawing.Point(8, 263);
+            this.dtGrdPesqLancto.Size = new System.Drawing.Size(960, 200);
+            this.dtGrdPesqLancto.AllowUserToAddRows = false;
+            this.dtGrdPesqLancto.AllowUserToDeleteRows = false;
+            this.dtGrdPesqLancto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            var col_dtGrdPesqLancto_numr_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_numr_dupl.Name = "numr_dupl";
+            col_dtGrdPesqLancto_numr_dupl.DataPropertyName = "numr_dupl";
+            col_dtGrdPesqLancto_numr_dupl.HeaderText = "numr_dupl";
+            var col_dtGrdPesqLancto_parcela = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_parcela.Name = "parcela";
+            col_dtGrdPesqLancto_parcela.DataPropertyName = "parcela";
+            col_dtGrdPesqLancto_parcela.HeaderText = "parcela";
+            var col_dtGrdPesqLancto_nome_forn_doc_func = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_nome_forn_doc_func.Name = "nome_forn_doc_func";
+            col_dtGrdPesqLancto_nome_forn_doc_func.DataPropertyName = "nome_forn_doc_func";
+            col_dtGrdPesqLancto_nome_forn_doc_func.HeaderText = "nome_forn_doc_func";
+            var col_dtGrdPesqLancto_fk_nf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_fk_nf.Name = "fk_nf";
+            col_dtGrdPesqLancto_fk_nf.DataPropertyName = "fk_nf";
+            col_dtGrdPesqLancto_fk_nf.HeaderText = "fk_nf";
+            var col_dtGrdPesqLancto_data_emissao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_data_emissao.Name = "data_emissao";
+            col_dtGrdPesqLancto_data_emissao.DataPropertyName = "data_emissao";
+            col_dtGrdPesqLancto_data_emissao.HeaderText = "data_emissao";
+            var col_dtGrdPesqLancto_data_vencimento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_data_vencimento.Name = "data_vencimento";
+            col_dtGrdPesqLancto_data_vencimento.DataPropertyName = "data_vencimento";
+            col_dtGrdPesqLancto_data_vencimento.HeaderText = "data_vencimento";
+            var col_dtGrdPesqLancto_valor_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_valor_pagar.Name = "valor_pagar";
+            col_dtGrdPesqLancto_valor_pagar.DataPropertyName = "valor_pagar";
+            col_dtGrdPesqLancto_valor_pagar.HeaderText = "valor_pagar";
+            var col_dtGrdPesqLancto_dsc_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_dsc_status.Name = "dsc_status";
+            col_dtGrdPesqLancto_dsc_status.DataPropertyName = "dsc_status";
+            col_dtGrdPesqLancto_dsc_status.HeaderText = "dsc_status";
+            var col_dtGrdPesqLancto_nome_emp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_nome_emp.Name = "nome_emp";
+            col_dtGrdPesqLancto_nome_emp.DataPropertyName = "nome_emp";
+            col_dtGrdPesqLancto_nome_emp.HeaderText = "nome_emp";
+            var col_dtGrdPesqLancto_cod_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_cod_dupl.Name = "cod_dupl";
+            col_dtGrdPesqLancto_cod_dupl.DataPropertyName = "cod_dupl";
+            col_dtGrdPesqLancto_cod_dupl.HeaderText = "cod_dupl";
+            var col_dtGrdPesqLancto_fk_cod_emp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_fk_cod_emp.Name = "fk_cod_emp";
+            col_dtGrdPesqLancto_fk_cod_emp.DataPropertyName = "fk_cod_emp";
+            col_dtGrdPesqLancto_fk_cod_emp.HeaderText = "fk_cod_emp";
+            var col_dtGrdPesqLancto_id_cta_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_id_cta_pagar.Name = "id_cta_pagar";
+            col_dtGrdPesqLancto_id_cta_pagar.DataPropertyName = "id_cta_pagar";
+            col_dtGrdPesqLancto_id_cta_pagar.HeaderText = "id_cta_pagar";
+            var col_dtGrdPesqLancto_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_status.Name = "status";
+            col_dtGrdPesqLancto_status.DataPropertyName = "status";
+            col_dtGrdPesqLancto_status.HeaderText = "status";
+            this.dtGrdPesqLancto.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                col_dtGrdPesqLancto_numr_dupl,
+                col_dtGrdPesqLancto_parcela,
+                col_dtGrdPesqLancto_nome_forn_doc_func,
+                col_dtGrdPesqLancto_fk_nf,
+                col_dtGrdPesqLancto_data_emissao,
+                col_dtGrdPesqLancto_data_vencimento,
+                col_dtGrdPesqLancto_valor_pagar,
+                col_dtGrdPesqLancto_dsc_status,
+                col_dtGrdPesqLancto_nome_emp,
+                col_dtGrdPesqLancto_cod_dupl,
+                col_dtGrdPesqLancto_fk_cod_emp,
+                col_dtGrdPesqLancto_id_cta_pagar,
+                col_dtGrdPesqLancto_status});
+            // txtNomeFornConsulta
+            this.txtNomeFornConsulta.Name = "txtNomeFornConsulta";
+            this.txtNomeFornConsulta.Location = new System.Drawing.Point(8, 469);
+            this.txtNomeFornConsulta.Size = new System.Drawing.Size(150, 20);
+            // txtCnpjFornConsulta
+            this.txtCnpjFornConsulta.Name = "txtCnpjFornConsulta";
+            this.txtCnpjFornConsulta.Location = new System.Drawing.Point(164, 469);
+            this.txtCnpjFornConsulta.Size = new System.Drawing.Size(150, 20);
+            // txtCpfFuncLanctoFiltro
+            this.txtCpfFuncLanctoFiltro.Name = "txtCpfFuncLanctoFiltro";
+            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(320, 469);
+            this.txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
+            // txtNomeFuncLanctoFiltro
+            this.txtNomeFuncLanctoFiltro.Name = "txtNomeFuncLanctoFiltro";
+            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(476, 469);
+            this.txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
+            // dtGrdPesqBx
+            this.dtGrdPesqBx.Name = "dtGrdPesqBx";
+            this.dtGrdPesqBx.Location = new System.Drawing.Point(8, 178);
+            this.dtGrdPesqBx.Size = new System.Drawing.Size(960, 200);
+            this.dtGrdPesqBx.AllowUserToAddRows = false;
+            this.dtGrdPesqBx.AllowUserToDeleteRows = false;
+            this.dtGrdPesqBx.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            var col_dtGrdPesqBx_nro_titulo_bx = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_nro_titulo_bx.Name = "nro_titulo_bx";
+            col_dtGrdPesqBx_nro_titulo_bx.DataPropertyName = "numr_dupl";
+            col_dtGrdPesqBx_nro_titulo_bx.HeaderText = "numr_dupl";
+            var col_dtGrdPesqBx_parcela = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_parcela.Name = "parcela";
+            col_dtGrdPesqBx_parcela.DataPropertyName = "parcela";
+            col_dtGrdPesqBx_parcela.HeaderText = "parcela";
+            var col_dtGrdPesqBx_nome_forn_doc_func = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_nome_forn_doc_func.Name = "nome_forn_doc_func";
+            col_dtGrdPesqBx_nome_forn_doc_func.DataPropertyName = "nome_forn_doc_func";
+            col_dtGrdPesqBx_nome_forn_doc_func.HeaderText = "nome_forn_doc_func";
+            var col_dtGrdPesqBx_fk_nf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_fk_nf.Name = "fk_nf";
+            col_dtGrdPesqBx_fk_nf.DataPropertyName = "fk_nf";
+            col_dtGrdPesqBx_fk_nf.HeaderText = "fk_nf";
+            var col_dtGrdPesqBx_dt_vencto_bx = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_dt_vencto_bx.Name = "dt_vencto_bx";
+            col_dtGrdPesqBx_dt_vencto_bx.DataPropertyName = "data_vencimento";
+            col_dtGrdPesqBx_dt_vencto_bx.HeaderText = "data_vencimento";
+            var col_dtGrdPesqBx_vlr_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_vlr_pagar.Name = "vlr_pagar";
+            col_dtGrdPesqBx_vlr_pagar.DataPropertyName = "valor_pagar";
+            col_dtGrdPesqBx_vlr_pagar.HeaderText = "valor_pagar";
+            var col_dtGrdPesqBx_data_pagamento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_data_pagamento.Name = "data_pagamento";
+            col_dtGrdPesqBx_data_pagamento.DataPropertyName = "data_pagamento";
+            col_dtGrdPesqBx_data_pagamento.HeaderText = "data_pagamento";
+            var col_dtGrdPesqBx_valor_pago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_valor_pago.Name = "valor_pago";
+            col_dtGrdPesqBx_valor_pago.DataPropertyName = "valor_pago";
+            col_dtGrdPesqBx_valor_pago.HeaderText = "valor_pago";
+            var col_dtGrdPesqBx_descr_banco = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_descr_banco.Name = "descr_banco";
+            col_dtGrdPesqBx_descr_banco.DataPropertyName = "descr_banco";
+            col_dtGrdPesqBx_descr_banco.HeaderText = "descr_banco";
+            var col_dtGrdPesqBx_dsc_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_dsc_status.Name = "dsc_status";
+            col_dtGrdPesqBx_dsc_status.DataPropertyName = "dsc_status";
+            col_dtGrdPesqBx_dsc_status.HeaderText = "dsc_status";
+            var col_dtGrdPesqBx_dsc_forma_pagto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_dsc_forma_pagto.Name = "dsc_forma_pagto";
+            col_dtGrdPesqBx_dsc_forma_pagto.DataPropertyName = "dsc_forma_pagto";
+            col_dtGrdPesqBx_dsc_forma_pagto.HeaderText = "dsc_forma_pagto";
+            var col_dtGrdPesqBx_baixar_bx = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtGrdPesqBx_baixar_bx.Name = "baixar_bx";
+            col_dtGrdPesqBx_baixar_bx.DataPropertyName = "baixar";
+            col_dtGrdPesqBx_baixar_bx.HeaderText = "baixar";
+            col_dtGrdPesqBx_baixar_bx.Width = 30;
+            var col_dtGrdPesqBx_cancelar_bx = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtGrdPesqBx_cancelar_bx.Name = "cancelar_bx";
+            col_dtGrdPesqBx_cancelar_bx.DataPropertyName = "cancelar";
+            col_dtGrdPesqBx_cancelar_bx.HeaderText = "cancelar";
+            col_dtGrdPesqBx_cancelar_bx.Width = 30;
+            var col_dtGrdPesqBx_estornar_bx = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtGrdPesqBx_estornar_bx.Name = "estornar_bx";
+            col_dtGrdPesqBx_estornar_bx.DataPropertyName = "estornar";
+            col_dtGrdPesqBx_estornar_bx.HeaderText = "estornar";
+            col_dtGrdPesqBx_estornar_bx.Width = 30;
+            var col_dtGrdPesqBx_anexo_bx = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtGrdPesqBx_anexo_bx.Name = "anexo_bx";
+            col_dtGrdPesqBx_anexo_bx.DataPropertyName = "anexo";
+            col_dtGrdPesqBx_anexo_bx.HeaderText = "anexo";
+            col_dtGrdPesqBx_anexo_bx.Width = 30;
+            var col_dtGrdPesqBx_status_baixa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_status_baixa.Name = "status_baixa";
+            col_dtGrdPesqBx_status_baixa.DataPropertyName = "status";
+            col_dtGrdPesqBx_status_baixa.HeaderText = "status";
+            var col_dtGrdPesqBx_cod_dupl_bx = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_cod_dupl_bx.Name = "cod_dupl_bx";
+            col_dtGrdPesqBx_cod_dupl_bx.DataPropertyName = "cod_dupl";
+            col_dtGrdPesqBx_cod_dupl_bx.HeaderText = "cod_dupl";
+            var col_dtGrdPesqBx_id_cta_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_id_cta_pagar.Name = "id_cta_pagar";
+            col_dtGrdPesqBx_id_cta_pagar.DataPropertyName = "id_cta_pagar";
+            col_dtGrdPesqBx_id_cta_pagar.HeaderText = "id_cta_pagar";
+            var col_dtGrdPesqBx_fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_fk_cheque_grupo.Name = "fk_cheque_grupo";
+            col_dtGrdPesqBx_fk_cheque_grupo.DataPropertyName = "fk_cheque_grupo";
+            col_dtGrdPesqBx_fk_cheque_grupo.HeaderText = "fk_cheque_grupo";
+            var col_dtGrdPesqBx_fk_cod_emp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqBx_fk_cod_emp.Name = "fk_cod_emp";
+            col_dtGrdPesqBx_fk_cod_emp.DataPropertyName = "fk_cod_emp";
+            col_dtGrdPesqBx_fk_cod_emp.HeaderText = "fk_cod_emp";
+            this.dtGrdPesqBx.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                col_dtGrdPesqBx_nro_titulo_bx,
+                col_dtGrdPesqBx_parcela,
+                col_dtGrdPesqBx_nome_forn_doc_func,
+                col_dtGrdPesqBx_fk_nf,
+                col_dtGrdPesqBx_dt_vencto_bx,
+                col_dtGrdPesqBx_vlr_pagar,
+                col_dtGrdPesqBx_data_pagamento,
+                col_dtGrdPesqBx_valor_pago,
+                col_dtGrdPesqBx_descr_banco,
+                col_dtGrdPesqBx_dsc_status,
+                col_dtGrdPesqBx_dsc_forma_pagto,
+                col_dtGrdPesqBx_baixar_bx,
+                col_dtGrdPesqBx_cancelar_bx,
+                col_dtGrdPesqBx_estornar_bx,
+                col_dtGrdPesqBx_anexo_bx,
+                col_dtGrdPesqBx_status_baixa,
+                col_dtGrdPesqBx_cod_dupl_bx,
+                col_dtGrdPesqBx_id_cta_pagar,
+                col_dtGrdPesqBx_fk_cheque_grupo,
+                col_dtGrdPesqBx_fk_cod_emp});
+            // dtGrdVcto
+            this.dtGrdVcto.Name = "dtGrdVcto";
+            this.dtGrdVcto.Location = new System.Drawing.Point(8, 495);
+            this.dtGrdVcto.Size = new System.Drawing.Size(960, 200);
+            this.dtGrdVcto.AllowUserToAddRows = false;
+            this.dtGrdVcto.AllowUserToDeleteRows = false;
+            this.dtGrdVcto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            var col_dtGrdVcto_parcela = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_parcela.Name = "parcela";
+            col_dtGrdVcto_parcela.DataPropertyName = "parcela";
+            col_dtGrdVcto_parcela.HeaderText = "parcela";
+            var col_dtGrdVcto_data_vencimento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_data_vencimento.Name = "data_vencimento";
+            col_dtGrdVcto_data_vencimento.DataPropertyName = "data_vencimento";
+            col_dtGrdVcto_data_vencimento.HeaderText = "data_vencimento";
+            var col_dtGrdVcto_valor_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_valor_pagar.Name = "valor_pagar";
+            col_dtGrdVcto_valor_pagar.DataPropertyName = "valor_pagar";
+            col_dtGrdVcto_valor_pagar.HeaderText = "valor_pagar";
+            var col_dtGrdVcto_dsc_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_dsc_status.Name = "dsc_status";
+            col_dtGrdVcto_dsc_status.DataPropertyName = "dsc_status";
+            col_dtGrdVcto_dsc_status.HeaderText = "dsc_status";
+            var col_dtGrdVcto_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_status.Name = "status";
+            col_dtGrdVcto_status.DataPropertyName = "status";
+            col_dtGrdVcto_status.HeaderText = "status";
+            var col_dtGrdVcto_data_pagamento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_data_pagamento.Name = "data_pagamento";
+            col_dtGrdVcto_data_pagamento.DataPropertyName = "data_pagamento";
+            col_dtGrdVcto_data_pagamento.HeaderText = "data_pagamento";
+            var col_dtGrdVcto_cod_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_cod_dupl.Name = "cod_dupl";
+            col_dtGrdVcto_cod_dupl.DataPropertyName = "cod_dupl";
+            col_dtGrdVcto_cod_dupl.HeaderText = "cod_dupl";
+            var col_dtGrdVcto_fk_cod_plano = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdVcto_fk_cod_plano.Name = "fk_cod_plano";
+            col_dtGrdVcto_fk_cod_plano.DataPropertyName = "fk_cod_plano";
+            col_dtGrdVcto_fk_cod_plano.HeaderText = "fk_cod_plano";
+            var col_dtGrdVcto_boleto_recebido_parcelas = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            col_dtGrdVcto_boleto_recebido_parcelas.Name = "boleto_recebido_parcelas";
+            col_dtGrdVcto_boleto_recebido_parcelas.DataPropertyName = "boleto_recebido";
+            col_dtGrdVcto_boleto_recebido_parcelas.HeaderText = "boleto_recebido";
+            this.dtGrdVcto.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                col_dtGrdVcto_parcela,
+                col_dtGrdVcto_data_vencimento,
+                col_dtGrdVcto_valor_pagar,
+                col_dtGrdVcto_dsc_status,
+                col_dtGrdVcto_status,
+                col_dtGrdVcto_data_pagamento,
+                col_dtGrdVcto_cod_dupl,
+                col_dtGrdVcto_fk_cod_plano,
+                col_dtGrdVcto_boleto_recebido_parcelas});
+            // btnPesqFuncLancto
+            this.btnPesqFuncLancto.Name = "btnPesqFuncLancto";
+            this.btnPesqFuncLancto.Location = new System.Drawing.Point(8, 701);
+            this.btnPesqFuncLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncLancto.Text = "Pesq Func Lancto";
+            // btnPesqFuncLanctoFiltro
+            this.btnPesqFuncLanctoFiltro.Name = "btnPesqFuncLanctoFiltro";
+            this.btnPesqFuncLanctoFiltro.Location = new System.Drawing.Point(124, 701);
+            this.btnPesqFuncLanctoFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncLanctoFiltro.Text = "Pesq Func Lancto Filtro";
+            // btnPesqFuncBaixaFiltro
+            this.btnPesqFuncBaixaFiltro.Name = "btnPesqFuncBaixaFiltro";
+            this.btnPesqFuncBaixaFiltro.Location = new System.Drawing.Point(8, 384);
+            this.btnPesqFuncBaixaFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncBaixaFiltro.Text = "Pesq Func Baixa Filtro";
+            // txtCpfFuncBaixaFiltro
+            this.txtCpfFuncBaixaFiltro.Name = "txtCpfFuncBaixaFiltro";
+            this.txtCpfFuncBaixaFiltro.Location = new System.Drawing.Point(124, 384);
+            this.txtCpfFuncBaixaFiltro.Size = new System.Drawing.Size(150, 20);
+            // btnLimparLanctoConsulta
+            this.btnLimparLanctoConsulta.Name = "btnLimparLanctoConsulta";
+            this.btnLimparLanctoConsulta.Location = new System.Drawing.Point(240, 701);
+            this.btnLimparLanctoConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparLanctoConsulta.Text = "Limpar Lancto Consulta";
+            // btnLimparBaixaConsulta
+            this.btnLimparBaixaConsulta.Name = "btnLimparBaixaConsulta";
+            this.btnLimparBaixaConsulta.Location = new System.Drawing.Point(280, 384);
+            this.btnLimparBaixaConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparBaixaConsulta.Text = "Limpar Baixa Consulta";
+            // btnPesqTipoDocLancto
+            this.btnPesqTipoDocLancto.Name = "btnPesqTipoDocLancto";
+            this.btnPesqTipoDocLancto.Location = new System.Drawing.Point(356, 701);
+            this.btnPesqTipoDocLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocLancto.Text = "Pesq Tipo Doc Lancto";
+            // btnPesqTipoDocLanctoFiltro
+            this.btnPesqTipoDocLanctoFiltro.Name = "btnPesqTipoDocLanctoFiltro";
+            this.btnPesqTipoDocLanctoFiltro.Location = new System.Drawing.Point(472, 701);
+            this.btnPesqTipoDocLanctoFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocLanctoFiltro.Text = "Pesq Tipo Doc Lancto Filtro";
+            // btnPesqTipoDocBaixaFiltro
+            this.btnPesqTipoDocBaixaFiltro.Name = "btnPesqTipoDocBaixaFiltro";
+            this.btnPesqTipoDocBaixaFiltro.Location = new System.Drawing.Point(396, 384);
+            this.btnPesqTipoDocBaixaFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocBaixaFiltro.Text = "Pesq Tipo Doc Baixa Filtro";
+            // chkBoletoRecebido
+            this.chkBoletoRecebido.Name = "chkBoletoRecebido";
+            this.chkBoletoRecebido.Location = new System.Drawing.Point(588, 701);
+            this.chkBoletoRecebido.Size = new System.Drawing.Size(150, 20);
+            this.chkBoletoRecebido.Text = "Boleto Recebido";
+            // btnFornLancto
+            this.btnFornLancto.Name = "btnFornLancto";
+            this.btnFornLancto.Location = new System.Drawing.Point(744, 701);
+            this.btnFornLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnFornLancto.Text = "Forn Lancto";
+            // btnFornConsulta
+            this.btnFornConsulta.Name = "btnFornConsulta";
+            this.btnFornConsulta.Location = new System.Drawing.Point(860, 701);
+            this.btnFornConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnFornConsulta.Text = "Forn Consulta";
+            // btnFornBx
+            this.btnFornBx.Name = "btnFornBx";
+            this.btnFornBx.Location = new System.Drawing.Point(512, 384);
+            this.btnFornBx.Size = new System.Drawing.Size(110, 25);
+            this.btnFornBx.Text = "Forn Bx";
+            // btnIncluirFornecedor
+            this.btnIncluirFornecedor.Name = "btnIncluirFornecedor";
+            this.btnIncluirFornecedor.Location = new System.Drawing.Point(8, 732);
+            this.btnIncluirFornecedor.Size = new System.Drawing.Size(110, 25);
+            this.btnIncluirFornecedor.Text = "Incluir Fornecedor";
+            // btnIncluirDocumento
+            this.btnIncluirDocumento.Name = "btnIncluirDocumento";
+            this.btnIncluirDocumento.Location = new System.Drawing.Point(124, 732);
+            this.btnIncluirDocumento.Size = new System.Drawing.Size(110, 25);
+            this.btnIncluirDocumento.Text = "Incluir Documento";
+            // btnIncluirFuncLancto
+            this.btnIncluirFuncLancto.Name = "btnIncluirFuncLancto";
+            this.btnIncluirFuncLancto.Location = new System.Drawing.Point(240, 732);
+            this.btnIncluirFuncLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnIncluirFuncLancto.Text = "Incluir Func Lancto";
+            // txtCpfFuncLancto
+            this.txtCpfFuncLancto.Name = "txtCpfFuncLancto";
+            this.txtCpfFuncLancto.Location = new System.Drawing.Point(356, 732);
+            this.txtCpfFuncLancto.Size = new System.Drawing.Size(150, 20);
+            this.tabLanctos.Controls.Add(this.cmbEmpConsulta);
+            this.tabLanctos.Controls.Add(this.txtTitConsulta);
+            this.tabLanctos.Controls.Add(this.txtNfConsulta);
+            this.tabLanctos.Controls.Add(this.txtValorPagarIni);
+            this.tabLanctos.Controls.Add(this.txtValorPagarFim);
+            this.tabLanctos.Controls.Add(this.txtDtVctoFiltroDe);
+            this.tabLanctos.Controls.Add(this.txtDtVctoFiltroAte);
+            this.tabLanctos.Controls.Add(this.cmbBcoConsulta);
+            this.tabLanctos.Controls.Add(this.chkDebitoConta);
+            this.tabLanctos.Controls.Add(this.chkOcultaCancelados);
+            this.tabLanctos.Controls.Add(this.cboStatus);
+            this.tabLanctos.Controls.Add(this.lsvDoctoLancto);
+            this.tabLanctos.Controls.Add(this.txtVlrTitulo);
+            this.tabLanctos.Controls.Add(this.txtDtPrimVencto);
+            this.tabLanctos.Controls.Add(this.txtQtdeParcelas);
+            this.tabLanctos.Controls.Add(this.cmbBcoLancto);
+            this.tabLanctos.Controls.Add(this.cmbEmpLancto);
+            this.tabLanctos.Controls.Add(this.txtTitLancto);
+            this.tabLanctos.Controls.Add(this.txtNotaFiscalLancto);
+            this.tabLanctos.Controls.Add(this.cmbSubCentroCusto);
+            this.tabLanctos.Controls.Add(this.txtDtEmisLancto);
+            this.tabLanctos.Controls.Add(this.txtObsLancto);
+            this.tabLanctos.Controls.Add(this.chkDebtoConta);
+            this.tabLanctos.Controls.Add(this.lblCadastradoPor);
+            this.tabLanctos.Controls.Add(this.txtCnpjFornLancto);
+            this.tabLanctos.Controls.Add(this.txtNomeFornLancto);
+            this.tabLanctos.Controls.Add(this.txtDscTipoDocLancto);
+            this.tabLanctos.Controls.Add(this.txtNomeFuncLancto);
+            this.tabLanctos.Controls.Add(this.txtCtaReduzida);
+            this.tabLanctos.Controls.Add(this.txtDescricaoConta);
+            this.tabLanctos.Controls.Add(this.lblAlteradoPor);
+            this.tabLanctos.Controls.Add(this.txtDscTipoDocLanctoFiltro);
+            this.tabLanctos.Controls.Add(this.btnPlanoLancto);
+            this.tabLanctos.Controls.Add(this.btnPesquisaLancto);
+            this.tabLanctos.Controls.Add(this.btnCancelarLancto);
+            this.tabLanctos.Controls.Add(this.btnSalvaLancto);
+            this.tabLanctos.Controls.Add(this.btnNovoLcto);
+            this.tabLanctos.Controls.Add(this.btnLimparLancto);
+            this.tabLanctos.Controls.Add(this.btnProcessaParcelas);
+            this.tabLanctos.Controls.Add(this.cmbCentroCusto);
+            this.tabLanctos.Controls.Add(this.dtGrdPesqLancto);
+            this.tabLanctos.Controls.Add(this.txtNomeFornConsulta);
+            this.tabLanctos.Controls.Add(this.txtCnpjFornConsulta);
+            this.tabLanctos.Controls.Add(this.txtCpfFuncLanctoFiltro);
+            this.tabLanctos.Controls.Add(this.txtNomeFuncLanctoFiltro);
+            this.tabLanctos.Controls.Add(this.dtGrdVcto);
+            this.tabLanctos.Controls.Add(this.btnPesqFuncLancto);
+            this.tabLanctos.Controls.Add(this.btnPesqFuncLanctoFiltro);
+            this.tabLanctos.Controls.Add(this.btnLimparLanctoConsulta);
+            this.tabLanctos.Controls.Add(this.btnPesqTipoDocLancto);
+            this.tabLanctos.Controls.Add(this.btnPesqTipoDocLanctoFiltro);
+            this.tabLanctos.Controls.Add(this.chkBoletoRecebido);
+            this.tabLanctos.Controls.Add(this.btnFornLancto);
+            this.tabLanctos.Controls.Add(this.btnFornConsulta);
+            this.tabLanctos.Controls.Add(this.btnIncluirFornecedor);
+            this.tabLanctos.Controls.Add(this.btnIncluirDocumento);
+            this.tabLanctos.Controls.Add(this.btnIncluirFuncLancto);
+            this.tabLanctos.Controls.Add(this.txtCpfFuncLancto);
+            this.tabBaixas.Controls.Add(this.cmbEmpBaixa);
+            this.tabBaixas.Controls.Add(this.txtTitBx);
+            this.tabBaixas.Controls.Add(this.txtNotaFiscalBx);
+            this.tabBaixas.Controls.Add(this.txtValorPagarIniBx);
+            this.tabBaixas.Controls.Add(this.txtValorPagarFimBx);
+            this.tabBaixas.Controls.Add(this.txtDtVctoFiltroDeBx);
+            this.tabBaixas.Controls.Add(this.txtDtVctoFiltroAteBx);
+            this.tabBaixas.Controls.Add(this.txtDtPgtoFiltroDeBx);
+            this.tabBaixas.Controls.Add(this.txtDtPgtoFiltroAteBx);
+            this.tabBaixas.Controls.Add(this.cmbBcoBaixa);
+            this.tabBaixas.Controls.Add(this.cmbStatus);
+            this.tabBaixas.Controls.Add(this.chkOcultarCanceladosBaixa);
+            this.tabBaixas.Controls.Add(this.lsvDoctoBaixa);
+            this.tabBaixas.Controls.Add(this.txtTotalPagar);
+            this.tabBaixas.Controls.Add(this.txtTotalPago);
+            this.tabBaixas.Controls.Add(this.txtTotalCancelado);
+            this.tabBaixas.Controls.Add(this.txtCNPJFornBx);
+            this.tabBaixas.Controls.Add(this.txtNomeFuncBaixaFiltro);
+            this.tabBaixas.Controls.Add(this.txtNomeFornBx);
+            this.tabBaixas.Controls.Add(this.txtDscTipoDocBaixaFiltro);
+            this.tabBaixas.Controls.Add(this.btnPesquisaBx);
+            this.tabBaixas.Controls.Add(this.dtGrdPesqBx);
+            this.tabBaixas.Controls.Add(this.btnPesqFuncBaixaFiltro);
+            this.tabBaixas.Controls.Add(this.txtCpfFuncBaixaFiltro);
+            this.tabBaixas.Controls.Add(this.btnLimparBaixaConsulta);
+            this.tabBaixas.Controls.Add(this.btnPesqTipoDocBaixaFiltro);
+            this.tabBaixas.Controls.Add(this.btnFornBx);
+            this.Controls.Add(this.tbcContasPagar);
+            this.tbcContasPagar.Controls.Add(this.tabLanctos);
+            this.tbcContasPagar.Controls.Add(this.tabBaixas);
+            this.btnPesquisaLancto.Click += new System.EventHandler(this.btnPesquisaLancto_Click);
+            this.btnSalvaLancto.Click += new System.EventHandler(this.btnSalvaLancto_Click);
+            this.btnNovoLcto.Click += new System.EventHandler(this.btnNovoLcto_Click);
+            this.btnLimparLancto.Click += new System.EventHandler(this.btnLimparLancto_Click);
+            this.btnCancelarLancto.Click += new System.EventHandler(this.btnCancelarLancto_Click);
+            this.btnProcessaParcelas.Click += new System.EventHandler(this.btnProcessaParcelas_Click);
+            this.btnPesquisaBx.Click += new System.EventHandler(this.btnPesquisaBx_Click);
+            this.cmbCentroCusto.SelectionChangeCommitted += new System.EventHandler(this.cmbCentroCusto_SelectionChangeCommitted);
+            this.dtGrdPesqLancto.CellDoubleClick += new DataGridViewCellEventHandler(this.dtGrdPesqLancto_CellDoubleClick);
+            this.txtNomeFornConsulta.Enter += new System.EventHandler(this.txtNomeFornConsulta_Enter);
+            this.txtCnpjFornConsulta.Enter += new System.EventHandler(this.txtCnpjFornConsulta_Enter);
+            this.txtCpfFuncLanctoFiltro.Enter += new System.EventHandler(this.txtCpfFuncLanctoFiltro_Enter);
+            this.txtNomeFuncLanctoFiltro.Enter += new System.EventHandler(this.txtNomeFuncLanctoFiltro_Enter);
+            this.dtGrdPesqBx.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dtGrdPesqBx_DataBindingComplete);
+            this.dtGrdPesqBx.CellClick += new DataGridViewCellEventHandler(this.dtGrdPesqBx_CellClick);
+            this.dtGrdVcto.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dtGrdVcto_DataBindingComplete);
+            this.btnPesqFuncLancto.Click += new System.EventHandler(this.btnPesqFuncLancto_Click);
+            this.txtCpfFuncLanctoFiltro.KeyDown += new KeyEventHandler(this.txtCpfFuncLanctoFiltro_KeyDown);
+            this.btnPesqFuncLanctoFiltro.Click += new System.EventHandler(this.btnPesqFuncLanctoFiltro_Click);
+            this.btnPesqFuncBaixaFiltro.Click += new System.EventHandler(this.btnPesqFuncBaixaFiltro_Click);
+            this.txtCpfFuncBaixaFiltro.KeyDown += new KeyEventHandler(this.txtCpfFuncBaixaFiltro_KeyDown);
+            this.btnLimparLanctoConsulta.Click += new System.EventHandler(this.btnLimparLanctoConsulta_Click);
+            this.btnLimparBaixaConsulta.Click += new System.EventHandler(this.btnLimparBaixaConsulta_Click);
+            this.btnPesqTipoDocLancto.Click += new System.EventHandler(this.btnPesqTipoDocLancto_Click);
+            this.btnPesqTipoDocLanctoFiltro.Click += new System.EventHandler(this.btnPesqTipoDocLanctoFiltro_Click);
+            this.btnPesqTipoDocBaixaFiltro.Click += new System.EventHandler(this.btnPesqTipoDocBaixaFiltro_Click);
+            this.chkBoletoRecebido.CheckedChanged += new System.EventHandler(this.chkBoletoRecebido_CheckedChanged);
+            this.btnFornLancto.Click += new System.EventHandler(this.btnFornLancto_Click);
+            this.btnFornConsulta.Click += new System.EventHandler(this.btnFornConsulta_Click_1);
+            this.btnFornBx.Click += new System.EventHandler(this.btnFornBx_Click);
+            this.btnIncluirFornecedor.Click += new System.EventHandler(this.btnIncluirFornecedor_Click);
+            this.btnIncluirDocumento.Click += new System.EventHandler(this.btnIncluirDocumento_Click);
+            this.btnIncluirFuncLancto.Click += new System.EventHandler(this.btnIncluirFuncLancto_Click);
+            this.txtCpfFuncLancto.KeyDown += new KeyEventHandler(this.txtCpfFuncLancto_KeyDown);
+            // frmContasPagar
+            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.Name = "frmContasPagar";
+            this.Text = "Contas a Pagar";
+            this.AutoScroll = true;
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqLancto)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqBx)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdVcto)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.ComboBox cmbEmpConsulta;
+        private System.Windows.Forms.TextBox txtTitConsulta;
+        private System.Windows.Forms.TextBox txtNfConsulta;
+        private System.Windows.Forms.TextBox txtValorPagarIni;
+        private System.Windows.Forms.TextBox txtValorPagarFim;
+        private System.Windows.Forms.MaskedTextBox txtDtVctoFiltroDe;
+        private System.Windows.Forms.MaskedTextBox txtDtVctoFiltroAte;
+        private System.Windows.Forms.ComboBox cmbBcoConsulta;
+        private System.Windows.Forms.CheckBox chkDebitoConta;
+        private System.Windows.Forms.CheckBox chkOcultaCancelados;
+        private System.Windows.Forms.ComboBox cboStatus;
+        private System.Windows.Forms.ListView lsvDoctoLancto;
+        private System.Windows.Forms.TextBox txtVlrTitulo;
+        private System.Windows.Forms.MaskedTextBox txtDtPrimVencto;
+        private System.Windows.Forms.TextBox txtQtdeParcelas;
+        private System.Windows.Forms.ComboBox cmbBcoLancto;
+        private System.Windows.Forms.ComboBox cmbEmpLancto;
+        private System.Windows.Forms.TextBox txtTitLancto;
+        private System.Windows.Forms.TextBox txtNotaFiscalLancto;
+        private System.Windows.Forms.ComboBox cmbSubCentroCusto;
+        private System.Windows.Forms.MaskedTextBox txtDtEmisLancto;
+        private System.Windows.Forms.TextBox txtObsLancto;
+        private System.Windows.Forms.CheckBox chkDebtoConta;
+        private System.Windows.Forms.Label lblCadastradoPor;
+        private System.Windows.Forms.TextBox txtCnpjFornLancto;
+        private System.Windows.Forms.TextBox txtNomeFornLancto;
+        private System.Windows.Forms.TextBox txtDscTipoDocLancto;
+        private System.Windows.Forms.TextBox txtNomeFuncLancto;
+        private System.Windows.Forms.TextBox txtCtaReduzida;
+        private System.Windows.Forms.TextBox txtDescricaoConta;
+        private System.Windows.Forms.Label lblAlteradoPor;
+        private System.Windows.Forms.ComboBox cmbEmpBaixa;
+        private System.Windows.Forms.TextBox txtTitBx;
+        private System.Windows.Forms.TextBox txtNotaFiscalBx;
+        private System.Windows.Forms.TextBox txtValorPagarIniBx;
+        private System.Windows.Forms.TextBox txtValorPagarFimBx;
+        private System.Windows.Forms.MaskedTextBox txtDtVctoFiltroDeBx;
+        private System.Windows.Forms.MaskedTextBox txtDtVctoFiltroAteBx;
+        private System.Windows.Forms.MaskedTextBox txtDtPgtoFiltroDeBx;
+        private System.Windows.Forms.MaskedTextBox txtDtPgtoFiltroAteBx;
+        private System.Windows.Forms.ComboBox cmbBcoBaixa;
+        private System.Windows.Forms.ComboBox cmbStatus;
+        private System.Windows.Forms.CheckBox chkOcultarCanceladosBaixa;
+        private System.Windows.Forms.ListView lsvDoctoBaixa;
+        private System.Windows.Forms.TextBox txtTotalPagar;
+        private System.Windows.Forms.TextBox txtTotalPago;
+        private System.Windows.Forms.TextBox txtTotalCancelado;
+        private System.Windows.Forms.TextBox txtCNPJFornBx;
+        private System.Windows.Forms.TextBox txtNomeFuncBaixaFiltro;
+        private System.Windows.Forms.TextBox txtDscTipoDocLanctoFiltro;
+        private System.Windows.Forms.TextBox txtNomeFornBx;
+        private System.Windows.Forms.TextBox txtDscTipoDocBaixaFiltro;
+        private System.Windows.Forms.Button btnPlanoLancto;
+        private System.Windows.Forms.TabControl tbcContasPagar;
+        private System.Windows.Forms.TabPage tabLanctos;
+        private System.Windows.Forms.TabPage tabBaixas;
+        private System.Windows.Forms.Button btnPesquisaLancto;
+        private System.Windows.Forms.Button btnCancelarLancto;
+        private System.Windows.Forms.Button btnPesquisaBx;
+        private System.Windows.Forms.Button btnSalvaLancto;
+        private System.Windows.Forms.Button btnNovoLcto;
+        private System.Windows.Forms.Button btnLimparLancto;
+        private System.Windows.Forms.Button btnProcessaParcelas;
+        private System.Windows.Forms.ComboBox cmbCentroCusto;
+        private System.Windows.Forms.DataGridView dtGrdPesqLancto;
+        private System.Windows.Forms.TextBox txtNomeFornConsulta;
+        private System.Windows.Forms.TextBox txtCnpjFornConsulta;
+        private System.Windows.Forms.TextBox txtCpfFuncLanctoFiltro;
+        private System.Windows.Forms.TextBox txtNomeFuncLanctoFiltro;
+        private System.Windows.Forms.DataGridView dtGrdPesqBx;
+        private System.Windows.Forms.DataGridView dtGrdVcto;
+        private System.Windows.Forms.Button btnPesqFuncLancto;
+        private System.Windows.Forms.Button btnPesqFuncLanctoFiltro;
+        private System.Windows.Forms.Button btnPesqFuncBaixaFiltro;
+        private System.Windows.Forms.TextBox txtCpfFuncBaixaFiltro;
+        private System.Windows.Forms.Button btnLimparLanctoConsulta;
+        private System.Windows.Forms.Button btnLimparBaixaConsulta;
+        private System.Windows.Forms.Button btnPesqTipoDocLancto;
+        private System.Windows.Forms.Button btnPesqTipoDocLanctoFiltro;
+        private System.Windows.Forms.Button btnPesqTipoDocBaixaFiltro;
+        private System.Windows.Forms.CheckBox chkBoletoRecebido;
+        private System.Windows.Forms.Button btnFornLancto;
+        private System.Windows.Forms.Button btnFornConsulta;
+        private System.Windows.Forms.Button btnFornBx;
+        private System.Windows.Forms.Button btnIncluirFornecedor;
+        private System.Windows.Forms.Button btnIncluirDocumento;
+        private System.Windows.Forms.Button btnIncluirFuncLancto;
+        private System.Windows.Forms.TextBox txtCpfFuncLancto;
+    }
+}
