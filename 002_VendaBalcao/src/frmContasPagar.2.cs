@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Data.SqlClient;
-using DrasaZa.business.pme;
-using DrasaZa.controller.pme;
 
 namespace VendaBalcao
 {

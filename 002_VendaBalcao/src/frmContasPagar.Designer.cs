@@ -1,4 +1,4 @@
-// w2fin-gen: designer part written from the names the form's files use
+// Designer part: the controls the form's code uses, laid out plainly.
 namespace VendaBalcao
 {
     partial class frmContasPagar
@@ -406,7 +406,7 @@ namespace VendaBalcao
             // dtGrdPesqLancto
             this.dtGrdPesqLancto.Name = "dtGrdPesqLancto";
             this.dtGrdPesqLancto.Location = new System.Drawing.Point(8, 263);
-            this.dtGrdPesqLancto.Size = new System.Drawing.Size(960, 200);
+            this.dtGrdPesqLancto.Size = new System.Drawing.Size(950, 200);
             this.dtGrdPesqLancto.AllowUserToAddRows = false;
             this.dtGrdPesqLancto.AllowUserToDeleteRows = false;
             this.dtGrdPesqLancto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -495,7 +495,7 @@ namespace VendaBalcao
             // dtGrdPesqBx
             this.dtGrdPesqBx.Name = "dtGrdPesqBx";
             this.dtGrdPesqBx.Location = new System.Drawing.Point(8, 178);
-            this.dtGrdPesqBx.Size = new System.Drawing.Size(960, 200);
+            this.dtGrdPesqBx.Size = new System.Drawing.Size(950, 200);
             this.dtGrdPesqBx.AllowUserToAddRows = false;
             this.dtGrdPesqBx.AllowUserToDeleteRows = false;
             this.dtGrdPesqBx.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -607,7 +607,7 @@ namespace VendaBalcao
             // dtGrdVcto
             this.dtGrdVcto.Name = "dtGrdVcto";
             this.dtGrdVcto.Location = new System.Drawing.Point(8, 495);
-            this.dtGrdVcto.Size = new System.Drawing.Size(960, 200);
+            this.dtGrdVcto.Size = new System.Drawing.Size(950, 200);
             this.dtGrdVcto.AllowUserToAddRows = false;
             this.dtGrdVcto.AllowUserToDeleteRows = false;
             this.dtGrdVcto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -836,19 +836,19 @@ namespace VendaBalcao
             this.btnProcessaParcelas.Click += new System.EventHandler(this.btnProcessaParcelas_Click);
             this.btnPesquisaBx.Click += new System.EventHandler(this.btnPesquisaBx_Click);
             this.cmbCentroCusto.SelectionChangeCommitted += new System.EventHandler(this.cmbCentroCusto_SelectionChangeCommitted);
-            this.dtGrdPesqLancto.CellDoubleClick += new DataGridViewCellEventHandler(this.dtGrdPesqLancto_CellDoubleClick);
+            this.dtGrdPesqLancto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtGrdPesqLancto_CellDoubleClick);
             this.txtNomeFornConsulta.Enter += new System.EventHandler(this.txtNomeFornConsulta_Enter);
             this.txtCnpjFornConsulta.Enter += new System.EventHandler(this.txtCnpjFornConsulta_Enter);
             this.txtCpfFuncLanctoFiltro.Enter += new System.EventHandler(this.txtCpfFuncLanctoFiltro_Enter);
             this.txtNomeFuncLanctoFiltro.Enter += new System.EventHandler(this.txtNomeFuncLanctoFiltro_Enter);
-            this.dtGrdPesqBx.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dtGrdPesqBx_DataBindingComplete);
-            this.dtGrdPesqBx.CellClick += new DataGridViewCellEventHandler(this.dtGrdPesqBx_CellClick);
-            this.dtGrdVcto.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dtGrdVcto_DataBindingComplete);
+            this.dtGrdPesqBx.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdPesqBx_DataBindingComplete);
+            this.dtGrdPesqBx.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtGrdPesqBx_CellClick);
+            this.dtGrdVcto.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdVcto_DataBindingComplete);
             this.btnPesqFuncLancto.Click += new System.EventHandler(this.btnPesqFuncLancto_Click);
-            this.txtCpfFuncLanctoFiltro.KeyDown += new KeyEventHandler(this.txtCpfFuncLanctoFiltro_KeyDown);
+            this.txtCpfFuncLanctoFiltro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCpfFuncLanctoFiltro_KeyDown);
             this.btnPesqFuncLanctoFiltro.Click += new System.EventHandler(this.btnPesqFuncLanctoFiltro_Click);
             this.btnPesqFuncBaixaFiltro.Click += new System.EventHandler(this.btnPesqFuncBaixaFiltro_Click);
-            this.txtCpfFuncBaixaFiltro.KeyDown += new KeyEventHandler(this.txtCpfFuncBaixaFiltro_KeyDown);
+            this.txtCpfFuncBaixaFiltro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCpfFuncBaixaFiltro_KeyDown);
             this.btnLimparLanctoConsulta.Click += new System.EventHandler(this.btnLimparLanctoConsulta_Click);
             this.btnLimparBaixaConsulta.Click += new System.EventHandler(this.btnLimparBaixaConsulta_Click);
             this.btnPesqTipoDocLancto.Click += new System.EventHandler(this.btnPesqTipoDocLancto_Click);
@@ -861,7 +861,7 @@ namespace VendaBalcao
             this.btnIncluirFornecedor.Click += new System.EventHandler(this.btnIncluirFornecedor_Click);
             this.btnIncluirDocumento.Click += new System.EventHandler(this.btnIncluirDocumento_Click);
             this.btnIncluirFuncLancto.Click += new System.EventHandler(this.btnIncluirFuncLancto_Click);
-            this.txtCpfFuncLancto.KeyDown += new KeyEventHandler(this.txtCpfFuncLancto_KeyDown);
+            this.txtCpfFuncLancto.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCpfFuncLancto_KeyDown);
             // frmContasPagar
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Name = "frmContasPagar";
