@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Linq;
-using WinControls.ExtendedControls;
-using VendaBalcao.Utils;
 using System.Diagnostics;
-using Uninfe;
 using System.Drawing;
-using CpfCnpjHelper;
 
 
 namespace VendaBalcao

@@ -32,7 +32,8 @@ namespace DrasaZa.business {
             Sem_Quebra = 1,
             Centro_Custo = 2,
             Centro_Custo_e_Sub_Centro_Custo = 3,
-            Fornecedor = 4
+            Fornecedor = 4,
+            Duplicata = 5
         }
         #endregion
         #region Atributos
