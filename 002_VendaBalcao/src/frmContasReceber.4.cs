@@ -270,9 +270,9 @@ namespace VendaBalcao
                 // The attachment key is the combination of company, title number, cod_dupl and
                 // id_cta_receber, all copied from the clicked row.
                 ContasReceberArquivo iContasReceberArquivo = new ContasReceberArquivo();
-                iContasReceberArquivo.fk_cod_emp = lstContasReceberBaixa[e.RowIndex].fk_cod_emp;
+                iContasReceberArquivo.fk_cod_emp = lstContasReceberBaixa[e.RowIndex].fk_cod_emp.Value;
                 iContasReceberArquivo.numr_dupl = lstContasReceberBaixa[e.RowIndex].numr_dupl;
-                iContasReceberArquivo.cod_dupl = lstContasReceberBaixa[e.RowIndex].cod_dupl;
+                iContasReceberArquivo.cod_dupl = lstContasReceberBaixa[e.RowIndex].cod_dupl.Value;
                 iContasReceberArquivo.id_cta_receber = lstContasReceberBaixa[e.RowIndex].id_cta_receber;
 
                 AbrirAnexo(iContasReceberArquivo);

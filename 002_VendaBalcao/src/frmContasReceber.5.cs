@@ -469,7 +469,7 @@ namespace VendaBalcao
                             NewContasReceber.fk_id_tipo_pagto      = int.Parse("0"+cboFormaPagamento.SelectedValue.ToString());
                             NewContasReceber.seq_arquivo_rem = int.Parse(rowRetorno.Cells["seq_arquivo_rem"].Value.ToString());
 
-                            pagarTodoTitulo = bool.Parse(rowRetorno.Cells["retorno_liquidar_titulo"].Value.ToString());
+                            bool pagarTodoTitulo = bool.Parse(rowRetorno.Cells["retorno_liquidar_titulo"].Value.ToString());
 
                             // Ticking "settle in full" forces a full settlement even when less was
                             // paid. The bill is then closed for the amount actually paid.

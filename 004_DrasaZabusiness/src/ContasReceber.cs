@@ -91,7 +91,7 @@ namespace DrasaZa.business
         private string _nosso_numero;
         private string _num_cheque;
         private string _numero_documento;
-        private int? _numr_controle_banco;
+        private long? _numr_controle_banco;
         private string _numr_dupl;
         private string _numr_dupl_com_like;
         private string _numr_nfe;
@@ -678,7 +678,7 @@ namespace DrasaZa.business
             set { _numero_documento = value; }
         }
 
-        public int? numr_controle_banco
+        public long? numr_controle_banco
         {
             get { return _numr_controle_banco; }
             set { _numr_controle_banco = value; }
