@@ -10,6 +10,12 @@ namespace VendaBalcao
 {
     public partial class frmContasReceber : Form
     {
+        private enum CodAcao
+        {
+            Insert = 1,
+            Alter = 2
+        }
+
         /// <summary>
         /// Lists the titles that match the filters of the Lançamentos tab into dtGrdPesqLancto.
         /// </summary>

@@ -38,7 +38,7 @@ namespace VendaBalcao
                 DrasaZa.business.ContasReceber contasReceber = lstContasReceberParcelas[0];
 
                 _contasReceberId = contasReceber.id_cta_receber;
-                _codigoDuplicata = contasReceber.cod_dupl;
+                _duplicataCodigo = contasReceber.cod_dupl;
 
                 cmbEmpresaLancamento.SelectedValue = contasReceber.fk_cod_emp;
 
@@ -297,9 +297,9 @@ namespace VendaBalcao
                 if (e.ColumnIndex == 8)
                 {
                     DrasaZa.business.ContasReceberArquivo contasReceberArquivo = new DrasaZa.business.ContasReceberArquivo();
-                    contasReceberArquivo.fk_cod_emp = lstContasReceberParcelas[e.RowIndex].fk_cod_emp;
+                    contasReceberArquivo.fk_cod_emp = lstContasReceberParcelas[e.RowIndex].fk_cod_emp.Value;
                     contasReceberArquivo.numr_dupl = lstContasReceberParcelas[e.RowIndex].numr_dupl;
-                    contasReceberArquivo.cod_dupl = lstContasReceberParcelas[e.RowIndex].cod_dupl;
+                    contasReceberArquivo.cod_dupl = lstContasReceberParcelas[e.RowIndex].cod_dupl.Value;
                     contasReceberArquivo.id_cta_receber = lstContasReceberParcelas[e.RowIndex].id_cta_receber;
 
                     AbrirAnexo(contasReceberArquivo);

@@ -600,7 +600,7 @@ namespace VendaBalcao
         }
         // Without permission "T" the pay and cancel icons are disabled on every row, whatever the
         // status.
-        if (this._tipoPermissao != "T")
+        if (this._TipoPermissao != "T")
         {
           try
           {

@@ -970,5 +970,65 @@ namespace DrasaZa.business {
 
         #endregion
 
+
+        private string _bol_banco;
+        public string bol_banco {
+            get {
+                return this._bol_banco;
+            }
+            set {
+                this._bol_banco = value;
+            }
+        }
+
+        private string _chave_nfe;
+        public string chave_nfe {
+            get {
+                return this._chave_nfe;
+            }
+            set {
+                this._chave_nfe = value;
+            }
+        }
+
+        private string _motivo_canc_nfe;
+        public string motivo_canc_nfe {
+            get {
+                return this._motivo_canc_nfe;
+            }
+            set {
+                this._motivo_canc_nfe = value;
+            }
+        }
+
+        private string _protocolo_nfe;
+        public string protocolo_nfe {
+            get {
+                return this._protocolo_nfe;
+            }
+            set {
+                this._protocolo_nfe = value;
+            }
+        }
+
+        private string _recibo_nfe;
+        public string recibo_nfe {
+            get {
+                return this._recibo_nfe;
+            }
+            set {
+                this._recibo_nfe = value;
+            }
+        }
+
+        private string _dupl_cancelada;
+        public string dupl_cancelada {
+            get {
+                return this._dupl_cancelada;
+            }
+            set {
+                this._dupl_cancelada = value;
+            }
+        }
     }
 }

@@ -1091,5 +1091,57 @@ namespace DrasaZa.business
             Especial = 10,
             Outros = 11
         }
+
+        /// <summary>
+        /// Report grouping options, numbered like ContasPagar.TipoQuebraRelatorio.
+        /// </summary>
+        public enum TipoQuebraRelatorio
+        {
+            Sem_Quebra = 1,
+            Centro_Custo = 2,
+            Centro_Custo_e_Sub_Centro_Custo = 3,
+            Cliente = 4,
+            Forma_Pagamento = 5,
+            PorTitulo = 6
+        }
+
+        private string _parcela;
+
+        public string parcela
+        {
+            get { return _parcela; }
+            set { _parcela = value; }
+        }
+
+        private string _inf_complementar;
+
+        public string inf_complementar
+        {
+            get { return _inf_complementar; }
+            set { _inf_complementar = value; }
+        }
+
+        private bool _selecionar;
+
+        public bool selecionar
+        {
+            get { return _selecionar; }
+            set { _selecionar = value; }
+        }
+
+        /// <summary>
+        /// The digits of numr_dupl as a number (0 when it has none), so titles sort numerically.
+        /// </summary>
+        public long numr_dupl_only_number
+        {
+            get
+            {
+                string digitos = string.Empty;
+                foreach (char c in _numr_dupl ?? string.Empty)
+                    if (char.IsDigit(c)) digitos += c;
+                long numero;
+                return long.TryParse(digitos, out numero) ? numero : 0;
+            }
+        }
     }
 }

@@ -1,0 +1,723 @@
+// Designer part: the controls the form's code uses, laid out plainly.
+namespace VendaBalcao
+{
+    partial class frmContasReceber2
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dtgParcelas = new System.Windows.Forms.DataGridView();
+            this.cmbEmpresaLancamento = new System.Windows.Forms.ComboBox();
+            this.cmbBancoLancamento = new System.Windows.Forms.ComboBox();
+            this.cmbCentroDeCusto = new System.Windows.Forms.ComboBox();
+            this.cmbSubCentroDeCusto = new System.Windows.Forms.ComboBox();
+            this.txtCnpjCliente = new System.Windows.Forms.TextBox();
+            this.txtNomeCliente = new System.Windows.Forms.TextBox();
+            this.txtDocumento = new System.Windows.Forms.TextBox();
+            this.lblAlteradoPor = new System.Windows.Forms.Label();
+            this.lblCadastradoPor = new System.Windows.Forms.Label();
+            this.txtTitulo = new System.Windows.Forms.TextBox();
+            this.txtNotaFiscal = new System.Windows.Forms.TextBox();
+            this.txtValorTitulo = new System.Windows.Forms.TextBox();
+            this.txtDtEmissao = new System.Windows.Forms.MaskedTextBox();
+            this.txtQtdeParcelas = new System.Windows.Forms.TextBox();
+            this.txtVlrTotalTitulo = new System.Windows.Forms.TextBox();
+            this.btnModalCliente = new System.Windows.Forms.Button();
+            this.btnAdicionarCliente = new System.Windows.Forms.Button();
+            this.tbcContasReceber = new System.Windows.Forms.TabControl();
+            this.dtgConsultaLancamento = new System.Windows.Forms.DataGridView();
+            this.cmbBancoConsulta = new System.Windows.Forms.ComboBox();
+            this.cmbEmpresaConsulta = new System.Windows.Forms.ComboBox();
+            this.pnlStatus = new System.Windows.Forms.Panel();
+            this.lblAviso = new System.Windows.Forms.Label();
+            this.txtTotalReceber = new System.Windows.Forms.TextBox();
+            this.txtTotalRecebido = new System.Windows.Forms.TextBox();
+            this.txtTotalCancelado = new System.Windows.Forms.TextBox();
+            this.btnSalvaLancto = new System.Windows.Forms.Button();
+            this.btnNovoLancto = new System.Windows.Forms.Button();
+            this.btnLimparLancto = new System.Windows.Forms.Button();
+            this.txtTituloConsulta = new System.Windows.Forms.TextBox();
+            this.tabConsulta = new System.Windows.Forms.TabPage();
+            this.tabLancamento = new System.Windows.Forms.TabPage();
+            this.btnPesquisarConsulta = new System.Windows.Forms.Button();
+            this.btnGerarRem = new System.Windows.Forms.Button();
+            this.btnEnviarEmail = new System.Windows.Forms.Button();
+            this.btnImprimir = new System.Windows.Forms.Button();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.btnGeraParcelas = new System.Windows.Forms.Button();
+            this.rdbDescontoPercentual = new System.Windows.Forms.RadioButton();
+            this.rdbDescontoValor = new System.Windows.Forms.RadioButton();
+            this.txtValorDesconto = new System.Windows.Forms.TextBox();
+            this.rdbJurosPercentual = new System.Windows.Forms.RadioButton();
+            this.rdbJurosValor = new System.Windows.Forms.RadioButton();
+            this.txtValorJuros = new System.Windows.Forms.TextBox();
+            this.rdbMultaPercentual = new System.Windows.Forms.RadioButton();
+            this.rdbMultaValor = new System.Windows.Forms.RadioButton();
+            this.txtValorMulta = new System.Windows.Forms.TextBox();
+            this.txtDiasDesconto = new System.Windows.Forms.TextBox();
+            this.txtDtPrimeiroVencto = new System.Windows.Forms.MaskedTextBox();
+            this.txtObsLancto = new System.Windows.Forms.TextBox();
+            this.txtCtaReduzida = new System.Windows.Forms.TextBox();
+            this.txtDescricaoConta = new System.Windows.Forms.TextBox();
+            this.btnModalDocumento = new System.Windows.Forms.Button();
+            this.btnAdicionarDocumento = new System.Windows.Forms.Button();
+            this.fk_id_tipo_pagto = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgParcelas)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgConsultaLancamento)).BeginInit();
+            this.SuspendLayout();
+            // dtgParcelas
+            this.dtgParcelas.Name = "dtgParcelas";
+            this.dtgParcelas.Location = new System.Drawing.Point(8, 8);
+            this.dtgParcelas.Size = new System.Drawing.Size(950, 200);
+            this.dtgParcelas.AllowUserToAddRows = false;
+            this.dtgParcelas.AllowUserToDeleteRows = false;
+            this.dtgParcelas.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            var col_dtgParcelas_parcela_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_parcela_parcelas.Name = "parcela_parcelas";
+            col_dtgParcelas_parcela_parcelas.DataPropertyName = "parcela";
+            col_dtgParcelas_parcela_parcelas.HeaderText = "parcela";
+            var col_dtgParcelas_data_vencimento_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_data_vencimento_parcelas.Name = "data_vencimento_parcelas";
+            col_dtgParcelas_data_vencimento_parcelas.DataPropertyName = "data_vencimento";
+            col_dtgParcelas_data_vencimento_parcelas.HeaderText = "data_vencimento";
+            var col_dtgParcelas_valor_receber_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_valor_receber_parcelas.Name = "valor_receber_parcelas";
+            col_dtgParcelas_valor_receber_parcelas.DataPropertyName = "valor_receber";
+            col_dtgParcelas_valor_receber_parcelas.HeaderText = "valor_receber";
+            var col_dtgParcelas_dsc_status_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_dsc_status_parcelas.Name = "dsc_status_parcelas";
+            col_dtgParcelas_dsc_status_parcelas.DataPropertyName = "dsc_status";
+            col_dtgParcelas_dsc_status_parcelas.HeaderText = "dsc_status";
+            var col_dtgParcelas_boleto = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgParcelas_boleto.Name = "boleto";
+            col_dtgParcelas_boleto.DataPropertyName = "boleto";
+            col_dtgParcelas_boleto.HeaderText = "boleto";
+            col_dtgParcelas_boleto.Width = 30;
+            var col_dtgParcelas_baixar = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgParcelas_baixar.Name = "baixar";
+            col_dtgParcelas_baixar.DataPropertyName = "baixar";
+            col_dtgParcelas_baixar.HeaderText = "baixar";
+            col_dtgParcelas_baixar.Width = 30;
+            var col_dtgParcelas_cancelar = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgParcelas_cancelar.Name = "cancelar";
+            col_dtgParcelas_cancelar.DataPropertyName = "cancelar";
+            col_dtgParcelas_cancelar.HeaderText = "cancelar";
+            col_dtgParcelas_cancelar.Width = 30;
+            var col_dtgParcelas_estornar = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgParcelas_estornar.Name = "estornar";
+            col_dtgParcelas_estornar.DataPropertyName = "estornar";
+            col_dtgParcelas_estornar.HeaderText = "estornar";
+            col_dtgParcelas_estornar.Width = 30;
+            var col_dtgParcelas_anexo = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgParcelas_anexo.Name = "anexo";
+            col_dtgParcelas_anexo.DataPropertyName = "anexo";
+            col_dtgParcelas_anexo.HeaderText = "anexo";
+            col_dtgParcelas_anexo.Width = 30;
+            this.fk_id_tipo_pagto.Name = "fk_id_tipo_pagto";
+            this.fk_id_tipo_pagto.DataPropertyName = "fk_id_tipo_pagto";
+            this.fk_id_tipo_pagto.HeaderText = "fk_id_tipo_pagto";
+            var col_dtgParcelas_num_cheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_num_cheque.Name = "num_cheque";
+            col_dtgParcelas_num_cheque.DataPropertyName = "num_cheque";
+            col_dtgParcelas_num_cheque.HeaderText = "num_cheque";
+            var col_dtgParcelas_status_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_status_parcelas.Name = "status_parcelas";
+            col_dtgParcelas_status_parcelas.DataPropertyName = "status";
+            col_dtgParcelas_status_parcelas.HeaderText = "status";
+            var col_dtgParcelas_cod_dupl_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_cod_dupl_parcelas.Name = "cod_dupl_parcelas";
+            col_dtgParcelas_cod_dupl_parcelas.DataPropertyName = "cod_dupl";
+            col_dtgParcelas_cod_dupl_parcelas.HeaderText = "cod_dupl";
+            var col_dtgParcelas_data_pagamento_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_data_pagamento_parcelas.Name = "data_pagamento_parcelas";
+            col_dtgParcelas_data_pagamento_parcelas.DataPropertyName = "data_pagamento";
+            col_dtgParcelas_data_pagamento_parcelas.HeaderText = "data_pagamento";
+            var col_dtgParcelas_dt_cancelamento_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_dt_cancelamento_parcelas.Name = "dt_cancelamento_parcelas";
+            col_dtgParcelas_dt_cancelamento_parcelas.DataPropertyName = "dt_cancelamento";
+            col_dtgParcelas_dt_cancelamento_parcelas.HeaderText = "dt_cancelamento";
+            var col_dtgParcelas_cancelado_por_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_cancelado_por_parcelas.Name = "cancelado_por_parcelas";
+            col_dtgParcelas_cancelado_por_parcelas.DataPropertyName = "cancelado_por";
+            col_dtgParcelas_cancelado_por_parcelas.HeaderText = "cancelado_por";
+            var col_dtgParcelas_valor_baixa_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_valor_baixa_parcelas.Name = "valor_baixa_parcelas";
+            col_dtgParcelas_valor_baixa_parcelas.DataPropertyName = "valor_baixa";
+            col_dtgParcelas_valor_baixa_parcelas.HeaderText = "valor_baixa";
+            var col_dtgParcelas_fk_cod_dupl_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_fk_cod_dupl_parcelas.Name = "fk_cod_dupl_parcelas";
+            col_dtgParcelas_fk_cod_dupl_parcelas.DataPropertyName = "fk_cod_dupl";
+            col_dtgParcelas_fk_cod_dupl_parcelas.HeaderText = "fk_cod_dupl";
+            var col_dtgParcelas_fk_cod_plano_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_fk_cod_plano_parcelas.Name = "fk_cod_plano_parcelas";
+            col_dtgParcelas_fk_cod_plano_parcelas.DataPropertyName = "fk_cod_plano";
+            col_dtgParcelas_fk_cod_plano_parcelas.HeaderText = "fk_cod_plano";
+            var col_dtgParcelas_carteira_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_carteira_parcelas.Name = "carteira_parcelas";
+            col_dtgParcelas_carteira_parcelas.DataPropertyName = "carteira";
+            col_dtgParcelas_carteira_parcelas.HeaderText = "carteira";
+            var col_dtgParcelas_convenio_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_convenio_parcelas.Name = "convenio_parcelas";
+            col_dtgParcelas_convenio_parcelas.DataPropertyName = "convenio";
+            col_dtgParcelas_convenio_parcelas.HeaderText = "convenio";
+            var col_dtgParcelas_variacao_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_variacao_parcelas.Name = "variacao_parcelas";
+            col_dtgParcelas_variacao_parcelas.DataPropertyName = "variacao";
+            col_dtgParcelas_variacao_parcelas.HeaderText = "variacao";
+            var col_dtgParcelas_modalidade_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_modalidade_parcelas.Name = "modalidade_parcelas";
+            col_dtgParcelas_modalidade_parcelas.DataPropertyName = "modalidade";
+            col_dtgParcelas_modalidade_parcelas.HeaderText = "modalidade";
+            var col_dtgParcelas_seq_arquivo_rem_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_seq_arquivo_rem_parcelas.Name = "seq_arquivo_rem_parcelas";
+            col_dtgParcelas_seq_arquivo_rem_parcelas.DataPropertyName = "seq_arquivo_rem";
+            col_dtgParcelas_seq_arquivo_rem_parcelas.HeaderText = "seq_arquivo_rem";
+            var col_dtgParcelas_data_boleto_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_data_boleto_parcelas.Name = "data_boleto_parcelas";
+            col_dtgParcelas_data_boleto_parcelas.DataPropertyName = "data_boleto";
+            col_dtgParcelas_data_boleto_parcelas.HeaderText = "data_boleto";
+            var col_dtgParcelas_emails_boleto_parcelas = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgParcelas_emails_boleto_parcelas.Name = "emails_boleto_parcelas";
+            col_dtgParcelas_emails_boleto_parcelas.DataPropertyName = "emails_boleto";
+            col_dtgParcelas_emails_boleto_parcelas.HeaderText = "emails_boleto";
+            col_dtgParcelas_emails_boleto_parcelas.Width = 30;
+            var col_dtgParcelas_data_remessa_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_data_remessa_parcelas.Name = "data_remessa_parcelas";
+            col_dtgParcelas_data_remessa_parcelas.DataPropertyName = "data_remessa";
+            col_dtgParcelas_data_remessa_parcelas.HeaderText = "data_remessa";
+            var col_dtgParcelas_numr_controle_banco_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_numr_controle_banco_parcelas.Name = "numr_controle_banco_parcelas";
+            col_dtgParcelas_numr_controle_banco_parcelas.DataPropertyName = "numr_controle_banco";
+            col_dtgParcelas_numr_controle_banco_parcelas.HeaderText = "numr_controle_banco";
+            var col_dtgParcelas_nosso_numero_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_nosso_numero_parcelas.Name = "nosso_numero_parcelas";
+            col_dtgParcelas_nosso_numero_parcelas.DataPropertyName = "nosso_numero";
+            col_dtgParcelas_nosso_numero_parcelas.HeaderText = "nosso_numero";
+            var col_dtgParcelas_data_bordero_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_data_bordero_parcelas.Name = "data_bordero_parcelas";
+            col_dtgParcelas_data_bordero_parcelas.DataPropertyName = "data_bordero";
+            col_dtgParcelas_data_bordero_parcelas.HeaderText = "data_bordero";
+            var col_dtgParcelas_numero_documento_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_numero_documento_parcelas.Name = "numero_documento_parcelas";
+            col_dtgParcelas_numero_documento_parcelas.DataPropertyName = "numero_documento";
+            col_dtgParcelas_numero_documento_parcelas.HeaderText = "numero_documento";
+            var col_dtgParcelas_fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgParcelas_fk_cheque_grupo.Name = "fk_cheque_grupo";
+            col_dtgParcelas_fk_cheque_grupo.DataPropertyName = "fk_cheque_grupo";
+            col_dtgParcelas_fk_cheque_grupo.HeaderText = "fk_cheque_grupo";
+            this.dtgParcelas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                col_dtgParcelas_parcela_parcelas,
+                col_dtgParcelas_data_vencimento_parcelas,
+                col_dtgParcelas_valor_receber_parcelas,
+                col_dtgParcelas_dsc_status_parcelas,
+                col_dtgParcelas_boleto,
+                col_dtgParcelas_baixar,
+                col_dtgParcelas_cancelar,
+                col_dtgParcelas_estornar,
+                col_dtgParcelas_anexo,
+                this.fk_id_tipo_pagto,
+                col_dtgParcelas_num_cheque,
+                col_dtgParcelas_status_parcelas,
+                col_dtgParcelas_cod_dupl_parcelas,
+                col_dtgParcelas_data_pagamento_parcelas,
+                col_dtgParcelas_dt_cancelamento_parcelas,
+                col_dtgParcelas_cancelado_por_parcelas,
+                col_dtgParcelas_valor_baixa_parcelas,
+                col_dtgParcelas_fk_cod_dupl_parcelas,
+                col_dtgParcelas_fk_cod_plano_parcelas,
+                col_dtgParcelas_carteira_parcelas,
+                col_dtgParcelas_convenio_parcelas,
+                col_dtgParcelas_variacao_parcelas,
+                col_dtgParcelas_modalidade_parcelas,
+                col_dtgParcelas_seq_arquivo_rem_parcelas,
+                col_dtgParcelas_data_boleto_parcelas,
+                col_dtgParcelas_emails_boleto_parcelas,
+                col_dtgParcelas_data_remessa_parcelas,
+                col_dtgParcelas_numr_controle_banco_parcelas,
+                col_dtgParcelas_nosso_numero_parcelas,
+                col_dtgParcelas_data_bordero_parcelas,
+                col_dtgParcelas_numero_documento_parcelas,
+                col_dtgParcelas_fk_cheque_grupo});
+            // cmbEmpresaLancamento
+            this.cmbEmpresaLancamento.Name = "cmbEmpresaLancamento";
+            this.cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 214);
+            this.cmbEmpresaLancamento.Size = new System.Drawing.Size(150, 21);
+            this.cmbEmpresaLancamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // cmbBancoLancamento
+            this.cmbBancoLancamento.Name = "cmbBancoLancamento";
+            this.cmbBancoLancamento.Location = new System.Drawing.Point(164, 214);
+            this.cmbBancoLancamento.Size = new System.Drawing.Size(150, 21);
+            this.cmbBancoLancamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // cmbCentroDeCusto
+            this.cmbCentroDeCusto.Name = "cmbCentroDeCusto";
+            this.cmbCentroDeCusto.Location = new System.Drawing.Point(320, 214);
+            this.cmbCentroDeCusto.Size = new System.Drawing.Size(150, 21);
+            this.cmbCentroDeCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // cmbSubCentroDeCusto
+            this.cmbSubCentroDeCusto.Name = "cmbSubCentroDeCusto";
+            this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(476, 214);
+            this.cmbSubCentroDeCusto.Size = new System.Drawing.Size(150, 21);
+            this.cmbSubCentroDeCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtCnpjCliente
+            this.txtCnpjCliente.Name = "txtCnpjCliente";
+            this.txtCnpjCliente.Location = new System.Drawing.Point(632, 214);
+            this.txtCnpjCliente.Size = new System.Drawing.Size(150, 20);
+            // txtNomeCliente
+            this.txtNomeCliente.Name = "txtNomeCliente";
+            this.txtNomeCliente.Location = new System.Drawing.Point(788, 214);
+            this.txtNomeCliente.Size = new System.Drawing.Size(150, 20);
+            // txtDocumento
+            this.txtDocumento.Name = "txtDocumento";
+            this.txtDocumento.Location = new System.Drawing.Point(8, 241);
+            this.txtDocumento.Size = new System.Drawing.Size(150, 20);
+            // lblAlteradoPor
+            this.lblAlteradoPor.Name = "lblAlteradoPor";
+            this.lblAlteradoPor.Location = new System.Drawing.Point(164, 241);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblAlteradoPor.Text = "Alterado Por";
+            // lblCadastradoPor
+            this.lblCadastradoPor.Name = "lblCadastradoPor";
+            this.lblCadastradoPor.Location = new System.Drawing.Point(280, 241);
+            this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblCadastradoPor.Text = "Cadastrado Por";
+            // txtTitulo
+            this.txtTitulo.Name = "txtTitulo";
+            this.txtTitulo.Location = new System.Drawing.Point(396, 241);
+            this.txtTitulo.Size = new System.Drawing.Size(150, 20);
+            // txtNotaFiscal
+            this.txtNotaFiscal.Name = "txtNotaFiscal";
+            this.txtNotaFiscal.Location = new System.Drawing.Point(552, 241);
+            this.txtNotaFiscal.Size = new System.Drawing.Size(150, 20);
+            // txtValorTitulo
+            this.txtValorTitulo.Name = "txtValorTitulo";
+            this.txtValorTitulo.Location = new System.Drawing.Point(708, 241);
+            this.txtValorTitulo.Size = new System.Drawing.Size(150, 20);
+            // txtDtEmissao
+            this.txtDtEmissao.Name = "txtDtEmissao";
+            this.txtDtEmissao.Location = new System.Drawing.Point(864, 241);
+            this.txtDtEmissao.Size = new System.Drawing.Size(90, 20);
+            this.txtDtEmissao.Mask = "00/00/0000";
+            this.txtDtEmissao.ValidatingType = typeof(System.DateTime);
+            // txtQtdeParcelas
+            this.txtQtdeParcelas.Name = "txtQtdeParcelas";
+            this.txtQtdeParcelas.Location = new System.Drawing.Point(8, 267);
+            this.txtQtdeParcelas.Size = new System.Drawing.Size(150, 20);
+            // txtVlrTotalTitulo
+            this.txtVlrTotalTitulo.Name = "txtVlrTotalTitulo";
+            this.txtVlrTotalTitulo.Location = new System.Drawing.Point(164, 267);
+            this.txtVlrTotalTitulo.Size = new System.Drawing.Size(150, 20);
+            // btnModalCliente
+            this.btnModalCliente.Name = "btnModalCliente";
+            this.btnModalCliente.Location = new System.Drawing.Point(320, 267);
+            this.btnModalCliente.Size = new System.Drawing.Size(110, 25);
+            this.btnModalCliente.Text = "Modal Cliente";
+            // btnAdicionarCliente
+            this.btnAdicionarCliente.Name = "btnAdicionarCliente";
+            this.btnAdicionarCliente.Location = new System.Drawing.Point(436, 267);
+            this.btnAdicionarCliente.Size = new System.Drawing.Size(110, 25);
+            this.btnAdicionarCliente.Text = "Adicionar Cliente";
+            // tbcContasReceber
+            this.tbcContasReceber.Name = "tbcContasReceber";
+            this.tbcContasReceber.Dock = System.Windows.Forms.DockStyle.Fill;
+            // dtgConsultaLancamento
+            this.dtgConsultaLancamento.Name = "dtgConsultaLancamento";
+            this.dtgConsultaLancamento.Location = new System.Drawing.Point(8, 8);
+            this.dtgConsultaLancamento.Size = new System.Drawing.Size(950, 200);
+            this.dtgConsultaLancamento.AllowUserToAddRows = false;
+            this.dtgConsultaLancamento.AllowUserToDeleteRows = false;
+            this.dtgConsultaLancamento.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            var col_dtgConsultaLancamento_editar = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgConsultaLancamento_editar.Name = "editar";
+            col_dtgConsultaLancamento_editar.DataPropertyName = "editar";
+            col_dtgConsultaLancamento_editar.HeaderText = "editar";
+            col_dtgConsultaLancamento_editar.Width = 30;
+            var col_dtgConsultaLancamento_numr_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_numr_dupl.Name = "numr_dupl";
+            col_dtgConsultaLancamento_numr_dupl.DataPropertyName = "numr_dupl";
+            col_dtgConsultaLancamento_numr_dupl.HeaderText = "numr_dupl";
+            var col_dtgConsultaLancamento_nome_clie_doc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_nome_clie_doc.Name = "nome_clie_doc";
+            col_dtgConsultaLancamento_nome_clie_doc.DataPropertyName = "nome_clie_doc";
+            col_dtgConsultaLancamento_nome_clie_doc.HeaderText = "nome_clie_doc";
+            var col_dtgConsultaLancamento_data_vencimento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_data_vencimento.Name = "data_vencimento";
+            col_dtgConsultaLancamento_data_vencimento.DataPropertyName = "data_vencimento";
+            col_dtgConsultaLancamento_data_vencimento.HeaderText = "data_vencimento";
+            var col_dtgConsultaLancamento_valor_receber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_valor_receber.Name = "valor_receber";
+            col_dtgConsultaLancamento_valor_receber.DataPropertyName = "valor_receber";
+            col_dtgConsultaLancamento_valor_receber.HeaderText = "valor_receber";
+            var col_dtgConsultaLancamento_dsc_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_dsc_status.Name = "dsc_status";
+            col_dtgConsultaLancamento_dsc_status.DataPropertyName = "dsc_status";
+            col_dtgConsultaLancamento_dsc_status.HeaderText = "dsc_status";
+            var col_dtgConsultaLancamento_baixar_dupl = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgConsultaLancamento_baixar_dupl.Name = "baixar_dupl";
+            col_dtgConsultaLancamento_baixar_dupl.DataPropertyName = "baixar_dupl";
+            col_dtgConsultaLancamento_baixar_dupl.HeaderText = "baixar_dupl";
+            col_dtgConsultaLancamento_baixar_dupl.Width = 30;
+            var col_dtgConsultaLancamento_cancelar_dupl = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgConsultaLancamento_cancelar_dupl.Name = "cancelar_dupl";
+            col_dtgConsultaLancamento_cancelar_dupl.DataPropertyName = "cancelar_dupl";
+            col_dtgConsultaLancamento_cancelar_dupl.HeaderText = "cancelar_dupl";
+            col_dtgConsultaLancamento_cancelar_dupl.Width = 30;
+            var col_dtgConsultaLancamento_estornar_dupl = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgConsultaLancamento_estornar_dupl.Name = "estornar_dupl";
+            col_dtgConsultaLancamento_estornar_dupl.DataPropertyName = "estornar_dupl";
+            col_dtgConsultaLancamento_estornar_dupl.HeaderText = "estornar_dupl";
+            col_dtgConsultaLancamento_estornar_dupl.Width = 30;
+            var col_dtgConsultaLancamento_anexo_dupl = new System.Windows.Forms.DataGridViewImageColumn();
+            col_dtgConsultaLancamento_anexo_dupl.Name = "anexo_dupl";
+            col_dtgConsultaLancamento_anexo_dupl.DataPropertyName = "anexo_dupl";
+            col_dtgConsultaLancamento_anexo_dupl.HeaderText = "anexo_dupl";
+            col_dtgConsultaLancamento_anexo_dupl.Width = 30;
+            var col_dtgConsultaLancamento_check = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            col_dtgConsultaLancamento_check.Name = "check";
+            col_dtgConsultaLancamento_check.DataPropertyName = "selecionar";
+            col_dtgConsultaLancamento_check.HeaderText = "selecionar";
+            var col_dtgConsultaLancamento_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_status.Name = "status";
+            col_dtgConsultaLancamento_status.DataPropertyName = "status";
+            col_dtgConsultaLancamento_status.HeaderText = "status";
+            var col_dtgConsultaLancamento_fk_cod_emp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_fk_cod_emp.Name = "fk_cod_emp";
+            col_dtgConsultaLancamento_fk_cod_emp.DataPropertyName = "fk_cod_emp";
+            col_dtgConsultaLancamento_fk_cod_emp.HeaderText = "fk_cod_emp";
+            var col_dtgConsultaLancamento_id_cta_receber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_id_cta_receber.Name = "id_cta_receber";
+            col_dtgConsultaLancamento_id_cta_receber.DataPropertyName = "id_cta_receber";
+            col_dtgConsultaLancamento_id_cta_receber.HeaderText = "id_cta_receber";
+            var col_dtgConsultaLancamento_cod_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_cod_dupl.Name = "cod_dupl";
+            col_dtgConsultaLancamento_cod_dupl.DataPropertyName = "cod_dupl";
+            col_dtgConsultaLancamento_cod_dupl.HeaderText = "cod_dupl";
+            var col_dtgConsultaLancamento_fk_cod_clie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_fk_cod_clie.Name = "fk_cod_clie";
+            col_dtgConsultaLancamento_fk_cod_clie.DataPropertyName = "fk_cod_clie";
+            col_dtgConsultaLancamento_fk_cod_clie.HeaderText = "fk_cod_clie";
+            var col_dtgConsultaLancamento_fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtgConsultaLancamento_fk_cheque_grupo.Name = "fk_cheque_grupo";
+            col_dtgConsultaLancamento_fk_cheque_grupo.DataPropertyName = "fk_cheque_grupo";
+            col_dtgConsultaLancamento_fk_cheque_grupo.HeaderText = "fk_cheque_grupo";
+            this.dtgConsultaLancamento.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                col_dtgConsultaLancamento_editar,
+                col_dtgConsultaLancamento_numr_dupl,
+                col_dtgConsultaLancamento_nome_clie_doc,
+                col_dtgConsultaLancamento_data_vencimento,
+                col_dtgConsultaLancamento_valor_receber,
+                col_dtgConsultaLancamento_dsc_status,
+                col_dtgConsultaLancamento_baixar_dupl,
+                col_dtgConsultaLancamento_cancelar_dupl,
+                col_dtgConsultaLancamento_estornar_dupl,
+                col_dtgConsultaLancamento_anexo_dupl,
+                col_dtgConsultaLancamento_check,
+                col_dtgConsultaLancamento_status,
+                col_dtgConsultaLancamento_fk_cod_emp,
+                col_dtgConsultaLancamento_id_cta_receber,
+                col_dtgConsultaLancamento_cod_dupl,
+                col_dtgConsultaLancamento_fk_cod_clie,
+                col_dtgConsultaLancamento_fk_cheque_grupo});
+            // cmbBancoConsulta
+            this.cmbBancoConsulta.Name = "cmbBancoConsulta";
+            this.cmbBancoConsulta.Location = new System.Drawing.Point(8, 214);
+            this.cmbBancoConsulta.Size = new System.Drawing.Size(150, 21);
+            this.cmbBancoConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // cmbEmpresaConsulta
+            this.cmbEmpresaConsulta.Name = "cmbEmpresaConsulta";
+            this.cmbEmpresaConsulta.Location = new System.Drawing.Point(164, 214);
+            this.cmbEmpresaConsulta.Size = new System.Drawing.Size(150, 21);
+            this.cmbEmpresaConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // pnlStatus
+            this.pnlStatus.Name = "pnlStatus";
+            this.pnlStatus.Location = new System.Drawing.Point(320, 214);
+            this.pnlStatus.Size = new System.Drawing.Size(300, 40);
+            // lblAviso
+            this.lblAviso.Name = "lblAviso";
+            this.lblAviso.Location = new System.Drawing.Point(626, 214);
+            this.lblAviso.Size = new System.Drawing.Size(110, 15);
+            this.lblAviso.Text = "Aviso";
+            // txtTotalReceber
+            this.txtTotalReceber.Name = "txtTotalReceber";
+            this.txtTotalReceber.Location = new System.Drawing.Point(742, 214);
+            this.txtTotalReceber.Size = new System.Drawing.Size(150, 20);
+            // txtTotalRecebido
+            this.txtTotalRecebido.Name = "txtTotalRecebido";
+            this.txtTotalRecebido.Location = new System.Drawing.Point(8, 260);
+            this.txtTotalRecebido.Size = new System.Drawing.Size(150, 20);
+            // txtTotalCancelado
+            this.txtTotalCancelado.Name = "txtTotalCancelado";
+            this.txtTotalCancelado.Location = new System.Drawing.Point(164, 260);
+            this.txtTotalCancelado.Size = new System.Drawing.Size(150, 20);
+            // btnSalvaLancto
+            this.btnSalvaLancto.Name = "btnSalvaLancto";
+            this.btnSalvaLancto.Location = new System.Drawing.Point(552, 267);
+            this.btnSalvaLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnSalvaLancto.Text = "Salva Lancto";
+            // btnNovoLancto
+            this.btnNovoLancto.Name = "btnNovoLancto";
+            this.btnNovoLancto.Location = new System.Drawing.Point(668, 267);
+            this.btnNovoLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnNovoLancto.Text = "Novo Lancto";
+            // btnLimparLancto
+            this.btnLimparLancto.Name = "btnLimparLancto";
+            this.btnLimparLancto.Location = new System.Drawing.Point(784, 267);
+            this.btnLimparLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparLancto.Text = "Limpar Lancto";
+            // txtTituloConsulta
+            this.txtTituloConsulta.Name = "txtTituloConsulta";
+            this.txtTituloConsulta.Location = new System.Drawing.Point(320, 260);
+            this.txtTituloConsulta.Size = new System.Drawing.Size(150, 20);
+            // tabConsulta
+            this.tabConsulta.Name = "tabConsulta";
+            this.tabConsulta.Text = "Consulta";
+            this.tabConsulta.AutoScroll = true;
+            this.tabConsulta.UseVisualStyleBackColor = true;
+            // tabLancamento
+            this.tabLancamento.Name = "tabLancamento";
+            this.tabLancamento.Text = "Lancamento";
+            this.tabLancamento.AutoScroll = true;
+            this.tabLancamento.UseVisualStyleBackColor = true;
+            // btnPesquisarConsulta
+            this.btnPesquisarConsulta.Name = "btnPesquisarConsulta";
+            this.btnPesquisarConsulta.Location = new System.Drawing.Point(476, 260);
+            this.btnPesquisarConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarConsulta.Text = "Pesquisar Consulta";
+            // btnGerarRem
+            this.btnGerarRem.Name = "btnGerarRem";
+            this.btnGerarRem.Location = new System.Drawing.Point(592, 260);
+            this.btnGerarRem.Size = new System.Drawing.Size(110, 25);
+            this.btnGerarRem.Text = "Gerar Rem";
+            // btnEnviarEmail
+            this.btnEnviarEmail.Name = "btnEnviarEmail";
+            this.btnEnviarEmail.Location = new System.Drawing.Point(708, 260);
+            this.btnEnviarEmail.Size = new System.Drawing.Size(110, 25);
+            this.btnEnviarEmail.Text = "Enviar Email";
+            // btnImprimir
+            this.btnImprimir.Name = "btnImprimir";
+            this.btnImprimir.Location = new System.Drawing.Point(824, 260);
+            this.btnImprimir.Size = new System.Drawing.Size(110, 25);
+            this.btnImprimir.Text = "Imprimir";
+            // lblStatus
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Location = new System.Drawing.Point(8, 298);
+            this.lblStatus.Size = new System.Drawing.Size(110, 15);
+            this.lblStatus.Text = "Status";
+            // btnGeraParcelas
+            this.btnGeraParcelas.Name = "btnGeraParcelas";
+            this.btnGeraParcelas.Location = new System.Drawing.Point(124, 298);
+            this.btnGeraParcelas.Size = new System.Drawing.Size(110, 25);
+            this.btnGeraParcelas.Text = "Gera Parcelas";
+            // rdbDescontoPercentual
+            this.rdbDescontoPercentual.Name = "rdbDescontoPercentual";
+            this.rdbDescontoPercentual.Location = new System.Drawing.Point(240, 298);
+            this.rdbDescontoPercentual.Size = new System.Drawing.Size(120, 20);
+            this.rdbDescontoPercentual.Text = "Desconto Percentual";
+            // rdbDescontoValor
+            this.rdbDescontoValor.Name = "rdbDescontoValor";
+            this.rdbDescontoValor.Location = new System.Drawing.Point(366, 298);
+            this.rdbDescontoValor.Size = new System.Drawing.Size(120, 20);
+            this.rdbDescontoValor.Text = "Desconto Valor";
+            // txtValorDesconto
+            this.txtValorDesconto.Name = "txtValorDesconto";
+            this.txtValorDesconto.Location = new System.Drawing.Point(492, 298);
+            this.txtValorDesconto.Size = new System.Drawing.Size(150, 20);
+            // rdbJurosPercentual
+            this.rdbJurosPercentual.Name = "rdbJurosPercentual";
+            this.rdbJurosPercentual.Location = new System.Drawing.Point(648, 298);
+            this.rdbJurosPercentual.Size = new System.Drawing.Size(120, 20);
+            this.rdbJurosPercentual.Text = "Juros Percentual";
+            // rdbJurosValor
+            this.rdbJurosValor.Name = "rdbJurosValor";
+            this.rdbJurosValor.Location = new System.Drawing.Point(774, 298);
+            this.rdbJurosValor.Size = new System.Drawing.Size(120, 20);
+            this.rdbJurosValor.Text = "Juros Valor";
+            // txtValorJuros
+            this.txtValorJuros.Name = "txtValorJuros";
+            this.txtValorJuros.Location = new System.Drawing.Point(8, 329);
+            this.txtValorJuros.Size = new System.Drawing.Size(150, 20);
+            // rdbMultaPercentual
+            this.rdbMultaPercentual.Name = "rdbMultaPercentual";
+            this.rdbMultaPercentual.Location = new System.Drawing.Point(164, 329);
+            this.rdbMultaPercentual.Size = new System.Drawing.Size(120, 20);
+            this.rdbMultaPercentual.Text = "Multa Percentual";
+            // rdbMultaValor
+            this.rdbMultaValor.Name = "rdbMultaValor";
+            this.rdbMultaValor.Location = new System.Drawing.Point(290, 329);
+            this.rdbMultaValor.Size = new System.Drawing.Size(120, 20);
+            this.rdbMultaValor.Text = "Multa Valor";
+            // txtValorMulta
+            this.txtValorMulta.Name = "txtValorMulta";
+            this.txtValorMulta.Location = new System.Drawing.Point(416, 329);
+            this.txtValorMulta.Size = new System.Drawing.Size(150, 20);
+            // txtDiasDesconto
+            this.txtDiasDesconto.Name = "txtDiasDesconto";
+            this.txtDiasDesconto.Location = new System.Drawing.Point(572, 329);
+            this.txtDiasDesconto.Size = new System.Drawing.Size(150, 20);
+            // txtDtPrimeiroVencto
+            this.txtDtPrimeiroVencto.Name = "txtDtPrimeiroVencto";
+            this.txtDtPrimeiroVencto.Location = new System.Drawing.Point(728, 329);
+            this.txtDtPrimeiroVencto.Size = new System.Drawing.Size(90, 20);
+            this.txtDtPrimeiroVencto.Mask = "00/00/0000";
+            this.txtDtPrimeiroVencto.ValidatingType = typeof(System.DateTime);
+            // txtObsLancto
+            this.txtObsLancto.Name = "txtObsLancto";
+            this.txtObsLancto.Location = new System.Drawing.Point(824, 329);
+            this.txtObsLancto.Size = new System.Drawing.Size(150, 20);
+            // txtCtaReduzida
+            this.txtCtaReduzida.Name = "txtCtaReduzida";
+            this.txtCtaReduzida.Location = new System.Drawing.Point(8, 355);
+            this.txtCtaReduzida.Size = new System.Drawing.Size(150, 20);
+            // txtDescricaoConta
+            this.txtDescricaoConta.Name = "txtDescricaoConta";
+            this.txtDescricaoConta.Location = new System.Drawing.Point(164, 355);
+            this.txtDescricaoConta.Size = new System.Drawing.Size(150, 20);
+            // btnModalDocumento
+            this.btnModalDocumento.Name = "btnModalDocumento";
+            this.btnModalDocumento.Location = new System.Drawing.Point(320, 355);
+            this.btnModalDocumento.Size = new System.Drawing.Size(110, 25);
+            this.btnModalDocumento.Text = "Modal Documento";
+            // btnAdicionarDocumento
+            this.btnAdicionarDocumento.Name = "btnAdicionarDocumento";
+            this.btnAdicionarDocumento.Location = new System.Drawing.Point(436, 355);
+            this.btnAdicionarDocumento.Size = new System.Drawing.Size(110, 25);
+            this.btnAdicionarDocumento.Text = "Adicionar Documento";
+            this.tabLancamento.Controls.Add(this.dtgParcelas);
+            this.tabLancamento.Controls.Add(this.cmbEmpresaLancamento);
+            this.tabLancamento.Controls.Add(this.cmbBancoLancamento);
+            this.tabLancamento.Controls.Add(this.cmbCentroDeCusto);
+            this.tabLancamento.Controls.Add(this.cmbSubCentroDeCusto);
+            this.tabLancamento.Controls.Add(this.txtCnpjCliente);
+            this.tabLancamento.Controls.Add(this.txtNomeCliente);
+            this.tabLancamento.Controls.Add(this.txtDocumento);
+            this.tabLancamento.Controls.Add(this.lblAlteradoPor);
+            this.tabLancamento.Controls.Add(this.lblCadastradoPor);
+            this.tabLancamento.Controls.Add(this.txtTitulo);
+            this.tabLancamento.Controls.Add(this.txtNotaFiscal);
+            this.tabLancamento.Controls.Add(this.txtValorTitulo);
+            this.tabLancamento.Controls.Add(this.txtDtEmissao);
+            this.tabLancamento.Controls.Add(this.txtQtdeParcelas);
+            this.tabLancamento.Controls.Add(this.txtVlrTotalTitulo);
+            this.tabLancamento.Controls.Add(this.btnModalCliente);
+            this.tabLancamento.Controls.Add(this.btnAdicionarCliente);
+            this.tabLancamento.Controls.Add(this.btnSalvaLancto);
+            this.tabLancamento.Controls.Add(this.btnNovoLancto);
+            this.tabLancamento.Controls.Add(this.btnLimparLancto);
+            this.tabLancamento.Controls.Add(this.lblStatus);
+            this.tabLancamento.Controls.Add(this.btnGeraParcelas);
+            this.tabLancamento.Controls.Add(this.rdbDescontoPercentual);
+            this.tabLancamento.Controls.Add(this.rdbDescontoValor);
+            this.tabLancamento.Controls.Add(this.txtValorDesconto);
+            this.tabLancamento.Controls.Add(this.rdbJurosPercentual);
+            this.tabLancamento.Controls.Add(this.rdbJurosValor);
+            this.tabLancamento.Controls.Add(this.txtValorJuros);
+            this.tabLancamento.Controls.Add(this.rdbMultaPercentual);
+            this.tabLancamento.Controls.Add(this.rdbMultaValor);
+            this.tabLancamento.Controls.Add(this.txtValorMulta);
+            this.tabLancamento.Controls.Add(this.txtDiasDesconto);
+            this.tabLancamento.Controls.Add(this.txtDtPrimeiroVencto);
+            this.tabLancamento.Controls.Add(this.txtObsLancto);
+            this.tabLancamento.Controls.Add(this.txtCtaReduzida);
+            this.tabLancamento.Controls.Add(this.txtDescricaoConta);
+            this.tabLancamento.Controls.Add(this.btnModalDocumento);
+            this.tabLancamento.Controls.Add(this.btnAdicionarDocumento);
+            this.Controls.Add(this.tbcContasReceber);
+            this.tabConsulta.Controls.Add(this.dtgConsultaLancamento);
+            this.tabConsulta.Controls.Add(this.cmbBancoConsulta);
+            this.tabConsulta.Controls.Add(this.cmbEmpresaConsulta);
+            this.tabConsulta.Controls.Add(this.pnlStatus);
+            this.tabConsulta.Controls.Add(this.lblAviso);
+            this.tabConsulta.Controls.Add(this.txtTotalReceber);
+            this.tabConsulta.Controls.Add(this.txtTotalRecebido);
+            this.tabConsulta.Controls.Add(this.txtTotalCancelado);
+            this.tabConsulta.Controls.Add(this.txtTituloConsulta);
+            this.tabConsulta.Controls.Add(this.btnPesquisarConsulta);
+            this.tabConsulta.Controls.Add(this.btnGerarRem);
+            this.tabConsulta.Controls.Add(this.btnEnviarEmail);
+            this.tabConsulta.Controls.Add(this.btnImprimir);
+            this.tbcContasReceber.Controls.Add(this.tabConsulta);
+            this.tbcContasReceber.Controls.Add(this.tabLancamento);
+            this.btnGeraParcelas.Click += new System.EventHandler(this.btnGeraParcelas_Click);
+            this.btnSalvaLancto.Click += new System.EventHandler(this.btnSalvaLancto_Click);
+            this.btnLimparLancto.Click += new System.EventHandler(this.btnLimparLancto_Click);
+            this.dtgConsultaLancamento.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgConsultaLancamento_CellContentClick);
+            this.dtgConsultaLancamento.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgConsultaLancamento_CellClick);
+            this.dtgParcelas.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtgParcelas_DataBindingComplete);
+            this.dtgParcelas.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgParcelas_CellClick);
+            this.btnGerarRem.Click += new System.EventHandler(this.btnGerarRem_Click);
+            this.btnEnviarEmail.Click += new System.EventHandler(this.btnEnviarEmail_Click);
+            this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
+            this.btnPesquisarConsulta.Click += new System.EventHandler(this.btnPesquisarConsulta_Click);
+            this.cmbCentroDeCusto.SelectionChangeCommitted += new System.EventHandler(this.cmbCentroDeCusto_SelectionChangeCommitted);
+            this.dtgConsultaLancamento.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdPesqLancto_DataBindingComplete);
+            this.btnNovoLancto.Click += new System.EventHandler(this.btnNovoLcto_Click);
+            // frmContasReceber2
+            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.Name = "frmContasReceber2";
+            this.Text = "Contas a Receber";
+            this.AutoScroll = true;
+            ((System.ComponentModel.ISupportInitialize)(this.dtgParcelas)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgConsultaLancamento)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.DataGridView dtgParcelas;
+        private System.Windows.Forms.ComboBox cmbEmpresaLancamento;
+        private System.Windows.Forms.ComboBox cmbBancoLancamento;
+        private System.Windows.Forms.ComboBox cmbCentroDeCusto;
+        private System.Windows.Forms.ComboBox cmbSubCentroDeCusto;
+        private System.Windows.Forms.TextBox txtCnpjCliente;
+        private System.Windows.Forms.TextBox txtNomeCliente;
+        private System.Windows.Forms.TextBox txtDocumento;
+        private System.Windows.Forms.Label lblAlteradoPor;
+        private System.Windows.Forms.Label lblCadastradoPor;
+        private System.Windows.Forms.TextBox txtTitulo;
+        private System.Windows.Forms.TextBox txtNotaFiscal;
+        private System.Windows.Forms.TextBox txtValorTitulo;
+        private System.Windows.Forms.MaskedTextBox txtDtEmissao;
+        private System.Windows.Forms.TextBox txtQtdeParcelas;
+        private System.Windows.Forms.TextBox txtVlrTotalTitulo;
+        private System.Windows.Forms.Button btnModalCliente;
+        private System.Windows.Forms.Button btnAdicionarCliente;
+        private System.Windows.Forms.TabControl tbcContasReceber;
+        private System.Windows.Forms.DataGridView dtgConsultaLancamento;
+        private System.Windows.Forms.ComboBox cmbBancoConsulta;
+        private System.Windows.Forms.ComboBox cmbEmpresaConsulta;
+        private System.Windows.Forms.Panel pnlStatus;
+        private System.Windows.Forms.Label lblAviso;
+        private System.Windows.Forms.TextBox txtTotalReceber;
+        private System.Windows.Forms.TextBox txtTotalRecebido;
+        private System.Windows.Forms.TextBox txtTotalCancelado;
+        private System.Windows.Forms.Button btnSalvaLancto;
+        private System.Windows.Forms.Button btnNovoLancto;
+        private System.Windows.Forms.Button btnLimparLancto;
+        private System.Windows.Forms.TextBox txtTituloConsulta;
+        private System.Windows.Forms.TabPage tabConsulta;
+        private System.Windows.Forms.TabPage tabLancamento;
+        private System.Windows.Forms.Button btnPesquisarConsulta;
+        private System.Windows.Forms.Button btnGerarRem;
+        private System.Windows.Forms.Button btnEnviarEmail;
+        private System.Windows.Forms.Button btnImprimir;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.DataGridViewComboBoxColumn fk_id_tipo_pagto;
+        private System.Windows.Forms.Button btnGeraParcelas;
+        private System.Windows.Forms.RadioButton rdbDescontoPercentual;
+        private System.Windows.Forms.RadioButton rdbDescontoValor;
+        private System.Windows.Forms.TextBox txtValorDesconto;
+        private System.Windows.Forms.RadioButton rdbJurosPercentual;
+        private System.Windows.Forms.RadioButton rdbJurosValor;
+        private System.Windows.Forms.TextBox txtValorJuros;
+        private System.Windows.Forms.RadioButton rdbMultaPercentual;
+        private System.Windows.Forms.RadioButton rdbMultaValor;
+        private System.Windows.Forms.TextBox txtValorMulta;
+        private System.Windows.Forms.TextBox txtDiasDesconto;
+        private System.Windows.Forms.MaskedTextBox txtDtPrimeiroVencto;
+        private System.Windows.Forms.TextBox txtObsLancto;
+        private System.Windows.Forms.TextBox txtCtaReduzida;
+        private System.Windows.Forms.TextBox txtDescricaoConta;
+        private System.Windows.Forms.Button btnModalDocumento;
+        private System.Windows.Forms.Button btnAdicionarDocumento;
+    }
+}
