@@ -30,12 +30,12 @@ namespace VendaBalcao
 				decimal valor_jurostotalC = txtJuroCred == null || txtJuroCred.Text == ""  ? 0 : decimal.Parse(txtJuroCred.Text);			
 				
 				Cheque objChequeAtual = new Cheque();
-				objChequeAtual.cod_emp = int.Parse(cbxEmpresas.SelectedValue.ToString());
+				objChequeAtual.fk_cod_emp = int.Parse(cboEmpContasPagar.SelectedValue.ToString());
 				objChequeAtual.fk_cheque_grupo = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString());
 				
 				// Every later [0] index assumes the group has at least one cheque; an empty result
 				// throws.
-				List<Cheque> listChequeAtualGrupo = ChequeFacade.Instance.FindByChequeGrupo(objChequeAtual).Where(cn => cn.fk_cheque_grupo == int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString())).ToList();
+				List<Cheque> listChequeAtualGrupo = ChequeFacade.Instance.ListCheque(objChequeAtual).Where(cn => cn.fk_cheque_grupo == int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString())).ToList();
 				
 				// Sum of amounts already paid in the group plus this row's payment, e.g. 100 + 50
 				// stored and 30 in the row gives 180.
@@ -69,8 +69,8 @@ namespace VendaBalcao
 				}
 								
 				Cheque objChequeAtualizar = new Cheque();
-				objChequeAtualizar.id_cheque      = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["id_cheque"].Value.ToString());
-				objChequeAtualizar.cod_emp        = int.Parse(cbxEmpresas.SelectedValue.ToString());
+				objChequeAtualizar.id      = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["id_cheque"].Value.ToString());
+				objChequeAtualizar.fk_cod_emp        = int.Parse(cboEmpContasPagar.SelectedValue.ToString());
 				objChequeAtualizar.cod_pessoa     = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["cod_pessoa"].Value.ToString());
 				objChequeAtualizar.situacao       = valorTotalPago == listChequeAtualGrupo[0].valor ?  (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
 				objChequeAtualizar.valor_pago     = valor_pago;
@@ -92,15 +92,15 @@ namespace VendaBalcao
 				
 				ContasPagar objCP = new ContasPagar()
 				{
-					fk_cod_emp = objChequeAtualizar.cod_emp,				
+					fk_cod_emp = objChequeAtualizar.fk_cod_emp,				
 					id_cta_pagar = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_id_conta_fin"].Value.ToString()),
 					qtde_de = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_qtde_de"].Value.ToString())					
 				};
-				List<ContasPagar> listcp = ChequeFacade.Instance.FindByContaPagarCheque(objCP).Where(cp => cp.fk_cod_emp == objCP.fk_cod_emp && cp.id_cta_pagar == objCP.id_cta_pagar && cp.qtde_de == objCP.qtde_de).ToList();
+				List<ContasPagar> listcp = ContasPagarFacade.Instance.ListContasPagar(objCP).Where(cp => cp.fk_cod_emp == objCP.fk_cod_emp && cp.id_cta_pagar == objCP.id_cta_pagar && cp.qtde_de == objCP.qtde_de).ToList();
 				
 				ChequeGrupoTitulo obj = new ChequeGrupoTitulo()
 				{
-					fk_cod_emp = objChequeAtual.cod_emp,				
+					fk_cod_emp = objChequeAtual.fk_cod_emp,				
 					id_cta_pagar = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_id_conta_fin"].Value.ToString()),
 					qtde_de = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_qtde_de"].Value.ToString())
 				};
@@ -118,9 +118,9 @@ namespace VendaBalcao
 				
 				ChequeGrupo objAux = new ChequeGrupo();
 								
-				objAux.fk_cod_emp  = objChequeAtual.cod_emp;
-				objAux.cheque_grupo = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString());
-				List<ChequeGrupo> listGroup = ChequeFacade.Instance.FindByPKCheque(objAux);
+				objAux.fk_cod_emp  = objChequeAtual.fk_cod_emp;
+				objAux.id = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["lcto_fk_cheque_grupo"].Value.ToString());
+				List<ChequeGrupo> listGroup = ChequeGrupoFacade.Instance.ListCheque(objAux);
 				
 				objAux = listGroup[0];				
 				objAux.situacao = valorTotalPago == listChequeAtualGrupo[0].valor ? (int)EnumStatus.Pago: (int)EnumStatus.PagamentoParcial;
@@ -132,7 +132,7 @@ namespace VendaBalcao
 			}
 			
 			// Reloads the grid only after every row succeeded.
-			btnFiltrar_Click(null,null);			
+			btnPesquisarContasPagar_Click(null,null);			
 			
 		}
 		
@@ -146,10 +146,10 @@ namespace VendaBalcao
 			foreach (DataGridViewRow row in dtGrdContasReceber.SelectedRows)
 			{
 				Cheque objChequeAtual = new Cheque();
-				objChequeAtual.cod_emp = int.Parse(cbxEmpresas.SelectedValue.ToString());
+				objChequeAtual.fk_cod_emp = int.Parse(cboEmpContasReceber.SelectedValue.ToString());
 				objChequeAtual.fk_cheque_grupo = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString());
 				
-				List<Cheque> listChequeAtualGrupo = ChequeFacade.Instance.FindByChequeGrupo(objChequeAtual).Where(cn => cn.fk_cheque_grupo == int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString())).ToList();
+				List<Cheque> listChequeAtualGrupo = ChequeFacade.Instance.ListCheque(objChequeAtual).Where(cn => cn.fk_cheque_grupo == int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString())).ToList();
 				
 				decimal TotalValorPago = 0;
 				foreach (Cheque cn in listChequeAtualGrupo)
@@ -246,8 +246,8 @@ namespace VendaBalcao
 						total_lancar = parcial;
 						
 						Cheque objChequeAtualizar = new Cheque();
-						objChequeAtualizar.id_cheque      = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["id_cheque"].Value.ToString());
-						objChequeAtualizar.cod_emp        = int.Parse(cbxEmpresas.SelectedValue.ToString());
+						objChequeAtualizar.id      = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["id_cheque"].Value.ToString());
+						objChequeAtualizar.fk_cod_emp        = int.Parse(cboEmpContasReceber.SelectedValue.ToString());
 						objChequeAtualizar.cod_pessoa     = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["cod_pessoa"].Value.ToString());
 						objChequeAtualizar.situacao       = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ? (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
 						objChequeAtualizar.valor_pago     = total_lancar;
@@ -273,8 +273,8 @@ namespace VendaBalcao
 					else
 					{
 						Cheque objChequeAtualizar = new Cheque();
-						objChequeAtualizar.id_cheque      = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["id_cheque"].Value.ToString());
-						objChequeAtualizar.cod_emp        = int.Parse(cbxEmpresas.SelectedValue.ToString());
+						objChequeAtualizar.id      = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["id_cheque"].Value.ToString());
+						objChequeAtualizar.fk_cod_emp        = int.Parse(cboEmpContasReceber.SelectedValue.ToString());
 						objChequeAtualizar.cod_pessoa     = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["cod_pessoa"].Value.ToString());
 						objChequeAtualizar.situacao       = valorTotalPago == listChequeAtualGrupo[0].valor ?  (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
 						
@@ -313,12 +313,12 @@ namespace VendaBalcao
 				
 				ContasReceber objCR = new ContasReceber()
 				{
-					fk_cod_emp = int.Parse(cbxEmpresas.SelectedValue.ToString()),					
+					fk_cod_emp = int.Parse(cboEmpContasReceber.SelectedValue.ToString()),					
 					id_cta_receber = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["Id_Bill_Code_Fin"].Value.ToString()),
 					cod_dupl = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["cod_dupl"].Value.ToString())					
 				};
 				// Unlike payables, a missing instalment does not stop the group update.
-				List<ContasReceber> listcr = ChequeFacade.Instance.FindByContaReceberCheque(objCR);
+				List<ContasReceber> listcr = ContasReceberFacade.Instance.ListContasReceber(objCR);
 				
 				if (listcr.Any(cr => cr.fk_cod_emp == objCR.fk_cod_emp && cr.id_cta_receber == objCR.id_cta_receber && cr.cod_dupl == objCR.cod_dupl))
 				{
@@ -330,9 +330,9 @@ namespace VendaBalcao
 				
 				ChequeGrupo objAux = new ChequeGrupo();
 				
-				objAux.fk_cod_emp  = int.Parse(cbxEmpresas.SelectedValue.ToString());
-				objAux.cheque_grupo = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString());
-				List<ChequeGrupo> listGroup = ChequeFacade.Instance.FindByPKCheque(objAux);
+				objAux.fk_cod_emp  = int.Parse(cboEmpContasReceber.SelectedValue.ToString());
+				objAux.id = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString());
+				List<ChequeGrupo> listGroup = ChequeGrupoFacade.Instance.ListCheque(objAux);
 				
 				objAux = listGroup[0];
 				objAux.situacao = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ? (int)EnumStatus.Pago: (int)EnumStatus.PagamentoParcial;
@@ -344,7 +344,7 @@ namespace VendaBalcao
 							
 				
 			}
-			btnPesquisarRecebimento_Click(null, null);
+			btnPesqRec_Click(null, null);
 		}
 	}
 }

@@ -1,0 +1,1546 @@
+// Designer part: the controls the form's code uses, laid out plainly.
+namespace VendaBalcao
+{
+    partial class frmCheques
+    {
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.btnSair = new System.Windows.Forms.Button();
+            this.btnLimpar = new System.Windows.Forms.Button();
+            this.btnNovo = new System.Windows.Forms.Button();
+            this.tabControleCheques = new System.Windows.Forms.TabControl();
+            this.tabDadosCheque = new System.Windows.Forms.TabPage();
+            this.lblEmpConsulta = new System.Windows.Forms.Label();
+            this.cboTipoCheque = new System.Windows.Forms.ComboBox();
+            this.txtContaDigito = new System.Windows.Forms.TextBox();
+            this.txtAgencia = new System.Windows.Forms.TextBox();
+            this.txtValor = new System.Windows.Forms.TextBox();
+            this.txtTitular = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtNumCheque = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.btnAdicionarCheque = new System.Windows.Forms.Button();
+            this.dtGrdInclusaoCheques = new System.Windows.Forms.DataGridView();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label12 = new System.Windows.Forms.Label();
+            this.lblTotalCheques = new System.Windows.Forms.Label();
+            this.tabContasPagar = new System.Windows.Forms.TabPage();
+            this.tabContasReceber = new System.Windows.Forms.TabPage();
+            this.txtFornecedorFiltro = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.txtNFPagarFiltro = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.btnPesqContasPagar = new System.Windows.Forms.Button();
+            this.dtGrdPesqLancto = new System.Windows.Forms.DataGridView();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.legendaOrcamentoGroupBox = new System.Windows.Forms.GroupBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.pcbStatusEncerrado = new System.Windows.Forms.PictureBox();
+            this.lblStatusEncerrado = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.lblTotalTitulosPagar = new System.Windows.Forms.Label();
+            this.lblSaldoPagar = new System.Windows.Forms.Label();
+            this.lblTotalChequesPagto = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.txtNFRec = new System.Windows.Forms.TextBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.txtTituloReceber = new System.Windows.Forms.TextBox();
+            this.txtClienteRecFiltro = new System.Windows.Forms.TextBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.dtGrdContasReceber = new System.Windows.Forms.DataGridView();
+            this.label38 = new System.Windows.Forms.Label();
+            this.txtDataCheque = new System.Windows.Forms.MaskedTextBox();
+            this.txtDocumento = new System.Windows.Forms.MaskedTextBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.txtDocFornecedorFiltro = new System.Windows.Forms.TextBox();
+            this.btnPesqFornecedor = new System.Windows.Forms.Button();
+            this.label42 = new System.Windows.Forms.Label();
+            this.txtDtVctoFiltroAte = new System.Windows.Forms.MaskedTextBox();
+            this.lblVctoConsulta = new System.Windows.Forms.Label();
+            this.txtDtVctoFiltroDe = new System.Windows.Forms.MaskedTextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.cboEmpresa = new System.Windows.Forms.ComboBox();
+            this.txtAgenciaDigito = new System.Windows.Forms.TextBox();
+            this.txtConta = new System.Windows.Forms.TextBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.cboEmpContasPagar = new System.Windows.Forms.ComboBox();
+            this.btnPesqTitulosVinc = new System.Windows.Forms.Button();
+            this.btnPesqFuncionario = new System.Windows.Forms.Button();
+            this.label43 = new System.Windows.Forms.Label();
+            this.txtCpfFuncFiltro = new System.Windows.Forms.TextBox();
+            this.txtFuncionarioFiltro = new System.Windows.Forms.TextBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.btnPesqTipoDocto = new System.Windows.Forms.Button();
+            this.txtTipoDoctoFiltro = new System.Windows.Forms.TextBox();
+            this.txtTelefone = new System.Windows.Forms.MaskedTextBox();
+            this.txtDDD = new System.Windows.Forms.MaskedTextBox();
+            this.chkUsarSaldo = new System.Windows.Forms.CheckBox();
+            this.chkMarcarTodos = new System.Windows.Forms.CheckBox();
+            this.Tipo = new System.Windows.Forms.Label();
+            this.cboTipo = new System.Windows.Forms.ComboBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.btnPesquisar = new System.Windows.Forms.Button();
+            this.txtDepositante1 = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtDepositante = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txtDataDeposito1 = new System.Windows.Forms.MaskedTextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txtDataDeposito = new System.Windows.Forms.MaskedTextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.txtComplemento = new System.Windows.Forms.TextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.cboDevolvido1 = new System.Windows.Forms.ComboBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.cboDevolvido = new System.Windows.Forms.ComboBox();
+            this.label85 = new System.Windows.Forms.Label();
+            this.cboBanco = new System.Windows.Forms.ComboBox();
+            this.rdbPrimeiroDep = new System.Windows.Forms.RadioButton();
+            this.rdbSegundoDep = new System.Windows.Forms.RadioButton();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.lblTotalTitulosRec = new System.Windows.Forms.Label();
+            this.lblSaldoRec = new System.Windows.Forms.Label();
+            this.lblTotalChequesRec = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.cboTipoClienteRec = new System.Windows.Forms.ComboBox();
+            this.txtDocClienteRecFiltro = new System.Windows.Forms.MaskedTextBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.cboEmpContasReceber = new System.Windows.Forms.ComboBox();
+            this.btnPesqRecVinc = new System.Windows.Forms.Button();
+            this.btnPesqRec = new System.Windows.Forms.Button();
+            this.label47 = new System.Windows.Forms.Label();
+            this.txtDtVctoRecAte = new System.Windows.Forms.MaskedTextBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.txtDtVctoRecDe = new System.Windows.Forms.MaskedTextBox();
+            this.btnPesqContas = new System.Windows.Forms.Button();
+            this.btnPesqCliente = new System.Windows.Forms.Button();
+            this.label37 = new System.Windows.Forms.Label();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.chkUsarSaldoRec = new System.Windows.Forms.CheckBox();
+            this.chkPendentesPagar = new System.Windows.Forms.CheckBox();
+            this.lblDescTotalTitCP = new System.Windows.Forms.Label();
+            this.lblTotalTituloCQ = new System.Windows.Forms.Label();
+            this.btnVincular = new System.Windows.Forms.Button();
+            this.lblDescSaldo = new System.Windows.Forms.Label();
+            this.lblSaldoCQ = new System.Windows.Forms.Label();
+            this.txtJuro = new System.Windows.Forms.TextBox();
+            this.txtJuroCred = new System.Windows.Forms.TextBox();
+            this.txtObservacao = new System.Windows.Forms.TextBox();
+            this.ckJuroCredor = new System.Windows.Forms.CheckBox();
+            this.ckJuroFornecedor = new System.Windows.Forms.CheckBox();
+            this.checkpagamento = new System.Windows.Forms.CheckBox();
+            this.txtNomeFuncLanctoFiltro = new System.Windows.Forms.TextBox();
+            this.txtCpfFuncLanctoFiltro = new System.Windows.Forms.TextBox();
+            this.btnSalvar = new System.Windows.Forms.Button();
+            this.btnPesquisarContasPagar = new System.Windows.Forms.Button();
+            this.selecionar = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.valor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nome_banco = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dig_agencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dig_conta = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.depositante = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dsc_empresa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.editarCheque = new System.Windows.Forms.DataGridViewImageColumn();
+            this.removerCheque = new System.Windows.Forms.DataGridViewImageColumn();
+            this.id_cheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cod_emp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataDeposito = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.depositante0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.devolvido = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.data_deposito1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.depositante01 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.devolvido1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.complemento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_seq_banco = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.flagEstornadoDev = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sel_contas_pagar = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.baixar_pagto = new System.Windows.Forms.DataGridViewImageColumn();
+            this.valor_pago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nf_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nro_parc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.valor_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nome_forn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dt_vencto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nro_titulo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cod_forn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.status_lancto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cod_dupl_lancto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cod_emp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.boleto_recebido = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lcto_id_cta_pagar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lcto_qtde_de = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lcto_qtde_ate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.flagEstornado = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lcto_fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sel_contas_receber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.baixar_rec = new System.Windows.Forms.DataGridViewImageColumn();
+            this.valor_baixa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.parcela_lancto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.valor_receber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nome_clie_doc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.data_vencimento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.numr_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cod_clie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.qtde_parcelas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cod_dupl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_id_tipo_pagto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.id_cta_receber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdInclusaoCheques)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqLancto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdContasReceber)).BeginInit();
+            this.SuspendLayout();
+            // btnSair
+            this.btnSair.Name = "btnSair";
+            this.btnSair.Location = new System.Drawing.Point(8, 8);
+            this.btnSair.Size = new System.Drawing.Size(110, 25);
+            this.btnSair.Text = "Sair";
+            // btnLimpar
+            this.btnLimpar.Name = "btnLimpar";
+            this.btnLimpar.Location = new System.Drawing.Point(124, 8);
+            this.btnLimpar.Size = new System.Drawing.Size(110, 25);
+            this.btnLimpar.Text = "Limpar";
+            // btnNovo
+            this.btnNovo.Name = "btnNovo";
+            this.btnNovo.Location = new System.Drawing.Point(240, 8);
+            this.btnNovo.Size = new System.Drawing.Size(110, 25);
+            this.btnNovo.Text = "Novo";
+            // tabControleCheques
+            this.tabControleCheques.Name = "tabControleCheques";
+            this.tabControleCheques.Dock = System.Windows.Forms.DockStyle.Fill;
+            // tabDadosCheque
+            this.tabDadosCheque.Name = "tabDadosCheque";
+            this.tabDadosCheque.Text = "Dados Cheque";
+            this.tabDadosCheque.AutoScroll = true;
+            this.tabDadosCheque.UseVisualStyleBackColor = true;
+            // lblEmpConsulta
+            this.lblEmpConsulta.Name = "lblEmpConsulta";
+            this.lblEmpConsulta.Location = new System.Drawing.Point(356, 8);
+            this.lblEmpConsulta.Size = new System.Drawing.Size(110, 15);
+            this.lblEmpConsulta.Text = "Emp Consulta";
+            // cboTipoCheque
+            this.cboTipoCheque.Name = "cboTipoCheque";
+            this.cboTipoCheque.Location = new System.Drawing.Point(472, 8);
+            this.cboTipoCheque.Size = new System.Drawing.Size(150, 21);
+            this.cboTipoCheque.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtContaDigito
+            this.txtContaDigito.Name = "txtContaDigito";
+            this.txtContaDigito.Location = new System.Drawing.Point(628, 8);
+            this.txtContaDigito.Size = new System.Drawing.Size(150, 20);
+            // txtAgencia
+            this.txtAgencia.Name = "txtAgencia";
+            this.txtAgencia.Location = new System.Drawing.Point(784, 8);
+            this.txtAgencia.Size = new System.Drawing.Size(150, 20);
+            // txtValor
+            this.txtValor.Name = "txtValor";
+            this.txtValor.Location = new System.Drawing.Point(8, 39);
+            this.txtValor.Size = new System.Drawing.Size(150, 20);
+            // txtTitular
+            this.txtTitular.Name = "txtTitular";
+            this.txtTitular.Location = new System.Drawing.Point(164, 39);
+            this.txtTitular.Size = new System.Drawing.Size(150, 20);
+            // label23
+            this.label23.Name = "label23";
+            this.label23.Location = new System.Drawing.Point(320, 39);
+            this.label23.Size = new System.Drawing.Size(110, 15);
+            this.label23.Text = "23";
+            // label22
+            this.label22.Name = "label22";
+            this.label22.Location = new System.Drawing.Point(436, 39);
+            this.label22.Size = new System.Drawing.Size(110, 15);
+            this.label22.Text = "22";
+            // label13
+            this.label13.Name = "label13";
+            this.label13.Location = new System.Drawing.Point(552, 39);
+            this.label13.Size = new System.Drawing.Size(110, 15);
+            this.label13.Text = "13";
+            // label10
+            this.label10.Name = "label10";
+            this.label10.Location = new System.Drawing.Point(668, 39);
+            this.label10.Size = new System.Drawing.Size(110, 15);
+            this.label10.Text = "10";
+            // label9
+            this.label9.Name = "label9";
+            this.label9.Location = new System.Drawing.Point(784, 39);
+            this.label9.Size = new System.Drawing.Size(110, 15);
+            this.label9.Text = "9";
+            // label8
+            this.label8.Name = "label8";
+            this.label8.Location = new System.Drawing.Point(8, 65);
+            this.label8.Size = new System.Drawing.Size(110, 15);
+            this.label8.Text = "8";
+            // label2
+            this.label2.Name = "label2";
+            this.label2.Location = new System.Drawing.Point(124, 65);
+            this.label2.Size = new System.Drawing.Size(110, 15);
+            this.label2.Text = "2";
+            // label6
+            this.label6.Name = "label6";
+            this.label6.Location = new System.Drawing.Point(240, 65);
+            this.label6.Size = new System.Drawing.Size(110, 15);
+            this.label6.Text = "6";
+            // txtNumCheque
+            this.txtNumCheque.Name = "txtNumCheque";
+            this.txtNumCheque.Location = new System.Drawing.Point(356, 65);
+            this.txtNumCheque.Size = new System.Drawing.Size(150, 20);
+            // label11
+            this.label11.Name = "label11";
+            this.label11.Location = new System.Drawing.Point(512, 65);
+            this.label11.Size = new System.Drawing.Size(110, 15);
+            this.label11.Text = "11";
+            // btnAdicionarCheque
+            this.btnAdicionarCheque.Name = "btnAdicionarCheque";
+            this.btnAdicionarCheque.Location = new System.Drawing.Point(628, 65);
+            this.btnAdicionarCheque.Size = new System.Drawing.Size(110, 25);
+            this.btnAdicionarCheque.Text = "Adicionar Cheque";
+            // dtGrdInclusaoCheques
+            this.dtGrdInclusaoCheques.Name = "dtGrdInclusaoCheques";
+            this.dtGrdInclusaoCheques.Location = new System.Drawing.Point(8, 96);
+            this.dtGrdInclusaoCheques.Size = new System.Drawing.Size(950, 200);
+            this.dtGrdInclusaoCheques.AllowUserToAddRows = false;
+            this.dtGrdInclusaoCheques.AllowUserToDeleteRows = false;
+            this.dtGrdInclusaoCheques.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.selecionar.Name = "selecionar";
+            this.selecionar.DataPropertyName = "selecionar";
+            this.selecionar.HeaderText = "selecionar";
+            this.valor.Name = "valor";
+            this.valor.DataPropertyName = "valor";
+            this.valor.HeaderText = "valor";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.HeaderText = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.DataPropertyName = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.HeaderText = "dataGridViewTextBoxColumn5";
+            this.nome_banco.Name = "nome_banco";
+            this.nome_banco.DataPropertyName = "nome_banco";
+            this.nome_banco.HeaderText = "nome_banco";
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.HeaderText = "dataGridViewTextBoxColumn3";
+            this.dig_agencia.Name = "dig_agencia";
+            this.dig_agencia.DataPropertyName = "dig_agencia";
+            this.dig_agencia.HeaderText = "dig_agencia";
+            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.DataPropertyName = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.HeaderText = "dataGridViewTextBoxColumn4";
+            this.dig_conta.Name = "dig_conta";
+            this.dig_conta.DataPropertyName = "dig_conta";
+            this.dig_conta.HeaderText = "dig_conta";
+            this.depositante.Name = "depositante";
+            this.depositante.DataPropertyName = "depositante";
+            this.depositante.HeaderText = "depositante";
+            this.dsc_empresa.Name = "dsc_empresa";
+            this.dsc_empresa.DataPropertyName = "dsc_empresa";
+            this.dsc_empresa.HeaderText = "dsc_empresa";
+            this.editarCheque.Name = "editarCheque";
+            this.editarCheque.DataPropertyName = "editarCheque";
+            this.editarCheque.HeaderText = "editarCheque";
+            this.editarCheque.Width = 30;
+            this.removerCheque.Name = "removerCheque";
+            this.removerCheque.DataPropertyName = "removerCheque";
+            this.removerCheque.HeaderText = "removerCheque";
+            this.removerCheque.Width = 30;
+            this.id_cheque.Name = "id_cheque";
+            this.id_cheque.DataPropertyName = "id_cheque";
+            this.id_cheque.HeaderText = "id_cheque";
+            this.cod_emp.Name = "cod_emp";
+            this.cod_emp.DataPropertyName = "cod_emp";
+            this.cod_emp.HeaderText = "cod_emp";
+            this.dataDeposito.Name = "dataDeposito";
+            this.dataDeposito.DataPropertyName = "dataDeposito";
+            this.dataDeposito.HeaderText = "dataDeposito";
+            this.depositante0.Name = "depositante0";
+            this.depositante0.DataPropertyName = "depositante0";
+            this.depositante0.HeaderText = "depositante0";
+            this.devolvido.Name = "devolvido";
+            this.devolvido.DataPropertyName = "devolvido";
+            this.devolvido.HeaderText = "devolvido";
+            this.data_deposito1.Name = "data_deposito1";
+            this.data_deposito1.DataPropertyName = "data_deposito1";
+            this.data_deposito1.HeaderText = "data_deposito1";
+            this.depositante01.Name = "depositante01";
+            this.depositante01.DataPropertyName = "depositante01";
+            this.depositante01.HeaderText = "depositante01";
+            this.devolvido1.Name = "devolvido1";
+            this.devolvido1.DataPropertyName = "devolvido1";
+            this.devolvido1.HeaderText = "devolvido1";
+            this.complemento.Name = "complemento";
+            this.complemento.DataPropertyName = "complemento";
+            this.complemento.HeaderText = "complemento";
+            this.fk_seq_banco.Name = "fk_seq_banco";
+            this.fk_seq_banco.DataPropertyName = "fk_seq_banco";
+            this.fk_seq_banco.HeaderText = "fk_seq_banco";
+            this.flagEstornadoDev.Name = "flagEstornadoDev";
+            this.flagEstornadoDev.DataPropertyName = "flagEstornadoDev";
+            this.flagEstornadoDev.HeaderText = "flagEstornadoDev";
+            this.dtGrdInclusaoCheques.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.selecionar,
+                this.valor,
+                this.dataGridViewTextBoxColumn1,
+                this.dataGridViewTextBoxColumn5,
+                this.nome_banco,
+                this.dataGridViewTextBoxColumn3,
+                this.dig_agencia,
+                this.dataGridViewTextBoxColumn4,
+                this.dig_conta,
+                this.depositante,
+                this.dsc_empresa,
+                this.editarCheque,
+                this.removerCheque,
+                this.id_cheque,
+                this.cod_emp,
+                this.dataDeposito,
+                this.depositante0,
+                this.devolvido,
+                this.data_deposito1,
+                this.depositante01,
+                this.devolvido1,
+                this.complemento,
+                this.fk_seq_banco,
+                this.flagEstornadoDev});
+            // panel1
+            this.panel1.Name = "panel1";
+            this.panel1.Location = new System.Drawing.Point(8, 302);
+            this.panel1.Size = new System.Drawing.Size(300, 40);
+            // label12
+            this.label12.Name = "label12";
+            this.label12.Location = new System.Drawing.Point(314, 302);
+            this.label12.Size = new System.Drawing.Size(110, 15);
+            this.label12.Text = "12";
+            // lblTotalCheques
+            this.lblTotalCheques.Name = "lblTotalCheques";
+            this.lblTotalCheques.Location = new System.Drawing.Point(430, 302);
+            this.lblTotalCheques.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalCheques.Text = "Total Cheques";
+            // tabContasPagar
+            this.tabContasPagar.Name = "tabContasPagar";
+            this.tabContasPagar.Text = "Contas Pagar";
+            this.tabContasPagar.AutoScroll = true;
+            this.tabContasPagar.UseVisualStyleBackColor = true;
+            // tabContasReceber
+            this.tabContasReceber.Name = "tabContasReceber";
+            this.tabContasReceber.Text = "Contas Receber";
+            this.tabContasReceber.AutoScroll = true;
+            this.tabContasReceber.UseVisualStyleBackColor = true;
+            // txtFornecedorFiltro
+            this.txtFornecedorFiltro.Name = "txtFornecedorFiltro";
+            this.txtFornecedorFiltro.Location = new System.Drawing.Point(8, 8);
+            this.txtFornecedorFiltro.Size = new System.Drawing.Size(150, 20);
+            // label17
+            this.label17.Name = "label17";
+            this.label17.Location = new System.Drawing.Point(546, 302);
+            this.label17.Size = new System.Drawing.Size(110, 15);
+            this.label17.Text = "17";
+            // txtNFPagarFiltro
+            this.txtNFPagarFiltro.Name = "txtNFPagarFiltro";
+            this.txtNFPagarFiltro.Location = new System.Drawing.Point(164, 8);
+            this.txtNFPagarFiltro.Size = new System.Drawing.Size(150, 20);
+            // label21
+            this.label21.Name = "label21";
+            this.label21.Location = new System.Drawing.Point(662, 302);
+            this.label21.Size = new System.Drawing.Size(110, 15);
+            this.label21.Text = "21";
+            // label24
+            this.label24.Name = "label24";
+            this.label24.Location = new System.Drawing.Point(778, 302);
+            this.label24.Size = new System.Drawing.Size(110, 15);
+            this.label24.Text = "24";
+            // btnPesqContasPagar
+            this.btnPesqContasPagar.Name = "btnPesqContasPagar";
+            this.btnPesqContasPagar.Location = new System.Drawing.Point(320, 8);
+            this.btnPesqContasPagar.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqContasPagar.Text = "Pesq Contas Pagar";
+            // dtGrdPesqLancto
+            this.dtGrdPesqLancto.Name = "dtGrdPesqLancto";
+            this.dtGrdPesqLancto.Location = new System.Drawing.Point(8, 39);
+            this.dtGrdPesqLancto.Size = new System.Drawing.Size(950, 200);
+            this.dtGrdPesqLancto.AllowUserToAddRows = false;
+            this.dtGrdPesqLancto.AllowUserToDeleteRows = false;
+            this.dtGrdPesqLancto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.sel_contas_pagar.Name = "sel_contas_pagar";
+            this.sel_contas_pagar.DataPropertyName = "sel_contas_pagar";
+            this.sel_contas_pagar.HeaderText = "sel_contas_pagar";
+            this.baixar_pagto.Name = "baixar_pagto";
+            this.baixar_pagto.DataPropertyName = "baixar_pagto";
+            this.baixar_pagto.HeaderText = "baixar_pagto";
+            this.baixar_pagto.Width = 30;
+            this.valor_pago.Name = "valor_pago";
+            this.valor_pago.DataPropertyName = "valor_pago";
+            this.valor_pago.HeaderText = "valor_pago";
+            this.nf_pagar.Name = "nf_pagar";
+            this.nf_pagar.DataPropertyName = "nf_pagar";
+            this.nf_pagar.HeaderText = "nf_pagar";
+            this.nro_parc.Name = "nro_parc";
+            this.nro_parc.DataPropertyName = "nro_parc";
+            this.nro_parc.HeaderText = "nro_parc";
+            this.valor_pagar.Name = "valor_pagar";
+            this.valor_pagar.DataPropertyName = "valor_pagar";
+            this.valor_pagar.HeaderText = "valor_pagar";
+            this.nome_forn.Name = "nome_forn";
+            this.nome_forn.DataPropertyName = "nome_forn";
+            this.nome_forn.HeaderText = "nome_forn";
+            this.dt_vencto.Name = "dt_vencto";
+            this.dt_vencto.DataPropertyName = "dt_vencto";
+            this.dt_vencto.HeaderText = "dt_vencto";
+            this.nro_titulo.Name = "nro_titulo";
+            this.nro_titulo.DataPropertyName = "nro_titulo";
+            this.nro_titulo.HeaderText = "nro_titulo";
+            this.fk_cod_forn.Name = "fk_cod_forn";
+            this.fk_cod_forn.DataPropertyName = "fk_cod_forn";
+            this.fk_cod_forn.HeaderText = "fk_cod_forn";
+            this.status_lancto.Name = "status_lancto";
+            this.status_lancto.DataPropertyName = "status";
+            this.status_lancto.HeaderText = "status";
+            this.cod_dupl_lancto.Name = "cod_dupl_lancto";
+            this.cod_dupl_lancto.DataPropertyName = "cod_dupl";
+            this.cod_dupl_lancto.HeaderText = "cod_dupl";
+            this.fk_cod_emp.Name = "fk_cod_emp";
+            this.fk_cod_emp.DataPropertyName = "fk_cod_emp";
+            this.fk_cod_emp.HeaderText = "fk_cod_emp";
+            this.boleto_recebido.Name = "boleto_recebido";
+            this.boleto_recebido.DataPropertyName = "boleto_recebido";
+            this.boleto_recebido.HeaderText = "boleto_recebido";
+            this.lcto_id_cta_pagar.Name = "lcto_id_cta_pagar";
+            this.lcto_id_cta_pagar.DataPropertyName = "lcto_id_cta_pagar";
+            this.lcto_id_cta_pagar.HeaderText = "lcto_id_cta_pagar";
+            this.lcto_qtde_de.Name = "lcto_qtde_de";
+            this.lcto_qtde_de.DataPropertyName = "lcto_qtde_de";
+            this.lcto_qtde_de.HeaderText = "lcto_qtde_de";
+            this.lcto_qtde_ate.Name = "lcto_qtde_ate";
+            this.lcto_qtde_ate.DataPropertyName = "lcto_qtde_ate";
+            this.lcto_qtde_ate.HeaderText = "lcto_qtde_ate";
+            this.flagEstornado.Name = "flagEstornado";
+            this.flagEstornado.DataPropertyName = "flagEstornado";
+            this.flagEstornado.HeaderText = "flagEstornado";
+            this.lcto_fk_cheque_grupo.Name = "lcto_fk_cheque_grupo";
+            this.lcto_fk_cheque_grupo.DataPropertyName = "lcto_fk_cheque_grupo";
+            this.lcto_fk_cheque_grupo.HeaderText = "lcto_fk_cheque_grupo";
+            var col_dtGrdPesqLancto_fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_fk_cheque_grupo.Name = "fk_cheque_grupo";
+            col_dtGrdPesqLancto_fk_cheque_grupo.DataPropertyName = "fk_cheque_grupo";
+            col_dtGrdPesqLancto_fk_cheque_grupo.HeaderText = "fk_cheque_grupo";
+            var col_dtGrdPesqLancto_valor_adicional = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_valor_adicional.Name = "valor_adicional";
+            col_dtGrdPesqLancto_valor_adicional.DataPropertyName = "valor_adicional";
+            col_dtGrdPesqLancto_valor_adicional.HeaderText = "valor_adicional";
+            var col_dtGrdPesqLancto_valor_juros = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_valor_juros.Name = "valor_juros";
+            col_dtGrdPesqLancto_valor_juros.DataPropertyName = "valor_juros";
+            col_dtGrdPesqLancto_valor_juros.HeaderText = "valor_juros";
+            var col_dtGrdPesqLancto_valor_desconto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_valor_desconto.Name = "valor_desconto";
+            col_dtGrdPesqLancto_valor_desconto.DataPropertyName = "valor_desconto";
+            col_dtGrdPesqLancto_valor_desconto.HeaderText = "valor_desconto";
+            var col_dtGrdPesqLancto_valor_titulo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_valor_titulo.Name = "valor_titulo";
+            col_dtGrdPesqLancto_valor_titulo.DataPropertyName = "valor_titulo";
+            col_dtGrdPesqLancto_valor_titulo.HeaderText = "valor_titulo";
+            var col_dtGrdPesqLancto_id_cheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_id_cheque.Name = "id_cheque";
+            col_dtGrdPesqLancto_id_cheque.DataPropertyName = "id_cheque";
+            col_dtGrdPesqLancto_id_cheque.HeaderText = "id_cheque";
+            var col_dtGrdPesqLancto_cod_pessoa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_cod_pessoa.Name = "cod_pessoa";
+            col_dtGrdPesqLancto_cod_pessoa.DataPropertyName = "cod_pessoa";
+            col_dtGrdPesqLancto_cod_pessoa.HeaderText = "cod_pessoa";
+            var col_dtGrdPesqLancto_lcto_id_conta_fin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdPesqLancto_lcto_id_conta_fin.Name = "lcto_id_conta_fin";
+            col_dtGrdPesqLancto_lcto_id_conta_fin.DataPropertyName = "lcto_id_conta_fin";
+            col_dtGrdPesqLancto_lcto_id_conta_fin.HeaderText = "lcto_id_conta_fin";
+            this.dtGrdPesqLancto.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.sel_contas_pagar,
+                this.baixar_pagto,
+                this.valor_pago,
+                this.nf_pagar,
+                this.nro_parc,
+                this.valor_pagar,
+                this.nome_forn,
+                this.dt_vencto,
+                this.nro_titulo,
+                this.fk_cod_forn,
+                this.status_lancto,
+                this.cod_dupl_lancto,
+                this.fk_cod_emp,
+                this.boleto_recebido,
+                this.lcto_id_cta_pagar,
+                this.lcto_qtde_de,
+                this.lcto_qtde_ate,
+                this.flagEstornado,
+                this.lcto_fk_cheque_grupo,
+                col_dtGrdPesqLancto_fk_cheque_grupo,
+                col_dtGrdPesqLancto_valor_adicional,
+                col_dtGrdPesqLancto_valor_juros,
+                col_dtGrdPesqLancto_valor_desconto,
+                col_dtGrdPesqLancto_valor_titulo,
+                col_dtGrdPesqLancto_id_cheque,
+                col_dtGrdPesqLancto_cod_pessoa,
+                col_dtGrdPesqLancto_lcto_id_conta_fin});
+            // panel3
+            this.panel3.Name = "panel3";
+            this.panel3.Location = new System.Drawing.Point(8, 348);
+            this.panel3.Size = new System.Drawing.Size(300, 40);
+            // legendaOrcamentoGroupBox
+            this.legendaOrcamentoGroupBox.Name = "legendaOrcamentoGroupBox";
+            this.legendaOrcamentoGroupBox.Location = new System.Drawing.Point(314, 348);
+            this.legendaOrcamentoGroupBox.Size = new System.Drawing.Size(300, 60);
+            this.legendaOrcamentoGroupBox.Text = "legenda Orcamento Group Box";
+            // pictureBox4
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Location = new System.Drawing.Point(620, 348);
+            this.pictureBox4.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // label26
+            this.label26.Name = "label26";
+            this.label26.Location = new System.Drawing.Point(646, 348);
+            this.label26.Size = new System.Drawing.Size(110, 15);
+            this.label26.Text = "26";
+            // pcbStatusEncerrado
+            this.pcbStatusEncerrado.Name = "pcbStatusEncerrado";
+            this.pcbStatusEncerrado.Location = new System.Drawing.Point(762, 348);
+            this.pcbStatusEncerrado.Size = new System.Drawing.Size(20, 20);
+            this.pcbStatusEncerrado.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // lblStatusEncerrado
+            this.lblStatusEncerrado.Name = "lblStatusEncerrado";
+            this.lblStatusEncerrado.Location = new System.Drawing.Point(788, 348);
+            this.lblStatusEncerrado.Size = new System.Drawing.Size(110, 15);
+            this.lblStatusEncerrado.Text = "Status Encerrado";
+            // groupBox3
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Location = new System.Drawing.Point(8, 414);
+            this.groupBox3.Size = new System.Drawing.Size(300, 60);
+            this.groupBox3.Text = "3";
+            // lblTotalTitulosPagar
+            this.lblTotalTitulosPagar.Name = "lblTotalTitulosPagar";
+            this.lblTotalTitulosPagar.Location = new System.Drawing.Point(8, 245);
+            this.lblTotalTitulosPagar.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalTitulosPagar.Text = "Total Titulos Pagar";
+            // lblSaldoPagar
+            this.lblSaldoPagar.Name = "lblSaldoPagar";
+            this.lblSaldoPagar.Location = new System.Drawing.Point(124, 245);
+            this.lblSaldoPagar.Size = new System.Drawing.Size(110, 15);
+            this.lblSaldoPagar.Text = "Saldo Pagar";
+            // lblTotalChequesPagto
+            this.lblTotalChequesPagto.Name = "lblTotalChequesPagto";
+            this.lblTotalChequesPagto.Location = new System.Drawing.Point(314, 414);
+            this.lblTotalChequesPagto.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalChequesPagto.Text = "Total Cheques Pagto";
+            // label18
+            this.label18.Name = "label18";
+            this.label18.Location = new System.Drawing.Point(430, 414);
+            this.label18.Size = new System.Drawing.Size(110, 15);
+            this.label18.Text = "18";
+            // txtNFRec
+            this.txtNFRec.Name = "txtNFRec";
+            this.txtNFRec.Location = new System.Drawing.Point(8, 8);
+            this.txtNFRec.Size = new System.Drawing.Size(150, 20);
+            // label19
+            this.label19.Name = "label19";
+            this.label19.Location = new System.Drawing.Point(546, 414);
+            this.label19.Size = new System.Drawing.Size(110, 15);
+            this.label19.Text = "19";
+            // txtTituloReceber
+            this.txtTituloReceber.Name = "txtTituloReceber";
+            this.txtTituloReceber.Location = new System.Drawing.Point(164, 8);
+            this.txtTituloReceber.Size = new System.Drawing.Size(150, 20);
+            // txtClienteRecFiltro
+            this.txtClienteRecFiltro.Name = "txtClienteRecFiltro";
+            this.txtClienteRecFiltro.Location = new System.Drawing.Point(320, 8);
+            this.txtClienteRecFiltro.Size = new System.Drawing.Size(150, 20);
+            // label30
+            this.label30.Name = "label30";
+            this.label30.Location = new System.Drawing.Point(662, 414);
+            this.label30.Size = new System.Drawing.Size(110, 15);
+            this.label30.Text = "30";
+            // label31
+            this.label31.Name = "label31";
+            this.label31.Location = new System.Drawing.Point(778, 414);
+            this.label31.Size = new System.Drawing.Size(110, 15);
+            this.label31.Text = "31";
+            // panel4
+            this.panel4.Name = "panel4";
+            this.panel4.Location = new System.Drawing.Point(8, 480);
+            this.panel4.Size = new System.Drawing.Size(300, 40);
+            // dtGrdContasReceber
+            this.dtGrdContasReceber.Name = "dtGrdContasReceber";
+            this.dtGrdContasReceber.Location = new System.Drawing.Point(8, 34);
+            this.dtGrdContasReceber.Size = new System.Drawing.Size(950, 200);
+            this.dtGrdContasReceber.AllowUserToAddRows = false;
+            this.dtGrdContasReceber.AllowUserToDeleteRows = false;
+            this.dtGrdContasReceber.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.sel_contas_receber.Name = "sel_contas_receber";
+            this.sel_contas_receber.DataPropertyName = "sel_contas_receber";
+            this.sel_contas_receber.HeaderText = "sel_contas_receber";
+            this.baixar_rec.Name = "baixar_rec";
+            this.baixar_rec.DataPropertyName = "baixar_rec";
+            this.baixar_rec.HeaderText = "baixar_rec";
+            this.baixar_rec.Width = 30;
+            this.valor_baixa.Name = "valor_baixa";
+            this.valor_baixa.DataPropertyName = "valor";
+            this.valor_baixa.HeaderText = "valor";
+            this.parcela_lancto.Name = "parcela_lancto";
+            this.parcela_lancto.DataPropertyName = "parcela";
+            this.parcela_lancto.HeaderText = "parcela";
+            this.valor_receber.Name = "valor_receber";
+            this.valor_receber.DataPropertyName = "valor_receber";
+            this.valor_receber.HeaderText = "valor_receber";
+            this.nome_clie_doc.Name = "nome_clie_doc";
+            this.nome_clie_doc.DataPropertyName = "nome_clie_doc";
+            this.nome_clie_doc.HeaderText = "nome_clie_doc";
+            this.data_vencimento.Name = "data_vencimento";
+            this.data_vencimento.DataPropertyName = "data_vencimento";
+            this.data_vencimento.HeaderText = "data_vencimento";
+            this.numr_dupl.Name = "numr_dupl";
+            this.numr_dupl.DataPropertyName = "numr_dupl";
+            this.numr_dupl.HeaderText = "numr_dupl";
+            this.fk_cod_clie.Name = "fk_cod_clie";
+            this.fk_cod_clie.DataPropertyName = "fk_cod_clie";
+            this.fk_cod_clie.HeaderText = "fk_cod_clie";
+            this.qtde_parcelas.Name = "qtde_parcelas";
+            this.qtde_parcelas.DataPropertyName = "qtde";
+            this.qtde_parcelas.HeaderText = "qtde";
+            this.cod_dupl.Name = "cod_dupl";
+            this.cod_dupl.DataPropertyName = "cod_dupl";
+            this.cod_dupl.HeaderText = "cod_dupl";
+            this.status.Name = "status";
+            this.status.DataPropertyName = "status";
+            this.status.HeaderText = "status";
+            this.fk_id_tipo_pagto.Name = "fk_id_tipo_pagto";
+            this.fk_id_tipo_pagto.DataPropertyName = "fk_id_tipo_pagto";
+            this.fk_id_tipo_pagto.HeaderText = "fk_id_tipo_pagto";
+            this.id_cta_receber.Name = "id_cta_receber";
+            this.id_cta_receber.DataPropertyName = "id_cta_receber";
+            this.id_cta_receber.HeaderText = "id_cta_receber";
+            this.fk_cheque_grupo.Name = "fk_cheque_grupo";
+            this.fk_cheque_grupo.DataPropertyName = "fk_cheque_grupo";
+            this.fk_cheque_grupo.HeaderText = "fk_cheque_grupo";
+            var col_dtGrdContasReceber_valor_parcial = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdContasReceber_valor_parcial.Name = "valor_parcial";
+            col_dtGrdContasReceber_valor_parcial.DataPropertyName = "valor_parcial";
+            col_dtGrdContasReceber_valor_parcial.HeaderText = "valor_parcial";
+            var col_dtGrdContasReceber_valor_titulo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdContasReceber_valor_titulo.Name = "valor_titulo";
+            col_dtGrdContasReceber_valor_titulo.DataPropertyName = "valor_titulo";
+            col_dtGrdContasReceber_valor_titulo.HeaderText = "valor_titulo";
+            var col_dtGrdContasReceber_id_cheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdContasReceber_id_cheque.Name = "id_cheque";
+            col_dtGrdContasReceber_id_cheque.DataPropertyName = "id_cheque";
+            col_dtGrdContasReceber_id_cheque.HeaderText = "id_cheque";
+            var col_dtGrdContasReceber_cod_pessoa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdContasReceber_cod_pessoa.Name = "cod_pessoa";
+            col_dtGrdContasReceber_cod_pessoa.DataPropertyName = "cod_pessoa";
+            col_dtGrdContasReceber_cod_pessoa.HeaderText = "cod_pessoa";
+            var col_dtGrdContasReceber_Id_Bill_Code_Fin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_dtGrdContasReceber_Id_Bill_Code_Fin.Name = "Id_Bill_Code_Fin";
+            col_dtGrdContasReceber_Id_Bill_Code_Fin.DataPropertyName = "Id_Bill_Code_Fin";
+            col_dtGrdContasReceber_Id_Bill_Code_Fin.HeaderText = "Id_Bill_Code_Fin";
+            this.dtGrdContasReceber.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.sel_contas_receber,
+                this.baixar_rec,
+                this.valor_baixa,
+                this.parcela_lancto,
+                this.valor_receber,
+                this.nome_clie_doc,
+                this.data_vencimento,
+                this.numr_dupl,
+                this.fk_cod_clie,
+                this.qtde_parcelas,
+                this.cod_dupl,
+                this.status,
+                this.fk_id_tipo_pagto,
+                this.id_cta_receber,
+                this.fk_cheque_grupo,
+                col_dtGrdContasReceber_valor_parcial,
+                col_dtGrdContasReceber_valor_titulo,
+                col_dtGrdContasReceber_id_cheque,
+                col_dtGrdContasReceber_cod_pessoa,
+                col_dtGrdContasReceber_Id_Bill_Code_Fin});
+            // label38
+            this.label38.Name = "label38";
+            this.label38.Location = new System.Drawing.Point(314, 480);
+            this.label38.Size = new System.Drawing.Size(110, 15);
+            this.label38.Text = "38";
+            // txtDataCheque
+            this.txtDataCheque.Name = "txtDataCheque";
+            this.txtDataCheque.Location = new System.Drawing.Point(430, 480);
+            this.txtDataCheque.Size = new System.Drawing.Size(90, 20);
+            this.txtDataCheque.Mask = "00/00/0000";
+            this.txtDataCheque.ValidatingType = typeof(System.DateTime);
+            // txtDocumento
+            this.txtDocumento.Name = "txtDocumento";
+            this.txtDocumento.Location = new System.Drawing.Point(526, 480);
+            this.txtDocumento.Size = new System.Drawing.Size(90, 20);
+            // label41
+            this.label41.Name = "label41";
+            this.label41.Location = new System.Drawing.Point(622, 480);
+            this.label41.Size = new System.Drawing.Size(110, 15);
+            this.label41.Text = "41";
+            // txtDocFornecedorFiltro
+            this.txtDocFornecedorFiltro.Name = "txtDocFornecedorFiltro";
+            this.txtDocFornecedorFiltro.Location = new System.Drawing.Point(240, 245);
+            this.txtDocFornecedorFiltro.Size = new System.Drawing.Size(150, 20);
+            // btnPesqFornecedor
+            this.btnPesqFornecedor.Name = "btnPesqFornecedor";
+            this.btnPesqFornecedor.Location = new System.Drawing.Point(396, 245);
+            this.btnPesqFornecedor.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFornecedor.Text = "Pesq Fornecedor";
+            // label42
+            this.label42.Name = "label42";
+            this.label42.Location = new System.Drawing.Point(738, 480);
+            this.label42.Size = new System.Drawing.Size(110, 15);
+            this.label42.Text = "42";
+            // txtDtVctoFiltroAte
+            this.txtDtVctoFiltroAte.Name = "txtDtVctoFiltroAte";
+            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(854, 480);
+            this.txtDtVctoFiltroAte.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoFiltroAte.Mask = "00/00/0000";
+            this.txtDtVctoFiltroAte.ValidatingType = typeof(System.DateTime);
+            // lblVctoConsulta
+            this.lblVctoConsulta.Name = "lblVctoConsulta";
+            this.lblVctoConsulta.Location = new System.Drawing.Point(8, 526);
+            this.lblVctoConsulta.Size = new System.Drawing.Size(110, 15);
+            this.lblVctoConsulta.Text = "Vcto Consulta";
+            // txtDtVctoFiltroDe
+            this.txtDtVctoFiltroDe.Name = "txtDtVctoFiltroDe";
+            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(124, 526);
+            this.txtDtVctoFiltroDe.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoFiltroDe.Mask = "00/00/0000";
+            this.txtDtVctoFiltroDe.ValidatingType = typeof(System.DateTime);
+            // label15
+            this.label15.Name = "label15";
+            this.label15.Location = new System.Drawing.Point(220, 526);
+            this.label15.Size = new System.Drawing.Size(110, 15);
+            this.label15.Text = "15";
+            // cboEmpresa
+            this.cboEmpresa.Name = "cboEmpresa";
+            this.cboEmpresa.Location = new System.Drawing.Point(336, 526);
+            this.cboEmpresa.Size = new System.Drawing.Size(150, 21);
+            this.cboEmpresa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // txtAgenciaDigito
+            this.txtAgenciaDigito.Name = "txtAgenciaDigito";
+            this.txtAgenciaDigito.Location = new System.Drawing.Point(492, 526);
+            this.txtAgenciaDigito.Size = new System.Drawing.Size(150, 20);
+            // txtConta
+            this.txtConta.Name = "txtConta";
+            this.txtConta.Location = new System.Drawing.Point(648, 526);
+            this.txtConta.Size = new System.Drawing.Size(150, 20);
+            // label27
+            this.label27.Name = "label27";
+            this.label27.Location = new System.Drawing.Point(804, 526);
+            this.label27.Size = new System.Drawing.Size(110, 15);
+            this.label27.Text = "27";
+            // cboEmpContasPagar
+            this.cboEmpContasPagar.Name = "cboEmpContasPagar";
+            this.cboEmpContasPagar.Location = new System.Drawing.Point(512, 245);
+            this.cboEmpContasPagar.Size = new System.Drawing.Size(150, 21);
+            this.cboEmpContasPagar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // btnPesqTitulosVinc
+            this.btnPesqTitulosVinc.Name = "btnPesqTitulosVinc";
+            this.btnPesqTitulosVinc.Location = new System.Drawing.Point(668, 245);
+            this.btnPesqTitulosVinc.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTitulosVinc.Text = "Pesq Titulos Vinc";
+            // btnPesqFuncionario
+            this.btnPesqFuncionario.Name = "btnPesqFuncionario";
+            this.btnPesqFuncionario.Location = new System.Drawing.Point(784, 245);
+            this.btnPesqFuncionario.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncionario.Text = "Pesq Funcionario";
+            // label43
+            this.label43.Name = "label43";
+            this.label43.Location = new System.Drawing.Point(8, 553);
+            this.label43.Size = new System.Drawing.Size(110, 15);
+            this.label43.Text = "43";
+            // txtCpfFuncFiltro
+            this.txtCpfFuncFiltro.Name = "txtCpfFuncFiltro";
+            this.txtCpfFuncFiltro.Location = new System.Drawing.Point(8, 276);
+            this.txtCpfFuncFiltro.Size = new System.Drawing.Size(150, 20);
+            // txtFuncionarioFiltro
+            this.txtFuncionarioFiltro.Name = "txtFuncionarioFiltro";
+            this.txtFuncionarioFiltro.Location = new System.Drawing.Point(164, 276);
+            this.txtFuncionarioFiltro.Size = new System.Drawing.Size(150, 20);
+            // label44
+            this.label44.Name = "label44";
+            this.label44.Location = new System.Drawing.Point(124, 553);
+            this.label44.Size = new System.Drawing.Size(110, 15);
+            this.label44.Text = "44";
+            // label45
+            this.label45.Name = "label45";
+            this.label45.Location = new System.Drawing.Point(240, 553);
+            this.label45.Size = new System.Drawing.Size(110, 15);
+            this.label45.Text = "45";
+            // btnPesqTipoDocto
+            this.btnPesqTipoDocto.Name = "btnPesqTipoDocto";
+            this.btnPesqTipoDocto.Location = new System.Drawing.Point(320, 276);
+            this.btnPesqTipoDocto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocto.Text = "Pesq Tipo Docto";
+            // txtTipoDoctoFiltro
+            this.txtTipoDoctoFiltro.Name = "txtTipoDoctoFiltro";
+            this.txtTipoDoctoFiltro.Location = new System.Drawing.Point(436, 276);
+            this.txtTipoDoctoFiltro.Size = new System.Drawing.Size(150, 20);
+            // txtTelefone
+            this.txtTelefone.Name = "txtTelefone";
+            this.txtTelefone.Location = new System.Drawing.Point(356, 553);
+            this.txtTelefone.Size = new System.Drawing.Size(90, 20);
+            // txtDDD
+            this.txtDDD.Name = "txtDDD";
+            this.txtDDD.Location = new System.Drawing.Point(452, 553);
+            this.txtDDD.Size = new System.Drawing.Size(90, 20);
+            // chkUsarSaldo
+            this.chkUsarSaldo.Name = "chkUsarSaldo";
+            this.chkUsarSaldo.Location = new System.Drawing.Point(548, 553);
+            this.chkUsarSaldo.Size = new System.Drawing.Size(150, 20);
+            this.chkUsarSaldo.Text = "Usar Saldo";
+            // chkMarcarTodos
+            this.chkMarcarTodos.Name = "chkMarcarTodos";
+            this.chkMarcarTodos.Location = new System.Drawing.Point(704, 553);
+            this.chkMarcarTodos.Size = new System.Drawing.Size(150, 20);
+            this.chkMarcarTodos.Text = "Marcar Todos";
+            // Tipo
+            this.Tipo.Name = "Tipo";
+            this.Tipo.Location = new System.Drawing.Point(860, 553);
+            this.Tipo.Size = new System.Drawing.Size(110, 15);
+            this.Tipo.Text = "Tipo";
+            // cboTipo
+            this.cboTipo.Name = "cboTipo";
+            this.cboTipo.Location = new System.Drawing.Point(8, 579);
+            this.cboTipo.Size = new System.Drawing.Size(150, 21);
+            this.cboTipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // label54
+            this.label54.Name = "label54";
+            this.label54.Location = new System.Drawing.Point(164, 579);
+            this.label54.Size = new System.Drawing.Size(110, 15);
+            this.label54.Text = "54";
+            // label56
+            this.label56.Name = "label56";
+            this.label56.Location = new System.Drawing.Point(280, 579);
+            this.label56.Size = new System.Drawing.Size(110, 15);
+            this.label56.Text = "56";
+            // label57
+            this.label57.Name = "label57";
+            this.label57.Location = new System.Drawing.Point(396, 579);
+            this.label57.Size = new System.Drawing.Size(110, 15);
+            this.label57.Text = "57";
+            // label55
+            this.label55.Name = "label55";
+            this.label55.Location = new System.Drawing.Point(512, 579);
+            this.label55.Size = new System.Drawing.Size(110, 15);
+            this.label55.Text = "55";
+            // btnPesquisar
+            this.btnPesquisar.Name = "btnPesquisar";
+            this.btnPesquisar.Location = new System.Drawing.Point(628, 579);
+            this.btnPesquisar.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisar.Text = "Pesquisar";
+            // txtDepositante1
+            this.txtDepositante1.Name = "txtDepositante1";
+            this.txtDepositante1.Location = new System.Drawing.Point(744, 579);
+            this.txtDepositante1.Size = new System.Drawing.Size(150, 20);
+            // label1
+            this.label1.Name = "label1";
+            this.label1.Location = new System.Drawing.Point(8, 610);
+            this.label1.Size = new System.Drawing.Size(110, 15);
+            this.label1.Text = "1";
+            // txtDepositante
+            this.txtDepositante.Name = "txtDepositante";
+            this.txtDepositante.Location = new System.Drawing.Point(124, 610);
+            this.txtDepositante.Size = new System.Drawing.Size(150, 20);
+            // label3
+            this.label3.Name = "label3";
+            this.label3.Location = new System.Drawing.Point(280, 610);
+            this.label3.Size = new System.Drawing.Size(110, 15);
+            this.label3.Text = "3";
+            // label5
+            this.label5.Name = "label5";
+            this.label5.Location = new System.Drawing.Point(396, 610);
+            this.label5.Size = new System.Drawing.Size(110, 15);
+            this.label5.Text = "5";
+            // txtDataDeposito1
+            this.txtDataDeposito1.Name = "txtDataDeposito1";
+            this.txtDataDeposito1.Location = new System.Drawing.Point(512, 610);
+            this.txtDataDeposito1.Size = new System.Drawing.Size(90, 20);
+            this.txtDataDeposito1.Mask = "00/00/0000";
+            this.txtDataDeposito1.ValidatingType = typeof(System.DateTime);
+            // label7
+            this.label7.Name = "label7";
+            this.label7.Location = new System.Drawing.Point(608, 610);
+            this.label7.Size = new System.Drawing.Size(110, 15);
+            this.label7.Text = "7";
+            // txtDataDeposito
+            this.txtDataDeposito.Name = "txtDataDeposito";
+            this.txtDataDeposito.Location = new System.Drawing.Point(724, 610);
+            this.txtDataDeposito.Size = new System.Drawing.Size(90, 20);
+            this.txtDataDeposito.Mask = "00/00/0000";
+            this.txtDataDeposito.ValidatingType = typeof(System.DateTime);
+            // label16
+            this.label16.Name = "label16";
+            this.label16.Location = new System.Drawing.Point(820, 610);
+            this.label16.Size = new System.Drawing.Size(110, 15);
+            this.label16.Text = "16";
+            // txtComplemento
+            this.txtComplemento.Name = "txtComplemento";
+            this.txtComplemento.Location = new System.Drawing.Point(8, 636);
+            this.txtComplemento.Size = new System.Drawing.Size(150, 20);
+            // label29
+            this.label29.Name = "label29";
+            this.label29.Location = new System.Drawing.Point(164, 636);
+            this.label29.Size = new System.Drawing.Size(110, 15);
+            this.label29.Text = "29";
+            // cboDevolvido1
+            this.cboDevolvido1.Name = "cboDevolvido1";
+            this.cboDevolvido1.Location = new System.Drawing.Point(280, 636);
+            this.cboDevolvido1.Size = new System.Drawing.Size(150, 21);
+            this.cboDevolvido1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // label25
+            this.label25.Name = "label25";
+            this.label25.Location = new System.Drawing.Point(436, 636);
+            this.label25.Size = new System.Drawing.Size(110, 15);
+            this.label25.Text = "25";
+            // cboDevolvido
+            this.cboDevolvido.Name = "cboDevolvido";
+            this.cboDevolvido.Location = new System.Drawing.Point(552, 636);
+            this.cboDevolvido.Size = new System.Drawing.Size(150, 21);
+            this.cboDevolvido.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // label85
+            this.label85.Name = "label85";
+            this.label85.Location = new System.Drawing.Point(708, 636);
+            this.label85.Size = new System.Drawing.Size(110, 15);
+            this.label85.Text = "85";
+            // cboBanco
+            this.cboBanco.Name = "cboBanco";
+            this.cboBanco.Location = new System.Drawing.Point(824, 636);
+            this.cboBanco.Size = new System.Drawing.Size(150, 21);
+            this.cboBanco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // rdbPrimeiroDep
+            this.rdbPrimeiroDep.Name = "rdbPrimeiroDep";
+            this.rdbPrimeiroDep.Location = new System.Drawing.Point(8, 663);
+            this.rdbPrimeiroDep.Size = new System.Drawing.Size(120, 20);
+            this.rdbPrimeiroDep.Text = "Primeiro Dep";
+            // rdbSegundoDep
+            this.rdbSegundoDep.Name = "rdbSegundoDep";
+            this.rdbSegundoDep.Location = new System.Drawing.Point(134, 663);
+            this.rdbSegundoDep.Size = new System.Drawing.Size(120, 20);
+            this.rdbSegundoDep.Text = "Segundo Dep";
+            // groupBox1
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Location = new System.Drawing.Point(260, 663);
+            this.groupBox1.Size = new System.Drawing.Size(300, 60);
+            this.groupBox1.Text = "1";
+            // label14
+            this.label14.Name = "label14";
+            this.label14.Location = new System.Drawing.Point(566, 663);
+            this.label14.Size = new System.Drawing.Size(110, 15);
+            this.label14.Text = "14";
+            // label20
+            this.label20.Name = "label20";
+            this.label20.Location = new System.Drawing.Point(682, 663);
+            this.label20.Size = new System.Drawing.Size(110, 15);
+            this.label20.Text = "20";
+            // label28
+            this.label28.Name = "label28";
+            this.label28.Location = new System.Drawing.Point(798, 663);
+            this.label28.Size = new System.Drawing.Size(110, 15);
+            this.label28.Text = "28";
+            // lblTotalTitulosRec
+            this.lblTotalTitulosRec.Name = "lblTotalTitulosRec";
+            this.lblTotalTitulosRec.Location = new System.Drawing.Point(8, 240);
+            this.lblTotalTitulosRec.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalTitulosRec.Text = "Total Titulos Rec";
+            // lblSaldoRec
+            this.lblSaldoRec.Name = "lblSaldoRec";
+            this.lblSaldoRec.Location = new System.Drawing.Point(124, 240);
+            this.lblSaldoRec.Size = new System.Drawing.Size(110, 15);
+            this.lblSaldoRec.Text = "Saldo Rec";
+            // lblTotalChequesRec
+            this.lblTotalChequesRec.Name = "lblTotalChequesRec";
+            this.lblTotalChequesRec.Location = new System.Drawing.Point(240, 240);
+            this.lblTotalChequesRec.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalChequesRec.Text = "Total Cheques Rec";
+            // label39
+            this.label39.Name = "label39";
+            this.label39.Location = new System.Drawing.Point(8, 729);
+            this.label39.Size = new System.Drawing.Size(110, 15);
+            this.label39.Text = "39";
+            // cboTipoClienteRec
+            this.cboTipoClienteRec.Name = "cboTipoClienteRec";
+            this.cboTipoClienteRec.Location = new System.Drawing.Point(356, 240);
+            this.cboTipoClienteRec.Size = new System.Drawing.Size(150, 21);
+            this.cboTipoClienteRec.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTipoClienteRec.Items.AddRange(new object[] { "Física", "Jurídica" });
+            // txtDocClienteRecFiltro
+            this.txtDocClienteRecFiltro.Name = "txtDocClienteRecFiltro";
+            this.txtDocClienteRecFiltro.Location = new System.Drawing.Point(512, 240);
+            this.txtDocClienteRecFiltro.Size = new System.Drawing.Size(90, 20);
+            // label40
+            this.label40.Name = "label40";
+            this.label40.Location = new System.Drawing.Point(124, 729);
+            this.label40.Size = new System.Drawing.Size(110, 15);
+            this.label40.Text = "40";
+            // label46
+            this.label46.Name = "label46";
+            this.label46.Location = new System.Drawing.Point(240, 729);
+            this.label46.Size = new System.Drawing.Size(110, 15);
+            this.label46.Text = "46";
+            // cboEmpContasReceber
+            this.cboEmpContasReceber.Name = "cboEmpContasReceber";
+            this.cboEmpContasReceber.Location = new System.Drawing.Point(608, 240);
+            this.cboEmpContasReceber.Size = new System.Drawing.Size(150, 21);
+            this.cboEmpContasReceber.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // btnPesqRecVinc
+            this.btnPesqRecVinc.Name = "btnPesqRecVinc";
+            this.btnPesqRecVinc.Location = new System.Drawing.Point(764, 240);
+            this.btnPesqRecVinc.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqRecVinc.Text = "Pesq Rec Vinc";
+            // btnPesqRec
+            this.btnPesqRec.Name = "btnPesqRec";
+            this.btnPesqRec.Location = new System.Drawing.Point(8, 271);
+            this.btnPesqRec.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqRec.Text = "Pesq Rec";
+            // label47
+            this.label47.Name = "label47";
+            this.label47.Location = new System.Drawing.Point(356, 729);
+            this.label47.Size = new System.Drawing.Size(110, 15);
+            this.label47.Text = "47";
+            // txtDtVctoRecAte
+            this.txtDtVctoRecAte.Name = "txtDtVctoRecAte";
+            this.txtDtVctoRecAte.Location = new System.Drawing.Point(124, 271);
+            this.txtDtVctoRecAte.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoRecAte.Mask = "00/00/0000";
+            this.txtDtVctoRecAte.ValidatingType = typeof(System.DateTime);
+            // label48
+            this.label48.Name = "label48";
+            this.label48.Location = new System.Drawing.Point(472, 729);
+            this.label48.Size = new System.Drawing.Size(110, 15);
+            this.label48.Text = "48";
+            // txtDtVctoRecDe
+            this.txtDtVctoRecDe.Name = "txtDtVctoRecDe";
+            this.txtDtVctoRecDe.Location = new System.Drawing.Point(220, 271);
+            this.txtDtVctoRecDe.Size = new System.Drawing.Size(90, 20);
+            this.txtDtVctoRecDe.Mask = "00/00/0000";
+            this.txtDtVctoRecDe.ValidatingType = typeof(System.DateTime);
+            // btnPesqContas
+            this.btnPesqContas.Name = "btnPesqContas";
+            this.btnPesqContas.Location = new System.Drawing.Point(588, 729);
+            this.btnPesqContas.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqContas.Text = "Pesq Contas";
+            // btnPesqCliente
+            this.btnPesqCliente.Name = "btnPesqCliente";
+            this.btnPesqCliente.Location = new System.Drawing.Point(316, 271);
+            this.btnPesqCliente.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqCliente.Text = "Pesq Cliente";
+            // label37
+            this.label37.Name = "label37";
+            this.label37.Location = new System.Drawing.Point(704, 729);
+            this.label37.Size = new System.Drawing.Size(110, 15);
+            this.label37.Text = "37";
+            // pictureBox5
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Location = new System.Drawing.Point(820, 729);
+            this.pictureBox5.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // label4
+            this.label4.Name = "label4";
+            this.label4.Location = new System.Drawing.Point(846, 729);
+            this.label4.Size = new System.Drawing.Size(110, 15);
+            this.label4.Text = "4";
+            // pictureBox3
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Location = new System.Drawing.Point(8, 760);
+            this.pictureBox3.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // groupBox2
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Location = new System.Drawing.Point(34, 760);
+            this.groupBox2.Size = new System.Drawing.Size(300, 60);
+            this.groupBox2.Text = "2";
+            // label32
+            this.label32.Name = "label32";
+            this.label32.Location = new System.Drawing.Point(340, 760);
+            this.label32.Size = new System.Drawing.Size(110, 15);
+            this.label32.Text = "32";
+            // pictureBox1
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Location = new System.Drawing.Point(456, 760);
+            this.pictureBox1.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // label33
+            this.label33.Name = "label33";
+            this.label33.Location = new System.Drawing.Point(482, 760);
+            this.label33.Size = new System.Drawing.Size(110, 15);
+            this.label33.Text = "33";
+            // pictureBox2
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Location = new System.Drawing.Point(598, 760);
+            this.pictureBox2.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // pictureBox6
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Location = new System.Drawing.Point(624, 760);
+            this.pictureBox6.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // label34
+            this.label34.Name = "label34";
+            this.label34.Location = new System.Drawing.Point(650, 760);
+            this.label34.Size = new System.Drawing.Size(110, 15);
+            this.label34.Text = "34";
+            // pictureBox7
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Location = new System.Drawing.Point(766, 760);
+            this.pictureBox7.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // label35
+            this.label35.Name = "label35";
+            this.label35.Location = new System.Drawing.Point(792, 760);
+            this.label35.Size = new System.Drawing.Size(110, 15);
+            this.label35.Text = "35";
+            // chkUsarSaldoRec
+            this.chkUsarSaldoRec.Name = "chkUsarSaldoRec";
+            this.chkUsarSaldoRec.Location = new System.Drawing.Point(432, 271);
+            this.chkUsarSaldoRec.Size = new System.Drawing.Size(150, 20);
+            this.chkUsarSaldoRec.Text = "Usar Saldo Rec";
+            // chkPendentesPagar
+            this.chkPendentesPagar.Name = "chkPendentesPagar";
+            this.chkPendentesPagar.Location = new System.Drawing.Point(592, 276);
+            this.chkPendentesPagar.Size = new System.Drawing.Size(150, 20);
+            this.chkPendentesPagar.Text = "Pendentes Pagar";
+            // lblDescTotalTitCP
+            this.lblDescTotalTitCP.Name = "lblDescTotalTitCP";
+            this.lblDescTotalTitCP.Location = new System.Drawing.Point(8, 826);
+            this.lblDescTotalTitCP.Size = new System.Drawing.Size(110, 15);
+            this.lblDescTotalTitCP.Text = "Desc Total Tit CP";
+            // lblTotalTituloCQ
+            this.lblTotalTituloCQ.Name = "lblTotalTituloCQ";
+            this.lblTotalTituloCQ.Location = new System.Drawing.Point(124, 826);
+            this.lblTotalTituloCQ.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalTituloCQ.Text = "Total Titulo CQ";
+            // btnVincular
+            this.btnVincular.Name = "btnVincular";
+            this.btnVincular.Location = new System.Drawing.Point(748, 276);
+            this.btnVincular.Size = new System.Drawing.Size(110, 25);
+            this.btnVincular.Text = "Vincular";
+            // lblDescSaldo
+            this.lblDescSaldo.Name = "lblDescSaldo";
+            this.lblDescSaldo.Location = new System.Drawing.Point(240, 826);
+            this.lblDescSaldo.Size = new System.Drawing.Size(110, 15);
+            this.lblDescSaldo.Text = "Desc Saldo";
+            // lblSaldoCQ
+            this.lblSaldoCQ.Name = "lblSaldoCQ";
+            this.lblSaldoCQ.Location = new System.Drawing.Point(356, 826);
+            this.lblSaldoCQ.Size = new System.Drawing.Size(110, 15);
+            this.lblSaldoCQ.Text = "Saldo CQ";
+            // txtJuro
+            this.txtJuro.Name = "txtJuro";
+            this.txtJuro.Location = new System.Drawing.Point(8, 307);
+            this.txtJuro.Size = new System.Drawing.Size(150, 20);
+            // txtJuroCred
+            this.txtJuroCred.Name = "txtJuroCred";
+            this.txtJuroCred.Location = new System.Drawing.Point(588, 271);
+            this.txtJuroCred.Size = new System.Drawing.Size(150, 20);
+            // txtObservacao
+            this.txtObservacao.Name = "txtObservacao";
+            this.txtObservacao.Location = new System.Drawing.Point(472, 826);
+            this.txtObservacao.Size = new System.Drawing.Size(150, 20);
+            // ckJuroCredor
+            this.ckJuroCredor.Name = "ckJuroCredor";
+            this.ckJuroCredor.Location = new System.Drawing.Point(744, 271);
+            this.ckJuroCredor.Size = new System.Drawing.Size(150, 20);
+            this.ckJuroCredor.Text = "ck Juro Credor";
+            // ckJuroFornecedor
+            this.ckJuroFornecedor.Name = "ckJuroFornecedor";
+            this.ckJuroFornecedor.Location = new System.Drawing.Point(164, 307);
+            this.ckJuroFornecedor.Size = new System.Drawing.Size(150, 20);
+            this.ckJuroFornecedor.Text = "ck Juro Fornecedor";
+            // checkpagamento
+            this.checkpagamento.Name = "checkpagamento";
+            this.checkpagamento.Location = new System.Drawing.Point(320, 307);
+            this.checkpagamento.Size = new System.Drawing.Size(150, 20);
+            this.checkpagamento.Text = "checkpagamento";
+            // txtNomeFuncLanctoFiltro
+            this.txtNomeFuncLanctoFiltro.Name = "txtNomeFuncLanctoFiltro";
+            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(476, 307);
+            this.txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
+            // txtCpfFuncLanctoFiltro
+            this.txtCpfFuncLanctoFiltro.Name = "txtCpfFuncLanctoFiltro";
+            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(632, 307);
+            this.txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
+            // btnSalvar
+            this.btnSalvar.Name = "btnSalvar";
+            this.btnSalvar.Location = new System.Drawing.Point(628, 826);
+            this.btnSalvar.Size = new System.Drawing.Size(110, 25);
+            this.btnSalvar.Text = "Salvar";
+            // btnPesquisarContasPagar
+            this.btnPesquisarContasPagar.Name = "btnPesquisarContasPagar";
+            this.btnPesquisarContasPagar.Location = new System.Drawing.Point(788, 307);
+            this.btnPesquisarContasPagar.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarContasPagar.Text = "Pesquisar Contas Pagar";
+            this.tabDadosCheque.Controls.Add(this.btnSair);
+            this.tabDadosCheque.Controls.Add(this.btnLimpar);
+            this.tabDadosCheque.Controls.Add(this.btnNovo);
+            this.tabDadosCheque.Controls.Add(this.lblEmpConsulta);
+            this.tabDadosCheque.Controls.Add(this.cboTipoCheque);
+            this.tabDadosCheque.Controls.Add(this.txtContaDigito);
+            this.tabDadosCheque.Controls.Add(this.txtAgencia);
+            this.tabDadosCheque.Controls.Add(this.txtValor);
+            this.tabDadosCheque.Controls.Add(this.txtTitular);
+            this.tabDadosCheque.Controls.Add(this.label23);
+            this.tabDadosCheque.Controls.Add(this.label22);
+            this.tabDadosCheque.Controls.Add(this.label13);
+            this.tabDadosCheque.Controls.Add(this.label10);
+            this.tabDadosCheque.Controls.Add(this.label9);
+            this.tabDadosCheque.Controls.Add(this.label8);
+            this.tabDadosCheque.Controls.Add(this.label2);
+            this.tabDadosCheque.Controls.Add(this.label6);
+            this.tabDadosCheque.Controls.Add(this.txtNumCheque);
+            this.tabDadosCheque.Controls.Add(this.label11);
+            this.tabDadosCheque.Controls.Add(this.btnAdicionarCheque);
+            this.tabDadosCheque.Controls.Add(this.dtGrdInclusaoCheques);
+            this.tabDadosCheque.Controls.Add(this.panel1);
+            this.tabDadosCheque.Controls.Add(this.label12);
+            this.tabDadosCheque.Controls.Add(this.lblTotalCheques);
+            this.tabDadosCheque.Controls.Add(this.label17);
+            this.tabDadosCheque.Controls.Add(this.label21);
+            this.tabDadosCheque.Controls.Add(this.label24);
+            this.tabDadosCheque.Controls.Add(this.panel3);
+            this.tabDadosCheque.Controls.Add(this.legendaOrcamentoGroupBox);
+            this.tabDadosCheque.Controls.Add(this.pictureBox4);
+            this.tabDadosCheque.Controls.Add(this.label26);
+            this.tabDadosCheque.Controls.Add(this.pcbStatusEncerrado);
+            this.tabDadosCheque.Controls.Add(this.lblStatusEncerrado);
+            this.tabDadosCheque.Controls.Add(this.groupBox3);
+            this.tabDadosCheque.Controls.Add(this.lblTotalChequesPagto);
+            this.tabDadosCheque.Controls.Add(this.label18);
+            this.tabDadosCheque.Controls.Add(this.label19);
+            this.tabDadosCheque.Controls.Add(this.label30);
+            this.tabDadosCheque.Controls.Add(this.label31);
+            this.tabDadosCheque.Controls.Add(this.panel4);
+            this.tabDadosCheque.Controls.Add(this.label38);
+            this.tabDadosCheque.Controls.Add(this.txtDataCheque);
+            this.tabDadosCheque.Controls.Add(this.txtDocumento);
+            this.tabDadosCheque.Controls.Add(this.label41);
+            this.tabDadosCheque.Controls.Add(this.label42);
+            this.tabDadosCheque.Controls.Add(this.txtDtVctoFiltroAte);
+            this.tabDadosCheque.Controls.Add(this.lblVctoConsulta);
+            this.tabDadosCheque.Controls.Add(this.txtDtVctoFiltroDe);
+            this.tabDadosCheque.Controls.Add(this.label15);
+            this.tabDadosCheque.Controls.Add(this.cboEmpresa);
+            this.tabDadosCheque.Controls.Add(this.txtAgenciaDigito);
+            this.tabDadosCheque.Controls.Add(this.txtConta);
+            this.tabDadosCheque.Controls.Add(this.label27);
+            this.tabDadosCheque.Controls.Add(this.label43);
+            this.tabDadosCheque.Controls.Add(this.label44);
+            this.tabDadosCheque.Controls.Add(this.label45);
+            this.tabDadosCheque.Controls.Add(this.txtTelefone);
+            this.tabDadosCheque.Controls.Add(this.txtDDD);
+            this.tabDadosCheque.Controls.Add(this.chkUsarSaldo);
+            this.tabDadosCheque.Controls.Add(this.chkMarcarTodos);
+            this.tabDadosCheque.Controls.Add(this.Tipo);
+            this.tabDadosCheque.Controls.Add(this.cboTipo);
+            this.tabDadosCheque.Controls.Add(this.label54);
+            this.tabDadosCheque.Controls.Add(this.label56);
+            this.tabDadosCheque.Controls.Add(this.label57);
+            this.tabDadosCheque.Controls.Add(this.label55);
+            this.tabDadosCheque.Controls.Add(this.btnPesquisar);
+            this.tabDadosCheque.Controls.Add(this.txtDepositante1);
+            this.tabDadosCheque.Controls.Add(this.label1);
+            this.tabDadosCheque.Controls.Add(this.txtDepositante);
+            this.tabDadosCheque.Controls.Add(this.label3);
+            this.tabDadosCheque.Controls.Add(this.label5);
+            this.tabDadosCheque.Controls.Add(this.txtDataDeposito1);
+            this.tabDadosCheque.Controls.Add(this.label7);
+            this.tabDadosCheque.Controls.Add(this.txtDataDeposito);
+            this.tabDadosCheque.Controls.Add(this.label16);
+            this.tabDadosCheque.Controls.Add(this.txtComplemento);
+            this.tabDadosCheque.Controls.Add(this.label29);
+            this.tabDadosCheque.Controls.Add(this.cboDevolvido1);
+            this.tabDadosCheque.Controls.Add(this.label25);
+            this.tabDadosCheque.Controls.Add(this.cboDevolvido);
+            this.tabDadosCheque.Controls.Add(this.label85);
+            this.tabDadosCheque.Controls.Add(this.cboBanco);
+            this.tabDadosCheque.Controls.Add(this.rdbPrimeiroDep);
+            this.tabDadosCheque.Controls.Add(this.rdbSegundoDep);
+            this.tabDadosCheque.Controls.Add(this.groupBox1);
+            this.tabDadosCheque.Controls.Add(this.label14);
+            this.tabDadosCheque.Controls.Add(this.label20);
+            this.tabDadosCheque.Controls.Add(this.label28);
+            this.tabDadosCheque.Controls.Add(this.label39);
+            this.tabDadosCheque.Controls.Add(this.label40);
+            this.tabDadosCheque.Controls.Add(this.label46);
+            this.tabDadosCheque.Controls.Add(this.label47);
+            this.tabDadosCheque.Controls.Add(this.label48);
+            this.tabDadosCheque.Controls.Add(this.btnPesqContas);
+            this.tabDadosCheque.Controls.Add(this.label37);
+            this.tabDadosCheque.Controls.Add(this.pictureBox5);
+            this.tabDadosCheque.Controls.Add(this.label4);
+            this.tabDadosCheque.Controls.Add(this.pictureBox3);
+            this.tabDadosCheque.Controls.Add(this.groupBox2);
+            this.tabDadosCheque.Controls.Add(this.label32);
+            this.tabDadosCheque.Controls.Add(this.pictureBox1);
+            this.tabDadosCheque.Controls.Add(this.label33);
+            this.tabDadosCheque.Controls.Add(this.pictureBox2);
+            this.tabDadosCheque.Controls.Add(this.pictureBox6);
+            this.tabDadosCheque.Controls.Add(this.label34);
+            this.tabDadosCheque.Controls.Add(this.pictureBox7);
+            this.tabDadosCheque.Controls.Add(this.label35);
+            this.tabDadosCheque.Controls.Add(this.lblDescTotalTitCP);
+            this.tabDadosCheque.Controls.Add(this.lblTotalTituloCQ);
+            this.tabDadosCheque.Controls.Add(this.lblDescSaldo);
+            this.tabDadosCheque.Controls.Add(this.lblSaldoCQ);
+            this.tabDadosCheque.Controls.Add(this.txtObservacao);
+            this.tabDadosCheque.Controls.Add(this.btnSalvar);
+            this.Controls.Add(this.tabControleCheques);
+            this.tabControleCheques.Controls.Add(this.tabDadosCheque);
+            this.tabControleCheques.Controls.Add(this.tabContasPagar);
+            this.tabControleCheques.Controls.Add(this.tabContasReceber);
+            this.tabContasPagar.Controls.Add(this.txtFornecedorFiltro);
+            this.tabContasPagar.Controls.Add(this.txtNFPagarFiltro);
+            this.tabContasPagar.Controls.Add(this.btnPesqContasPagar);
+            this.tabContasPagar.Controls.Add(this.dtGrdPesqLancto);
+            this.tabContasPagar.Controls.Add(this.lblTotalTitulosPagar);
+            this.tabContasPagar.Controls.Add(this.lblSaldoPagar);
+            this.tabContasPagar.Controls.Add(this.txtDocFornecedorFiltro);
+            this.tabContasPagar.Controls.Add(this.btnPesqFornecedor);
+            this.tabContasPagar.Controls.Add(this.cboEmpContasPagar);
+            this.tabContasPagar.Controls.Add(this.btnPesqTitulosVinc);
+            this.tabContasPagar.Controls.Add(this.btnPesqFuncionario);
+            this.tabContasPagar.Controls.Add(this.txtCpfFuncFiltro);
+            this.tabContasPagar.Controls.Add(this.txtFuncionarioFiltro);
+            this.tabContasPagar.Controls.Add(this.btnPesqTipoDocto);
+            this.tabContasPagar.Controls.Add(this.txtTipoDoctoFiltro);
+            this.tabContasPagar.Controls.Add(this.chkPendentesPagar);
+            this.tabContasPagar.Controls.Add(this.btnVincular);
+            this.tabContasPagar.Controls.Add(this.txtJuro);
+            this.tabContasPagar.Controls.Add(this.ckJuroFornecedor);
+            this.tabContasPagar.Controls.Add(this.checkpagamento);
+            this.tabContasPagar.Controls.Add(this.txtNomeFuncLanctoFiltro);
+            this.tabContasPagar.Controls.Add(this.txtCpfFuncLanctoFiltro);
+            this.tabContasPagar.Controls.Add(this.btnPesquisarContasPagar);
+            this.tabContasReceber.Controls.Add(this.txtNFRec);
+            this.tabContasReceber.Controls.Add(this.txtTituloReceber);
+            this.tabContasReceber.Controls.Add(this.txtClienteRecFiltro);
+            this.tabContasReceber.Controls.Add(this.dtGrdContasReceber);
+            this.tabContasReceber.Controls.Add(this.lblTotalTitulosRec);
+            this.tabContasReceber.Controls.Add(this.lblSaldoRec);
+            this.tabContasReceber.Controls.Add(this.lblTotalChequesRec);
+            this.tabContasReceber.Controls.Add(this.cboTipoClienteRec);
+            this.tabContasReceber.Controls.Add(this.txtDocClienteRecFiltro);
+            this.tabContasReceber.Controls.Add(this.cboEmpContasReceber);
+            this.tabContasReceber.Controls.Add(this.btnPesqRecVinc);
+            this.tabContasReceber.Controls.Add(this.btnPesqRec);
+            this.tabContasReceber.Controls.Add(this.txtDtVctoRecAte);
+            this.tabContasReceber.Controls.Add(this.txtDtVctoRecDe);
+            this.tabContasReceber.Controls.Add(this.btnPesqCliente);
+            this.tabContasReceber.Controls.Add(this.chkUsarSaldoRec);
+            this.tabContasReceber.Controls.Add(this.txtJuroCred);
+            this.tabContasReceber.Controls.Add(this.ckJuroCredor);
+            this.dtGrdContasReceber.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdContasReceber_DataBindingComplete);
+            this.dtGrdContasReceber.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtGrdContasReceber_DataError);
+            this.btnPesqRecVinc.Click += new System.EventHandler(this.btnPesqRecVinc_Click);
+            this.dtGrdContasReceber.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtGrdContasReceber_CellContentClick);
+            this.dtGrdContasReceber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtGrdContasReceber_KeyDown);
+            this.dtGrdPesqLancto.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtGrdPesqLancto_CellContentClick);
+            this.txtFornecedorFiltro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFornecedorFiltro_KeyPress);
+            this.txtDocFornecedorFiltro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDocFornecedorFiltro_KeyPress);
+            this.txtNomeFuncLanctoFiltro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNomeFuncLanctoFiltro_KeyPress);
+            this.txtCpfFuncLanctoFiltro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCpfFuncLanctoFiltro_KeyPress);
+            this.btnPesqFuncionario.Click += new System.EventHandler(this.btnPesqFuncionario_Click);
+            this.btnPesqTipoDocto.Click += new System.EventHandler(this.btnPesqTipoDocto_Click);
+            this.txtValor.Leave += new System.EventHandler(this.txtValor_Leave);
+            this.tabControleCheques.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControleCheques_Selected);
+            this.btnPesqTitulosVinc.Click += new System.EventHandler(this.btnPesqTitulosVinc_Click);
+            this.chkUsarSaldo.CheckedChanged += new System.EventHandler(this.chkUsarSaldo_CheckedChanged);
+            this.cboEmpContasPagar.SelectedValueChanged += new System.EventHandler(this.cboEmpContasPagar_SelectedValueChanged);
+            this.cboEmpContasReceber.SelectedValueChanged += new System.EventHandler(this.cboEmpContasReceber_SelectedValueChanged);
+            this.chkUsarSaldoRec.CheckedChanged += new System.EventHandler(this.chkUsarSaldoRec_CheckedChanged);
+            this.chkMarcarTodos.CheckedChanged += new System.EventHandler(this.chkMarcarTodos_CheckedChanged);
+            this.btnNovo.Click += new System.EventHandler(this.btnNovo_Click);
+            this.dtGrdInclusaoCheques.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtGrdInclusaoCheques_DataError);
+            this.dtGrdPesqLancto.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtGrdPesqLancto_DataError);
+            this.dtGrdInclusaoCheques.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtGrdInclusaoCheques_KeyDown);
+            this.dtGrdPesqLancto.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtGrdPesqLancto_KeyDown);
+            this.cboTipo.SelectedIndexChanged += new System.EventHandler(this.cboTipo_SelectedIndexChanged);
+            this.btnPesquisar.Click += new System.EventHandler(this.btnPesquisar_Click);
+            this.btnPesqContas.Click += new System.EventHandler(this.btnPesqContas_Click);
+            this.cboTipoCheque.SelectedIndexChanged += new System.EventHandler(this.cboTipoCheque_SelectedIndexChanged);
+            this.txtFornecedorFiltro.Leave += new System.EventHandler(this.txtFornecedorFiltro_Leave);
+            this.txtDocFornecedorFiltro.Leave += new System.EventHandler(this.txtDocFornecedorFiltro_Leave);
+            this.txtFuncionarioFiltro.Leave += new System.EventHandler(this.txtFuncionarioFiltro_Leave);
+            this.txtCpfFuncFiltro.Leave += new System.EventHandler(this.txtCpfFuncFiltro_Leave);
+            this.cboEmpresa.SelectedIndexChanged += new System.EventHandler(this.cboEmpresa_SelectedIndexChanged);
+            this.dtGrdInclusaoCheques.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtGrdInclusaoCheques_CellContentDoubleClick);
+            this.txtTelefone.Leave += new System.EventHandler(this.txtTelefone_Leave);
+            this.txtTipoDoctoFiltro.Leave += new System.EventHandler(this.txtTipoDoctoFiltro_Leave);
+            this.btnPesqCliente.Click += new System.EventHandler(this.btnPesqCliente_Click);
+            this.txtClienteRecFiltro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtClienteRecFiltro_KeyDown);
+            this.txtDocClienteRecFiltro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDocClienteRecFiltro_KeyDown);
+            this.btnPesqRec.Click += new System.EventHandler(this.btnPesqRec_Click);
+            this.cboTipoClienteRec.SelectedIndexChanged += new System.EventHandler(this.cboTipoClienteRec_SelectedIndexChanged);
+            this.Load += new System.EventHandler(this.frmCheques_Load);
+            this.btnSair.Click += new System.EventHandler(this.btnSair_Click);
+            this.btnAdicionarCheque.Click += new System.EventHandler(this.btnAdicionarCheque_Click);
+            this.btnLimpar.Click += new System.EventHandler(this.btnLimpar_Click);
+            this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click);
+            this.dtGrdInclusaoCheques.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtGrdInclusaoCheques_CellContentClick);
+            this.dtGrdInclusaoCheques.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdInclusaoCheques_DataBindingComplete);
+            this.txtDocumento.Leave += new System.EventHandler(this.txtDocumento_Leave);
+            this.btnPesqFornecedor.Click += new System.EventHandler(this.btnPesqFornecedor_Click);
+            this.btnPesquisarContasPagar.Click += new System.EventHandler(this.btnPesquisarContasPagar_Click);
+            this.dtGrdPesqLancto.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdPesqLancto_DataBindingComplete);
+            // frmCheques
+            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.Name = "frmCheques";
+            this.Text = "Cheques";
+            this.AutoScroll = true;
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdInclusaoCheques)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqLancto)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGrdContasReceber)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.TextBox txtJuro;
+        private System.Windows.Forms.TextBox txtJuroCred;
+        private System.Windows.Forms.TextBox txtObservacao;
+        private System.Windows.Forms.CheckBox ckJuroCredor;
+        private System.Windows.Forms.CheckBox ckJuroFornecedor;
+        private System.Windows.Forms.CheckBox checkpagamento;
+        private System.Windows.Forms.TextBox txtNomeFuncLanctoFiltro;
+        private System.Windows.Forms.TextBox txtCpfFuncLanctoFiltro;
+        private System.Windows.Forms.Button btnSalvar;
+        private System.Windows.Forms.Button btnPesquisarContasPagar;
+    }
+}
