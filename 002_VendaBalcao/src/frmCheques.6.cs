@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Componentes;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Collections.Generic;

@@ -53,7 +53,7 @@ namespace VendaBalcao
 				// valor_juros and the extra amount, minus the discount, e.g. 300 / 3 + 5 - 2 =
 				// 103. If that fits in the title value and this payment does not close the group,
 				// interest is dropped and the full title value is recorded as paid.
-				if (valorAPagarAtual <= valorTotal && TotalValorPago != listChequeAtualGrupo[0].valor) {
+				if (valorAPagarAtual <= valorTotal && TotalValorPago != (decimal)listChequeAtualGrupo[0].valor) {
 					valor_juro_atual = (decimal) 0.0;
 					valor_pago       = valorTotal;
 					valor_jurostotalC = 0;
@@ -72,7 +72,7 @@ namespace VendaBalcao
 				objChequeAtualizar.id      = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["id_cheque"].Value.ToString());
 				objChequeAtualizar.fk_cod_emp        = int.Parse(cboEmpContasPagar.SelectedValue.ToString());
 				objChequeAtualizar.cod_pessoa     = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["cod_pessoa"].Value.ToString());
-				objChequeAtualizar.situacao       = valorTotalPago == listChequeAtualGrupo[0].valor ?  (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
+				objChequeAtualizar.situacao       = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ?  (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
 				objChequeAtualizar.valor_pago     = valor_pago;
 				objChequeAtualizar.observacao     = txtObservacao.Text;
 				// The supplier-side interest, zeroed by the block above when it applies.
@@ -123,7 +123,7 @@ namespace VendaBalcao
 				List<ChequeGrupo> listGroup = ChequeGrupoFacade.Instance.ListCheque(objAux);
 				
 				objAux = listGroup[0];				
-				objAux.situacao = valorTotalPago == listChequeAtualGrupo[0].valor ? (int)EnumStatus.Pago: (int)EnumStatus.PagamentoParcial;
+				objAux.situacao = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ? (int)EnumStatus.Pago: (int)EnumStatus.PagamentoParcial;
 				
 				if (!(bool) ChequeFacade.Instance.UpdateItemChequeGrupo(objAux)) {
 					return;
@@ -276,7 +276,7 @@ namespace VendaBalcao
 						objChequeAtualizar.id      = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["id_cheque"].Value.ToString());
 						objChequeAtualizar.fk_cod_emp        = int.Parse(cboEmpContasReceber.SelectedValue.ToString());
 						objChequeAtualizar.cod_pessoa     = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["cod_pessoa"].Value.ToString());
-						objChequeAtualizar.situacao       = valorTotalPago == listChequeAtualGrupo[0].valor ?  (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
+						objChequeAtualizar.situacao       = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ?  (int) EnumStatus.Pago :  (int) EnumStatus.PagamentoParcial;
 						
 						// Pays the whole title total if it fits in the instalment, otherwise only
 						// the rest, e.g. instalment 100, paid 70, titles 50 gives 30.

@@ -289,5 +289,85 @@ namespace DrasaZa.business
             get { return _vinculado; }
             set { _vinculado = value; }
         }
+
+        private bool _selecionar;
+
+        public bool selecionar
+        {
+            get { return _selecionar; }
+            set { _selecionar = value; }
+        }
+
+        private int _num_parc;
+
+        public int num_parc
+        {
+            get { return _num_parc; }
+            set { _num_parc = value; }
+        }
+
+        private int? _cod_pessoa;
+
+        public int? cod_pessoa
+        {
+            get { return _cod_pessoa; }
+            set { _cod_pessoa = value; }
+        }
+
+        private int? _situacao;
+
+        public int? situacao
+        {
+            get { return _situacao; }
+            set { _situacao = value; }
+        }
+
+        private string _observacao;
+
+        public string observacao
+        {
+            get { return _observacao; }
+            set { _observacao = value; }
+        }
+
+        private decimal _valor_pago;
+
+        public decimal valor_pago
+        {
+            get { return _valor_pago; }
+            set { _valor_pago = value; }
+        }
+
+        private decimal _valor_juros;
+
+        public decimal valor_juros
+        {
+            get { return _valor_juros; }
+            set { _valor_juros = value; }
+        }
+
+        private decimal _valor_desconto;
+
+        public decimal valor_desconto
+        {
+            get { return _valor_desconto; }
+            set { _valor_desconto = value; }
+        }
+
+        private decimal _valor_adicional;
+
+        public decimal valor_adicional
+        {
+            get { return _valor_adicional; }
+            set { _valor_adicional = value; }
+        }
+
+        private int? _fk_usuario_alteracao;
+
+        public int? fk_usuario_alteracao
+        {
+            get { return _fk_usuario_alteracao; }
+            set { _fk_usuario_alteracao = value; }
+        }
     }
 }

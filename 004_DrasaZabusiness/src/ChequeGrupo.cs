@@ -16,7 +16,7 @@ namespace DrasaZa.business
         private int? _fk_cod_func;
         private int? _fk_cod_tipo_doc;
         private int _flagEstornado;
-        private int _id;
+        private int? _id;
         private int? _idTipoCheque;
         private int? _id_cta_pagar;
         private int? _id_cta_receber;
@@ -101,7 +101,7 @@ namespace DrasaZa.business
             set { _flagEstornado = value; }
         }
 
-        public int id
+        public int? id
         {
             get { return _id; }
             set { _id = value; }
@@ -183,6 +183,14 @@ namespace DrasaZa.business
         {
             get { return _valorEstornoTit; }
             set { _valorEstornoTit = value; }
+        }
+
+        private int? _situacao;
+
+        public int? situacao
+        {
+            get { return _situacao; }
+            set { _situacao = value; }
         }
     }
 }

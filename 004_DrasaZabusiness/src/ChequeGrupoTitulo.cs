@@ -6,13 +6,13 @@ namespace DrasaZa.business
     public class ChequeGrupoTitulo
     {
         private int _cod_dupl;
-        private int _cod_dupl_rec;
+        private int? _cod_dupl_rec;
         private string _criado_por;
         private DateTime? _data_vencto_fim;
         private DateTime? _data_vencto_ini;
-        private int _fk_cheque_grupo;
+        private int? _fk_cheque_grupo;
         private int? _fk_cheque_grupo_orig;
-        private int _fk_cod_emp;
+        private int? _fk_cod_emp;
         private int? _fk_cod_forn;
         private int? _fk_cod_func;
         private int? _fk_cod_tipo_doc;
@@ -23,8 +23,8 @@ namespace DrasaZa.business
         private int? _id_cta_receber;
         private string _numr_dupl;
         private string _pendentes_vinc;
-        private int _qtde_ate;
-        private int _qtde_de;
+        private int? _qtde_ate;
+        private int? _qtde_de;
         private double _saldoGrupo;
         private double _valorEstorno;
         private double _valorGrupo;
@@ -40,7 +40,7 @@ namespace DrasaZa.business
             set { _cod_dupl = value; }
         }
 
-        public int cod_dupl_rec
+        public int? cod_dupl_rec
         {
             get { return _cod_dupl_rec; }
             set { _cod_dupl_rec = value; }
@@ -64,7 +64,7 @@ namespace DrasaZa.business
             set { _data_vencto_ini = value; }
         }
 
-        public int fk_cheque_grupo
+        public int? fk_cheque_grupo
         {
             get { return _fk_cheque_grupo; }
             set { _fk_cheque_grupo = value; }
@@ -76,7 +76,7 @@ namespace DrasaZa.business
             set { _fk_cheque_grupo_orig = value; }
         }
 
-        public int fk_cod_emp
+        public int? fk_cod_emp
         {
             get { return _fk_cod_emp; }
             set { _fk_cod_emp = value; }
@@ -142,13 +142,13 @@ namespace DrasaZa.business
             set { _pendentes_vinc = value; }
         }
 
-        public int qtde_ate
+        public int? qtde_ate
         {
             get { return _qtde_ate; }
             set { _qtde_ate = value; }
         }
 
-        public int qtde_de
+        public int? qtde_de
         {
             get { return _qtde_de; }
             set { _qtde_de = value; }

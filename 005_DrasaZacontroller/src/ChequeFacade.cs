@@ -422,10 +422,111 @@ namespace DrasaZa.controller {
         
         }
 
-    
-    
-    
-    
+        /// <summary>
+        /// Records the payment of a cheque (amount paid, interest, discount, extra, situation) through PR_CHEQUE_FINALIZAR. It returns true whenever no exception is raised.
+        /// </summary>
+        public bool FinalizarCheque(Cheque objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[10];
+                objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.id;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[2] = new SqlParameter("@cod_pessoa", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.cod_pessoa;
+                objSqlParameter[3] = new SqlParameter("@situacao", SqlDbType.Int);
+                objSqlParameter[3].Value = objVO.situacao;
+                objSqlParameter[4] = new SqlParameter("@valor_pago", SqlDbType.Decimal);
+                objSqlParameter[4].Value = objVO.valor_pago;
+                objSqlParameter[5] = new SqlParameter("@valor_juros", SqlDbType.Decimal);
+                objSqlParameter[5].Value = objVO.valor_juros;
+                objSqlParameter[6] = new SqlParameter("@valor_desconto", SqlDbType.Decimal);
+                objSqlParameter[6].Value = objVO.valor_desconto;
+                objSqlParameter[7] = new SqlParameter("@valor_adicional", SqlDbType.Decimal);
+                objSqlParameter[7].Value = objVO.valor_adicional;
+                objSqlParameter[8] = new SqlParameter("@observacao", SqlDbType.VarChar);
+                objSqlParameter[8].Value = objVO.observacao;
+                objSqlParameter[9] = new SqlParameter("@fk_usuario_alteracao", SqlDbType.Int);
+                objSqlParameter[9].Value = objVO.fk_usuario_alteracao;
+                DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CHEQUE_FINALIZAR", objSqlParameter);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Stamps the payment date of the payable instalment paid by cheque through PR_CHEQUE_CONTAS_PAGAR_DATA_PAGAMENTO. It returns true whenever no exception is raised.
+        /// </summary>
+        public bool UpdatePaymentDateContasPagarInstallment(ContasPagar objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[3];
+                objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.fk_cod_emp;
+                objSqlParameter[1] = new SqlParameter("@id_cta_pagar", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.id_cta_pagar;
+                objSqlParameter[2] = new SqlParameter("@cod_dupl", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.cod_dupl;
+                DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CHEQUE_CONTAS_PAGAR_DATA_PAGAMENTO", objSqlParameter);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Stamps the payment date of the receivable instalment paid by cheque through PR_CHEQUE_CONTAS_RECEBER_DATA_PAGAMENTO. It returns true whenever no exception is raised.
+        /// </summary>
+        public bool UpdatePaymentDateContasReceberInstallment(ContasReceber objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[3];
+                objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.fk_cod_emp;
+                objSqlParameter[1] = new SqlParameter("@id_cta_receber", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.id_cta_receber;
+                objSqlParameter[2] = new SqlParameter("@cod_dupl", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.cod_dupl;
+                DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CHEQUE_CONTAS_RECEBER_DATA_PAGAMENTO", objSqlParameter);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Saves the situation of a cheque group through PR_CHEQUE_GRUPO_SITUACAO_ALTERAR. It returns true whenever no exception is raised.
+        /// </summary>
+        public bool UpdateItemChequeGrupo(ChequeGrupo objVO)
+        {
+            try
+            {
+                objSqlParameter = new SqlParameter[3];
+                objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.id;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[2] = new SqlParameter("@situacao", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.situacao;
+                DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CHEQUE_GRUPO_SITUACAO_ALTERAR", objSqlParameter);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 
 
