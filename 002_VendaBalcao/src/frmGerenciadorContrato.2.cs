@@ -374,7 +374,7 @@ namespace VendaBalcao
 
                 // Every instalment goes into one call that uses the bank from the first instalment
                 // and the portfolio from the last pass.
-                Utilitario.Instance.BoletoRemessa(BoletoOuRemessa.BOLETO, _empresaCodigo, (int)contasReceber[0].seq_banco, contasReceber, bancoCarteiraList[0], _login, null, false, 0);
+                Utilitario.Instance.BoletoRemessa(BoletoOuRemessa.Boleto, _empresaCodigo, (int)contasReceber[0].seq_banco, contasReceber, bancoCarteiraList[0], _login, null, false, 0);
 
                 // Dates are recorded only after BoletoRemessa returns. A contract that gets both
                 // an "S" and a "P" instalment is updated twice, and the later entry in the list

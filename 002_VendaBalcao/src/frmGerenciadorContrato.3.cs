@@ -1,4 +1,3 @@
-using ExtendedControls;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System;
@@ -71,7 +70,7 @@ namespace VendaBalcao
                     notaServicos.criado_por = _login;
                     notaServicos.alterado_por = _login;
                     // The status is stored as text holding the enum's numeric value.
-                    notaServicos.status = StatusOS.Finalizada.GetHashCode().ToString();
+                    notaServicos.status = StatusOS.Finalizado.GetHashCode().ToString();
                     notaServicos.fk_cod_pgto = 40;
                     // An empty cost center or sub cost center is saved as null rather than as an
                     // empty string.
