@@ -105,5 +105,13 @@ namespace DrasaZa.business
             Receita = 1,
             Despesa = 2
         }
+
+        /// <summary>
+        /// A filter for one document type by its code.
+        /// </summary>
+        public TipoDocumento(int? cod_tipo_doc)
+        {
+            _cod_tipo_doc = cod_tipo_doc;
+        }
     }
 }
