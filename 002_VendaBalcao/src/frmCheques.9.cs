@@ -260,7 +260,6 @@ namespace VendaBalcao
             this.cboTipoCheque.Name = "cboTipoCheque";
             this.cboTipoCheque.Location = new System.Drawing.Point(472, 8);
             this.cboTipoCheque.Size = new System.Drawing.Size(150, 21);
-            this.cboTipoCheque.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtContaDigito
             this.txtContaDigito.Name = "txtContaDigito";
             this.txtContaDigito.Location = new System.Drawing.Point(628, 8);
@@ -853,7 +852,6 @@ namespace VendaBalcao
             this.cboEmpresa.Name = "cboEmpresa";
             this.cboEmpresa.Location = new System.Drawing.Point(336, 526);
             this.cboEmpresa.Size = new System.Drawing.Size(150, 21);
-            this.cboEmpresa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtAgenciaDigito
             this.txtAgenciaDigito.Name = "txtAgenciaDigito";
             this.txtAgenciaDigito.Location = new System.Drawing.Point(492, 526);
@@ -871,7 +869,6 @@ namespace VendaBalcao
             this.cboEmpContasPagar.Name = "cboEmpContasPagar";
             this.cboEmpContasPagar.Location = new System.Drawing.Point(512, 245);
             this.cboEmpContasPagar.Size = new System.Drawing.Size(150, 21);
-            this.cboEmpContasPagar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // btnPesqTitulosVinc
             this.btnPesqTitulosVinc.Name = "btnPesqTitulosVinc";
             this.btnPesqTitulosVinc.Location = new System.Drawing.Point(668, 245);
@@ -941,7 +938,6 @@ namespace VendaBalcao
             this.cboTipo.Name = "cboTipo";
             this.cboTipo.Location = new System.Drawing.Point(8, 579);
             this.cboTipo.Size = new System.Drawing.Size(150, 21);
-            this.cboTipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // label54
             this.label54.Name = "label54";
             this.label54.Location = new System.Drawing.Point(164, 579);
@@ -1025,7 +1021,6 @@ namespace VendaBalcao
             this.cboDevolvido1.Name = "cboDevolvido1";
             this.cboDevolvido1.Location = new System.Drawing.Point(280, 636);
             this.cboDevolvido1.Size = new System.Drawing.Size(150, 21);
-            this.cboDevolvido1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // label25
             this.label25.Name = "label25";
             this.label25.Location = new System.Drawing.Point(436, 636);
@@ -1035,7 +1030,6 @@ namespace VendaBalcao
             this.cboDevolvido.Name = "cboDevolvido";
             this.cboDevolvido.Location = new System.Drawing.Point(552, 636);
             this.cboDevolvido.Size = new System.Drawing.Size(150, 21);
-            this.cboDevolvido.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // label85
             this.label85.Name = "label85";
             this.label85.Location = new System.Drawing.Point(708, 636);
@@ -1045,7 +1039,6 @@ namespace VendaBalcao
             this.cboBanco.Name = "cboBanco";
             this.cboBanco.Location = new System.Drawing.Point(824, 636);
             this.cboBanco.Size = new System.Drawing.Size(150, 21);
-            this.cboBanco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // rdbPrimeiroDep
             this.rdbPrimeiroDep.Name = "rdbPrimeiroDep";
             this.rdbPrimeiroDep.Location = new System.Drawing.Point(8, 663);
@@ -1100,7 +1093,6 @@ namespace VendaBalcao
             this.cboTipoClienteRec.Name = "cboTipoClienteRec";
             this.cboTipoClienteRec.Location = new System.Drawing.Point(356, 240);
             this.cboTipoClienteRec.Size = new System.Drawing.Size(150, 21);
-            this.cboTipoClienteRec.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoClienteRec.Items.AddRange(new object[] { "Física", "Jurídica" });
             // txtDocClienteRecFiltro
             this.txtDocClienteRecFiltro.Name = "txtDocClienteRecFiltro";
@@ -1120,7 +1112,6 @@ namespace VendaBalcao
             this.cboEmpContasReceber.Name = "cboEmpContasReceber";
             this.cboEmpContasReceber.Location = new System.Drawing.Point(608, 240);
             this.cboEmpContasReceber.Size = new System.Drawing.Size(150, 21);
-            this.cboEmpContasReceber.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // btnPesqRecVinc
             this.btnPesqRecVinc.Name = "btnPesqRecVinc";
             this.btnPesqRecVinc.Location = new System.Drawing.Point(764, 240);

@@ -50,7 +50,6 @@ namespace VendaBalcao
             this.cmbEvento.Name = "cmbEvento";
             this.cmbEvento.Location = new System.Drawing.Point(336, 8);
             this.cmbEvento.Size = new System.Drawing.Size(150, 21);
-            this.cmbEvento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbEvento.Items.AddRange(new object[] { "Entrada", "Saída" });
             // lblValor
             this.lblValor.Name = "lblValor";
@@ -89,7 +88,6 @@ namespace VendaBalcao
             this.cmbBanco.Name = "cmbBanco";
             this.cmbBanco.Location = new System.Drawing.Point(124, 87);
             this.cmbBanco.Size = new System.Drawing.Size(150, 21);
-            this.cmbBanco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblFormaPagamento
             this.lblFormaPagamento.Name = "lblFormaPagamento";
             this.lblFormaPagamento.Location = new System.Drawing.Point(280, 87);
@@ -99,7 +97,6 @@ namespace VendaBalcao
             this.cmbFormaPagamento.Name = "cmbFormaPagamento";
             this.cmbFormaPagamento.Location = new System.Drawing.Point(8, 114);
             this.cmbFormaPagamento.Size = new System.Drawing.Size(150, 21);
-            this.cmbFormaPagamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblCentroCusto
             this.lblCentroCusto.Name = "lblCentroCusto";
             this.lblCentroCusto.Location = new System.Drawing.Point(164, 114);
@@ -109,7 +106,6 @@ namespace VendaBalcao
             this.cmbCentroCusto.Name = "cmbCentroCusto";
             this.cmbCentroCusto.Location = new System.Drawing.Point(280, 114);
             this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblSubCentroCusto
             this.lblSubCentroCusto.Name = "lblSubCentroCusto";
             this.lblSubCentroCusto.Location = new System.Drawing.Point(8, 141);
@@ -119,7 +115,6 @@ namespace VendaBalcao
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
             this.cmbSubCentroCusto.Location = new System.Drawing.Point(124, 141);
             this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbSubCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // btnSalvar
             this.btnSalvar.Name = "btnSalvar";
             this.btnSalvar.Location = new System.Drawing.Point(280, 141);

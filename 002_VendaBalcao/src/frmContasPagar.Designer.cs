@@ -104,7 +104,6 @@ namespace VendaBalcao
             this.cmbEmpConsulta.Name = "cmbEmpConsulta";
             this.cmbEmpConsulta.Location = new System.Drawing.Point(8, 8);
             this.cmbEmpConsulta.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtTitConsulta
             this.txtTitConsulta.Name = "txtTitConsulta";
             this.txtTitConsulta.Location = new System.Drawing.Point(164, 8);
@@ -137,7 +136,6 @@ namespace VendaBalcao
             this.cmbBcoConsulta.Name = "cmbBcoConsulta";
             this.cmbBcoConsulta.Location = new System.Drawing.Point(8, 35);
             this.cmbBcoConsulta.Size = new System.Drawing.Size(150, 21);
-            this.cmbBcoConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // chkDebitoConta
             this.chkDebitoConta.Name = "chkDebitoConta";
             this.chkDebitoConta.Location = new System.Drawing.Point(164, 35);
@@ -152,7 +150,6 @@ namespace VendaBalcao
             this.cboStatus.Name = "cboStatus";
             this.cboStatus.Location = new System.Drawing.Point(476, 35);
             this.cboStatus.Size = new System.Drawing.Size(150, 21);
-            this.cboStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboStatus.Items.AddRange(new object[] { "...", "Aberto", "Baixado", "Cancelado", "Baixado Parcialmente", "Cancelado por estorno", "Vencidas" });
             // lsvDoctoLancto
             this.lsvDoctoLancto.Name = "lsvDoctoLancto";
@@ -178,12 +175,10 @@ namespace VendaBalcao
             this.cmbBcoLancto.Name = "cmbBcoLancto";
             this.cmbBcoLancto.Location = new System.Drawing.Point(416, 121);
             this.cmbBcoLancto.Size = new System.Drawing.Size(150, 21);
-            this.cmbBcoLancto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbEmpLancto
             this.cmbEmpLancto.Name = "cmbEmpLancto";
             this.cmbEmpLancto.Location = new System.Drawing.Point(572, 121);
             this.cmbEmpLancto.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpLancto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtTitLancto
             this.txtTitLancto.Name = "txtTitLancto";
             this.txtTitLancto.Location = new System.Drawing.Point(728, 121);
@@ -196,7 +191,6 @@ namespace VendaBalcao
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
             this.cmbSubCentroCusto.Location = new System.Drawing.Point(164, 148);
             this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbSubCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtDtEmisLancto
             this.txtDtEmisLancto.Name = "txtDtEmisLancto";
             this.txtDtEmisLancto.Location = new System.Drawing.Point(320, 148);
@@ -250,7 +244,6 @@ namespace VendaBalcao
             this.cmbEmpBaixa.Name = "cmbEmpBaixa";
             this.cmbEmpBaixa.Location = new System.Drawing.Point(8, 8);
             this.cmbEmpBaixa.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpBaixa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtTitBx
             this.txtTitBx.Name = "txtTitBx";
             this.txtTitBx.Location = new System.Drawing.Point(164, 8);
@@ -295,12 +288,10 @@ namespace VendaBalcao
             this.cmbBcoBaixa.Name = "cmbBcoBaixa";
             this.cmbBcoBaixa.Location = new System.Drawing.Point(200, 35);
             this.cmbBcoBaixa.Size = new System.Drawing.Size(150, 21);
-            this.cmbBcoBaixa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbStatus
             this.cmbStatus.Name = "cmbStatus";
             this.cmbStatus.Location = new System.Drawing.Point(356, 35);
             this.cmbStatus.Size = new System.Drawing.Size(150, 21);
-            this.cmbStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbStatus.Items.AddRange(new object[] { "...", "Aberto", "Baixado", "Cancelado", "Baixado Parcialmente", "Cancelado por estorno", "Vencidas" });
             // chkOcultarCanceladosBaixa
             this.chkOcultarCanceladosBaixa.Name = "chkOcultarCanceladosBaixa";
@@ -402,7 +393,6 @@ namespace VendaBalcao
             this.cmbCentroCusto.Name = "cmbCentroCusto";
             this.cmbCentroCusto.Location = new System.Drawing.Point(124, 232);
             this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // dtGrdPesqLancto
             this.dtGrdPesqLancto.Name = "dtGrdPesqLancto";
             this.dtGrdPesqLancto.Location = new System.Drawing.Point(8, 263);

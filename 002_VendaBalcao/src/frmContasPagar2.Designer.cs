@@ -54,7 +54,6 @@ namespace VendaBalcao
             this.cmbEmpresaLancamento.Name = "cmbEmpresaLancamento";
             this.cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 8);
             this.cmbEmpresaLancamento.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpresaLancamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtDtEmissao
             this.txtDtEmissao.Name = "txtDtEmissao";
             this.txtDtEmissao.Location = new System.Drawing.Point(164, 8);
@@ -65,7 +64,6 @@ namespace VendaBalcao
             this.cmbCentroDeCusto.Name = "cmbCentroDeCusto";
             this.cmbCentroDeCusto.Location = new System.Drawing.Point(260, 8);
             this.cmbCentroDeCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbCentroDeCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtTitulo
             this.txtTitulo.Name = "txtTitulo";
             this.txtTitulo.Location = new System.Drawing.Point(416, 8);
@@ -200,12 +198,10 @@ namespace VendaBalcao
             this.cmbSubCentroDeCusto.Name = "cmbSubCentroDeCusto";
             this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(164, 241);
             this.cmbSubCentroDeCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbSubCentroDeCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbBancoLancamento
             this.cmbBancoLancamento.Name = "cmbBancoLancamento";
             this.cmbBancoLancamento.Location = new System.Drawing.Point(320, 241);
             this.cmbBancoLancamento.Size = new System.Drawing.Size(150, 21);
-            this.cmbBancoLancamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtObsLancamento
             this.txtObsLancamento.Name = "txtObsLancamento";
             this.txtObsLancamento.Location = new System.Drawing.Point(476, 241);
@@ -320,7 +316,6 @@ namespace VendaBalcao
             this.cmbEmpresaConsulta.Name = "cmbEmpresaConsulta";
             this.cmbEmpresaConsulta.Location = new System.Drawing.Point(8, 214);
             this.cmbEmpresaConsulta.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpresaConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtTituloConsulta
             this.txtTituloConsulta.Name = "txtTituloConsulta";
             this.txtTituloConsulta.Location = new System.Drawing.Point(164, 214);

@@ -134,7 +134,6 @@ namespace VendaBalcao
             this.cmbBanco.Name = "cmbBanco";
             this.cmbBanco.Location = new System.Drawing.Point(280, 138);
             this.cmbBanco.Size = new System.Drawing.Size(150, 21);
-            this.cmbBanco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblFormaPagto
             this.lblFormaPagto.Name = "lblFormaPagto";
             this.lblFormaPagto.Location = new System.Drawing.Point(8, 165);
@@ -144,7 +143,6 @@ namespace VendaBalcao
             this.cboFormaPagto.Name = "cboFormaPagto";
             this.cboFormaPagto.Location = new System.Drawing.Point(124, 165);
             this.cboFormaPagto.Size = new System.Drawing.Size(150, 21);
-            this.cboFormaPagto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblNumCheque
             this.lblNumCheque.Name = "lblNumCheque";
             this.lblNumCheque.Location = new System.Drawing.Point(280, 165);

@@ -244,22 +244,18 @@ namespace VendaBalcao
             this.cmbEmpresaLancamento.Name = "cmbEmpresaLancamento";
             this.cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 214);
             this.cmbEmpresaLancamento.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpresaLancamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbBancoLancamento
             this.cmbBancoLancamento.Name = "cmbBancoLancamento";
             this.cmbBancoLancamento.Location = new System.Drawing.Point(164, 214);
             this.cmbBancoLancamento.Size = new System.Drawing.Size(150, 21);
-            this.cmbBancoLancamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbCentroDeCusto
             this.cmbCentroDeCusto.Name = "cmbCentroDeCusto";
             this.cmbCentroDeCusto.Location = new System.Drawing.Point(320, 214);
             this.cmbCentroDeCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbCentroDeCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbSubCentroDeCusto
             this.cmbSubCentroDeCusto.Name = "cmbSubCentroDeCusto";
             this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(476, 214);
             this.cmbSubCentroDeCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbSubCentroDeCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtCnpjCliente
             this.txtCnpjCliente.Name = "txtCnpjCliente";
             this.txtCnpjCliente.Location = new System.Drawing.Point(632, 214);
@@ -423,12 +419,10 @@ namespace VendaBalcao
             this.cmbBancoConsulta.Name = "cmbBancoConsulta";
             this.cmbBancoConsulta.Location = new System.Drawing.Point(8, 214);
             this.cmbBancoConsulta.Size = new System.Drawing.Size(150, 21);
-            this.cmbBancoConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbEmpresaConsulta
             this.cmbEmpresaConsulta.Name = "cmbEmpresaConsulta";
             this.cmbEmpresaConsulta.Location = new System.Drawing.Point(164, 214);
             this.cmbEmpresaConsulta.Size = new System.Drawing.Size(150, 21);
-            this.cmbEmpresaConsulta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // pnlStatus
             this.pnlStatus.Name = "pnlStatus";
             this.pnlStatus.Location = new System.Drawing.Point(320, 214);

@@ -98,12 +98,10 @@ namespace VendaBalcao
             this.cmbFiltroBanco.Name = "cmbFiltroBanco";
             this.cmbFiltroBanco.Location = new System.Drawing.Point(8, 8);
             this.cmbFiltroBanco.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroBanco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbFiltroCarteira
             this.cmbFiltroCarteira.Name = "cmbFiltroCarteira";
             this.cmbFiltroCarteira.Location = new System.Drawing.Point(164, 8);
             this.cmbFiltroCarteira.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroCarteira.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // dtgHistoricoReajuste
             this.dtgHistoricoReajuste.Name = "dtgHistoricoReajuste";
             this.dtgHistoricoReajuste.Location = new System.Drawing.Point(8, 8);
@@ -346,27 +344,22 @@ namespace VendaBalcao
             this.cmbFiltroVendedor.Name = "cmbFiltroVendedor";
             this.cmbFiltroVendedor.Location = new System.Drawing.Point(164, 267);
             this.cmbFiltroVendedor.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroVendedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbFiltroCentroCusto
             this.cmbFiltroCentroCusto.Name = "cmbFiltroCentroCusto";
             this.cmbFiltroCentroCusto.Location = new System.Drawing.Point(320, 267);
             this.cmbFiltroCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbFiltroSubCentroCusto
             this.cmbFiltroSubCentroCusto.Name = "cmbFiltroSubCentroCusto";
             this.cmbFiltroSubCentroCusto.Location = new System.Drawing.Point(476, 267);
             this.cmbFiltroSubCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroSubCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbFiltroArea
             this.cmbFiltroArea.Name = "cmbFiltroArea";
             this.cmbFiltroArea.Location = new System.Drawing.Point(632, 267);
             this.cmbFiltroArea.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbFiltroSubArea
             this.cmbFiltroSubArea.Name = "cmbFiltroSubArea";
             this.cmbFiltroSubArea.Location = new System.Drawing.Point(788, 267);
             this.cmbFiltroSubArea.Size = new System.Drawing.Size(150, 21);
-            this.cmbFiltroSubArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtContrato
             this.txtContrato.Name = "txtContrato";
             this.txtContrato.Location = new System.Drawing.Point(8, 8);
@@ -508,32 +501,26 @@ namespace VendaBalcao
             this.cmbCentroCusto.Name = "cmbCentroCusto";
             this.cmbCentroCusto.Location = new System.Drawing.Point(396, 8);
             this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbArea
             this.cmbArea.Name = "cmbArea";
             this.cmbArea.Location = new System.Drawing.Point(552, 8);
             this.cmbArea.Size = new System.Drawing.Size(150, 21);
-            this.cmbArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbVendedor
             this.cmbVendedor.Name = "cmbVendedor";
             this.cmbVendedor.Location = new System.Drawing.Point(708, 8);
             this.cmbVendedor.Size = new System.Drawing.Size(150, 21);
-            this.cmbVendedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbBanco
             this.cmbBanco.Name = "cmbBanco";
             this.cmbBanco.Location = new System.Drawing.Point(8, 39);
             this.cmbBanco.Size = new System.Drawing.Size(150, 21);
-            this.cmbBanco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbSubCentroCusto
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
             this.cmbSubCentroCusto.Location = new System.Drawing.Point(164, 39);
             this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
-            this.cmbSubCentroCusto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // cmbSubArea
             this.cmbSubArea.Name = "cmbSubArea";
             this.cmbSubArea.Location = new System.Drawing.Point(320, 39);
             this.cmbSubArea.Size = new System.Drawing.Size(150, 21);
-            this.cmbSubArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // txtCliente
             this.txtCliente.Name = "txtCliente";
             this.txtCliente.Location = new System.Drawing.Point(476, 39);
@@ -558,7 +545,6 @@ namespace VendaBalcao
             this.cmbCarteira.Name = "cmbCarteira";
             this.cmbCarteira.Location = new System.Drawing.Point(320, 66);
             this.cmbCarteira.Size = new System.Drawing.Size(150, 21);
-            this.cmbCarteira.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // dtgServico
             this.dtgServico.Name = "dtgServico";
             this.dtgServico.Location = new System.Drawing.Point(8, 8);

@@ -18,8 +18,9 @@ namespace VendaBalcao
             // lblDocumento
             this.lblDocumento.Name = "lblDocumento";
             this.lblDocumento.Location = new System.Drawing.Point(8, 8);
-            this.lblDocumento.Size = new System.Drawing.Size(400, 15);
+            this.lblDocumento.Size = new System.Drawing.Size(110, 15);
             this.lblDocumento.Text = "Documento";
+            this.lblDocumento.Size = new System.Drawing.Size(400, 15);
             // dtgDetalhe
             this.dtgDetalhe.Name = "dtgDetalhe";
             this.dtgDetalhe.Location = new System.Drawing.Point(8, 29);
