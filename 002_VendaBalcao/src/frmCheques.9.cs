@@ -254,19 +254,19 @@ namespace VendaBalcao
             // lblEmpConsulta
             this.lblEmpConsulta.Name = "lblEmpConsulta";
             this.lblEmpConsulta.Location = new System.Drawing.Point(356, 8);
-            this.lblEmpConsulta.Size = new System.Drawing.Size(110, 15);
+            this.lblEmpConsulta.Size = new System.Drawing.Size(96, 15);
             this.lblEmpConsulta.Text = "Emp Consulta";
             // cboTipoCheque
             this.cboTipoCheque.Name = "cboTipoCheque";
-            this.cboTipoCheque.Location = new System.Drawing.Point(472, 8);
+            this.cboTipoCheque.Location = new System.Drawing.Point(458, 8);
             this.cboTipoCheque.Size = new System.Drawing.Size(150, 21);
             // txtContaDigito
             this.txtContaDigito.Name = "txtContaDigito";
-            this.txtContaDigito.Location = new System.Drawing.Point(628, 8);
+            this.txtContaDigito.Location = new System.Drawing.Point(614, 8);
             this.txtContaDigito.Size = new System.Drawing.Size(150, 20);
             // txtAgencia
             this.txtAgencia.Name = "txtAgencia";
-            this.txtAgencia.Location = new System.Drawing.Point(784, 8);
+            this.txtAgencia.Location = new System.Drawing.Point(770, 8);
             this.txtAgencia.Size = new System.Drawing.Size(150, 20);
             // txtValor
             this.txtValor.Name = "txtValor";
@@ -279,56 +279,56 @@ namespace VendaBalcao
             // label23
             this.label23.Name = "label23";
             this.label23.Location = new System.Drawing.Point(320, 39);
-            this.label23.Size = new System.Drawing.Size(110, 15);
+            this.label23.Size = new System.Drawing.Size(40, 15);
             this.label23.Text = "23";
             // label22
             this.label22.Name = "label22";
-            this.label22.Location = new System.Drawing.Point(436, 39);
-            this.label22.Size = new System.Drawing.Size(110, 15);
+            this.label22.Location = new System.Drawing.Point(366, 39);
+            this.label22.Size = new System.Drawing.Size(40, 15);
             this.label22.Text = "22";
             // label13
             this.label13.Name = "label13";
-            this.label13.Location = new System.Drawing.Point(552, 39);
-            this.label13.Size = new System.Drawing.Size(110, 15);
+            this.label13.Location = new System.Drawing.Point(412, 39);
+            this.label13.Size = new System.Drawing.Size(40, 15);
             this.label13.Text = "13";
             // label10
             this.label10.Name = "label10";
-            this.label10.Location = new System.Drawing.Point(668, 39);
-            this.label10.Size = new System.Drawing.Size(110, 15);
+            this.label10.Location = new System.Drawing.Point(458, 39);
+            this.label10.Size = new System.Drawing.Size(40, 15);
             this.label10.Text = "10";
             // label9
             this.label9.Name = "label9";
-            this.label9.Location = new System.Drawing.Point(784, 39);
-            this.label9.Size = new System.Drawing.Size(110, 15);
+            this.label9.Location = new System.Drawing.Point(504, 39);
+            this.label9.Size = new System.Drawing.Size(40, 15);
             this.label9.Text = "9";
             // label8
             this.label8.Name = "label8";
-            this.label8.Location = new System.Drawing.Point(8, 65);
-            this.label8.Size = new System.Drawing.Size(110, 15);
+            this.label8.Location = new System.Drawing.Point(550, 39);
+            this.label8.Size = new System.Drawing.Size(40, 15);
             this.label8.Text = "8";
             // label2
             this.label2.Name = "label2";
-            this.label2.Location = new System.Drawing.Point(124, 65);
-            this.label2.Size = new System.Drawing.Size(110, 15);
+            this.label2.Location = new System.Drawing.Point(596, 39);
+            this.label2.Size = new System.Drawing.Size(40, 15);
             this.label2.Text = "2";
             // label6
             this.label6.Name = "label6";
-            this.label6.Location = new System.Drawing.Point(240, 65);
-            this.label6.Size = new System.Drawing.Size(110, 15);
+            this.label6.Location = new System.Drawing.Point(642, 39);
+            this.label6.Size = new System.Drawing.Size(40, 15);
             this.label6.Text = "6";
             // txtNumCheque
             this.txtNumCheque.Name = "txtNumCheque";
-            this.txtNumCheque.Location = new System.Drawing.Point(356, 65);
+            this.txtNumCheque.Location = new System.Drawing.Point(688, 39);
             this.txtNumCheque.Size = new System.Drawing.Size(150, 20);
             // label11
             this.label11.Name = "label11";
-            this.label11.Location = new System.Drawing.Point(512, 65);
-            this.label11.Size = new System.Drawing.Size(110, 15);
+            this.label11.Location = new System.Drawing.Point(8, 65);
+            this.label11.Size = new System.Drawing.Size(40, 15);
             this.label11.Text = "11";
             // btnAdicionarCheque
             this.btnAdicionarCheque.Name = "btnAdicionarCheque";
-            this.btnAdicionarCheque.Location = new System.Drawing.Point(628, 65);
-            this.btnAdicionarCheque.Size = new System.Drawing.Size(110, 25);
+            this.btnAdicionarCheque.Location = new System.Drawing.Point(54, 65);
+            this.btnAdicionarCheque.Size = new System.Drawing.Size(124, 25);
             this.btnAdicionarCheque.Text = "Adicionar Cheque";
             // dtGrdInclusaoCheques
             this.dtGrdInclusaoCheques.Name = "dtGrdInclusaoCheques";
@@ -443,12 +443,12 @@ namespace VendaBalcao
             // label12
             this.label12.Name = "label12";
             this.label12.Location = new System.Drawing.Point(314, 302);
-            this.label12.Size = new System.Drawing.Size(110, 15);
+            this.label12.Size = new System.Drawing.Size(40, 15);
             this.label12.Text = "12";
             // lblTotalCheques
             this.lblTotalCheques.Name = "lblTotalCheques";
-            this.lblTotalCheques.Location = new System.Drawing.Point(430, 302);
-            this.lblTotalCheques.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalCheques.Location = new System.Drawing.Point(360, 302);
+            this.lblTotalCheques.Size = new System.Drawing.Size(103, 15);
             this.lblTotalCheques.Text = "Total Cheques";
             // tabContasPagar
             this.tabContasPagar.Name = "tabContasPagar";
@@ -466,8 +466,8 @@ namespace VendaBalcao
             this.txtFornecedorFiltro.Size = new System.Drawing.Size(150, 20);
             // label17
             this.label17.Name = "label17";
-            this.label17.Location = new System.Drawing.Point(546, 302);
-            this.label17.Size = new System.Drawing.Size(110, 15);
+            this.label17.Location = new System.Drawing.Point(469, 302);
+            this.label17.Size = new System.Drawing.Size(40, 15);
             this.label17.Text = "17";
             // txtNFPagarFiltro
             this.txtNFPagarFiltro.Name = "txtNFPagarFiltro";
@@ -475,18 +475,18 @@ namespace VendaBalcao
             this.txtNFPagarFiltro.Size = new System.Drawing.Size(150, 20);
             // label21
             this.label21.Name = "label21";
-            this.label21.Location = new System.Drawing.Point(662, 302);
-            this.label21.Size = new System.Drawing.Size(110, 15);
+            this.label21.Location = new System.Drawing.Point(515, 302);
+            this.label21.Size = new System.Drawing.Size(40, 15);
             this.label21.Text = "21";
             // label24
             this.label24.Name = "label24";
-            this.label24.Location = new System.Drawing.Point(778, 302);
-            this.label24.Size = new System.Drawing.Size(110, 15);
+            this.label24.Location = new System.Drawing.Point(561, 302);
+            this.label24.Size = new System.Drawing.Size(40, 15);
             this.label24.Text = "24";
             // btnPesqContasPagar
             this.btnPesqContasPagar.Name = "btnPesqContasPagar";
             this.btnPesqContasPagar.Location = new System.Drawing.Point(320, 8);
-            this.btnPesqContasPagar.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqContasPagar.Size = new System.Drawing.Size(131, 25);
             this.btnPesqContasPagar.Text = "Pesq Contas Pagar";
             // dtGrdPesqLancto
             this.dtGrdPesqLancto.Name = "dtGrdPesqLancto";
@@ -615,57 +615,57 @@ namespace VendaBalcao
                 col_dtGrdPesqLancto_lcto_id_conta_fin});
             // panel3
             this.panel3.Name = "panel3";
-            this.panel3.Location = new System.Drawing.Point(8, 348);
+            this.panel3.Location = new System.Drawing.Point(607, 302);
             this.panel3.Size = new System.Drawing.Size(300, 40);
             // legendaOrcamentoGroupBox
             this.legendaOrcamentoGroupBox.Name = "legendaOrcamentoGroupBox";
-            this.legendaOrcamentoGroupBox.Location = new System.Drawing.Point(314, 348);
+            this.legendaOrcamentoGroupBox.Location = new System.Drawing.Point(8, 348);
             this.legendaOrcamentoGroupBox.Size = new System.Drawing.Size(300, 60);
             this.legendaOrcamentoGroupBox.Text = "legenda Orcamento Group Box";
             // pictureBox4
             this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Location = new System.Drawing.Point(620, 348);
+            this.pictureBox4.Location = new System.Drawing.Point(314, 348);
             this.pictureBox4.Size = new System.Drawing.Size(20, 20);
             this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label26
             this.label26.Name = "label26";
-            this.label26.Location = new System.Drawing.Point(646, 348);
-            this.label26.Size = new System.Drawing.Size(110, 15);
+            this.label26.Location = new System.Drawing.Point(340, 348);
+            this.label26.Size = new System.Drawing.Size(40, 15);
             this.label26.Text = "26";
             // pcbStatusEncerrado
             this.pcbStatusEncerrado.Name = "pcbStatusEncerrado";
-            this.pcbStatusEncerrado.Location = new System.Drawing.Point(762, 348);
+            this.pcbStatusEncerrado.Location = new System.Drawing.Point(386, 348);
             this.pcbStatusEncerrado.Size = new System.Drawing.Size(20, 20);
             this.pcbStatusEncerrado.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // lblStatusEncerrado
             this.lblStatusEncerrado.Name = "lblStatusEncerrado";
-            this.lblStatusEncerrado.Location = new System.Drawing.Point(788, 348);
-            this.lblStatusEncerrado.Size = new System.Drawing.Size(110, 15);
+            this.lblStatusEncerrado.Location = new System.Drawing.Point(412, 348);
+            this.lblStatusEncerrado.Size = new System.Drawing.Size(124, 15);
             this.lblStatusEncerrado.Text = "Status Encerrado";
             // groupBox3
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Location = new System.Drawing.Point(8, 414);
+            this.groupBox3.Location = new System.Drawing.Point(542, 348);
             this.groupBox3.Size = new System.Drawing.Size(300, 60);
             this.groupBox3.Text = "3";
             // lblTotalTitulosPagar
             this.lblTotalTitulosPagar.Name = "lblTotalTitulosPagar";
             this.lblTotalTitulosPagar.Location = new System.Drawing.Point(8, 245);
-            this.lblTotalTitulosPagar.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalTitulosPagar.Size = new System.Drawing.Size(145, 15);
             this.lblTotalTitulosPagar.Text = "Total Titulos Pagar";
             // lblSaldoPagar
             this.lblSaldoPagar.Name = "lblSaldoPagar";
-            this.lblSaldoPagar.Location = new System.Drawing.Point(124, 245);
-            this.lblSaldoPagar.Size = new System.Drawing.Size(110, 15);
+            this.lblSaldoPagar.Location = new System.Drawing.Point(159, 245);
+            this.lblSaldoPagar.Size = new System.Drawing.Size(89, 15);
             this.lblSaldoPagar.Text = "Saldo Pagar";
             // lblTotalChequesPagto
             this.lblTotalChequesPagto.Name = "lblTotalChequesPagto";
-            this.lblTotalChequesPagto.Location = new System.Drawing.Point(314, 414);
-            this.lblTotalChequesPagto.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalChequesPagto.Location = new System.Drawing.Point(8, 414);
+            this.lblTotalChequesPagto.Size = new System.Drawing.Size(145, 15);
             this.lblTotalChequesPagto.Text = "Total Cheques Pagto";
             // label18
             this.label18.Name = "label18";
-            this.label18.Location = new System.Drawing.Point(430, 414);
-            this.label18.Size = new System.Drawing.Size(110, 15);
+            this.label18.Location = new System.Drawing.Point(159, 414);
+            this.label18.Size = new System.Drawing.Size(40, 15);
             this.label18.Text = "18";
             // txtNFRec
             this.txtNFRec.Name = "txtNFRec";
@@ -673,8 +673,8 @@ namespace VendaBalcao
             this.txtNFRec.Size = new System.Drawing.Size(150, 20);
             // label19
             this.label19.Name = "label19";
-            this.label19.Location = new System.Drawing.Point(546, 414);
-            this.label19.Size = new System.Drawing.Size(110, 15);
+            this.label19.Location = new System.Drawing.Point(205, 414);
+            this.label19.Size = new System.Drawing.Size(40, 15);
             this.label19.Text = "19";
             // txtTituloReceber
             this.txtTituloReceber.Name = "txtTituloReceber";
@@ -686,17 +686,17 @@ namespace VendaBalcao
             this.txtClienteRecFiltro.Size = new System.Drawing.Size(150, 20);
             // label30
             this.label30.Name = "label30";
-            this.label30.Location = new System.Drawing.Point(662, 414);
-            this.label30.Size = new System.Drawing.Size(110, 15);
+            this.label30.Location = new System.Drawing.Point(251, 414);
+            this.label30.Size = new System.Drawing.Size(40, 15);
             this.label30.Text = "30";
             // label31
             this.label31.Name = "label31";
-            this.label31.Location = new System.Drawing.Point(778, 414);
-            this.label31.Size = new System.Drawing.Size(110, 15);
+            this.label31.Location = new System.Drawing.Point(297, 414);
+            this.label31.Size = new System.Drawing.Size(40, 15);
             this.label31.Text = "31";
             // panel4
             this.panel4.Name = "panel4";
-            this.panel4.Location = new System.Drawing.Point(8, 480);
+            this.panel4.Location = new System.Drawing.Point(343, 414);
             this.panel4.Size = new System.Drawing.Size(300, 40);
             // dtGrdContasReceber
             this.dtGrdContasReceber.Name = "dtGrdContasReceber";
@@ -794,95 +794,95 @@ namespace VendaBalcao
                 col_dtGrdContasReceber_Id_Bill_Code_Fin});
             // label38
             this.label38.Name = "label38";
-            this.label38.Location = new System.Drawing.Point(314, 480);
-            this.label38.Size = new System.Drawing.Size(110, 15);
+            this.label38.Location = new System.Drawing.Point(649, 414);
+            this.label38.Size = new System.Drawing.Size(40, 15);
             this.label38.Text = "38";
             // txtDataCheque
             this.txtDataCheque.Name = "txtDataCheque";
-            this.txtDataCheque.Location = new System.Drawing.Point(430, 480);
+            this.txtDataCheque.Location = new System.Drawing.Point(695, 414);
             this.txtDataCheque.Size = new System.Drawing.Size(90, 20);
             this.txtDataCheque.Mask = "00/00/0000";
             this.txtDataCheque.ValidatingType = typeof(System.DateTime);
             // txtDocumento
             this.txtDocumento.Name = "txtDocumento";
-            this.txtDocumento.Location = new System.Drawing.Point(526, 480);
+            this.txtDocumento.Location = new System.Drawing.Point(791, 414);
             this.txtDocumento.Size = new System.Drawing.Size(90, 20);
             // label41
             this.label41.Name = "label41";
-            this.label41.Location = new System.Drawing.Point(622, 480);
-            this.label41.Size = new System.Drawing.Size(110, 15);
+            this.label41.Location = new System.Drawing.Point(887, 414);
+            this.label41.Size = new System.Drawing.Size(40, 15);
             this.label41.Text = "41";
             // txtDocFornecedorFiltro
             this.txtDocFornecedorFiltro.Name = "txtDocFornecedorFiltro";
-            this.txtDocFornecedorFiltro.Location = new System.Drawing.Point(240, 245);
+            this.txtDocFornecedorFiltro.Location = new System.Drawing.Point(254, 245);
             this.txtDocFornecedorFiltro.Size = new System.Drawing.Size(150, 20);
             // btnPesqFornecedor
             this.btnPesqFornecedor.Name = "btnPesqFornecedor";
-            this.btnPesqFornecedor.Location = new System.Drawing.Point(396, 245);
-            this.btnPesqFornecedor.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFornecedor.Location = new System.Drawing.Point(410, 245);
+            this.btnPesqFornecedor.Size = new System.Drawing.Size(117, 25);
             this.btnPesqFornecedor.Text = "Pesq Fornecedor";
             // label42
             this.label42.Name = "label42";
-            this.label42.Location = new System.Drawing.Point(738, 480);
-            this.label42.Size = new System.Drawing.Size(110, 15);
+            this.label42.Location = new System.Drawing.Point(8, 460);
+            this.label42.Size = new System.Drawing.Size(40, 15);
             this.label42.Text = "42";
             // txtDtVctoFiltroAte
             this.txtDtVctoFiltroAte.Name = "txtDtVctoFiltroAte";
-            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(854, 480);
+            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(54, 460);
             this.txtDtVctoFiltroAte.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroAte.Mask = "00/00/0000";
             this.txtDtVctoFiltroAte.ValidatingType = typeof(System.DateTime);
             // lblVctoConsulta
             this.lblVctoConsulta.Name = "lblVctoConsulta";
-            this.lblVctoConsulta.Location = new System.Drawing.Point(8, 526);
-            this.lblVctoConsulta.Size = new System.Drawing.Size(110, 15);
+            this.lblVctoConsulta.Location = new System.Drawing.Point(150, 460);
+            this.lblVctoConsulta.Size = new System.Drawing.Size(103, 15);
             this.lblVctoConsulta.Text = "Vcto Consulta";
             // txtDtVctoFiltroDe
             this.txtDtVctoFiltroDe.Name = "txtDtVctoFiltroDe";
-            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(124, 526);
+            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(259, 460);
             this.txtDtVctoFiltroDe.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroDe.Mask = "00/00/0000";
             this.txtDtVctoFiltroDe.ValidatingType = typeof(System.DateTime);
             // label15
             this.label15.Name = "label15";
-            this.label15.Location = new System.Drawing.Point(220, 526);
-            this.label15.Size = new System.Drawing.Size(110, 15);
+            this.label15.Location = new System.Drawing.Point(355, 460);
+            this.label15.Size = new System.Drawing.Size(40, 15);
             this.label15.Text = "15";
             // cboEmpresa
             this.cboEmpresa.Name = "cboEmpresa";
-            this.cboEmpresa.Location = new System.Drawing.Point(336, 526);
+            this.cboEmpresa.Location = new System.Drawing.Point(401, 460);
             this.cboEmpresa.Size = new System.Drawing.Size(150, 21);
             // txtAgenciaDigito
             this.txtAgenciaDigito.Name = "txtAgenciaDigito";
-            this.txtAgenciaDigito.Location = new System.Drawing.Point(492, 526);
+            this.txtAgenciaDigito.Location = new System.Drawing.Point(557, 460);
             this.txtAgenciaDigito.Size = new System.Drawing.Size(150, 20);
             // txtConta
             this.txtConta.Name = "txtConta";
-            this.txtConta.Location = new System.Drawing.Point(648, 526);
+            this.txtConta.Location = new System.Drawing.Point(713, 460);
             this.txtConta.Size = new System.Drawing.Size(150, 20);
             // label27
             this.label27.Name = "label27";
-            this.label27.Location = new System.Drawing.Point(804, 526);
-            this.label27.Size = new System.Drawing.Size(110, 15);
+            this.label27.Location = new System.Drawing.Point(869, 460);
+            this.label27.Size = new System.Drawing.Size(40, 15);
             this.label27.Text = "27";
             // cboEmpContasPagar
             this.cboEmpContasPagar.Name = "cboEmpContasPagar";
-            this.cboEmpContasPagar.Location = new System.Drawing.Point(512, 245);
+            this.cboEmpContasPagar.Location = new System.Drawing.Point(533, 245);
             this.cboEmpContasPagar.Size = new System.Drawing.Size(150, 21);
             // btnPesqTitulosVinc
             this.btnPesqTitulosVinc.Name = "btnPesqTitulosVinc";
-            this.btnPesqTitulosVinc.Location = new System.Drawing.Point(668, 245);
-            this.btnPesqTitulosVinc.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTitulosVinc.Location = new System.Drawing.Point(689, 245);
+            this.btnPesqTitulosVinc.Size = new System.Drawing.Size(131, 25);
             this.btnPesqTitulosVinc.Text = "Pesq Titulos Vinc";
             // btnPesqFuncionario
             this.btnPesqFuncionario.Name = "btnPesqFuncionario";
-            this.btnPesqFuncionario.Location = new System.Drawing.Point(784, 245);
-            this.btnPesqFuncionario.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncionario.Location = new System.Drawing.Point(826, 245);
+            this.btnPesqFuncionario.Size = new System.Drawing.Size(124, 25);
             this.btnPesqFuncionario.Text = "Pesq Funcionario";
             // label43
             this.label43.Name = "label43";
-            this.label43.Location = new System.Drawing.Point(8, 553);
-            this.label43.Size = new System.Drawing.Size(110, 15);
+            this.label43.Location = new System.Drawing.Point(915, 460);
+            this.label43.Size = new System.Drawing.Size(40, 15);
             this.label43.Text = "43";
             // txtCpfFuncFiltro
             this.txtCpfFuncFiltro.Name = "txtCpfFuncFiltro";
@@ -894,227 +894,227 @@ namespace VendaBalcao
             this.txtFuncionarioFiltro.Size = new System.Drawing.Size(150, 20);
             // label44
             this.label44.Name = "label44";
-            this.label44.Location = new System.Drawing.Point(124, 553);
-            this.label44.Size = new System.Drawing.Size(110, 15);
+            this.label44.Location = new System.Drawing.Point(8, 487);
+            this.label44.Size = new System.Drawing.Size(40, 15);
             this.label44.Text = "44";
             // label45
             this.label45.Name = "label45";
-            this.label45.Location = new System.Drawing.Point(240, 553);
-            this.label45.Size = new System.Drawing.Size(110, 15);
+            this.label45.Location = new System.Drawing.Point(54, 487);
+            this.label45.Size = new System.Drawing.Size(40, 15);
             this.label45.Text = "45";
             // btnPesqTipoDocto
             this.btnPesqTipoDocto.Name = "btnPesqTipoDocto";
             this.btnPesqTipoDocto.Location = new System.Drawing.Point(320, 276);
-            this.btnPesqTipoDocto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocto.Size = new System.Drawing.Size(117, 25);
             this.btnPesqTipoDocto.Text = "Pesq Tipo Docto";
             // txtTipoDoctoFiltro
             this.txtTipoDoctoFiltro.Name = "txtTipoDoctoFiltro";
-            this.txtTipoDoctoFiltro.Location = new System.Drawing.Point(436, 276);
+            this.txtTipoDoctoFiltro.Location = new System.Drawing.Point(443, 276);
             this.txtTipoDoctoFiltro.Size = new System.Drawing.Size(150, 20);
             // txtTelefone
             this.txtTelefone.Name = "txtTelefone";
-            this.txtTelefone.Location = new System.Drawing.Point(356, 553);
+            this.txtTelefone.Location = new System.Drawing.Point(100, 487);
             this.txtTelefone.Size = new System.Drawing.Size(90, 20);
             // txtDDD
             this.txtDDD.Name = "txtDDD";
-            this.txtDDD.Location = new System.Drawing.Point(452, 553);
+            this.txtDDD.Location = new System.Drawing.Point(196, 487);
             this.txtDDD.Size = new System.Drawing.Size(90, 20);
             // chkUsarSaldo
             this.chkUsarSaldo.Name = "chkUsarSaldo";
-            this.chkUsarSaldo.Location = new System.Drawing.Point(548, 553);
-            this.chkUsarSaldo.Size = new System.Drawing.Size(150, 20);
+            this.chkUsarSaldo.Location = new System.Drawing.Point(292, 487);
+            this.chkUsarSaldo.Size = new System.Drawing.Size(100, 20);
             this.chkUsarSaldo.Text = "Usar Saldo";
             // chkMarcarTodos
             this.chkMarcarTodos.Name = "chkMarcarTodos";
-            this.chkMarcarTodos.Location = new System.Drawing.Point(704, 553);
-            this.chkMarcarTodos.Size = new System.Drawing.Size(150, 20);
+            this.chkMarcarTodos.Location = new System.Drawing.Point(398, 487);
+            this.chkMarcarTodos.Size = new System.Drawing.Size(114, 20);
             this.chkMarcarTodos.Text = "Marcar Todos";
             // Tipo
             this.Tipo.Name = "Tipo";
-            this.Tipo.Location = new System.Drawing.Point(860, 553);
-            this.Tipo.Size = new System.Drawing.Size(110, 15);
+            this.Tipo.Location = new System.Drawing.Point(518, 487);
+            this.Tipo.Size = new System.Drawing.Size(40, 15);
             this.Tipo.Text = "Tipo";
             // cboTipo
             this.cboTipo.Name = "cboTipo";
-            this.cboTipo.Location = new System.Drawing.Point(8, 579);
+            this.cboTipo.Location = new System.Drawing.Point(564, 487);
             this.cboTipo.Size = new System.Drawing.Size(150, 21);
             // label54
             this.label54.Name = "label54";
-            this.label54.Location = new System.Drawing.Point(164, 579);
-            this.label54.Size = new System.Drawing.Size(110, 15);
+            this.label54.Location = new System.Drawing.Point(720, 487);
+            this.label54.Size = new System.Drawing.Size(40, 15);
             this.label54.Text = "54";
             // label56
             this.label56.Name = "label56";
-            this.label56.Location = new System.Drawing.Point(280, 579);
-            this.label56.Size = new System.Drawing.Size(110, 15);
+            this.label56.Location = new System.Drawing.Point(766, 487);
+            this.label56.Size = new System.Drawing.Size(40, 15);
             this.label56.Text = "56";
             // label57
             this.label57.Name = "label57";
-            this.label57.Location = new System.Drawing.Point(396, 579);
-            this.label57.Size = new System.Drawing.Size(110, 15);
+            this.label57.Location = new System.Drawing.Point(812, 487);
+            this.label57.Size = new System.Drawing.Size(40, 15);
             this.label57.Text = "57";
             // label55
             this.label55.Name = "label55";
-            this.label55.Location = new System.Drawing.Point(512, 579);
-            this.label55.Size = new System.Drawing.Size(110, 15);
+            this.label55.Location = new System.Drawing.Point(8, 514);
+            this.label55.Size = new System.Drawing.Size(40, 15);
             this.label55.Text = "55";
             // btnPesquisar
             this.btnPesquisar.Name = "btnPesquisar";
-            this.btnPesquisar.Location = new System.Drawing.Point(628, 579);
+            this.btnPesquisar.Location = new System.Drawing.Point(54, 514);
             this.btnPesquisar.Size = new System.Drawing.Size(110, 25);
             this.btnPesquisar.Text = "Pesquisar";
             // txtDepositante1
             this.txtDepositante1.Name = "txtDepositante1";
-            this.txtDepositante1.Location = new System.Drawing.Point(744, 579);
+            this.txtDepositante1.Location = new System.Drawing.Point(170, 514);
             this.txtDepositante1.Size = new System.Drawing.Size(150, 20);
             // label1
             this.label1.Name = "label1";
-            this.label1.Location = new System.Drawing.Point(8, 610);
-            this.label1.Size = new System.Drawing.Size(110, 15);
+            this.label1.Location = new System.Drawing.Point(326, 514);
+            this.label1.Size = new System.Drawing.Size(40, 15);
             this.label1.Text = "1";
             // txtDepositante
             this.txtDepositante.Name = "txtDepositante";
-            this.txtDepositante.Location = new System.Drawing.Point(124, 610);
+            this.txtDepositante.Location = new System.Drawing.Point(372, 514);
             this.txtDepositante.Size = new System.Drawing.Size(150, 20);
             // label3
             this.label3.Name = "label3";
-            this.label3.Location = new System.Drawing.Point(280, 610);
-            this.label3.Size = new System.Drawing.Size(110, 15);
+            this.label3.Location = new System.Drawing.Point(528, 514);
+            this.label3.Size = new System.Drawing.Size(40, 15);
             this.label3.Text = "3";
             // label5
             this.label5.Name = "label5";
-            this.label5.Location = new System.Drawing.Point(396, 610);
-            this.label5.Size = new System.Drawing.Size(110, 15);
+            this.label5.Location = new System.Drawing.Point(574, 514);
+            this.label5.Size = new System.Drawing.Size(40, 15);
             this.label5.Text = "5";
             // txtDataDeposito1
             this.txtDataDeposito1.Name = "txtDataDeposito1";
-            this.txtDataDeposito1.Location = new System.Drawing.Point(512, 610);
+            this.txtDataDeposito1.Location = new System.Drawing.Point(620, 514);
             this.txtDataDeposito1.Size = new System.Drawing.Size(90, 20);
             this.txtDataDeposito1.Mask = "00/00/0000";
             this.txtDataDeposito1.ValidatingType = typeof(System.DateTime);
             // label7
             this.label7.Name = "label7";
-            this.label7.Location = new System.Drawing.Point(608, 610);
-            this.label7.Size = new System.Drawing.Size(110, 15);
+            this.label7.Location = new System.Drawing.Point(716, 514);
+            this.label7.Size = new System.Drawing.Size(40, 15);
             this.label7.Text = "7";
             // txtDataDeposito
             this.txtDataDeposito.Name = "txtDataDeposito";
-            this.txtDataDeposito.Location = new System.Drawing.Point(724, 610);
+            this.txtDataDeposito.Location = new System.Drawing.Point(762, 514);
             this.txtDataDeposito.Size = new System.Drawing.Size(90, 20);
             this.txtDataDeposito.Mask = "00/00/0000";
             this.txtDataDeposito.ValidatingType = typeof(System.DateTime);
             // label16
             this.label16.Name = "label16";
-            this.label16.Location = new System.Drawing.Point(820, 610);
-            this.label16.Size = new System.Drawing.Size(110, 15);
+            this.label16.Location = new System.Drawing.Point(8, 545);
+            this.label16.Size = new System.Drawing.Size(40, 15);
             this.label16.Text = "16";
             // txtComplemento
             this.txtComplemento.Name = "txtComplemento";
-            this.txtComplemento.Location = new System.Drawing.Point(8, 636);
+            this.txtComplemento.Location = new System.Drawing.Point(54, 545);
             this.txtComplemento.Size = new System.Drawing.Size(150, 20);
             // label29
             this.label29.Name = "label29";
-            this.label29.Location = new System.Drawing.Point(164, 636);
-            this.label29.Size = new System.Drawing.Size(110, 15);
+            this.label29.Location = new System.Drawing.Point(210, 545);
+            this.label29.Size = new System.Drawing.Size(40, 15);
             this.label29.Text = "29";
             // cboDevolvido1
             this.cboDevolvido1.Name = "cboDevolvido1";
-            this.cboDevolvido1.Location = new System.Drawing.Point(280, 636);
+            this.cboDevolvido1.Location = new System.Drawing.Point(256, 545);
             this.cboDevolvido1.Size = new System.Drawing.Size(150, 21);
             // label25
             this.label25.Name = "label25";
-            this.label25.Location = new System.Drawing.Point(436, 636);
-            this.label25.Size = new System.Drawing.Size(110, 15);
+            this.label25.Location = new System.Drawing.Point(412, 545);
+            this.label25.Size = new System.Drawing.Size(40, 15);
             this.label25.Text = "25";
             // cboDevolvido
             this.cboDevolvido.Name = "cboDevolvido";
-            this.cboDevolvido.Location = new System.Drawing.Point(552, 636);
+            this.cboDevolvido.Location = new System.Drawing.Point(458, 545);
             this.cboDevolvido.Size = new System.Drawing.Size(150, 21);
             // label85
             this.label85.Name = "label85";
-            this.label85.Location = new System.Drawing.Point(708, 636);
-            this.label85.Size = new System.Drawing.Size(110, 15);
+            this.label85.Location = new System.Drawing.Point(614, 545);
+            this.label85.Size = new System.Drawing.Size(40, 15);
             this.label85.Text = "85";
             // cboBanco
             this.cboBanco.Name = "cboBanco";
-            this.cboBanco.Location = new System.Drawing.Point(824, 636);
+            this.cboBanco.Location = new System.Drawing.Point(660, 545);
             this.cboBanco.Size = new System.Drawing.Size(150, 21);
             // rdbPrimeiroDep
             this.rdbPrimeiroDep.Name = "rdbPrimeiroDep";
-            this.rdbPrimeiroDep.Location = new System.Drawing.Point(8, 663);
-            this.rdbPrimeiroDep.Size = new System.Drawing.Size(120, 20);
+            this.rdbPrimeiroDep.Location = new System.Drawing.Point(816, 545);
+            this.rdbPrimeiroDep.Size = new System.Drawing.Size(114, 20);
             this.rdbPrimeiroDep.Text = "Primeiro Dep";
             // rdbSegundoDep
             this.rdbSegundoDep.Name = "rdbSegundoDep";
-            this.rdbSegundoDep.Location = new System.Drawing.Point(134, 663);
-            this.rdbSegundoDep.Size = new System.Drawing.Size(120, 20);
+            this.rdbSegundoDep.Location = new System.Drawing.Point(8, 572);
+            this.rdbSegundoDep.Size = new System.Drawing.Size(107, 20);
             this.rdbSegundoDep.Text = "Segundo Dep";
             // groupBox1
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(260, 663);
+            this.groupBox1.Location = new System.Drawing.Point(121, 572);
             this.groupBox1.Size = new System.Drawing.Size(300, 60);
             this.groupBox1.Text = "1";
             // label14
             this.label14.Name = "label14";
-            this.label14.Location = new System.Drawing.Point(566, 663);
-            this.label14.Size = new System.Drawing.Size(110, 15);
+            this.label14.Location = new System.Drawing.Point(427, 572);
+            this.label14.Size = new System.Drawing.Size(40, 15);
             this.label14.Text = "14";
             // label20
             this.label20.Name = "label20";
-            this.label20.Location = new System.Drawing.Point(682, 663);
-            this.label20.Size = new System.Drawing.Size(110, 15);
+            this.label20.Location = new System.Drawing.Point(473, 572);
+            this.label20.Size = new System.Drawing.Size(40, 15);
             this.label20.Text = "20";
             // label28
             this.label28.Name = "label28";
-            this.label28.Location = new System.Drawing.Point(798, 663);
-            this.label28.Size = new System.Drawing.Size(110, 15);
+            this.label28.Location = new System.Drawing.Point(519, 572);
+            this.label28.Size = new System.Drawing.Size(40, 15);
             this.label28.Text = "28";
             // lblTotalTitulosRec
             this.lblTotalTitulosRec.Name = "lblTotalTitulosRec";
             this.lblTotalTitulosRec.Location = new System.Drawing.Point(8, 240);
-            this.lblTotalTitulosRec.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalTitulosRec.Size = new System.Drawing.Size(131, 15);
             this.lblTotalTitulosRec.Text = "Total Titulos Rec";
             // lblSaldoRec
             this.lblSaldoRec.Name = "lblSaldoRec";
-            this.lblSaldoRec.Location = new System.Drawing.Point(124, 240);
-            this.lblSaldoRec.Size = new System.Drawing.Size(110, 15);
+            this.lblSaldoRec.Location = new System.Drawing.Point(145, 240);
+            this.lblSaldoRec.Size = new System.Drawing.Size(75, 15);
             this.lblSaldoRec.Text = "Saldo Rec";
             // lblTotalChequesRec
             this.lblTotalChequesRec.Name = "lblTotalChequesRec";
-            this.lblTotalChequesRec.Location = new System.Drawing.Point(240, 240);
-            this.lblTotalChequesRec.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalChequesRec.Location = new System.Drawing.Point(226, 240);
+            this.lblTotalChequesRec.Size = new System.Drawing.Size(131, 15);
             this.lblTotalChequesRec.Text = "Total Cheques Rec";
             // label39
             this.label39.Name = "label39";
-            this.label39.Location = new System.Drawing.Point(8, 729);
-            this.label39.Size = new System.Drawing.Size(110, 15);
+            this.label39.Location = new System.Drawing.Point(565, 572);
+            this.label39.Size = new System.Drawing.Size(40, 15);
             this.label39.Text = "39";
             // cboTipoClienteRec
             this.cboTipoClienteRec.Name = "cboTipoClienteRec";
-            this.cboTipoClienteRec.Location = new System.Drawing.Point(356, 240);
+            this.cboTipoClienteRec.Location = new System.Drawing.Point(363, 240);
             this.cboTipoClienteRec.Size = new System.Drawing.Size(150, 21);
             this.cboTipoClienteRec.Items.AddRange(new object[] { "Física", "Jurídica" });
             // txtDocClienteRecFiltro
             this.txtDocClienteRecFiltro.Name = "txtDocClienteRecFiltro";
-            this.txtDocClienteRecFiltro.Location = new System.Drawing.Point(512, 240);
+            this.txtDocClienteRecFiltro.Location = new System.Drawing.Point(519, 240);
             this.txtDocClienteRecFiltro.Size = new System.Drawing.Size(90, 20);
             // label40
             this.label40.Name = "label40";
-            this.label40.Location = new System.Drawing.Point(124, 729);
-            this.label40.Size = new System.Drawing.Size(110, 15);
+            this.label40.Location = new System.Drawing.Point(611, 572);
+            this.label40.Size = new System.Drawing.Size(40, 15);
             this.label40.Text = "40";
             // label46
             this.label46.Name = "label46";
-            this.label46.Location = new System.Drawing.Point(240, 729);
-            this.label46.Size = new System.Drawing.Size(110, 15);
+            this.label46.Location = new System.Drawing.Point(657, 572);
+            this.label46.Size = new System.Drawing.Size(40, 15);
             this.label46.Text = "46";
             // cboEmpContasReceber
             this.cboEmpContasReceber.Name = "cboEmpContasReceber";
-            this.cboEmpContasReceber.Location = new System.Drawing.Point(608, 240);
+            this.cboEmpContasReceber.Location = new System.Drawing.Point(615, 240);
             this.cboEmpContasReceber.Size = new System.Drawing.Size(150, 21);
             // btnPesqRecVinc
             this.btnPesqRecVinc.Name = "btnPesqRecVinc";
-            this.btnPesqRecVinc.Location = new System.Drawing.Point(764, 240);
+            this.btnPesqRecVinc.Location = new System.Drawing.Point(771, 240);
             this.btnPesqRecVinc.Size = new System.Drawing.Size(110, 25);
             this.btnPesqRecVinc.Text = "Pesq Rec Vinc";
             // btnPesqRec
@@ -1124,8 +1124,8 @@ namespace VendaBalcao
             this.btnPesqRec.Text = "Pesq Rec";
             // label47
             this.label47.Name = "label47";
-            this.label47.Location = new System.Drawing.Point(356, 729);
-            this.label47.Size = new System.Drawing.Size(110, 15);
+            this.label47.Location = new System.Drawing.Point(703, 572);
+            this.label47.Size = new System.Drawing.Size(40, 15);
             this.label47.Text = "47";
             // txtDtVctoRecAte
             this.txtDtVctoRecAte.Name = "txtDtVctoRecAte";
@@ -1135,8 +1135,8 @@ namespace VendaBalcao
             this.txtDtVctoRecAte.ValidatingType = typeof(System.DateTime);
             // label48
             this.label48.Name = "label48";
-            this.label48.Location = new System.Drawing.Point(472, 729);
-            this.label48.Size = new System.Drawing.Size(110, 15);
+            this.label48.Location = new System.Drawing.Point(749, 572);
+            this.label48.Size = new System.Drawing.Size(40, 15);
             this.label48.Text = "48";
             // txtDtVctoRecDe
             this.txtDtVctoRecDe.Name = "txtDtVctoRecDe";
@@ -1146,7 +1146,7 @@ namespace VendaBalcao
             this.txtDtVctoRecDe.ValidatingType = typeof(System.DateTime);
             // btnPesqContas
             this.btnPesqContas.Name = "btnPesqContas";
-            this.btnPesqContas.Location = new System.Drawing.Point(588, 729);
+            this.btnPesqContas.Location = new System.Drawing.Point(795, 572);
             this.btnPesqContas.Size = new System.Drawing.Size(110, 25);
             this.btnPesqContas.Text = "Pesq Contas";
             // btnPesqCliente
@@ -1156,149 +1156,169 @@ namespace VendaBalcao
             this.btnPesqCliente.Text = "Pesq Cliente";
             // label37
             this.label37.Name = "label37";
-            this.label37.Location = new System.Drawing.Point(704, 729);
-            this.label37.Size = new System.Drawing.Size(110, 15);
+            this.label37.Location = new System.Drawing.Point(911, 572);
+            this.label37.Size = new System.Drawing.Size(40, 15);
             this.label37.Text = "37";
             // pictureBox5
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Location = new System.Drawing.Point(820, 729);
+            this.pictureBox5.Location = new System.Drawing.Point(957, 572);
             this.pictureBox5.Size = new System.Drawing.Size(20, 20);
             this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label4
             this.label4.Name = "label4";
-            this.label4.Location = new System.Drawing.Point(846, 729);
-            this.label4.Size = new System.Drawing.Size(110, 15);
+            this.label4.Location = new System.Drawing.Point(8, 638);
+            this.label4.Size = new System.Drawing.Size(40, 15);
             this.label4.Text = "4";
             // pictureBox3
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Location = new System.Drawing.Point(8, 760);
+            this.pictureBox3.Location = new System.Drawing.Point(54, 638);
             this.pictureBox3.Size = new System.Drawing.Size(20, 20);
             this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // groupBox2
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Location = new System.Drawing.Point(34, 760);
+            this.groupBox2.Location = new System.Drawing.Point(80, 638);
             this.groupBox2.Size = new System.Drawing.Size(300, 60);
             this.groupBox2.Text = "2";
             // label32
             this.label32.Name = "label32";
-            this.label32.Location = new System.Drawing.Point(340, 760);
-            this.label32.Size = new System.Drawing.Size(110, 15);
+            this.label32.Location = new System.Drawing.Point(386, 638);
+            this.label32.Size = new System.Drawing.Size(40, 15);
             this.label32.Text = "32";
             // pictureBox1
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Location = new System.Drawing.Point(456, 760);
+            this.pictureBox1.Location = new System.Drawing.Point(432, 638);
             this.pictureBox1.Size = new System.Drawing.Size(20, 20);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label33
             this.label33.Name = "label33";
-            this.label33.Location = new System.Drawing.Point(482, 760);
-            this.label33.Size = new System.Drawing.Size(110, 15);
+            this.label33.Location = new System.Drawing.Point(458, 638);
+            this.label33.Size = new System.Drawing.Size(40, 15);
             this.label33.Text = "33";
             // pictureBox2
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Location = new System.Drawing.Point(598, 760);
+            this.pictureBox2.Location = new System.Drawing.Point(504, 638);
             this.pictureBox2.Size = new System.Drawing.Size(20, 20);
             this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // pictureBox6
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Location = new System.Drawing.Point(624, 760);
+            this.pictureBox6.Location = new System.Drawing.Point(530, 638);
             this.pictureBox6.Size = new System.Drawing.Size(20, 20);
             this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label34
             this.label34.Name = "label34";
-            this.label34.Location = new System.Drawing.Point(650, 760);
-            this.label34.Size = new System.Drawing.Size(110, 15);
+            this.label34.Location = new System.Drawing.Point(556, 638);
+            this.label34.Size = new System.Drawing.Size(40, 15);
             this.label34.Text = "34";
             // pictureBox7
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Location = new System.Drawing.Point(766, 760);
+            this.pictureBox7.Location = new System.Drawing.Point(602, 638);
             this.pictureBox7.Size = new System.Drawing.Size(20, 20);
             this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label35
             this.label35.Name = "label35";
-            this.label35.Location = new System.Drawing.Point(792, 760);
-            this.label35.Size = new System.Drawing.Size(110, 15);
+            this.label35.Location = new System.Drawing.Point(628, 638);
+            this.label35.Size = new System.Drawing.Size(40, 15);
             this.label35.Text = "35";
             // chkUsarSaldoRec
             this.chkUsarSaldoRec.Name = "chkUsarSaldoRec";
             this.chkUsarSaldoRec.Location = new System.Drawing.Point(432, 271);
-            this.chkUsarSaldoRec.Size = new System.Drawing.Size(150, 20);
+            this.chkUsarSaldoRec.Size = new System.Drawing.Size(128, 20);
             this.chkUsarSaldoRec.Text = "Usar Saldo Rec";
             // chkPendentesPagar
             this.chkPendentesPagar.Name = "chkPendentesPagar";
-            this.chkPendentesPagar.Location = new System.Drawing.Point(592, 276);
-            this.chkPendentesPagar.Size = new System.Drawing.Size(150, 20);
+            this.chkPendentesPagar.Location = new System.Drawing.Point(599, 276);
+            this.chkPendentesPagar.Size = new System.Drawing.Size(135, 20);
             this.chkPendentesPagar.Text = "Pendentes Pagar";
             // lblDescTotalTitCP
             this.lblDescTotalTitCP.Name = "lblDescTotalTitCP";
-            this.lblDescTotalTitCP.Location = new System.Drawing.Point(8, 826);
-            this.lblDescTotalTitCP.Size = new System.Drawing.Size(110, 15);
+            this.lblDescTotalTitCP.Location = new System.Drawing.Point(674, 638);
+            this.lblDescTotalTitCP.Size = new System.Drawing.Size(131, 15);
             this.lblDescTotalTitCP.Text = "Desc Total Tit CP";
             // lblTotalTituloCQ
             this.lblTotalTituloCQ.Name = "lblTotalTituloCQ";
-            this.lblTotalTituloCQ.Location = new System.Drawing.Point(124, 826);
-            this.lblTotalTituloCQ.Size = new System.Drawing.Size(110, 15);
+            this.lblTotalTituloCQ.Location = new System.Drawing.Point(811, 638);
+            this.lblTotalTituloCQ.Size = new System.Drawing.Size(117, 15);
             this.lblTotalTituloCQ.Text = "Total Titulo CQ";
             // btnVincular
             this.btnVincular.Name = "btnVincular";
-            this.btnVincular.Location = new System.Drawing.Point(748, 276);
+            this.btnVincular.Location = new System.Drawing.Point(740, 276);
             this.btnVincular.Size = new System.Drawing.Size(110, 25);
             this.btnVincular.Text = "Vincular";
             // lblDescSaldo
             this.lblDescSaldo.Name = "lblDescSaldo";
-            this.lblDescSaldo.Location = new System.Drawing.Point(240, 826);
-            this.lblDescSaldo.Size = new System.Drawing.Size(110, 15);
+            this.lblDescSaldo.Location = new System.Drawing.Point(8, 704);
+            this.lblDescSaldo.Size = new System.Drawing.Size(82, 15);
             this.lblDescSaldo.Text = "Desc Saldo";
             // lblSaldoCQ
             this.lblSaldoCQ.Name = "lblSaldoCQ";
-            this.lblSaldoCQ.Location = new System.Drawing.Point(356, 826);
-            this.lblSaldoCQ.Size = new System.Drawing.Size(110, 15);
+            this.lblSaldoCQ.Location = new System.Drawing.Point(96, 704);
+            this.lblSaldoCQ.Size = new System.Drawing.Size(68, 15);
             this.lblSaldoCQ.Text = "Saldo CQ";
             // txtJuro
             this.txtJuro.Name = "txtJuro";
-            this.txtJuro.Location = new System.Drawing.Point(8, 307);
+            this.txtJuro.Location = new System.Drawing.Point(54, 307);
             this.txtJuro.Size = new System.Drawing.Size(150, 20);
             // txtJuroCred
             this.txtJuroCred.Name = "txtJuroCred";
-            this.txtJuroCred.Location = new System.Drawing.Point(588, 271);
+            this.txtJuroCred.Location = new System.Drawing.Point(647, 271);
             this.txtJuroCred.Size = new System.Drawing.Size(150, 20);
             // txtObservacao
             this.txtObservacao.Name = "txtObservacao";
-            this.txtObservacao.Location = new System.Drawing.Point(472, 826);
+            this.txtObservacao.Location = new System.Drawing.Point(258, 704);
             this.txtObservacao.Size = new System.Drawing.Size(150, 20);
             // ckJuroCredor
             this.ckJuroCredor.Name = "ckJuroCredor";
-            this.ckJuroCredor.Location = new System.Drawing.Point(744, 271);
-            this.ckJuroCredor.Size = new System.Drawing.Size(150, 20);
-            this.ckJuroCredor.Text = "ck Juro Credor";
+            this.ckJuroCredor.Location = new System.Drawing.Point(803, 271);
+            this.ckJuroCredor.Size = new System.Drawing.Size(107, 20);
+            this.ckJuroCredor.Text = "Juro Credor";
             // ckJuroFornecedor
             this.ckJuroFornecedor.Name = "ckJuroFornecedor";
-            this.ckJuroFornecedor.Location = new System.Drawing.Point(164, 307);
-            this.ckJuroFornecedor.Size = new System.Drawing.Size(150, 20);
-            this.ckJuroFornecedor.Text = "ck Juro Fornecedor";
+            this.ckJuroFornecedor.Location = new System.Drawing.Point(210, 307);
+            this.ckJuroFornecedor.Size = new System.Drawing.Size(135, 20);
+            this.ckJuroFornecedor.Text = "Juro Fornecedor";
             // checkpagamento
             this.checkpagamento.Name = "checkpagamento";
-            this.checkpagamento.Location = new System.Drawing.Point(320, 307);
-            this.checkpagamento.Size = new System.Drawing.Size(150, 20);
+            this.checkpagamento.Location = new System.Drawing.Point(351, 307);
+            this.checkpagamento.Size = new System.Drawing.Size(128, 20);
             this.checkpagamento.Text = "checkpagamento";
             // txtNomeFuncLanctoFiltro
             this.txtNomeFuncLanctoFiltro.Name = "txtNomeFuncLanctoFiltro";
-            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(476, 307);
+            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(664, 307);
             this.txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // txtCpfFuncLanctoFiltro
             this.txtCpfFuncLanctoFiltro.Name = "txtCpfFuncLanctoFiltro";
-            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(632, 307);
+            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(180, 333);
             this.txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // btnSalvar
             this.btnSalvar.Name = "btnSalvar";
-            this.btnSalvar.Location = new System.Drawing.Point(628, 826);
+            this.btnSalvar.Location = new System.Drawing.Point(414, 704);
             this.btnSalvar.Size = new System.Drawing.Size(110, 25);
             this.btnSalvar.Text = "Salvar";
             // btnPesquisarContasPagar
             this.btnPesquisarContasPagar.Name = "btnPesquisarContasPagar";
-            this.btnPesquisarContasPagar.Location = new System.Drawing.Point(788, 307);
-            this.btnPesquisarContasPagar.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarContasPagar.Location = new System.Drawing.Point(336, 333);
+            this.btnPesquisarContasPagar.Size = new System.Drawing.Size(166, 25);
             this.btnPesquisarContasPagar.Text = "Pesquisar Contas Pagar";
+            var cap_txtObservacao = new System.Windows.Forms.Label();
+            cap_txtObservacao.Location = new System.Drawing.Point(170, 707);
+            cap_txtObservacao.Size = new System.Drawing.Size(82, 15);
+            cap_txtObservacao.Text = "Observacao";
+            var cap_txtJuro = new System.Windows.Forms.Label();
+            cap_txtJuro.Location = new System.Drawing.Point(8, 310);
+            cap_txtJuro.Size = new System.Drawing.Size(40, 15);
+            cap_txtJuro.Text = "Juro";
+            var cap_txtNomeFuncLanctoFiltro = new System.Windows.Forms.Label();
+            cap_txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(485, 310);
+            cap_txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(173, 15);
+            cap_txtNomeFuncLanctoFiltro.Text = "Nome Func Lancto Filtro";
+            var cap_txtCpfFuncLanctoFiltro = new System.Windows.Forms.Label();
+            cap_txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(8, 336);
+            cap_txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(166, 15);
+            cap_txtCpfFuncLanctoFiltro.Text = "Cpf Func Lancto Filtro";
+            var cap_txtJuroCred = new System.Windows.Forms.Label();
+            cap_txtJuroCred.Location = new System.Drawing.Point(566, 274);
+            cap_txtJuroCred.Size = new System.Drawing.Size(75, 15);
+            cap_txtJuroCred.Text = "Juro Cred";
             this.tabDadosCheque.Controls.Add(this.btnSair);
             this.tabDadosCheque.Controls.Add(this.btnLimpar);
             this.tabDadosCheque.Controls.Add(this.btnNovo);
@@ -1411,6 +1431,7 @@ namespace VendaBalcao
             this.tabDadosCheque.Controls.Add(this.lblTotalTituloCQ);
             this.tabDadosCheque.Controls.Add(this.lblDescSaldo);
             this.tabDadosCheque.Controls.Add(this.lblSaldoCQ);
+            this.tabDadosCheque.Controls.Add(cap_txtObservacao);
             this.tabDadosCheque.Controls.Add(this.txtObservacao);
             this.tabDadosCheque.Controls.Add(this.btnSalvar);
             this.Controls.Add(this.tabControleCheques);
@@ -1434,10 +1455,13 @@ namespace VendaBalcao
             this.tabContasPagar.Controls.Add(this.txtTipoDoctoFiltro);
             this.tabContasPagar.Controls.Add(this.chkPendentesPagar);
             this.tabContasPagar.Controls.Add(this.btnVincular);
+            this.tabContasPagar.Controls.Add(cap_txtJuro);
             this.tabContasPagar.Controls.Add(this.txtJuro);
             this.tabContasPagar.Controls.Add(this.ckJuroFornecedor);
             this.tabContasPagar.Controls.Add(this.checkpagamento);
+            this.tabContasPagar.Controls.Add(cap_txtNomeFuncLanctoFiltro);
             this.tabContasPagar.Controls.Add(this.txtNomeFuncLanctoFiltro);
+            this.tabContasPagar.Controls.Add(cap_txtCpfFuncLanctoFiltro);
             this.tabContasPagar.Controls.Add(this.txtCpfFuncLanctoFiltro);
             this.tabContasPagar.Controls.Add(this.btnPesquisarContasPagar);
             this.tabContasReceber.Controls.Add(this.txtNFRec);
@@ -1456,6 +1480,7 @@ namespace VendaBalcao
             this.tabContasReceber.Controls.Add(this.txtDtVctoRecDe);
             this.tabContasReceber.Controls.Add(this.btnPesqCliente);
             this.tabContasReceber.Controls.Add(this.chkUsarSaldoRec);
+            this.tabContasReceber.Controls.Add(cap_txtJuroCred);
             this.tabContasReceber.Controls.Add(this.txtJuroCred);
             this.tabContasReceber.Controls.Add(this.ckJuroCredor);
             this.dtGrdContasReceber.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdContasReceber_DataBindingComplete);

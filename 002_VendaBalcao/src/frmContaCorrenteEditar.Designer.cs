@@ -33,101 +33,101 @@ namespace VendaBalcao
             // lblDataEntrada
             this.lblDataEntrada.Name = "lblDataEntrada";
             this.lblDataEntrada.Location = new System.Drawing.Point(8, 8);
-            this.lblDataEntrada.Size = new System.Drawing.Size(110, 15);
+            this.lblDataEntrada.Size = new System.Drawing.Size(96, 15);
             this.lblDataEntrada.Text = "Data Entrada";
             // txtDataEntrada
             this.txtDataEntrada.Name = "txtDataEntrada";
-            this.txtDataEntrada.Location = new System.Drawing.Point(124, 8);
+            this.txtDataEntrada.Location = new System.Drawing.Point(110, 8);
             this.txtDataEntrada.Size = new System.Drawing.Size(90, 20);
             this.txtDataEntrada.Mask = "00/00/0000";
             this.txtDataEntrada.ValidatingType = typeof(System.DateTime);
             // lblEvento
             this.lblEvento.Name = "lblEvento";
-            this.lblEvento.Location = new System.Drawing.Point(220, 8);
-            this.lblEvento.Size = new System.Drawing.Size(110, 15);
+            this.lblEvento.Location = new System.Drawing.Point(206, 8);
+            this.lblEvento.Size = new System.Drawing.Size(54, 15);
             this.lblEvento.Text = "Evento";
             // cmbEvento
             this.cmbEvento.Name = "cmbEvento";
-            this.cmbEvento.Location = new System.Drawing.Point(336, 8);
+            this.cmbEvento.Location = new System.Drawing.Point(266, 8);
             this.cmbEvento.Size = new System.Drawing.Size(150, 21);
             this.cmbEvento.Items.AddRange(new object[] { "Entrada", "Saída" });
             // lblValor
             this.lblValor.Name = "lblValor";
             this.lblValor.Location = new System.Drawing.Point(8, 35);
-            this.lblValor.Size = new System.Drawing.Size(110, 15);
+            this.lblValor.Size = new System.Drawing.Size(47, 15);
             this.lblValor.Text = "Valor";
             // txtValor
             this.txtValor.Name = "txtValor";
-            this.txtValor.Location = new System.Drawing.Point(124, 35);
+            this.txtValor.Location = new System.Drawing.Point(61, 35);
             this.txtValor.Size = new System.Drawing.Size(150, 20);
             // lblDocumento
             this.lblDocumento.Name = "lblDocumento";
-            this.lblDocumento.Location = new System.Drawing.Point(280, 35);
-            this.lblDocumento.Size = new System.Drawing.Size(110, 15);
+            this.lblDocumento.Location = new System.Drawing.Point(217, 35);
+            this.lblDocumento.Size = new System.Drawing.Size(75, 15);
             this.lblDocumento.Text = "Documento";
             // txtDocumento
             this.txtDocumento.Name = "txtDocumento";
-            this.txtDocumento.Location = new System.Drawing.Point(8, 61);
+            this.txtDocumento.Location = new System.Drawing.Point(298, 35);
             this.txtDocumento.Size = new System.Drawing.Size(150, 20);
             this.txtDocumento.ReadOnly = true;
             // lblDescricao
             this.lblDescricao.Name = "lblDescricao";
-            this.lblDescricao.Location = new System.Drawing.Point(164, 61);
-            this.lblDescricao.Size = new System.Drawing.Size(110, 15);
+            this.lblDescricao.Location = new System.Drawing.Point(8, 61);
+            this.lblDescricao.Size = new System.Drawing.Size(75, 15);
             this.lblDescricao.Text = "Descricao";
             // txtDescricao
             this.txtDescricao.Name = "txtDescricao";
-            this.txtDescricao.Location = new System.Drawing.Point(280, 61);
+            this.txtDescricao.Location = new System.Drawing.Point(89, 61);
             this.txtDescricao.Size = new System.Drawing.Size(150, 20);
             // lblBanco
             this.lblBanco.Name = "lblBanco";
-            this.lblBanco.Location = new System.Drawing.Point(8, 87);
-            this.lblBanco.Size = new System.Drawing.Size(110, 15);
+            this.lblBanco.Location = new System.Drawing.Point(245, 61);
+            this.lblBanco.Size = new System.Drawing.Size(47, 15);
             this.lblBanco.Text = "Banco";
             // cmbBanco
             this.cmbBanco.Name = "cmbBanco";
-            this.cmbBanco.Location = new System.Drawing.Point(124, 87);
+            this.cmbBanco.Location = new System.Drawing.Point(298, 61);
             this.cmbBanco.Size = new System.Drawing.Size(150, 21);
             // lblFormaPagamento
             this.lblFormaPagamento.Name = "lblFormaPagamento";
-            this.lblFormaPagamento.Location = new System.Drawing.Point(280, 87);
-            this.lblFormaPagamento.Size = new System.Drawing.Size(110, 15);
+            this.lblFormaPagamento.Location = new System.Drawing.Point(8, 88);
+            this.lblFormaPagamento.Size = new System.Drawing.Size(117, 15);
             this.lblFormaPagamento.Text = "Forma Pagamento";
             // cmbFormaPagamento
             this.cmbFormaPagamento.Name = "cmbFormaPagamento";
-            this.cmbFormaPagamento.Location = new System.Drawing.Point(8, 114);
+            this.cmbFormaPagamento.Location = new System.Drawing.Point(131, 88);
             this.cmbFormaPagamento.Size = new System.Drawing.Size(150, 21);
             // lblCentroCusto
             this.lblCentroCusto.Name = "lblCentroCusto";
-            this.lblCentroCusto.Location = new System.Drawing.Point(164, 114);
-            this.lblCentroCusto.Size = new System.Drawing.Size(110, 15);
+            this.lblCentroCusto.Location = new System.Drawing.Point(287, 88);
+            this.lblCentroCusto.Size = new System.Drawing.Size(96, 15);
             this.lblCentroCusto.Text = "Centro Custo";
             // cmbCentroCusto
             this.cmbCentroCusto.Name = "cmbCentroCusto";
-            this.cmbCentroCusto.Location = new System.Drawing.Point(280, 114);
+            this.cmbCentroCusto.Location = new System.Drawing.Point(389, 88);
             this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
             // lblSubCentroCusto
             this.lblSubCentroCusto.Name = "lblSubCentroCusto";
-            this.lblSubCentroCusto.Location = new System.Drawing.Point(8, 141);
-            this.lblSubCentroCusto.Size = new System.Drawing.Size(110, 15);
+            this.lblSubCentroCusto.Location = new System.Drawing.Point(8, 115);
+            this.lblSubCentroCusto.Size = new System.Drawing.Size(124, 15);
             this.lblSubCentroCusto.Text = "Sub Centro Custo";
             // cmbSubCentroCusto
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
-            this.cmbSubCentroCusto.Location = new System.Drawing.Point(124, 141);
+            this.cmbSubCentroCusto.Location = new System.Drawing.Point(138, 115);
             this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
             // btnSalvar
             this.btnSalvar.Name = "btnSalvar";
-            this.btnSalvar.Location = new System.Drawing.Point(280, 141);
+            this.btnSalvar.Location = new System.Drawing.Point(294, 115);
             this.btnSalvar.Size = new System.Drawing.Size(110, 25);
             this.btnSalvar.Text = "Salvar";
             // btnExcluir
             this.btnExcluir.Name = "btnExcluir";
-            this.btnExcluir.Location = new System.Drawing.Point(396, 141);
+            this.btnExcluir.Location = new System.Drawing.Point(410, 115);
             this.btnExcluir.Size = new System.Drawing.Size(110, 25);
             this.btnExcluir.Text = "Excluir";
             // btnSair
             this.btnSair.Name = "btnSair";
-            this.btnSair.Location = new System.Drawing.Point(8, 172);
+            this.btnSair.Location = new System.Drawing.Point(8, 146);
             this.btnSair.Size = new System.Drawing.Size(110, 25);
             this.btnSair.Text = "Sair";
             this.Controls.Add(this.lblDataEntrada);

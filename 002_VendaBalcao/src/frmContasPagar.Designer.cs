@@ -102,243 +102,243 @@ namespace VendaBalcao
             this.SuspendLayout();
             // cmbEmpConsulta
             this.cmbEmpConsulta.Name = "cmbEmpConsulta";
-            this.cmbEmpConsulta.Location = new System.Drawing.Point(8, 8);
+            this.cmbEmpConsulta.Location = new System.Drawing.Point(110, 8);
             this.cmbEmpConsulta.Size = new System.Drawing.Size(150, 21);
             // txtTitConsulta
             this.txtTitConsulta.Name = "txtTitConsulta";
-            this.txtTitConsulta.Location = new System.Drawing.Point(164, 8);
+            this.txtTitConsulta.Location = new System.Drawing.Point(368, 8);
             this.txtTitConsulta.Size = new System.Drawing.Size(150, 20);
             // txtNfConsulta
             this.txtNfConsulta.Name = "txtNfConsulta";
-            this.txtNfConsulta.Location = new System.Drawing.Point(320, 8);
+            this.txtNfConsulta.Location = new System.Drawing.Point(619, 8);
             this.txtNfConsulta.Size = new System.Drawing.Size(150, 20);
             // txtValorPagarIni
             this.txtValorPagarIni.Name = "txtValorPagarIni";
-            this.txtValorPagarIni.Location = new System.Drawing.Point(476, 8);
+            this.txtValorPagarIni.Location = new System.Drawing.Point(131, 35);
             this.txtValorPagarIni.Size = new System.Drawing.Size(150, 20);
             // txtValorPagarFim
             this.txtValorPagarFim.Name = "txtValorPagarFim";
-            this.txtValorPagarFim.Location = new System.Drawing.Point(632, 8);
+            this.txtValorPagarFim.Location = new System.Drawing.Point(410, 35);
             this.txtValorPagarFim.Size = new System.Drawing.Size(150, 20);
             // txtDtVctoFiltroDe
             this.txtDtVctoFiltroDe.Name = "txtDtVctoFiltroDe";
-            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(788, 8);
+            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(682, 35);
             this.txtDtVctoFiltroDe.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroDe.Mask = "00/00/0000";
             this.txtDtVctoFiltroDe.ValidatingType = typeof(System.DateTime);
             // txtDtVctoFiltroAte
             this.txtDtVctoFiltroAte.Name = "txtDtVctoFiltroAte";
-            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(884, 8);
+            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(131, 61);
             this.txtDtVctoFiltroAte.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroAte.Mask = "00/00/0000";
             this.txtDtVctoFiltroAte.ValidatingType = typeof(System.DateTime);
             // cmbBcoConsulta
             this.cmbBcoConsulta.Name = "cmbBcoConsulta";
-            this.cmbBcoConsulta.Location = new System.Drawing.Point(8, 35);
+            this.cmbBcoConsulta.Location = new System.Drawing.Point(329, 61);
             this.cmbBcoConsulta.Size = new System.Drawing.Size(150, 21);
             // chkDebitoConta
             this.chkDebitoConta.Name = "chkDebitoConta";
-            this.chkDebitoConta.Location = new System.Drawing.Point(164, 35);
-            this.chkDebitoConta.Size = new System.Drawing.Size(150, 20);
+            this.chkDebitoConta.Location = new System.Drawing.Point(485, 61);
+            this.chkDebitoConta.Size = new System.Drawing.Size(114, 20);
             this.chkDebitoConta.Text = "Debito Conta";
             // chkOcultaCancelados
             this.chkOcultaCancelados.Name = "chkOcultaCancelados";
-            this.chkOcultaCancelados.Location = new System.Drawing.Point(320, 35);
-            this.chkOcultaCancelados.Size = new System.Drawing.Size(150, 20);
+            this.chkOcultaCancelados.Location = new System.Drawing.Point(605, 61);
+            this.chkOcultaCancelados.Size = new System.Drawing.Size(149, 20);
             this.chkOcultaCancelados.Text = "Oculta Cancelados";
             // cboStatus
             this.cboStatus.Name = "cboStatus";
-            this.cboStatus.Location = new System.Drawing.Point(476, 35);
+            this.cboStatus.Location = new System.Drawing.Point(820, 61);
             this.cboStatus.Size = new System.Drawing.Size(150, 21);
             this.cboStatus.Items.AddRange(new object[] { "...", "Aberto", "Baixado", "Cancelado", "Baixado Parcialmente", "Cancelado por estorno", "Vencidas" });
             // lsvDoctoLancto
             this.lsvDoctoLancto.Name = "lsvDoctoLancto";
-            this.lsvDoctoLancto.Location = new System.Drawing.Point(632, 35);
+            this.lsvDoctoLancto.Location = new System.Drawing.Point(110, 88);
             this.lsvDoctoLancto.Size = new System.Drawing.Size(200, 80);
             this.lsvDoctoLancto.View = System.Windows.Forms.View.List;
             this.lsvDoctoLancto.CheckBoxes = true;
             // txtVlrTitulo
             this.txtVlrTitulo.Name = "txtVlrTitulo";
-            this.txtVlrTitulo.Location = new System.Drawing.Point(8, 121);
+            this.txtVlrTitulo.Location = new System.Drawing.Point(404, 88);
             this.txtVlrTitulo.Size = new System.Drawing.Size(150, 20);
             // txtDtPrimVencto
             this.txtDtPrimVencto.Name = "txtDtPrimVencto";
-            this.txtDtPrimVencto.Location = new System.Drawing.Point(164, 121);
+            this.txtDtPrimVencto.Location = new System.Drawing.Point(655, 88);
             this.txtDtPrimVencto.Size = new System.Drawing.Size(90, 20);
             this.txtDtPrimVencto.Mask = "00/00/0000";
             this.txtDtPrimVencto.ValidatingType = typeof(System.DateTime);
             // txtQtdeParcelas
             this.txtQtdeParcelas.Name = "txtQtdeParcelas";
-            this.txtQtdeParcelas.Location = new System.Drawing.Point(260, 121);
+            this.txtQtdeParcelas.Location = new System.Drawing.Point(117, 174);
             this.txtQtdeParcelas.Size = new System.Drawing.Size(150, 20);
             // cmbBcoLancto
             this.cmbBcoLancto.Name = "cmbBcoLancto";
-            this.cmbBcoLancto.Location = new System.Drawing.Point(416, 121);
+            this.cmbBcoLancto.Location = new System.Drawing.Point(361, 174);
             this.cmbBcoLancto.Size = new System.Drawing.Size(150, 21);
             // cmbEmpLancto
             this.cmbEmpLancto.Name = "cmbEmpLancto";
-            this.cmbEmpLancto.Location = new System.Drawing.Point(572, 121);
+            this.cmbEmpLancto.Location = new System.Drawing.Point(605, 174);
             this.cmbEmpLancto.Size = new System.Drawing.Size(150, 21);
             // txtTitLancto
             this.txtTitLancto.Name = "txtTitLancto";
-            this.txtTitLancto.Location = new System.Drawing.Point(728, 121);
+            this.txtTitLancto.Location = new System.Drawing.Point(96, 201);
             this.txtTitLancto.Size = new System.Drawing.Size(150, 20);
             // txtNotaFiscalLancto
             this.txtNotaFiscalLancto.Name = "txtNotaFiscalLancto";
-            this.txtNotaFiscalLancto.Location = new System.Drawing.Point(8, 148);
+            this.txtNotaFiscalLancto.Location = new System.Drawing.Point(396, 201);
             this.txtNotaFiscalLancto.Size = new System.Drawing.Size(150, 20);
             // cmbSubCentroCusto
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
-            this.cmbSubCentroCusto.Location = new System.Drawing.Point(164, 148);
+            this.cmbSubCentroCusto.Location = new System.Drawing.Point(682, 201);
             this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
             // txtDtEmisLancto
             this.txtDtEmisLancto.Name = "txtDtEmisLancto";
-            this.txtDtEmisLancto.Location = new System.Drawing.Point(320, 148);
+            this.txtDtEmisLancto.Location = new System.Drawing.Point(103, 228);
             this.txtDtEmisLancto.Size = new System.Drawing.Size(90, 20);
             this.txtDtEmisLancto.Mask = "00/00/0000";
             this.txtDtEmisLancto.ValidatingType = typeof(System.DateTime);
             // txtObsLancto
             this.txtObsLancto.Name = "txtObsLancto";
-            this.txtObsLancto.Location = new System.Drawing.Point(416, 148);
+            this.txtObsLancto.Location = new System.Drawing.Point(287, 228);
             this.txtObsLancto.Size = new System.Drawing.Size(150, 20);
             // chkDebtoConta
             this.chkDebtoConta.Name = "chkDebtoConta";
-            this.chkDebtoConta.Location = new System.Drawing.Point(572, 148);
-            this.chkDebtoConta.Size = new System.Drawing.Size(150, 20);
+            this.chkDebtoConta.Location = new System.Drawing.Point(443, 228);
+            this.chkDebtoConta.Size = new System.Drawing.Size(107, 20);
             this.chkDebtoConta.Text = "Debto Conta";
             // lblCadastradoPor
             this.lblCadastradoPor.Name = "lblCadastradoPor";
-            this.lblCadastradoPor.Location = new System.Drawing.Point(728, 148);
+            this.lblCadastradoPor.Location = new System.Drawing.Point(556, 228);
             this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
             this.lblCadastradoPor.Text = "Cadastrado Por";
             // txtCnpjFornLancto
             this.txtCnpjFornLancto.Name = "txtCnpjFornLancto";
-            this.txtCnpjFornLancto.Location = new System.Drawing.Point(8, 175);
+            this.txtCnpjFornLancto.Location = new System.Drawing.Point(802, 228);
             this.txtCnpjFornLancto.Size = new System.Drawing.Size(150, 20);
             // txtNomeFornLancto
             this.txtNomeFornLancto.Name = "txtNomeFornLancto";
-            this.txtNomeFornLancto.Location = new System.Drawing.Point(164, 175);
+            this.txtNomeFornLancto.Location = new System.Drawing.Point(138, 254);
             this.txtNomeFornLancto.Size = new System.Drawing.Size(150, 20);
             // txtDscTipoDocLancto
             this.txtDscTipoDocLancto.Name = "txtDscTipoDocLancto";
-            this.txtDscTipoDocLancto.Location = new System.Drawing.Point(320, 175);
+            this.txtDscTipoDocLancto.Location = new System.Drawing.Point(445, 254);
             this.txtDscTipoDocLancto.Size = new System.Drawing.Size(150, 20);
             // txtNomeFuncLancto
             this.txtNomeFuncLancto.Name = "txtNomeFuncLancto";
-            this.txtNomeFuncLancto.Location = new System.Drawing.Point(476, 175);
+            this.txtNomeFuncLancto.Location = new System.Drawing.Point(731, 254);
             this.txtNomeFuncLancto.Size = new System.Drawing.Size(150, 20);
             // txtCtaReduzida
             this.txtCtaReduzida.Name = "txtCtaReduzida";
-            this.txtCtaReduzida.Location = new System.Drawing.Point(632, 175);
+            this.txtCtaReduzida.Location = new System.Drawing.Point(110, 280);
             this.txtCtaReduzida.Size = new System.Drawing.Size(150, 20);
             // txtDescricaoConta
             this.txtDescricaoConta.Name = "txtDescricaoConta";
-            this.txtDescricaoConta.Location = new System.Drawing.Point(788, 175);
+            this.txtDescricaoConta.Location = new System.Drawing.Point(389, 280);
             this.txtDescricaoConta.Size = new System.Drawing.Size(150, 20);
             // lblAlteradoPor
             this.lblAlteradoPor.Name = "lblAlteradoPor";
-            this.lblAlteradoPor.Location = new System.Drawing.Point(8, 201);
-            this.lblAlteradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblAlteradoPor.Location = new System.Drawing.Point(545, 280);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(96, 15);
             this.lblAlteradoPor.Text = "Alterado Por";
             // cmbEmpBaixa
             this.cmbEmpBaixa.Name = "cmbEmpBaixa";
-            this.cmbEmpBaixa.Location = new System.Drawing.Point(8, 8);
+            this.cmbEmpBaixa.Location = new System.Drawing.Point(89, 8);
             this.cmbEmpBaixa.Size = new System.Drawing.Size(150, 21);
             // txtTitBx
             this.txtTitBx.Name = "txtTitBx";
-            this.txtTitBx.Location = new System.Drawing.Point(164, 8);
+            this.txtTitBx.Location = new System.Drawing.Point(305, 8);
             this.txtTitBx.Size = new System.Drawing.Size(150, 20);
             // txtNotaFiscalBx
             this.txtNotaFiscalBx.Name = "txtNotaFiscalBx";
-            this.txtNotaFiscalBx.Location = new System.Drawing.Point(320, 8);
+            this.txtNotaFiscalBx.Location = new System.Drawing.Point(577, 8);
             this.txtNotaFiscalBx.Size = new System.Drawing.Size(150, 20);
             // txtValorPagarIniBx
             this.txtValorPagarIniBx.Name = "txtValorPagarIniBx";
-            this.txtValorPagarIniBx.Location = new System.Drawing.Point(476, 8);
+            this.txtValorPagarIniBx.Location = new System.Drawing.Point(152, 35);
             this.txtValorPagarIniBx.Size = new System.Drawing.Size(150, 20);
             // txtValorPagarFimBx
             this.txtValorPagarFimBx.Name = "txtValorPagarFimBx";
-            this.txtValorPagarFimBx.Location = new System.Drawing.Point(632, 8);
+            this.txtValorPagarFimBx.Location = new System.Drawing.Point(452, 35);
             this.txtValorPagarFimBx.Size = new System.Drawing.Size(150, 20);
             // txtDtVctoFiltroDeBx
             this.txtDtVctoFiltroDeBx.Name = "txtDtVctoFiltroDeBx";
-            this.txtDtVctoFiltroDeBx.Location = new System.Drawing.Point(788, 8);
+            this.txtDtVctoFiltroDeBx.Location = new System.Drawing.Point(745, 35);
             this.txtDtVctoFiltroDeBx.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroDeBx.Mask = "00/00/0000";
             this.txtDtVctoFiltroDeBx.ValidatingType = typeof(System.DateTime);
             // txtDtVctoFiltroAteBx
             this.txtDtVctoFiltroAteBx.Name = "txtDtVctoFiltroAteBx";
-            this.txtDtVctoFiltroAteBx.Location = new System.Drawing.Point(884, 8);
+            this.txtDtVctoFiltroAteBx.Location = new System.Drawing.Point(152, 61);
             this.txtDtVctoFiltroAteBx.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroAteBx.Mask = "00/00/0000";
             this.txtDtVctoFiltroAteBx.ValidatingType = typeof(System.DateTime);
             // txtDtPgtoFiltroDeBx
             this.txtDtPgtoFiltroDeBx.Name = "txtDtPgtoFiltroDeBx";
-            this.txtDtPgtoFiltroDeBx.Location = new System.Drawing.Point(8, 35);
+            this.txtDtPgtoFiltroDeBx.Location = new System.Drawing.Point(385, 61);
             this.txtDtPgtoFiltroDeBx.Size = new System.Drawing.Size(90, 20);
             this.txtDtPgtoFiltroDeBx.Mask = "00/00/0000";
             this.txtDtPgtoFiltroDeBx.ValidatingType = typeof(System.DateTime);
             // txtDtPgtoFiltroAteBx
             this.txtDtPgtoFiltroAteBx.Name = "txtDtPgtoFiltroAteBx";
-            this.txtDtPgtoFiltroAteBx.Location = new System.Drawing.Point(104, 35);
+            this.txtDtPgtoFiltroAteBx.Location = new System.Drawing.Point(625, 61);
             this.txtDtPgtoFiltroAteBx.Size = new System.Drawing.Size(90, 20);
             this.txtDtPgtoFiltroAteBx.Mask = "00/00/0000";
             this.txtDtPgtoFiltroAteBx.ValidatingType = typeof(System.DateTime);
             // cmbBcoBaixa
             this.cmbBcoBaixa.Name = "cmbBcoBaixa";
-            this.cmbBcoBaixa.Location = new System.Drawing.Point(200, 35);
+            this.cmbBcoBaixa.Location = new System.Drawing.Point(802, 61);
             this.cmbBcoBaixa.Size = new System.Drawing.Size(150, 21);
             // cmbStatus
             this.cmbStatus.Name = "cmbStatus";
-            this.cmbStatus.Location = new System.Drawing.Point(356, 35);
+            this.cmbStatus.Location = new System.Drawing.Point(68, 88);
             this.cmbStatus.Size = new System.Drawing.Size(150, 21);
             this.cmbStatus.Items.AddRange(new object[] { "...", "Aberto", "Baixado", "Cancelado", "Baixado Parcialmente", "Cancelado por estorno", "Vencidas" });
             // chkOcultarCanceladosBaixa
             this.chkOcultarCanceladosBaixa.Name = "chkOcultarCanceladosBaixa";
-            this.chkOcultarCanceladosBaixa.Location = new System.Drawing.Point(512, 35);
-            this.chkOcultarCanceladosBaixa.Size = new System.Drawing.Size(150, 20);
+            this.chkOcultarCanceladosBaixa.Location = new System.Drawing.Point(224, 88);
+            this.chkOcultarCanceladosBaixa.Size = new System.Drawing.Size(198, 20);
             this.chkOcultarCanceladosBaixa.Text = "Ocultar Cancelados Baixa";
             // lsvDoctoBaixa
             this.lsvDoctoBaixa.Name = "lsvDoctoBaixa";
-            this.lsvDoctoBaixa.Location = new System.Drawing.Point(668, 35);
+            this.lsvDoctoBaixa.Location = new System.Drawing.Point(523, 88);
             this.lsvDoctoBaixa.Size = new System.Drawing.Size(200, 80);
             this.lsvDoctoBaixa.View = System.Windows.Forms.View.List;
             this.lsvDoctoBaixa.CheckBoxes = true;
             // txtTotalPagar
             this.txtTotalPagar.Name = "txtTotalPagar";
-            this.txtTotalPagar.Location = new System.Drawing.Point(8, 121);
+            this.txtTotalPagar.Location = new System.Drawing.Point(824, 88);
             this.txtTotalPagar.Size = new System.Drawing.Size(150, 20);
             // txtTotalPago
             this.txtTotalPago.Name = "txtTotalPago";
-            this.txtTotalPago.Location = new System.Drawing.Point(164, 121);
+            this.txtTotalPago.Location = new System.Drawing.Point(96, 174);
             this.txtTotalPago.Size = new System.Drawing.Size(150, 20);
             // txtTotalCancelado
             this.txtTotalCancelado.Name = "txtTotalCancelado";
-            this.txtTotalCancelado.Location = new System.Drawing.Point(320, 121);
+            this.txtTotalCancelado.Location = new System.Drawing.Point(375, 174);
             this.txtTotalCancelado.Size = new System.Drawing.Size(150, 20);
             // txtCNPJFornBx
             this.txtCNPJFornBx.Name = "txtCNPJFornBx";
-            this.txtCNPJFornBx.Location = new System.Drawing.Point(476, 121);
+            this.txtCNPJFornBx.Location = new System.Drawing.Point(626, 174);
             this.txtCNPJFornBx.Size = new System.Drawing.Size(150, 20);
             // txtNomeFuncBaixaFiltro
             this.txtNomeFuncBaixaFiltro.Name = "txtNomeFuncBaixaFiltro";
-            this.txtNomeFuncBaixaFiltro.Location = new System.Drawing.Point(632, 121);
+            this.txtNomeFuncBaixaFiltro.Location = new System.Drawing.Point(180, 200);
             this.txtNomeFuncBaixaFiltro.Size = new System.Drawing.Size(150, 20);
             // txtDscTipoDocLanctoFiltro
             this.txtDscTipoDocLanctoFiltro.Name = "txtDscTipoDocLanctoFiltro";
-            this.txtDscTipoDocLanctoFiltro.Location = new System.Drawing.Point(124, 201);
+            this.txtDscTipoDocLanctoFiltro.Location = new System.Drawing.Point(208, 306);
             this.txtDscTipoDocLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // txtNomeFornBx
             this.txtNomeFornBx.Name = "txtNomeFornBx";
-            this.txtNomeFornBx.Location = new System.Drawing.Point(788, 121);
+            this.txtNomeFornBx.Location = new System.Drawing.Point(438, 200);
             this.txtNomeFornBx.Size = new System.Drawing.Size(150, 20);
             // txtDscTipoDocBaixaFiltro
             this.txtDscTipoDocBaixaFiltro.Name = "txtDscTipoDocBaixaFiltro";
-            this.txtDscTipoDocBaixaFiltro.Location = new System.Drawing.Point(8, 147);
+            this.txtDscTipoDocBaixaFiltro.Location = new System.Drawing.Point(787, 200);
             this.txtDscTipoDocBaixaFiltro.Size = new System.Drawing.Size(150, 20);
             // btnPlanoLancto
             this.btnPlanoLancto.Name = "btnPlanoLancto";
-            this.btnPlanoLancto.Location = new System.Drawing.Point(280, 201);
+            this.btnPlanoLancto.Location = new System.Drawing.Point(364, 306);
             this.btnPlanoLancto.Size = new System.Drawing.Size(110, 25);
             this.btnPlanoLancto.Text = "Plano Lancto";
             // tbcContasPagar
@@ -356,46 +356,46 @@ namespace VendaBalcao
             this.tabBaixas.UseVisualStyleBackColor = true;
             // btnPesquisaLancto
             this.btnPesquisaLancto.Name = "btnPesquisaLancto";
-            this.btnPesquisaLancto.Location = new System.Drawing.Point(396, 201);
-            this.btnPesquisaLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisaLancto.Location = new System.Drawing.Point(480, 306);
+            this.btnPesquisaLancto.Size = new System.Drawing.Size(117, 25);
             this.btnPesquisaLancto.Text = "Pesquisa Lancto";
             // btnCancelarLancto
             this.btnCancelarLancto.Name = "btnCancelarLancto";
-            this.btnCancelarLancto.Location = new System.Drawing.Point(512, 201);
-            this.btnCancelarLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnCancelarLancto.Location = new System.Drawing.Point(603, 306);
+            this.btnCancelarLancto.Size = new System.Drawing.Size(117, 25);
             this.btnCancelarLancto.Text = "Cancelar Lancto";
             // btnPesquisaBx
             this.btnPesquisaBx.Name = "btnPesquisaBx";
-            this.btnPesquisaBx.Location = new System.Drawing.Point(164, 147);
+            this.btnPesquisaBx.Location = new System.Drawing.Point(8, 226);
             this.btnPesquisaBx.Size = new System.Drawing.Size(110, 25);
             this.btnPesquisaBx.Text = "Pesquisa Bx";
             // btnSalvaLancto
             this.btnSalvaLancto.Name = "btnSalvaLancto";
-            this.btnSalvaLancto.Location = new System.Drawing.Point(628, 201);
+            this.btnSalvaLancto.Location = new System.Drawing.Point(726, 306);
             this.btnSalvaLancto.Size = new System.Drawing.Size(110, 25);
             this.btnSalvaLancto.Text = "Salva Lancto";
             // btnNovoLcto
             this.btnNovoLcto.Name = "btnNovoLcto";
-            this.btnNovoLcto.Location = new System.Drawing.Point(744, 201);
+            this.btnNovoLcto.Location = new System.Drawing.Point(842, 306);
             this.btnNovoLcto.Size = new System.Drawing.Size(110, 25);
             this.btnNovoLcto.Text = "Novo Lcto";
             // btnLimparLancto
             this.btnLimparLancto.Name = "btnLimparLancto";
-            this.btnLimparLancto.Location = new System.Drawing.Point(860, 201);
+            this.btnLimparLancto.Location = new System.Drawing.Point(8, 337);
             this.btnLimparLancto.Size = new System.Drawing.Size(110, 25);
             this.btnLimparLancto.Text = "Limpar Lancto";
             // btnProcessaParcelas
             this.btnProcessaParcelas.Name = "btnProcessaParcelas";
-            this.btnProcessaParcelas.Location = new System.Drawing.Point(8, 232);
-            this.btnProcessaParcelas.Size = new System.Drawing.Size(110, 25);
+            this.btnProcessaParcelas.Location = new System.Drawing.Point(124, 337);
+            this.btnProcessaParcelas.Size = new System.Drawing.Size(131, 25);
             this.btnProcessaParcelas.Text = "Processa Parcelas";
             // cmbCentroCusto
             this.cmbCentroCusto.Name = "cmbCentroCusto";
-            this.cmbCentroCusto.Location = new System.Drawing.Point(124, 232);
+            this.cmbCentroCusto.Location = new System.Drawing.Point(363, 337);
             this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
             // dtGrdPesqLancto
             this.dtGrdPesqLancto.Name = "dtGrdPesqLancto";
-            this.dtGrdPesqLancto.Location = new System.Drawing.Point(8, 263);
+            this.dtGrdPesqLancto.Location = new System.Drawing.Point(8, 368);
             this.dtGrdPesqLancto.Size = new System.Drawing.Size(950, 200);
             this.dtGrdPesqLancto.AllowUserToAddRows = false;
             this.dtGrdPesqLancto.AllowUserToDeleteRows = false;
@@ -468,23 +468,23 @@ namespace VendaBalcao
                 col_dtGrdPesqLancto_status});
             // txtNomeFornConsulta
             this.txtNomeFornConsulta.Name = "txtNomeFornConsulta";
-            this.txtNomeFornConsulta.Location = new System.Drawing.Point(8, 469);
+            this.txtNomeFornConsulta.Location = new System.Drawing.Point(152, 574);
             this.txtNomeFornConsulta.Size = new System.Drawing.Size(150, 20);
             // txtCnpjFornConsulta
             this.txtCnpjFornConsulta.Name = "txtCnpjFornConsulta";
-            this.txtCnpjFornConsulta.Location = new System.Drawing.Point(164, 469);
+            this.txtCnpjFornConsulta.Location = new System.Drawing.Point(452, 574);
             this.txtCnpjFornConsulta.Size = new System.Drawing.Size(150, 20);
             // txtCpfFuncLanctoFiltro
             this.txtCpfFuncLanctoFiltro.Name = "txtCpfFuncLanctoFiltro";
-            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(320, 469);
+            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(780, 574);
             this.txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // txtNomeFuncLanctoFiltro
             this.txtNomeFuncLanctoFiltro.Name = "txtNomeFuncLanctoFiltro";
-            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(476, 469);
+            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(187, 600);
             this.txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // dtGrdPesqBx
             this.dtGrdPesqBx.Name = "dtGrdPesqBx";
-            this.dtGrdPesqBx.Location = new System.Drawing.Point(8, 178);
+            this.dtGrdPesqBx.Location = new System.Drawing.Point(8, 257);
             this.dtGrdPesqBx.Size = new System.Drawing.Size(950, 200);
             this.dtGrdPesqBx.AllowUserToAddRows = false;
             this.dtGrdPesqBx.AllowUserToDeleteRows = false;
@@ -596,7 +596,7 @@ namespace VendaBalcao
                 col_dtGrdPesqBx_fk_cod_emp});
             // dtGrdVcto
             this.dtGrdVcto.Name = "dtGrdVcto";
-            this.dtGrdVcto.Location = new System.Drawing.Point(8, 495);
+            this.dtGrdVcto.Location = new System.Drawing.Point(8, 626);
             this.dtGrdVcto.Size = new System.Drawing.Size(950, 200);
             this.dtGrdVcto.AllowUserToAddRows = false;
             this.dtGrdVcto.AllowUserToDeleteRows = false;
@@ -649,118 +649,357 @@ namespace VendaBalcao
                 col_dtGrdVcto_boleto_recebido_parcelas});
             // btnPesqFuncLancto
             this.btnPesqFuncLancto.Name = "btnPesqFuncLancto";
-            this.btnPesqFuncLancto.Location = new System.Drawing.Point(8, 701);
-            this.btnPesqFuncLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncLancto.Location = new System.Drawing.Point(8, 832);
+            this.btnPesqFuncLancto.Size = new System.Drawing.Size(124, 25);
             this.btnPesqFuncLancto.Text = "Pesq Func Lancto";
             // btnPesqFuncLanctoFiltro
             this.btnPesqFuncLanctoFiltro.Name = "btnPesqFuncLanctoFiltro";
-            this.btnPesqFuncLanctoFiltro.Location = new System.Drawing.Point(124, 701);
-            this.btnPesqFuncLanctoFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncLanctoFiltro.Location = new System.Drawing.Point(138, 832);
+            this.btnPesqFuncLanctoFiltro.Size = new System.Drawing.Size(173, 25);
             this.btnPesqFuncLanctoFiltro.Text = "Pesq Func Lancto Filtro";
             // btnPesqFuncBaixaFiltro
             this.btnPesqFuncBaixaFiltro.Name = "btnPesqFuncBaixaFiltro";
-            this.btnPesqFuncBaixaFiltro.Location = new System.Drawing.Point(8, 384);
-            this.btnPesqFuncBaixaFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFuncBaixaFiltro.Location = new System.Drawing.Point(8, 463);
+            this.btnPesqFuncBaixaFiltro.Size = new System.Drawing.Size(166, 25);
             this.btnPesqFuncBaixaFiltro.Text = "Pesq Func Baixa Filtro";
             // txtCpfFuncBaixaFiltro
             this.txtCpfFuncBaixaFiltro.Name = "txtCpfFuncBaixaFiltro";
-            this.txtCpfFuncBaixaFiltro.Location = new System.Drawing.Point(124, 384);
+            this.txtCpfFuncBaixaFiltro.Location = new System.Drawing.Point(345, 463);
             this.txtCpfFuncBaixaFiltro.Size = new System.Drawing.Size(150, 20);
             // btnLimparLanctoConsulta
             this.btnLimparLanctoConsulta.Name = "btnLimparLanctoConsulta";
-            this.btnLimparLanctoConsulta.Location = new System.Drawing.Point(240, 701);
-            this.btnLimparLanctoConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparLanctoConsulta.Location = new System.Drawing.Point(317, 832);
+            this.btnLimparLanctoConsulta.Size = new System.Drawing.Size(166, 25);
             this.btnLimparLanctoConsulta.Text = "Limpar Lancto Consulta";
             // btnLimparBaixaConsulta
             this.btnLimparBaixaConsulta.Name = "btnLimparBaixaConsulta";
-            this.btnLimparBaixaConsulta.Location = new System.Drawing.Point(280, 384);
-            this.btnLimparBaixaConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparBaixaConsulta.Location = new System.Drawing.Point(501, 463);
+            this.btnLimparBaixaConsulta.Size = new System.Drawing.Size(159, 25);
             this.btnLimparBaixaConsulta.Text = "Limpar Baixa Consulta";
             // btnPesqTipoDocLancto
             this.btnPesqTipoDocLancto.Name = "btnPesqTipoDocLancto";
-            this.btnPesqTipoDocLancto.Location = new System.Drawing.Point(356, 701);
-            this.btnPesqTipoDocLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocLancto.Location = new System.Drawing.Point(489, 832);
+            this.btnPesqTipoDocLancto.Size = new System.Drawing.Size(152, 25);
             this.btnPesqTipoDocLancto.Text = "Pesq Tipo Doc Lancto";
             // btnPesqTipoDocLanctoFiltro
             this.btnPesqTipoDocLanctoFiltro.Name = "btnPesqTipoDocLanctoFiltro";
-            this.btnPesqTipoDocLanctoFiltro.Location = new System.Drawing.Point(472, 701);
-            this.btnPesqTipoDocLanctoFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocLanctoFiltro.Location = new System.Drawing.Point(647, 832);
+            this.btnPesqTipoDocLanctoFiltro.Size = new System.Drawing.Size(201, 25);
             this.btnPesqTipoDocLanctoFiltro.Text = "Pesq Tipo Doc Lancto Filtro";
             // btnPesqTipoDocBaixaFiltro
             this.btnPesqTipoDocBaixaFiltro.Name = "btnPesqTipoDocBaixaFiltro";
-            this.btnPesqTipoDocBaixaFiltro.Location = new System.Drawing.Point(396, 384);
-            this.btnPesqTipoDocBaixaFiltro.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqTipoDocBaixaFiltro.Location = new System.Drawing.Point(666, 463);
+            this.btnPesqTipoDocBaixaFiltro.Size = new System.Drawing.Size(194, 25);
             this.btnPesqTipoDocBaixaFiltro.Text = "Pesq Tipo Doc Baixa Filtro";
             // chkBoletoRecebido
             this.chkBoletoRecebido.Name = "chkBoletoRecebido";
-            this.chkBoletoRecebido.Location = new System.Drawing.Point(588, 701);
-            this.chkBoletoRecebido.Size = new System.Drawing.Size(150, 20);
+            this.chkBoletoRecebido.Location = new System.Drawing.Point(8, 863);
+            this.chkBoletoRecebido.Size = new System.Drawing.Size(135, 20);
             this.chkBoletoRecebido.Text = "Boleto Recebido";
             // btnFornLancto
             this.btnFornLancto.Name = "btnFornLancto";
-            this.btnFornLancto.Location = new System.Drawing.Point(744, 701);
+            this.btnFornLancto.Location = new System.Drawing.Point(149, 863);
             this.btnFornLancto.Size = new System.Drawing.Size(110, 25);
             this.btnFornLancto.Text = "Forn Lancto";
             // btnFornConsulta
             this.btnFornConsulta.Name = "btnFornConsulta";
-            this.btnFornConsulta.Location = new System.Drawing.Point(860, 701);
+            this.btnFornConsulta.Location = new System.Drawing.Point(265, 863);
             this.btnFornConsulta.Size = new System.Drawing.Size(110, 25);
             this.btnFornConsulta.Text = "Forn Consulta";
             // btnFornBx
             this.btnFornBx.Name = "btnFornBx";
-            this.btnFornBx.Location = new System.Drawing.Point(512, 384);
+            this.btnFornBx.Location = new System.Drawing.Point(866, 463);
             this.btnFornBx.Size = new System.Drawing.Size(110, 25);
             this.btnFornBx.Text = "Forn Bx";
             // btnIncluirFornecedor
             this.btnIncluirFornecedor.Name = "btnIncluirFornecedor";
-            this.btnIncluirFornecedor.Location = new System.Drawing.Point(8, 732);
-            this.btnIncluirFornecedor.Size = new System.Drawing.Size(110, 25);
+            this.btnIncluirFornecedor.Location = new System.Drawing.Point(381, 863);
+            this.btnIncluirFornecedor.Size = new System.Drawing.Size(138, 25);
             this.btnIncluirFornecedor.Text = "Incluir Fornecedor";
             // btnIncluirDocumento
             this.btnIncluirDocumento.Name = "btnIncluirDocumento";
-            this.btnIncluirDocumento.Location = new System.Drawing.Point(124, 732);
-            this.btnIncluirDocumento.Size = new System.Drawing.Size(110, 25);
+            this.btnIncluirDocumento.Location = new System.Drawing.Point(525, 863);
+            this.btnIncluirDocumento.Size = new System.Drawing.Size(131, 25);
             this.btnIncluirDocumento.Text = "Incluir Documento";
             // btnIncluirFuncLancto
             this.btnIncluirFuncLancto.Name = "btnIncluirFuncLancto";
-            this.btnIncluirFuncLancto.Location = new System.Drawing.Point(240, 732);
-            this.btnIncluirFuncLancto.Size = new System.Drawing.Size(110, 25);
+            this.btnIncluirFuncLancto.Location = new System.Drawing.Point(662, 863);
+            this.btnIncluirFuncLancto.Size = new System.Drawing.Size(145, 25);
             this.btnIncluirFuncLancto.Text = "Incluir Func Lancto";
             // txtCpfFuncLancto
             this.txtCpfFuncLancto.Name = "txtCpfFuncLancto";
-            this.txtCpfFuncLancto.Location = new System.Drawing.Point(356, 732);
+            this.txtCpfFuncLancto.Location = new System.Drawing.Point(131, 894);
             this.txtCpfFuncLancto.Size = new System.Drawing.Size(150, 20);
+            var cap_cmbEmpConsulta = new System.Windows.Forms.Label();
+            cap_cmbEmpConsulta.Location = new System.Drawing.Point(8, 11);
+            cap_cmbEmpConsulta.Size = new System.Drawing.Size(96, 15);
+            cap_cmbEmpConsulta.Text = "Emp Consulta";
+            var cap_txtTitConsulta = new System.Windows.Forms.Label();
+            cap_txtTitConsulta.Location = new System.Drawing.Point(266, 11);
+            cap_txtTitConsulta.Size = new System.Drawing.Size(96, 15);
+            cap_txtTitConsulta.Text = "Tit Consulta";
+            var cap_txtNfConsulta = new System.Windows.Forms.Label();
+            cap_txtNfConsulta.Location = new System.Drawing.Point(524, 11);
+            cap_txtNfConsulta.Size = new System.Drawing.Size(89, 15);
+            cap_txtNfConsulta.Text = "Nf Consulta";
+            var cap_txtValorPagarIni = new System.Windows.Forms.Label();
+            cap_txtValorPagarIni.Location = new System.Drawing.Point(8, 38);
+            cap_txtValorPagarIni.Size = new System.Drawing.Size(117, 15);
+            cap_txtValorPagarIni.Text = "Valor Pagar Ini";
+            var cap_txtValorPagarFim = new System.Windows.Forms.Label();
+            cap_txtValorPagarFim.Location = new System.Drawing.Point(287, 38);
+            cap_txtValorPagarFim.Size = new System.Drawing.Size(117, 15);
+            cap_txtValorPagarFim.Text = "Valor Pagar Fim";
+            var cap_txtDtVctoFiltroDe = new System.Windows.Forms.Label();
+            cap_txtDtVctoFiltroDe.Location = new System.Drawing.Point(566, 38);
+            cap_txtDtVctoFiltroDe.Size = new System.Drawing.Size(110, 15);
+            cap_txtDtVctoFiltroDe.Text = "Vcto Filtro De";
+            var cap_txtDtVctoFiltroAte = new System.Windows.Forms.Label();
+            cap_txtDtVctoFiltroAte.Location = new System.Drawing.Point(8, 64);
+            cap_txtDtVctoFiltroAte.Size = new System.Drawing.Size(117, 15);
+            cap_txtDtVctoFiltroAte.Text = "Vcto Filtro Ate";
+            var cap_cmbBcoConsulta = new System.Windows.Forms.Label();
+            cap_cmbBcoConsulta.Location = new System.Drawing.Point(227, 64);
+            cap_cmbBcoConsulta.Size = new System.Drawing.Size(96, 15);
+            cap_cmbBcoConsulta.Text = "Bco Consulta";
+            var cap_cboStatus = new System.Windows.Forms.Label();
+            cap_cboStatus.Location = new System.Drawing.Point(760, 64);
+            cap_cboStatus.Size = new System.Drawing.Size(54, 15);
+            cap_cboStatus.Text = "Status";
+            var cap_lsvDoctoLancto = new System.Windows.Forms.Label();
+            cap_lsvDoctoLancto.Location = new System.Drawing.Point(8, 91);
+            cap_lsvDoctoLancto.Size = new System.Drawing.Size(96, 15);
+            cap_lsvDoctoLancto.Text = "Docto Lancto";
+            var cap_txtVlrTitulo = new System.Windows.Forms.Label();
+            cap_txtVlrTitulo.Location = new System.Drawing.Point(316, 91);
+            cap_txtVlrTitulo.Size = new System.Drawing.Size(82, 15);
+            cap_txtVlrTitulo.Text = "Vlr Titulo";
+            var cap_txtDtPrimVencto = new System.Windows.Forms.Label();
+            cap_txtDtPrimVencto.Location = new System.Drawing.Point(560, 91);
+            cap_txtDtPrimVencto.Size = new System.Drawing.Size(89, 15);
+            cap_txtDtPrimVencto.Text = "Prim Vencto";
+            var cap_txtQtdeParcelas = new System.Windows.Forms.Label();
+            cap_txtQtdeParcelas.Location = new System.Drawing.Point(8, 177);
+            cap_txtQtdeParcelas.Size = new System.Drawing.Size(103, 15);
+            cap_txtQtdeParcelas.Text = "Qtde Parcelas";
+            var cap_cmbBcoLancto = new System.Windows.Forms.Label();
+            cap_cmbBcoLancto.Location = new System.Drawing.Point(273, 177);
+            cap_cmbBcoLancto.Size = new System.Drawing.Size(82, 15);
+            cap_cmbBcoLancto.Text = "Bco Lancto";
+            var cap_cmbEmpLancto = new System.Windows.Forms.Label();
+            cap_cmbEmpLancto.Location = new System.Drawing.Point(517, 177);
+            cap_cmbEmpLancto.Size = new System.Drawing.Size(82, 15);
+            cap_cmbEmpLancto.Text = "Emp Lancto";
+            var cap_txtTitLancto = new System.Windows.Forms.Label();
+            cap_txtTitLancto.Location = new System.Drawing.Point(8, 204);
+            cap_txtTitLancto.Size = new System.Drawing.Size(82, 15);
+            cap_txtTitLancto.Text = "Tit Lancto";
+            var cap_txtNotaFiscalLancto = new System.Windows.Forms.Label();
+            cap_txtNotaFiscalLancto.Location = new System.Drawing.Point(252, 204);
+            cap_txtNotaFiscalLancto.Size = new System.Drawing.Size(138, 15);
+            cap_txtNotaFiscalLancto.Text = "Nota Fiscal Lancto";
+            var cap_cmbSubCentroCusto = new System.Windows.Forms.Label();
+            cap_cmbSubCentroCusto.Location = new System.Drawing.Point(552, 204);
+            cap_cmbSubCentroCusto.Size = new System.Drawing.Size(124, 15);
+            cap_cmbSubCentroCusto.Text = "Sub Centro Custo";
+            var cap_txtDtEmisLancto = new System.Windows.Forms.Label();
+            cap_txtDtEmisLancto.Location = new System.Drawing.Point(8, 231);
+            cap_txtDtEmisLancto.Size = new System.Drawing.Size(89, 15);
+            cap_txtDtEmisLancto.Text = "Emis Lancto";
+            var cap_txtObsLancto = new System.Windows.Forms.Label();
+            cap_txtObsLancto.Location = new System.Drawing.Point(199, 231);
+            cap_txtObsLancto.Size = new System.Drawing.Size(82, 15);
+            cap_txtObsLancto.Text = "Obs Lancto";
+            var cap_txtCnpjFornLancto = new System.Windows.Forms.Label();
+            cap_txtCnpjFornLancto.Location = new System.Drawing.Point(672, 231);
+            cap_txtCnpjFornLancto.Size = new System.Drawing.Size(124, 15);
+            cap_txtCnpjFornLancto.Text = "Cnpj Forn Lancto";
+            var cap_txtNomeFornLancto = new System.Windows.Forms.Label();
+            cap_txtNomeFornLancto.Location = new System.Drawing.Point(8, 257);
+            cap_txtNomeFornLancto.Size = new System.Drawing.Size(124, 15);
+            cap_txtNomeFornLancto.Text = "Nome Forn Lancto";
+            var cap_txtDscTipoDocLancto = new System.Windows.Forms.Label();
+            cap_txtDscTipoDocLancto.Location = new System.Drawing.Point(294, 257);
+            cap_txtDscTipoDocLancto.Size = new System.Drawing.Size(145, 15);
+            cap_txtDscTipoDocLancto.Text = "Dsc Tipo Doc Lancto";
+            var cap_txtNomeFuncLancto = new System.Windows.Forms.Label();
+            cap_txtNomeFuncLancto.Location = new System.Drawing.Point(601, 257);
+            cap_txtNomeFuncLancto.Size = new System.Drawing.Size(124, 15);
+            cap_txtNomeFuncLancto.Text = "Nome Func Lancto";
+            var cap_txtCtaReduzida = new System.Windows.Forms.Label();
+            cap_txtCtaReduzida.Location = new System.Drawing.Point(8, 283);
+            cap_txtCtaReduzida.Size = new System.Drawing.Size(96, 15);
+            cap_txtCtaReduzida.Text = "Cta Reduzida";
+            var cap_txtDescricaoConta = new System.Windows.Forms.Label();
+            cap_txtDescricaoConta.Location = new System.Drawing.Point(266, 283);
+            cap_txtDescricaoConta.Size = new System.Drawing.Size(117, 15);
+            cap_txtDescricaoConta.Text = "Descricao Conta";
+            var cap_txtDscTipoDocLanctoFiltro = new System.Windows.Forms.Label();
+            cap_txtDscTipoDocLanctoFiltro.Location = new System.Drawing.Point(8, 309);
+            cap_txtDscTipoDocLanctoFiltro.Size = new System.Drawing.Size(194, 15);
+            cap_txtDscTipoDocLanctoFiltro.Text = "Dsc Tipo Doc Lancto Filtro";
+            var cap_cmbCentroCusto = new System.Windows.Forms.Label();
+            cap_cmbCentroCusto.Location = new System.Drawing.Point(261, 340);
+            cap_cmbCentroCusto.Size = new System.Drawing.Size(96, 15);
+            cap_cmbCentroCusto.Text = "Centro Custo";
+            var cap_txtNomeFornConsulta = new System.Windows.Forms.Label();
+            cap_txtNomeFornConsulta.Location = new System.Drawing.Point(8, 577);
+            cap_txtNomeFornConsulta.Size = new System.Drawing.Size(138, 15);
+            cap_txtNomeFornConsulta.Text = "Nome Forn Consulta";
+            var cap_txtCnpjFornConsulta = new System.Windows.Forms.Label();
+            cap_txtCnpjFornConsulta.Location = new System.Drawing.Point(308, 577);
+            cap_txtCnpjFornConsulta.Size = new System.Drawing.Size(138, 15);
+            cap_txtCnpjFornConsulta.Text = "Cnpj Forn Consulta";
+            var cap_txtCpfFuncLanctoFiltro = new System.Windows.Forms.Label();
+            cap_txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(608, 577);
+            cap_txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(166, 15);
+            cap_txtCpfFuncLanctoFiltro.Text = "Cpf Func Lancto Filtro";
+            var cap_txtNomeFuncLanctoFiltro = new System.Windows.Forms.Label();
+            cap_txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(8, 603);
+            cap_txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(173, 15);
+            cap_txtNomeFuncLanctoFiltro.Text = "Nome Func Lancto Filtro";
+            var cap_txtCpfFuncLancto = new System.Windows.Forms.Label();
+            cap_txtCpfFuncLancto.Location = new System.Drawing.Point(8, 897);
+            cap_txtCpfFuncLancto.Size = new System.Drawing.Size(117, 15);
+            cap_txtCpfFuncLancto.Text = "Cpf Func Lancto";
+            var cap_cmbEmpBaixa = new System.Windows.Forms.Label();
+            cap_cmbEmpBaixa.Location = new System.Drawing.Point(8, 11);
+            cap_cmbEmpBaixa.Size = new System.Drawing.Size(75, 15);
+            cap_cmbEmpBaixa.Text = "Emp Baixa";
+            var cap_txtTitBx = new System.Windows.Forms.Label();
+            cap_txtTitBx.Location = new System.Drawing.Point(245, 11);
+            cap_txtTitBx.Size = new System.Drawing.Size(54, 15);
+            cap_txtTitBx.Text = "Tit Bx";
+            var cap_txtNotaFiscalBx = new System.Windows.Forms.Label();
+            cap_txtNotaFiscalBx.Location = new System.Drawing.Point(461, 11);
+            cap_txtNotaFiscalBx.Size = new System.Drawing.Size(110, 15);
+            cap_txtNotaFiscalBx.Text = "Nota Fiscal Bx";
+            var cap_txtValorPagarIniBx = new System.Windows.Forms.Label();
+            cap_txtValorPagarIniBx.Location = new System.Drawing.Point(8, 38);
+            cap_txtValorPagarIniBx.Size = new System.Drawing.Size(138, 15);
+            cap_txtValorPagarIniBx.Text = "Valor Pagar Ini Bx";
+            var cap_txtValorPagarFimBx = new System.Windows.Forms.Label();
+            cap_txtValorPagarFimBx.Location = new System.Drawing.Point(308, 38);
+            cap_txtValorPagarFimBx.Size = new System.Drawing.Size(138, 15);
+            cap_txtValorPagarFimBx.Text = "Valor Pagar Fim Bx";
+            var cap_txtDtVctoFiltroDeBx = new System.Windows.Forms.Label();
+            cap_txtDtVctoFiltroDeBx.Location = new System.Drawing.Point(608, 38);
+            cap_txtDtVctoFiltroDeBx.Size = new System.Drawing.Size(131, 15);
+            cap_txtDtVctoFiltroDeBx.Text = "Vcto Filtro De Bx";
+            var cap_txtDtVctoFiltroAteBx = new System.Windows.Forms.Label();
+            cap_txtDtVctoFiltroAteBx.Location = new System.Drawing.Point(8, 64);
+            cap_txtDtVctoFiltroAteBx.Size = new System.Drawing.Size(138, 15);
+            cap_txtDtVctoFiltroAteBx.Text = "Vcto Filtro Ate Bx";
+            var cap_txtDtPgtoFiltroDeBx = new System.Windows.Forms.Label();
+            cap_txtDtPgtoFiltroDeBx.Location = new System.Drawing.Point(248, 64);
+            cap_txtDtPgtoFiltroDeBx.Size = new System.Drawing.Size(131, 15);
+            cap_txtDtPgtoFiltroDeBx.Text = "Pgto Filtro De Bx";
+            var cap_txtDtPgtoFiltroAteBx = new System.Windows.Forms.Label();
+            cap_txtDtPgtoFiltroAteBx.Location = new System.Drawing.Point(481, 64);
+            cap_txtDtPgtoFiltroAteBx.Size = new System.Drawing.Size(138, 15);
+            cap_txtDtPgtoFiltroAteBx.Text = "Pgto Filtro Ate Bx";
+            var cap_cmbBcoBaixa = new System.Windows.Forms.Label();
+            cap_cmbBcoBaixa.Location = new System.Drawing.Point(721, 64);
+            cap_cmbBcoBaixa.Size = new System.Drawing.Size(75, 15);
+            cap_cmbBcoBaixa.Text = "Bco Baixa";
+            var cap_cmbStatus = new System.Windows.Forms.Label();
+            cap_cmbStatus.Location = new System.Drawing.Point(8, 91);
+            cap_cmbStatus.Size = new System.Drawing.Size(54, 15);
+            cap_cmbStatus.Text = "Status";
+            var cap_lsvDoctoBaixa = new System.Windows.Forms.Label();
+            cap_lsvDoctoBaixa.Location = new System.Drawing.Point(428, 91);
+            cap_lsvDoctoBaixa.Size = new System.Drawing.Size(89, 15);
+            cap_lsvDoctoBaixa.Text = "Docto Baixa";
+            var cap_txtTotalPagar = new System.Windows.Forms.Label();
+            cap_txtTotalPagar.Location = new System.Drawing.Point(729, 91);
+            cap_txtTotalPagar.Size = new System.Drawing.Size(89, 15);
+            cap_txtTotalPagar.Text = "Total Pagar";
+            var cap_txtTotalPago = new System.Windows.Forms.Label();
+            cap_txtTotalPago.Location = new System.Drawing.Point(8, 177);
+            cap_txtTotalPago.Size = new System.Drawing.Size(82, 15);
+            cap_txtTotalPago.Text = "Total Pago";
+            var cap_txtTotalCancelado = new System.Windows.Forms.Label();
+            cap_txtTotalCancelado.Location = new System.Drawing.Point(252, 177);
+            cap_txtTotalCancelado.Size = new System.Drawing.Size(117, 15);
+            cap_txtTotalCancelado.Text = "Total Cancelado";
+            var cap_txtCNPJFornBx = new System.Windows.Forms.Label();
+            cap_txtCNPJFornBx.Location = new System.Drawing.Point(531, 177);
+            cap_txtCNPJFornBx.Size = new System.Drawing.Size(89, 15);
+            cap_txtCNPJFornBx.Text = "CNPJForn Bx";
+            var cap_txtNomeFuncBaixaFiltro = new System.Windows.Forms.Label();
+            cap_txtNomeFuncBaixaFiltro.Location = new System.Drawing.Point(8, 203);
+            cap_txtNomeFuncBaixaFiltro.Size = new System.Drawing.Size(166, 15);
+            cap_txtNomeFuncBaixaFiltro.Text = "Nome Func Baixa Filtro";
+            var cap_txtNomeFornBx = new System.Windows.Forms.Label();
+            cap_txtNomeFornBx.Location = new System.Drawing.Point(336, 203);
+            cap_txtNomeFornBx.Size = new System.Drawing.Size(96, 15);
+            cap_txtNomeFornBx.Text = "Nome Forn Bx";
+            var cap_txtDscTipoDocBaixaFiltro = new System.Windows.Forms.Label();
+            cap_txtDscTipoDocBaixaFiltro.Location = new System.Drawing.Point(594, 203);
+            cap_txtDscTipoDocBaixaFiltro.Size = new System.Drawing.Size(187, 15);
+            cap_txtDscTipoDocBaixaFiltro.Text = "Dsc Tipo Doc Baixa Filtro";
+            var cap_txtCpfFuncBaixaFiltro = new System.Windows.Forms.Label();
+            cap_txtCpfFuncBaixaFiltro.Location = new System.Drawing.Point(180, 466);
+            cap_txtCpfFuncBaixaFiltro.Size = new System.Drawing.Size(159, 15);
+            cap_txtCpfFuncBaixaFiltro.Text = "Cpf Func Baixa Filtro";
+            this.tabLanctos.Controls.Add(cap_cmbEmpConsulta);
             this.tabLanctos.Controls.Add(this.cmbEmpConsulta);
+            this.tabLanctos.Controls.Add(cap_txtTitConsulta);
             this.tabLanctos.Controls.Add(this.txtTitConsulta);
+            this.tabLanctos.Controls.Add(cap_txtNfConsulta);
             this.tabLanctos.Controls.Add(this.txtNfConsulta);
+            this.tabLanctos.Controls.Add(cap_txtValorPagarIni);
             this.tabLanctos.Controls.Add(this.txtValorPagarIni);
+            this.tabLanctos.Controls.Add(cap_txtValorPagarFim);
             this.tabLanctos.Controls.Add(this.txtValorPagarFim);
+            this.tabLanctos.Controls.Add(cap_txtDtVctoFiltroDe);
             this.tabLanctos.Controls.Add(this.txtDtVctoFiltroDe);
+            this.tabLanctos.Controls.Add(cap_txtDtVctoFiltroAte);
             this.tabLanctos.Controls.Add(this.txtDtVctoFiltroAte);
+            this.tabLanctos.Controls.Add(cap_cmbBcoConsulta);
             this.tabLanctos.Controls.Add(this.cmbBcoConsulta);
             this.tabLanctos.Controls.Add(this.chkDebitoConta);
             this.tabLanctos.Controls.Add(this.chkOcultaCancelados);
+            this.tabLanctos.Controls.Add(cap_cboStatus);
             this.tabLanctos.Controls.Add(this.cboStatus);
+            this.tabLanctos.Controls.Add(cap_lsvDoctoLancto);
             this.tabLanctos.Controls.Add(this.lsvDoctoLancto);
+            this.tabLanctos.Controls.Add(cap_txtVlrTitulo);
             this.tabLanctos.Controls.Add(this.txtVlrTitulo);
+            this.tabLanctos.Controls.Add(cap_txtDtPrimVencto);
             this.tabLanctos.Controls.Add(this.txtDtPrimVencto);
+            this.tabLanctos.Controls.Add(cap_txtQtdeParcelas);
             this.tabLanctos.Controls.Add(this.txtQtdeParcelas);
+            this.tabLanctos.Controls.Add(cap_cmbBcoLancto);
             this.tabLanctos.Controls.Add(this.cmbBcoLancto);
+            this.tabLanctos.Controls.Add(cap_cmbEmpLancto);
             this.tabLanctos.Controls.Add(this.cmbEmpLancto);
+            this.tabLanctos.Controls.Add(cap_txtTitLancto);
             this.tabLanctos.Controls.Add(this.txtTitLancto);
+            this.tabLanctos.Controls.Add(cap_txtNotaFiscalLancto);
             this.tabLanctos.Controls.Add(this.txtNotaFiscalLancto);
+            this.tabLanctos.Controls.Add(cap_cmbSubCentroCusto);
             this.tabLanctos.Controls.Add(this.cmbSubCentroCusto);
+            this.tabLanctos.Controls.Add(cap_txtDtEmisLancto);
             this.tabLanctos.Controls.Add(this.txtDtEmisLancto);
+            this.tabLanctos.Controls.Add(cap_txtObsLancto);
             this.tabLanctos.Controls.Add(this.txtObsLancto);
             this.tabLanctos.Controls.Add(this.chkDebtoConta);
             this.tabLanctos.Controls.Add(this.lblCadastradoPor);
+            this.tabLanctos.Controls.Add(cap_txtCnpjFornLancto);
             this.tabLanctos.Controls.Add(this.txtCnpjFornLancto);
+            this.tabLanctos.Controls.Add(cap_txtNomeFornLancto);
             this.tabLanctos.Controls.Add(this.txtNomeFornLancto);
+            this.tabLanctos.Controls.Add(cap_txtDscTipoDocLancto);
             this.tabLanctos.Controls.Add(this.txtDscTipoDocLancto);
+            this.tabLanctos.Controls.Add(cap_txtNomeFuncLancto);
             this.tabLanctos.Controls.Add(this.txtNomeFuncLancto);
+            this.tabLanctos.Controls.Add(cap_txtCtaReduzida);
             this.tabLanctos.Controls.Add(this.txtCtaReduzida);
+            this.tabLanctos.Controls.Add(cap_txtDescricaoConta);
             this.tabLanctos.Controls.Add(this.txtDescricaoConta);
             this.tabLanctos.Controls.Add(this.lblAlteradoPor);
+            this.tabLanctos.Controls.Add(cap_txtDscTipoDocLanctoFiltro);
             this.tabLanctos.Controls.Add(this.txtDscTipoDocLanctoFiltro);
             this.tabLanctos.Controls.Add(this.btnPlanoLancto);
             this.tabLanctos.Controls.Add(this.btnPesquisaLancto);
@@ -769,11 +1008,16 @@ namespace VendaBalcao
             this.tabLanctos.Controls.Add(this.btnNovoLcto);
             this.tabLanctos.Controls.Add(this.btnLimparLancto);
             this.tabLanctos.Controls.Add(this.btnProcessaParcelas);
+            this.tabLanctos.Controls.Add(cap_cmbCentroCusto);
             this.tabLanctos.Controls.Add(this.cmbCentroCusto);
             this.tabLanctos.Controls.Add(this.dtGrdPesqLancto);
+            this.tabLanctos.Controls.Add(cap_txtNomeFornConsulta);
             this.tabLanctos.Controls.Add(this.txtNomeFornConsulta);
+            this.tabLanctos.Controls.Add(cap_txtCnpjFornConsulta);
             this.tabLanctos.Controls.Add(this.txtCnpjFornConsulta);
+            this.tabLanctos.Controls.Add(cap_txtCpfFuncLanctoFiltro);
             this.tabLanctos.Controls.Add(this.txtCpfFuncLanctoFiltro);
+            this.tabLanctos.Controls.Add(cap_txtNomeFuncLanctoFiltro);
             this.tabLanctos.Controls.Add(this.txtNomeFuncLanctoFiltro);
             this.tabLanctos.Controls.Add(this.dtGrdVcto);
             this.tabLanctos.Controls.Add(this.btnPesqFuncLancto);
@@ -787,30 +1031,51 @@ namespace VendaBalcao
             this.tabLanctos.Controls.Add(this.btnIncluirFornecedor);
             this.tabLanctos.Controls.Add(this.btnIncluirDocumento);
             this.tabLanctos.Controls.Add(this.btnIncluirFuncLancto);
+            this.tabLanctos.Controls.Add(cap_txtCpfFuncLancto);
             this.tabLanctos.Controls.Add(this.txtCpfFuncLancto);
+            this.tabBaixas.Controls.Add(cap_cmbEmpBaixa);
             this.tabBaixas.Controls.Add(this.cmbEmpBaixa);
+            this.tabBaixas.Controls.Add(cap_txtTitBx);
             this.tabBaixas.Controls.Add(this.txtTitBx);
+            this.tabBaixas.Controls.Add(cap_txtNotaFiscalBx);
             this.tabBaixas.Controls.Add(this.txtNotaFiscalBx);
+            this.tabBaixas.Controls.Add(cap_txtValorPagarIniBx);
             this.tabBaixas.Controls.Add(this.txtValorPagarIniBx);
+            this.tabBaixas.Controls.Add(cap_txtValorPagarFimBx);
             this.tabBaixas.Controls.Add(this.txtValorPagarFimBx);
+            this.tabBaixas.Controls.Add(cap_txtDtVctoFiltroDeBx);
             this.tabBaixas.Controls.Add(this.txtDtVctoFiltroDeBx);
+            this.tabBaixas.Controls.Add(cap_txtDtVctoFiltroAteBx);
             this.tabBaixas.Controls.Add(this.txtDtVctoFiltroAteBx);
+            this.tabBaixas.Controls.Add(cap_txtDtPgtoFiltroDeBx);
             this.tabBaixas.Controls.Add(this.txtDtPgtoFiltroDeBx);
+            this.tabBaixas.Controls.Add(cap_txtDtPgtoFiltroAteBx);
             this.tabBaixas.Controls.Add(this.txtDtPgtoFiltroAteBx);
+            this.tabBaixas.Controls.Add(cap_cmbBcoBaixa);
             this.tabBaixas.Controls.Add(this.cmbBcoBaixa);
+            this.tabBaixas.Controls.Add(cap_cmbStatus);
             this.tabBaixas.Controls.Add(this.cmbStatus);
             this.tabBaixas.Controls.Add(this.chkOcultarCanceladosBaixa);
+            this.tabBaixas.Controls.Add(cap_lsvDoctoBaixa);
             this.tabBaixas.Controls.Add(this.lsvDoctoBaixa);
+            this.tabBaixas.Controls.Add(cap_txtTotalPagar);
             this.tabBaixas.Controls.Add(this.txtTotalPagar);
+            this.tabBaixas.Controls.Add(cap_txtTotalPago);
             this.tabBaixas.Controls.Add(this.txtTotalPago);
+            this.tabBaixas.Controls.Add(cap_txtTotalCancelado);
             this.tabBaixas.Controls.Add(this.txtTotalCancelado);
+            this.tabBaixas.Controls.Add(cap_txtCNPJFornBx);
             this.tabBaixas.Controls.Add(this.txtCNPJFornBx);
+            this.tabBaixas.Controls.Add(cap_txtNomeFuncBaixaFiltro);
             this.tabBaixas.Controls.Add(this.txtNomeFuncBaixaFiltro);
+            this.tabBaixas.Controls.Add(cap_txtNomeFornBx);
             this.tabBaixas.Controls.Add(this.txtNomeFornBx);
+            this.tabBaixas.Controls.Add(cap_txtDscTipoDocBaixaFiltro);
             this.tabBaixas.Controls.Add(this.txtDscTipoDocBaixaFiltro);
             this.tabBaixas.Controls.Add(this.btnPesquisaBx);
             this.tabBaixas.Controls.Add(this.dtGrdPesqBx);
             this.tabBaixas.Controls.Add(this.btnPesqFuncBaixaFiltro);
+            this.tabBaixas.Controls.Add(cap_txtCpfFuncBaixaFiltro);
             this.tabBaixas.Controls.Add(this.txtCpfFuncBaixaFiltro);
             this.tabBaixas.Controls.Add(this.btnLimparBaixaConsulta);
             this.tabBaixas.Controls.Add(this.btnPesqTipoDocBaixaFiltro);

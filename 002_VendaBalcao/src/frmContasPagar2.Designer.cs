@@ -52,39 +52,39 @@ namespace VendaBalcao
             this.SuspendLayout();
             // cmbEmpresaLancamento
             this.cmbEmpresaLancamento.Name = "cmbEmpresaLancamento";
-            this.cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 8);
+            this.cmbEmpresaLancamento.Location = new System.Drawing.Point(152, 8);
             this.cmbEmpresaLancamento.Size = new System.Drawing.Size(150, 21);
             // txtDtEmissao
             this.txtDtEmissao.Name = "txtDtEmissao";
-            this.txtDtEmissao.Location = new System.Drawing.Point(164, 8);
+            this.txtDtEmissao.Location = new System.Drawing.Point(375, 8);
             this.txtDtEmissao.Size = new System.Drawing.Size(90, 20);
             this.txtDtEmissao.Mask = "00/00/0000";
             this.txtDtEmissao.ValidatingType = typeof(System.DateTime);
             // cmbCentroDeCusto
             this.cmbCentroDeCusto.Name = "cmbCentroDeCusto";
-            this.cmbCentroDeCusto.Location = new System.Drawing.Point(260, 8);
+            this.cmbCentroDeCusto.Location = new System.Drawing.Point(594, 8);
             this.cmbCentroDeCusto.Size = new System.Drawing.Size(150, 21);
             // txtTitulo
             this.txtTitulo.Name = "txtTitulo";
-            this.txtTitulo.Location = new System.Drawing.Point(416, 8);
+            this.txtTitulo.Location = new System.Drawing.Point(810, 8);
             this.txtTitulo.Size = new System.Drawing.Size(150, 20);
             // txtValorTitulo
             this.txtValorTitulo.Name = "txtValorTitulo";
-            this.txtValorTitulo.Location = new System.Drawing.Point(572, 8);
+            this.txtValorTitulo.Location = new System.Drawing.Point(110, 35);
             this.txtValorTitulo.Size = new System.Drawing.Size(150, 20);
             // txtDtPrimeiroVencto
             this.txtDtPrimeiroVencto.Name = "txtDtPrimeiroVencto";
-            this.txtDtPrimeiroVencto.Location = new System.Drawing.Point(728, 8);
+            this.txtDtPrimeiroVencto.Location = new System.Drawing.Point(389, 35);
             this.txtDtPrimeiroVencto.Size = new System.Drawing.Size(90, 20);
             this.txtDtPrimeiroVencto.Mask = "00/00/0000";
             this.txtDtPrimeiroVencto.ValidatingType = typeof(System.DateTime);
             // txtQtdeParcelas
             this.txtQtdeParcelas.Name = "txtQtdeParcelas";
-            this.txtQtdeParcelas.Location = new System.Drawing.Point(824, 8);
+            this.txtQtdeParcelas.Location = new System.Drawing.Point(594, 35);
             this.txtQtdeParcelas.Size = new System.Drawing.Size(150, 20);
             // dtgParcelas
             this.dtgParcelas.Name = "dtgParcelas";
-            this.dtgParcelas.Location = new System.Drawing.Point(8, 35);
+            this.dtgParcelas.Location = new System.Drawing.Point(8, 61);
             this.dtgParcelas.Size = new System.Drawing.Size(950, 200);
             this.dtgParcelas.AllowUserToAddRows = false;
             this.dtgParcelas.AllowUserToDeleteRows = false;
@@ -192,33 +192,33 @@ namespace VendaBalcao
                 col_dtgParcelas_dt_vencto_bx});
             // txtNotaFiscal
             this.txtNotaFiscal.Name = "txtNotaFiscal";
-            this.txtNotaFiscal.Location = new System.Drawing.Point(8, 241);
+            this.txtNotaFiscal.Location = new System.Drawing.Point(103, 267);
             this.txtNotaFiscal.Size = new System.Drawing.Size(150, 20);
             // cmbSubCentroDeCusto
             this.cmbSubCentroDeCusto.Name = "cmbSubCentroDeCusto";
-            this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(164, 241);
+            this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(410, 267);
             this.cmbSubCentroDeCusto.Size = new System.Drawing.Size(150, 21);
             // cmbBancoLancamento
             this.cmbBancoLancamento.Name = "cmbBancoLancamento";
-            this.cmbBancoLancamento.Location = new System.Drawing.Point(320, 241);
+            this.cmbBancoLancamento.Location = new System.Drawing.Point(696, 267);
             this.cmbBancoLancamento.Size = new System.Drawing.Size(150, 21);
             // txtObsLancamento
             this.txtObsLancamento.Name = "txtObsLancamento";
-            this.txtObsLancamento.Location = new System.Drawing.Point(476, 241);
+            this.txtObsLancamento.Location = new System.Drawing.Point(124, 294);
             this.txtObsLancamento.Size = new System.Drawing.Size(150, 20);
             // chkDebitoContaLancamento
             this.chkDebitoContaLancamento.Name = "chkDebitoContaLancamento";
-            this.chkDebitoContaLancamento.Location = new System.Drawing.Point(632, 241);
-            this.chkDebitoContaLancamento.Size = new System.Drawing.Size(150, 20);
+            this.chkDebitoContaLancamento.Location = new System.Drawing.Point(280, 294);
+            this.chkDebitoContaLancamento.Size = new System.Drawing.Size(191, 20);
             this.chkDebitoContaLancamento.Text = "Debito Conta Lancamento";
             // chkBoletoRecebidoLancamento
             this.chkBoletoRecebidoLancamento.Name = "chkBoletoRecebidoLancamento";
-            this.chkBoletoRecebidoLancamento.Location = new System.Drawing.Point(788, 241);
-            this.chkBoletoRecebidoLancamento.Size = new System.Drawing.Size(150, 20);
+            this.chkBoletoRecebidoLancamento.Location = new System.Drawing.Point(477, 294);
+            this.chkBoletoRecebidoLancamento.Size = new System.Drawing.Size(212, 20);
             this.chkBoletoRecebidoLancamento.Text = "Boleto Recebido Lancamento";
             // lblCadastradoPor
             this.lblCadastradoPor.Name = "lblCadastradoPor";
-            this.lblCadastradoPor.Location = new System.Drawing.Point(8, 268);
+            this.lblCadastradoPor.Location = new System.Drawing.Point(695, 294);
             this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
             this.lblCadastradoPor.Text = "Cadastrado Por";
             // dtgConsultaLancamento
@@ -299,67 +299,67 @@ namespace VendaBalcao
                 col_dtgConsultaLancamento_status});
             // btnSalvaLancamento
             this.btnSalvaLancamento.Name = "btnSalvaLancamento";
-            this.btnSalvaLancamento.Location = new System.Drawing.Point(124, 268);
-            this.btnSalvaLancamento.Size = new System.Drawing.Size(110, 25);
+            this.btnSalvaLancamento.Location = new System.Drawing.Point(811, 294);
+            this.btnSalvaLancamento.Size = new System.Drawing.Size(124, 25);
             this.btnSalvaLancamento.Text = "Salva Lancamento";
             // btnNovoLancamento
             this.btnNovoLancamento.Name = "btnNovoLancamento";
-            this.btnNovoLancamento.Location = new System.Drawing.Point(240, 268);
-            this.btnNovoLancamento.Size = new System.Drawing.Size(110, 25);
+            this.btnNovoLancamento.Location = new System.Drawing.Point(8, 325);
+            this.btnNovoLancamento.Size = new System.Drawing.Size(117, 25);
             this.btnNovoLancamento.Text = "Novo Lancamento";
             // btnLimparLancamento
             this.btnLimparLancamento.Name = "btnLimparLancamento";
-            this.btnLimparLancamento.Location = new System.Drawing.Point(356, 268);
-            this.btnLimparLancamento.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparLancamento.Location = new System.Drawing.Point(131, 325);
+            this.btnLimparLancamento.Size = new System.Drawing.Size(131, 25);
             this.btnLimparLancamento.Text = "Limpar Lancamento";
             // cmbEmpresaConsulta
             this.cmbEmpresaConsulta.Name = "cmbEmpresaConsulta";
-            this.cmbEmpresaConsulta.Location = new System.Drawing.Point(8, 214);
+            this.cmbEmpresaConsulta.Location = new System.Drawing.Point(138, 214);
             this.cmbEmpresaConsulta.Size = new System.Drawing.Size(150, 21);
             // txtTituloConsulta
             this.txtTituloConsulta.Name = "txtTituloConsulta";
-            this.txtTituloConsulta.Location = new System.Drawing.Point(164, 214);
+            this.txtTituloConsulta.Location = new System.Drawing.Point(417, 214);
             this.txtTituloConsulta.Size = new System.Drawing.Size(150, 20);
             // txtNomeFornecedor
             this.txtNomeFornecedor.Name = "txtNomeFornecedor";
-            this.txtNomeFornecedor.Location = new System.Drawing.Point(472, 268);
+            this.txtNomeFornecedor.Location = new System.Drawing.Point(391, 325);
             this.txtNomeFornecedor.Size = new System.Drawing.Size(150, 20);
             // txtCnpjFornecedor
             this.txtCnpjFornecedor.Name = "txtCnpjFornecedor";
-            this.txtCnpjFornecedor.Location = new System.Drawing.Point(628, 268);
+            this.txtCnpjFornecedor.Location = new System.Drawing.Point(670, 325);
             this.txtCnpjFornecedor.Size = new System.Drawing.Size(150, 20);
             // tbcContasPagar
             this.tbcContasPagar.Name = "tbcContasPagar";
             this.tbcContasPagar.Dock = System.Windows.Forms.DockStyle.Fill;
             // lblAlteradoPor
             this.lblAlteradoPor.Name = "lblAlteradoPor";
-            this.lblAlteradoPor.Location = new System.Drawing.Point(784, 268);
-            this.lblAlteradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblAlteradoPor.Location = new System.Drawing.Point(826, 325);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(96, 15);
             this.lblAlteradoPor.Text = "Alterado Por";
             // txtCpfFuncionario
             this.txtCpfFuncionario.Name = "txtCpfFuncionario";
-            this.txtCpfFuncionario.Location = new System.Drawing.Point(8, 299);
+            this.txtCpfFuncionario.Location = new System.Drawing.Point(131, 356);
             this.txtCpfFuncionario.Size = new System.Drawing.Size(150, 20);
             // txtNomeFuncionario
             this.txtNomeFuncionario.Name = "txtNomeFuncionario";
-            this.txtNomeFuncionario.Location = new System.Drawing.Point(164, 299);
+            this.txtNomeFuncionario.Location = new System.Drawing.Point(417, 356);
             this.txtNomeFuncionario.Size = new System.Drawing.Size(150, 20);
             // txtDocumento
             this.txtDocumento.Name = "txtDocumento";
-            this.txtDocumento.Location = new System.Drawing.Point(320, 299);
+            this.txtDocumento.Location = new System.Drawing.Point(654, 356);
             this.txtDocumento.Size = new System.Drawing.Size(150, 20);
             // txtDescricaoContaLancamento
             this.txtDescricaoContaLancamento.Name = "txtDescricaoContaLancamento";
-            this.txtDescricaoContaLancamento.Location = new System.Drawing.Point(476, 299);
+            this.txtDescricaoContaLancamento.Location = new System.Drawing.Point(208, 382);
             this.txtDescricaoContaLancamento.Size = new System.Drawing.Size(150, 20);
             // txtValorTotalTitulo
             this.txtValorTotalTitulo.Name = "txtValorTotalTitulo";
-            this.txtValorTotalTitulo.Location = new System.Drawing.Point(632, 299);
+            this.txtValorTotalTitulo.Location = new System.Drawing.Point(508, 382);
             this.txtValorTotalTitulo.Size = new System.Drawing.Size(150, 20);
             // chkNotaRecebidaLancamento
             this.chkNotaRecebidaLancamento.Name = "chkNotaRecebidaLancamento";
-            this.chkNotaRecebidaLancamento.Location = new System.Drawing.Point(788, 299);
-            this.chkNotaRecebidaLancamento.Size = new System.Drawing.Size(150, 20);
+            this.chkNotaRecebidaLancamento.Location = new System.Drawing.Point(664, 382);
+            this.chkNotaRecebidaLancamento.Size = new System.Drawing.Size(198, 20);
             this.chkNotaRecebidaLancamento.Text = "Nota Recebida Lancamento";
             // tabConsulta
             this.tabConsulta.Name = "tabConsulta";
@@ -373,40 +373,131 @@ namespace VendaBalcao
             this.tabLancamento.UseVisualStyleBackColor = true;
             // btnPesquisarConsulta
             this.btnPesquisarConsulta.Name = "btnPesquisarConsulta";
-            this.btnPesquisarConsulta.Location = new System.Drawing.Point(320, 214);
-            this.btnPesquisarConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarConsulta.Location = new System.Drawing.Point(573, 214);
+            this.btnPesquisarConsulta.Size = new System.Drawing.Size(138, 25);
             this.btnPesquisarConsulta.Text = "Pesquisar Consulta";
             // btnPesqFornecedor
             this.btnPesqFornecedor.Name = "btnPesqFornecedor";
-            this.btnPesqFornecedor.Location = new System.Drawing.Point(8, 325);
-            this.btnPesqFornecedor.Size = new System.Drawing.Size(110, 25);
+            this.btnPesqFornecedor.Location = new System.Drawing.Point(8, 408);
+            this.btnPesqFornecedor.Size = new System.Drawing.Size(117, 25);
             this.btnPesqFornecedor.Text = "Pesq Fornecedor";
             // btnHistorico
             this.btnHistorico.Name = "btnHistorico";
-            this.btnHistorico.Location = new System.Drawing.Point(124, 325);
+            this.btnHistorico.Location = new System.Drawing.Point(131, 408);
             this.btnHistorico.Size = new System.Drawing.Size(110, 25);
             this.btnHistorico.Text = "Historico";
             // btnImprimir
             this.btnImprimir.Name = "btnImprimir";
-            this.btnImprimir.Location = new System.Drawing.Point(240, 325);
+            this.btnImprimir.Location = new System.Drawing.Point(247, 408);
             this.btnImprimir.Size = new System.Drawing.Size(110, 25);
             this.btnImprimir.Text = "Imprimir";
             // btnGeraParcelas
             this.btnGeraParcelas.Name = "btnGeraParcelas";
-            this.btnGeraParcelas.Location = new System.Drawing.Point(356, 325);
+            this.btnGeraParcelas.Location = new System.Drawing.Point(363, 408);
             this.btnGeraParcelas.Size = new System.Drawing.Size(110, 25);
             this.btnGeraParcelas.Text = "Gera Parcelas";
+            var cap_cmbEmpresaLancamento = new System.Windows.Forms.Label();
+            cap_cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 11);
+            cap_cmbEmpresaLancamento.Size = new System.Drawing.Size(138, 15);
+            cap_cmbEmpresaLancamento.Text = "Empresa Lancamento";
+            var cap_txtDtEmissao = new System.Windows.Forms.Label();
+            cap_txtDtEmissao.Location = new System.Drawing.Point(308, 11);
+            cap_txtDtEmissao.Size = new System.Drawing.Size(61, 15);
+            cap_txtDtEmissao.Text = "Emissao";
+            var cap_cmbCentroDeCusto = new System.Windows.Forms.Label();
+            cap_cmbCentroDeCusto.Location = new System.Drawing.Point(471, 11);
+            cap_cmbCentroDeCusto.Size = new System.Drawing.Size(117, 15);
+            cap_cmbCentroDeCusto.Text = "Centro De Custo";
+            var cap_txtTitulo = new System.Windows.Forms.Label();
+            cap_txtTitulo.Location = new System.Drawing.Point(750, 11);
+            cap_txtTitulo.Size = new System.Drawing.Size(54, 15);
+            cap_txtTitulo.Text = "Titulo";
+            var cap_txtValorTitulo = new System.Windows.Forms.Label();
+            cap_txtValorTitulo.Location = new System.Drawing.Point(8, 38);
+            cap_txtValorTitulo.Size = new System.Drawing.Size(96, 15);
+            cap_txtValorTitulo.Text = "Valor Titulo";
+            var cap_txtDtPrimeiroVencto = new System.Windows.Forms.Label();
+            cap_txtDtPrimeiroVencto.Location = new System.Drawing.Point(266, 38);
+            cap_txtDtPrimeiroVencto.Size = new System.Drawing.Size(117, 15);
+            cap_txtDtPrimeiroVencto.Text = "Primeiro Vencto";
+            var cap_txtQtdeParcelas = new System.Windows.Forms.Label();
+            cap_txtQtdeParcelas.Location = new System.Drawing.Point(485, 38);
+            cap_txtQtdeParcelas.Size = new System.Drawing.Size(103, 15);
+            cap_txtQtdeParcelas.Text = "Qtde Parcelas";
+            var cap_txtNotaFiscal = new System.Windows.Forms.Label();
+            cap_txtNotaFiscal.Location = new System.Drawing.Point(8, 270);
+            cap_txtNotaFiscal.Size = new System.Drawing.Size(89, 15);
+            cap_txtNotaFiscal.Text = "Nota Fiscal";
+            var cap_cmbSubCentroDeCusto = new System.Windows.Forms.Label();
+            cap_cmbSubCentroDeCusto.Location = new System.Drawing.Point(259, 270);
+            cap_cmbSubCentroDeCusto.Size = new System.Drawing.Size(145, 15);
+            cap_cmbSubCentroDeCusto.Text = "Sub Centro De Custo";
+            var cap_cmbBancoLancamento = new System.Windows.Forms.Label();
+            cap_cmbBancoLancamento.Location = new System.Drawing.Point(566, 270);
+            cap_cmbBancoLancamento.Size = new System.Drawing.Size(124, 15);
+            cap_cmbBancoLancamento.Text = "Banco Lancamento";
+            var cap_txtObsLancamento = new System.Windows.Forms.Label();
+            cap_txtObsLancamento.Location = new System.Drawing.Point(8, 297);
+            cap_txtObsLancamento.Size = new System.Drawing.Size(110, 15);
+            cap_txtObsLancamento.Text = "Obs Lancamento";
+            var cap_txtNomeFornecedor = new System.Windows.Forms.Label();
+            cap_txtNomeFornecedor.Location = new System.Drawing.Point(268, 328);
+            cap_txtNomeFornecedor.Size = new System.Drawing.Size(117, 15);
+            cap_txtNomeFornecedor.Text = "Nome Fornecedor";
+            var cap_txtCnpjFornecedor = new System.Windows.Forms.Label();
+            cap_txtCnpjFornecedor.Location = new System.Drawing.Point(547, 328);
+            cap_txtCnpjFornecedor.Size = new System.Drawing.Size(117, 15);
+            cap_txtCnpjFornecedor.Text = "Cnpj Fornecedor";
+            var cap_txtCpfFuncionario = new System.Windows.Forms.Label();
+            cap_txtCpfFuncionario.Location = new System.Drawing.Point(8, 359);
+            cap_txtCpfFuncionario.Size = new System.Drawing.Size(117, 15);
+            cap_txtCpfFuncionario.Text = "Cpf Funcionario";
+            var cap_txtNomeFuncionario = new System.Windows.Forms.Label();
+            cap_txtNomeFuncionario.Location = new System.Drawing.Point(287, 359);
+            cap_txtNomeFuncionario.Size = new System.Drawing.Size(124, 15);
+            cap_txtNomeFuncionario.Text = "Nome Funcionario";
+            var cap_txtDocumento = new System.Windows.Forms.Label();
+            cap_txtDocumento.Location = new System.Drawing.Point(573, 359);
+            cap_txtDocumento.Size = new System.Drawing.Size(75, 15);
+            cap_txtDocumento.Text = "Documento";
+            var cap_txtDescricaoContaLancamento = new System.Windows.Forms.Label();
+            cap_txtDescricaoContaLancamento.Location = new System.Drawing.Point(8, 385);
+            cap_txtDescricaoContaLancamento.Size = new System.Drawing.Size(194, 15);
+            cap_txtDescricaoContaLancamento.Text = "Descricao Conta Lancamento";
+            var cap_txtValorTotalTitulo = new System.Windows.Forms.Label();
+            cap_txtValorTotalTitulo.Location = new System.Drawing.Point(364, 385);
+            cap_txtValorTotalTitulo.Size = new System.Drawing.Size(138, 15);
+            cap_txtValorTotalTitulo.Text = "Valor Total Titulo";
+            var cap_cmbEmpresaConsulta = new System.Windows.Forms.Label();
+            cap_cmbEmpresaConsulta.Location = new System.Drawing.Point(8, 217);
+            cap_cmbEmpresaConsulta.Size = new System.Drawing.Size(124, 15);
+            cap_cmbEmpresaConsulta.Text = "Empresa Consulta";
+            var cap_txtTituloConsulta = new System.Windows.Forms.Label();
+            cap_txtTituloConsulta.Location = new System.Drawing.Point(294, 217);
+            cap_txtTituloConsulta.Size = new System.Drawing.Size(117, 15);
+            cap_txtTituloConsulta.Text = "Titulo Consulta";
+            this.tabLancamento.Controls.Add(cap_cmbEmpresaLancamento);
             this.tabLancamento.Controls.Add(this.cmbEmpresaLancamento);
+            this.tabLancamento.Controls.Add(cap_txtDtEmissao);
             this.tabLancamento.Controls.Add(this.txtDtEmissao);
+            this.tabLancamento.Controls.Add(cap_cmbCentroDeCusto);
             this.tabLancamento.Controls.Add(this.cmbCentroDeCusto);
+            this.tabLancamento.Controls.Add(cap_txtTitulo);
             this.tabLancamento.Controls.Add(this.txtTitulo);
+            this.tabLancamento.Controls.Add(cap_txtValorTitulo);
             this.tabLancamento.Controls.Add(this.txtValorTitulo);
+            this.tabLancamento.Controls.Add(cap_txtDtPrimeiroVencto);
             this.tabLancamento.Controls.Add(this.txtDtPrimeiroVencto);
+            this.tabLancamento.Controls.Add(cap_txtQtdeParcelas);
             this.tabLancamento.Controls.Add(this.txtQtdeParcelas);
             this.tabLancamento.Controls.Add(this.dtgParcelas);
+            this.tabLancamento.Controls.Add(cap_txtNotaFiscal);
             this.tabLancamento.Controls.Add(this.txtNotaFiscal);
+            this.tabLancamento.Controls.Add(cap_cmbSubCentroDeCusto);
             this.tabLancamento.Controls.Add(this.cmbSubCentroDeCusto);
+            this.tabLancamento.Controls.Add(cap_cmbBancoLancamento);
             this.tabLancamento.Controls.Add(this.cmbBancoLancamento);
+            this.tabLancamento.Controls.Add(cap_txtObsLancamento);
             this.tabLancamento.Controls.Add(this.txtObsLancamento);
             this.tabLancamento.Controls.Add(this.chkDebitoContaLancamento);
             this.tabLancamento.Controls.Add(this.chkBoletoRecebidoLancamento);
@@ -414,13 +505,20 @@ namespace VendaBalcao
             this.tabLancamento.Controls.Add(this.btnSalvaLancamento);
             this.tabLancamento.Controls.Add(this.btnNovoLancamento);
             this.tabLancamento.Controls.Add(this.btnLimparLancamento);
+            this.tabLancamento.Controls.Add(cap_txtNomeFornecedor);
             this.tabLancamento.Controls.Add(this.txtNomeFornecedor);
+            this.tabLancamento.Controls.Add(cap_txtCnpjFornecedor);
             this.tabLancamento.Controls.Add(this.txtCnpjFornecedor);
             this.tabLancamento.Controls.Add(this.lblAlteradoPor);
+            this.tabLancamento.Controls.Add(cap_txtCpfFuncionario);
             this.tabLancamento.Controls.Add(this.txtCpfFuncionario);
+            this.tabLancamento.Controls.Add(cap_txtNomeFuncionario);
             this.tabLancamento.Controls.Add(this.txtNomeFuncionario);
+            this.tabLancamento.Controls.Add(cap_txtDocumento);
             this.tabLancamento.Controls.Add(this.txtDocumento);
+            this.tabLancamento.Controls.Add(cap_txtDescricaoContaLancamento);
             this.tabLancamento.Controls.Add(this.txtDescricaoContaLancamento);
+            this.tabLancamento.Controls.Add(cap_txtValorTotalTitulo);
             this.tabLancamento.Controls.Add(this.txtValorTotalTitulo);
             this.tabLancamento.Controls.Add(this.chkNotaRecebidaLancamento);
             this.tabLancamento.Controls.Add(this.btnPesqFornecedor);
@@ -428,7 +526,9 @@ namespace VendaBalcao
             this.tabLancamento.Controls.Add(this.btnImprimir);
             this.tabLancamento.Controls.Add(this.btnGeraParcelas);
             this.tabConsulta.Controls.Add(this.dtgConsultaLancamento);
+            this.tabConsulta.Controls.Add(cap_cmbEmpresaConsulta);
             this.tabConsulta.Controls.Add(this.cmbEmpresaConsulta);
+            this.tabConsulta.Controls.Add(cap_txtTituloConsulta);
             this.tabConsulta.Controls.Add(this.txtTituloConsulta);
             this.tabConsulta.Controls.Add(this.btnPesquisarConsulta);
             this.Controls.Add(this.tbcContasPagar);

@@ -43,146 +43,146 @@ namespace VendaBalcao
             // lblTitulo
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.Location = new System.Drawing.Point(8, 8);
-            this.lblTitulo.Size = new System.Drawing.Size(110, 15);
+            this.lblTitulo.Size = new System.Drawing.Size(54, 15);
             this.lblTitulo.Text = "Titulo";
             // txtTitulo
             this.txtTitulo.Name = "txtTitulo";
-            this.txtTitulo.Location = new System.Drawing.Point(124, 8);
+            this.txtTitulo.Location = new System.Drawing.Point(68, 8);
             this.txtTitulo.Size = new System.Drawing.Size(150, 20);
             // lblFornecedor
             this.lblFornecedor.Name = "lblFornecedor";
-            this.lblFornecedor.Location = new System.Drawing.Point(280, 8);
-            this.lblFornecedor.Size = new System.Drawing.Size(110, 15);
+            this.lblFornecedor.Location = new System.Drawing.Point(224, 8);
+            this.lblFornecedor.Size = new System.Drawing.Size(82, 15);
             this.lblFornecedor.Text = "Fornecedor";
             // txtFornecedor
             this.txtFornecedor.Name = "txtFornecedor";
-            this.txtFornecedor.Location = new System.Drawing.Point(8, 34);
+            this.txtFornecedor.Location = new System.Drawing.Point(312, 8);
             this.txtFornecedor.Size = new System.Drawing.Size(150, 20);
             // lblNF
             this.lblNF.Name = "lblNF";
-            this.lblNF.Location = new System.Drawing.Point(164, 34);
-            this.lblNF.Size = new System.Drawing.Size(110, 15);
+            this.lblNF.Location = new System.Drawing.Point(8, 34);
+            this.lblNF.Size = new System.Drawing.Size(40, 15);
             this.lblNF.Text = "NF";
             // txtNF
             this.txtNF.Name = "txtNF";
-            this.txtNF.Location = new System.Drawing.Point(280, 34);
+            this.txtNF.Location = new System.Drawing.Point(54, 34);
             this.txtNF.Size = new System.Drawing.Size(150, 20);
             // lblDataVencimento
             this.lblDataVencimento.Name = "lblDataVencimento";
-            this.lblDataVencimento.Location = new System.Drawing.Point(8, 60);
-            this.lblDataVencimento.Size = new System.Drawing.Size(110, 15);
+            this.lblDataVencimento.Location = new System.Drawing.Point(210, 34);
+            this.lblDataVencimento.Size = new System.Drawing.Size(117, 15);
             this.lblDataVencimento.Text = "Data Vencimento";
             // txtDataVencimento
             this.txtDataVencimento.Name = "txtDataVencimento";
-            this.txtDataVencimento.Location = new System.Drawing.Point(124, 60);
+            this.txtDataVencimento.Location = new System.Drawing.Point(333, 34);
             this.txtDataVencimento.Size = new System.Drawing.Size(90, 20);
             this.txtDataVencimento.Mask = "00/00/0000";
             this.txtDataVencimento.ValidatingType = typeof(System.DateTime);
             // lblValorPagar
             this.lblValorPagar.Name = "lblValorPagar";
-            this.lblValorPagar.Location = new System.Drawing.Point(220, 60);
-            this.lblValorPagar.Size = new System.Drawing.Size(110, 15);
+            this.lblValorPagar.Location = new System.Drawing.Point(8, 60);
+            this.lblValorPagar.Size = new System.Drawing.Size(89, 15);
             this.lblValorPagar.Text = "Valor Pagar";
             // txtValorPagar
             this.txtValorPagar.Name = "txtValorPagar";
-            this.txtValorPagar.Location = new System.Drawing.Point(336, 60);
+            this.txtValorPagar.Location = new System.Drawing.Point(103, 60);
             this.txtValorPagar.Size = new System.Drawing.Size(150, 20);
             // lblDataPagamento
             this.lblDataPagamento.Name = "lblDataPagamento";
-            this.lblDataPagamento.Location = new System.Drawing.Point(8, 86);
+            this.lblDataPagamento.Location = new System.Drawing.Point(259, 60);
             this.lblDataPagamento.Size = new System.Drawing.Size(110, 15);
             this.lblDataPagamento.Text = "Data Pagamento";
             // txtDataPagamento
             this.txtDataPagamento.Name = "txtDataPagamento";
-            this.txtDataPagamento.Location = new System.Drawing.Point(124, 86);
+            this.txtDataPagamento.Location = new System.Drawing.Point(375, 60);
             this.txtDataPagamento.Size = new System.Drawing.Size(90, 20);
             this.txtDataPagamento.Mask = "00/00/0000";
             this.txtDataPagamento.ValidatingType = typeof(System.DateTime);
             // lblValorPago
             this.lblValorPago.Name = "lblValorPago";
-            this.lblValorPago.Location = new System.Drawing.Point(220, 86);
-            this.lblValorPago.Size = new System.Drawing.Size(110, 15);
+            this.lblValorPago.Location = new System.Drawing.Point(8, 86);
+            this.lblValorPago.Size = new System.Drawing.Size(82, 15);
             this.lblValorPago.Text = "Valor Pago";
             // txtValorPago
             this.txtValorPago.Name = "txtValorPago";
-            this.txtValorPago.Location = new System.Drawing.Point(336, 86);
+            this.txtValorPago.Location = new System.Drawing.Point(96, 86);
             this.txtValorPago.Size = new System.Drawing.Size(150, 20);
             // lblJuros
             this.lblJuros.Name = "lblJuros";
-            this.lblJuros.Location = new System.Drawing.Point(8, 112);
-            this.lblJuros.Size = new System.Drawing.Size(110, 15);
+            this.lblJuros.Location = new System.Drawing.Point(252, 86);
+            this.lblJuros.Size = new System.Drawing.Size(47, 15);
             this.lblJuros.Text = "Juros";
             // txtJuros
             this.txtJuros.Name = "txtJuros";
-            this.txtJuros.Location = new System.Drawing.Point(124, 112);
+            this.txtJuros.Location = new System.Drawing.Point(305, 86);
             this.txtJuros.Size = new System.Drawing.Size(150, 20);
             // lblMulta
             this.lblMulta.Name = "lblMulta";
-            this.lblMulta.Location = new System.Drawing.Point(280, 112);
-            this.lblMulta.Size = new System.Drawing.Size(110, 15);
+            this.lblMulta.Location = new System.Drawing.Point(8, 112);
+            this.lblMulta.Size = new System.Drawing.Size(47, 15);
             this.lblMulta.Text = "Multa";
             // txtMulta
             this.txtMulta.Name = "txtMulta";
-            this.txtMulta.Location = new System.Drawing.Point(8, 138);
+            this.txtMulta.Location = new System.Drawing.Point(61, 112);
             this.txtMulta.Size = new System.Drawing.Size(150, 20);
             // lblBanco
             this.lblBanco.Name = "lblBanco";
-            this.lblBanco.Location = new System.Drawing.Point(164, 138);
-            this.lblBanco.Size = new System.Drawing.Size(110, 15);
+            this.lblBanco.Location = new System.Drawing.Point(217, 112);
+            this.lblBanco.Size = new System.Drawing.Size(47, 15);
             this.lblBanco.Text = "Banco";
             // cmbBanco
             this.cmbBanco.Name = "cmbBanco";
-            this.cmbBanco.Location = new System.Drawing.Point(280, 138);
+            this.cmbBanco.Location = new System.Drawing.Point(270, 112);
             this.cmbBanco.Size = new System.Drawing.Size(150, 21);
             // lblFormaPagto
             this.lblFormaPagto.Name = "lblFormaPagto";
-            this.lblFormaPagto.Location = new System.Drawing.Point(8, 165);
-            this.lblFormaPagto.Size = new System.Drawing.Size(110, 15);
+            this.lblFormaPagto.Location = new System.Drawing.Point(8, 139);
+            this.lblFormaPagto.Size = new System.Drawing.Size(89, 15);
             this.lblFormaPagto.Text = "Forma Pagto";
             // cboFormaPagto
             this.cboFormaPagto.Name = "cboFormaPagto";
-            this.cboFormaPagto.Location = new System.Drawing.Point(124, 165);
+            this.cboFormaPagto.Location = new System.Drawing.Point(103, 139);
             this.cboFormaPagto.Size = new System.Drawing.Size(150, 21);
             // lblNumCheque
             this.lblNumCheque.Name = "lblNumCheque";
-            this.lblNumCheque.Location = new System.Drawing.Point(280, 165);
-            this.lblNumCheque.Size = new System.Drawing.Size(110, 15);
+            this.lblNumCheque.Location = new System.Drawing.Point(259, 139);
+            this.lblNumCheque.Size = new System.Drawing.Size(82, 15);
             this.lblNumCheque.Text = "Num Cheque";
             // txtNumCheque
             this.txtNumCheque.Name = "txtNumCheque";
-            this.txtNumCheque.Location = new System.Drawing.Point(8, 192);
+            this.txtNumCheque.Location = new System.Drawing.Point(347, 139);
             this.txtNumCheque.Size = new System.Drawing.Size(150, 20);
             // chkLiquidarTitulo
             this.chkLiquidarTitulo.Name = "chkLiquidarTitulo";
-            this.chkLiquidarTitulo.Location = new System.Drawing.Point(164, 192);
-            this.chkLiquidarTitulo.Size = new System.Drawing.Size(150, 20);
+            this.chkLiquidarTitulo.Location = new System.Drawing.Point(8, 166);
+            this.chkLiquidarTitulo.Size = new System.Drawing.Size(135, 20);
             this.chkLiquidarTitulo.Text = "Liquidar Titulo";
             // lblNovoVencimento
             this.lblNovoVencimento.Name = "lblNovoVencimento";
-            this.lblNovoVencimento.Location = new System.Drawing.Point(320, 192);
-            this.lblNovoVencimento.Size = new System.Drawing.Size(110, 15);
+            this.lblNovoVencimento.Location = new System.Drawing.Point(149, 166);
+            this.lblNovoVencimento.Size = new System.Drawing.Size(117, 15);
             this.lblNovoVencimento.Text = "Novo Vencimento";
             // txtNovoVencimento
             this.txtNovoVencimento.Name = "txtNovoVencimento";
-            this.txtNovoVencimento.Location = new System.Drawing.Point(436, 192);
+            this.txtNovoVencimento.Location = new System.Drawing.Point(272, 166);
             this.txtNovoVencimento.Size = new System.Drawing.Size(90, 20);
             // lblObs
             this.lblObs.Name = "lblObs";
-            this.lblObs.Location = new System.Drawing.Point(8, 218);
-            this.lblObs.Size = new System.Drawing.Size(110, 15);
+            this.lblObs.Location = new System.Drawing.Point(8, 192);
+            this.lblObs.Size = new System.Drawing.Size(40, 15);
             this.lblObs.Text = "Obs";
             // txtObs
             this.txtObs.Name = "txtObs";
-            this.txtObs.Location = new System.Drawing.Point(124, 218);
+            this.txtObs.Location = new System.Drawing.Point(54, 192);
             this.txtObs.Size = new System.Drawing.Size(150, 20);
             // btnBaixar
             this.btnBaixar.Name = "btnBaixar";
-            this.btnBaixar.Location = new System.Drawing.Point(280, 218);
+            this.btnBaixar.Location = new System.Drawing.Point(210, 192);
             this.btnBaixar.Size = new System.Drawing.Size(110, 25);
             this.btnBaixar.Text = "Baixar";
             // btnSair
             this.btnSair.Name = "btnSair";
-            this.btnSair.Location = new System.Drawing.Point(396, 218);
+            this.btnSair.Location = new System.Drawing.Point(326, 192);
             this.btnSair.Size = new System.Drawing.Size(110, 25);
             this.btnSair.Text = "Sair";
             this.Controls.Add(this.lblTitulo);

@@ -16,7 +16,7 @@ namespace VendaBalcao
             // lblTitulo
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.Location = new System.Drawing.Point(8, 8);
-            this.lblTitulo.Size = new System.Drawing.Size(110, 15);
+            this.lblTitulo.Size = new System.Drawing.Size(54, 15);
             this.lblTitulo.Text = "Titulo";
             this.lblTitulo.Size = new System.Drawing.Size(400, 15);
             // dtgHistorico

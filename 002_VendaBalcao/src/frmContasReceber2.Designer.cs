@@ -242,77 +242,77 @@ namespace VendaBalcao
                 col_dtgParcelas_fk_cheque_grupo});
             // cmbEmpresaLancamento
             this.cmbEmpresaLancamento.Name = "cmbEmpresaLancamento";
-            this.cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 214);
+            this.cmbEmpresaLancamento.Location = new System.Drawing.Point(152, 214);
             this.cmbEmpresaLancamento.Size = new System.Drawing.Size(150, 21);
             // cmbBancoLancamento
             this.cmbBancoLancamento.Name = "cmbBancoLancamento";
-            this.cmbBancoLancamento.Location = new System.Drawing.Point(164, 214);
+            this.cmbBancoLancamento.Location = new System.Drawing.Point(438, 214);
             this.cmbBancoLancamento.Size = new System.Drawing.Size(150, 21);
             // cmbCentroDeCusto
             this.cmbCentroDeCusto.Name = "cmbCentroDeCusto";
-            this.cmbCentroDeCusto.Location = new System.Drawing.Point(320, 214);
+            this.cmbCentroDeCusto.Location = new System.Drawing.Point(717, 214);
             this.cmbCentroDeCusto.Size = new System.Drawing.Size(150, 21);
             // cmbSubCentroDeCusto
             this.cmbSubCentroDeCusto.Name = "cmbSubCentroDeCusto";
-            this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(476, 214);
+            this.cmbSubCentroDeCusto.Location = new System.Drawing.Point(159, 241);
             this.cmbSubCentroDeCusto.Size = new System.Drawing.Size(150, 21);
             // txtCnpjCliente
             this.txtCnpjCliente.Name = "txtCnpjCliente";
-            this.txtCnpjCliente.Location = new System.Drawing.Point(632, 214);
+            this.txtCnpjCliente.Location = new System.Drawing.Point(417, 241);
             this.txtCnpjCliente.Size = new System.Drawing.Size(150, 20);
             // txtNomeCliente
             this.txtNomeCliente.Name = "txtNomeCliente";
-            this.txtNomeCliente.Location = new System.Drawing.Point(788, 214);
+            this.txtNomeCliente.Location = new System.Drawing.Point(675, 241);
             this.txtNomeCliente.Size = new System.Drawing.Size(150, 20);
             // txtDocumento
             this.txtDocumento.Name = "txtDocumento";
-            this.txtDocumento.Location = new System.Drawing.Point(8, 241);
+            this.txtDocumento.Location = new System.Drawing.Point(89, 268);
             this.txtDocumento.Size = new System.Drawing.Size(150, 20);
             // lblAlteradoPor
             this.lblAlteradoPor.Name = "lblAlteradoPor";
-            this.lblAlteradoPor.Location = new System.Drawing.Point(164, 241);
-            this.lblAlteradoPor.Size = new System.Drawing.Size(110, 15);
+            this.lblAlteradoPor.Location = new System.Drawing.Point(245, 268);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(96, 15);
             this.lblAlteradoPor.Text = "Alterado Por";
             // lblCadastradoPor
             this.lblCadastradoPor.Name = "lblCadastradoPor";
-            this.lblCadastradoPor.Location = new System.Drawing.Point(280, 241);
+            this.lblCadastradoPor.Location = new System.Drawing.Point(347, 268);
             this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
             this.lblCadastradoPor.Text = "Cadastrado Por";
             // txtTitulo
             this.txtTitulo.Name = "txtTitulo";
-            this.txtTitulo.Location = new System.Drawing.Point(396, 241);
+            this.txtTitulo.Location = new System.Drawing.Point(523, 268);
             this.txtTitulo.Size = new System.Drawing.Size(150, 20);
             // txtNotaFiscal
             this.txtNotaFiscal.Name = "txtNotaFiscal";
-            this.txtNotaFiscal.Location = new System.Drawing.Point(552, 241);
+            this.txtNotaFiscal.Location = new System.Drawing.Point(774, 268);
             this.txtNotaFiscal.Size = new System.Drawing.Size(150, 20);
             // txtValorTitulo
             this.txtValorTitulo.Name = "txtValorTitulo";
-            this.txtValorTitulo.Location = new System.Drawing.Point(708, 241);
+            this.txtValorTitulo.Location = new System.Drawing.Point(110, 294);
             this.txtValorTitulo.Size = new System.Drawing.Size(150, 20);
             // txtDtEmissao
             this.txtDtEmissao.Name = "txtDtEmissao";
-            this.txtDtEmissao.Location = new System.Drawing.Point(864, 241);
+            this.txtDtEmissao.Location = new System.Drawing.Point(333, 294);
             this.txtDtEmissao.Size = new System.Drawing.Size(90, 20);
             this.txtDtEmissao.Mask = "00/00/0000";
             this.txtDtEmissao.ValidatingType = typeof(System.DateTime);
             // txtQtdeParcelas
             this.txtQtdeParcelas.Name = "txtQtdeParcelas";
-            this.txtQtdeParcelas.Location = new System.Drawing.Point(8, 267);
+            this.txtQtdeParcelas.Location = new System.Drawing.Point(538, 294);
             this.txtQtdeParcelas.Size = new System.Drawing.Size(150, 20);
             // txtVlrTotalTitulo
             this.txtVlrTotalTitulo.Name = "txtVlrTotalTitulo";
-            this.txtVlrTotalTitulo.Location = new System.Drawing.Point(164, 267);
+            this.txtVlrTotalTitulo.Location = new System.Drawing.Point(824, 294);
             this.txtVlrTotalTitulo.Size = new System.Drawing.Size(150, 20);
             // btnModalCliente
             this.btnModalCliente.Name = "btnModalCliente";
-            this.btnModalCliente.Location = new System.Drawing.Point(320, 267);
+            this.btnModalCliente.Location = new System.Drawing.Point(8, 320);
             this.btnModalCliente.Size = new System.Drawing.Size(110, 25);
             this.btnModalCliente.Text = "Modal Cliente";
             // btnAdicionarCliente
             this.btnAdicionarCliente.Name = "btnAdicionarCliente";
-            this.btnAdicionarCliente.Location = new System.Drawing.Point(436, 267);
-            this.btnAdicionarCliente.Size = new System.Drawing.Size(110, 25);
+            this.btnAdicionarCliente.Location = new System.Drawing.Point(124, 320);
+            this.btnAdicionarCliente.Size = new System.Drawing.Size(131, 25);
             this.btnAdicionarCliente.Text = "Adicionar Cliente";
             // tbcContasReceber
             this.tbcContasReceber.Name = "tbcContasReceber";
@@ -417,51 +417,51 @@ namespace VendaBalcao
                 col_dtgConsultaLancamento_fk_cheque_grupo});
             // cmbBancoConsulta
             this.cmbBancoConsulta.Name = "cmbBancoConsulta";
-            this.cmbBancoConsulta.Location = new System.Drawing.Point(8, 214);
+            this.cmbBancoConsulta.Location = new System.Drawing.Point(124, 214);
             this.cmbBancoConsulta.Size = new System.Drawing.Size(150, 21);
             // cmbEmpresaConsulta
             this.cmbEmpresaConsulta.Name = "cmbEmpresaConsulta";
-            this.cmbEmpresaConsulta.Location = new System.Drawing.Point(164, 214);
+            this.cmbEmpresaConsulta.Location = new System.Drawing.Point(410, 214);
             this.cmbEmpresaConsulta.Size = new System.Drawing.Size(150, 21);
             // pnlStatus
             this.pnlStatus.Name = "pnlStatus";
-            this.pnlStatus.Location = new System.Drawing.Point(320, 214);
+            this.pnlStatus.Location = new System.Drawing.Point(566, 214);
             this.pnlStatus.Size = new System.Drawing.Size(300, 40);
             // lblAviso
             this.lblAviso.Name = "lblAviso";
-            this.lblAviso.Location = new System.Drawing.Point(626, 214);
-            this.lblAviso.Size = new System.Drawing.Size(110, 15);
+            this.lblAviso.Location = new System.Drawing.Point(872, 214);
+            this.lblAviso.Size = new System.Drawing.Size(47, 15);
             this.lblAviso.Text = "Aviso";
             // txtTotalReceber
             this.txtTotalReceber.Name = "txtTotalReceber";
-            this.txtTotalReceber.Location = new System.Drawing.Point(742, 214);
+            this.txtTotalReceber.Location = new System.Drawing.Point(117, 260);
             this.txtTotalReceber.Size = new System.Drawing.Size(150, 20);
             // txtTotalRecebido
             this.txtTotalRecebido.Name = "txtTotalRecebido";
-            this.txtTotalRecebido.Location = new System.Drawing.Point(8, 260);
+            this.txtTotalRecebido.Location = new System.Drawing.Point(389, 260);
             this.txtTotalRecebido.Size = new System.Drawing.Size(150, 20);
             // txtTotalCancelado
             this.txtTotalCancelado.Name = "txtTotalCancelado";
-            this.txtTotalCancelado.Location = new System.Drawing.Point(164, 260);
+            this.txtTotalCancelado.Location = new System.Drawing.Point(668, 260);
             this.txtTotalCancelado.Size = new System.Drawing.Size(150, 20);
             // btnSalvaLancto
             this.btnSalvaLancto.Name = "btnSalvaLancto";
-            this.btnSalvaLancto.Location = new System.Drawing.Point(552, 267);
+            this.btnSalvaLancto.Location = new System.Drawing.Point(261, 320);
             this.btnSalvaLancto.Size = new System.Drawing.Size(110, 25);
             this.btnSalvaLancto.Text = "Salva Lancto";
             // btnNovoLancto
             this.btnNovoLancto.Name = "btnNovoLancto";
-            this.btnNovoLancto.Location = new System.Drawing.Point(668, 267);
+            this.btnNovoLancto.Location = new System.Drawing.Point(377, 320);
             this.btnNovoLancto.Size = new System.Drawing.Size(110, 25);
             this.btnNovoLancto.Text = "Novo Lancto";
             // btnLimparLancto
             this.btnLimparLancto.Name = "btnLimparLancto";
-            this.btnLimparLancto.Location = new System.Drawing.Point(784, 267);
+            this.btnLimparLancto.Location = new System.Drawing.Point(493, 320);
             this.btnLimparLancto.Size = new System.Drawing.Size(110, 25);
             this.btnLimparLancto.Text = "Limpar Lancto";
             // txtTituloConsulta
             this.txtTituloConsulta.Name = "txtTituloConsulta";
-            this.txtTituloConsulta.Location = new System.Drawing.Point(320, 260);
+            this.txtTituloConsulta.Location = new System.Drawing.Point(131, 286);
             this.txtTituloConsulta.Size = new System.Drawing.Size(150, 20);
             // tabConsulta
             this.tabConsulta.Name = "tabConsulta";
@@ -475,123 +475,244 @@ namespace VendaBalcao
             this.tabLancamento.UseVisualStyleBackColor = true;
             // btnPesquisarConsulta
             this.btnPesquisarConsulta.Name = "btnPesquisarConsulta";
-            this.btnPesquisarConsulta.Location = new System.Drawing.Point(476, 260);
-            this.btnPesquisarConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarConsulta.Location = new System.Drawing.Point(287, 286);
+            this.btnPesquisarConsulta.Size = new System.Drawing.Size(138, 25);
             this.btnPesquisarConsulta.Text = "Pesquisar Consulta";
             // btnGerarRem
             this.btnGerarRem.Name = "btnGerarRem";
-            this.btnGerarRem.Location = new System.Drawing.Point(592, 260);
+            this.btnGerarRem.Location = new System.Drawing.Point(431, 286);
             this.btnGerarRem.Size = new System.Drawing.Size(110, 25);
             this.btnGerarRem.Text = "Gerar Rem";
             // btnEnviarEmail
             this.btnEnviarEmail.Name = "btnEnviarEmail";
-            this.btnEnviarEmail.Location = new System.Drawing.Point(708, 260);
+            this.btnEnviarEmail.Location = new System.Drawing.Point(547, 286);
             this.btnEnviarEmail.Size = new System.Drawing.Size(110, 25);
             this.btnEnviarEmail.Text = "Enviar Email";
             // btnImprimir
             this.btnImprimir.Name = "btnImprimir";
-            this.btnImprimir.Location = new System.Drawing.Point(824, 260);
+            this.btnImprimir.Location = new System.Drawing.Point(663, 286);
             this.btnImprimir.Size = new System.Drawing.Size(110, 25);
             this.btnImprimir.Text = "Imprimir";
             // lblStatus
             this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Location = new System.Drawing.Point(8, 298);
-            this.lblStatus.Size = new System.Drawing.Size(110, 15);
+            this.lblStatus.Location = new System.Drawing.Point(609, 320);
+            this.lblStatus.Size = new System.Drawing.Size(54, 15);
             this.lblStatus.Text = "Status";
             // btnGeraParcelas
             this.btnGeraParcelas.Name = "btnGeraParcelas";
-            this.btnGeraParcelas.Location = new System.Drawing.Point(124, 298);
+            this.btnGeraParcelas.Location = new System.Drawing.Point(669, 320);
             this.btnGeraParcelas.Size = new System.Drawing.Size(110, 25);
             this.btnGeraParcelas.Text = "Gera Parcelas";
             // rdbDescontoPercentual
             this.rdbDescontoPercentual.Name = "rdbDescontoPercentual";
-            this.rdbDescontoPercentual.Location = new System.Drawing.Point(240, 298);
-            this.rdbDescontoPercentual.Size = new System.Drawing.Size(120, 20);
+            this.rdbDescontoPercentual.Location = new System.Drawing.Point(785, 320);
+            this.rdbDescontoPercentual.Size = new System.Drawing.Size(163, 20);
             this.rdbDescontoPercentual.Text = "Desconto Percentual";
             // rdbDescontoValor
             this.rdbDescontoValor.Name = "rdbDescontoValor";
-            this.rdbDescontoValor.Location = new System.Drawing.Point(366, 298);
-            this.rdbDescontoValor.Size = new System.Drawing.Size(120, 20);
+            this.rdbDescontoValor.Location = new System.Drawing.Point(8, 351);
+            this.rdbDescontoValor.Size = new System.Drawing.Size(128, 20);
             this.rdbDescontoValor.Text = "Desconto Valor";
             // txtValorDesconto
             this.txtValorDesconto.Name = "txtValorDesconto";
-            this.txtValorDesconto.Location = new System.Drawing.Point(492, 298);
+            this.txtValorDesconto.Location = new System.Drawing.Point(258, 351);
             this.txtValorDesconto.Size = new System.Drawing.Size(150, 20);
             // rdbJurosPercentual
             this.rdbJurosPercentual.Name = "rdbJurosPercentual";
-            this.rdbJurosPercentual.Location = new System.Drawing.Point(648, 298);
-            this.rdbJurosPercentual.Size = new System.Drawing.Size(120, 20);
+            this.rdbJurosPercentual.Location = new System.Drawing.Point(414, 351);
+            this.rdbJurosPercentual.Size = new System.Drawing.Size(142, 20);
             this.rdbJurosPercentual.Text = "Juros Percentual";
             // rdbJurosValor
             this.rdbJurosValor.Name = "rdbJurosValor";
-            this.rdbJurosValor.Location = new System.Drawing.Point(774, 298);
-            this.rdbJurosValor.Size = new System.Drawing.Size(120, 20);
+            this.rdbJurosValor.Location = new System.Drawing.Point(562, 351);
+            this.rdbJurosValor.Size = new System.Drawing.Size(107, 20);
             this.rdbJurosValor.Text = "Juros Valor";
             // txtValorJuros
             this.txtValorJuros.Name = "txtValorJuros";
-            this.txtValorJuros.Location = new System.Drawing.Point(8, 329);
+            this.txtValorJuros.Location = new System.Drawing.Point(770, 351);
             this.txtValorJuros.Size = new System.Drawing.Size(150, 20);
             // rdbMultaPercentual
             this.rdbMultaPercentual.Name = "rdbMultaPercentual";
-            this.rdbMultaPercentual.Location = new System.Drawing.Point(164, 329);
-            this.rdbMultaPercentual.Size = new System.Drawing.Size(120, 20);
+            this.rdbMultaPercentual.Location = new System.Drawing.Point(8, 377);
+            this.rdbMultaPercentual.Size = new System.Drawing.Size(142, 20);
             this.rdbMultaPercentual.Text = "Multa Percentual";
             // rdbMultaValor
             this.rdbMultaValor.Name = "rdbMultaValor";
-            this.rdbMultaValor.Location = new System.Drawing.Point(290, 329);
-            this.rdbMultaValor.Size = new System.Drawing.Size(120, 20);
+            this.rdbMultaValor.Location = new System.Drawing.Point(156, 377);
+            this.rdbMultaValor.Size = new System.Drawing.Size(107, 20);
             this.rdbMultaValor.Text = "Multa Valor";
             // txtValorMulta
             this.txtValorMulta.Name = "txtValorMulta";
-            this.txtValorMulta.Location = new System.Drawing.Point(416, 329);
+            this.txtValorMulta.Location = new System.Drawing.Point(364, 377);
             this.txtValorMulta.Size = new System.Drawing.Size(150, 20);
             // txtDiasDesconto
             this.txtDiasDesconto.Name = "txtDiasDesconto";
-            this.txtDiasDesconto.Location = new System.Drawing.Point(572, 329);
+            this.txtDiasDesconto.Location = new System.Drawing.Point(629, 377);
             this.txtDiasDesconto.Size = new System.Drawing.Size(150, 20);
             // txtDtPrimeiroVencto
             this.txtDtPrimeiroVencto.Name = "txtDtPrimeiroVencto";
-            this.txtDtPrimeiroVencto.Location = new System.Drawing.Point(728, 329);
+            this.txtDtPrimeiroVencto.Location = new System.Drawing.Point(131, 403);
             this.txtDtPrimeiroVencto.Size = new System.Drawing.Size(90, 20);
             this.txtDtPrimeiroVencto.Mask = "00/00/0000";
             this.txtDtPrimeiroVencto.ValidatingType = typeof(System.DateTime);
             // txtObsLancto
             this.txtObsLancto.Name = "txtObsLancto";
-            this.txtObsLancto.Location = new System.Drawing.Point(824, 329);
+            this.txtObsLancto.Location = new System.Drawing.Point(315, 403);
             this.txtObsLancto.Size = new System.Drawing.Size(150, 20);
             // txtCtaReduzida
             this.txtCtaReduzida.Name = "txtCtaReduzida";
-            this.txtCtaReduzida.Location = new System.Drawing.Point(8, 355);
+            this.txtCtaReduzida.Location = new System.Drawing.Point(573, 403);
             this.txtCtaReduzida.Size = new System.Drawing.Size(150, 20);
             // txtDescricaoConta
             this.txtDescricaoConta.Name = "txtDescricaoConta";
-            this.txtDescricaoConta.Location = new System.Drawing.Point(164, 355);
+            this.txtDescricaoConta.Location = new System.Drawing.Point(131, 429);
             this.txtDescricaoConta.Size = new System.Drawing.Size(150, 20);
             // btnModalDocumento
             this.btnModalDocumento.Name = "btnModalDocumento";
-            this.btnModalDocumento.Location = new System.Drawing.Point(320, 355);
-            this.btnModalDocumento.Size = new System.Drawing.Size(110, 25);
+            this.btnModalDocumento.Location = new System.Drawing.Point(287, 429);
+            this.btnModalDocumento.Size = new System.Drawing.Size(117, 25);
             this.btnModalDocumento.Text = "Modal Documento";
             // btnAdicionarDocumento
             this.btnAdicionarDocumento.Name = "btnAdicionarDocumento";
-            this.btnAdicionarDocumento.Location = new System.Drawing.Point(436, 355);
-            this.btnAdicionarDocumento.Size = new System.Drawing.Size(110, 25);
+            this.btnAdicionarDocumento.Location = new System.Drawing.Point(410, 429);
+            this.btnAdicionarDocumento.Size = new System.Drawing.Size(145, 25);
             this.btnAdicionarDocumento.Text = "Adicionar Documento";
+            var cap_cmbEmpresaLancamento = new System.Windows.Forms.Label();
+            cap_cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 217);
+            cap_cmbEmpresaLancamento.Size = new System.Drawing.Size(138, 15);
+            cap_cmbEmpresaLancamento.Text = "Empresa Lancamento";
+            var cap_cmbBancoLancamento = new System.Windows.Forms.Label();
+            cap_cmbBancoLancamento.Location = new System.Drawing.Point(308, 217);
+            cap_cmbBancoLancamento.Size = new System.Drawing.Size(124, 15);
+            cap_cmbBancoLancamento.Text = "Banco Lancamento";
+            var cap_cmbCentroDeCusto = new System.Windows.Forms.Label();
+            cap_cmbCentroDeCusto.Location = new System.Drawing.Point(594, 217);
+            cap_cmbCentroDeCusto.Size = new System.Drawing.Size(117, 15);
+            cap_cmbCentroDeCusto.Text = "Centro De Custo";
+            var cap_cmbSubCentroDeCusto = new System.Windows.Forms.Label();
+            cap_cmbSubCentroDeCusto.Location = new System.Drawing.Point(8, 244);
+            cap_cmbSubCentroDeCusto.Size = new System.Drawing.Size(145, 15);
+            cap_cmbSubCentroDeCusto.Text = "Sub Centro De Custo";
+            var cap_txtCnpjCliente = new System.Windows.Forms.Label();
+            cap_txtCnpjCliente.Location = new System.Drawing.Point(315, 244);
+            cap_txtCnpjCliente.Size = new System.Drawing.Size(96, 15);
+            cap_txtCnpjCliente.Text = "Cnpj Cliente";
+            var cap_txtNomeCliente = new System.Windows.Forms.Label();
+            cap_txtNomeCliente.Location = new System.Drawing.Point(573, 244);
+            cap_txtNomeCliente.Size = new System.Drawing.Size(96, 15);
+            cap_txtNomeCliente.Text = "Nome Cliente";
+            var cap_txtDocumento = new System.Windows.Forms.Label();
+            cap_txtDocumento.Location = new System.Drawing.Point(8, 271);
+            cap_txtDocumento.Size = new System.Drawing.Size(75, 15);
+            cap_txtDocumento.Text = "Documento";
+            var cap_txtTitulo = new System.Windows.Forms.Label();
+            cap_txtTitulo.Location = new System.Drawing.Point(463, 271);
+            cap_txtTitulo.Size = new System.Drawing.Size(54, 15);
+            cap_txtTitulo.Text = "Titulo";
+            var cap_txtNotaFiscal = new System.Windows.Forms.Label();
+            cap_txtNotaFiscal.Location = new System.Drawing.Point(679, 271);
+            cap_txtNotaFiscal.Size = new System.Drawing.Size(89, 15);
+            cap_txtNotaFiscal.Text = "Nota Fiscal";
+            var cap_txtValorTitulo = new System.Windows.Forms.Label();
+            cap_txtValorTitulo.Location = new System.Drawing.Point(8, 297);
+            cap_txtValorTitulo.Size = new System.Drawing.Size(96, 15);
+            cap_txtValorTitulo.Text = "Valor Titulo";
+            var cap_txtDtEmissao = new System.Windows.Forms.Label();
+            cap_txtDtEmissao.Location = new System.Drawing.Point(266, 297);
+            cap_txtDtEmissao.Size = new System.Drawing.Size(61, 15);
+            cap_txtDtEmissao.Text = "Emissao";
+            var cap_txtQtdeParcelas = new System.Windows.Forms.Label();
+            cap_txtQtdeParcelas.Location = new System.Drawing.Point(429, 297);
+            cap_txtQtdeParcelas.Size = new System.Drawing.Size(103, 15);
+            cap_txtQtdeParcelas.Text = "Qtde Parcelas";
+            var cap_txtVlrTotalTitulo = new System.Windows.Forms.Label();
+            cap_txtVlrTotalTitulo.Location = new System.Drawing.Point(694, 297);
+            cap_txtVlrTotalTitulo.Size = new System.Drawing.Size(124, 15);
+            cap_txtVlrTotalTitulo.Text = "Vlr Total Titulo";
+            var cap_txtValorDesconto = new System.Windows.Forms.Label();
+            cap_txtValorDesconto.Location = new System.Drawing.Point(142, 354);
+            cap_txtValorDesconto.Size = new System.Drawing.Size(110, 15);
+            cap_txtValorDesconto.Text = "Valor Desconto";
+            var cap_txtValorJuros = new System.Windows.Forms.Label();
+            cap_txtValorJuros.Location = new System.Drawing.Point(675, 354);
+            cap_txtValorJuros.Size = new System.Drawing.Size(89, 15);
+            cap_txtValorJuros.Text = "Valor Juros";
+            var cap_txtValorMulta = new System.Windows.Forms.Label();
+            cap_txtValorMulta.Location = new System.Drawing.Point(269, 380);
+            cap_txtValorMulta.Size = new System.Drawing.Size(89, 15);
+            cap_txtValorMulta.Text = "Valor Multa";
+            var cap_txtDiasDesconto = new System.Windows.Forms.Label();
+            cap_txtDiasDesconto.Location = new System.Drawing.Point(520, 380);
+            cap_txtDiasDesconto.Size = new System.Drawing.Size(103, 15);
+            cap_txtDiasDesconto.Text = "Dias Desconto";
+            var cap_txtDtPrimeiroVencto = new System.Windows.Forms.Label();
+            cap_txtDtPrimeiroVencto.Location = new System.Drawing.Point(8, 406);
+            cap_txtDtPrimeiroVencto.Size = new System.Drawing.Size(117, 15);
+            cap_txtDtPrimeiroVencto.Text = "Primeiro Vencto";
+            var cap_txtObsLancto = new System.Windows.Forms.Label();
+            cap_txtObsLancto.Location = new System.Drawing.Point(227, 406);
+            cap_txtObsLancto.Size = new System.Drawing.Size(82, 15);
+            cap_txtObsLancto.Text = "Obs Lancto";
+            var cap_txtCtaReduzida = new System.Windows.Forms.Label();
+            cap_txtCtaReduzida.Location = new System.Drawing.Point(471, 406);
+            cap_txtCtaReduzida.Size = new System.Drawing.Size(96, 15);
+            cap_txtCtaReduzida.Text = "Cta Reduzida";
+            var cap_txtDescricaoConta = new System.Windows.Forms.Label();
+            cap_txtDescricaoConta.Location = new System.Drawing.Point(8, 432);
+            cap_txtDescricaoConta.Size = new System.Drawing.Size(117, 15);
+            cap_txtDescricaoConta.Text = "Descricao Conta";
+            var cap_cmbBancoConsulta = new System.Windows.Forms.Label();
+            cap_cmbBancoConsulta.Location = new System.Drawing.Point(8, 217);
+            cap_cmbBancoConsulta.Size = new System.Drawing.Size(110, 15);
+            cap_cmbBancoConsulta.Text = "Banco Consulta";
+            var cap_cmbEmpresaConsulta = new System.Windows.Forms.Label();
+            cap_cmbEmpresaConsulta.Location = new System.Drawing.Point(280, 217);
+            cap_cmbEmpresaConsulta.Size = new System.Drawing.Size(124, 15);
+            cap_cmbEmpresaConsulta.Text = "Empresa Consulta";
+            var cap_txtTotalReceber = new System.Windows.Forms.Label();
+            cap_txtTotalReceber.Location = new System.Drawing.Point(8, 263);
+            cap_txtTotalReceber.Size = new System.Drawing.Size(103, 15);
+            cap_txtTotalReceber.Text = "Total Receber";
+            var cap_txtTotalRecebido = new System.Windows.Forms.Label();
+            cap_txtTotalRecebido.Location = new System.Drawing.Point(273, 263);
+            cap_txtTotalRecebido.Size = new System.Drawing.Size(110, 15);
+            cap_txtTotalRecebido.Text = "Total Recebido";
+            var cap_txtTotalCancelado = new System.Windows.Forms.Label();
+            cap_txtTotalCancelado.Location = new System.Drawing.Point(545, 263);
+            cap_txtTotalCancelado.Size = new System.Drawing.Size(117, 15);
+            cap_txtTotalCancelado.Text = "Total Cancelado";
+            var cap_txtTituloConsulta = new System.Windows.Forms.Label();
+            cap_txtTituloConsulta.Location = new System.Drawing.Point(8, 289);
+            cap_txtTituloConsulta.Size = new System.Drawing.Size(117, 15);
+            cap_txtTituloConsulta.Text = "Titulo Consulta";
             this.tabLancamento.Controls.Add(this.dtgParcelas);
+            this.tabLancamento.Controls.Add(cap_cmbEmpresaLancamento);
             this.tabLancamento.Controls.Add(this.cmbEmpresaLancamento);
+            this.tabLancamento.Controls.Add(cap_cmbBancoLancamento);
             this.tabLancamento.Controls.Add(this.cmbBancoLancamento);
+            this.tabLancamento.Controls.Add(cap_cmbCentroDeCusto);
             this.tabLancamento.Controls.Add(this.cmbCentroDeCusto);
+            this.tabLancamento.Controls.Add(cap_cmbSubCentroDeCusto);
             this.tabLancamento.Controls.Add(this.cmbSubCentroDeCusto);
+            this.tabLancamento.Controls.Add(cap_txtCnpjCliente);
             this.tabLancamento.Controls.Add(this.txtCnpjCliente);
+            this.tabLancamento.Controls.Add(cap_txtNomeCliente);
             this.tabLancamento.Controls.Add(this.txtNomeCliente);
+            this.tabLancamento.Controls.Add(cap_txtDocumento);
             this.tabLancamento.Controls.Add(this.txtDocumento);
             this.tabLancamento.Controls.Add(this.lblAlteradoPor);
             this.tabLancamento.Controls.Add(this.lblCadastradoPor);
+            this.tabLancamento.Controls.Add(cap_txtTitulo);
             this.tabLancamento.Controls.Add(this.txtTitulo);
+            this.tabLancamento.Controls.Add(cap_txtNotaFiscal);
             this.tabLancamento.Controls.Add(this.txtNotaFiscal);
+            this.tabLancamento.Controls.Add(cap_txtValorTitulo);
             this.tabLancamento.Controls.Add(this.txtValorTitulo);
+            this.tabLancamento.Controls.Add(cap_txtDtEmissao);
             this.tabLancamento.Controls.Add(this.txtDtEmissao);
+            this.tabLancamento.Controls.Add(cap_txtQtdeParcelas);
             this.tabLancamento.Controls.Add(this.txtQtdeParcelas);
+            this.tabLancamento.Controls.Add(cap_txtVlrTotalTitulo);
             this.tabLancamento.Controls.Add(this.txtVlrTotalTitulo);
             this.tabLancamento.Controls.Add(this.btnModalCliente);
             this.tabLancamento.Controls.Add(this.btnAdicionarCliente);
@@ -602,29 +723,43 @@ namespace VendaBalcao
             this.tabLancamento.Controls.Add(this.btnGeraParcelas);
             this.tabLancamento.Controls.Add(this.rdbDescontoPercentual);
             this.tabLancamento.Controls.Add(this.rdbDescontoValor);
+            this.tabLancamento.Controls.Add(cap_txtValorDesconto);
             this.tabLancamento.Controls.Add(this.txtValorDesconto);
             this.tabLancamento.Controls.Add(this.rdbJurosPercentual);
             this.tabLancamento.Controls.Add(this.rdbJurosValor);
+            this.tabLancamento.Controls.Add(cap_txtValorJuros);
             this.tabLancamento.Controls.Add(this.txtValorJuros);
             this.tabLancamento.Controls.Add(this.rdbMultaPercentual);
             this.tabLancamento.Controls.Add(this.rdbMultaValor);
+            this.tabLancamento.Controls.Add(cap_txtValorMulta);
             this.tabLancamento.Controls.Add(this.txtValorMulta);
+            this.tabLancamento.Controls.Add(cap_txtDiasDesconto);
             this.tabLancamento.Controls.Add(this.txtDiasDesconto);
+            this.tabLancamento.Controls.Add(cap_txtDtPrimeiroVencto);
             this.tabLancamento.Controls.Add(this.txtDtPrimeiroVencto);
+            this.tabLancamento.Controls.Add(cap_txtObsLancto);
             this.tabLancamento.Controls.Add(this.txtObsLancto);
+            this.tabLancamento.Controls.Add(cap_txtCtaReduzida);
             this.tabLancamento.Controls.Add(this.txtCtaReduzida);
+            this.tabLancamento.Controls.Add(cap_txtDescricaoConta);
             this.tabLancamento.Controls.Add(this.txtDescricaoConta);
             this.tabLancamento.Controls.Add(this.btnModalDocumento);
             this.tabLancamento.Controls.Add(this.btnAdicionarDocumento);
             this.Controls.Add(this.tbcContasReceber);
             this.tabConsulta.Controls.Add(this.dtgConsultaLancamento);
+            this.tabConsulta.Controls.Add(cap_cmbBancoConsulta);
             this.tabConsulta.Controls.Add(this.cmbBancoConsulta);
+            this.tabConsulta.Controls.Add(cap_cmbEmpresaConsulta);
             this.tabConsulta.Controls.Add(this.cmbEmpresaConsulta);
             this.tabConsulta.Controls.Add(this.pnlStatus);
             this.tabConsulta.Controls.Add(this.lblAviso);
+            this.tabConsulta.Controls.Add(cap_txtTotalReceber);
             this.tabConsulta.Controls.Add(this.txtTotalReceber);
+            this.tabConsulta.Controls.Add(cap_txtTotalRecebido);
             this.tabConsulta.Controls.Add(this.txtTotalRecebido);
+            this.tabConsulta.Controls.Add(cap_txtTotalCancelado);
             this.tabConsulta.Controls.Add(this.txtTotalCancelado);
+            this.tabConsulta.Controls.Add(cap_txtTituloConsulta);
             this.tabConsulta.Controls.Add(this.txtTituloConsulta);
             this.tabConsulta.Controls.Add(this.btnPesquisarConsulta);
             this.tabConsulta.Controls.Add(this.btnGerarRem);

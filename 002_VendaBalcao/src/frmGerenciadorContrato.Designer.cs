@@ -77,12 +77,6 @@ namespace VendaBalcao
             this.btnFaturaLoc = new System.Windows.Forms.Button();
             this.btnSalvarAdendo = new System.Windows.Forms.Button();
             this.btnAdendoBuscarArquivo = new System.Windows.Forms.Button();
-            this.lblContrato = new System.Windows.Forms.Label();
-            this.lblCliente = new System.Windows.Forms.Label();
-            this.lblServico = new System.Windows.Forms.Label();
-            this.lblValor = new System.Windows.Forms.Label();
-            this.lblPrimeiroVencimento = new System.Windows.Forms.Label();
-            this.lblVencimento = new System.Windows.Forms.Label();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabGeral = new System.Windows.Forms.TabPage();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -257,23 +251,23 @@ namespace VendaBalcao
                 col_dtgFiltro_fk_cod_clie});
             // txtAdendoNumero
             this.txtAdendoNumero.Name = "txtAdendoNumero";
-            this.txtAdendoNumero.Location = new System.Drawing.Point(8, 8);
+            this.txtAdendoNumero.Location = new System.Drawing.Point(117, 8);
             this.txtAdendoNumero.Size = new System.Drawing.Size(150, 20);
             // txtAdendoObservacao
             this.txtAdendoObservacao.Name = "txtAdendoObservacao";
-            this.txtAdendoObservacao.Location = new System.Drawing.Point(164, 8);
+            this.txtAdendoObservacao.Location = new System.Drawing.Point(410, 8);
             this.txtAdendoObservacao.Size = new System.Drawing.Size(150, 20);
             // txtAdendoData
             this.txtAdendoData.Name = "txtAdendoData";
-            this.txtAdendoData.Location = new System.Drawing.Point(320, 8);
+            this.txtAdendoData.Location = new System.Drawing.Point(661, 8);
             this.txtAdendoData.Size = new System.Drawing.Size(150, 20);
             // txtAdendoNomeArquivo
             this.txtAdendoNomeArquivo.Name = "txtAdendoNomeArquivo";
-            this.txtAdendoNomeArquivo.Location = new System.Drawing.Point(476, 8);
+            this.txtAdendoNomeArquivo.Location = new System.Drawing.Point(159, 34);
             this.txtAdendoNomeArquivo.Size = new System.Drawing.Size(150, 20);
             // dtgHistoricoAdendo
             this.dtgHistoricoAdendo.Name = "dtgHistoricoAdendo";
-            this.dtgHistoricoAdendo.Location = new System.Drawing.Point(8, 34);
+            this.dtgHistoricoAdendo.Location = new System.Drawing.Point(8, 60);
             this.dtgHistoricoAdendo.Size = new System.Drawing.Size(950, 200);
             this.dtgHistoricoAdendo.AllowUserToAddRows = false;
             this.dtgHistoricoAdendo.AllowUserToDeleteRows = false;
@@ -314,75 +308,75 @@ namespace VendaBalcao
                 col_dtgHistoricoAdendo_adendo_anexo_arquivo});
             // txtFiltroCodigoContrato
             this.txtFiltroCodigoContrato.Name = "txtFiltroCodigoContrato";
-            this.txtFiltroCodigoContrato.Location = new System.Drawing.Point(8, 241);
+            this.txtFiltroCodigoContrato.Location = new System.Drawing.Point(180, 241);
             this.txtFiltroCodigoContrato.Size = new System.Drawing.Size(150, 20);
             // txtFiltroCliente
             this.txtFiltroCliente.Name = "txtFiltroCliente";
-            this.txtFiltroCliente.Location = new System.Drawing.Point(164, 241);
+            this.txtFiltroCliente.Location = new System.Drawing.Point(452, 241);
             this.txtFiltroCliente.Size = new System.Drawing.Size(150, 20);
             // txtFiltroServico
             this.txtFiltroServico.Name = "txtFiltroServico";
-            this.txtFiltroServico.Location = new System.Drawing.Point(320, 241);
+            this.txtFiltroServico.Location = new System.Drawing.Point(724, 241);
             this.txtFiltroServico.Size = new System.Drawing.Size(150, 20);
             // txtFiltroVencimentoInicio
             this.txtFiltroVencimentoInicio.Name = "txtFiltroVencimentoInicio";
-            this.txtFiltroVencimentoInicio.Location = new System.Drawing.Point(476, 241);
+            this.txtFiltroVencimentoInicio.Location = new System.Drawing.Point(194, 267);
             this.txtFiltroVencimentoInicio.Size = new System.Drawing.Size(150, 20);
             // txtFiltroVencimentoFim
             this.txtFiltroVencimentoFim.Name = "txtFiltroVencimentoFim";
-            this.txtFiltroVencimentoFim.Location = new System.Drawing.Point(632, 241);
+            this.txtFiltroVencimentoFim.Location = new System.Drawing.Point(515, 267);
             this.txtFiltroVencimentoFim.Size = new System.Drawing.Size(150, 20);
             // txtFiltroValorInicio
             this.txtFiltroValorInicio.Name = "txtFiltroValorInicio";
-            this.txtFiltroValorInicio.Location = new System.Drawing.Point(788, 241);
+            this.txtFiltroValorInicio.Location = new System.Drawing.Point(822, 267);
             this.txtFiltroValorInicio.Size = new System.Drawing.Size(150, 20);
             // txtFiltroValorFim
             this.txtFiltroValorFim.Name = "txtFiltroValorFim";
-            this.txtFiltroValorFim.Location = new System.Drawing.Point(8, 267);
+            this.txtFiltroValorFim.Location = new System.Drawing.Point(138, 293);
             this.txtFiltroValorFim.Size = new System.Drawing.Size(150, 20);
             // cmbFiltroVendedor
             this.cmbFiltroVendedor.Name = "cmbFiltroVendedor";
-            this.cmbFiltroVendedor.Location = new System.Drawing.Point(164, 267);
+            this.cmbFiltroVendedor.Location = new System.Drawing.Point(417, 293);
             this.cmbFiltroVendedor.Size = new System.Drawing.Size(150, 21);
             // cmbFiltroCentroCusto
             this.cmbFiltroCentroCusto.Name = "cmbFiltroCentroCusto";
-            this.cmbFiltroCentroCusto.Location = new System.Drawing.Point(320, 267);
+            this.cmbFiltroCentroCusto.Location = new System.Drawing.Point(724, 293);
             this.cmbFiltroCentroCusto.Size = new System.Drawing.Size(150, 21);
             // cmbFiltroSubCentroCusto
             this.cmbFiltroSubCentroCusto.Name = "cmbFiltroSubCentroCusto";
-            this.cmbFiltroSubCentroCusto.Location = new System.Drawing.Point(476, 267);
+            this.cmbFiltroSubCentroCusto.Location = new System.Drawing.Point(187, 320);
             this.cmbFiltroSubCentroCusto.Size = new System.Drawing.Size(150, 21);
             // cmbFiltroArea
             this.cmbFiltroArea.Name = "cmbFiltroArea";
-            this.cmbFiltroArea.Location = new System.Drawing.Point(632, 267);
+            this.cmbFiltroArea.Location = new System.Drawing.Point(438, 320);
             this.cmbFiltroArea.Size = new System.Drawing.Size(150, 21);
             // cmbFiltroSubArea
             this.cmbFiltroSubArea.Name = "cmbFiltroSubArea";
-            this.cmbFiltroSubArea.Location = new System.Drawing.Point(788, 267);
+            this.cmbFiltroSubArea.Location = new System.Drawing.Point(717, 320);
             this.cmbFiltroSubArea.Size = new System.Drawing.Size(150, 21);
             // txtContrato
             this.txtContrato.Name = "txtContrato";
-            this.txtContrato.Location = new System.Drawing.Point(8, 8);
+            this.txtContrato.Location = new System.Drawing.Point(82, 8);
             this.txtContrato.Size = new System.Drawing.Size(150, 20);
             // txtCodProduto
             this.txtCodProduto.Name = "txtCodProduto";
-            this.txtCodProduto.Location = new System.Drawing.Point(8, 8);
+            this.txtCodProduto.Location = new System.Drawing.Point(103, 8);
             this.txtCodProduto.Size = new System.Drawing.Size(150, 20);
             // txtDescricaoProduto
             this.txtDescricaoProduto.Name = "txtDescricaoProduto";
-            this.txtDescricaoProduto.Location = new System.Drawing.Point(164, 8);
+            this.txtDescricaoProduto.Location = new System.Drawing.Point(396, 8);
             this.txtDescricaoProduto.Size = new System.Drawing.Size(150, 20);
             // txtValorProduto
             this.txtValorProduto.Name = "txtValorProduto";
-            this.txtValorProduto.Location = new System.Drawing.Point(320, 8);
+            this.txtValorProduto.Location = new System.Drawing.Point(661, 8);
             this.txtValorProduto.Size = new System.Drawing.Size(150, 20);
             // txtQtdeProduto
             this.txtQtdeProduto.Name = "txtQtdeProduto";
-            this.txtQtdeProduto.Location = new System.Drawing.Point(476, 8);
+            this.txtQtdeProduto.Location = new System.Drawing.Point(110, 34);
             this.txtQtdeProduto.Size = new System.Drawing.Size(150, 20);
             // dtgProdutos
             this.dtgProdutos.Name = "dtgProdutos";
-            this.dtgProdutos.Location = new System.Drawing.Point(8, 34);
+            this.dtgProdutos.Location = new System.Drawing.Point(8, 60);
             this.dtgProdutos.Size = new System.Drawing.Size(950, 200);
             this.dtgProdutos.AllowUserToAddRows = false;
             this.dtgProdutos.AllowUserToDeleteRows = false;
@@ -432,15 +426,15 @@ namespace VendaBalcao
                 col_dtgProdutos_produtos_editar});
             // txtValorFatura
             this.txtValorFatura.Name = "txtValorFatura";
-            this.txtValorFatura.Location = new System.Drawing.Point(8, 240);
+            this.txtValorFatura.Location = new System.Drawing.Point(110, 266);
             this.txtValorFatura.Size = new System.Drawing.Size(150, 20);
             // txtValorTotal
             this.txtValorTotal.Name = "txtValorTotal";
-            this.txtValorTotal.Location = new System.Drawing.Point(164, 240);
+            this.txtValorTotal.Location = new System.Drawing.Point(361, 266);
             this.txtValorTotal.Size = new System.Drawing.Size(150, 20);
             // txtPrimeiroVencimentoProduto
             this.txtPrimeiroVencimentoProduto.Name = "txtPrimeiroVencimentoProduto";
-            this.txtPrimeiroVencimentoProduto.Location = new System.Drawing.Point(320, 240);
+            this.txtPrimeiroVencimentoProduto.Location = new System.Drawing.Point(724, 266);
             this.txtPrimeiroVencimentoProduto.Size = new System.Drawing.Size(150, 20);
             // dtgHistoricoPagamentoProdutos
             this.dtgHistoricoPagamentoProdutos.Name = "dtgHistoricoPagamentoProdutos";
@@ -489,61 +483,61 @@ namespace VendaBalcao
                 col_dtgHistoricoPagamentoProdutos_historicoP_status});
             // btnSalvar
             this.btnSalvar.Name = "btnSalvar";
-            this.btnSalvar.Location = new System.Drawing.Point(164, 8);
+            this.btnSalvar.Location = new System.Drawing.Point(238, 8);
             this.btnSalvar.Size = new System.Drawing.Size(110, 25);
             this.btnSalvar.Text = "Salvar";
             // btnNovo
             this.btnNovo.Name = "btnNovo";
-            this.btnNovo.Location = new System.Drawing.Point(280, 8);
+            this.btnNovo.Location = new System.Drawing.Point(354, 8);
             this.btnNovo.Size = new System.Drawing.Size(110, 25);
             this.btnNovo.Text = "Novo";
             // cmbCentroCusto
             this.cmbCentroCusto.Name = "cmbCentroCusto";
-            this.cmbCentroCusto.Location = new System.Drawing.Point(396, 8);
+            this.cmbCentroCusto.Location = new System.Drawing.Point(572, 8);
             this.cmbCentroCusto.Size = new System.Drawing.Size(150, 21);
             // cmbArea
             this.cmbArea.Name = "cmbArea";
-            this.cmbArea.Location = new System.Drawing.Point(552, 8);
+            this.cmbArea.Location = new System.Drawing.Point(774, 8);
             this.cmbArea.Size = new System.Drawing.Size(150, 21);
             // cmbVendedor
             this.cmbVendedor.Name = "cmbVendedor";
-            this.cmbVendedor.Location = new System.Drawing.Point(708, 8);
+            this.cmbVendedor.Location = new System.Drawing.Point(82, 39);
             this.cmbVendedor.Size = new System.Drawing.Size(150, 21);
             // cmbBanco
             this.cmbBanco.Name = "cmbBanco";
-            this.cmbBanco.Location = new System.Drawing.Point(8, 39);
+            this.cmbBanco.Location = new System.Drawing.Point(291, 39);
             this.cmbBanco.Size = new System.Drawing.Size(150, 21);
             // cmbSubCentroCusto
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
-            this.cmbSubCentroCusto.Location = new System.Drawing.Point(164, 39);
+            this.cmbSubCentroCusto.Location = new System.Drawing.Point(577, 39);
             this.cmbSubCentroCusto.Size = new System.Drawing.Size(150, 21);
             // cmbSubArea
             this.cmbSubArea.Name = "cmbSubArea";
-            this.cmbSubArea.Location = new System.Drawing.Point(320, 39);
+            this.cmbSubArea.Location = new System.Drawing.Point(807, 39);
             this.cmbSubArea.Size = new System.Drawing.Size(150, 21);
             // txtCliente
             this.txtCliente.Name = "txtCliente";
-            this.txtCliente.Location = new System.Drawing.Point(476, 39);
+            this.txtCliente.Location = new System.Drawing.Point(75, 66);
             this.txtCliente.Size = new System.Drawing.Size(150, 20);
             // txtObservacao
             this.txtObservacao.Name = "txtObservacao";
-            this.txtObservacao.Location = new System.Drawing.Point(632, 39);
+            this.txtObservacao.Location = new System.Drawing.Point(319, 66);
             this.txtObservacao.Size = new System.Drawing.Size(150, 20);
             // txtPrimeiroVencimento
             this.txtPrimeiroVencimento.Name = "txtPrimeiroVencimento";
-            this.txtPrimeiroVencimento.Location = new System.Drawing.Point(788, 39);
+            this.txtPrimeiroVencimento.Location = new System.Drawing.Point(626, 66);
             this.txtPrimeiroVencimento.Size = new System.Drawing.Size(150, 20);
             // txtVencimento
             this.txtVencimento.Name = "txtVencimento";
-            this.txtVencimento.Location = new System.Drawing.Point(8, 66);
+            this.txtVencimento.Location = new System.Drawing.Point(96, 92);
             this.txtVencimento.Size = new System.Drawing.Size(150, 20);
             // txtValor
             this.txtValor.Name = "txtValor";
-            this.txtValor.Location = new System.Drawing.Point(164, 66);
+            this.txtValor.Location = new System.Drawing.Point(305, 92);
             this.txtValor.Size = new System.Drawing.Size(150, 20);
             // cmbCarteira
             this.cmbCarteira.Name = "cmbCarteira";
-            this.cmbCarteira.Location = new System.Drawing.Point(320, 66);
+            this.cmbCarteira.Location = new System.Drawing.Point(535, 92);
             this.cmbCarteira.Size = new System.Drawing.Size(150, 21);
             // dtgServico
             this.dtgServico.Name = "dtgServico";
@@ -581,41 +575,41 @@ namespace VendaBalcao
                 col_dtgServico_id});
             // txtServico
             this.txtServico.Name = "txtServico";
-            this.txtServico.Location = new System.Drawing.Point(8, 214);
+            this.txtServico.Location = new System.Drawing.Point(75, 214);
             this.txtServico.Size = new System.Drawing.Size(150, 20);
             // btnPesquisarCliente
             this.btnPesquisarCliente.Name = "btnPesquisarCliente";
-            this.btnPesquisarCliente.Location = new System.Drawing.Point(476, 66);
-            this.btnPesquisarCliente.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarCliente.Location = new System.Drawing.Point(691, 92);
+            this.btnPesquisarCliente.Size = new System.Drawing.Size(131, 25);
             this.btnPesquisarCliente.Text = "Pesquisar Cliente";
             // btnPesquisarServico
             this.btnPesquisarServico.Name = "btnPesquisarServico";
-            this.btnPesquisarServico.Location = new System.Drawing.Point(164, 214);
-            this.btnPesquisarServico.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarServico.Location = new System.Drawing.Point(231, 214);
+            this.btnPesquisarServico.Size = new System.Drawing.Size(131, 25);
             this.btnPesquisarServico.Text = "Pesquisar Servico";
             // btnServicoAdicionar
             this.btnServicoAdicionar.Name = "btnServicoAdicionar";
-            this.btnServicoAdicionar.Location = new System.Drawing.Point(280, 214);
-            this.btnServicoAdicionar.Size = new System.Drawing.Size(110, 25);
+            this.btnServicoAdicionar.Location = new System.Drawing.Point(368, 214);
+            this.btnServicoAdicionar.Size = new System.Drawing.Size(131, 25);
             this.btnServicoAdicionar.Text = "Servico Adicionar";
             // btnGerarRelatorioAdendo
             this.btnGerarRelatorioAdendo.Name = "btnGerarRelatorioAdendo";
-            this.btnGerarRelatorioAdendo.Location = new System.Drawing.Point(8, 240);
-            this.btnGerarRelatorioAdendo.Size = new System.Drawing.Size(110, 25);
+            this.btnGerarRelatorioAdendo.Location = new System.Drawing.Point(8, 266);
+            this.btnGerarRelatorioAdendo.Size = new System.Drawing.Size(166, 25);
             this.btnGerarRelatorioAdendo.Text = "Gerar Relatorio Adendo";
             // btnPesquisarProduto
             this.btnPesquisarProduto.Name = "btnPesquisarProduto";
-            this.btnPesquisarProduto.Location = new System.Drawing.Point(476, 240);
-            this.btnPesquisarProduto.Size = new System.Drawing.Size(110, 25);
+            this.btnPesquisarProduto.Location = new System.Drawing.Point(8, 292);
+            this.btnPesquisarProduto.Size = new System.Drawing.Size(131, 25);
             this.btnPesquisarProduto.Text = "Pesquisar Produto";
             // btnProdutoAdicionar
             this.btnProdutoAdicionar.Name = "btnProdutoAdicionar";
-            this.btnProdutoAdicionar.Location = new System.Drawing.Point(592, 240);
-            this.btnProdutoAdicionar.Size = new System.Drawing.Size(110, 25);
+            this.btnProdutoAdicionar.Location = new System.Drawing.Point(145, 292);
+            this.btnProdutoAdicionar.Size = new System.Drawing.Size(131, 25);
             this.btnProdutoAdicionar.Text = "Produto Adicionar";
             // btnLimpar
             this.btnLimpar.Name = "btnLimpar";
-            this.btnLimpar.Location = new System.Drawing.Point(592, 66);
+            this.btnLimpar.Location = new System.Drawing.Point(828, 92);
             this.btnLimpar.Size = new System.Drawing.Size(110, 25);
             this.btnLimpar.Text = "Limpar";
             // tabConsulta
@@ -645,79 +639,49 @@ namespace VendaBalcao
             this.tabHistorico.UseVisualStyleBackColor = true;
             // ckbExibirAVencer
             this.ckbExibirAVencer.Name = "ckbExibirAVencer";
-            this.ckbExibirAVencer.Location = new System.Drawing.Point(8, 294);
-            this.ckbExibirAVencer.Size = new System.Drawing.Size(150, 20);
-            this.ckbExibirAVencer.Text = "ckb Exibir AVencer";
+            this.ckbExibirAVencer.Location = new System.Drawing.Point(8, 347);
+            this.ckbExibirAVencer.Size = new System.Drawing.Size(128, 20);
+            this.ckbExibirAVencer.Text = "Exibir AVencer";
             // btnFiltroCliente
             this.btnFiltroCliente.Name = "btnFiltroCliente";
-            this.btnFiltroCliente.Location = new System.Drawing.Point(164, 294);
+            this.btnFiltroCliente.Location = new System.Drawing.Point(142, 347);
             this.btnFiltroCliente.Size = new System.Drawing.Size(110, 25);
             this.btnFiltroCliente.Text = "Filtro Cliente";
             // btnPesquisar
             this.btnPesquisar.Name = "btnPesquisar";
-            this.btnPesquisar.Location = new System.Drawing.Point(280, 294);
+            this.btnPesquisar.Location = new System.Drawing.Point(258, 347);
             this.btnPesquisar.Size = new System.Drawing.Size(110, 25);
             this.btnPesquisar.Text = "Pesquisar";
             // btnLimparConsulta
             this.btnLimparConsulta.Name = "btnLimparConsulta";
-            this.btnLimparConsulta.Location = new System.Drawing.Point(396, 294);
-            this.btnLimparConsulta.Size = new System.Drawing.Size(110, 25);
+            this.btnLimparConsulta.Location = new System.Drawing.Point(374, 347);
+            this.btnLimparConsulta.Size = new System.Drawing.Size(117, 25);
             this.btnLimparConsulta.Text = "Limpar Consulta";
             // btnGerarBoleto
             this.btnGerarBoleto.Name = "btnGerarBoleto";
-            this.btnGerarBoleto.Location = new System.Drawing.Point(512, 294);
+            this.btnGerarBoleto.Location = new System.Drawing.Point(497, 347);
             this.btnGerarBoleto.Size = new System.Drawing.Size(110, 25);
             this.btnGerarBoleto.Text = "Gerar Boleto";
             // btnGerarNFSe
             this.btnGerarNFSe.Name = "btnGerarNFSe";
-            this.btnGerarNFSe.Location = new System.Drawing.Point(628, 294);
+            this.btnGerarNFSe.Location = new System.Drawing.Point(613, 347);
             this.btnGerarNFSe.Size = new System.Drawing.Size(110, 25);
             this.btnGerarNFSe.Text = "Gerar NFSe";
             // btnFaturaLoc
             this.btnFaturaLoc.Name = "btnFaturaLoc";
-            this.btnFaturaLoc.Location = new System.Drawing.Point(744, 294);
+            this.btnFaturaLoc.Location = new System.Drawing.Point(729, 347);
             this.btnFaturaLoc.Size = new System.Drawing.Size(110, 25);
             this.btnFaturaLoc.Text = "Fatura Loc";
             // btnSalvarAdendo
             this.btnSalvarAdendo.Name = "btnSalvarAdendo";
-            this.btnSalvarAdendo.Location = new System.Drawing.Point(124, 240);
+            this.btnSalvarAdendo.Location = new System.Drawing.Point(180, 266);
             this.btnSalvarAdendo.Size = new System.Drawing.Size(110, 25);
             this.btnSalvarAdendo.Text = "Salvar Adendo";
             // btnAdendoBuscarArquivo
             this.btnAdendoBuscarArquivo.Name = "btnAdendoBuscarArquivo";
-            this.btnAdendoBuscarArquivo.Location = new System.Drawing.Point(240, 240);
-            this.btnAdendoBuscarArquivo.Size = new System.Drawing.Size(110, 25);
+            this.btnAdendoBuscarArquivo.Location = new System.Drawing.Point(296, 266);
+            this.btnAdendoBuscarArquivo.Size = new System.Drawing.Size(159, 25);
             this.btnAdendoBuscarArquivo.Text = "Adendo Buscar Arquivo";
-            // lblContrato
-            this.lblContrato.Name = "lblContrato";
-            this.lblContrato.Location = new System.Drawing.Point(708, 66);
-            this.lblContrato.Size = new System.Drawing.Size(110, 15);
-            this.lblContrato.Text = "Contrato";
-            // lblCliente
-            this.lblCliente.Name = "lblCliente";
-            this.lblCliente.Location = new System.Drawing.Point(824, 66);
-            this.lblCliente.Size = new System.Drawing.Size(110, 15);
-            this.lblCliente.Text = "Cliente";
-            // lblServico
-            this.lblServico.Name = "lblServico";
-            this.lblServico.Location = new System.Drawing.Point(396, 214);
-            this.lblServico.Size = new System.Drawing.Size(110, 15);
-            this.lblServico.Text = "Servico";
-            // lblValor
-            this.lblValor.Name = "lblValor";
-            this.lblValor.Location = new System.Drawing.Point(8, 97);
-            this.lblValor.Size = new System.Drawing.Size(110, 15);
-            this.lblValor.Text = "Valor";
-            // lblPrimeiroVencimento
-            this.lblPrimeiroVencimento.Name = "lblPrimeiroVencimento";
-            this.lblPrimeiroVencimento.Location = new System.Drawing.Point(124, 97);
-            this.lblPrimeiroVencimento.Size = new System.Drawing.Size(110, 15);
-            this.lblPrimeiroVencimento.Text = "Primeiro Vencimento";
-            // lblVencimento
-            this.lblVencimento.Name = "lblVencimento";
-            this.lblVencimento.Location = new System.Drawing.Point(240, 97);
-            this.lblVencimento.Size = new System.Drawing.Size(110, 15);
-            this.lblVencimento.Text = "Vencimento";
             // tabControl
             this.tabControl.Name = "tabControl";
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -726,20 +690,180 @@ namespace VendaBalcao
             this.tabGeral.Text = "Geral";
             this.tabGeral.AutoScroll = true;
             this.tabGeral.UseVisualStyleBackColor = true;
+            var cap_txtFiltroCodigoContrato = new System.Windows.Forms.Label();
+            cap_txtFiltroCodigoContrato.Location = new System.Drawing.Point(8, 244);
+            cap_txtFiltroCodigoContrato.Size = new System.Drawing.Size(166, 15);
+            cap_txtFiltroCodigoContrato.Text = "Filtro Codigo Contrato";
+            var cap_txtFiltroCliente = new System.Windows.Forms.Label();
+            cap_txtFiltroCliente.Location = new System.Drawing.Point(336, 244);
+            cap_txtFiltroCliente.Size = new System.Drawing.Size(110, 15);
+            cap_txtFiltroCliente.Text = "Filtro Cliente";
+            var cap_txtFiltroServico = new System.Windows.Forms.Label();
+            cap_txtFiltroServico.Location = new System.Drawing.Point(608, 244);
+            cap_txtFiltroServico.Size = new System.Drawing.Size(110, 15);
+            cap_txtFiltroServico.Text = "Filtro Servico";
+            var cap_txtFiltroVencimentoInicio = new System.Windows.Forms.Label();
+            cap_txtFiltroVencimentoInicio.Location = new System.Drawing.Point(8, 270);
+            cap_txtFiltroVencimentoInicio.Size = new System.Drawing.Size(180, 15);
+            cap_txtFiltroVencimentoInicio.Text = "Filtro Vencimento Inicio";
+            var cap_txtFiltroVencimentoFim = new System.Windows.Forms.Label();
+            cap_txtFiltroVencimentoFim.Location = new System.Drawing.Point(350, 270);
+            cap_txtFiltroVencimentoFim.Size = new System.Drawing.Size(159, 15);
+            cap_txtFiltroVencimentoFim.Text = "Filtro Vencimento Fim";
+            var cap_txtFiltroValorInicio = new System.Windows.Forms.Label();
+            cap_txtFiltroValorInicio.Location = new System.Drawing.Point(671, 270);
+            cap_txtFiltroValorInicio.Size = new System.Drawing.Size(145, 15);
+            cap_txtFiltroValorInicio.Text = "Filtro Valor Inicio";
+            var cap_txtFiltroValorFim = new System.Windows.Forms.Label();
+            cap_txtFiltroValorFim.Location = new System.Drawing.Point(8, 296);
+            cap_txtFiltroValorFim.Size = new System.Drawing.Size(124, 15);
+            cap_txtFiltroValorFim.Text = "Filtro Valor Fim";
+            var cap_cmbFiltroVendedor = new System.Windows.Forms.Label();
+            cap_cmbFiltroVendedor.Location = new System.Drawing.Point(294, 296);
+            cap_cmbFiltroVendedor.Size = new System.Drawing.Size(117, 15);
+            cap_cmbFiltroVendedor.Text = "Filtro Vendedor";
+            var cap_cmbFiltroCentroCusto = new System.Windows.Forms.Label();
+            cap_cmbFiltroCentroCusto.Location = new System.Drawing.Point(573, 296);
+            cap_cmbFiltroCentroCusto.Size = new System.Drawing.Size(145, 15);
+            cap_cmbFiltroCentroCusto.Text = "Filtro Centro Custo";
+            var cap_cmbFiltroSubCentroCusto = new System.Windows.Forms.Label();
+            cap_cmbFiltroSubCentroCusto.Location = new System.Drawing.Point(8, 323);
+            cap_cmbFiltroSubCentroCusto.Size = new System.Drawing.Size(173, 15);
+            cap_cmbFiltroSubCentroCusto.Text = "Filtro Sub Centro Custo";
+            var cap_cmbFiltroArea = new System.Windows.Forms.Label();
+            cap_cmbFiltroArea.Location = new System.Drawing.Point(343, 323);
+            cap_cmbFiltroArea.Size = new System.Drawing.Size(89, 15);
+            cap_cmbFiltroArea.Text = "Filtro Area";
+            var cap_cmbFiltroSubArea = new System.Windows.Forms.Label();
+            cap_cmbFiltroSubArea.Location = new System.Drawing.Point(594, 323);
+            cap_cmbFiltroSubArea.Size = new System.Drawing.Size(117, 15);
+            cap_cmbFiltroSubArea.Text = "Filtro Sub Area";
+            var cap_txtAdendoNumero = new System.Windows.Forms.Label();
+            cap_txtAdendoNumero.Location = new System.Drawing.Point(8, 11);
+            cap_txtAdendoNumero.Size = new System.Drawing.Size(103, 15);
+            cap_txtAdendoNumero.Text = "Adendo Numero";
+            var cap_txtAdendoObservacao = new System.Windows.Forms.Label();
+            cap_txtAdendoObservacao.Location = new System.Drawing.Point(273, 11);
+            cap_txtAdendoObservacao.Size = new System.Drawing.Size(131, 15);
+            cap_txtAdendoObservacao.Text = "Adendo Observacao";
+            var cap_txtAdendoData = new System.Windows.Forms.Label();
+            cap_txtAdendoData.Location = new System.Drawing.Point(566, 11);
+            cap_txtAdendoData.Size = new System.Drawing.Size(89, 15);
+            cap_txtAdendoData.Text = "Adendo Data";
+            var cap_txtAdendoNomeArquivo = new System.Windows.Forms.Label();
+            cap_txtAdendoNomeArquivo.Location = new System.Drawing.Point(8, 37);
+            cap_txtAdendoNomeArquivo.Size = new System.Drawing.Size(145, 15);
+            cap_txtAdendoNomeArquivo.Text = "Adendo Nome Arquivo";
+            var cap_txtContrato = new System.Windows.Forms.Label();
+            cap_txtContrato.Location = new System.Drawing.Point(8, 11);
+            cap_txtContrato.Size = new System.Drawing.Size(68, 15);
+            cap_txtContrato.Text = "Contrato";
+            var cap_cmbCentroCusto = new System.Windows.Forms.Label();
+            cap_cmbCentroCusto.Location = new System.Drawing.Point(470, 11);
+            cap_cmbCentroCusto.Size = new System.Drawing.Size(96, 15);
+            cap_cmbCentroCusto.Text = "Centro Custo";
+            var cap_cmbArea = new System.Windows.Forms.Label();
+            cap_cmbArea.Location = new System.Drawing.Point(728, 11);
+            cap_cmbArea.Size = new System.Drawing.Size(40, 15);
+            cap_cmbArea.Text = "Area";
+            var cap_cmbVendedor = new System.Windows.Forms.Label();
+            cap_cmbVendedor.Location = new System.Drawing.Point(8, 42);
+            cap_cmbVendedor.Size = new System.Drawing.Size(68, 15);
+            cap_cmbVendedor.Text = "Vendedor";
+            var cap_cmbBanco = new System.Windows.Forms.Label();
+            cap_cmbBanco.Location = new System.Drawing.Point(238, 42);
+            cap_cmbBanco.Size = new System.Drawing.Size(47, 15);
+            cap_cmbBanco.Text = "Banco";
+            var cap_cmbSubCentroCusto = new System.Windows.Forms.Label();
+            cap_cmbSubCentroCusto.Location = new System.Drawing.Point(447, 42);
+            cap_cmbSubCentroCusto.Size = new System.Drawing.Size(124, 15);
+            cap_cmbSubCentroCusto.Text = "Sub Centro Custo";
+            var cap_cmbSubArea = new System.Windows.Forms.Label();
+            cap_cmbSubArea.Location = new System.Drawing.Point(733, 42);
+            cap_cmbSubArea.Size = new System.Drawing.Size(68, 15);
+            cap_cmbSubArea.Text = "Sub Area";
+            var cap_txtCliente = new System.Windows.Forms.Label();
+            cap_txtCliente.Location = new System.Drawing.Point(8, 69);
+            cap_txtCliente.Size = new System.Drawing.Size(61, 15);
+            cap_txtCliente.Text = "Cliente";
+            var cap_txtObservacao = new System.Windows.Forms.Label();
+            cap_txtObservacao.Location = new System.Drawing.Point(231, 69);
+            cap_txtObservacao.Size = new System.Drawing.Size(82, 15);
+            cap_txtObservacao.Text = "Observacao";
+            var cap_txtPrimeiroVencimento = new System.Windows.Forms.Label();
+            cap_txtPrimeiroVencimento.Location = new System.Drawing.Point(475, 69);
+            cap_txtPrimeiroVencimento.Size = new System.Drawing.Size(145, 15);
+            cap_txtPrimeiroVencimento.Text = "Primeiro Vencimento";
+            var cap_txtVencimento = new System.Windows.Forms.Label();
+            cap_txtVencimento.Location = new System.Drawing.Point(8, 95);
+            cap_txtVencimento.Size = new System.Drawing.Size(82, 15);
+            cap_txtVencimento.Text = "Vencimento";
+            var cap_txtValor = new System.Windows.Forms.Label();
+            cap_txtValor.Location = new System.Drawing.Point(252, 95);
+            cap_txtValor.Size = new System.Drawing.Size(47, 15);
+            cap_txtValor.Text = "Valor";
+            var cap_cmbCarteira = new System.Windows.Forms.Label();
+            cap_cmbCarteira.Location = new System.Drawing.Point(461, 95);
+            cap_cmbCarteira.Size = new System.Drawing.Size(68, 15);
+            cap_cmbCarteira.Text = "Carteira";
+            var cap_txtCodProduto = new System.Windows.Forms.Label();
+            cap_txtCodProduto.Location = new System.Drawing.Point(8, 11);
+            cap_txtCodProduto.Size = new System.Drawing.Size(89, 15);
+            cap_txtCodProduto.Text = "Cod Produto";
+            var cap_txtDescricaoProduto = new System.Windows.Forms.Label();
+            cap_txtDescricaoProduto.Location = new System.Drawing.Point(259, 11);
+            cap_txtDescricaoProduto.Size = new System.Drawing.Size(131, 15);
+            cap_txtDescricaoProduto.Text = "Descricao Produto";
+            var cap_txtValorProduto = new System.Windows.Forms.Label();
+            cap_txtValorProduto.Location = new System.Drawing.Point(552, 11);
+            cap_txtValorProduto.Size = new System.Drawing.Size(103, 15);
+            cap_txtValorProduto.Text = "Valor Produto";
+            var cap_txtQtdeProduto = new System.Windows.Forms.Label();
+            cap_txtQtdeProduto.Location = new System.Drawing.Point(8, 37);
+            cap_txtQtdeProduto.Size = new System.Drawing.Size(96, 15);
+            cap_txtQtdeProduto.Text = "Qtde Produto";
+            var cap_txtValorFatura = new System.Windows.Forms.Label();
+            cap_txtValorFatura.Location = new System.Drawing.Point(8, 269);
+            cap_txtValorFatura.Size = new System.Drawing.Size(96, 15);
+            cap_txtValorFatura.Text = "Valor Fatura";
+            var cap_txtValorTotal = new System.Windows.Forms.Label();
+            cap_txtValorTotal.Location = new System.Drawing.Point(266, 269);
+            cap_txtValorTotal.Size = new System.Drawing.Size(89, 15);
+            cap_txtValorTotal.Text = "Valor Total";
+            var cap_txtPrimeiroVencimentoProduto = new System.Windows.Forms.Label();
+            cap_txtPrimeiroVencimentoProduto.Location = new System.Drawing.Point(517, 269);
+            cap_txtPrimeiroVencimentoProduto.Size = new System.Drawing.Size(201, 15);
+            cap_txtPrimeiroVencimentoProduto.Text = "Primeiro Vencimento Produto";
+            var cap_txtServico = new System.Windows.Forms.Label();
+            cap_txtServico.Location = new System.Drawing.Point(8, 217);
+            cap_txtServico.Size = new System.Drawing.Size(61, 15);
+            cap_txtServico.Text = "Servico";
             this.tabConsulta.Controls.Add(this.cmbFiltroBanco);
             this.tabConsulta.Controls.Add(this.cmbFiltroCarteira);
             this.tabConsulta.Controls.Add(this.dtgFiltro);
+            this.tabConsulta.Controls.Add(cap_txtFiltroCodigoContrato);
             this.tabConsulta.Controls.Add(this.txtFiltroCodigoContrato);
+            this.tabConsulta.Controls.Add(cap_txtFiltroCliente);
             this.tabConsulta.Controls.Add(this.txtFiltroCliente);
+            this.tabConsulta.Controls.Add(cap_txtFiltroServico);
             this.tabConsulta.Controls.Add(this.txtFiltroServico);
+            this.tabConsulta.Controls.Add(cap_txtFiltroVencimentoInicio);
             this.tabConsulta.Controls.Add(this.txtFiltroVencimentoInicio);
+            this.tabConsulta.Controls.Add(cap_txtFiltroVencimentoFim);
             this.tabConsulta.Controls.Add(this.txtFiltroVencimentoFim);
+            this.tabConsulta.Controls.Add(cap_txtFiltroValorInicio);
             this.tabConsulta.Controls.Add(this.txtFiltroValorInicio);
+            this.tabConsulta.Controls.Add(cap_txtFiltroValorFim);
             this.tabConsulta.Controls.Add(this.txtFiltroValorFim);
+            this.tabConsulta.Controls.Add(cap_cmbFiltroVendedor);
             this.tabConsulta.Controls.Add(this.cmbFiltroVendedor);
+            this.tabConsulta.Controls.Add(cap_cmbFiltroCentroCusto);
             this.tabConsulta.Controls.Add(this.cmbFiltroCentroCusto);
+            this.tabConsulta.Controls.Add(cap_cmbFiltroSubCentroCusto);
             this.tabConsulta.Controls.Add(this.cmbFiltroSubCentroCusto);
+            this.tabConsulta.Controls.Add(cap_cmbFiltroArea);
             this.tabConsulta.Controls.Add(this.cmbFiltroArea);
+            this.tabConsulta.Controls.Add(cap_cmbFiltroSubArea);
             this.tabConsulta.Controls.Add(this.cmbFiltroSubArea);
             this.tabConsulta.Controls.Add(this.ckbExibirAVencer);
             this.tabConsulta.Controls.Add(this.btnFiltroCliente);
@@ -751,58 +875,77 @@ namespace VendaBalcao
             this.tabHistorico.Controls.Add(this.dtgHistoricoReajuste);
             this.tabHistorico.Controls.Add(this.dtgHistoricoPagamento);
             this.tabHistorico.Controls.Add(this.dtgHistoricoPagamentoProdutos);
+            this.tabAdendos.Controls.Add(cap_txtAdendoNumero);
             this.tabAdendos.Controls.Add(this.txtAdendoNumero);
+            this.tabAdendos.Controls.Add(cap_txtAdendoObservacao);
             this.tabAdendos.Controls.Add(this.txtAdendoObservacao);
+            this.tabAdendos.Controls.Add(cap_txtAdendoData);
             this.tabAdendos.Controls.Add(this.txtAdendoData);
+            this.tabAdendos.Controls.Add(cap_txtAdendoNomeArquivo);
             this.tabAdendos.Controls.Add(this.txtAdendoNomeArquivo);
             this.tabAdendos.Controls.Add(this.dtgHistoricoAdendo);
             this.tabAdendos.Controls.Add(this.btnGerarRelatorioAdendo);
             this.tabAdendos.Controls.Add(this.btnSalvarAdendo);
             this.tabAdendos.Controls.Add(this.btnAdendoBuscarArquivo);
+            this.tabGeral.Controls.Add(cap_txtContrato);
             this.tabGeral.Controls.Add(this.txtContrato);
             this.tabGeral.Controls.Add(this.btnSalvar);
             this.tabGeral.Controls.Add(this.btnNovo);
+            this.tabGeral.Controls.Add(cap_cmbCentroCusto);
             this.tabGeral.Controls.Add(this.cmbCentroCusto);
+            this.tabGeral.Controls.Add(cap_cmbArea);
             this.tabGeral.Controls.Add(this.cmbArea);
+            this.tabGeral.Controls.Add(cap_cmbVendedor);
             this.tabGeral.Controls.Add(this.cmbVendedor);
+            this.tabGeral.Controls.Add(cap_cmbBanco);
             this.tabGeral.Controls.Add(this.cmbBanco);
+            this.tabGeral.Controls.Add(cap_cmbSubCentroCusto);
             this.tabGeral.Controls.Add(this.cmbSubCentroCusto);
+            this.tabGeral.Controls.Add(cap_cmbSubArea);
             this.tabGeral.Controls.Add(this.cmbSubArea);
+            this.tabGeral.Controls.Add(cap_txtCliente);
             this.tabGeral.Controls.Add(this.txtCliente);
+            this.tabGeral.Controls.Add(cap_txtObservacao);
             this.tabGeral.Controls.Add(this.txtObservacao);
+            this.tabGeral.Controls.Add(cap_txtPrimeiroVencimento);
             this.tabGeral.Controls.Add(this.txtPrimeiroVencimento);
+            this.tabGeral.Controls.Add(cap_txtVencimento);
             this.tabGeral.Controls.Add(this.txtVencimento);
+            this.tabGeral.Controls.Add(cap_txtValor);
             this.tabGeral.Controls.Add(this.txtValor);
+            this.tabGeral.Controls.Add(cap_cmbCarteira);
             this.tabGeral.Controls.Add(this.cmbCarteira);
             this.tabGeral.Controls.Add(this.btnPesquisarCliente);
             this.tabGeral.Controls.Add(this.btnLimpar);
-            this.tabGeral.Controls.Add(this.lblContrato);
-            this.tabGeral.Controls.Add(this.lblCliente);
-            this.tabGeral.Controls.Add(this.lblValor);
-            this.tabGeral.Controls.Add(this.lblPrimeiroVencimento);
-            this.tabGeral.Controls.Add(this.lblVencimento);
+            this.tabProdutos.Controls.Add(cap_txtCodProduto);
             this.tabProdutos.Controls.Add(this.txtCodProduto);
+            this.tabProdutos.Controls.Add(cap_txtDescricaoProduto);
             this.tabProdutos.Controls.Add(this.txtDescricaoProduto);
+            this.tabProdutos.Controls.Add(cap_txtValorProduto);
             this.tabProdutos.Controls.Add(this.txtValorProduto);
+            this.tabProdutos.Controls.Add(cap_txtQtdeProduto);
             this.tabProdutos.Controls.Add(this.txtQtdeProduto);
             this.tabProdutos.Controls.Add(this.dtgProdutos);
+            this.tabProdutos.Controls.Add(cap_txtValorFatura);
             this.tabProdutos.Controls.Add(this.txtValorFatura);
+            this.tabProdutos.Controls.Add(cap_txtValorTotal);
             this.tabProdutos.Controls.Add(this.txtValorTotal);
+            this.tabProdutos.Controls.Add(cap_txtPrimeiroVencimentoProduto);
             this.tabProdutos.Controls.Add(this.txtPrimeiroVencimentoProduto);
             this.tabProdutos.Controls.Add(this.btnPesquisarProduto);
             this.tabProdutos.Controls.Add(this.btnProdutoAdicionar);
             this.tabServicos.Controls.Add(this.dtgServico);
+            this.tabServicos.Controls.Add(cap_txtServico);
             this.tabServicos.Controls.Add(this.txtServico);
             this.tabServicos.Controls.Add(this.btnPesquisarServico);
             this.tabServicos.Controls.Add(this.btnServicoAdicionar);
-            this.tabServicos.Controls.Add(this.lblServico);
+            this.Controls.Add(this.tabControl);
             this.tabControl.Controls.Add(this.tabConsulta);
+            this.tabControl.Controls.Add(this.tabGeral);
             this.tabControl.Controls.Add(this.tabServicos);
             this.tabControl.Controls.Add(this.tabProdutos);
             this.tabControl.Controls.Add(this.tabAdendos);
             this.tabControl.Controls.Add(this.tabHistorico);
-            this.tabControl.Controls.Add(this.tabGeral);
-            this.Controls.Add(this.tabControl);
             this.dtgHistoricoPagamento.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtgHistoricoPagamento_DataBindingComplete);
             this.btnGerarBoleto.Click += new System.EventHandler(this.btnGerarBoleto_Click);
             this.btnGerarNFSe.Click += new System.EventHandler(this.btnGerarNFSe_Click);
@@ -921,12 +1064,6 @@ namespace VendaBalcao
         private System.Windows.Forms.Button btnFaturaLoc;
         private System.Windows.Forms.Button btnSalvarAdendo;
         private System.Windows.Forms.Button btnAdendoBuscarArquivo;
-        private System.Windows.Forms.Label lblContrato;
-        private System.Windows.Forms.Label lblCliente;
-        private System.Windows.Forms.Label lblServico;
-        private System.Windows.Forms.Label lblValor;
-        private System.Windows.Forms.Label lblPrimeiroVencimento;
-        private System.Windows.Forms.Label lblVencimento;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabGeral;
     }

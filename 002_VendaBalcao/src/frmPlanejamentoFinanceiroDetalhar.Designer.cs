@@ -18,7 +18,7 @@ namespace VendaBalcao
             // lblDocumento
             this.lblDocumento.Name = "lblDocumento";
             this.lblDocumento.Location = new System.Drawing.Point(8, 8);
-            this.lblDocumento.Size = new System.Drawing.Size(110, 15);
+            this.lblDocumento.Size = new System.Drawing.Size(75, 15);
             this.lblDocumento.Text = "Documento";
             this.lblDocumento.Size = new System.Drawing.Size(400, 15);
             // dtgDetalhe
@@ -57,15 +57,15 @@ namespace VendaBalcao
             // lblTotal
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Location = new System.Drawing.Point(8, 235);
-            this.lblTotal.Size = new System.Drawing.Size(110, 15);
+            this.lblTotal.Size = new System.Drawing.Size(47, 15);
             this.lblTotal.Text = "Total";
             // txtTotal
             this.txtTotal.Name = "txtTotal";
-            this.txtTotal.Location = new System.Drawing.Point(124, 235);
+            this.txtTotal.Location = new System.Drawing.Point(61, 235);
             this.txtTotal.Size = new System.Drawing.Size(150, 20);
             // btnSair
             this.btnSair.Name = "btnSair";
-            this.btnSair.Location = new System.Drawing.Point(280, 235);
+            this.btnSair.Location = new System.Drawing.Point(217, 235);
             this.btnSair.Size = new System.Drawing.Size(110, 25);
             this.btnSair.Text = "Sair";
             this.Controls.Add(this.lblDocumento);
