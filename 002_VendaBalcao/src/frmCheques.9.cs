@@ -258,76 +258,76 @@ namespace VendaBalcao
             this.lblEmpConsulta.Text = "Emp Consulta";
             // cboTipoCheque
             this.cboTipoCheque.Name = "cboTipoCheque";
-            this.cboTipoCheque.Location = new System.Drawing.Point(458, 8);
+            this.cboTipoCheque.Location = new System.Drawing.Point(553, 8);
             this.cboTipoCheque.Size = new System.Drawing.Size(150, 21);
             // txtContaDigito
             this.txtContaDigito.Name = "txtContaDigito";
-            this.txtContaDigito.Location = new System.Drawing.Point(614, 8);
+            this.txtContaDigito.Location = new System.Drawing.Point(811, 8);
             this.txtContaDigito.Size = new System.Drawing.Size(150, 20);
             // txtAgencia
             this.txtAgencia.Name = "txtAgencia";
-            this.txtAgencia.Location = new System.Drawing.Point(770, 8);
+            this.txtAgencia.Location = new System.Drawing.Point(75, 39);
             this.txtAgencia.Size = new System.Drawing.Size(150, 20);
             // txtValor
             this.txtValor.Name = "txtValor";
-            this.txtValor.Location = new System.Drawing.Point(8, 39);
+            this.txtValor.Location = new System.Drawing.Point(284, 39);
             this.txtValor.Size = new System.Drawing.Size(150, 20);
             // txtTitular
             this.txtTitular.Name = "txtTitular";
-            this.txtTitular.Location = new System.Drawing.Point(164, 39);
+            this.txtTitular.Location = new System.Drawing.Point(507, 39);
             this.txtTitular.Size = new System.Drawing.Size(150, 20);
             // label23
             this.label23.Name = "label23";
-            this.label23.Location = new System.Drawing.Point(320, 39);
+            this.label23.Location = new System.Drawing.Point(663, 39);
             this.label23.Size = new System.Drawing.Size(40, 15);
-            this.label23.Text = "23";
+            this.label23.Text = "";
             // label22
             this.label22.Name = "label22";
-            this.label22.Location = new System.Drawing.Point(366, 39);
+            this.label22.Location = new System.Drawing.Point(709, 39);
             this.label22.Size = new System.Drawing.Size(40, 15);
-            this.label22.Text = "22";
+            this.label22.Text = "";
             // label13
             this.label13.Name = "label13";
-            this.label13.Location = new System.Drawing.Point(412, 39);
+            this.label13.Location = new System.Drawing.Point(755, 39);
             this.label13.Size = new System.Drawing.Size(40, 15);
-            this.label13.Text = "13";
+            this.label13.Text = "";
             // label10
             this.label10.Name = "label10";
-            this.label10.Location = new System.Drawing.Point(458, 39);
+            this.label10.Location = new System.Drawing.Point(801, 39);
             this.label10.Size = new System.Drawing.Size(40, 15);
-            this.label10.Text = "10";
+            this.label10.Text = "";
             // label9
             this.label9.Name = "label9";
-            this.label9.Location = new System.Drawing.Point(504, 39);
+            this.label9.Location = new System.Drawing.Point(847, 39);
             this.label9.Size = new System.Drawing.Size(40, 15);
-            this.label9.Text = "9";
+            this.label9.Text = "";
             // label8
             this.label8.Name = "label8";
-            this.label8.Location = new System.Drawing.Point(550, 39);
+            this.label8.Location = new System.Drawing.Point(893, 39);
             this.label8.Size = new System.Drawing.Size(40, 15);
-            this.label8.Text = "8";
+            this.label8.Text = "";
             // label2
             this.label2.Name = "label2";
-            this.label2.Location = new System.Drawing.Point(596, 39);
+            this.label2.Location = new System.Drawing.Point(939, 39);
             this.label2.Size = new System.Drawing.Size(40, 15);
-            this.label2.Text = "2";
+            this.label2.Text = "";
             // label6
             this.label6.Name = "label6";
-            this.label6.Location = new System.Drawing.Point(642, 39);
+            this.label6.Location = new System.Drawing.Point(8, 65);
             this.label6.Size = new System.Drawing.Size(40, 15);
-            this.label6.Text = "6";
+            this.label6.Text = "";
             // txtNumCheque
             this.txtNumCheque.Name = "txtNumCheque";
-            this.txtNumCheque.Location = new System.Drawing.Point(688, 39);
+            this.txtNumCheque.Location = new System.Drawing.Point(142, 65);
             this.txtNumCheque.Size = new System.Drawing.Size(150, 20);
             // label11
             this.label11.Name = "label11";
-            this.label11.Location = new System.Drawing.Point(8, 65);
+            this.label11.Location = new System.Drawing.Point(298, 65);
             this.label11.Size = new System.Drawing.Size(40, 15);
-            this.label11.Text = "11";
+            this.label11.Text = "";
             // btnAdicionarCheque
             this.btnAdicionarCheque.Name = "btnAdicionarCheque";
-            this.btnAdicionarCheque.Location = new System.Drawing.Point(54, 65);
+            this.btnAdicionarCheque.Location = new System.Drawing.Point(344, 65);
             this.btnAdicionarCheque.Size = new System.Drawing.Size(124, 25);
             this.btnAdicionarCheque.Text = "Adicionar Cheque";
             // dtGrdInclusaoCheques
@@ -444,7 +444,7 @@ namespace VendaBalcao
             this.label12.Name = "label12";
             this.label12.Location = new System.Drawing.Point(314, 302);
             this.label12.Size = new System.Drawing.Size(40, 15);
-            this.label12.Text = "12";
+            this.label12.Text = "";
             // lblTotalCheques
             this.lblTotalCheques.Name = "lblTotalCheques";
             this.lblTotalCheques.Location = new System.Drawing.Point(360, 302);
@@ -462,30 +462,30 @@ namespace VendaBalcao
             this.tabContasReceber.UseVisualStyleBackColor = true;
             // txtFornecedorFiltro
             this.txtFornecedorFiltro.Name = "txtFornecedorFiltro";
-            this.txtFornecedorFiltro.Location = new System.Drawing.Point(8, 8);
+            this.txtFornecedorFiltro.Location = new System.Drawing.Point(145, 8);
             this.txtFornecedorFiltro.Size = new System.Drawing.Size(150, 20);
             // label17
             this.label17.Name = "label17";
             this.label17.Location = new System.Drawing.Point(469, 302);
             this.label17.Size = new System.Drawing.Size(40, 15);
-            this.label17.Text = "17";
+            this.label17.Text = "";
             // txtNFPagarFiltro
             this.txtNFPagarFiltro.Name = "txtNFPagarFiltro";
-            this.txtNFPagarFiltro.Location = new System.Drawing.Point(164, 8);
+            this.txtNFPagarFiltro.Location = new System.Drawing.Point(417, 8);
             this.txtNFPagarFiltro.Size = new System.Drawing.Size(150, 20);
             // label21
             this.label21.Name = "label21";
             this.label21.Location = new System.Drawing.Point(515, 302);
             this.label21.Size = new System.Drawing.Size(40, 15);
-            this.label21.Text = "21";
+            this.label21.Text = "";
             // label24
             this.label24.Name = "label24";
             this.label24.Location = new System.Drawing.Point(561, 302);
             this.label24.Size = new System.Drawing.Size(40, 15);
-            this.label24.Text = "24";
+            this.label24.Text = "";
             // btnPesqContasPagar
             this.btnPesqContasPagar.Name = "btnPesqContasPagar";
-            this.btnPesqContasPagar.Location = new System.Drawing.Point(320, 8);
+            this.btnPesqContasPagar.Location = new System.Drawing.Point(573, 8);
             this.btnPesqContasPagar.Size = new System.Drawing.Size(131, 25);
             this.btnPesqContasPagar.Text = "Pesq Contas Pagar";
             // dtGrdPesqLancto
@@ -631,7 +631,7 @@ namespace VendaBalcao
             this.label26.Name = "label26";
             this.label26.Location = new System.Drawing.Point(340, 348);
             this.label26.Size = new System.Drawing.Size(40, 15);
-            this.label26.Text = "26";
+            this.label26.Text = "";
             // pcbStatusEncerrado
             this.pcbStatusEncerrado.Name = "pcbStatusEncerrado";
             this.pcbStatusEncerrado.Location = new System.Drawing.Point(386, 348);
@@ -646,7 +646,7 @@ namespace VendaBalcao
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Location = new System.Drawing.Point(542, 348);
             this.groupBox3.Size = new System.Drawing.Size(300, 60);
-            this.groupBox3.Text = "3";
+            this.groupBox3.Text = "";
             // lblTotalTitulosPagar
             this.lblTotalTitulosPagar.Name = "lblTotalTitulosPagar";
             this.lblTotalTitulosPagar.Location = new System.Drawing.Point(8, 245);
@@ -659,44 +659,44 @@ namespace VendaBalcao
             this.lblSaldoPagar.Text = "Saldo Pagar";
             // lblTotalChequesPagto
             this.lblTotalChequesPagto.Name = "lblTotalChequesPagto";
-            this.lblTotalChequesPagto.Location = new System.Drawing.Point(8, 414);
+            this.lblTotalChequesPagto.Location = new System.Drawing.Point(254, 245);
             this.lblTotalChequesPagto.Size = new System.Drawing.Size(145, 15);
             this.lblTotalChequesPagto.Text = "Total Cheques Pagto";
             // label18
             this.label18.Name = "label18";
-            this.label18.Location = new System.Drawing.Point(159, 414);
+            this.label18.Location = new System.Drawing.Point(848, 348);
             this.label18.Size = new System.Drawing.Size(40, 15);
-            this.label18.Text = "18";
+            this.label18.Text = "";
             // txtNFRec
             this.txtNFRec.Name = "txtNFRec";
-            this.txtNFRec.Location = new System.Drawing.Point(8, 8);
+            this.txtNFRec.Location = new System.Drawing.Point(61, 8);
             this.txtNFRec.Size = new System.Drawing.Size(150, 20);
             // label19
             this.label19.Name = "label19";
-            this.label19.Location = new System.Drawing.Point(205, 414);
+            this.label19.Location = new System.Drawing.Point(894, 348);
             this.label19.Size = new System.Drawing.Size(40, 15);
-            this.label19.Text = "19";
+            this.label19.Text = "";
             // txtTituloReceber
             this.txtTituloReceber.Name = "txtTituloReceber";
-            this.txtTituloReceber.Location = new System.Drawing.Point(164, 8);
+            this.txtTituloReceber.Location = new System.Drawing.Point(333, 8);
             this.txtTituloReceber.Size = new System.Drawing.Size(150, 20);
             // txtClienteRecFiltro
             this.txtClienteRecFiltro.Name = "txtClienteRecFiltro";
-            this.txtClienteRecFiltro.Location = new System.Drawing.Point(320, 8);
+            this.txtClienteRecFiltro.Location = new System.Drawing.Point(633, 8);
             this.txtClienteRecFiltro.Size = new System.Drawing.Size(150, 20);
             // label30
             this.label30.Name = "label30";
-            this.label30.Location = new System.Drawing.Point(251, 414);
+            this.label30.Location = new System.Drawing.Point(940, 348);
             this.label30.Size = new System.Drawing.Size(40, 15);
-            this.label30.Text = "30";
+            this.label30.Text = "";
             // label31
             this.label31.Name = "label31";
-            this.label31.Location = new System.Drawing.Point(297, 414);
+            this.label31.Location = new System.Drawing.Point(8, 414);
             this.label31.Size = new System.Drawing.Size(40, 15);
-            this.label31.Text = "31";
+            this.label31.Text = "";
             // panel4
             this.panel4.Name = "panel4";
-            this.panel4.Location = new System.Drawing.Point(343, 414);
+            this.panel4.Location = new System.Drawing.Point(54, 414);
             this.panel4.Size = new System.Drawing.Size(300, 40);
             // dtGrdContasReceber
             this.dtGrdContasReceber.Name = "dtGrdContasReceber";
@@ -794,281 +794,281 @@ namespace VendaBalcao
                 col_dtGrdContasReceber_Id_Bill_Code_Fin});
             // label38
             this.label38.Name = "label38";
-            this.label38.Location = new System.Drawing.Point(649, 414);
+            this.label38.Location = new System.Drawing.Point(360, 414);
             this.label38.Size = new System.Drawing.Size(40, 15);
-            this.label38.Text = "38";
+            this.label38.Text = "";
             // txtDataCheque
             this.txtDataCheque.Name = "txtDataCheque";
-            this.txtDataCheque.Location = new System.Drawing.Point(695, 414);
+            this.txtDataCheque.Location = new System.Drawing.Point(501, 414);
             this.txtDataCheque.Size = new System.Drawing.Size(90, 20);
             this.txtDataCheque.Mask = "00/00/0000";
             this.txtDataCheque.ValidatingType = typeof(System.DateTime);
             // txtDocumento
             this.txtDocumento.Name = "txtDocumento";
-            this.txtDocumento.Location = new System.Drawing.Point(791, 414);
+            this.txtDocumento.Location = new System.Drawing.Point(678, 414);
             this.txtDocumento.Size = new System.Drawing.Size(90, 20);
             // label41
             this.label41.Name = "label41";
-            this.label41.Location = new System.Drawing.Point(887, 414);
+            this.label41.Location = new System.Drawing.Point(774, 414);
             this.label41.Size = new System.Drawing.Size(40, 15);
-            this.label41.Text = "41";
+            this.label41.Text = "";
             // txtDocFornecedorFiltro
             this.txtDocFornecedorFiltro.Name = "txtDocFornecedorFiltro";
-            this.txtDocFornecedorFiltro.Location = new System.Drawing.Point(254, 245);
+            this.txtDocFornecedorFiltro.Location = new System.Drawing.Point(570, 245);
             this.txtDocFornecedorFiltro.Size = new System.Drawing.Size(150, 20);
             // btnPesqFornecedor
             this.btnPesqFornecedor.Name = "btnPesqFornecedor";
-            this.btnPesqFornecedor.Location = new System.Drawing.Point(410, 245);
+            this.btnPesqFornecedor.Location = new System.Drawing.Point(726, 245);
             this.btnPesqFornecedor.Size = new System.Drawing.Size(117, 25);
             this.btnPesqFornecedor.Text = "Pesq Fornecedor";
             // label42
             this.label42.Name = "label42";
-            this.label42.Location = new System.Drawing.Point(8, 460);
+            this.label42.Location = new System.Drawing.Point(820, 414);
             this.label42.Size = new System.Drawing.Size(40, 15);
-            this.label42.Text = "42";
+            this.label42.Text = "";
             // txtDtVctoFiltroAte
             this.txtDtVctoFiltroAte.Name = "txtDtVctoFiltroAte";
-            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(54, 460);
+            this.txtDtVctoFiltroAte.Location = new System.Drawing.Point(131, 276);
             this.txtDtVctoFiltroAte.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroAte.Mask = "00/00/0000";
             this.txtDtVctoFiltroAte.ValidatingType = typeof(System.DateTime);
             // lblVctoConsulta
             this.lblVctoConsulta.Name = "lblVctoConsulta";
-            this.lblVctoConsulta.Location = new System.Drawing.Point(150, 460);
+            this.lblVctoConsulta.Location = new System.Drawing.Point(227, 276);
             this.lblVctoConsulta.Size = new System.Drawing.Size(103, 15);
             this.lblVctoConsulta.Text = "Vcto Consulta";
             // txtDtVctoFiltroDe
             this.txtDtVctoFiltroDe.Name = "txtDtVctoFiltroDe";
-            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(259, 460);
+            this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(452, 276);
             this.txtDtVctoFiltroDe.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoFiltroDe.Mask = "00/00/0000";
             this.txtDtVctoFiltroDe.ValidatingType = typeof(System.DateTime);
             // label15
             this.label15.Name = "label15";
-            this.label15.Location = new System.Drawing.Point(355, 460);
+            this.label15.Location = new System.Drawing.Point(866, 414);
             this.label15.Size = new System.Drawing.Size(40, 15);
-            this.label15.Text = "15";
+            this.label15.Text = "";
             // cboEmpresa
             this.cboEmpresa.Name = "cboEmpresa";
-            this.cboEmpresa.Location = new System.Drawing.Point(401, 460);
+            this.cboEmpresa.Location = new System.Drawing.Point(75, 460);
             this.cboEmpresa.Size = new System.Drawing.Size(150, 21);
             // txtAgenciaDigito
             this.txtAgenciaDigito.Name = "txtAgenciaDigito";
-            this.txtAgenciaDigito.Location = new System.Drawing.Point(557, 460);
+            this.txtAgenciaDigito.Location = new System.Drawing.Point(347, 460);
             this.txtAgenciaDigito.Size = new System.Drawing.Size(150, 20);
             // txtConta
             this.txtConta.Name = "txtConta";
-            this.txtConta.Location = new System.Drawing.Point(713, 460);
+            this.txtConta.Location = new System.Drawing.Point(556, 460);
             this.txtConta.Size = new System.Drawing.Size(150, 20);
             // label27
             this.label27.Name = "label27";
-            this.label27.Location = new System.Drawing.Point(869, 460);
+            this.label27.Location = new System.Drawing.Point(712, 460);
             this.label27.Size = new System.Drawing.Size(40, 15);
-            this.label27.Text = "27";
+            this.label27.Text = "";
             // cboEmpContasPagar
             this.cboEmpContasPagar.Name = "cboEmpContasPagar";
-            this.cboEmpContasPagar.Location = new System.Drawing.Point(533, 245);
+            this.cboEmpContasPagar.Location = new System.Drawing.Point(678, 276);
             this.cboEmpContasPagar.Size = new System.Drawing.Size(150, 21);
             // btnPesqTitulosVinc
             this.btnPesqTitulosVinc.Name = "btnPesqTitulosVinc";
-            this.btnPesqTitulosVinc.Location = new System.Drawing.Point(689, 245);
+            this.btnPesqTitulosVinc.Location = new System.Drawing.Point(834, 276);
             this.btnPesqTitulosVinc.Size = new System.Drawing.Size(131, 25);
             this.btnPesqTitulosVinc.Text = "Pesq Titulos Vinc";
             // btnPesqFuncionario
             this.btnPesqFuncionario.Name = "btnPesqFuncionario";
-            this.btnPesqFuncionario.Location = new System.Drawing.Point(826, 245);
+            this.btnPesqFuncionario.Location = new System.Drawing.Point(8, 307);
             this.btnPesqFuncionario.Size = new System.Drawing.Size(124, 25);
             this.btnPesqFuncionario.Text = "Pesq Funcionario";
             // label43
             this.label43.Name = "label43";
-            this.label43.Location = new System.Drawing.Point(915, 460);
+            this.label43.Location = new System.Drawing.Point(758, 460);
             this.label43.Size = new System.Drawing.Size(40, 15);
-            this.label43.Text = "43";
+            this.label43.Text = "";
             // txtCpfFuncFiltro
             this.txtCpfFuncFiltro.Name = "txtCpfFuncFiltro";
-            this.txtCpfFuncFiltro.Location = new System.Drawing.Point(8, 276);
+            this.txtCpfFuncFiltro.Location = new System.Drawing.Point(261, 307);
             this.txtCpfFuncFiltro.Size = new System.Drawing.Size(150, 20);
             // txtFuncionarioFiltro
             this.txtFuncionarioFiltro.Name = "txtFuncionarioFiltro";
-            this.txtFuncionarioFiltro.Location = new System.Drawing.Point(164, 276);
+            this.txtFuncionarioFiltro.Location = new System.Drawing.Point(561, 307);
             this.txtFuncionarioFiltro.Size = new System.Drawing.Size(150, 20);
             // label44
             this.label44.Name = "label44";
-            this.label44.Location = new System.Drawing.Point(8, 487);
+            this.label44.Location = new System.Drawing.Point(804, 460);
             this.label44.Size = new System.Drawing.Size(40, 15);
-            this.label44.Text = "44";
+            this.label44.Text = "";
             // label45
             this.label45.Name = "label45";
-            this.label45.Location = new System.Drawing.Point(54, 487);
+            this.label45.Location = new System.Drawing.Point(850, 460);
             this.label45.Size = new System.Drawing.Size(40, 15);
-            this.label45.Text = "45";
+            this.label45.Text = "";
             // btnPesqTipoDocto
             this.btnPesqTipoDocto.Name = "btnPesqTipoDocto";
-            this.btnPesqTipoDocto.Location = new System.Drawing.Point(320, 276);
+            this.btnPesqTipoDocto.Location = new System.Drawing.Point(717, 307);
             this.btnPesqTipoDocto.Size = new System.Drawing.Size(117, 25);
             this.btnPesqTipoDocto.Text = "Pesq Tipo Docto";
             // txtTipoDoctoFiltro
             this.txtTipoDoctoFiltro.Name = "txtTipoDoctoFiltro";
-            this.txtTipoDoctoFiltro.Location = new System.Drawing.Point(443, 276);
+            this.txtTipoDoctoFiltro.Location = new System.Drawing.Point(145, 338);
             this.txtTipoDoctoFiltro.Size = new System.Drawing.Size(150, 20);
             // txtTelefone
             this.txtTelefone.Name = "txtTelefone";
-            this.txtTelefone.Location = new System.Drawing.Point(100, 487);
+            this.txtTelefone.Location = new System.Drawing.Point(82, 487);
             this.txtTelefone.Size = new System.Drawing.Size(90, 20);
             // txtDDD
             this.txtDDD.Name = "txtDDD";
-            this.txtDDD.Location = new System.Drawing.Point(196, 487);
+            this.txtDDD.Location = new System.Drawing.Point(224, 487);
             this.txtDDD.Size = new System.Drawing.Size(90, 20);
             // chkUsarSaldo
             this.chkUsarSaldo.Name = "chkUsarSaldo";
-            this.chkUsarSaldo.Location = new System.Drawing.Point(292, 487);
+            this.chkUsarSaldo.Location = new System.Drawing.Point(301, 338);
             this.chkUsarSaldo.Size = new System.Drawing.Size(100, 20);
             this.chkUsarSaldo.Text = "Usar Saldo";
             // chkMarcarTodos
             this.chkMarcarTodos.Name = "chkMarcarTodos";
-            this.chkMarcarTodos.Location = new System.Drawing.Point(398, 487);
+            this.chkMarcarTodos.Location = new System.Drawing.Point(407, 338);
             this.chkMarcarTodos.Size = new System.Drawing.Size(114, 20);
             this.chkMarcarTodos.Text = "Marcar Todos";
             // Tipo
             this.Tipo.Name = "Tipo";
-            this.Tipo.Location = new System.Drawing.Point(518, 487);
+            this.Tipo.Location = new System.Drawing.Point(320, 487);
             this.Tipo.Size = new System.Drawing.Size(40, 15);
             this.Tipo.Text = "Tipo";
             // cboTipo
             this.cboTipo.Name = "cboTipo";
-            this.cboTipo.Location = new System.Drawing.Point(564, 487);
+            this.cboTipo.Location = new System.Drawing.Point(366, 487);
             this.cboTipo.Size = new System.Drawing.Size(150, 21);
             // label54
             this.label54.Name = "label54";
-            this.label54.Location = new System.Drawing.Point(720, 487);
+            this.label54.Location = new System.Drawing.Point(522, 487);
             this.label54.Size = new System.Drawing.Size(40, 15);
-            this.label54.Text = "54";
+            this.label54.Text = "";
             // label56
             this.label56.Name = "label56";
-            this.label56.Location = new System.Drawing.Point(766, 487);
+            this.label56.Location = new System.Drawing.Point(568, 487);
             this.label56.Size = new System.Drawing.Size(40, 15);
-            this.label56.Text = "56";
+            this.label56.Text = "";
             // label57
             this.label57.Name = "label57";
-            this.label57.Location = new System.Drawing.Point(812, 487);
+            this.label57.Location = new System.Drawing.Point(614, 487);
             this.label57.Size = new System.Drawing.Size(40, 15);
-            this.label57.Text = "57";
+            this.label57.Text = "";
             // label55
             this.label55.Name = "label55";
-            this.label55.Location = new System.Drawing.Point(8, 514);
+            this.label55.Location = new System.Drawing.Point(660, 487);
             this.label55.Size = new System.Drawing.Size(40, 15);
-            this.label55.Text = "55";
+            this.label55.Text = "";
             // btnPesquisar
             this.btnPesquisar.Name = "btnPesquisar";
-            this.btnPesquisar.Location = new System.Drawing.Point(54, 514);
+            this.btnPesquisar.Location = new System.Drawing.Point(706, 487);
             this.btnPesquisar.Size = new System.Drawing.Size(110, 25);
             this.btnPesquisar.Text = "Pesquisar";
             // txtDepositante1
             this.txtDepositante1.Name = "txtDepositante1";
-            this.txtDepositante1.Location = new System.Drawing.Point(170, 514);
+            this.txtDepositante1.Location = new System.Drawing.Point(110, 518);
             this.txtDepositante1.Size = new System.Drawing.Size(150, 20);
             // label1
             this.label1.Name = "label1";
-            this.label1.Location = new System.Drawing.Point(326, 514);
+            this.label1.Location = new System.Drawing.Point(266, 518);
             this.label1.Size = new System.Drawing.Size(40, 15);
-            this.label1.Text = "1";
+            this.label1.Text = "";
             // txtDepositante
             this.txtDepositante.Name = "txtDepositante";
-            this.txtDepositante.Location = new System.Drawing.Point(372, 514);
+            this.txtDepositante.Location = new System.Drawing.Point(407, 518);
             this.txtDepositante.Size = new System.Drawing.Size(150, 20);
             // label3
             this.label3.Name = "label3";
-            this.label3.Location = new System.Drawing.Point(528, 514);
+            this.label3.Location = new System.Drawing.Point(563, 518);
             this.label3.Size = new System.Drawing.Size(40, 15);
-            this.label3.Text = "3";
+            this.label3.Text = "";
             // label5
             this.label5.Name = "label5";
-            this.label5.Location = new System.Drawing.Point(574, 514);
+            this.label5.Location = new System.Drawing.Point(609, 518);
             this.label5.Size = new System.Drawing.Size(40, 15);
-            this.label5.Text = "5";
+            this.label5.Text = "";
             // txtDataDeposito1
             this.txtDataDeposito1.Name = "txtDataDeposito1";
-            this.txtDataDeposito1.Location = new System.Drawing.Point(620, 514);
+            this.txtDataDeposito1.Location = new System.Drawing.Point(771, 518);
             this.txtDataDeposito1.Size = new System.Drawing.Size(90, 20);
             this.txtDataDeposito1.Mask = "00/00/0000";
             this.txtDataDeposito1.ValidatingType = typeof(System.DateTime);
             // label7
             this.label7.Name = "label7";
-            this.label7.Location = new System.Drawing.Point(716, 514);
+            this.label7.Location = new System.Drawing.Point(867, 518);
             this.label7.Size = new System.Drawing.Size(40, 15);
-            this.label7.Text = "7";
+            this.label7.Text = "";
             // txtDataDeposito
             this.txtDataDeposito.Name = "txtDataDeposito";
-            this.txtDataDeposito.Location = new System.Drawing.Point(762, 514);
+            this.txtDataDeposito.Location = new System.Drawing.Point(117, 544);
             this.txtDataDeposito.Size = new System.Drawing.Size(90, 20);
             this.txtDataDeposito.Mask = "00/00/0000";
             this.txtDataDeposito.ValidatingType = typeof(System.DateTime);
             // label16
             this.label16.Name = "label16";
-            this.label16.Location = new System.Drawing.Point(8, 545);
+            this.label16.Location = new System.Drawing.Point(213, 544);
             this.label16.Size = new System.Drawing.Size(40, 15);
-            this.label16.Text = "16";
+            this.label16.Text = "";
             // txtComplemento
             this.txtComplemento.Name = "txtComplemento";
-            this.txtComplemento.Location = new System.Drawing.Point(54, 545);
+            this.txtComplemento.Location = new System.Drawing.Point(354, 544);
             this.txtComplemento.Size = new System.Drawing.Size(150, 20);
             // label29
             this.label29.Name = "label29";
-            this.label29.Location = new System.Drawing.Point(210, 545);
+            this.label29.Location = new System.Drawing.Point(510, 544);
             this.label29.Size = new System.Drawing.Size(40, 15);
-            this.label29.Text = "29";
+            this.label29.Text = "";
             // cboDevolvido1
             this.cboDevolvido1.Name = "cboDevolvido1";
-            this.cboDevolvido1.Location = new System.Drawing.Point(256, 545);
+            this.cboDevolvido1.Location = new System.Drawing.Point(644, 544);
             this.cboDevolvido1.Size = new System.Drawing.Size(150, 21);
             // label25
             this.label25.Name = "label25";
-            this.label25.Location = new System.Drawing.Point(412, 545);
+            this.label25.Location = new System.Drawing.Point(800, 544);
             this.label25.Size = new System.Drawing.Size(40, 15);
-            this.label25.Text = "25";
+            this.label25.Text = "";
             // cboDevolvido
             this.cboDevolvido.Name = "cboDevolvido";
-            this.cboDevolvido.Location = new System.Drawing.Point(458, 545);
+            this.cboDevolvido.Location = new System.Drawing.Point(89, 571);
             this.cboDevolvido.Size = new System.Drawing.Size(150, 21);
             // label85
             this.label85.Name = "label85";
-            this.label85.Location = new System.Drawing.Point(614, 545);
+            this.label85.Location = new System.Drawing.Point(245, 571);
             this.label85.Size = new System.Drawing.Size(40, 15);
-            this.label85.Text = "85";
+            this.label85.Text = "";
             // cboBanco
             this.cboBanco.Name = "cboBanco";
-            this.cboBanco.Location = new System.Drawing.Point(660, 545);
+            this.cboBanco.Location = new System.Drawing.Point(344, 571);
             this.cboBanco.Size = new System.Drawing.Size(150, 21);
             // rdbPrimeiroDep
             this.rdbPrimeiroDep.Name = "rdbPrimeiroDep";
-            this.rdbPrimeiroDep.Location = new System.Drawing.Point(816, 545);
+            this.rdbPrimeiroDep.Location = new System.Drawing.Point(500, 571);
             this.rdbPrimeiroDep.Size = new System.Drawing.Size(114, 20);
             this.rdbPrimeiroDep.Text = "Primeiro Dep";
             // rdbSegundoDep
             this.rdbSegundoDep.Name = "rdbSegundoDep";
-            this.rdbSegundoDep.Location = new System.Drawing.Point(8, 572);
+            this.rdbSegundoDep.Location = new System.Drawing.Point(620, 571);
             this.rdbSegundoDep.Size = new System.Drawing.Size(107, 20);
             this.rdbSegundoDep.Text = "Segundo Dep";
             // groupBox1
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(121, 572);
+            this.groupBox1.Location = new System.Drawing.Point(8, 598);
             this.groupBox1.Size = new System.Drawing.Size(300, 60);
-            this.groupBox1.Text = "1";
+            this.groupBox1.Text = "";
             // label14
             this.label14.Name = "label14";
-            this.label14.Location = new System.Drawing.Point(427, 572);
+            this.label14.Location = new System.Drawing.Point(314, 598);
             this.label14.Size = new System.Drawing.Size(40, 15);
-            this.label14.Text = "14";
+            this.label14.Text = "";
             // label20
             this.label20.Name = "label20";
-            this.label20.Location = new System.Drawing.Point(473, 572);
+            this.label20.Location = new System.Drawing.Point(360, 598);
             this.label20.Size = new System.Drawing.Size(40, 15);
-            this.label20.Text = "20";
+            this.label20.Text = "";
             // label28
             this.label28.Name = "label28";
-            this.label28.Location = new System.Drawing.Point(519, 572);
+            this.label28.Location = new System.Drawing.Point(406, 598);
             this.label28.Size = new System.Drawing.Size(40, 15);
-            this.label28.Text = "28";
+            this.label28.Text = "";
             // lblTotalTitulosRec
             this.lblTotalTitulosRec.Name = "lblTotalTitulosRec";
             this.lblTotalTitulosRec.Location = new System.Drawing.Point(8, 240);
@@ -1086,247 +1086,404 @@ namespace VendaBalcao
             this.lblTotalChequesRec.Text = "Total Cheques Rec";
             // label39
             this.label39.Name = "label39";
-            this.label39.Location = new System.Drawing.Point(565, 572);
+            this.label39.Location = new System.Drawing.Point(452, 598);
             this.label39.Size = new System.Drawing.Size(40, 15);
-            this.label39.Text = "39";
+            this.label39.Text = "";
             // cboTipoClienteRec
             this.cboTipoClienteRec.Name = "cboTipoClienteRec";
-            this.cboTipoClienteRec.Location = new System.Drawing.Point(363, 240);
+            this.cboTipoClienteRec.Location = new System.Drawing.Point(493, 240);
             this.cboTipoClienteRec.Size = new System.Drawing.Size(150, 21);
             this.cboTipoClienteRec.Items.AddRange(new object[] { "Física", "Jurídica" });
             // txtDocClienteRecFiltro
             this.txtDocClienteRecFiltro.Name = "txtDocClienteRecFiltro";
-            this.txtDocClienteRecFiltro.Location = new System.Drawing.Point(519, 240);
+            this.txtDocClienteRecFiltro.Location = new System.Drawing.Point(821, 240);
             this.txtDocClienteRecFiltro.Size = new System.Drawing.Size(90, 20);
             // label40
             this.label40.Name = "label40";
-            this.label40.Location = new System.Drawing.Point(611, 572);
+            this.label40.Location = new System.Drawing.Point(498, 598);
             this.label40.Size = new System.Drawing.Size(40, 15);
-            this.label40.Text = "40";
+            this.label40.Text = "";
             // label46
             this.label46.Name = "label46";
-            this.label46.Location = new System.Drawing.Point(657, 572);
+            this.label46.Location = new System.Drawing.Point(544, 598);
             this.label46.Size = new System.Drawing.Size(40, 15);
-            this.label46.Text = "46";
+            this.label46.Text = "";
             // cboEmpContasReceber
             this.cboEmpContasReceber.Name = "cboEmpContasReceber";
-            this.cboEmpContasReceber.Location = new System.Drawing.Point(615, 240);
+            this.cboEmpContasReceber.Location = new System.Drawing.Point(152, 267);
             this.cboEmpContasReceber.Size = new System.Drawing.Size(150, 21);
             // btnPesqRecVinc
             this.btnPesqRecVinc.Name = "btnPesqRecVinc";
-            this.btnPesqRecVinc.Location = new System.Drawing.Point(771, 240);
+            this.btnPesqRecVinc.Location = new System.Drawing.Point(308, 267);
             this.btnPesqRecVinc.Size = new System.Drawing.Size(110, 25);
             this.btnPesqRecVinc.Text = "Pesq Rec Vinc";
             // btnPesqRec
             this.btnPesqRec.Name = "btnPesqRec";
-            this.btnPesqRec.Location = new System.Drawing.Point(8, 271);
+            this.btnPesqRec.Location = new System.Drawing.Point(424, 267);
             this.btnPesqRec.Size = new System.Drawing.Size(110, 25);
             this.btnPesqRec.Text = "Pesq Rec";
             // label47
             this.label47.Name = "label47";
-            this.label47.Location = new System.Drawing.Point(703, 572);
+            this.label47.Location = new System.Drawing.Point(590, 598);
             this.label47.Size = new System.Drawing.Size(40, 15);
-            this.label47.Text = "47";
+            this.label47.Text = "";
             // txtDtVctoRecAte
             this.txtDtVctoRecAte.Name = "txtDtVctoRecAte";
-            this.txtDtVctoRecAte.Location = new System.Drawing.Point(124, 271);
+            this.txtDtVctoRecAte.Location = new System.Drawing.Point(642, 267);
             this.txtDtVctoRecAte.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoRecAte.Mask = "00/00/0000";
             this.txtDtVctoRecAte.ValidatingType = typeof(System.DateTime);
             // label48
             this.label48.Name = "label48";
-            this.label48.Location = new System.Drawing.Point(749, 572);
+            this.label48.Location = new System.Drawing.Point(636, 598);
             this.label48.Size = new System.Drawing.Size(40, 15);
-            this.label48.Text = "48";
+            this.label48.Text = "";
             // txtDtVctoRecDe
             this.txtDtVctoRecDe.Name = "txtDtVctoRecDe";
-            this.txtDtVctoRecDe.Location = new System.Drawing.Point(220, 271);
+            this.txtDtVctoRecDe.Location = new System.Drawing.Point(833, 267);
             this.txtDtVctoRecDe.Size = new System.Drawing.Size(90, 20);
             this.txtDtVctoRecDe.Mask = "00/00/0000";
             this.txtDtVctoRecDe.ValidatingType = typeof(System.DateTime);
             // btnPesqContas
             this.btnPesqContas.Name = "btnPesqContas";
-            this.btnPesqContas.Location = new System.Drawing.Point(795, 572);
+            this.btnPesqContas.Location = new System.Drawing.Point(682, 598);
             this.btnPesqContas.Size = new System.Drawing.Size(110, 25);
             this.btnPesqContas.Text = "Pesq Contas";
             // btnPesqCliente
             this.btnPesqCliente.Name = "btnPesqCliente";
-            this.btnPesqCliente.Location = new System.Drawing.Point(316, 271);
+            this.btnPesqCliente.Location = new System.Drawing.Point(8, 298);
             this.btnPesqCliente.Size = new System.Drawing.Size(110, 25);
             this.btnPesqCliente.Text = "Pesq Cliente";
             // label37
             this.label37.Name = "label37";
-            this.label37.Location = new System.Drawing.Point(911, 572);
+            this.label37.Location = new System.Drawing.Point(798, 598);
             this.label37.Size = new System.Drawing.Size(40, 15);
-            this.label37.Text = "37";
+            this.label37.Text = "";
             // pictureBox5
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Location = new System.Drawing.Point(957, 572);
+            this.pictureBox5.Location = new System.Drawing.Point(844, 598);
             this.pictureBox5.Size = new System.Drawing.Size(20, 20);
             this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label4
             this.label4.Name = "label4";
-            this.label4.Location = new System.Drawing.Point(8, 638);
+            this.label4.Location = new System.Drawing.Point(870, 598);
             this.label4.Size = new System.Drawing.Size(40, 15);
-            this.label4.Text = "4";
+            this.label4.Text = "";
             // pictureBox3
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Location = new System.Drawing.Point(54, 638);
+            this.pictureBox3.Location = new System.Drawing.Point(916, 598);
             this.pictureBox3.Size = new System.Drawing.Size(20, 20);
             this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // groupBox2
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Location = new System.Drawing.Point(80, 638);
+            this.groupBox2.Location = new System.Drawing.Point(8, 664);
             this.groupBox2.Size = new System.Drawing.Size(300, 60);
-            this.groupBox2.Text = "2";
+            this.groupBox2.Text = "";
             // label32
             this.label32.Name = "label32";
-            this.label32.Location = new System.Drawing.Point(386, 638);
+            this.label32.Location = new System.Drawing.Point(314, 664);
             this.label32.Size = new System.Drawing.Size(40, 15);
-            this.label32.Text = "32";
+            this.label32.Text = "";
             // pictureBox1
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Location = new System.Drawing.Point(432, 638);
+            this.pictureBox1.Location = new System.Drawing.Point(360, 664);
             this.pictureBox1.Size = new System.Drawing.Size(20, 20);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label33
             this.label33.Name = "label33";
-            this.label33.Location = new System.Drawing.Point(458, 638);
+            this.label33.Location = new System.Drawing.Point(386, 664);
             this.label33.Size = new System.Drawing.Size(40, 15);
-            this.label33.Text = "33";
+            this.label33.Text = "";
             // pictureBox2
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Location = new System.Drawing.Point(504, 638);
+            this.pictureBox2.Location = new System.Drawing.Point(432, 664);
             this.pictureBox2.Size = new System.Drawing.Size(20, 20);
             this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // pictureBox6
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Location = new System.Drawing.Point(530, 638);
+            this.pictureBox6.Location = new System.Drawing.Point(458, 664);
             this.pictureBox6.Size = new System.Drawing.Size(20, 20);
             this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label34
             this.label34.Name = "label34";
-            this.label34.Location = new System.Drawing.Point(556, 638);
+            this.label34.Location = new System.Drawing.Point(484, 664);
             this.label34.Size = new System.Drawing.Size(40, 15);
-            this.label34.Text = "34";
+            this.label34.Text = "";
             // pictureBox7
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Location = new System.Drawing.Point(602, 638);
+            this.pictureBox7.Location = new System.Drawing.Point(530, 664);
             this.pictureBox7.Size = new System.Drawing.Size(20, 20);
             this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // label35
             this.label35.Name = "label35";
-            this.label35.Location = new System.Drawing.Point(628, 638);
+            this.label35.Location = new System.Drawing.Point(556, 664);
             this.label35.Size = new System.Drawing.Size(40, 15);
-            this.label35.Text = "35";
+            this.label35.Text = "";
             // chkUsarSaldoRec
             this.chkUsarSaldoRec.Name = "chkUsarSaldoRec";
-            this.chkUsarSaldoRec.Location = new System.Drawing.Point(432, 271);
+            this.chkUsarSaldoRec.Location = new System.Drawing.Point(124, 298);
             this.chkUsarSaldoRec.Size = new System.Drawing.Size(128, 20);
             this.chkUsarSaldoRec.Text = "Usar Saldo Rec";
             // chkPendentesPagar
             this.chkPendentesPagar.Name = "chkPendentesPagar";
-            this.chkPendentesPagar.Location = new System.Drawing.Point(599, 276);
+            this.chkPendentesPagar.Location = new System.Drawing.Point(527, 338);
             this.chkPendentesPagar.Size = new System.Drawing.Size(135, 20);
             this.chkPendentesPagar.Text = "Pendentes Pagar";
             // lblDescTotalTitCP
             this.lblDescTotalTitCP.Name = "lblDescTotalTitCP";
-            this.lblDescTotalTitCP.Location = new System.Drawing.Point(674, 638);
+            this.lblDescTotalTitCP.Location = new System.Drawing.Point(668, 338);
             this.lblDescTotalTitCP.Size = new System.Drawing.Size(131, 15);
             this.lblDescTotalTitCP.Text = "Desc Total Tit CP";
             // lblTotalTituloCQ
             this.lblTotalTituloCQ.Name = "lblTotalTituloCQ";
-            this.lblTotalTituloCQ.Location = new System.Drawing.Point(811, 638);
+            this.lblTotalTituloCQ.Location = new System.Drawing.Point(602, 664);
             this.lblTotalTituloCQ.Size = new System.Drawing.Size(117, 15);
             this.lblTotalTituloCQ.Text = "Total Titulo CQ";
             // btnVincular
             this.btnVincular.Name = "btnVincular";
-            this.btnVincular.Location = new System.Drawing.Point(740, 276);
+            this.btnVincular.Location = new System.Drawing.Point(805, 338);
             this.btnVincular.Size = new System.Drawing.Size(110, 25);
             this.btnVincular.Text = "Vincular";
             // lblDescSaldo
             this.lblDescSaldo.Name = "lblDescSaldo";
-            this.lblDescSaldo.Location = new System.Drawing.Point(8, 704);
+            this.lblDescSaldo.Location = new System.Drawing.Point(725, 664);
             this.lblDescSaldo.Size = new System.Drawing.Size(82, 15);
             this.lblDescSaldo.Text = "Desc Saldo";
             // lblSaldoCQ
             this.lblSaldoCQ.Name = "lblSaldoCQ";
-            this.lblSaldoCQ.Location = new System.Drawing.Point(96, 704);
+            this.lblSaldoCQ.Location = new System.Drawing.Point(813, 664);
             this.lblSaldoCQ.Size = new System.Drawing.Size(68, 15);
             this.lblSaldoCQ.Text = "Saldo CQ";
             // txtJuro
             this.txtJuro.Name = "txtJuro";
-            this.txtJuro.Location = new System.Drawing.Point(54, 307);
+            this.txtJuro.Location = new System.Drawing.Point(54, 369);
             this.txtJuro.Size = new System.Drawing.Size(150, 20);
             // txtJuroCred
             this.txtJuroCred.Name = "txtJuroCred";
-            this.txtJuroCred.Location = new System.Drawing.Point(647, 271);
+            this.txtJuroCred.Location = new System.Drawing.Point(339, 298);
             this.txtJuroCred.Size = new System.Drawing.Size(150, 20);
             // txtObservacao
             this.txtObservacao.Name = "txtObservacao";
-            this.txtObservacao.Location = new System.Drawing.Point(258, 704);
+            this.txtObservacao.Location = new System.Drawing.Point(96, 730);
             this.txtObservacao.Size = new System.Drawing.Size(150, 20);
             // ckJuroCredor
             this.ckJuroCredor.Name = "ckJuroCredor";
-            this.ckJuroCredor.Location = new System.Drawing.Point(803, 271);
+            this.ckJuroCredor.Location = new System.Drawing.Point(495, 298);
             this.ckJuroCredor.Size = new System.Drawing.Size(107, 20);
             this.ckJuroCredor.Text = "Juro Credor";
             // ckJuroFornecedor
             this.ckJuroFornecedor.Name = "ckJuroFornecedor";
-            this.ckJuroFornecedor.Location = new System.Drawing.Point(210, 307);
+            this.ckJuroFornecedor.Location = new System.Drawing.Point(210, 369);
             this.ckJuroFornecedor.Size = new System.Drawing.Size(135, 20);
             this.ckJuroFornecedor.Text = "Juro Fornecedor";
             // checkpagamento
             this.checkpagamento.Name = "checkpagamento";
-            this.checkpagamento.Location = new System.Drawing.Point(351, 307);
+            this.checkpagamento.Location = new System.Drawing.Point(351, 369);
             this.checkpagamento.Size = new System.Drawing.Size(128, 20);
             this.checkpagamento.Text = "checkpagamento";
             // txtNomeFuncLanctoFiltro
             this.txtNomeFuncLanctoFiltro.Name = "txtNomeFuncLanctoFiltro";
-            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(664, 307);
+            this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(664, 369);
             this.txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // txtCpfFuncLanctoFiltro
             this.txtCpfFuncLanctoFiltro.Name = "txtCpfFuncLanctoFiltro";
-            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(180, 333);
+            this.txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(180, 395);
             this.txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(150, 20);
             // btnSalvar
             this.btnSalvar.Name = "btnSalvar";
-            this.btnSalvar.Location = new System.Drawing.Point(414, 704);
+            this.btnSalvar.Location = new System.Drawing.Point(252, 730);
             this.btnSalvar.Size = new System.Drawing.Size(110, 25);
             this.btnSalvar.Text = "Salvar";
             // btnPesquisarContasPagar
             this.btnPesquisarContasPagar.Name = "btnPesquisarContasPagar";
-            this.btnPesquisarContasPagar.Location = new System.Drawing.Point(336, 333);
+            this.btnPesquisarContasPagar.Location = new System.Drawing.Point(336, 395);
             this.btnPesquisarContasPagar.Size = new System.Drawing.Size(166, 25);
             this.btnPesquisarContasPagar.Text = "Pesquisar Contas Pagar";
+            var cap_cboTipoCheque = new System.Windows.Forms.Label();
+            cap_cboTipoCheque.Location = new System.Drawing.Point(458, 11);
+            cap_cboTipoCheque.Size = new System.Drawing.Size(89, 15);
+            cap_cboTipoCheque.Text = "Tipo Cheque";
+            var cap_txtContaDigito = new System.Windows.Forms.Label();
+            cap_txtContaDigito.Location = new System.Drawing.Point(709, 11);
+            cap_txtContaDigito.Size = new System.Drawing.Size(96, 15);
+            cap_txtContaDigito.Text = "Conta Digito";
+            var cap_txtAgencia = new System.Windows.Forms.Label();
+            cap_txtAgencia.Location = new System.Drawing.Point(8, 42);
+            cap_txtAgencia.Size = new System.Drawing.Size(61, 15);
+            cap_txtAgencia.Text = "Agencia";
+            var cap_txtValor = new System.Windows.Forms.Label();
+            cap_txtValor.Location = new System.Drawing.Point(231, 42);
+            cap_txtValor.Size = new System.Drawing.Size(47, 15);
+            cap_txtValor.Text = "Valor";
+            var cap_txtTitular = new System.Windows.Forms.Label();
+            cap_txtTitular.Location = new System.Drawing.Point(440, 42);
+            cap_txtTitular.Size = new System.Drawing.Size(61, 15);
+            cap_txtTitular.Text = "Titular";
+            var cap_txtNumCheque = new System.Windows.Forms.Label();
+            cap_txtNumCheque.Location = new System.Drawing.Point(54, 68);
+            cap_txtNumCheque.Size = new System.Drawing.Size(82, 15);
+            cap_txtNumCheque.Text = "Num Cheque";
+            var cap_txtDataCheque = new System.Windows.Forms.Label();
+            cap_txtDataCheque.Location = new System.Drawing.Point(406, 417);
+            cap_txtDataCheque.Size = new System.Drawing.Size(89, 15);
+            cap_txtDataCheque.Text = "Data Cheque";
+            var cap_txtDocumento = new System.Windows.Forms.Label();
+            cap_txtDocumento.Location = new System.Drawing.Point(597, 417);
+            cap_txtDocumento.Size = new System.Drawing.Size(75, 15);
+            cap_txtDocumento.Text = "Documento";
+            var cap_cboEmpresa = new System.Windows.Forms.Label();
+            cap_cboEmpresa.Location = new System.Drawing.Point(8, 463);
+            cap_cboEmpresa.Size = new System.Drawing.Size(61, 15);
+            cap_cboEmpresa.Text = "Empresa";
+            var cap_txtAgenciaDigito = new System.Windows.Forms.Label();
+            cap_txtAgenciaDigito.Location = new System.Drawing.Point(231, 463);
+            cap_txtAgenciaDigito.Size = new System.Drawing.Size(110, 15);
+            cap_txtAgenciaDigito.Text = "Agencia Digito";
+            var cap_txtConta = new System.Windows.Forms.Label();
+            cap_txtConta.Location = new System.Drawing.Point(503, 463);
+            cap_txtConta.Size = new System.Drawing.Size(47, 15);
+            cap_txtConta.Text = "Conta";
+            var cap_txtTelefone = new System.Windows.Forms.Label();
+            cap_txtTelefone.Location = new System.Drawing.Point(8, 490);
+            cap_txtTelefone.Size = new System.Drawing.Size(68, 15);
+            cap_txtTelefone.Text = "Telefone";
+            var cap_txtDDD = new System.Windows.Forms.Label();
+            cap_txtDDD.Location = new System.Drawing.Point(178, 490);
+            cap_txtDDD.Size = new System.Drawing.Size(40, 15);
+            cap_txtDDD.Text = "DDD";
+            var cap_txtDepositante1 = new System.Windows.Forms.Label();
+            cap_txtDepositante1.Location = new System.Drawing.Point(8, 521);
+            cap_txtDepositante1.Size = new System.Drawing.Size(96, 15);
+            cap_txtDepositante1.Text = "Depositante1";
+            var cap_txtDepositante = new System.Windows.Forms.Label();
+            cap_txtDepositante.Location = new System.Drawing.Point(312, 521);
+            cap_txtDepositante.Size = new System.Drawing.Size(89, 15);
+            cap_txtDepositante.Text = "Depositante";
+            var cap_txtDataDeposito1 = new System.Windows.Forms.Label();
+            cap_txtDataDeposito1.Location = new System.Drawing.Point(655, 521);
+            cap_txtDataDeposito1.Size = new System.Drawing.Size(110, 15);
+            cap_txtDataDeposito1.Text = "Data Deposito1";
+            var cap_txtDataDeposito = new System.Windows.Forms.Label();
+            cap_txtDataDeposito.Location = new System.Drawing.Point(8, 547);
+            cap_txtDataDeposito.Size = new System.Drawing.Size(103, 15);
+            cap_txtDataDeposito.Text = "Data Deposito";
+            var cap_txtComplemento = new System.Windows.Forms.Label();
+            cap_txtComplemento.Location = new System.Drawing.Point(259, 547);
+            cap_txtComplemento.Size = new System.Drawing.Size(89, 15);
+            cap_txtComplemento.Text = "Complemento";
+            var cap_cboDevolvido1 = new System.Windows.Forms.Label();
+            cap_cboDevolvido1.Location = new System.Drawing.Point(556, 547);
+            cap_cboDevolvido1.Size = new System.Drawing.Size(82, 15);
+            cap_cboDevolvido1.Text = "Devolvido1";
+            var cap_cboDevolvido = new System.Windows.Forms.Label();
+            cap_cboDevolvido.Location = new System.Drawing.Point(8, 574);
+            cap_cboDevolvido.Size = new System.Drawing.Size(75, 15);
+            cap_cboDevolvido.Text = "Devolvido";
+            var cap_cboBanco = new System.Windows.Forms.Label();
+            cap_cboBanco.Location = new System.Drawing.Point(291, 574);
+            cap_cboBanco.Size = new System.Drawing.Size(47, 15);
+            cap_cboBanco.Text = "Banco";
             var cap_txtObservacao = new System.Windows.Forms.Label();
-            cap_txtObservacao.Location = new System.Drawing.Point(170, 707);
+            cap_txtObservacao.Location = new System.Drawing.Point(8, 733);
             cap_txtObservacao.Size = new System.Drawing.Size(82, 15);
             cap_txtObservacao.Text = "Observacao";
+            var cap_txtFornecedorFiltro = new System.Windows.Forms.Label();
+            cap_txtFornecedorFiltro.Location = new System.Drawing.Point(8, 11);
+            cap_txtFornecedorFiltro.Size = new System.Drawing.Size(131, 15);
+            cap_txtFornecedorFiltro.Text = "Fornecedor Filtro";
+            var cap_txtNFPagarFiltro = new System.Windows.Forms.Label();
+            cap_txtNFPagarFiltro.Location = new System.Drawing.Point(301, 11);
+            cap_txtNFPagarFiltro.Size = new System.Drawing.Size(110, 15);
+            cap_txtNFPagarFiltro.Text = "NFPagar Filtro";
+            var cap_txtDocFornecedorFiltro = new System.Windows.Forms.Label();
+            cap_txtDocFornecedorFiltro.Location = new System.Drawing.Point(405, 248);
+            cap_txtDocFornecedorFiltro.Size = new System.Drawing.Size(159, 15);
+            cap_txtDocFornecedorFiltro.Text = "Doc Fornecedor Filtro";
+            var cap_txtDtVctoFiltroAte = new System.Windows.Forms.Label();
+            cap_txtDtVctoFiltroAte.Location = new System.Drawing.Point(8, 279);
+            cap_txtDtVctoFiltroAte.Size = new System.Drawing.Size(117, 15);
+            cap_txtDtVctoFiltroAte.Text = "Vcto Filtro Ate";
+            var cap_txtDtVctoFiltroDe = new System.Windows.Forms.Label();
+            cap_txtDtVctoFiltroDe.Location = new System.Drawing.Point(336, 279);
+            cap_txtDtVctoFiltroDe.Size = new System.Drawing.Size(110, 15);
+            cap_txtDtVctoFiltroDe.Text = "Vcto Filtro De";
+            var cap_cboEmpContasPagar = new System.Windows.Forms.Label();
+            cap_cboEmpContasPagar.Location = new System.Drawing.Point(548, 279);
+            cap_cboEmpContasPagar.Size = new System.Drawing.Size(124, 15);
+            cap_cboEmpContasPagar.Text = "Emp Contas Pagar";
+            var cap_txtCpfFuncFiltro = new System.Windows.Forms.Label();
+            cap_txtCpfFuncFiltro.Location = new System.Drawing.Point(138, 310);
+            cap_txtCpfFuncFiltro.Size = new System.Drawing.Size(117, 15);
+            cap_txtCpfFuncFiltro.Text = "Cpf Func Filtro";
+            var cap_txtFuncionarioFiltro = new System.Windows.Forms.Label();
+            cap_txtFuncionarioFiltro.Location = new System.Drawing.Point(417, 310);
+            cap_txtFuncionarioFiltro.Size = new System.Drawing.Size(138, 15);
+            cap_txtFuncionarioFiltro.Text = "Funcionario Filtro";
+            var cap_txtTipoDoctoFiltro = new System.Windows.Forms.Label();
+            cap_txtTipoDoctoFiltro.Location = new System.Drawing.Point(8, 341);
+            cap_txtTipoDoctoFiltro.Size = new System.Drawing.Size(131, 15);
+            cap_txtTipoDoctoFiltro.Text = "Tipo Docto Filtro";
             var cap_txtJuro = new System.Windows.Forms.Label();
-            cap_txtJuro.Location = new System.Drawing.Point(8, 310);
+            cap_txtJuro.Location = new System.Drawing.Point(8, 372);
             cap_txtJuro.Size = new System.Drawing.Size(40, 15);
             cap_txtJuro.Text = "Juro";
             var cap_txtNomeFuncLanctoFiltro = new System.Windows.Forms.Label();
-            cap_txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(485, 310);
+            cap_txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(485, 372);
             cap_txtNomeFuncLanctoFiltro.Size = new System.Drawing.Size(173, 15);
             cap_txtNomeFuncLanctoFiltro.Text = "Nome Func Lancto Filtro";
             var cap_txtCpfFuncLanctoFiltro = new System.Windows.Forms.Label();
-            cap_txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(8, 336);
+            cap_txtCpfFuncLanctoFiltro.Location = new System.Drawing.Point(8, 398);
             cap_txtCpfFuncLanctoFiltro.Size = new System.Drawing.Size(166, 15);
             cap_txtCpfFuncLanctoFiltro.Text = "Cpf Func Lancto Filtro";
+            var cap_txtNFRec = new System.Windows.Forms.Label();
+            cap_txtNFRec.Location = new System.Drawing.Point(8, 11);
+            cap_txtNFRec.Size = new System.Drawing.Size(47, 15);
+            cap_txtNFRec.Text = "NFRec";
+            var cap_txtTituloReceber = new System.Windows.Forms.Label();
+            cap_txtTituloReceber.Location = new System.Drawing.Point(217, 11);
+            cap_txtTituloReceber.Size = new System.Drawing.Size(110, 15);
+            cap_txtTituloReceber.Text = "Titulo Receber";
+            var cap_txtClienteRecFiltro = new System.Windows.Forms.Label();
+            cap_txtClienteRecFiltro.Location = new System.Drawing.Point(489, 11);
+            cap_txtClienteRecFiltro.Size = new System.Drawing.Size(138, 15);
+            cap_txtClienteRecFiltro.Text = "Cliente Rec Filtro";
+            var cap_cboTipoClienteRec = new System.Windows.Forms.Label();
+            cap_cboTipoClienteRec.Location = new System.Drawing.Point(363, 243);
+            cap_cboTipoClienteRec.Size = new System.Drawing.Size(124, 15);
+            cap_cboTipoClienteRec.Text = "Tipo Cliente Rec";
+            var cap_txtDocClienteRecFiltro = new System.Windows.Forms.Label();
+            cap_txtDocClienteRecFiltro.Location = new System.Drawing.Point(649, 243);
+            cap_txtDocClienteRecFiltro.Size = new System.Drawing.Size(166, 15);
+            cap_txtDocClienteRecFiltro.Text = "Doc Cliente Rec Filtro";
+            var cap_cboEmpContasReceber = new System.Windows.Forms.Label();
+            cap_cboEmpContasReceber.Location = new System.Drawing.Point(8, 270);
+            cap_cboEmpContasReceber.Size = new System.Drawing.Size(138, 15);
+            cap_cboEmpContasReceber.Text = "Emp Contas Receber";
+            var cap_txtDtVctoRecAte = new System.Windows.Forms.Label();
+            cap_txtDtVctoRecAte.Location = new System.Drawing.Point(540, 270);
+            cap_txtDtVctoRecAte.Size = new System.Drawing.Size(96, 15);
+            cap_txtDtVctoRecAte.Text = "Vcto Rec Ate";
+            var cap_txtDtVctoRecDe = new System.Windows.Forms.Label();
+            cap_txtDtVctoRecDe.Location = new System.Drawing.Point(738, 270);
+            cap_txtDtVctoRecDe.Size = new System.Drawing.Size(89, 15);
+            cap_txtDtVctoRecDe.Text = "Vcto Rec De";
             var cap_txtJuroCred = new System.Windows.Forms.Label();
-            cap_txtJuroCred.Location = new System.Drawing.Point(566, 274);
+            cap_txtJuroCred.Location = new System.Drawing.Point(258, 301);
             cap_txtJuroCred.Size = new System.Drawing.Size(75, 15);
             cap_txtJuroCred.Text = "Juro Cred";
             this.tabDadosCheque.Controls.Add(this.btnSair);
             this.tabDadosCheque.Controls.Add(this.btnLimpar);
             this.tabDadosCheque.Controls.Add(this.btnNovo);
             this.tabDadosCheque.Controls.Add(this.lblEmpConsulta);
+            this.tabDadosCheque.Controls.Add(cap_cboTipoCheque);
             this.tabDadosCheque.Controls.Add(this.cboTipoCheque);
+            this.tabDadosCheque.Controls.Add(cap_txtContaDigito);
             this.tabDadosCheque.Controls.Add(this.txtContaDigito);
+            this.tabDadosCheque.Controls.Add(cap_txtAgencia);
             this.tabDadosCheque.Controls.Add(this.txtAgencia);
+            this.tabDadosCheque.Controls.Add(cap_txtValor);
             this.tabDadosCheque.Controls.Add(this.txtValor);
+            this.tabDadosCheque.Controls.Add(cap_txtTitular);
             this.tabDadosCheque.Controls.Add(this.txtTitular);
             this.tabDadosCheque.Controls.Add(this.label23);
             this.tabDadosCheque.Controls.Add(this.label22);
@@ -1336,6 +1493,7 @@ namespace VendaBalcao
             this.tabDadosCheque.Controls.Add(this.label8);
             this.tabDadosCheque.Controls.Add(this.label2);
             this.tabDadosCheque.Controls.Add(this.label6);
+            this.tabDadosCheque.Controls.Add(cap_txtNumCheque);
             this.tabDadosCheque.Controls.Add(this.txtNumCheque);
             this.tabDadosCheque.Controls.Add(this.label11);
             this.tabDadosCheque.Controls.Add(this.btnAdicionarCheque);
@@ -1353,32 +1511,33 @@ namespace VendaBalcao
             this.tabDadosCheque.Controls.Add(this.pcbStatusEncerrado);
             this.tabDadosCheque.Controls.Add(this.lblStatusEncerrado);
             this.tabDadosCheque.Controls.Add(this.groupBox3);
-            this.tabDadosCheque.Controls.Add(this.lblTotalChequesPagto);
             this.tabDadosCheque.Controls.Add(this.label18);
             this.tabDadosCheque.Controls.Add(this.label19);
             this.tabDadosCheque.Controls.Add(this.label30);
             this.tabDadosCheque.Controls.Add(this.label31);
             this.tabDadosCheque.Controls.Add(this.panel4);
             this.tabDadosCheque.Controls.Add(this.label38);
+            this.tabDadosCheque.Controls.Add(cap_txtDataCheque);
             this.tabDadosCheque.Controls.Add(this.txtDataCheque);
+            this.tabDadosCheque.Controls.Add(cap_txtDocumento);
             this.tabDadosCheque.Controls.Add(this.txtDocumento);
             this.tabDadosCheque.Controls.Add(this.label41);
             this.tabDadosCheque.Controls.Add(this.label42);
-            this.tabDadosCheque.Controls.Add(this.txtDtVctoFiltroAte);
-            this.tabDadosCheque.Controls.Add(this.lblVctoConsulta);
-            this.tabDadosCheque.Controls.Add(this.txtDtVctoFiltroDe);
             this.tabDadosCheque.Controls.Add(this.label15);
+            this.tabDadosCheque.Controls.Add(cap_cboEmpresa);
             this.tabDadosCheque.Controls.Add(this.cboEmpresa);
+            this.tabDadosCheque.Controls.Add(cap_txtAgenciaDigito);
             this.tabDadosCheque.Controls.Add(this.txtAgenciaDigito);
+            this.tabDadosCheque.Controls.Add(cap_txtConta);
             this.tabDadosCheque.Controls.Add(this.txtConta);
             this.tabDadosCheque.Controls.Add(this.label27);
             this.tabDadosCheque.Controls.Add(this.label43);
             this.tabDadosCheque.Controls.Add(this.label44);
             this.tabDadosCheque.Controls.Add(this.label45);
+            this.tabDadosCheque.Controls.Add(cap_txtTelefone);
             this.tabDadosCheque.Controls.Add(this.txtTelefone);
+            this.tabDadosCheque.Controls.Add(cap_txtDDD);
             this.tabDadosCheque.Controls.Add(this.txtDDD);
-            this.tabDadosCheque.Controls.Add(this.chkUsarSaldo);
-            this.tabDadosCheque.Controls.Add(this.chkMarcarTodos);
             this.tabDadosCheque.Controls.Add(this.Tipo);
             this.tabDadosCheque.Controls.Add(this.cboTipo);
             this.tabDadosCheque.Controls.Add(this.label54);
@@ -1386,21 +1545,29 @@ namespace VendaBalcao
             this.tabDadosCheque.Controls.Add(this.label57);
             this.tabDadosCheque.Controls.Add(this.label55);
             this.tabDadosCheque.Controls.Add(this.btnPesquisar);
+            this.tabDadosCheque.Controls.Add(cap_txtDepositante1);
             this.tabDadosCheque.Controls.Add(this.txtDepositante1);
             this.tabDadosCheque.Controls.Add(this.label1);
+            this.tabDadosCheque.Controls.Add(cap_txtDepositante);
             this.tabDadosCheque.Controls.Add(this.txtDepositante);
             this.tabDadosCheque.Controls.Add(this.label3);
             this.tabDadosCheque.Controls.Add(this.label5);
+            this.tabDadosCheque.Controls.Add(cap_txtDataDeposito1);
             this.tabDadosCheque.Controls.Add(this.txtDataDeposito1);
             this.tabDadosCheque.Controls.Add(this.label7);
+            this.tabDadosCheque.Controls.Add(cap_txtDataDeposito);
             this.tabDadosCheque.Controls.Add(this.txtDataDeposito);
             this.tabDadosCheque.Controls.Add(this.label16);
+            this.tabDadosCheque.Controls.Add(cap_txtComplemento);
             this.tabDadosCheque.Controls.Add(this.txtComplemento);
             this.tabDadosCheque.Controls.Add(this.label29);
+            this.tabDadosCheque.Controls.Add(cap_cboDevolvido1);
             this.tabDadosCheque.Controls.Add(this.cboDevolvido1);
             this.tabDadosCheque.Controls.Add(this.label25);
+            this.tabDadosCheque.Controls.Add(cap_cboDevolvido);
             this.tabDadosCheque.Controls.Add(this.cboDevolvido);
             this.tabDadosCheque.Controls.Add(this.label85);
+            this.tabDadosCheque.Controls.Add(cap_cboBanco);
             this.tabDadosCheque.Controls.Add(this.cboBanco);
             this.tabDadosCheque.Controls.Add(this.rdbPrimeiroDep);
             this.tabDadosCheque.Controls.Add(this.rdbSegundoDep);
@@ -1427,7 +1594,6 @@ namespace VendaBalcao
             this.tabDadosCheque.Controls.Add(this.label34);
             this.tabDadosCheque.Controls.Add(this.pictureBox7);
             this.tabDadosCheque.Controls.Add(this.label35);
-            this.tabDadosCheque.Controls.Add(this.lblDescTotalTitCP);
             this.tabDadosCheque.Controls.Add(this.lblTotalTituloCQ);
             this.tabDadosCheque.Controls.Add(this.lblDescSaldo);
             this.tabDadosCheque.Controls.Add(this.lblSaldoCQ);
@@ -1438,22 +1604,38 @@ namespace VendaBalcao
             this.tabControleCheques.Controls.Add(this.tabDadosCheque);
             this.tabControleCheques.Controls.Add(this.tabContasPagar);
             this.tabControleCheques.Controls.Add(this.tabContasReceber);
+            this.tabContasPagar.Controls.Add(cap_txtFornecedorFiltro);
             this.tabContasPagar.Controls.Add(this.txtFornecedorFiltro);
+            this.tabContasPagar.Controls.Add(cap_txtNFPagarFiltro);
             this.tabContasPagar.Controls.Add(this.txtNFPagarFiltro);
             this.tabContasPagar.Controls.Add(this.btnPesqContasPagar);
             this.tabContasPagar.Controls.Add(this.dtGrdPesqLancto);
             this.tabContasPagar.Controls.Add(this.lblTotalTitulosPagar);
             this.tabContasPagar.Controls.Add(this.lblSaldoPagar);
+            this.tabContasPagar.Controls.Add(this.lblTotalChequesPagto);
+            this.tabContasPagar.Controls.Add(cap_txtDocFornecedorFiltro);
             this.tabContasPagar.Controls.Add(this.txtDocFornecedorFiltro);
             this.tabContasPagar.Controls.Add(this.btnPesqFornecedor);
+            this.tabContasPagar.Controls.Add(cap_txtDtVctoFiltroAte);
+            this.tabContasPagar.Controls.Add(this.txtDtVctoFiltroAte);
+            this.tabContasPagar.Controls.Add(this.lblVctoConsulta);
+            this.tabContasPagar.Controls.Add(cap_txtDtVctoFiltroDe);
+            this.tabContasPagar.Controls.Add(this.txtDtVctoFiltroDe);
+            this.tabContasPagar.Controls.Add(cap_cboEmpContasPagar);
             this.tabContasPagar.Controls.Add(this.cboEmpContasPagar);
             this.tabContasPagar.Controls.Add(this.btnPesqTitulosVinc);
             this.tabContasPagar.Controls.Add(this.btnPesqFuncionario);
+            this.tabContasPagar.Controls.Add(cap_txtCpfFuncFiltro);
             this.tabContasPagar.Controls.Add(this.txtCpfFuncFiltro);
+            this.tabContasPagar.Controls.Add(cap_txtFuncionarioFiltro);
             this.tabContasPagar.Controls.Add(this.txtFuncionarioFiltro);
             this.tabContasPagar.Controls.Add(this.btnPesqTipoDocto);
+            this.tabContasPagar.Controls.Add(cap_txtTipoDoctoFiltro);
             this.tabContasPagar.Controls.Add(this.txtTipoDoctoFiltro);
+            this.tabContasPagar.Controls.Add(this.chkUsarSaldo);
+            this.tabContasPagar.Controls.Add(this.chkMarcarTodos);
             this.tabContasPagar.Controls.Add(this.chkPendentesPagar);
+            this.tabContasPagar.Controls.Add(this.lblDescTotalTitCP);
             this.tabContasPagar.Controls.Add(this.btnVincular);
             this.tabContasPagar.Controls.Add(cap_txtJuro);
             this.tabContasPagar.Controls.Add(this.txtJuro);
@@ -1464,19 +1646,27 @@ namespace VendaBalcao
             this.tabContasPagar.Controls.Add(cap_txtCpfFuncLanctoFiltro);
             this.tabContasPagar.Controls.Add(this.txtCpfFuncLanctoFiltro);
             this.tabContasPagar.Controls.Add(this.btnPesquisarContasPagar);
+            this.tabContasReceber.Controls.Add(cap_txtNFRec);
             this.tabContasReceber.Controls.Add(this.txtNFRec);
+            this.tabContasReceber.Controls.Add(cap_txtTituloReceber);
             this.tabContasReceber.Controls.Add(this.txtTituloReceber);
+            this.tabContasReceber.Controls.Add(cap_txtClienteRecFiltro);
             this.tabContasReceber.Controls.Add(this.txtClienteRecFiltro);
             this.tabContasReceber.Controls.Add(this.dtGrdContasReceber);
             this.tabContasReceber.Controls.Add(this.lblTotalTitulosRec);
             this.tabContasReceber.Controls.Add(this.lblSaldoRec);
             this.tabContasReceber.Controls.Add(this.lblTotalChequesRec);
+            this.tabContasReceber.Controls.Add(cap_cboTipoClienteRec);
             this.tabContasReceber.Controls.Add(this.cboTipoClienteRec);
+            this.tabContasReceber.Controls.Add(cap_txtDocClienteRecFiltro);
             this.tabContasReceber.Controls.Add(this.txtDocClienteRecFiltro);
+            this.tabContasReceber.Controls.Add(cap_cboEmpContasReceber);
             this.tabContasReceber.Controls.Add(this.cboEmpContasReceber);
             this.tabContasReceber.Controls.Add(this.btnPesqRecVinc);
             this.tabContasReceber.Controls.Add(this.btnPesqRec);
+            this.tabContasReceber.Controls.Add(cap_txtDtVctoRecAte);
             this.tabContasReceber.Controls.Add(this.txtDtVctoRecAte);
+            this.tabContasReceber.Controls.Add(cap_txtDtVctoRecDe);
             this.tabContasReceber.Controls.Add(this.txtDtVctoRecDe);
             this.tabContasReceber.Controls.Add(this.btnPesqCliente);
             this.tabContasReceber.Controls.Add(this.chkUsarSaldoRec);
