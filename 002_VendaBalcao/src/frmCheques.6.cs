@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Componentes;
 using DrasaZa.business;
 using DrasaZa.controller;
 using System.Collections.Generic;
@@ -73,7 +72,7 @@ namespace VendaBalcao
                     // during a link with a balance.
                     if (lstContasPagar.Count > 0)
                         lstContasPagarPedentes.AddRange(lstContasPagar.Where(c => c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Baixado).ToString() &&
-                                                        c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Estornado).ToString()));
+                                                        c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Cancelado_por_estorno).ToString()));
                 }
 
                 lstContasPagar = new List<ContasPagar>();

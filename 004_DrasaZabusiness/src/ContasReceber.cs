@@ -91,7 +91,7 @@ namespace DrasaZa.business
         private string _nosso_numero;
         private string _num_cheque;
         private string _numero_documento;
-        private int? _numr_controle_banco;
+        private long? _numr_controle_banco;
         private string _numr_dupl;
         private string _numr_dupl_com_like;
         private string _numr_nfe;
@@ -678,7 +678,7 @@ namespace DrasaZa.business
             set { _numero_documento = value; }
         }
 
-        public int? numr_controle_banco
+        public long? numr_controle_banco
         {
             get { return _numr_controle_banco; }
             set { _numr_controle_banco = value; }
@@ -1080,6 +1080,39 @@ namespace DrasaZa.business
         /// <summary>
         /// Instalment of the title, e.g. "1/3".
         /// </summary>
+        /// <summary>
+        /// Status of a receivable title, stored as its number in status.
+        /// </summary>
+        public enum StatusDuplicata
+        {
+            Aberto = 1,
+            Baixado = 2,
+            Cancelado = 3,
+            Baixado_Parcialmente = 4,
+            Estornado = 5,
+            Renegociado = 6,
+            Acordada = 7,
+            Postergada = 8,
+            Efetivado = 9,
+            Especial = 10,
+            Outros = 11
+        }
+
+        /// <summary>
+        /// Report grouping options, numbered like ContasPagar.TipoQuebraRelatorio.
+        /// </summary>
+        public enum TipoQuebraRelatorio
+        {
+            Sem_Quebra = 1,
+            Centro_Custo = 2,
+            Centro_Custo_e_Sub_Centro_Custo = 3,
+            Cliente = 4,
+            Forma_Pagamento = 5,
+            PorTitulo = 6
+        }
+
+        private string _parcela;
+
         public string parcela
         {
             get { return _parcela; }
@@ -1089,6 +1122,8 @@ namespace DrasaZa.business
         /// <summary>
         /// Additional information printed on the bank slip.
         /// </summary>
+        private string _inf_complementar;
+
         public string inf_complementar
         {
             get { return _inf_complementar; }
@@ -1103,6 +1138,27 @@ namespace DrasaZa.business
             CentroCusto = 3,
             CentroCustoSub = 4,
             FormaPagto = 5
+        private bool _selecionar;
+
+        public bool selecionar
+        {
+            get { return _selecionar; }
+            set { _selecionar = value; }
+        }
+
+        /// <summary>
+        /// The digits of numr_dupl as a number (0 when it has none), so titles sort numerically.
+        /// </summary>
+        public long numr_dupl_only_number
+        {
+            get
+            {
+                string digitos = string.Empty;
+                foreach (char c in _numr_dupl ?? string.Empty)
+                    if (char.IsDigit(c)) digitos += c;
+                long numero;
+                return long.TryParse(digitos, out numero) ? numero : 0;
+            }
         }
     }
 }

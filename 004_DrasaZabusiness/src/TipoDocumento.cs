@@ -99,6 +99,7 @@ namespace DrasaZa.business
 
         /// <summary>
         /// Income or expense group of a document type; receita_despesa holds its number as text.
+        /// Kind of a document type: receivable (Receita) or payable (Despesa); filters carry the number.
         /// </summary>
         public enum ReceitaDespesa
         {
@@ -108,6 +109,7 @@ namespace DrasaZa.business
 
         /// <summary>
         /// Filter by the code of one document type.
+        /// A filter for one document type by its code.
         /// </summary>
         public TipoDocumento(int? cod_tipo_doc)
         {
