@@ -1076,43 +1076,11 @@ namespace DrasaZa.business
 
         private string _parcela;
         private string _inf_complementar;
+        private bool _selecionar;
 
         /// <summary>
         /// Instalment of the title, e.g. "1/3".
         /// </summary>
-        /// <summary>
-        /// Status of a receivable title, stored as its number in status.
-        /// </summary>
-        public enum StatusDuplicata
-        {
-            Aberto = 1,
-            Baixado = 2,
-            Cancelado = 3,
-            Baixado_Parcialmente = 4,
-            Estornado = 5,
-            Renegociado = 6,
-            Acordada = 7,
-            Postergada = 8,
-            Efetivado = 9,
-            Especial = 10,
-            Outros = 11
-        }
-
-        /// <summary>
-        /// Report grouping options, numbered like ContasPagar.TipoQuebraRelatorio.
-        /// </summary>
-        public enum TipoQuebraRelatorio
-        {
-            Sem_Quebra = 1,
-            Centro_Custo = 2,
-            Centro_Custo_e_Sub_Centro_Custo = 3,
-            Cliente = 4,
-            Forma_Pagamento = 5,
-            PorTitulo = 6
-        }
-
-        private string _parcela;
-
         public string parcela
         {
             get { return _parcela; }
@@ -1122,23 +1090,11 @@ namespace DrasaZa.business
         /// <summary>
         /// Additional information printed on the bank slip.
         /// </summary>
-        private string _inf_complementar;
-
         public string inf_complementar
         {
             get { return _inf_complementar; }
             set { _inf_complementar = value; }
         }
-
-        /// <summary>Grouping of the receivables list report (frmRelContasReceberLista picks its layout by it).</summary>
-        public enum TipoQuebraRelatorio
-        {
-            SemQuebra = 1,
-            Cliente = 2,
-            CentroCusto = 3,
-            CentroCustoSub = 4,
-            FormaPagto = 5
-        private bool _selecionar;
 
         public bool selecionar
         {
@@ -1159,6 +1115,37 @@ namespace DrasaZa.business
                 long numero;
                 return long.TryParse(digitos, out numero) ? numero : 0;
             }
+        }
+
+        /// <summary>
+        /// Status of a receivable title, stored as its number in status.
+        /// </summary>
+        public enum StatusDuplicata
+        {
+            Aberto = 1,
+            Baixado = 2,
+            Cancelado = 3,
+            Baixado_Parcialmente = 4,
+            Estornado = 5,
+            Renegociado = 6,
+            Acordada = 7,
+            Postergada = 8,
+            Efetivado = 9,
+            Especial = 10,
+            Outros = 11
+        }
+
+        /// <summary>
+        /// Grouping of the receivables list report, numbered like ContasPagar.TipoQuebraRelatorio.
+        /// </summary>
+        public enum TipoQuebraRelatorio
+        {
+            SemQuebra = 1,
+            CentroCusto = 2,
+            CentroCustoSub = 3,
+            Cliente = 4,
+            FormaPagto = 5,
+            PorTitulo = 6
         }
     }
 }
