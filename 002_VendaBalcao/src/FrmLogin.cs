@@ -138,6 +138,7 @@ namespace VendaBalcao
                 _controle_limite_credito = oEmpresa.controla_limite_credito;
                 _qtde_nf_permitida = iQtdeNf;
                 _login = oUsuarioLogado.login_user.Trim();
+                UsuarioCurrent.Instance.Usuario = oUsuarioLogado;
             }
             catch (Exception err)
             {

@@ -118,7 +118,7 @@ namespace VendaBalcao
             Utilitario.Instance.CarregaComboBoxEmpresa(cboEmpresaRem);
             cboEmpresaRem.SelectedValue = _CodEmp;
             Utilitario.Instance.CarregaComboBoxBanco(cboBancoRem, _CodEmp);
-            Utilitario.Instance.CarregaComboBoxModalidade(cboModalidadeRem);
+            Utilitario.Instance.CarregaComboBoxModalidade(cboModalidadeRem, null, null);
             cboStatusRem.SelectedIndex = 0;//ABERTO
             cboStatusRemessa.SelectedIndex = 0;//ABERTO
 

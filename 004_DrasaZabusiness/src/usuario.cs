@@ -266,5 +266,15 @@ namespace DrasaZa.business
             get { return _nome_grupo; }
             set { _nome_grupo = value; }
         }
+    
+        /// <summary>
+        /// Employee (colaborador) the user is, recorded as the author of changes.
+        /// </summary>
+        private int? _Id_Colaborador;
+        public int? Id_Colaborador
+        {
+            get { return _Id_Colaborador; }
+            set { _Id_Colaborador = value; }
+        }
     }
 }
