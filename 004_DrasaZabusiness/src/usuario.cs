@@ -209,6 +209,16 @@ namespace DrasaZa.business
         public Int32? status { get; set; }
         public string ip_acesso { get; set; }
         public int? fk_adm_cli { get; set; }
+
+        /// <summary>
+        /// Employee (colaborador) the user is, recorded as the author of changes.
+        /// </summary>
+        private int? _Id_Colaborador;
+        public int? Id_Colaborador
+        {
+            get { return _Id_Colaborador; }
+            set { _Id_Colaborador = value; }
+        }
     }
 
     /// <summary>
@@ -265,16 +275,6 @@ namespace DrasaZa.business
         {
             get { return _nome_grupo; }
             set { _nome_grupo = value; }
-        }
-    
-        /// <summary>
-        /// Employee (colaborador) the user is, recorded as the author of changes.
-        /// </summary>
-        private int? _Id_Colaborador;
-        public int? Id_Colaborador
-        {
-            get { return _Id_Colaborador; }
-            set { _Id_Colaborador = value; }
         }
     }
 }
