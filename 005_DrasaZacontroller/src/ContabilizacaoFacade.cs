@@ -150,8 +150,8 @@ namespace DrasaZa.controller
             {
                 // The six parameters must keep the names PR_CONTABILIZACAO_LISTAR expects, the
                 // same set ListaContabilizacao sends. Values go in as they stand: a null here is
-                // not turned into DBNull.Value the way it is in ListaContabilizacao. ADO.NET does
-                // not send a parameter whose Value is null as SQL NULL.
+                // not turned into DBNull.Value here the way it is in ListaContabilizacao; the data
+                // layer sends it as NULL.
                 objSqlParameter = new SqlParameter[6];
                 objSqlParameter[0] = new SqlParameter("@flag_tipo_pesquisa", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.flag_tipo_pesquisa;

@@ -60,8 +60,7 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@nome_fant_forn", SqlDbType.VarChar);
                 // Only the fantasy name and the CNPJ go through StringToDbNull. The other values
                 // are assigned as they are, so a null there stays a CLR null rather than
-                // DBNull.Value. ADO.NET does not send a parameter whose Value is null, so the
-                // procedure falls back to its own default for it, or fails if it declares none.
+                // DBNull.Value until the data layer sends it as NULL.
                 objSqlParameter[1].Value = UtilitarioDBNull.Instance.StringToDbNull(objVO.nome_fant_forn);                
 
                 objSqlParameter[2] = new SqlParameter("@razao_soc_forn", SqlDbType.VarChar);

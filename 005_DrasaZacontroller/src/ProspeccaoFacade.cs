@@ -57,8 +57,8 @@ namespace DrasaZa.controller
                 // indica o tamanho da Coleção de Parametro de acordo com o tamanho da colunas do objeto de parametros da procedure
                 _objSqlParameter = new SqlParameter[14];
 
-                // Each value is assigned as it stands, with no DBNull substitution; a null
-                // property leaves the parameter valueless, unlike the report method below.
+                // Each value is assigned as it stands, with no DBNull substitution here; the data
+                // layer sends a null property as NULL.
                 _objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.VarChar) { Value = objVo.FkCodEmp };
                 _objSqlParameter[1] = new SqlParameter("@cod_prospeccao", SqlDbType.Int) { Value = objVo.CodProspeccao };
                 _objSqlParameter[2] = new SqlParameter("@razao_social_prospeccao", SqlDbType.VarChar) { Value = objVo.RazaoSocialProspeccao };

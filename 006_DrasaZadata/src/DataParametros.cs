@@ -5,8 +5,9 @@ using System.Data.SqlClient;
 namespace DrasaZa.data
 {
     /// <summary>
-    /// Anexa os parâmetros a um comando como vieram: um parâmetro de entrada com valor null
-    /// não leva valor (a procedure usa o seu padrão); posições vazias do vetor são ignoradas.
+    /// Anexa os parâmetros a um comando. Parâmetro de entrada com valor null vai como
+    /// DBNull.Value (senão o SqlClient nem o envia e a procedure não o recebe);
+    /// posições vazias do vetor são ignoradas.
     /// </summary>
     internal static class DataParametros
     {
@@ -19,6 +20,12 @@ namespace DrasaZa.data
             {
                 if (p == null)
                     continue;
+                // O mesmo vetor pode ter sido usado por um comando anterior.
+                if (p.Value == null &&
+                    (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput))
+                {
+                    p.Value = DBNull.Value;
+                }
                 command.Parameters.Add(p);
             }
         }

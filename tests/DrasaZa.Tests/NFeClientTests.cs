@@ -1,11 +1,10 @@
 using System;
-using System.Threading;
-using uninfe.br.com.jallemex.nfe;
 using Xunit;
 
 namespace DrasaZa.Tests
 {
-    // The NFe web service client (001) against the web service stand-in (stubs/NFeService).
+    // The NFe web service client (001) run through its example against the web service stand-in (stubs/NFeService),
+    // in a process of its own as the README runs it.
     public class NFeClientTests : IDisposable
     {
         const int Port = 18085;
@@ -13,8 +12,7 @@ namespace DrasaZa.Tests
 
         public NFeClientTests()
         {
-            service = RepoPaths.Start("dotnet", "stubs/NFeService/bin/Debug/NFeService.dll " + Port);
-            Thread.Sleep(1500);
+            service = RepoPaths.StartStandIn("NFeService", Port);
         }
 
         public void Dispose()
@@ -23,19 +21,15 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void StoredControlRecordIsReadBackAndAnUnknownInvoiceIsNull()
+        public void StoredControlRecordIsReadBackAndAnUnknownInvoiceIsNotFound()
         {
-            var ws = new wsNFe { Url = "http://127.0.0.1:" + Port + "/wsNFe.asmx" };
-            ws.AtualizaGNFEControl(new GNFE_NF_Control
-            {
-                cod_empresa = 1, numr_nf = 55, numr_serie = "1", item = 1, cod_acao = "AUT",
-                numr_protocolo = "135240000000055", situacao = "100", fk_adm_cli = 7, data_process = new DateTime(2024, 2, 1),
-            });
+            var p = RepoPaths.Start("mono", "001_uninfebrcomjallemexnfe/example/bin/Debug/UninfeExample.exe http://127.0.0.1:" + Port + "/wsNFe.asmx");
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
 
-            var lido = ws.ListGnfeControl(1, 55, "1", 7);
-            Assert.Equal("135240000000055", lido.numr_protocolo);
-            Assert.Equal("AUT", lido.cod_acao);
-            Assert.Null(ws.ListGnfeControl(1, 56, "1", 7));
+            Assert.Contains("ListGnfeControl -> empresa 1, NF 1234/1", output);
+            Assert.Contains("protocolo 135240000012345", output);
+            Assert.Contains("ListGnfeControl(NF 9999) -> nenhum registro", output);
         }
     }
 }

@@ -18,6 +18,17 @@ namespace DrasaZa.Tests
             }
         }
 
+        // Starts a stand-in (dotnet stubs/<name>/bin/Debug/<name>.dll port) and waits until it says it is listening.
+        public static Process StartStandIn(string name, int port)
+        {
+            var p = Start("dotnet", "stubs/" + name + "/bin/Debug/" + name + ".dll " + port);
+            var ready = new System.Threading.ManualResetEvent(false);
+            p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
+            p.BeginOutputReadLine();
+            ready.WaitOne(30000);
+            return p;
+        }
+
         public static Process Start(string file, string args, bool redirectInput = false)
         {
             var psi = new ProcessStartInfo(file, args)
