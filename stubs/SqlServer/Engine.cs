@@ -135,6 +135,13 @@ namespace SqlServerStandIn
                 case Kind.UpdateOnly:
                 {
                     string entity = string.Join("_", words.Take(v));
+                    if (kind == Kind.Upsert && v > 1 && words[v - 1] == "FIXAS" && ps.Any(p => p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase)))
+                    {   // a title whose installments come packed in relacao_ parameters: one row each in the entity without FIXAS
+                        entity = string.Join("_", words.Take(v - 1));
+                        if (inTransaction) SaveInstallments(db, name, entity, ps, outcome);
+                        else Atomically(db, () => SaveInstallments(db, name, entity, ps, outcome));
+                        break;
+                    }
                     if (inTransaction) Save(db, name, entity, kind, ps, outcome);
                     else Atomically(db, () => Save(db, name, entity, kind, ps, outcome));
                     break;
@@ -345,6 +352,66 @@ namespace SqlServerStandIn
             if (resultParam != null && resultParam.Output) outcome.Outputs[resultParam.Name] = FromStore(result);
         }
 
+        /// <summary>PR_…_FIXAS_SALVAR: the relacao_X parameters hold one value of X per installment ('|' between them,
+        /// "--##--" for none; dates yyyyMMdd, decimals with '.'). Each installment is a row of the title's values
+        /// and its own, keyed by the title's code (numbered when new) and cod_dupl; the title's other rows go.</summary>
+        void SaveInstallments(SqliteConnection db, string proc, string entity, List<Param> ps, Outcome outcome)
+        {
+            var head = ps.Where(p => !p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase)).ToList();
+            var packed = ps.Where(p => p.Value != null && p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase))
+                .ToDictionary(p => p.Name.Substring(8), p => Codec.ToText(p.Value).Split('|'), StringComparer.OrdinalIgnoreCase);
+            int count = packed.TryGetValue("cod_dupl", out var codes) ? codes.Length : packed.Values.Select(a => a.Length).DefaultIfEmpty(0).Max();
+            var rows = new List<List<Param>>();
+            for (int i = 0; i < count; i++)
+            {
+                var row = head.Where(p => !packed.ContainsKey(p.Name)).ToList();
+                foreach (var kv in packed)
+                {
+                    string s = i < kv.Value.Length ? kv.Value[i].Trim() : null;
+                    if (s == "--##--" || s == "") s = null;
+                    var q = new Param { Name = kv.Key, Value = s, Type = TypeInfo.NVarChar(false) };
+                    string n = kv.Key.ToLowerInvariant();
+                    if (s != null && (n.StartsWith("data_") || n.StartsWith("dt_")) &&
+                        DateTime.TryParseExact(s, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
+                    { q.Value = d; q.Type = TypeInfo.DateTimN(); }
+                    else if (s != null && (n.StartsWith("valor_") || n.StartsWith("vlr_")) &&
+                        double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var x))
+                    { q.Value = x; q.Type = TypeInfo.FltN(); }
+                    else if (s != null && (n.StartsWith("cod_") || n.StartsWith("fk_")) && long.TryParse(s, out var k))
+                    { q.Value = k; q.Type = TypeInfo.IntN(4); }
+                    row.Add(q);
+                }
+                rows.Add(row);
+            }
+            string table = EnsureTable(db, entity, rows.Count > 0 ? rows[0] : head);
+            string key = ResolveKey(proc, entity, head).Match.FirstOrDefault() ?? "id";
+            EnsureColumn(db, table, key, TypeInfo.IntN(4));
+            EnsureColumn(db, table, "cod_dupl", TypeInfo.IntN(4));
+            object id = head.FirstOrDefault(p => p.Name.Equals(key, StringComparison.OrdinalIgnoreCase))?.Value;
+            if (IsEmptyKey(id)) id = NextNumber(db, table, key, new Dictionary<string, object>(), null);
+            var kept = new List<object>();
+            foreach (var row in rows)
+            {
+                var values = row.ToDictionary(p => p.Name, p => p.Value, StringComparer.OrdinalIgnoreCase);
+                values[key] = id;
+                var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [key] = id, ["cod_dupl"] = values.TryGetValue("cod_dupl", out var c) ? c : null };
+                if (Update(db, table, values, where) == 0) Insert(db, table, values);
+                kept.Add(where["cod_dupl"]);
+            }
+            using (var del = db.CreateCommand())
+            {
+                del.CommandText = "DELETE FROM " + Q(table) + " WHERE " + Q(key) + " = $id" + (kept.Count > 0 ? " AND IFNULL(" + Q("cod_dupl") + ", -1) NOT IN (" + string.Join(", ", kept.Select((k, i) => "$k" + i)) + ")" : "");
+                del.Parameters.AddWithValue("$id", Codec.ToStore(id));
+                for (int i = 0; i < kept.Count; i++) del.Parameters.AddWithValue("$k" + i, Codec.ToStore(kept[i]) is DBNull ? -1L : Codec.ToStore(kept[i]));
+                del.ExecuteNonQuery();
+            }
+            outcome.Affected = rows.Count;
+            var set = new ResultSet();
+            set.Columns.Add(new ResultColumn(key, TypeInfo.IntN(4)));
+            set.Rows.Add(new object[] { Convert.ToInt32(id, CultureInfo.InvariantCulture) });
+            outcome.Sets.Add(set);
+        }
+
         /// <summary>The key's column type for the one-row answer of a save (as the parameter that made it).</summary>
         static TypeInfo ResultType(TypeInfo paramType, object value)
         {
@@ -424,6 +491,8 @@ namespace SqlServerStandIn
             foreach (var p in ps)
             {
                 if (p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
+                // a code of 0 (no row has it) filters nothing, as an omitted one
+                if (p.Name != null && (IsKeyName(p.Name) || p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) && IsEmptyKey(p.Value)) continue;
                 var col = stored.FirstOrDefault(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
                 if (col != null) where[col.Name] = p.Value;
             }
