@@ -589,6 +589,7 @@ namespace SqlServerStandIn
             s = Regex.Replace(s, @"\bisnull\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bas\s+(date|datetime|smalldatetime|datetime2)\s*\)", "AS TEXT)", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bset\s+nocount\s+(on|off)\s*;?", "", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\balter\s+index\s+\w+\s+on\s+[\w\[\]\.]+\s+(reorganize|rebuild)\b\s*;?", "", RegexOptions.IgnoreCase); // index upkeep: nothing to do here
             return s;
         }
 
