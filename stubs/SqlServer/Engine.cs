@@ -513,13 +513,46 @@ namespace SqlServerStandIn
             var set = new ResultSet();
             var map = names.Select(n => stored.FindIndex(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase))).ToArray();
             foreach (var row in rows) set.Rows.Add(map.Select(i => i < 0 ? null : row[i]).ToArray());
+            var looked = new string[names.Length];
+            for (int k = 0; k < names.Length; k++)
+                if (map[k] < 0 && rows.Count > 0) looked[k] = LookUp(db, table, stored, rows, names[k], set, k);
             for (int k = 0; k < names.Length; k++)
             {
-                string decl = map[k] < 0 ? "" : stored[map[k]].Decl;
+                string decl = map[k] < 0 ? looked[k] ?? "" : stored[map[k]].Decl;
                 set.Columns.Add(new ResultColumn(names[k], ColumnType(decl, set.Rows.Select(r => r[k]), DeclScale(decl))));
             }
             Finish(set);
             outcome.Sets.Add(set);
+        }
+
+        /// <summary>A listed column the table lacks, read through one of the row's fk_X codes from the table
+        /// that holds X and that column (fk_cod_clie → CLIENTE.cod_clie → cpf_cnpj_clie); its declared type, or null.</summary>
+        static string LookUp(SqliteConnection db, string table, List<StoredColumn> stored, List<object[]> rows, string column, ResultSet set, int k)
+        {
+            var tables = new List<string>();
+            using (var cmd = db.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' ORDER BY name";
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) tables.Add(r.GetString(0));
+            }
+            for (int f = 0; f < stored.Count; f++)
+            {
+                if (!stored[f].Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) continue;
+                string key = stored[f].Name.Substring(3);
+                foreach (var t in tables.Where(t => !t.Equals(table, StringComparison.OrdinalIgnoreCase)))
+                {
+                    var cols = TableColumns(db, t);
+                    var want = cols.FirstOrDefault(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase));
+                    if (want == null || !cols.Any(c => c.Name.Equals(key, StringComparison.OrdinalIgnoreCase))) continue;
+                    for (int i = 0; i < rows.Count; i++)
+                        if (rows[i][f] != null)
+                            set.Rows[i][k] = Scalar(db, "SELECT " + Q(want.Name) + " FROM " + Q(t) + " WHERE " + Q(key) + " = $v LIMIT 1",
+                                new List<SqliteParameter> { new SqliteParameter("$v", rows[i][f]) }) is var v && !(v is DBNull) ? v : null;
+                    return want.Decl;
+                }
+            }
+            return null;
         }
 
         // ------------------------------------------------------------------ SQL text
