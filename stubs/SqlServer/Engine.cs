@@ -514,8 +514,9 @@ namespace SqlServerStandIn
             var map = names.Select(n => stored.FindIndex(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase))).ToArray();
             foreach (var row in rows) set.Rows.Add(map.Select(i => i < 0 ? null : row[i]).ToArray());
             var looked = new string[names.Length];
+            var others = new Lazy<List<(string Name, List<StoredColumn> Cols)>>(() => OtherTables(db, table));
             for (int k = 0; k < names.Length; k++)
-                if (map[k] < 0 && rows.Count > 0) looked[k] = LookUp(db, table, stored, rows, names[k], set, k);
+                if (map[k] < 0 && rows.Count > 0) looked[k] = LookUp(db, others.Value, stored, rows, names[k], set, k);
             for (int k = 0; k < names.Length; k++)
             {
                 string decl = map[k] < 0 ? looked[k] ?? "" : stored[map[k]].Decl;
@@ -527,7 +528,7 @@ namespace SqlServerStandIn
 
         /// <summary>A listed column the table lacks, read through one of the row's fk_X codes from the table
         /// that holds X and that column (fk_cod_clie → CLIENTE.cod_clie → cpf_cnpj_clie); its declared type, or null.</summary>
-        static string LookUp(SqliteConnection db, string table, List<StoredColumn> stored, List<object[]> rows, string column, ResultSet set, int k)
+        static List<(string Name, List<StoredColumn> Cols)> OtherTables(SqliteConnection db, string table)
         {
             var tables = new List<string>();
             using (var cmd = db.CreateCommand())
@@ -536,13 +537,17 @@ namespace SqlServerStandIn
                 using var r = cmd.ExecuteReader();
                 while (r.Read()) tables.Add(r.GetString(0));
             }
+            return tables.Where(t => !t.Equals(table, StringComparison.OrdinalIgnoreCase)).Select(t => (t, TableColumns(db, t))).ToList();
+        }
+
+        static string LookUp(SqliteConnection db, List<(string Name, List<StoredColumn> Cols)> tables, List<StoredColumn> stored, List<object[]> rows, string column, ResultSet set, int k)
+        {
             for (int f = 0; f < stored.Count; f++)
             {
                 if (!stored[f].Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) continue;
                 string key = stored[f].Name.Substring(3);
-                foreach (var t in tables.Where(t => !t.Equals(table, StringComparison.OrdinalIgnoreCase)))
+                foreach (var (t, cols) in tables)
                 {
-                    var cols = TableColumns(db, t);
                     var want = cols.FirstOrDefault(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase));
                     if (want == null || !cols.Any(c => c.Name.Equals(key, StringComparison.OrdinalIgnoreCase))) continue;
                     for (int i = 0; i < rows.Count; i++)
@@ -622,7 +627,7 @@ namespace SqlServerStandIn
             s = Regex.Replace(s, @"\bisnull\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bas\s+(date|datetime|smalldatetime|datetime2)\s*\)", "AS TEXT)", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bset\s+nocount\s+(on|off)\s*;?", "", RegexOptions.IgnoreCase);
-            s = Regex.Replace(s, @"\balter\s+index\s+\w+\s+on\s+[\w\[\]\.]+\s+(reorganize|rebuild)\b\s*;?", "", RegexOptions.IgnoreCase); // index upkeep: nothing to do here
+            s = Regex.Replace(s, @"\balter\s+index\s+\w+\s+on\s+[\w\[\]\.]+\s+(reorganize|rebuild)\b(\s*with\s*\([^)]*\))?\s*;?", "", RegexOptions.IgnoreCase); // index upkeep: nothing to do here
             return s;
         }
 
