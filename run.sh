@@ -8,6 +8,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# The program reads and writes dates and amounts in the Brazilian way (dd/MM/yyyy, 1.234,56).
+export LANG=pt_BR.UTF-8
 mkdir -p data
 dotnet stubs/SqlServer/bin/Debug/SqlServer.dll 1433 data/drasaza.db > data/sqlserver-standin.log 2>&1 &
 pids=($!)
