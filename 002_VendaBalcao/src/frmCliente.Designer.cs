@@ -1064,6 +1064,7 @@ namespace VendaBalcao
             // txtTelefone
             // 
             this.txtTelefone.Name = "txtTelefone";
+            this.txtTelefone.Mask = "0000-0000";
             System.Windows.Forms.Label cap_txtTelefone = new System.Windows.Forms.Label();
             cap_txtTelefone.Text = "Telefone:";
             cap_txtTelefone.Size = new System.Drawing.Size(150, 22);

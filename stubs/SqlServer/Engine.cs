@@ -440,7 +440,9 @@ namespace SqlServerStandIn
                     rows.Add(row);
                 }
             }
-            var names = listed ?? stored.Select(c => c.Name).ToArray();
+            // the listed columns first, then every other stored one (a DataSet filled from the procedure reads those too)
+            var names = (listed ?? new string[0]).Concat(stored.Select(c => c.Name)
+                .Where(n => listed == null || !listed.Contains(n, StringComparer.OrdinalIgnoreCase))).ToArray();
             var set = new ResultSet();
             var map = names.Select(n => stored.FindIndex(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase))).ToArray();
             foreach (var row in rows) set.Rows.Add(map.Select(i => i < 0 ? null : row[i]).ToArray());

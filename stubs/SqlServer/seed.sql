@@ -2,7 +2,8 @@
 -- column types). Loaded by stubs/SqlServer when its store is empty. Tables are named after the entity part of
 -- the stored procedures that read them (PR_EMPRESA_LISTA -> EMPRESA, PR_USUARIO_LISTAR -> USUARIO).
 -- One company and one user who can log in to it (login admin, password admin). Nothing else: no licence,
--- package, contract or access-restriction rows.
+-- package, contract or access-restriction rows. Besides, the reference tables a SQL Server install ships filled and
+-- no screen of the program writes: countries (PAIS, read by PR_PAIS_LISTA), states (UF) and the company's city.
 
 CREATE TABLE "EMPRESA" (
     "cod_emp" INT,
@@ -149,3 +150,22 @@ INSERT INTO "USUARIO" ("login_user", "fk_cod_emp", "nome_user", "password_user",
 VALUES ('admin', 1, 'ADMINISTRADOR', 'admin', 'S', 'S', 'S',
     'S', 'S', 'contato@empresaexemplo.com.br', 'N', 'N', 'S',
     'S', 0, 0, 2);
+
+CREATE TABLE "PAIS" (
+    "cod_pais" CHAR(4),
+    "dsc_pais" VARCHAR(100)
+);
+INSERT INTO "PAIS" ("cod_pais", "dsc_pais") VALUES ('1058', 'BRASIL');
+
+CREATE TABLE "UF" (
+    "uf" CHAR(2)
+);
+INSERT INTO "UF" ("uf") VALUES ('AC'), ('AL'), ('AM'), ('AP'), ('BA'), ('CE'), ('DF'), ('ES'), ('GO'), ('MA'), ('MG'), ('MS'), ('MT'), ('PA'), ('PB'), ('PE'), ('PI'), ('PR'), ('RJ'), ('RN'), ('RO'), ('RR'), ('RS'), ('SC'), ('SE'), ('SP'), ('TO');
+
+CREATE TABLE "CIDADE" (
+    "cod_cida" VARCHAR(10),
+    "nome_cida" VARCHAR(100),
+    "cod_municipio" CHAR(7),
+    "uf" CHAR(2)
+);
+INSERT INTO "CIDADE" ("cod_cida", "nome_cida", "cod_municipio", "uf") VALUES ('3550308', 'SAO PAULO', '3550308', 'SP');
