@@ -425,7 +425,8 @@ namespace SqlServerStandIn
             {
                 if (p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
                 var col = stored.FirstOrDefault(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
-                if (col != null) where[col.Name] = p.Value;
+                // a name or description given as a search filter matches the rows that contain it
+                if (col != null) where[col.Name] = p.Value is string t && System.Text.RegularExpressions.Regex.IsMatch(col.Name, "^(nome|razao|dsc|desc)", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? "%" + t.Trim() + "%" : p.Value;
             }
             var rows = new List<object[]>();
             using (var cmd = db.CreateCommand())
