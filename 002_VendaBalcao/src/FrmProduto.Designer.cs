@@ -216,7 +216,7 @@ namespace VendaBalcao
             this.dtgListaPreco.AutoGenerateColumns = false;
             this.dtgListaPreco.AllowUserToAddRows = false;
             this.dtgListaPreco.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dsc_lista, this.vlr_min, this.vlr_med, this.vlr_max });
-            this.tbcProduto.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabConsulta, this.tabGeral, this.tabSitTrubutaria, this.tabVendas, this.tabComposicao, this.tabImagem });
+            this.tbcProduto.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabGeral, this.tabSitTrubutaria, this.tabVendas, this.tabComposicao, this.tabImagem, this.tabConsulta });
             this.tabConsulta.Name = "tabConsulta";
             this.tabConsulta.Text = "Consulta";
             this.tabConsulta.UseVisualStyleBackColor = true;
