@@ -321,6 +321,8 @@ namespace SqlServerStandIn
             }
             else
             {
+                // a NULL/0 number sent with an update keeps the row's own number
+                if (values.TryGetValue(auto, out var given) && IsEmptyKey(given)) values.Remove(auto);
                 var where = rule.Match.Where(m => !IsEmptyKey(values.TryGetValue(m, out var x) ? x : null))
                     .ToDictionary(m => m, m => values[m], StringComparer.OrdinalIgnoreCase);
                 long n = where.Count > 0 ? Update(db, table, values, where) : 0;
