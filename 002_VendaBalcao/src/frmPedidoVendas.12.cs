@@ -1203,7 +1203,11 @@ namespace VendaBalcao
 
         private void btnPesqCli_Click(object sender, EventArgs e)
         {
-            _fk_cod_clie = 0;
+            // The customer search dialog hands back the chosen code; the fields are filled from it.
+            frmConsultaCliente frm = new frmConsultaCliente(Utilitario.Instance.RetornaVendedorFaturamento(_CodUsuario, _CodEmp));
+            if (frm.ShowDialog() != DialogResult.OK) return;
+            _fk_cod_clie = frm._ret_cod_clie;
+            txtCnpjCpf.Text = string.Empty;
             PesquisarCliente();
         }
 

@@ -66,6 +66,7 @@ namespace VendaBalcao
                         return;
                     }
 
+                    _fk_cod_clie = lista[0].cod_clie.GetValueOrDefault();
                     //Gerente
                     try
                     {
