@@ -426,6 +426,8 @@ namespace SqlServerStandIn
             foreach (var p in ps)
             {
                 if (p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
+                // a reference left at 0 (an int property nobody set, e.g. fk_cod_emp) filters nothing
+                if (p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase) && Convert.ToString(p.Value, System.Globalization.CultureInfo.InvariantCulture) == "0") continue;
                 var col = stored.FirstOrDefault(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
                 // a name or description given as a search filter matches the rows that contain it
                 if (col != null) where[col.Name] = p.Value is string t && System.Text.RegularExpressions.Regex.IsMatch(col.Name, "^(nome|razao|dsc|desc)", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? "%" + t.Trim() + "%" : p.Value;
