@@ -52,6 +52,8 @@ namespace SqlServerStandIn
 
         readonly Dictionary<string, string[]> _columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
+        sealed class DetailRule { public string Table, Item; public string[] Keys; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
+        readonly Dictionary<string, DetailRule> _details = new Dictionary<string, DetailRule>(StringComparer.OrdinalIgnoreCase);
 
         static readonly HashSet<string> QueryVerbs = new HashSet<string>
         {
@@ -86,6 +88,19 @@ namespace SqlServerStandIn
                         else rule.Match.AddRange(part.Split(',').Select(c => c.Trim().TrimStart('@')).Where(c => c.Length > 0));
                     }
                     _keys[line.Substring(0, colon).Trim()] = rule;
+                }
+            string details = Path.Combine(dir, "details.txt");
+            if (File.Exists(details))
+                foreach (var raw in File.ReadAllLines(details))
+                {
+                    var line = raw.Trim();
+                    int colon = line.IndexOf(':');
+                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
+                    var parts = line.Substring(colon + 1).Split(';').Select(p => p.Trim()).ToArray();
+                    var rule = new DetailRule { Table = parts[0], Keys = parts[1].Split(',').Select(c => c.Trim()).ToArray(), Item = parts[2] };
+                    foreach (var m in parts.Length > 3 ? parts[3].Split(',') : new string[0])
+                        if (m.Contains('=')) rule.Map[m.Split('=')[0].Trim()] = m.Split('=')[1].Trim();
+                    _details[line.Substring(0, colon).Trim()] = rule;
                 }
         }
 
@@ -338,6 +353,8 @@ namespace SqlServerStandIn
             }
 
             string resultName = autoIsMatch ? rule.Match[0] : auto;
+            values[resultName] = result;
+            SaveDetails(db, proc, values);
             var resultParam = ps.FirstOrDefault(p => p.Name.Equals(resultName, StringComparison.OrdinalIgnoreCase));
             TypeInfo rt = resultParam != null && !Untyped(resultParam) ? ResultType(resultParam.Type, result) : ColumnType(ColumnDecl(db, table, resultName), new[] { result }, 0);
             var set = new ResultSet();
@@ -361,6 +378,38 @@ namespace SqlServerStandIn
         {
             var v = Scalar(db, "SELECT IFNULL(MAX(CAST(" + Q(column) + " AS INTEGER)), 0) + 1 FROM " + Q(table) + Where(where, out var args), args);
             return Convert.ToInt64(v, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A save that hands its items over as relacao_… lists ("a|b|c", one entry per item) gets them
+        /// as rows of the detail table details.txt names, keyed by the saved header, replacing the earlier ones.</summary>
+        void SaveDetails(SqliteConnection db, string proc, Dictionary<string, object> header)
+        {
+            if (!_details.TryGetValue(proc, out var d)) return;
+            var lists = header.Where(kv => kv.Key.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase) && kv.Value is string s && s.Length > 0)
+                .ToDictionary(kv => d.Map.TryGetValue(kv.Key.Substring(8), out var c) ? c : kv.Key.Substring(8), kv => ((string)kv.Value).Split('|'), StringComparer.OrdinalIgnoreCase);
+            if (lists.Count == 0) return;
+            var parent = d.Keys.ToDictionary(k => k, k => header.TryGetValue(k, out var v) ? v : null, StringComparer.OrdinalIgnoreCase);
+            string table = FindTable(db, d.Table), products = FindTable(db, "PRODUTO");
+            if (table != null)
+            {
+                using var del = db.CreateCommand();
+                del.CommandText = "DELETE FROM " + Q(table) + Where(parent, out var dargs);
+                foreach (var a in dargs) del.Parameters.Add(a);
+                del.ExecuteNonQuery();
+            }
+            for (int i = 0; i < lists.Values.Max(a => a.Length); i++)
+            {
+                var row = new Dictionary<string, object>(parent, StringComparer.OrdinalIgnoreCase) { [d.Item] = i + 1 };
+                foreach (var kv in lists)
+                    if (i < kv.Value.Length)
+                        row[kv.Key] = long.TryParse(kv.Value[i], NumberStyles.Integer, CultureInfo.InvariantCulture, out var l) && (kv.Value[i] == "0" || !kv.Value[i].StartsWith("0")) ? l
+                            : double.TryParse(kv.Value[i], NumberStyles.Float, CultureInfo.InvariantCulture, out var f) && kv.Value[i].Contains('.') ? f : (object)kv.Value[i];
+                // the product's own code beside its sequence number, as the item lists show it
+                if (products != null && row.TryGetValue("fk_seq_cod_produto", out var seq))
+                    row["cod_produto"] = Scalar(db, "SELECT \"cod_produto\" FROM " + Q(products) + " WHERE \"seq_cod_produto\" = $s", new List<SqliteParameter> { new SqliteParameter("$s", seq) });
+                table = EnsureTable(db, d.Table, row.Select(kv => new Param { Name = kv.Key, Value = kv.Value }).ToList());
+                Insert(db, table, row);
+            }
         }
 
         long Insert(SqliteConnection db, string table, Dictionary<string, object> values)
