@@ -386,7 +386,8 @@ namespace SqlServerStandIn
         {
             if (!_details.TryGetValue(proc, out var d)) return;
             var lists = header.Where(kv => kv.Key.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase) && kv.Value is string s && s.Length > 0)
-                .ToDictionary(kv => d.Map.TryGetValue(kv.Key.Substring(8), out var c) ? c : kv.Key.Substring(8), kv => ((string)kv.Value).Split('|'), StringComparer.OrdinalIgnoreCase);
+                .GroupBy(kv => d.Map.TryGetValue(kv.Key.Substring(8), out var c) ? c : kv.Key.Substring(8), StringComparer.OrdinalIgnoreCase)
+                .ToDictionary(g => g.Key, g => ((string)g.First().Value).Split('|'), StringComparer.OrdinalIgnoreCase);
             if (lists.Count == 0) return;
             var parent = d.Keys.ToDictionary(k => k, k => header.TryGetValue(k, out var v) ? v : null, StringComparer.OrdinalIgnoreCase);
             string table = FindTable(db, d.Table), products = FindTable(db, "PRODUTO");
