@@ -501,6 +501,26 @@ namespace SqlServerStandIn
             var set = new ResultSet();
             var map = names.Select(n => stored.FindIndex(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase))).ToArray();
             foreach (var row in rows) set.Rows.Add(map.Select(i => i < 0 ? null : row[i]).ToArray());
+            // a listed column the table lacks, as the procedure's join gives it: from the table that an fk_X of
+            // the row points at (its column X) and that holds the column
+            var tables = new List<string>();
+            using (var t = db.CreateCommand()) { t.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table'"; using var tr = t.ExecuteReader(); while (tr.Read()) tables.Add(tr.GetString(0)); }
+            for (int k = 0; k < names.Length; k++)
+            {
+                if (map[k] >= 0) continue;
+                foreach (var fk in stored.Where(c => c.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)))
+                {
+                    string key = fk.Name.Substring(3), other = tables.FirstOrDefault(tb => !tb.Equals(table, StringComparison.OrdinalIgnoreCase)
+                        && TableColumns(db, tb).Any(c => c.Name.Equals(key, StringComparison.OrdinalIgnoreCase))
+                        && TableColumns(db, tb).Any(c => c.Name.Equals(names[k], StringComparison.OrdinalIgnoreCase)));
+                    if (other == null) continue;
+                    int f = stored.IndexOf(fk);
+                    for (int r = 0; r < rows.Count; r++)
+                        if (rows[r][f] != null)
+                            set.Rows[r][k] = Scalar(db, "SELECT " + Q(names[k]) + " FROM " + Q(other) + " WHERE " + Q(key) + " = $k LIMIT 1", new List<SqliteParameter> { new SqliteParameter("$k", rows[r][f]) });
+                    break;
+                }
+            }
             for (int k = 0; k < names.Length; k++)
             {
                 string decl = map[k] < 0 ? "" : stored[map[k]].Decl;
