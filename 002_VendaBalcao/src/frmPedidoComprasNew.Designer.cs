@@ -103,6 +103,7 @@ namespace VendaBalcao
             this.lblStatus = new System.Windows.Forms.Label();
             this.btnCopiarPedido = new System.Windows.Forms.Button();
             this.btnEnviarEmail = new System.Windows.Forms.Button();
+            this.btnSplitImprimir = new SplitButton.SplitButton();
             this.btnExcluir = new System.Windows.Forms.Button();
             this.label32 = new System.Windows.Forms.Label();
             this.btnPesqListaPreco = new System.Windows.Forms.Button();
@@ -813,6 +814,11 @@ namespace VendaBalcao
             this.btnEnviarEmail.Size = new System.Drawing.Size(110, 24);
             this.btnEnviarEmail.Text = "Enviar Email";
             this.Controls.Add(this.btnEnviarEmail);
+            this.btnSplitImprimir.Name = "btnSplitImprimir";
+            this.btnSplitImprimir.Location = new System.Drawing.Point(664, 550);
+            this.btnSplitImprimir.Size = new System.Drawing.Size(110, 24);
+            this.btnSplitImprimir.Text = "Imprimir";
+            this.Controls.Add(this.btnSplitImprimir);
             this.btnExcluir.Name = "btnExcluir";
             this.btnExcluir.Location = new System.Drawing.Point(398, 370);
             this.btnExcluir.Size = new System.Drawing.Size(110, 24);
@@ -1102,6 +1108,7 @@ namespace VendaBalcao
             this.txtp_ipi.KeyDown += this.txtp_ipi_KeyDown;
             this.btnPesqCli.Click += this.btnPesqCli_Click;
             this.btnCarregar.Click += this.btnCarregar_Click;
+            this.btnCadastrarPV.Click += this.btnCadastrarNf_Click;
             this.btnIncluirCliente.Click += this.btnIncluirCliente_Click;
             this.btnIncluirCondPagto.Click += this.btnIncluirCondPagto_Click;
             this.txtCFOP.TextChanged += this.txtCFOP_TextChanged;
@@ -1130,6 +1137,7 @@ namespace VendaBalcao
             this.btnCancelarPedido.Click += this.btnCancelarPedido_Click;
             this.btnEfetivarPedido.Click += this.btnEfetivarPedido_Click;
             this.btnCopiarPedido.Click += this.btnCopiarPedido_Click;
+            this.btnSplitImprimir.Click += this.btnImprimir_Click;
             this.dtgItens.DataBindingComplete += this.dtgItens_DataBindingComplete;
             this.btnExcluir.Click += this.btnExcluir_Click;
             this.txtp_icms.Leave += this.txtp_icms_Leave_1;
