@@ -212,6 +212,7 @@ namespace SqlServerStandIn
                 string entity = string.Join("_", words.Take(verb));
                 string t = FindTable(db, entity);
                 if (t != null) return t;
+                if (words[0] != "REL" && words[0] != "GRAF" && words[0] != "GRAFICO" && words[0] != "EXISTE") return null; // only reports fall back
             }
             var w = words.Where((x, i) => i != verb).ToList();
             while (w.Count > 1 && (w[0] == "REL" || w[0] == "GRAF" || w[0] == "GRAFICO" || w[0] == "EXISTE")) w.RemoveAt(0);
