@@ -75,7 +75,7 @@ namespace VendaBalcao
             // End before start moves the end to December of the start year. dtpPeriodoFim is
             // disabled in the designer, so it changes only through code like this.
             if (DateTime.Parse(dtpPeriodoFim.Text) < DateTime.Parse(dtpPeriodoIni.Text))
-                dtpPeriodoFim.Text = DateTime.Parse(dtpPeriodoIni.Text).ToString("31/12/yyyy");
+                dtpPeriodoFim.Value = DateTime.Parse(DateTime.Parse(dtpPeriodoIni.Text).ToString("31/12/yyyy"));
 
 
         }
@@ -87,7 +87,7 @@ namespace VendaBalcao
             if (DateTime.Parse(dtpPeriodoFim.Text) < DateTime.Parse(dtpPeriodoIni.Text))
             {
                 MessageBox.Show("Período final não pode ser inferior ao período inicial", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                dtpPeriodoFim.Text = DateTime.Parse(dtpPeriodoIni.Text).ToString("31/12/yyyy");
+                dtpPeriodoFim.Value = DateTime.Parse(DateTime.Parse(dtpPeriodoIni.Text).ToString("31/12/yyyy"));
             }
         }
 
@@ -810,21 +810,21 @@ namespace VendaBalcao
             {
                 try
                 {
-                    // Setting Text raises ValueChanged, so the handlers below also run and can
+                    // Setting Value raises ValueChanged, so the handlers below also run and can
                     // adjust the end picker.
-                    dtpPeriodoIni.Text = DateTime.Now.ToString("yyyy/1");
-                    dtpPeriodoFim.Text = DateTime.Now.ToString("yyyy/12");
+                    dtpPeriodoIni.Value = DateTime.Parse(DateTime.Now.ToString("yyyy/1"));
+                    dtpPeriodoFim.Value = DateTime.Parse(DateTime.Now.ToString("yyyy/12"));
                 }
                 catch
                 {
-                    dtpPeriodoIni.Text = dataIni.ToString("yyyy/MM");
-                    dtpPeriodoFim.Text = dataFim.ToString("yyyy/MM");
+                    dtpPeriodoIni.Value = DateTime.Parse(dataIni.ToString("yyyy/MM"));
+                    dtpPeriodoFim.Value = DateTime.Parse(dataFim.ToString("yyyy/MM"));
                 }
             }
             else
             {
-                dtpPeriodoIni.Text = dataIni.ToString("yyyy/MM");
-                dtpPeriodoFim.Text = dataFim.ToString("yyyy/MM");
+                dtpPeriodoIni.Value = DateTime.Parse(dataIni.ToString("yyyy/MM"));
+                dtpPeriodoFim.Value = DateTime.Parse(dataFim.ToString("yyyy/MM"));
             }
         }
 
