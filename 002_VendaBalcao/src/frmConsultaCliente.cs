@@ -72,7 +72,7 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Lists the active customers of every company (of the seller, when one was given) and keeps those whose
+        /// Lists the active customers (of the seller, when one was given) and keeps those whose
         /// trade or company name holds the typed name and whose document starts with the typed
         /// digits.
         /// </summary>
@@ -85,8 +85,7 @@ namespace VendaBalcao
                 Cliente filtro = new Cliente();
                 if (!string.IsNullOrEmpty(_CodVendedor))
                     filtro.fk_cod_vendedor = _CodVendedor;
-                List<Cliente> lista = EmpresaFacade.Instance.ListEmpresa(new Empresa())
-                    .SelectMany(emp => { filtro.fk_cod_emp = emp.cod_emp ?? 0; return ClienteFacade.Instance.ListCliente(filtro); })
+                List<Cliente> lista = ClienteFacade.Instance.ListCliente(filtro)
                     .Where(c => c.desativado != "S"
                              && (sNome == string.Empty || (c.nome_fant_clie ?? string.Empty).ToUpper().Contains(sNome)
                                                        || (c.razao_soc_clie ?? string.Empty).ToUpper().Contains(sNome))
