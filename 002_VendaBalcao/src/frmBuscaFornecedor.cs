@@ -71,7 +71,7 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Lists the active suppliers of every company (the dialog is given none) and keeps those whose trade or company name holds the typed
+        /// Lists the active suppliers and keeps those whose trade or company name holds the typed
         /// name and whose document starts with the typed digits.
         /// </summary>
         private void Pesquisar()
@@ -80,8 +80,7 @@ namespace VendaBalcao
             {
                 string sNome = txtNomeFantasia.Text.Trim().ToUpper();
                 string sCnpj = SoDigitos(txtCnpj.Text);
-                List<Fornecedor> lista = EmpresaFacade.Instance.ListEmpresa(new Empresa())
-                    .SelectMany(emp => FornecedorFacade.Instance.ListFornecedor(new Fornecedor { fk_cod_emp = emp.cod_emp ?? 0 }))
+                List<Fornecedor> lista = FornecedorFacade.Instance.ListFornecedor(new Fornecedor())
                     .Where(f => f.desativado != "S"
                              && (sNome == string.Empty || (f.nome_fant_forn ?? string.Empty).ToUpper().Contains(sNome)
                                                        || (f.razao_soc_forn ?? string.Empty).ToUpper().Contains(sNome))
