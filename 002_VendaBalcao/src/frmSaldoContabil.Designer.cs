@@ -75,6 +75,7 @@ namespace VendaBalcao
             this.lblTotais.Location = new System.Drawing.Point(12, 450);
             this.lblTotais.Name = "lblTotais";
             this.lblTotais.AutoSize = true;
+            this.lblTotais.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblTotais.Text = "";
             // frmSaldoContabil
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
