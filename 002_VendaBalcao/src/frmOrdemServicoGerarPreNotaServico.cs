@@ -236,7 +236,8 @@ namespace VendaBalcao
 
                 foreach (DataGridViewRow dr in dtgOrdemItensServico.Rows)
                 {
-                    if (dr.Cells["gerar_pre_nota"].Value.ToString().Equals("S"))
+                    // Mono keeps a ticked cell as the bool true, not the TrueValue "S".
+                    if (dr.Cells["gerar_pre_nota"].Value.ToString().Equals("S") || dr.Cells["gerar_pre_nota"].Value.Equals(true))
                     {
                         // This relies on grid row order matching the order of lista.
                         listaServicosSelecionados.Add(lista[dr.Index]);
@@ -279,7 +280,7 @@ namespace VendaBalcao
                 {
                     if (dr.Cells["gerar_pre_nota"].Value == null)
                         continue;
-                    if (dr.Cells["gerar_pre_nota"].Value.ToString() == "N")
+                    if (dr.Cells["gerar_pre_nota"].Value.ToString() == "N" || dr.Cells["gerar_pre_nota"].Value.Equals(false))
                         continue;
                     try
                     {
