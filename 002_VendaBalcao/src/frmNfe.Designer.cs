@@ -107,7 +107,8 @@ namespace VendaBalcao
             // cboRespFrete
             this.cboRespFrete.Location = new System.Drawing.Point(550, 42);
             this.cboRespFrete.Name = "cboRespFrete";
-            this.cboRespFrete.Size = new System.Drawing.Size(130, 21);
+            this.cboRespFrete.Size = new System.Drawing.Size(65, 21);
+            this.cboRespFrete.DropDownWidth = 130;
             this.cboRespFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblFrete
             this.lblFrete.Location = new System.Drawing.Point(12, 75);

@@ -46,6 +46,7 @@ namespace VendaBalcao
 
             cboRespFrete.Items.AddRange(new object[] { "0 - Emitente", "1 - Destinatário", "2 - Terceiros", "9 - Sem frete" });
             cboRespFrete.SelectedIndex = 3;
+            txtSerie.Text = "1";
             string[,] colunas = { { "fk_seq_cod_produto", "Seq. Produto" }, { "nome_produto", "Produto" }, { "fk_cod_unidade", "Un." }, { "qtde", "Qtde" },
                 { "unitario", "Unitário" }, { "cod_cfop", "CFOP" }, { "sit_tributaria_ICMS", "CST ICMS" }, { "perc_icms", "% ICMS" }, { "perc_ipi", "% IPI" } };
             for (int i = 0; i < colunas.GetLength(0); i++)
@@ -243,6 +244,26 @@ namespace VendaBalcao
             }
         }
 
+        /// <summary>The licence check of the other NF-e sends: a test-environment company passes, otherwise the
+        /// company's access restriction (refreshed from the licence service) must say not restricted.</summary>
+        private bool PermissaoEnvioNFE()
+        {
+            try
+            {
+                List<Empresa> lstEmp = EmpresaFacade.Instance.ListEmpresa(new Empresa() { cod_emp = _CodEmp });
+                if (lstEmp.Count > 0 && lstEmp[0].tipo_ambiente_nfe == "2") return true;
+            }
+            catch { }
+            try { Utilitario.Instance.SalvaRestricaoAcessoLocal(FuncoesGerais.Instance.TiraEspeciais(_cnpj_emp)); }
+            catch { }
+            try
+            {
+                List<RestricaoAcessoLocal> lst = RestricaoAcessoLocalFacade.Instance.ListRestricaoAcessoLocal(new RestricaoAcessoLocal() { cnpj_emp = FuncoesGerais.Instance.TiraEspeciais(_cnpj_emp) });
+                return lst.Count > 0 && lst[0].restrito == (int)Restrito.Nao_Restrito;
+            }
+            catch { return true; }
+        }
+
         private void btnFinalizar_Click(object sender, EventArgs e)
         {
             if (_nf == null)
@@ -257,6 +278,11 @@ namespace VendaBalcao
             }
             if (MessageBox.Show("Finalizar a nota " + _nf + " para envio à SEFAZ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
+            if (!PermissaoEnvioNFE())
+            {
+                MessageBox.Show("Nota fiscal não pode ser enviada! Contate o suporte técnico.", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             try
             {
                 NotaFiscal nf = new NotaFiscal();

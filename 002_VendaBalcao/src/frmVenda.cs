@@ -10,7 +10,7 @@ namespace VendaBalcao
     /// <summary>
     /// Counter sale (PDV): products by code or bar code, quantity and the product's sale price,
     /// customer CPF/CNPJ, payment type and amount received (change). Finishing saves the coupon
-    /// item by item and its payment. The fiscal sale (bFiscal) keeps the same records; printing
+    /// item by item and its payment. The fiscal sale (the fiscal menu passes bNaoFiscal false) keeps the same records; printing
     /// on the fiscal printer is the device's part and is not reachable here, so both sales show
     /// the coupon as text.
     /// </summary>
@@ -21,14 +21,14 @@ namespace VendaBalcao
         private string _comissao_gerente;
         private bool _Fiscal;
 
-        public frmVenda(int iCodEmp, string sLogin, string sComissaoGerente, bool bFiscal)
+        public frmVenda(int iCodEmp, string sLogin, string sComissaoGerente, bool bNaoFiscal)
         {
             InitializeComponent();
             _CodEmp = iCodEmp;
             _Login = sLogin;
             _comissao_gerente = sComissaoGerente;
-            _Fiscal = bFiscal;
-            Text = bFiscal ? "Venda - Cupom Fiscal" : "Venda - Não Fiscal";
+            _Fiscal = !bNaoFiscal;
+            Text = _Fiscal ? "Venda - Cupom Fiscal" : "Venda - Não Fiscal";
 
             dtgItens.Columns.Add("fk_seq_cod_produto", "Seq.");
             dtgItens.Columns.Add("cod_produto", "Código");
