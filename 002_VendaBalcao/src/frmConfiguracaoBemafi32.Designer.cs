@@ -61,7 +61,7 @@ namespace VendaBalcao
             this.cboModelo.Location = new System.Drawing.Point(110, 72);
             this.cboModelo.Name = "cboModelo";
             this.cboModelo.Size = new System.Drawing.Size(200, 21);
-            this.cboModelo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboModelo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             // lblPath
             this.lblPath.Location = new System.Drawing.Point(12, 105);
             this.lblPath.Name = "lblPath";
