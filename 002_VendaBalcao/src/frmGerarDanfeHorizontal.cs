@@ -83,6 +83,8 @@ namespace VendaBalcao
                 reportViewer1.LocalReport.SetParameters(paramss);
 
                 #region GRAVA O PDF
+                // The folder is named with Windows separators; outside Windows they name no folder.
+                _Caminho_Nome_Arq = _Caminho_Nome_Arq.Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(_Caminho_Nome_Arq))
                     Directory.CreateDirectory(_Caminho_Nome_Arq);
 
