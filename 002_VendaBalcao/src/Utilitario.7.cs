@@ -302,8 +302,9 @@ namespace VendaBalcao
             try
             {
                 List<CondicaoPagamento> lista = new List<CondicaoPagamento>();
-                lista.Add(new CondicaoPagamento() { cod_pgto = string.Empty, nome_pgto = "..." });
+                // With "Contra Apresentação" it is the first entry (index 0: no installments), else "...".
                 if (bContraApresentacao) lista.Add(new CondicaoPagamento() { cod_pgto = "CP", nome_pgto = "Contra Apresentação" });
+                else lista.Add(new CondicaoPagamento() { cod_pgto = string.Empty, nome_pgto = "..." });
                 lista.AddRange(CondicaoPagamentoFacade.Instance.ListCondicaoPagamento(new CondicaoPagamento()));
 
                 cmb.ValueMember = "cod_pgto";

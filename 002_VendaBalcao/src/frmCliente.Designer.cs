@@ -935,6 +935,7 @@ namespace VendaBalcao
             this.flw_geralTabPage.Controls.Add(cap_cboTipo);
             this.cboTipo.Size = new System.Drawing.Size(220, 22);
             this.cboTipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTipo.Items.AddRange(new object[] { "Física", "Jurídica" });
             this.flw_geralTabPage.Controls.Add(this.cboTipo);
             // 
             // txtCPF
