@@ -66,6 +66,12 @@ namespace VendaBalcao
             var frm = new frmPlanejamentoFinanceiro(_CodEmp, _login) { MdiParent = this };
             frm.Show();
         }
+        private void frmContasPagar2ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (IsOpenForm(typeof(frmContasPagar2))) return;
+            var frm = new frmContasPagar2(_CodEmp, _login, _CasasDecimais) { MdiParent = this };
+            frm.Show();
+        }
         private void frmDemonstrativoFinanceiroToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (IsOpenForm(typeof(frmDemonstrativoFinanceiro))) return;

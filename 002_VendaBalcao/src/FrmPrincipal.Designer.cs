@@ -106,6 +106,7 @@ namespace VendaBalcao
             this.frmRecebimentoServicosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripFinanceiro = new System.Windows.Forms.ToolStripMenuItem();
             this.frmContasPagarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.frmContasPagar2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.frmContasReceberToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.frmContaCorrenteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.frmDemonstrativoFinanceiroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1055,6 +1056,7 @@ namespace VendaBalcao
             // 
             this.toolStripFinanceiro.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.frmContasPagarToolStripMenuItem,
+            this.frmContasPagar2ToolStripMenuItem,
             this.frmContasReceberToolStripMenuItem,
             this.frmContaCorrenteToolStripMenuItem,
             this.frmDemonstrativoFinanceiroToolStripMenuItem,
@@ -1076,6 +1078,14 @@ namespace VendaBalcao
             this.frmContasPagarToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.frmContasPagarToolStripMenuItem.Text = "Contas a Pagar";
             this.frmContasPagarToolStripMenuItem.Click += new System.EventHandler(this.contasAPagarToolStripMenuItem_Click);
+            // 
+            // frmContasPagar2ToolStripMenuItem
+            // 
+            this.frmContasPagar2ToolStripMenuItem.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.frmContasPagar2ToolStripMenuItem.Name = "frmContasPagar2ToolStripMenuItem";
+            this.frmContasPagar2ToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.frmContasPagar2ToolStripMenuItem.Text = "Contas a Pagar (Histórico)";
+            this.frmContasPagar2ToolStripMenuItem.Click += new System.EventHandler(this.frmContasPagar2ToolStripMenuItem_Click);
             // 
             // frmContasReceberToolStripMenuItem
             // 
@@ -2275,6 +2285,7 @@ namespace VendaBalcao
         private System.Windows.Forms.ToolStripMenuItem frmRecebimentoServicosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripFinanceiro;
         private System.Windows.Forms.ToolStripMenuItem frmContasPagarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frmContasPagar2ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem frmContasReceberToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem frmContaCorrenteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem frmDemonstrativoFinanceiroToolStripMenuItem;

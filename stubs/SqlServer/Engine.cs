@@ -54,6 +54,9 @@ namespace SqlServerStandIn
         readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
         sealed class DetailRule { public string Table, Item; public string[] Keys; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, DetailRule> _details = new Dictionary<string, DetailRule>(StringComparer.OrdinalIgnoreCase);
+        sealed class SettleRule { public string Table; public string[] Keys; public List<(string Col, string Param)> Set = new List<(string, string)>(); public Dictionary<string, string> Opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
+        readonly Dictionary<string, SettleRule> _settle = new Dictionary<string, SettleRule>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, List<(string Param, string Value, string Condition)>> _filters = new Dictionary<string, List<(string, string, string)>>(StringComparer.OrdinalIgnoreCase);
 
         static readonly HashSet<string> QueryVerbs = new HashSet<string>
         {
@@ -102,6 +105,35 @@ namespace SqlServerStandIn
                         if (m.Contains('=')) rule.Map[m.Split('=')[0].Trim()] = m.Split('=')[1].Trim();
                     _details[line.Substring(0, colon).Trim()] = rule;
                 }
+            string settle = Path.Combine(dir, "settlements.txt");
+            if (File.Exists(settle))
+                foreach (var raw in File.ReadAllLines(settle))
+                {
+                    var line = raw.Trim();
+                    int colon = line.IndexOf(':');
+                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
+                    var parts = line.Substring(colon + 1).Split(';').Select(p => p.Trim()).ToArray();
+                    var rule = new SettleRule { Table = parts[0], Keys = parts[1].Split(',').Select(c => c.Trim()).ToArray() };
+                    foreach (var part in parts.Skip(2).Where(p => p.Contains('=')))
+                    {
+                        string k = part.Substring(0, part.IndexOf('=')).Trim(), val = part.Substring(part.IndexOf('=') + 1).Trim();
+                        if (k != "set") rule.Opt[k] = val;
+                        else foreach (var c in val.Split(',').Select(c => c.Trim()).Where(c => c.Length > 0))
+                            rule.Set.Add(c.Contains(':') ? (c.Split(':')[0].Trim(), c.Split(':')[1].Trim()) : (c, c));
+                    }
+                    _settle[line.Substring(0, colon).Trim()] = rule;
+                }
+            string filters = Path.Combine(dir, "filters.txt");
+            if (File.Exists(filters))
+                foreach (var raw in File.ReadAllLines(filters))
+                {
+                    var line = raw.Trim();
+                    int colon = line.IndexOf(':'), semi = line.IndexOf(';');
+                    if (line.Length == 0 || line.StartsWith("#") || colon < 0 || semi < colon) continue;
+                    string flag = line.Substring(colon + 1, semi - colon - 1).Trim(), proc = line.Substring(0, colon).Trim();
+                    if (!_filters.ContainsKey(proc)) _filters[proc] = new List<(string, string, string)>();
+                    _filters[proc].Add((flag.Split('=')[0].Trim().TrimStart('@'), flag.Split('=')[1].Trim(), line.Substring(semi + 1).Trim()));
+                }
         }
 
         public int KnownProcedures => _columns.Count;
@@ -144,7 +176,12 @@ namespace SqlServerStandIn
                 else if (verb.StartsWith("EXCLUI")) kind = Kind.Delete;
             }
             var outcome = new Outcome();
-            switch (kind)
+            if (v >= 0 && (words[v].StartsWith("BAIXA") || words[v].StartsWith("ESTORN")) && _settle.TryGetValue(name, out var settleRule))
+            {   // settling or reversing an installment: its row changes status (settlements.txt); no result set
+                if (inTransaction) Settle(db, settleRule, ps, outcome);
+                else Atomically(db, () => Settle(db, settleRule, ps, outcome));
+            }
+            else switch (kind)
             {
                 case Kind.Upsert:
                 case Kind.UpdateOnly:
@@ -296,6 +333,11 @@ namespace SqlServerStandIn
 
         void Save(SqliteConnection db, string proc, string entity, Kind kind, List<Param> ps, Outcome outcome)
         {
+            if (_details.TryGetValue(proc, out var entries) && entries.Keys.Length == 1 && entries.Keys[0] == "-")
+            {
+                SaveEntries(db, entries, ps, outcome);
+                return;
+            }
             string table = EnsureTable(db, entity, ps);
             var rule = ResolveKey(proc, entity, ps);
             var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -481,6 +523,100 @@ namespace SqlServerStandIn
             }
         }
 
+        /// <summary>A save listed in details.txt with no header key ("-"): each entry of its relacao_… lists is a row of
+        /// the table named there, with the save's plain parameters, numbered in the item column across the table.
+        /// A list sent as one number (not text) holds the same value for every entry.</summary>
+        void SaveEntries(SqliteConnection db, DetailRule d, List<Param> ps, Outcome outcome)
+        {
+            var plain = ps.Where(p => !p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase)).ToList();
+            var lists = ps.Where(p => p.Value != null && p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase))
+                .Select(p => (Name: d.Map.TryGetValue(p.Name.Substring(8), out var c) ? c : p.Name.Substring(8), p.Value)).ToList();
+            int count = lists.Where(l => l.Value is string).Select(l => ((string)l.Value).Split('|').Length).DefaultIfEmpty(0).Max();
+            outcome.Affected = 0;
+            for (int i = 0; i < count; i++)
+            {
+                var row = plain.ToList();
+                foreach (var (name, value) in lists)
+                {
+                    var q = new Param { Name = name, Value = value, Type = TypeInfo.IntN(4) };
+                    if (value is string text)
+                    {
+                        var items = text.Split('|');
+                        string s = i < items.Length ? items[i].Trim() : null;
+                        q.Value = s == "--##--" || s == "" ? null : s;
+                        q.Type = TypeInfo.NVarChar(false);
+                        string n = name.ToLowerInvariant();
+                        if (s != null && (n.StartsWith("data_") || n.StartsWith("dt_")) &&
+                            DateTime.TryParseExact(s, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt))
+                        { q.Value = dt; q.Type = TypeInfo.DateTimN(); }
+                        else if (s != null && (n.StartsWith("valor") || n.StartsWith("vlr_")) && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var x))
+                        { q.Value = x; q.Type = TypeInfo.FltN(); }
+                        else if (s != null && (n.StartsWith("cod_") || n.StartsWith("fk_")) && long.TryParse(s, out var k))
+                        { q.Value = k; q.Type = TypeInfo.IntN(4); }
+                    }
+                    row.Add(q);
+                }
+                row.Add(new Param { Name = d.Item, Type = TypeInfo.IntN(4) });
+                string table = EnsureTable(db, d.Table, row);
+                var values = row.ToDictionary(p => p.Name, p => p.Value, StringComparer.OrdinalIgnoreCase);
+                values[d.Item] = NextNumber(db, table, d.Item, new Dictionary<string, object>(), null);
+                outcome.Affected += Insert(db, table, values);
+            }
+        }
+
+        /// <summary>A settling (BAIXA…) or reversing (ESTORN…) procedure listed in settlements.txt: the installment rows
+        /// whose key columns equal the non-empty key parameters get the status and the columns the line names. A
+        /// settlement below the due amount, unless told to settle the whole title, gets the partial status, and its
+        /// balance becomes a new open installment (numbered in the last key) due on the date given.</summary>
+        void Settle(SqliteConnection db, SettleRule rule, List<Param> ps, Outcome outcome)
+        {
+            outcome.Affected = 0;
+            string table = FindTable(db, rule.Table);
+            if (table == null) return;
+            var stored = TableColumns(db, table);
+            bool Has(string c) => stored.Any(x => x.Name.Equals(c, StringComparison.OrdinalIgnoreCase));
+            Param Arg(string n) => ps.FirstOrDefault(p => p.Name.Equals(n, StringComparison.OrdinalIgnoreCase));
+            var where = rule.Keys.Where(k => Has(k) && !IsEmptyKey(Arg(k)?.Value)).ToDictionary(k => k, k => Arg(k).Value, StringComparer.OrdinalIgnoreCase);
+            if (where.Count == 0) return;
+            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (var (col, param) in rule.Set)
+            {
+                var p = param.Length == 0 ? null : Arg(param);
+                EnsureColumn(db, table, col, p == null || Untyped(p) ? null : p.Type);
+                values[col] = p?.Value;
+            }
+            rule.Opt.TryGetValue("status", out var status);
+            if (rule.Opt.TryGetValue("partial", out var partial) && rule.Opt.TryGetValue("paid", out var paidName) && rule.Opt.TryGetValue("due", out var dueCol) && Has(dueCol))
+            {
+                object paid = Arg(paidName)?.Value, due = Scalar(db, "SELECT " + Q(dueCol) + " FROM " + Q(table) + Where(where, out var dargs) + " LIMIT 1", dargs);
+                bool whole = rule.Opt.TryGetValue("whole", out var wholeName) && (Codec.ToText(Arg(wholeName)?.Value) ?? "").Trim().Equals("S", StringComparison.OrdinalIgnoreCase);
+                if (paid != null && due != null && !whole && Codec.ToDouble(paid) < Codec.ToDouble(due))
+                {
+                    status = partial;
+                    if (rule.Opt.TryGetValue("balance", out var balance) && balance.Contains(':') && rule.Opt.TryGetValue("open", out var open))
+                    {   // the balance as a new open installment
+                        var copy = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                        using (var cmd = db.CreateCommand())
+                        {
+                            cmd.CommandText = "SELECT * FROM " + Q(table) + Where(where, out var cargs) + " LIMIT 1";
+                            foreach (var a in cargs) cmd.Parameters.Add(a);
+                            using var r = cmd.ExecuteReader();
+                            if (r.Read()) for (int i = 0; i < r.FieldCount; i++) copy[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
+                        }
+                        string last = rule.Keys.Last();
+                        foreach (var col in rule.Set.Select(x => x.Col)) copy[col] = null;
+                        copy[last] = NextNumber(db, table, last, where.Where(w => !w.Key.Equals(last, StringComparison.OrdinalIgnoreCase)).ToDictionary(w => w.Key, w => w.Value, StringComparer.OrdinalIgnoreCase), null);
+                        copy[dueCol] = Codec.ToDouble(due) - Codec.ToDouble(paid);
+                        copy["status"] = open;
+                        copy[balance.Split(':')[0].Trim()] = Arg(balance.Split(':')[1].Trim())?.Value;
+                        Insert(db, table, copy);
+                    }
+                }
+            }
+            if (status != null) { EnsureColumn(db, table, "status", null); values["status"] = status; }
+            outcome.Affected = Update(db, table, values, where);
+        }
+
         long Insert(SqliteConnection db, string table, Dictionary<string, object> values)
         {
             var cols = values.Keys.ToList();
@@ -553,7 +689,12 @@ namespace SqlServerStandIn
             var rows = new List<object[]>();
             using (var cmd = db.CreateCommand())
             {
-                cmd.CommandText = "SELECT " + string.Join(", ", stored.Select(c => Q(c.Name))) + " FROM " + Q(table) + Where(where, out var args) + " ORDER BY rowid";
+                string w = Where(where, out var args);
+                // a flag parameter of filters.txt narrows the rows by the condition written there
+                if (_filters.TryGetValue(proc, out var flags))
+                    foreach (var f in flags.Where(f => string.Equals(Codec.ToText(ps.FirstOrDefault(p => p.Name.Equals(f.Param, StringComparison.OrdinalIgnoreCase))?.Value)?.Trim(), f.Value, StringComparison.OrdinalIgnoreCase)))
+                        w += (w.Length == 0 ? " WHERE (" : " AND (") + f.Condition + ")";
+                cmd.CommandText = "SELECT " + string.Join(", ", stored.Select(c => Q(c.Name))) + " FROM " + Q(table) + w + " ORDER BY rowid";
                 foreach (var a in args) cmd.Parameters.Add(a);
                 using var r = cmd.ExecuteReader();
                 while (r.Read())
