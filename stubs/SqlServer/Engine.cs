@@ -55,6 +55,7 @@ namespace SqlServerStandIn
         sealed class DetailRule { public string Table, Item; public string[] Keys; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, DetailRule> _details = new Dictionary<string, DetailRule>(StringComparer.OrdinalIgnoreCase);
         sealed class SettleRule { public string Table; public string[] Keys; public List<(string Col, string Param)> Set = new List<(string, string)>(); public Dictionary<string, string> Opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
+        readonly Dictionary<string, Dictionary<string, string>> _packed = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, SettleRule> _settle = new Dictionary<string, SettleRule>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, List<(string Param, string Value, string Condition)>> _filters = new Dictionary<string, List<(string, string, string)>>(StringComparer.OrdinalIgnoreCase);
 
@@ -122,6 +123,16 @@ namespace SqlServerStandIn
                             rule.Set.Add(c.Contains(':') ? (c.Split(':')[0].Trim(), c.Split(':')[1].Trim()) : (c, c));
                     }
                     _settle[line.Substring(0, colon).Trim()] = rule;
+                }
+            string installments = Path.Combine(dir, "installments.txt");
+            if (File.Exists(installments))
+                foreach (var raw in File.ReadAllLines(installments))
+                {
+                    var line = raw.Trim();
+                    int colon = line.IndexOf(':');
+                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
+                    _packed[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Split(',').Where(m => m.Contains('='))
+                        .ToDictionary(m => m.Split('=')[0].Trim(), m => m.Split('=')[1].Trim(), StringComparer.OrdinalIgnoreCase);
                 }
             string filters = Path.Combine(dir, "filters.txt");
             if (File.Exists(filters))
@@ -419,9 +430,13 @@ namespace SqlServerStandIn
         /// and its own, keyed by the title's code (numbered when new) and cod_dupl; the title's other rows go.</summary>
         void SaveInstallments(SqliteConnection db, string proc, string entity, List<Param> ps, Outcome outcome)
         {
-            var head = ps.Where(p => !p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase)).ToList();
-            var packed = ps.Where(p => p.Value != null && p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase))
-                .ToDictionary(p => p.Name.Substring(8), p => Codec.ToText(p.Value).Split('|'), StringComparer.OrdinalIgnoreCase);
+            // lists: the relacao_X parameters, and the plain ones installments.txt names (under the column it gives);
+            // a procedure named there separates its entries by ',' as well as '|'
+            _packed.TryGetValue(proc, out var lists);
+            bool IsList(Param p) => p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase) || (lists != null && lists.ContainsKey(p.Name));
+            var head = ps.Where(p => !IsList(p)).ToList();
+            var packed = ps.Where(p => p.Value != null && IsList(p))
+                .ToDictionary(p => lists != null && lists.TryGetValue(p.Name, out var col) ? col : p.Name.Substring(8), p => Codec.ToText(p.Value).Split(lists != null ? new[] { '|', ',' } : new[] { '|' }), StringComparer.OrdinalIgnoreCase);
             int count = packed.TryGetValue("cod_dupl", out var codes) ? codes.Length : packed.Values.Select(a => a.Length).DefaultIfEmpty(0).Max();
             var rows = new List<List<Param>>();
             for (int i = 0; i < count; i++)
