@@ -29,5 +29,32 @@ namespace DrasaZa.Tests
             CategoriaFacade.Instance.ExcluirCategoria(new Categoria { id = int.Parse(id), fk_adm_cli = 7 });
             Assert.Empty(CategoriaFacade.Instance.ListCategoria(new Categoria { id = int.Parse(id), fk_adm_cli = 7 }));
         }
+
+        [Fact]
+        public void PaidPayableIsListedAsPaid()
+        {
+            string id = ContasPagarFacade.Instance.SalvarContasPagarFixas(new ContasPagar
+            {
+                numr_dupl = "PG-1", fk_cod_emp = 1, relacao_cod_dupl = "1", vencimentos = "20261220", valores = "0100.00",
+                relacao_status = "1", valor_pagar = 100, qtde_de = 1, qtde_ate = 1, flag_inclusao = "S", criado_por = "admin"
+            });
+
+            // the facade sends the payment date as dd/MM/yyyy text, which SqlClient reads in the program's (Brazilian) culture
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                Assert.Null(ContasPagarFacade.Instance.BaixarContasPagarFixas(new ContasPagar
+                {
+                    numr_dupl = "PG-1", fk_cod_emp = 1, cod_dupl = 1, id_cta_pagar = int.Parse(id), valor_pago = 100,
+                    data_pagamento = new System.DateTime(2026, 12, 14), liquidar_titulo = "N"
+                }));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            var paid = Assert.Single(ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { numr_dupl = "PG-1", fk_cod_emp = 1, id_cta_pagar = int.Parse(id) }));
+            Assert.Equal(((int)ContasPagar.Status.Baixado).ToString(), paid.status);
+            Assert.Equal(100, paid.valor_pago);
+        }
     }
 }
