@@ -137,7 +137,7 @@ namespace VendaBalcao
             col_dtgParcelas_boleto_recebido_bx.Name = "boleto_recebido_bx";
             col_dtgParcelas_boleto_recebido_bx.DataPropertyName = "boleto_recebido";
             col_dtgParcelas_boleto_recebido_bx.HeaderText = "boleto_recebido";
-            var col_dtgParcelas_boleto_recebido = new System.Windows.Forms.DataGridViewImageColumn();
+            var col_dtgParcelas_boleto_recebido = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgParcelas_boleto_recebido.Name = "boleto_recebido";
             col_dtgParcelas_boleto_recebido.DataPropertyName = "boleto_recebido";
             col_dtgParcelas_boleto_recebido.HeaderText = "boleto_recebido";
@@ -274,7 +274,7 @@ namespace VendaBalcao
             col_dtgConsultaLancamento_id_cta_pagar.Name = "id_cta_pagar";
             col_dtgConsultaLancamento_id_cta_pagar.DataPropertyName = "id_cta_pagar";
             col_dtgConsultaLancamento_id_cta_pagar.HeaderText = "id_cta_pagar";
-            var col_dtgConsultaLancamento_boleto_recebido = new System.Windows.Forms.DataGridViewImageColumn();
+            var col_dtgConsultaLancamento_boleto_recebido = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgConsultaLancamento_boleto_recebido.Name = "boleto_recebido";
             col_dtgConsultaLancamento_boleto_recebido.DataPropertyName = "boleto_recebido";
             col_dtgConsultaLancamento_boleto_recebido.HeaderText = "boleto_recebido";

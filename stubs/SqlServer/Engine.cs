@@ -52,7 +52,7 @@ namespace SqlServerStandIn
 
         readonly Dictionary<string, string[]> _columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
-        sealed class DetailRule { public string Table, Item; public string[] Keys; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
+        sealed class DetailRule { public string Table, Item; public string[] Keys; public char[] Split = { '|' }; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, DetailRule> _details = new Dictionary<string, DetailRule>(StringComparer.OrdinalIgnoreCase);
         sealed class SettleRule { public string Table; public string[] Keys; public List<(string Col, string Param)> Set = new List<(string, string)>(); public Dictionary<string, string> Opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, Dictionary<string, string>> _packed = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
@@ -104,6 +104,7 @@ namespace SqlServerStandIn
                     var rule = new DetailRule { Table = parts[0], Keys = parts[1].Split(',').Select(c => c.Trim()).ToArray(), Item = parts[2] };
                     foreach (var m in parts.Length > 3 ? parts[3].Split(',') : new string[0])
                         if (m.Contains('=')) rule.Map[m.Split('=')[0].Trim()] = m.Split('=')[1].Trim();
+                    if (parts.Length > 4 && parts[4].StartsWith("split=")) rule.Split = parts[4].Substring(6).Trim().ToCharArray();
                     _details[line.Substring(0, colon).Trim()] = rule;
                 }
             string settle = Path.Combine(dir, "settlements.txt");
@@ -546,7 +547,7 @@ namespace SqlServerStandIn
             var plain = ps.Where(p => !p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase)).ToList();
             var lists = ps.Where(p => p.Value != null && p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase))
                 .Select(p => (Name: d.Map.TryGetValue(p.Name.Substring(8), out var c) ? c : p.Name.Substring(8), p.Value)).ToList();
-            int count = lists.Where(l => l.Value is string).Select(l => ((string)l.Value).Split('|').Length).DefaultIfEmpty(0).Max();
+            int count = lists.Where(l => l.Value is string).Select(l => ((string)l.Value).Split(d.Split).Length).DefaultIfEmpty(0).Max();
             outcome.Affected = 0;
             for (int i = 0; i < count; i++)
             {
@@ -556,7 +557,7 @@ namespace SqlServerStandIn
                     var q = new Param { Name = name, Value = value, Type = TypeInfo.IntN(4) };
                     if (value is string text)
                     {
-                        var items = text.Split('|');
+                        var items = text.Split(d.Split);
                         string s = i < items.Length ? items[i].Trim() : null;
                         q.Value = s == "--##--" || s == "" ? null : s;
                         q.Type = TypeInfo.NVarChar(false);
@@ -566,7 +567,7 @@ namespace SqlServerStandIn
                         { q.Value = dt; q.Type = TypeInfo.DateTimN(); }
                         else if (s != null && (n.StartsWith("valor") || n.StartsWith("vlr_")) && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var x))
                         { q.Value = x; q.Type = TypeInfo.FltN(); }
-                        else if (s != null && (n.StartsWith("cod_") || n.StartsWith("fk_")) && long.TryParse(s, out var k))
+                        else if (s != null && (n.StartsWith("cod_") || n.StartsWith("fk_") || n.StartsWith("id_")) && long.TryParse(s, out var k))
                         { q.Value = k; q.Type = TypeInfo.IntN(4); }
                     }
                     row.Add(q);
