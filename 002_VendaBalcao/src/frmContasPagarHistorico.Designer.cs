@@ -46,11 +46,10 @@ namespace VendaBalcao
             col_dtgHistorico_dsc_forma_pagto.Name = "dsc_forma_pagto";
             col_dtgHistorico_dsc_forma_pagto.DataPropertyName = "dsc_forma_pagto";
             col_dtgHistorico_dsc_forma_pagto.HeaderText = "dsc_forma_pagto";
-            var col_dtgHistorico_usuario_historico = new System.Windows.Forms.DataGridViewImageColumn();
+            var col_dtgHistorico_usuario_historico = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_usuario_historico.Name = "usuario_historico";
             col_dtgHistorico_usuario_historico.DataPropertyName = "usuario_historico";
             col_dtgHistorico_usuario_historico.HeaderText = "usuario_historico";
-            col_dtgHistorico_usuario_historico.Width = 30;
             this.dtgHistorico.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 col_dtgHistorico_data_historico,
                 col_dtgHistorico_parcela,

@@ -472,6 +472,8 @@ namespace SqlServerStandIn
             {
                 var values = row.ToDictionary(p => p.Name, p => p.Value, StringComparer.OrdinalIgnoreCase);
                 values[key] = id;
+                // installments sent without their numbers are numbered by their place in the lists
+                if (!packed.ContainsKey("cod_dupl")) values["cod_dupl"] = (long)(rows.IndexOf(row) + 1);
                 var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [key] = id, ["cod_dupl"] = values.TryGetValue("cod_dupl", out var c) ? c : null };
                 if (Update(db, table, values, where) == 0) Insert(db, table, values);
                 kept.Add(where["cod_dupl"]);
