@@ -288,7 +288,7 @@ namespace DrasaZa.controller
             try
             {
                 objSqlParameter = new SqlParameter[12];
-                objSqlParameter[0] = new SqlParameter("@relacao_banco",           SqlDbType.Int);      objSqlParameter[0].Value = objVO.relacao_banco;
+                objSqlParameter[0] = new SqlParameter("@relacao_banco",           SqlDbType.VarChar);      objSqlParameter[0].Value = objVO.relacao_banco;
                 objSqlParameter[1] = new SqlParameter("@relacao_data_entrada",    SqlDbType.VarChar);  objSqlParameter[1].Value = objVO.relacao_data_entrada;
                 objSqlParameter[2] = new SqlParameter("@relacao_evento",          SqlDbType.VarChar);  objSqlParameter[2].Value = objVO.relacao_evento;
                 objSqlParameter[3] = new SqlParameter("@relacao_valor",           SqlDbType.VarChar);  objSqlParameter[3].Value = objVO.relacao_valor;
