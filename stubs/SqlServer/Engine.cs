@@ -52,7 +52,7 @@ namespace SqlServerStandIn
 
         readonly Dictionary<string, string[]> _columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
-        sealed class DetailRule { public string Table, Item; public string[] Keys; public char[] Split = { '|' }; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
+        sealed class DetailRule { public string Table, Item, Header; public string[] Keys, Columns; public char[] Split = { '|' }; public Dictionary<string, string> Map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, DetailRule> _details = new Dictionary<string, DetailRule>(StringComparer.OrdinalIgnoreCase);
         sealed class SettleRule { public string Table; public string[] Keys; public List<(string Col, string Param)> Set = new List<(string, string)>(); public Dictionary<string, string> Opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, Dictionary<string, string>> _packed = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
@@ -101,7 +101,11 @@ namespace SqlServerStandIn
                     int colon = line.IndexOf(':');
                     if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
                     var parts = line.Substring(colon + 1).Split(';').Select(p => p.Trim()).ToArray();
-                    var rule = new DetailRule { Table = parts[0], Keys = parts[1].Split(',').Select(c => c.Trim()).ToArray(), Item = parts[2] };
+                    // a key "param=column": the header's parameter and the item column that holds it (the same name without "=")
+                    var keyParts = parts[1].Split(',').Select(c => c.Trim()).ToArray();
+                    var rule = new DetailRule { Table = parts[0], Keys = keyParts.Select(c => c.Split('=')[0].Trim()).ToArray(),
+                        Columns = keyParts.Select(c => c.Split('=').Last().Trim()).ToArray(), Item = parts[2],
+                        Header = Regex.Replace(line.Substring(0, colon).Trim(), @"^PR_|_[A-Z]+$", "", RegexOptions.IgnoreCase) };
                     foreach (var m in parts.Length > 3 ? parts[3].Split(',') : new string[0])
                         if (m.Contains('=')) rule.Map[m.Split('=')[0].Trim()] = m.Split('=')[1].Trim();
                     if (parts.Length > 4 && parts[4].StartsWith("split=")) rule.Split = parts[4].Substring(6).Trim().ToCharArray();
@@ -416,7 +420,7 @@ namespace SqlServerStandIn
 
             string resultName = autoIsMatch ? rule.Match[0] : auto;
             values[resultName] = result;
-            SaveDetails(db, proc, values);
+            SaveDetails(db, proc, values, types);
             var resultParam = ps.FirstOrDefault(p => p.Name.Equals(resultName, StringComparison.OrdinalIgnoreCase));
             TypeInfo rt = resultParam != null && !Untyped(resultParam) ? ResultType(resultParam.Type, result) : ColumnType(ColumnDecl(db, table, resultName), new[] { result }, 0);
             var set = new ResultSet();
@@ -508,17 +512,29 @@ namespace SqlServerStandIn
             return Convert.ToInt64(v, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A save that hands its items over as relacao_… lists ("a|b|c", one entry per item) gets them
-        /// as rows of the detail table details.txt names, keyed by the saved header, replacing the earlier ones.</summary>
-        void SaveDetails(SqliteConnection db, string proc, Dictionary<string, object> header)
+        /// <summary>A save that hands its items over as relacao_… (or relacaoX) lists ("a|b|c", one entry per item) gets them
+        /// as rows of the detail table details.txt names, keyed by the saved header (its key parameters copied, with
+        /// their type, into the item columns named there), replacing the earlier ones. Entries are typed by their column:
+        /// "--##--" or empty is NULL; a dt_/data_ column takes a date (yyyyMMdd or dd/MM/yyyy; "0" is NULL).</summary>
+        void SaveDetails(SqliteConnection db, string proc, Dictionary<string, object> header, Dictionary<string, TypeInfo> types)
         {
             if (!_details.TryGetValue(proc, out var d)) return;
-            var lists = header.Where(kv => kv.Key.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase) && kv.Value is string s && s.Length > 0)
-                .GroupBy(kv => d.Map.TryGetValue(kv.Key.Substring(8), out var c) ? c : kv.Key.Substring(8), StringComparer.OrdinalIgnoreCase)
-                .ToDictionary(g => g.Key, g => ((string)g.First().Value).Split('|'), StringComparer.OrdinalIgnoreCase);
-            if (lists.Count == 0) return;
-            var parent = d.Keys.ToDictionary(k => k, k => header.TryGetValue(k, out var v) ? v : null, StringComparer.OrdinalIgnoreCase);
-            string table = FindTable(db, d.Table), products = FindTable(db, "PRODUTO");
+            static string ListName(string n) => n.Substring(7).TrimStart('_');
+            var lists = header.Where(kv => kv.Key.StartsWith("relacao", StringComparison.OrdinalIgnoreCase) && kv.Key.Length > 7 && kv.Value != null && !(kv.Value is string s && s.Length == 0))
+                .GroupBy(kv => d.Map.TryGetValue(ListName(kv.Key), out var c) ? c : ListName(kv.Key), StringComparer.OrdinalIgnoreCase)
+                .Where(g => g.Key != "-")   // "list=-": not an item column
+                .ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase);
+            if (!lists.Values.Any(v => v is string)) return;
+            var parent = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            var keyTypes = new List<Param>();
+            for (int k = 0; k < d.Keys.Length; k++)
+            {
+                object v = header.TryGetValue(d.Keys[k], out var x) ? x : null;
+                if (v is int n) v = (long)n;
+                parent[d.Columns[k]] = v;
+                keyTypes.Add(new Param { Name = d.Columns[k], Value = v, Type = v is long ? TypeInfo.IntN(4) : types.TryGetValue(d.Keys[k], out var t) ? t : null });
+            }
+            string table = FindTable(db, d.Table);
             if (table != null)
             {
                 using var del = db.CreateCommand();
@@ -526,19 +542,65 @@ namespace SqlServerStandIn
                 foreach (var a in dargs) del.Parameters.Add(a);
                 del.ExecuteNonQuery();
             }
-            for (int i = 0; i < lists.Values.Max(a => a.Length); i++)
+            var split = lists.ToDictionary(kv => kv.Key, kv => kv.Value is string s ? s.Split('|') : null, StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < split.Values.Where(a => a != null).Max(a => a.Length); i++)
             {
-                var row = new Dictionary<string, object>(parent, StringComparer.OrdinalIgnoreCase) { [d.Item] = i + 1 };
-                foreach (var kv in lists)
-                    if (i < kv.Value.Length)
-                        row[kv.Key] = long.TryParse(kv.Value[i], NumberStyles.Integer, CultureInfo.InvariantCulture, out var l) && (kv.Value[i] == "0" || !kv.Value[i].StartsWith("0")) ? l
-                            : double.TryParse(kv.Value[i], NumberStyles.Float, CultureInfo.InvariantCulture, out var f) && kv.Value[i].Contains('.') ? f : (object)kv.Value[i];
-                // the product's own code beside its sequence number, as the item lists show it
-                if (products != null && row.TryGetValue("fk_seq_cod_produto", out var seq))
-                    row["cod_produto"] = Scalar(db, "SELECT \"cod_produto\" FROM " + Q(products) + " WHERE \"seq_cod_produto\" = $s", new List<SqliteParameter> { new SqliteParameter("$s", seq) });
-                table = EnsureTable(db, d.Table, row.Select(kv => new Param { Name = kv.Key, Value = kv.Value }).ToList());
-                Insert(db, table, row);
+                var row = keyTypes.ToList();
+                row.Add(new Param { Name = d.Item, Value = (long)(i + 1), Type = TypeInfo.IntN(4) });
+                foreach (var kv in split)
+                {
+                    // a list sent as a number, not text, holds that value for every entry
+                    if (kv.Value == null) { row.Add(new Param { Name = kv.Key, Value = lists[kv.Key] }); continue; }
+                    if (i >= kv.Value.Length) continue;
+                    string e = kv.Value[i].Trim(), n = kv.Key.ToLowerInvariant();
+                    var q = new Param { Name = kv.Key };
+                    if (e == "--##--" || e == "") q.Value = null;
+                    else if (n.StartsWith("dt_") || n.StartsWith("data_"))
+                    {
+                        q.Type = TypeInfo.DateTimN();
+                        q.Value = DateTime.TryParseExact(e, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt) ? dt : (object)null;
+                    }
+                    else q.Value = long.TryParse(e, NumberStyles.Integer, CultureInfo.InvariantCulture, out var l) && (e == "0" || !e.StartsWith("0")) ? l
+                        : double.TryParse(e, NumberStyles.Float, CultureInfo.InvariantCulture, out var f) && e.Contains('.') ? f : (object)e;
+                    row.Add(q);
+                }
+                // a code's readable counterpart beside it, as the item lists show it (the product's cod_produto, the service's cod_servico)
+                foreach (var (fk, other, key, col) in CopiedCodes)
+                {
+                    var code = row.FirstOrDefault(p => p.Name.Equals(fk, StringComparison.OrdinalIgnoreCase))?.Value;
+                    if (code != null && FindTable(db, other) is string ot && TableColumns(db, ot).Any(c => c.Name.Equals(col, StringComparison.OrdinalIgnoreCase)))
+                        row.Add(new Param { Name = col, Value = Scalar(db, "SELECT " + Q(col) + " FROM " + Q(ot) + " WHERE " + Q(key) + " = $s", new List<SqliteParameter> { new SqliteParameter("$s", code) }) });
+                }
+                table = EnsureTable(db, d.Table, row);
+                Insert(db, table, row.GroupBy(p => p.Name, StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase));
             }
+        }
+
+        static readonly (string Fk, string Table, string Key, string Column)[] CopiedCodes =
+        {
+            ("fk_seq_cod_produto", "PRODUTO", "seq_cod_produto", "cod_produto"),
+            ("fk_id_servico", "SERVICOS", "id", "cod_servico"),
+        };
+
+        /// <summary>A listed column an item table lacks, read from its header row (the save's table in details.txt,
+        /// through the key columns named there: ORDEM_ITEM_SERVICOS.fk_id_ord_serv → ORDEM_SERVICOS.id → fk_cod_clie).</summary>
+        string HeaderLookUp(SqliteConnection db, string table, List<StoredColumn> stored, List<object[]> rows, string column, ResultSet set, int k)
+        {
+            foreach (var d in _details.Values.Where(d => d.Table.Equals(table, StringComparison.OrdinalIgnoreCase) && d.Keys[0] != "-"))
+            {
+                string header = FindTable(db, d.Header);
+                var want = header == null ? null : TableColumns(db, header).FirstOrDefault(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase));
+                var idx = d.Columns.Select(c => stored.FindIndex(s => s.Name.Equals(c, StringComparison.OrdinalIgnoreCase))).ToArray();
+                if (want == null || idx.Any(i => i < 0)) continue;
+                for (int r = 0; r < rows.Count; r++)
+                {
+                    var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                    for (int j = 0; j < d.Keys.Length; j++) where[d.Keys[j]] = rows[r][idx[j]];
+                    set.Rows[r][k] = Scalar(db, "SELECT " + Q(want.Name) + " FROM " + Q(header) + Where(where, out var args) + " LIMIT 1", args);
+                }
+                return want.Decl;
+            }
+            return null;
         }
 
         /// <summary>A save listed in details.txt with no header key ("-"): each entry of its relacao_… lists is a row of
@@ -731,7 +793,7 @@ namespace SqlServerStandIn
             var looked = new string[names.Length];
             var others = new Lazy<List<(string Name, List<StoredColumn> Cols)>>(() => OtherTables(db, table));
             for (int k = 0; k < names.Length; k++)
-                if (map[k] < 0 && rows.Count > 0) looked[k] = LookUp(db, others.Value, stored, rows, names[k], set, k);
+                if (map[k] < 0 && rows.Count > 0) looked[k] = HeaderLookUp(db, table, stored, rows, names[k], set, k) ?? LookUp(db, others.Value, stored, rows, names[k], set, k);
             for (int k = 0; k < names.Length; k++)
             {
                 string decl = map[k] < 0 ? looked[k] ?? "" : stored[map[k]].Decl;
