@@ -583,22 +583,35 @@ namespace SqlServerStandIn
         };
 
         /// <summary>A listed column an item table lacks, read from its header row (the save's table in details.txt,
-        /// through the key columns named there: ORDEM_ITEM_SERVICOS.fk_id_ord_serv → ORDEM_SERVICOS.id → fk_cod_clie).</summary>
-        string HeaderLookUp(SqliteConnection db, string table, List<StoredColumn> stored, List<object[]> rows, string column, ResultSet set, int k)
+        /// through the key columns named there: ORDEM_ITEM_SERVICOS.fk_id_ord_serv → ORDEM_SERVICOS.id → fk_cod_clie),
+        /// or (viaCodes, when the item's own fk_X codes found none) through the header's fk_X codes (→ CLIENTE.nome_fant_clie).</summary>
+        string HeaderLookUp(SqliteConnection db, string table, List<StoredColumn> stored, List<object[]> rows, string column, ResultSet set, int k, bool viaCodes)
         {
             foreach (var d in _details.Values.Where(d => d.Table.Equals(table, StringComparison.OrdinalIgnoreCase) && d.Keys[0] != "-"))
             {
                 string header = FindTable(db, d.Header);
-                var want = header == null ? null : TableColumns(db, header).FirstOrDefault(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase));
                 var idx = d.Columns.Select(c => stored.FindIndex(s => s.Name.Equals(c, StringComparison.OrdinalIgnoreCase))).ToArray();
-                if (want == null || idx.Any(i => i < 0)) continue;
-                for (int r = 0; r < rows.Count; r++)
+                if (header == null || idx.Any(i => i < 0)) continue;
+                // the header row of each item (its whole row: a column the header lacks is read through its own fk_X codes)
+                var headerCols = TableColumns(db, header);
+                var headerRows = new List<object[]>();
+                foreach (var row in rows)
                 {
                     var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                    for (int j = 0; j < d.Keys.Length; j++) where[d.Keys[j]] = rows[r][idx[j]];
-                    set.Rows[r][k] = Scalar(db, "SELECT " + Q(want.Name) + " FROM " + Q(header) + Where(where, out var args) + " LIMIT 1", args);
+                    for (int j = 0; j < d.Keys.Length; j++) where[d.Keys[j]] = row[idx[j]];
+                    using var cmd = db.CreateCommand();
+                    cmd.CommandText = "SELECT " + string.Join(", ", headerCols.Select(c => Q(c.Name))) + " FROM " + Q(header) + Where(where, out var args) + " LIMIT 1";
+                    foreach (var a in args) cmd.Parameters.Add(a);
+                    using var r = cmd.ExecuteReader();
+                    var values = new object[headerCols.Count];
+                    if (r.Read()) for (int i = 0; i < values.Length; i++) values[i] = r.IsDBNull(i) ? null : r.GetValue(i);
+                    headerRows.Add(values);
                 }
-                return want.Decl;
+                int want = headerCols.FindIndex(c => c.Name.Equals(column, StringComparison.OrdinalIgnoreCase));
+                if (want < 0 && !viaCodes) continue;
+                if (want < 0) return LookUp(db, OtherTables(db, header), headerCols, headerRows, column, set, k);
+                for (int r = 0; r < rows.Count; r++) set.Rows[r][k] = headerRows[r][want];
+                return headerCols[want].Decl;
             }
             return null;
         }
@@ -793,7 +806,8 @@ namespace SqlServerStandIn
             var looked = new string[names.Length];
             var others = new Lazy<List<(string Name, List<StoredColumn> Cols)>>(() => OtherTables(db, table));
             for (int k = 0; k < names.Length; k++)
-                if (map[k] < 0 && rows.Count > 0) looked[k] = HeaderLookUp(db, table, stored, rows, names[k], set, k) ?? LookUp(db, others.Value, stored, rows, names[k], set, k);
+                if (map[k] < 0 && rows.Count > 0) looked[k] = HeaderLookUp(db, table, stored, rows, names[k], set, k, false) ?? LookUp(db, others.Value, stored, rows, names[k], set, k)
+                    ?? HeaderLookUp(db, table, stored, rows, names[k], set, k, true);
             for (int k = 0; k < names.Length; k++)
             {
                 string decl = map[k] < 0 ? looked[k] ?? "" : stored[map[k]].Decl;
