@@ -44,7 +44,7 @@ namespace SqlServerStandIn
         public SqlError(int number, string message) : base(message) { Number = number; }
     }
 
-    sealed class Engine
+    sealed partial class Engine
     {
         enum Kind { Upsert, UpdateOnly, Delete, Query }
 
@@ -146,6 +146,7 @@ namespace SqlServerStandIn
                     if (!_filters.ContainsKey(proc)) _filters[proc] = new List<(string, string, string)>();
                     _filters[proc].Add((flag.Split('=')[0].Trim().TrimStart('@'), flag.Split('=')[1].Trim(), line.Substring(semi + 1).Trim()));
                 }
+            LoadProcRules(dir);
         }
 
         public int KnownProcedures => _columns.Count;
@@ -188,7 +189,8 @@ namespace SqlServerStandIn
                 else if (verb.StartsWith("EXCLUI")) kind = Kind.Delete;
             }
             var outcome = new Outcome();
-            if (v >= 0 && (words[v].StartsWith("BAIXA") || words[v].StartsWith("ESTORN")) && _settle.TryGetValue(name, out var settleRule))
+            if (ProcRule(db, name, ref words, ref v, ref kind, ref ps, outcome)) { }
+            else if (v >= 0 && (words[v].StartsWith("BAIXA") || words[v].StartsWith("ESTORN")) && _settle.TryGetValue(name, out var settleRule))
             {   // settling or reversing an installment: its row changes status (settlements.txt); no result set
                 if (inTransaction) Settle(db, settleRule, ps, outcome);
                 else Atomically(db, () => Settle(db, settleRule, ps, outcome));
@@ -217,6 +219,7 @@ namespace SqlServerStandIn
                     Query(db, name, QueryTable(db, words, v), ps, outcome);
                     break;
             }
+            if (kind == Kind.Upsert && v > 0) StampCreation(db, string.Join("_", words.Take(v)));
             foreach (var p in ps.Where(p => p.Output))
                 if (!outcome.Outputs.ContainsKey(p.Name))
                 {
@@ -699,7 +702,7 @@ namespace SqlServerStandIn
             {
                 if (p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
                 // a code of 0 (no row has it) filters nothing, as an omitted one
-                if (p.Name != null && (IsKeyName(p.Name) || p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) && IsEmptyKey(p.Value)) continue;
+                if (p.Name != null && (IsKeyName(p.Name) || IsDetailName(p.Name) || p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) && IsEmptyKey(p.Value)) continue;
                 var col = stored.FirstOrDefault(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
                 // a name or description given as a search filter matches the rows that contain it
                 if (col != null) where[col.Name] = p.Value is string t && System.Text.RegularExpressions.Regex.IsMatch(col.Name, "^(nome|razao|dsc|desc)", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? "%" + t.Trim() + "%" : p.Value;
@@ -712,6 +715,7 @@ namespace SqlServerStandIn
                 if (_filters.TryGetValue(proc, out var flags))
                     foreach (var f in flags.Where(f => string.Equals(Codec.ToText(ps.FirstOrDefault(p => p.Name.Equals(f.Param, StringComparison.OrdinalIgnoreCase))?.Value)?.Trim(), f.Value, StringComparison.OrdinalIgnoreCase)))
                         w += (w.Length == 0 ? " WHERE (" : " AND (") + f.Condition + ")";
+                w = RangeFilter(w, proc, stored, ps, cmd);
                 cmd.CommandText = "SELECT " + string.Join(", ", stored.Select(c => Q(c.Name))) + " FROM " + Q(table) + w + " ORDER BY rowid";
                 foreach (var a in args) cmd.Parameters.Add(a);
                 using var r = cmd.ExecuteReader();
