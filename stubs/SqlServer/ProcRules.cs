@@ -177,7 +177,7 @@ namespace SqlServerStandIn
             cmd.ExecuteNonQuery();
         }
 
-        /// <summary>A list's X_ini/X_fim parameters: the rows whose stored column X (else the column ranges.txt names
+        /// <summary>A list's X_ini/X_fim date parameters: the rows whose stored column X (else the column ranges.txt names
         /// for X) lies between them, by day, both ends included; a NULL bound does not filter.</summary>
         string RangeFilter(string w, string proc, List<StoredColumn> stored, List<Param> ps, SqliteCommand cmd)
         {
@@ -189,7 +189,12 @@ namespace SqlServerStandIn
                 string x = p.Name.Substring(0, p.Name.Length - 4);
                 var col = stored.FirstOrDefault(c => c.Name.Equals(x, StringComparison.OrdinalIgnoreCase))
                     ?? (map != null && map.TryGetValue(x, out var m) ? stored.FirstOrDefault(c => c.Name.Equals(m, StringComparison.OrdinalIgnoreCase)) : null);
-                if (col == null || !Codec.TryDate(p.Value, out var day)) continue;
+                // dates only (DateTime, or text such as yyyyMMdd); number ranges (valor_…_ini) are not filtered
+                DateTime day;
+                if (p.Value is DateTime d) day = d;
+                else if (!(p.Value is string text) || !DateTime.TryParseExact(text.Trim(), new[] { "yyyyMMdd", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss.fff",
+                    "yyyy-MM-dd HH:mm:ss", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out day)) continue;
+                if (col == null) continue;
                 string n = "$r" + cmd.Parameters.Count;
                 cmd.Parameters.AddWithValue(n, day.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                 w += (w.Length == 0 ? " WHERE " : " AND ") + "substr(" + Q(col.Name) + ", 1, 10) " + (low ? ">= " : "<= ") + n;
