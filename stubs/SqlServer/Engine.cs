@@ -48,7 +48,7 @@ namespace SqlServerStandIn
     {
         enum Kind { Upsert, UpdateOnly, Delete, Query }
 
-        sealed class KeyRule { public List<string> Match = new List<string>(); public string Auto; public bool None, Fixed; }
+        sealed class KeyRule { public List<string> Match = new List<string>(); public string Auto; public bool None, Fixed, Quiet; }
 
         readonly Dictionary<string, string[]> _columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
@@ -88,6 +88,7 @@ namespace SqlServerStandIn
                     foreach (var part in line.Substring(colon + 1).Split(';').Select(p => p.Trim()))
                     {
                         if (part == "-") rule.None = true;
+                        else if (part == "quiet") rule.Quiet = true;
                         else if (part.StartsWith("auto=")) rule.Auto = part.Substring(5).Trim();
                         else rule.Match.AddRange(part.Split(',').Select(c => c.Trim().TrimStart('@')).Where(c => c.Length > 0));
                     }
@@ -424,6 +425,7 @@ namespace SqlServerStandIn
             string resultName = autoIsMatch ? rule.Match[0] : auto;
             values[resultName] = result;
             SaveDetails(db, proc, values, types);
+            if (rule.Quiet) return;
             var resultParam = ps.FirstOrDefault(p => p.Name.Equals(resultName, StringComparison.OrdinalIgnoreCase));
             TypeInfo rt = resultParam != null && !Untyped(resultParam) ? ResultType(resultParam.Type, result) : ColumnType(ColumnDecl(db, table, resultName), new[] { result }, 0);
             var set = new ResultSet();
