@@ -304,7 +304,7 @@ namespace VendaBalcao
                 List<CondicaoPagamento> lista = new List<CondicaoPagamento>();
                 // With "Contra Apresentação" it is the first entry (index 0: no installments), else "...".
                 if (bContraApresentacao) lista.Add(new CondicaoPagamento() { cod_pgto = "CP", nome_pgto = "Contra Apresentação" });
-                else lista.Add(new CondicaoPagamento() { cod_pgto = string.Empty, nome_pgto = "..." });
+                else lista.Add(new CondicaoPagamento() { cod_pgto = null, nome_pgto = "..." });
                 lista.AddRange(CondicaoPagamentoFacade.Instance.ListCondicaoPagamento(new CondicaoPagamento()));
 
                 cmb.ValueMember = "cod_pgto";

@@ -347,7 +347,7 @@ namespace DrasaZa.controller
 
                 // Unlike the other relacao* values, this one is typed Int, so it must hold a
                 // single number.
-                objSqlParameter[60] = new SqlParameter("@relacaoSitTributICMSEntrada", SqlDbType.Int);
+                objSqlParameter[60] = new SqlParameter("@relacaoSitTributICMSEntrada", SqlDbType.VarChar);
                 objSqlParameter[60].Value = objVO.relacaoSitTributICMSEntrada;
 
                 objSqlParameter[61] = new SqlParameter("@tipo_material_terceiro", SqlDbType.Char);
