@@ -67,90 +67,52 @@ namespace SqlServerStandIn
 
         public Engine(string dir)
         {
-            string procs = Path.Combine(dir, "procedures.txt");
-            if (File.Exists(procs))
-                foreach (var raw in File.ReadAllLines(procs))
+            foreach (var (proc, parts) in DataLines(dir, "procedures.txt"))
+                _columns[proc] = parts[0].Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).ToArray();
+            foreach (var (proc, parts) in DataLines(dir, "keys.txt"))
+            {
+                var rule = new KeyRule { Fixed = true };
+                foreach (var part in parts)
                 {
-                    var line = raw.Trim();
-                    int colon = line.IndexOf(':');
-                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
-                    var cols = line.Substring(colon + 1).Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).ToArray();
-                    _columns[line.Substring(0, colon).Trim()] = cols;
+                    if (part == "-") rule.None = true;
+                    else if (part == "quiet") rule.Quiet = true;
+                    else if (part.StartsWith("auto=")) rule.Auto = part.Substring(5).Trim();
+                    else rule.Match.AddRange(part.Split(',').Select(c => c.Trim().TrimStart('@')).Where(c => c.Length > 0));
                 }
-            string keys = Path.Combine(dir, "keys.txt");
-            if (File.Exists(keys))
-                foreach (var raw in File.ReadAllLines(keys))
+                _keys[proc] = rule;
+            }
+            foreach (var (proc, parts) in DataLines(dir, "details.txt"))
+            {
+                // a key "param=column": the header's parameter and the item column that holds it (the same name without "=")
+                var keyParts = parts[1].Split(',').Select(c => c.Trim()).ToArray();
+                var rule = new DetailRule { Table = parts[0], Keys = keyParts.Select(c => c.Split('=')[0].Trim()).ToArray(),
+                    Columns = keyParts.Select(c => c.Split('=').Last().Trim()).ToArray(), Item = parts[2],
+                    Header = Regex.Replace(proc, @"^PR_|_[A-Z]+$", "", RegexOptions.IgnoreCase) };
+                foreach (var m in parts.Length > 3 ? parts[3].Split(',') : new string[0])
+                    if (m.Contains('=')) rule.Map[m.Split('=')[0].Trim()] = m.Split('=')[1].Trim();
+                if (parts.Length > 4 && parts[4].StartsWith("split=")) rule.Split = parts[4].Substring(6).Trim().ToCharArray();
+                _details[proc] = rule;
+            }
+            foreach (var (proc, parts) in DataLines(dir, "settlements.txt"))
+            {
+                var rule = new SettleRule { Table = parts[0], Keys = parts[1].Split(',').Select(c => c.Trim()).ToArray() };
+                foreach (var part in parts.Skip(2).Where(p => p.Contains('=')))
                 {
-                    var line = raw.Trim();
-                    int colon = line.IndexOf(':');
-                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
-                    var rule = new KeyRule { Fixed = true };
-                    foreach (var part in line.Substring(colon + 1).Split(';').Select(p => p.Trim()))
-                    {
-                        if (part == "-") rule.None = true;
-                        else if (part == "quiet") rule.Quiet = true;
-                        else if (part.StartsWith("auto=")) rule.Auto = part.Substring(5).Trim();
-                        else rule.Match.AddRange(part.Split(',').Select(c => c.Trim().TrimStart('@')).Where(c => c.Length > 0));
-                    }
-                    _keys[line.Substring(0, colon).Trim()] = rule;
+                    string k = part.Substring(0, part.IndexOf('=')).Trim(), val = part.Substring(part.IndexOf('=') + 1).Trim();
+                    if (k != "set") rule.Opt[k] = val;
+                    else foreach (var c in val.Split(',').Select(c => c.Trim()).Where(c => c.Length > 0))
+                        rule.Set.Add(c.Contains(':') ? (c.Split(':')[0].Trim(), c.Split(':')[1].Trim()) : (c, c));
                 }
-            string details = Path.Combine(dir, "details.txt");
-            if (File.Exists(details))
-                foreach (var raw in File.ReadAllLines(details))
-                {
-                    var line = raw.Trim();
-                    int colon = line.IndexOf(':');
-                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
-                    var parts = line.Substring(colon + 1).Split(';').Select(p => p.Trim()).ToArray();
-                    // a key "param=column": the header's parameter and the item column that holds it (the same name without "=")
-                    var keyParts = parts[1].Split(',').Select(c => c.Trim()).ToArray();
-                    var rule = new DetailRule { Table = parts[0], Keys = keyParts.Select(c => c.Split('=')[0].Trim()).ToArray(),
-                        Columns = keyParts.Select(c => c.Split('=').Last().Trim()).ToArray(), Item = parts[2],
-                        Header = Regex.Replace(line.Substring(0, colon).Trim(), @"^PR_|_[A-Z]+$", "", RegexOptions.IgnoreCase) };
-                    foreach (var m in parts.Length > 3 ? parts[3].Split(',') : new string[0])
-                        if (m.Contains('=')) rule.Map[m.Split('=')[0].Trim()] = m.Split('=')[1].Trim();
-                    if (parts.Length > 4 && parts[4].StartsWith("split=")) rule.Split = parts[4].Substring(6).Trim().ToCharArray();
-                    _details[line.Substring(0, colon).Trim()] = rule;
-                }
-            string settle = Path.Combine(dir, "settlements.txt");
-            if (File.Exists(settle))
-                foreach (var raw in File.ReadAllLines(settle))
-                {
-                    var line = raw.Trim();
-                    int colon = line.IndexOf(':');
-                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
-                    var parts = line.Substring(colon + 1).Split(';').Select(p => p.Trim()).ToArray();
-                    var rule = new SettleRule { Table = parts[0], Keys = parts[1].Split(',').Select(c => c.Trim()).ToArray() };
-                    foreach (var part in parts.Skip(2).Where(p => p.Contains('=')))
-                    {
-                        string k = part.Substring(0, part.IndexOf('=')).Trim(), val = part.Substring(part.IndexOf('=') + 1).Trim();
-                        if (k != "set") rule.Opt[k] = val;
-                        else foreach (var c in val.Split(',').Select(c => c.Trim()).Where(c => c.Length > 0))
-                            rule.Set.Add(c.Contains(':') ? (c.Split(':')[0].Trim(), c.Split(':')[1].Trim()) : (c, c));
-                    }
-                    _settle[line.Substring(0, colon).Trim()] = rule;
-                }
-            string installments = Path.Combine(dir, "installments.txt");
-            if (File.Exists(installments))
-                foreach (var raw in File.ReadAllLines(installments))
-                {
-                    var line = raw.Trim();
-                    int colon = line.IndexOf(':');
-                    if (line.Length == 0 || line.StartsWith("#") || colon < 0) continue;
-                    _packed[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Split(',').Where(m => m.Contains('='))
-                        .ToDictionary(m => m.Split('=')[0].Trim(), m => m.Split('=')[1].Trim(), StringComparer.OrdinalIgnoreCase);
-                }
-            string filters = Path.Combine(dir, "filters.txt");
-            if (File.Exists(filters))
-                foreach (var raw in File.ReadAllLines(filters))
-                {
-                    var line = raw.Trim();
-                    int colon = line.IndexOf(':'), semi = line.IndexOf(';');
-                    if (line.Length == 0 || line.StartsWith("#") || colon < 0 || semi < colon) continue;
-                    string flag = line.Substring(colon + 1, semi - colon - 1).Trim(), proc = line.Substring(0, colon).Trim();
-                    if (!_filters.ContainsKey(proc)) _filters[proc] = new List<(string, string, string)>();
-                    _filters[proc].Add((flag.Split('=')[0].Trim().TrimStart('@'), flag.Split('=')[1].Trim(), line.Substring(semi + 1).Trim()));
-                }
+                _settle[proc] = rule;
+            }
+            foreach (var (proc, parts) in DataLines(dir, "installments.txt"))
+                _packed[proc] = Pairs(parts[0]);
+            foreach (var (proc, parts) in DataLines(dir, "filters.txt"))
+            {
+                if (parts.Length < 2) continue;
+                if (!_filters.ContainsKey(proc)) _filters[proc] = new List<(string, string, string)>();
+                _filters[proc].Add((parts[0].Split('=')[0].Trim().TrimStart('@'), parts[0].Split('=')[1].Trim(), string.Join(";", parts.Skip(1))));
+            }
             LoadProcRules(dir);
         }
 
