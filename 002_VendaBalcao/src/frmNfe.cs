@@ -245,7 +245,7 @@ namespace VendaBalcao
         }
 
         /// <summary>The licence check of the other NF-e sends: a test-environment company passes, otherwise the
-        /// company's access restriction (refreshed from the licence service) must say not restricted.</summary>
+        /// company's access restriction (refreshed from the licence service) must say not restricted; an unread one refuses.</summary>
         private bool PermissaoEnvioNFE()
         {
             try
@@ -261,7 +261,7 @@ namespace VendaBalcao
                 List<RestricaoAcessoLocal> lst = RestricaoAcessoLocalFacade.Instance.ListRestricaoAcessoLocal(new RestricaoAcessoLocal() { cnpj_emp = FuncoesGerais.Instance.TiraEspeciais(_cnpj_emp) });
                 return lst.Count > 0 && lst[0].restrito == (int)Restrito.Nao_Restrito;
             }
-            catch { return true; }
+            catch { return false; }
         }
 
         private void btnFinalizar_Click(object sender, EventArgs e)
