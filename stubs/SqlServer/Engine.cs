@@ -114,6 +114,7 @@ namespace SqlServerStandIn
                 _filters[proc].Add((parts[0].Split('=')[0].Trim().TrimStart('@'), parts[0].Split('=')[1].Trim(), string.Join(";", parts.Skip(1))));
             }
             LoadProcRules(dir);
+            LoadProcFiles(dir);
         }
 
         public int KnownProcedures => _columns.Count;
@@ -156,7 +157,13 @@ namespace SqlServerStandIn
                 else if (verb.StartsWith("EXCLUI")) kind = Kind.Delete;
             }
             var outcome = new Outcome();
-            if (ProcRule(db, name, ref words, ref v, ref kind, ref ps, outcome)) { }
+            if (_procFiles.TryGetValue(name, out var procSql))
+            {   // the procedure's own logic, procedures/PR_NAME.sql
+                var sent = ps;
+                if (inTransaction) RunProcFile(db, name, procSql, sent, outcome);
+                else Atomically(db, () => RunProcFile(db, name, procSql, sent, outcome));
+            }
+            else if (ProcRule(db, name, ref words, ref v, ref kind, ref ps, outcome)) { }
             else if (v >= 0 && (words[v].StartsWith("BAIXA") || words[v].StartsWith("ESTORN")) && _settle.TryGetValue(name, out var settleRule))
             {   // settling or reversing an installment: its row changes status (settlements.txt); no result set
                 if (inTransaction) Settle(db, settleRule, ps, outcome);

@@ -185,6 +185,7 @@ namespace SqlServerStandIn
             _db = new SqliteConnection(_connectionString);
             _db.Open();
             Engine.Exec(_db, "PRAGMA busy_timeout = 30000");
+            Engine.AddFunctions(_db);
 
             int size = requested >= 512 && requested <= 32767 ? requested : 4096;
             var w = new TdsWriter();
