@@ -57,7 +57,9 @@ namespace VendaBalcao
                 objVO.dsc_tipo_doc_N1 = txtDscTipoDoc.Text;
 
                 frmRelDemonstrativoFinanceiro frm = new frmRelDemonstrativoFinanceiro(_CodEmp, int.Parse(_cod_plan_fin.ToString()), DateTime.Parse(dtpPeriodoIni.Text), objVO);
-                frm.ShowDialog();
+                // With nothing to show the report says so and closes itself in its constructor.
+                if (!frm.IsDisposed)
+                    frm.ShowDialog();
             }
             catch (Exception ex)
             {

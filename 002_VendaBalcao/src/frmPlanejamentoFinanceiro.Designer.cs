@@ -26,7 +26,13 @@ namespace VendaBalcao
             this.btnPesquisar = new System.Windows.Forms.Button();
             this.btnExcluir = new System.Windows.Forms.Button();
             this.dtgPlanejamento = new System.Windows.Forms.DataGridView();
+            this.lblItens = new System.Windows.Forms.Label();
+            this.dtgItens = new System.Windows.Forms.DataGridView();
+            this.colItemTipoDoc = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colItemPeriodo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colItemValor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dtgPlanejamento)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
             this.SuspendLayout();
             // lblCodPlanFin
             this.lblCodPlanFin.Location = new System.Drawing.Point(12, 15);
@@ -74,16 +80,44 @@ namespace VendaBalcao
             // dtgPlanejamento
             this.dtgPlanejamento.Location = new System.Drawing.Point(12, 80);
             this.dtgPlanejamento.Name = "dtgPlanejamento";
-            this.dtgPlanejamento.Size = new System.Drawing.Size(536, 288);
+            this.dtgPlanejamento.Size = new System.Drawing.Size(536, 170);
             this.dtgPlanejamento.AllowUserToAddRows = false;
             this.dtgPlanejamento.ReadOnly = true;
             this.dtgPlanejamento.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dtgPlanejamento.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgPlanejamento.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgPlanejamento.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgPlanejamento_CellDoubleClick);
+            // lblItens
+            this.lblItens.Location = new System.Drawing.Point(12, 262);
+            this.lblItens.Name = "lblItens";
+            this.lblItens.AutoSize = true;
+            this.lblItens.Text = "Itens: valor planejado por tipo de documento e mês";
+            // dtgItens
+            this.dtgItens.Location = new System.Drawing.Point(12, 280);
+            this.dtgItens.Name = "dtgItens";
+            this.dtgItens.Size = new System.Drawing.Size(536, 288);
+            this.dtgItens.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colItemTipoDoc,
+            this.colItemPeriodo,
+            this.colItemValor});
+            // colItemTipoDoc
+            this.colItemTipoDoc.Name = "cod_tipo_doc";
+            this.colItemTipoDoc.HeaderText = "Tipo de Documento";
+            this.colItemTipoDoc.DisplayMember = "dsc_tipo_doc";
+            this.colItemTipoDoc.ValueMember = "cod_tipo_doc";
+            this.colItemTipoDoc.Width = 250;
+            // colItemPeriodo
+            this.colItemPeriodo.Name = "periodo";
+            this.colItemPeriodo.HeaderText = "Mês (MM/aaaa)";
+            this.colItemPeriodo.Width = 110;
+            // colItemValor
+            this.colItemValor.Name = "valor_por_mes";
+            this.colItemValor.HeaderText = "Valor";
+            this.colItemValor.Width = 110;
             // frmPlanejamentoFinanceiro
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(560, 380);
+            this.ClientSize = new System.Drawing.Size(560, 580);
             this.Controls.Add(this.lblCodPlanFin);
             this.Controls.Add(this.txtCodPlanFin);
             this.Controls.Add(this.lblNomePlanFin);
@@ -93,10 +127,13 @@ namespace VendaBalcao
             this.Controls.Add(this.btnPesquisar);
             this.Controls.Add(this.btnExcluir);
             this.Controls.Add(this.dtgPlanejamento);
+            this.Controls.Add(this.lblItens);
+            this.Controls.Add(this.dtgItens);
             this.Name = "frmPlanejamentoFinanceiro";
             this.Text = "Planejamento Financeiro";
             this.Load += new System.EventHandler(this.frmPlanejamentoFinanceiro_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dtgPlanejamento)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -112,5 +149,10 @@ namespace VendaBalcao
         private System.Windows.Forms.Button btnPesquisar;
         private System.Windows.Forms.Button btnExcluir;
         private System.Windows.Forms.DataGridView dtgPlanejamento;
+        private System.Windows.Forms.Label lblItens;
+        private System.Windows.Forms.DataGridView dtgItens;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colItemTipoDoc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colItemPeriodo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colItemValor;
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
@@ -7,13 +9,17 @@ using DrasaZa.controller;
 namespace VendaBalcao
 {
     /// <summary>
-    /// Registration of financial plans: lists the company's plans, creates, renames and deletes them.
+    /// Registration of financial plans: lists the company's plans, creates, renames and deletes them, and edits a plan's
+    /// items (the value planned for a document type in a month), which frmDemonstrativoFinanceiro sets against the
+    /// realised titles and frmPlanejamentoFinanceiroDetalhar shows month by month.
     /// </summary>
     public partial class frmPlanejamentoFinanceiro : Form
     {
         private int _CodEmp;
         private string _Login;
         private int? _cod_plan_fin = null;
+        // The document types the plan held when it was loaded: a type no longer in the grid is saved with no months.
+        private List<int> _tipos_carregados = new List<int>();
 
         public frmPlanejamentoFinanceiro(int iCodEmp, string sLogin)
         {
@@ -24,7 +30,79 @@ namespace VendaBalcao
 
         private void frmPlanejamentoFinanceiro_Load(object sender, EventArgs e)
         {
+            try
+            {
+                colItemTipoDoc.DataSource = TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar os tipos de documento..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             Pesquisar();
+        }
+
+        /// <summary>Fills the item grid with the months the selected plan holds.</summary>
+        private void CarregarItens()
+        {
+            dtgItens.Rows.Clear();
+            _tipos_carregados = new List<int>();
+            if (_cod_plan_fin == null) return;
+            try
+            {
+                List<PlanejamentoFinanceiroMesAMes> lst = PlanejamentoFinanceiroMesAMesFacade.Instance.ListPlanejamentoFinanceiroMesAMes(
+                    new PlanejamentoFinanceiroMesAMes(_CodEmp, _cod_plan_fin));
+                foreach (PlanejamentoFinanceiroMesAMes item in lst.OrderBy(p => p.cod_tipo_doc).ThenBy(p => p.periodo))
+                {
+                    dtgItens.Rows.Add(item.cod_tipo_doc, item.periodo == null ? string.Empty : item.periodo.Value.ToString("MM/yyyy"),
+                        (item.valor_por_mes ?? 0).ToString("#,##0.00"));
+                    if (item.cod_tipo_doc != null && !_tipos_carregados.Contains(item.cod_tipo_doc.Value))
+                        _tipos_carregados.Add(item.cod_tipo_doc.Value);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao pesquisar os itens do planejamento financeiro..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>The grid's items, one per document type with its months and values; null (after a message) when a
+        /// row lacks its type, a month as MM/aaaa or a value.</summary>
+        private List<PlanejamentoFinanceiroItens> ItensDaTela()
+        {
+            var meses = new List<Tuple<int, DateTime, double>>();
+            foreach (DataGridViewRow row in dtgItens.Rows)
+            {
+                if (row.IsNewRow) continue;
+                object tipo = row.Cells[colItemTipoDoc.Index].Value;
+                string periodo = Convert.ToString(row.Cells[colItemPeriodo.Index].Value).Trim();
+                string valor = Convert.ToString(row.Cells[colItemValor.Index].Value).Trim();
+                DateTime dtPeriodo;
+                double dValor;
+                if (tipo == null || !DateTime.TryParseExact("01/" + periodo, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtPeriodo)
+                    || !double.TryParse(valor, out dValor))
+                {
+                    MessageBox.Show("Informe o tipo de documento, o mês (MM/aaaa) e o valor de cada item.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    dtgItens.CurrentCell = row.Cells[tipo == null ? colItemTipoDoc.Index : colItemPeriodo.Index];
+                    return null;
+                }
+                meses.Add(Tuple.Create(Convert.ToInt32(tipo), dtPeriodo, dValor));
+            }
+            var itens = new List<PlanejamentoFinanceiroItens>();
+            foreach (var grupo in meses.GroupBy(m => m.Item1))
+            {
+                var item = new PlanejamentoFinanceiroItens(_CodEmp, null, grupo.Key);
+                item.tipo_frequencia = (int)PlanejamentoFinanceiroMesAMes.TipoFrequencia.Mes_a_Mes;
+                item.valor = grupo.Sum(m => m.Item3);
+                item.relacao_periodo = string.Join("|", grupo.Select(m => m.Item2.ToString("yyyyMMdd")));
+                item.relacao_valor_por_mes = string.Join("|", grupo.Select(m => m.Item3.ToString("0.00", CultureInfo.InvariantCulture)));
+                item.relacao_valor = item.relacao_valor_por_mes;
+                item.alterado_por = _Login;
+                itens.Add(item);
+            }
+            // a type the plan held and the grid no longer has: saved with no months, so the plan drops it
+            foreach (int iTipo in _tipos_carregados.Where(t => !itens.Any(i => i.cod_tipo_doc == t)))
+                itens.Add(new PlanejamentoFinanceiroItens(_CodEmp, null, iTipo) { tipo_frequencia = (int)PlanejamentoFinanceiroMesAMes.TipoFrequencia.Mes_a_Mes, alterado_por = _Login });
+            return itens;
         }
 
         private void Pesquisar()
@@ -48,6 +126,8 @@ namespace VendaBalcao
             _cod_plan_fin = null;
             txtCodPlanFin.Text = string.Empty;
             txtNomePlanFin.Text = string.Empty;
+            dtgItens.Rows.Clear();
+            _tipos_carregados = new List<int>();
             txtNomePlanFin.Focus();
         }
 
@@ -69,6 +149,8 @@ namespace VendaBalcao
                 txtNomePlanFin.Focus();
                 return;
             }
+            List<PlanejamentoFinanceiroItens> itens = ItensDaTela();
+            if (itens == null) return;
             try
             {
                 PlanejamentoFinanceiro planFin = new PlanejamentoFinanceiro(_CodEmp, _cod_plan_fin);
@@ -82,10 +164,19 @@ namespace VendaBalcao
                 else if (retorno != null)
                     throw new Exception(retorno);
                 txtCodPlanFin.Text = _cod_plan_fin.ToString();
+                foreach (PlanejamentoFinanceiroItens item in itens)
+                {
+                    item.cod_plan_fin = _cod_plan_fin;
+                    string erro = PlanejamentoFinanceiroItensFacade.Instance.SalvarPlanejamentoFinanceiroItens(item);
+                    if (erro != null)
+                        throw new Exception(erro);
+                }
                 MessageBox.Show("Registro salvo com sucesso", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txtNomePlanFin.Text = string.Empty;
                 _cod_plan_fin = null;
                 txtCodPlanFin.Text = string.Empty;
+                dtgItens.Rows.Clear();
+                _tipos_carregados = new List<int>();
                 Pesquisar();
             }
             catch (Exception ex)
@@ -125,6 +216,7 @@ namespace VendaBalcao
             _cod_plan_fin = planFin.cod_plan_fin;
             txtCodPlanFin.Text = planFin.cod_plan_fin.ToString();
             txtNomePlanFin.Text = planFin.nome_plan_fin;
+            CarregarItens();
         }
     }
 }
