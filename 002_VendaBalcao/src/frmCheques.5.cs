@@ -572,6 +572,8 @@ namespace VendaBalcao
             {
                 this.txtDocumento.Mask = "000,000,000-00";
             }
+            // the digits typed are put back under the new mask (Mono's MaskedTextBox drops the text when its mask changes)
+            this.txtDocumento.Text = cnpj;
         }
 
         /// <summary>

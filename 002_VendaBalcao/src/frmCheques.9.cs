@@ -344,22 +344,22 @@ namespace VendaBalcao
             this.valor.DataPropertyName = "valor";
             this.valor.HeaderText = "valor";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "num_cheque";
             this.dataGridViewTextBoxColumn1.HeaderText = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
-            this.dataGridViewTextBoxColumn5.DataPropertyName = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.DataPropertyName = "data_cheque";
             this.dataGridViewTextBoxColumn5.HeaderText = "dataGridViewTextBoxColumn5";
             this.nome_banco.Name = "nome_banco";
             this.nome_banco.DataPropertyName = "nome_banco";
             this.nome_banco.HeaderText = "nome_banco";
             this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
-            this.dataGridViewTextBoxColumn3.DataPropertyName = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "agencia";
             this.dataGridViewTextBoxColumn3.HeaderText = "dataGridViewTextBoxColumn3";
             this.dig_agencia.Name = "dig_agencia";
             this.dig_agencia.DataPropertyName = "dig_agencia";
             this.dig_agencia.HeaderText = "dig_agencia";
             this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
-            this.dataGridViewTextBoxColumn4.DataPropertyName = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.DataPropertyName = "conta";
             this.dataGridViewTextBoxColumn4.HeaderText = "dataGridViewTextBoxColumn4";
             this.dig_conta.Name = "dig_conta";
             this.dig_conta.DataPropertyName = "dig_conta";
@@ -379,25 +379,25 @@ namespace VendaBalcao
             this.removerCheque.HeaderText = "removerCheque";
             this.removerCheque.Width = 30;
             this.id_cheque.Name = "id_cheque";
-            this.id_cheque.DataPropertyName = "id_cheque";
+            this.id_cheque.DataPropertyName = "id";
             this.id_cheque.HeaderText = "id_cheque";
             this.cod_emp.Name = "cod_emp";
-            this.cod_emp.DataPropertyName = "cod_emp";
+            this.cod_emp.DataPropertyName = "fk_cod_emp";
             this.cod_emp.HeaderText = "cod_emp";
             this.dataDeposito.Name = "dataDeposito";
-            this.dataDeposito.DataPropertyName = "dataDeposito";
+            this.dataDeposito.DataPropertyName = "data_Deposito";
             this.dataDeposito.HeaderText = "dataDeposito";
             this.depositante0.Name = "depositante0";
-            this.depositante0.DataPropertyName = "depositante0";
+            this.depositante0.DataPropertyName = "depositante";
             this.depositante0.HeaderText = "depositante0";
             this.devolvido.Name = "devolvido";
             this.devolvido.DataPropertyName = "devolvido";
             this.devolvido.HeaderText = "devolvido";
             this.data_deposito1.Name = "data_deposito1";
-            this.data_deposito1.DataPropertyName = "data_deposito1";
+            this.data_deposito1.DataPropertyName = "data_Deposito1";
             this.data_deposito1.HeaderText = "data_deposito1";
             this.depositante01.Name = "depositante01";
-            this.depositante01.DataPropertyName = "depositante01";
+            this.depositante01.DataPropertyName = "depositante1";
             this.depositante01.HeaderText = "depositante01";
             this.devolvido1.Name = "devolvido1";
             this.devolvido1.DataPropertyName = "devolvido1";
@@ -496,7 +496,7 @@ namespace VendaBalcao
             this.dtGrdPesqLancto.AllowUserToDeleteRows = false;
             this.dtGrdPesqLancto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.sel_contas_pagar.Name = "sel_contas_pagar";
-            this.sel_contas_pagar.DataPropertyName = "sel_contas_pagar";
+            this.sel_contas_pagar.DataPropertyName = "selecionar";
             this.sel_contas_pagar.HeaderText = "sel_contas_pagar";
             this.baixar_pagto.Name = "baixar_pagto";
             this.baixar_pagto.DataPropertyName = "baixar_pagto";
@@ -506,22 +506,22 @@ namespace VendaBalcao
             this.valor_pago.DataPropertyName = "valor_pago";
             this.valor_pago.HeaderText = "valor_pago";
             this.nf_pagar.Name = "nf_pagar";
-            this.nf_pagar.DataPropertyName = "nf_pagar";
+            this.nf_pagar.DataPropertyName = "fk_nf";
             this.nf_pagar.HeaderText = "nf_pagar";
             this.nro_parc.Name = "nro_parc";
-            this.nro_parc.DataPropertyName = "nro_parc";
+            this.nro_parc.DataPropertyName = "parcela";
             this.nro_parc.HeaderText = "nro_parc";
             this.valor_pagar.Name = "valor_pagar";
             this.valor_pagar.DataPropertyName = "valor_pagar";
             this.valor_pagar.HeaderText = "valor_pagar";
             this.nome_forn.Name = "nome_forn";
-            this.nome_forn.DataPropertyName = "nome_forn";
+            this.nome_forn.DataPropertyName = "nome_fant_forn";
             this.nome_forn.HeaderText = "nome_forn";
             this.dt_vencto.Name = "dt_vencto";
-            this.dt_vencto.DataPropertyName = "dt_vencto";
+            this.dt_vencto.DataPropertyName = "data_vencimento";
             this.dt_vencto.HeaderText = "dt_vencto";
             this.nro_titulo.Name = "nro_titulo";
-            this.nro_titulo.DataPropertyName = "nro_titulo";
+            this.nro_titulo.DataPropertyName = "numr_dupl";
             this.nro_titulo.HeaderText = "nro_titulo";
             this.fk_cod_forn.Name = "fk_cod_forn";
             this.fk_cod_forn.DataPropertyName = "fk_cod_forn";
@@ -539,19 +539,19 @@ namespace VendaBalcao
             this.boleto_recebido.DataPropertyName = "boleto_recebido";
             this.boleto_recebido.HeaderText = "boleto_recebido";
             this.lcto_id_cta_pagar.Name = "lcto_id_cta_pagar";
-            this.lcto_id_cta_pagar.DataPropertyName = "lcto_id_cta_pagar";
+            this.lcto_id_cta_pagar.DataPropertyName = "id_cta_pagar";
             this.lcto_id_cta_pagar.HeaderText = "lcto_id_cta_pagar";
             this.lcto_qtde_de.Name = "lcto_qtde_de";
-            this.lcto_qtde_de.DataPropertyName = "lcto_qtde_de";
+            this.lcto_qtde_de.DataPropertyName = "qtde_de";
             this.lcto_qtde_de.HeaderText = "lcto_qtde_de";
             this.lcto_qtde_ate.Name = "lcto_qtde_ate";
-            this.lcto_qtde_ate.DataPropertyName = "lcto_qtde_ate";
+            this.lcto_qtde_ate.DataPropertyName = "qtde_ate";
             this.lcto_qtde_ate.HeaderText = "lcto_qtde_ate";
             this.flagEstornado.Name = "flagEstornado";
             this.flagEstornado.DataPropertyName = "flagEstornado";
             this.flagEstornado.HeaderText = "flagEstornado";
             this.lcto_fk_cheque_grupo.Name = "lcto_fk_cheque_grupo";
-            this.lcto_fk_cheque_grupo.DataPropertyName = "lcto_fk_cheque_grupo";
+            this.lcto_fk_cheque_grupo.DataPropertyName = "fk_cheque_grupo";
             this.lcto_fk_cheque_grupo.HeaderText = "lcto_fk_cheque_grupo";
             var col_dtGrdPesqLancto_fk_cheque_grupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtGrdPesqLancto_fk_cheque_grupo.Name = "fk_cheque_grupo";
@@ -575,7 +575,7 @@ namespace VendaBalcao
             col_dtGrdPesqLancto_valor_titulo.HeaderText = "valor_titulo";
             var col_dtGrdPesqLancto_id_cheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtGrdPesqLancto_id_cheque.Name = "id_cheque";
-            col_dtGrdPesqLancto_id_cheque.DataPropertyName = "id_cheque";
+            col_dtGrdPesqLancto_id_cheque.DataPropertyName = "fk_id_cheque";
             col_dtGrdPesqLancto_id_cheque.HeaderText = "id_cheque";
             var col_dtGrdPesqLancto_cod_pessoa = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtGrdPesqLancto_cod_pessoa.Name = "cod_pessoa";
@@ -706,14 +706,14 @@ namespace VendaBalcao
             this.dtGrdContasReceber.AllowUserToDeleteRows = false;
             this.dtGrdContasReceber.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.sel_contas_receber.Name = "sel_contas_receber";
-            this.sel_contas_receber.DataPropertyName = "sel_contas_receber";
+            this.sel_contas_receber.DataPropertyName = "selecionar";
             this.sel_contas_receber.HeaderText = "sel_contas_receber";
             this.baixar_rec.Name = "baixar_rec";
             this.baixar_rec.DataPropertyName = "baixar_rec";
             this.baixar_rec.HeaderText = "baixar_rec";
             this.baixar_rec.Width = 30;
             this.valor_baixa.Name = "valor_baixa";
-            this.valor_baixa.DataPropertyName = "valor";
+            this.valor_baixa.DataPropertyName = "valor_baixa";
             this.valor_baixa.HeaderText = "valor";
             this.parcela_lancto.Name = "parcela_lancto";
             this.parcela_lancto.DataPropertyName = "parcela";
@@ -734,7 +734,7 @@ namespace VendaBalcao
             this.fk_cod_clie.DataPropertyName = "fk_cod_clie";
             this.fk_cod_clie.HeaderText = "fk_cod_clie";
             this.qtde_parcelas.Name = "qtde_parcelas";
-            this.qtde_parcelas.DataPropertyName = "qtde";
+            this.qtde_parcelas.DataPropertyName = "qtde_parcelas";
             this.qtde_parcelas.HeaderText = "qtde";
             this.cod_dupl.Name = "cod_dupl";
             this.cod_dupl.DataPropertyName = "cod_dupl";
@@ -936,6 +936,7 @@ namespace VendaBalcao
             this.Tipo.Text = "Tipo";
             // cboTipo
             this.cboTipo.Name = "cboTipo";
+            this.cboTipo.Items.AddRange(new object[] { "Física", "Jurídica" });
             this.cboTipo.Location = new System.Drawing.Point(366, 487);
             this.cboTipo.Size = new System.Drawing.Size(150, 21);
             // label54
@@ -1019,6 +1020,7 @@ namespace VendaBalcao
             this.label29.Text = "";
             // cboDevolvido1
             this.cboDevolvido1.Name = "cboDevolvido1";
+            this.cboDevolvido1.Items.AddRange(new object[] { "Não", "Sim" });
             this.cboDevolvido1.Location = new System.Drawing.Point(644, 544);
             this.cboDevolvido1.Size = new System.Drawing.Size(150, 21);
             // label25
@@ -1028,6 +1030,7 @@ namespace VendaBalcao
             this.label25.Text = "";
             // cboDevolvido
             this.cboDevolvido.Name = "cboDevolvido";
+            this.cboDevolvido.Items.AddRange(new object[] { "Não", "Sim" });
             this.cboDevolvido.Location = new System.Drawing.Point(89, 571);
             this.cboDevolvido.Size = new System.Drawing.Size(150, 21);
             // label85
@@ -1725,6 +1728,7 @@ namespace VendaBalcao
             this.txtDocumento.Leave += new System.EventHandler(this.txtDocumento_Leave);
             this.btnPesqFornecedor.Click += new System.EventHandler(this.btnPesqFornecedor_Click);
             this.btnPesquisarContasPagar.Click += new System.EventHandler(this.btnPesquisarContasPagar_Click);
+            this.btnPesqContasPagar.Click += new System.EventHandler(this.btnPesquisarContasPagar_Click);
             this.dtGrdPesqLancto.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dtGrdPesqLancto_DataBindingComplete);
             // frmCheques
             this.ClientSize = new System.Drawing.Size(1000, 700);
