@@ -1,0 +1,82 @@
+using System;
+using System.Globalization;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace DrasaZa.Tests
+{
+    // Data the finance tests make through the program's own facades (each name carries the FIN prefix and a number of
+    // the run, so the shared store's other rows never match).
+    static partial class Dados
+    {
+        static int _fin = (int)(DateTime.Now.Ticks % 100000);
+
+        /// <summary>A text unique in this run, with the finance prefix.</summary>
+        public static string Fin(string nome)
+        {
+            Tela.Sessao(); // the facades send dates as text of the program's (Brazilian) culture
+            return "FIN" + (++_fin) + " " + nome;
+        }
+
+        public static int Cliente(string nome)
+        {
+            return int.Parse(ClienteFacade.Instance.SalvarCliente(new Cliente
+            {
+                nome_fant_clie = nome, razao_soc_clie = nome, cpf_cnpj_clie = "52998224725", tipo_clie = "F", criado_por = "admin"
+            }));
+        }
+
+        public static int Fornecedor(string nome)
+        {
+            return int.Parse(FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor
+            {
+                nome_fant_forn = nome, razao_soc_forn = nome, cnpj_forn = "11222333000181", criado_por = "admin"
+            }));
+        }
+
+        /// <summary>A document type: receita_despesa "1" income, "2" expense; under a parent type when given.</summary>
+        public static int TipoDocumento(string dsc, string receitaDespesa, int? pai = null)
+        {
+            return int.Parse(TipoDocumentoFacade.Instance.SalvarTipoDocumento(new TipoDocumento
+            {
+                dsc_tipo_doc = dsc, receita_despesa = receitaDespesa, fk_cod_tipo_doc = pai
+            }));
+        }
+
+        /// <summary>A receivable title of one installment per value, due a month apart from the first due date.</summary>
+        public static int TituloReceber(string numr, int cliente, int? tipoDoc, DateTime vencimento, params double[] valores)
+        {
+            var t = new ContasReceber
+            {
+                numr_dupl = numr, fk_cod_emp = 1, fk_cod_clie = cliente, fk_cod_tipo_doc = tipoDoc, data_emissao = vencimento.AddDays(-10),
+                criado_por = "admin", flag_inclusao = "S"
+            };
+            for (int i = 0; i < valores.Length; i++)
+            {
+                t.relacao_cod_dupl += (i > 0 ? "|" : "") + (i + 1);
+                t.relacao_data_vencimento += (i > 0 ? "|" : "") + vencimento.AddMonths(i).ToString("yyyyMMdd");
+                t.relacao_valor_receber += (i > 0 ? "|" : "") + valores[i].ToString("0.00", CultureInfo.InvariantCulture);
+                t.relacao_status += (i > 0 ? "|" : "") + "1";
+            }
+            return int.Parse(ContasReceberFacade.Instance.SalvarContasReceberFixas(t));
+        }
+
+        /// <summary>A payable title of one installment per value, due a month apart from the first due date.</summary>
+        public static int TituloPagar(string numr, int fornecedor, int? tipoDoc, DateTime vencimento, params double[] valores)
+        {
+            var t = new ContasPagar
+            {
+                numr_dupl = numr, fk_cod_emp = 1, fk_cod_forn = fornecedor, fk_cod_tipo_doc = tipoDoc, data_emissao = vencimento.AddDays(-10),
+                qtde_de = 1, qtde_ate = valores.Length, flag_inclusao = "S", criado_por = "admin"
+            };
+            for (int i = 0; i < valores.Length; i++)
+            {
+                t.relacao_cod_dupl += (i > 0 ? "|" : "") + (i + 1);
+                t.vencimentos += (i > 0 ? "|" : "") + vencimento.AddMonths(i).ToString("yyyyMMdd");
+                t.valores += (i > 0 ? "|" : "") + valores[i].ToString("0.00", CultureInfo.InvariantCulture);
+                t.relacao_status += (i > 0 ? "|" : "") + "1";
+            }
+            return int.Parse(ContasPagarFacade.Instance.SalvarContasPagarFixas(t));
+        }
+    }
+}
