@@ -701,6 +701,13 @@ namespace VendaBalcao
         /// </summary>
         private void CarregarDateTimePickerConsulta()
         {
+            // The pickers are shown first: their ValueChanged handlers read their Text, which Mono's DateTimePicker leaves
+            // empty while it is hidden, and the bounds set below change their Value.
+            lblPeriodo.Visible = true;
+            dtpPeriodoIni.Visible = true;
+            lblPeriodoA.Visible = true;
+            dtpPeriodoFim.Visible = true;
+            btnPeriodoCalcular.Visible = true;
             // Bounds are widened first. A DateTimePicker throws when MinDate would exceed the
             // current MaxDate, or the reverse, so leftover bounds from an earlier plan could block
             // the new ones.
@@ -800,11 +807,6 @@ namespace VendaBalcao
             catch { }
 
             lblPeriodo.Text = String.Format("Período de Análise ({0} à {1}):", dataIni.ToString("MMM/yyyy"), dataFim.ToString("MMM/yyyy"));
-            lblPeriodo.Visible = true;
-            dtpPeriodoIni.Visible = true;
-            lblPeriodoA.Visible = true;
-            dtpPeriodoFim.Visible = true;
-            btnPeriodoCalcular.Visible = true;
 
             // When today falls inside the range, January to December of the current year is
             // preselected. If that text is rejected, the catch falls back to the range edges.

@@ -88,5 +88,94 @@ namespace DrasaZa.Tests
                 Assert.All(meses, m => Assert.Equal(aluguel, m.cod_tipo_doc));
             }
         }
+            [Fact]
+        public void StatementShowsThePlanAgainstThePaidTitles()
+        {
+            int receitas = Dados.TipoDocumento(Dados.Fin("Receitas"), "1");
+            int vendas = Dados.TipoDocumento(Dados.Fin("Vendas"), "1", receitas);
+            int despesas = Dados.TipoDocumento(Dados.Fin("Despesas"), "2");
+            int aluguel = Dados.TipoDocumento(Dados.Fin("Aluguel"), "2", despesas);
+            string plano = Dados.Fin("Plano Demonstrativo");
+            int codPlano = int.Parse(PlanejamentoFinanceiroFacade.Instance.SalvarPlanejamentoFinanceiro(new PlanejamentoFinanceiro(1, null) { nome_plan_fin = plano, criado_por = "admin" }));
+            foreach (var item in new[] { Tuple.Create(vendas, "20270101|20270201", "5000.00|4000.00"), Tuple.Create(aluguel, "20270101", "1000.00") })
+                Assert.Null(PlanejamentoFinanceiroItensFacade.Instance.SalvarPlanejamentoFinanceiroItens(new PlanejamentoFinanceiroItens(1, codPlano, item.Item1)
+                { tipo_frequencia = 1, relacao_periodo = item.Item2, relacao_valor_por_mes = item.Item3, alterado_por = "admin" }));
+
+            // realised: a sale received in January, another one still open; the rent paid in January
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Demonstrativo"));
+            string numrCR = Dados.Fin("DCR").Replace(" ", "");
+            int idCR = Dados.TituloReceber(numrCR, cliente, vendas, new DateTime(2027, 1, 10), 4500);
+            Dados.TituloReceber(Dados.Fin("DCR2").Replace(" ", ""), cliente, vendas, new DateTime(2027, 1, 20), 700);
+            Assert.Null(ContasReceberFacade.Instance.BaixarContasReceber(new ContasReceber
+            { numr_dupl = numrCR, cod_dupl = 1, id_cta_receber = idCR, fk_cod_emp = 1, data_pagamento = new DateTime(2027, 1, 15), valor_baixa = 4500 }));
+            string numrCP = Dados.Fin("DCP").Replace(" ", "");
+            int idCP = Dados.TituloPagar(numrCP, Dados.Fornecedor(Dados.Fin("Locador")), aluguel, new DateTime(2027, 1, 5), 1000);
+            Assert.Null(ContasPagarFacade.Instance.BaixarContasPagarFixas(new ContasPagar
+            { numr_dupl = numrCP, cod_dupl = 1, id_cta_pagar = idCP, fk_cod_emp = 1, valor_pago = 1000, data_pagamento = new DateTime(2027, 1, 20), liquidar_titulo = "N" }));
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmDemonstrativoFinanceiro>(1, "admin"))
+            {
+                EscolherPlano(tela, codPlano);
+                Assert.Empty(tela.Mensagens);
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = new DateTime(2027, 1, 1));
+                tela.Clicar("btnPeriodoCalcular");
+                Assert.Empty(tela.Mensagens);
+                var arvore = tela.Campo<WinControls.ListView.TreeListView>("tlvReceita");
+                var nos = Todos(arvore.Nodes).GroupBy(n => n.ToString()).ToDictionary(g => g.Key, g => g.First());
+                // January planned / realised, February planned
+                Assert.Equal(new[] { "5.000,00", "4.500,00", "4.000,00", "0,00" }, Meses(nos[Nome(vendas)]));
+                Assert.Equal(new[] { "-1.000,00", "-1.000,00", "0,00", "0,00" }, Meses(nos[Nome(aluguel)]));
+                Assert.Equal(new[] { "5.000,00", "4.500,00", "4.000,00", "0,00" }, Meses(nos[Nome(receitas)]));
+
+                tela.Clicar("btnImprimir");
+                // (the store's other titles paid in those months are there too)
+                var linhas = Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<System.Data.DataRow>()
+                    .Where(r => new[] { receitas, despesas }.Contains(Convert.ToInt32(r["cod_tipo_doc_N1"]))).ToList();
+                Assert.Equal(new[] { aluguel, vendas }.OrderBy(x => x), linhas.Select(r => Convert.ToInt32(r["cod_tipo_doc_N2"])).OrderBy(x => x));
+                Assert.Equal(4500, Convert.ToDouble(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc_N2"]) == vendas)["valor_realizado_N2_01"]));
+
+                // the income type as filter leaves the rent out
+                tela.AoAbrirDialogo = f => f.GetType().GetField("_cod_tipo_doc").SetValue(f, (int?)receitas);
+                tela.Clicar("btnPesqTipoDoc");
+                tela.AoAbrirDialogo = null;
+                tela.Clicar("btnPeriodoCalcular");
+                nos = Todos(arvore.Nodes).GroupBy(n => n.ToString()).ToDictionary(g => g.Key, g => g.First());
+                Assert.True(nos.ContainsKey(Nome(vendas)));
+                Assert.False(nos.ContainsKey(Nome(aluguel)));
+            }
+
+            // a plan with nothing in the period: the report says so, and the screen goes on
+            int vazio = int.Parse(PlanejamentoFinanceiroFacade.Instance.SalvarPlanejamentoFinanceiro(new PlanejamentoFinanceiro(1, null) { nome_plan_fin = Dados.Fin("Plano Vazio"), criado_por = "admin" }));
+            using (var tela = Tela.Abrir<VendaBalcao.frmDemonstrativoFinanceiro>(1, "admin"))
+            {
+                EscolherPlano(tela, vazio);
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = new DateTime(DateTime.Now.Year, 1, 1));
+                tela.Clicar("btnImprimir");
+                Assert.Equal(new[] { "Demonstrativo Financeiro não encontrado" }, tela.Mensagens);
+            }
+        }
+
+        static string Nome(int codTipoDoc) => TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento(codTipoDoc)).Single().dsc_tipo_doc;
+
+        /// <summary>Picks a plan in the plan list the statement opens (its Selecionar cell).</summary>
+        static void EscolherPlano(Tela tela, int codPlano)
+        {
+            tela.AoAbrirDialogo = f =>
+            {
+                var grade = (DataGridView)f.Controls.Find("dtgPlanejamentoFinanceiro", true).Single();
+                int linha = ((List<PlanejamentoFinanceiro>)grade.DataSource).FindIndex(p => p.cod_plan_fin == codPlano);
+                f.GetType().GetMethod("dtgPlanejamentoFinanceiro_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { grade, new DataGridViewCellEventArgs(1, linha) });
+            };
+            tela.Clicar("btnPesqPlanFinanc");
+            tela.AoAbrirDialogo = null;
+        }
+
+        static IEnumerable<WinControls.ListView.TreeListNode> Todos(WinControls.ListView.TreeListNodeCollection nos) =>
+            nos.SelectMany(n => new[] { n }.Concat(Todos(n.Nodes)));
+
+        /// <summary>A statement row's planned and realised values of its first two months.</summary>
+        static string[] Meses(WinControls.ListView.TreeListNode no) =>
+            new[] { no.SubItems[1].Text, no.SubItems[2].Text, no.SubItems[5].Text, no.SubItems[6].Text };
     }
 }
