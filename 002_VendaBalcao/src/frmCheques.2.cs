@@ -81,7 +81,8 @@ namespace VendaBalcao
                         {                            
                             dtGrdPesqLancto.Rows[e.RowIndex].Cells["baixar_pagto"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                             dtGrdPesqLancto.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.YellowGreen;
-                            dtGrdPesqLancto["lcto_fk_cheque_grupo", e.RowIndex].Value = (_idChequeGrupo > 0) ? _idChequeGrupo.ToString() : "0";
+                            // the cell is bound to the title's fk_cheque_grupo (a number): Mono's grid throws on a text value
+                            dtGrdPesqLancto["lcto_fk_cheque_grupo", e.RowIndex].Value = (_idChequeGrupo > 0) ? _idChequeGrupo : 0;
                             dtGrdPesqLancto["nf_pagar", e.RowIndex].Value = ((frmContasPagarBaixa)frmContasPagarBaixa)._NF;
                             dtGrdPesqLancto["valor_pago", e.RowIndex].Value = ((frmContasPagarBaixa)frmContasPagarBaixa)._ValorPago;
 

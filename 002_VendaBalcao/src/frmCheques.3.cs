@@ -213,7 +213,8 @@ namespace VendaBalcao
                         {
                             dtGrdContasReceber.Rows[e.RowIndex].Cells["baixar_rec"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
                             dtGrdContasReceber.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.YellowGreen;
-                            dtGrdContasReceber["fk_id_tipo_pagto", e.RowIndex].Value = ((int)TipoPagtoBaixa.Cheque).ToString();
+                            // the cell is bound to the title's fk_id_tipo_pagto (a number): Mono's grid throws on a text value
+                            dtGrdContasReceber["fk_id_tipo_pagto", e.RowIndex].Value = (int)TipoPagtoBaixa.Cheque;
                             dtGrdContasReceber["valor_baixa", e.RowIndex].Value = frmRecBaixa._valorBaixa;
 
                             lstContasReceber[dtGrdContasReceber.CurrentCellAddress.Y].valor_baixa = frmRecBaixa._valorBaixa;

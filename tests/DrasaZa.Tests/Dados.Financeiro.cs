@@ -34,6 +34,15 @@ namespace DrasaZa.Tests
             }));
         }
 
+        /// <summary>A bank account of the company (its seq_banco).</summary>
+        public static int Banco(string nome, string agencia, string conta)
+        {
+            return int.Parse(BancoFacade.Instance.SalvarBanco(new Banco
+            {
+                cod_banco = "001", nome_banco = nome, agencia = agencia, conta = conta, fk_cod_emp = 1, criado_por = "admin", flag_inclusao = "S"
+            }));
+        }
+
         /// <summary>A document type: receita_despesa "1" income, "2" expense; under a parent type when given.</summary>
         public static int TipoDocumento(string dsc, string receitaDespesa, int? pai = null)
         {
@@ -61,12 +70,12 @@ namespace DrasaZa.Tests
             return int.Parse(ContasReceberFacade.Instance.SalvarContasReceberFixas(t));
         }
 
-        /// <summary>A payable title of one installment per value, due a month apart from the first due date.</summary>
+        /// <summary>A payable title (its invoice number is the title's) of one installment per value, due a month apart from the first due date.</summary>
         public static int TituloPagar(string numr, int fornecedor, int? tipoDoc, DateTime vencimento, params double[] valores)
         {
             var t = new ContasPagar
             {
-                numr_dupl = numr, fk_cod_emp = 1, fk_cod_forn = fornecedor, fk_cod_tipo_doc = tipoDoc, data_emissao = vencimento.AddDays(-10),
+                numr_dupl = numr, fk_nf = numr, fk_cod_emp = 1, fk_cod_forn = fornecedor, fk_cod_tipo_doc = tipoDoc, data_emissao = vencimento.AddDays(-10),
                 qtde_de = 1, qtde_ate = valores.Length, flag_inclusao = "S", criado_por = "admin"
             };
             for (int i = 0; i < valores.Length; i++)

@@ -11,6 +11,8 @@ namespace DrasaZa.Tests
     // Financeiro: the finance menu's screens (receivables, planning, statement, cheques...).
     public class FinanceiroTests
     {
+        static int _fin = (int)(DateTime.Now.Ticks % 100000);
+
         [Fact]
         public void ReceivedInstallmentKeepsItsTitleData()
         {
@@ -153,6 +155,108 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnImprimir");
                 Assert.Equal(new[] { "Demonstrativo Financeiro não encontrado" }, tela.Mensagens);
             }
+        }
+
+        [Fact]
+        public void ChequesReceivedAndPaidAreRecordedAndLinkedToTheirTitles()
+        {
+            string banco = Dados.Fin("Banco Cheque");
+            Dados.Banco(banco, "1234", "5678");
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Cheque"));
+            string numrCR = Dados.Fin("CHR").Replace(" ", "");
+            int idCR = Dados.TituloReceber(numrCR, cliente, null, new DateTime(2026, 12, 20), 300);
+            string numrCP = Dados.Fin("CHP").Replace(" ", "");
+            int idCP = Dados.TituloPagar(numrCP, Dados.Fornecedor(Dados.Fin("Fornecedor Cheque")), null, new DateTime(2026, 12, 22), 400);
+            string numCheque = (_fin++ % 900000 + 100000).ToString();
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmCheques>(1, "admin", 2))
+            {
+                Assert.Empty(tela.Mensagens);
+                tela.Escolher("cboEmpresa", "EMPRESA EXEMPLO");
+                tela.Escolher("cboTipoCheque", "Recebido");
+                Assert.Empty(tela.Mensagens);
+                tela.Digitar("txtNumCheque", numCheque);
+                tela.Digitar("txtValor", "300,00");
+                tela.Digitar("txtTitular", "Titular Recebido");
+                tela.Escolher("cboTipo", "Física");
+                tela.Digitar("txtDocumento", "52998224725");
+                Assert.Equal("52998224725", new string(tela.Campo<Control>("txtDocumento").Text.Where(char.IsDigit).ToArray()));
+                tela.Escolher("cboBanco", banco);
+                tela.Digitar("txtAgencia", "1234");
+                tela.Digitar("txtConta", "5678");
+                tela.Clicar("btnAdicionarCheque");
+                Assert.Equal(new[] { "O campo 'Dígito da Conta' não foi informado!" }, tela.Mensagens);
+                tela.Digitar("txtContaDigito", "9");
+                tela.Clicar("btnAdicionarCheque");
+                System.IO.File.WriteAllText("/tmp/fin/msg.txt", string.Join("\n", tela.Mensagens));
+                Assert.Empty(tela.Mensagens);
+                var cheques = (List<Cheque>)tela.Campo<DataGridView>("dtGrdInclusaoCheques").DataSource;
+                Assert.Equal(numCheque, Assert.Single(cheques).num_cheque);
+
+                // the receivable it pays: its settlement opens from the receivables tab
+                var abas = tela.Campo<TabControl>("tabControleCheques");
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("tabContasReceber"));
+                tela.Escolher("cboEmpContasReceber", "EMPRESA EXEMPLO");
+                tela.Digitar("txtTituloReceber", numrCR);
+                tela.Clicar("btnPesqRec");
+                Assert.Empty(tela.Mensagens);
+                var receber = tela.Campo<DataGridView>("dtGrdContasReceber");
+                Assert.Equal(1, receber.Rows.Count);
+                tela.AoAbrirDialogo = f => Baixar(f, "20/12/2026");
+                tela.Chamar("dtGrdContasReceber_CellContentClick", receber, new DataGridViewCellEventArgs(1, 0));
+                tela.AoAbrirDialogo = null;
+                Assert.Equal(new[] { "Baixa realizada com sucesso" }, tela.Mensagens);
+
+                // a cheque issued from the company's account pays the payable
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("tabDadosCheque"));
+                tela.Clicar("btnLimpar");
+                tela.Escolher("cboEmpresa", "EMPRESA EXEMPLO");
+                tela.Escolher("cboTipoCheque", "Emitido");
+                Assert.Empty(tela.Mensagens);
+                Assert.Equal("EMPRESA EXEMPLO LTDA", tela.Campo<Control>("txtTitular").Text);
+                tela.Digitar("txtNumCheque", (int.Parse(numCheque) + 1).ToString());
+                tela.Digitar("txtValor", "400,00");
+                tela.Escolher("cboBanco", banco);
+                tela.Digitar("txtAgencia", "1234");
+                tela.Digitar("txtConta", "5678");
+                tela.Digitar("txtContaDigito", "9");
+                tela.Clicar("btnAdicionarCheque");
+                Assert.Empty(tela.Mensagens);
+                Assert.Equal(400, Assert.Single((List<Cheque>)tela.Campo<DataGridView>("dtGrdInclusaoCheques").DataSource).valor);
+
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("tabContasPagar"));
+                tela.Escolher("cboEmpContasPagar", "EMPRESA EXEMPLO");
+                tela.Digitar("txtNFPagarFiltro", numrCP);
+                tela.Clicar("btnPesqContasPagar");
+                Assert.Empty(tela.Mensagens);
+                var pagar = tela.Campo<DataGridView>("dtGrdPesqLancto");
+                Assert.Equal(1, pagar.Rows.Count);
+                tela.AoAbrirDialogo = f => Baixar(f, "22/12/2026");
+                tela.Chamar("dtGrdPesqLancto_CellContentClick", pagar, new DataGridViewCellEventArgs(1, 0));
+                tela.AoAbrirDialogo = null;
+                Assert.Equal(new[] { "Baixa realizada com sucesso" }, tela.Mensagens);
+            }
+
+            // each cheque is in a group tied to the title it settled, and the titles are paid
+            var recebido = Assert.Single(ChequeFacade.Instance.ListCheque(new Cheque { num_cheque = numCheque }));
+            Assert.Equal(2, recebido.tipoCheque);
+            var vinculoCR = Assert.Single(ChequeGrupoTituloFacade.Instance.ListCheque(new ChequeGrupoTitulo { fk_cheque_grupo = recebido.fk_cheque_grupo }));
+            Assert.Equal(idCR, vinculoCR.id_cta_receber);
+            var emitido = Assert.Single(ChequeFacade.Instance.ListCheque(new Cheque { num_cheque = (int.Parse(numCheque) + 1).ToString() }));
+            Assert.Equal(1, emitido.tipoCheque);
+            Assert.Equal(400, emitido.valor);
+            var vinculoCP = Assert.Single(ChequeGrupoTituloFacade.Instance.ListCheque(new ChequeGrupoTitulo { fk_cheque_grupo = emitido.fk_cheque_grupo }));
+            Assert.Equal(idCP, vinculoCP.id_cta_pagar);
+            Assert.Equal("2", Assert.Single(ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, id_cta_receber = idCR })).status);
+            Assert.Equal("2", Assert.Single(ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, id_cta_pagar = idCP })).status);
+        }
+
+        /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
+        static void Baixar(Form baixa, string data)
+        {
+            baixa.Controls.Find("txtDataPagamento", true).Single().Text = data;
+            var botao = (Button)(baixa.Controls.Find("baixatButton", true).FirstOrDefault() ?? baixa.Controls.Find("btnBaixar", true).Single());
+            botao.PerformClick();
         }
 
         static string Nome(int codTipoDoc) => TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento(codTipoDoc)).Single().dsc_tipo_doc;
