@@ -43,6 +43,32 @@ namespace DrasaZa.Tests
             }));
         }
 
+        /// <summary>A current-account entry on a bank (0: cash), as frmContaCorrente sends one: evento "E" in, "S" out.</summary>
+        public static void Lancamento(int banco, DateTime data, string evento, double valor, int? tipoDoc, string descricao)
+        {
+            LancamentosDiariosFacade.Instance.SalvarLancamentosDiarios(new LancamentosDiarios
+            {
+                fk_cod_emp = 1, criado_por = "admin", relacao_banco = banco.ToString(), relacao_caixa = banco == 0 ? "S" : "N",
+                relacao_data_entrada = data.ToString("yyyyMMdd"), relacao_evento = evento,
+                relacao_valor = valor.ToString("0.00", CultureInfo.InvariantCulture), relacao_fk_cod_tipo_doc = (tipoDoc ?? 0).ToString(),
+                relacao_dsc_lancamento = descricao, relacao_fk_cod_cc = "--##--", relacao_fk_sub_cod_cc = "--##--", relacao_fk_id_tipo_pagto = "--##--"
+            });
+        }
+
+        /// <summary>Settles a receivable installment in full on the day given (through the bank given), as frmContasReceberBaixa does.</summary>
+        public static void Receber(string numr, int id, int codDupl, double valor, DateTime data, int? banco = null)
+        {
+            ContasReceberFacade.Instance.BaixarContasReceber(new ContasReceber
+            { numr_dupl = numr, id_cta_receber = id, cod_dupl = codDupl, fk_cod_emp = 1, valor_baixa = valor, data_pagamento = data, seq_banco = banco, alterado_por = "admin" });
+        }
+
+        /// <summary>Settles a payable installment in full on the day given (through the bank given), as frmContasPagarBaixa does.</summary>
+        public static void Pagar(string numr, int id, int codDupl, double valor, DateTime data, int? banco = null)
+        {
+            ContasPagarFacade.Instance.BaixarContasPagarFixas(new ContasPagar
+            { numr_dupl = numr, id_cta_pagar = id, cod_dupl = codDupl, fk_cod_emp = 1, valor_pago = valor, data_pagamento = data, seq_banco = banco, liquidar_titulo = "N" });
+        }
+
         /// <summary>A document type: receita_despesa "1" income, "2" expense; under a parent type when given.</summary>
         public static int TipoDocumento(string dsc, string receitaDespesa, int? pai = null)
         {

@@ -20,10 +20,10 @@ fato AS (
   FROM PLANEJAMENTO_FINANCEIRO_MES_A_MES
   WHERE fk_cod_emp = @fk_cod_emp AND cod_plan_fin = @cod_plan_fin AND IFNULL(@fk_cod_cc, '') = '' AND IFNULL(@fk_sub_cod_cc, '') = ''
   UNION ALL
-  SELECT fk_cod_tipo_doc, fk_cod_cc, fk_sub_cod_cc, data_pagamento, NULL, IFNULL(valor_baixa, valor_receber)
+  SELECT CAST(fk_cod_tipo_doc AS INTEGER), fk_cod_cc, fk_sub_cod_cc, data_pagamento, NULL, IFNULL(valor_baixa, valor_receber)
   FROM CONTAS_RECEBER WHERE fk_cod_emp = @fk_cod_emp AND data_pagamento IS NOT NULL AND IFNULL(status, '') <> '3'
   UNION ALL
-  SELECT fk_cod_tipo_doc, fk_cod_cc, fk_sub_cod_cc, data_pagamento, NULL, IFNULL(valor_pago, valor_pagar)
+  SELECT CAST(fk_cod_tipo_doc AS INTEGER), fk_cod_cc, fk_sub_cod_cc, data_pagamento, NULL, IFNULL(valor_pago, valor_pagar)
   FROM CONTAS_PAGAR WHERE fk_cod_emp = @fk_cod_emp AND data_pagamento IS NOT NULL AND IFNULL(status, '') <> '3'
 ),
 f AS (
