@@ -22,9 +22,9 @@ namespace DrasaZa.Tests
             public DateTime Dia(int d) => new DateTime(Ano, Mes, d);
             public int Ano, Mes;
 
-            public Movimento(int ano, int mes)
+            public Movimento(int mes)
             {
-                Ano = ano; Mes = mes;
+                Ano = AnoDoTeste; Mes = mes;
                 NomeBanco = Dados.Fin("Banco Fluxo");
                 Banco = Dados.Banco(NomeBanco, "77" + mes, "88" + mes);
                 ReceitaN1 = Dados.TipoDocumento(Dados.Fin("Receitas"), "1");
@@ -44,6 +44,9 @@ namespace DrasaZa.Tests
             }
         }
 
+        /// <summary>The year of this run's cash movements (a year of its own, so a store kept from an earlier run adds nothing to its days).</summary>
+        static readonly int AnoDoTeste = 2100 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 5000);
+
         static List<DataRow> Linhas(Tela tela) => Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<DataRow>().ToList();
 
         static double D(object v) => v == DBNull.Value ? 0 : Convert.ToDouble(v);
@@ -51,7 +54,7 @@ namespace DrasaZa.Tests
         [Fact]
         public void FluxoDeCaixaShowsEachDaysInflowsAndOutflows()
         {
-            var m = new Movimento(2040, 1);
+            var m = new Movimento(1);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelFluxoCaixa>(1))
             {
                 tela.Executar(() => { tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = m.Dia(1); tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(31); });
@@ -73,6 +76,154 @@ namespace DrasaZa.Tests
                 var movimentos = Linhas(tela);
                 Assert.Equal(new[] { CRPagoDoc(m), "Conta Corrente", "Conta Corrente" }, movimentos.Select(r => (string)r["origem"] == "Conta Corrente" ? "Conta Corrente" : (string)r["documento"]));
                 Assert.Equal(80, D(movimentos.Last()["saldo"]));
+            }
+        }
+
+        [Fact]
+        public void FluxoDeCaixaModeloIIListsTheMovementsWithTheirBalance()
+        {
+            var m = new Movimento(2);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelFluxoCaixaMod2>(1, "admin"))
+            {
+                tela.Executar(() => { tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = m.Dia(1); tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(28); });
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = Linhas(tela);
+                Assert.Equal(new[] { m.CP + "/1", m.CR + "/1" }.OrderBy(x => x), linhas.Where(r => D(r["valor_saida"]) == 40 || D(r["valor_entrada"]) == 100).Select(r => (string)r["documento"]).OrderBy(x => x));
+                Assert.Equal(5, linhas.Count);
+                Assert.Equal(140, D(linhas.Last()["saldo"]));
+
+                // the bank as filter leaves the open titles (no bank) out
+                tela.Escolher("cboBanco", m.NomeBanco);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(3, Linhas(tela).Count);
+            }
+        }
+
+        [Fact]
+        public void MovimentacaoBancariaShowsTheMonthOnTheBankWithItsBalance()
+        {
+            var m = new Movimento(3);
+            Dados.Lancamento(m.Banco, m.Dia(1).AddYears(-1), "E", 500, m.Receita, Dados.Fin("Saldo anterior"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelMovimentacaoBancaria>(1))
+            {
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpReferencia").Value = m.Dia(15));
+                tela.Escolher("cboBanco", m.NomeBanco);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = Linhas(tela);
+                Assert.Equal(new[] { 6, 6, 7 }, linhas.Select(r => Convert.ToDateTime(r["data"]).Day));
+                Assert.All(linhas, r => Assert.Equal(500, D(r["saldo_anterior"])));
+                Assert.Equal(580, D(linhas.Last()["saldo"]));
+
+                // with the open titles without a bank
+                tela.Executar(() => tela.Campo<CheckBox>("chkAbertosSemBanco").Checked = true);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Contains(Linhas(tela), r => (string)r["documento"] == m.CR + "/1" && D(r["valor_entrada"]) == 100);
+            }
+        }
+
+        [Fact]
+        public void PorTipoDeDocumentoShowsTheAmountsOfTheTypes()
+        {
+            var m = new Movimento(4);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelFinanceiroTipoDocumento>(1))
+            {
+                tela.Executar(() =>
+                {
+                    var ini = tela.Campo<DateTimePicker>("dtpPeriodoIni");
+                    ini.Checked = true;
+                    ini.Value = m.Dia(1);
+                    tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(30);
+                });
+                // realised (as the screen opens): the paid title and the entries
+                tela.Clicar("btnGerarRelatório");
+                var linhas = Linhas(tela).Where(r => new[] { m.Receita, m.Despesa }.Contains(Convert.ToInt32(r["cod_tipo_doc"]))).ToList();
+                Assert.Equal(new[] { 100.0, -20 }, new[] { m.Receita, m.Despesa }.Select(t => linhas.Where(r => Convert.ToInt32(r["cod_tipo_doc"]) == t).Sum(r => D(r["valor"]))));
+                Assert.All(linhas, r => Assert.Equal("Realizado", r["situacao"]));
+
+                // planned: the open titles only
+                tela.Executar(() => tela.Campo<CheckBox>("chkPrevisto").Checked = true);
+                tela.Clicar("btnGerarRelatório");
+                linhas = Linhas(tela).Where(r => new[] { m.Receita, m.Despesa }.Contains(Convert.ToInt32(r["cod_tipo_doc"]))).ToList();
+                Assert.Equal(new[] { m.CR + "/1", m.CP + "/1" }, linhas.Select(r => (string)r["documento"]));
+                Assert.Equal(new[] { 100.0, -40 }, linhas.Select(r => D(r["valor"])));
+            }
+        }
+
+        [Fact]
+        public void MovimentacaoAnualShowsEachTypesMonths()
+        {
+            var m = new Movimento(5);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelFinanceiroTipoDocumentoAnual>(1))
+            {
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(1));
+                tela.Clicar("btnGerarRelatório");
+                var linhas = Linhas(tela);
+                var receita = linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Receita);
+                Assert.Equal(200, D(receita["valor_05"]));
+                Assert.Equal(200, D(receita["total"]));
+                Assert.Equal(-60, D(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Despesa)["valor_05"]));
+
+                // the bank ticked keeps its movements only
+                tela.Executar(() => tela.Campo<ListView>("lsvBanco").Items[m.Banco.ToString()].Checked = true);
+                tela.Clicar("btnGerarRelatório");
+                linhas = Linhas(tela);
+                Assert.Equal(100, D(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Receita)["valor_05"]));
+                Assert.Equal(-20, D(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Despesa)["valor_05"]));
+            }
+        }
+
+        [Fact]
+        public void ContaCorrenteListsTheEntriesOfTheBanksTicked()
+        {
+            var m = new Movimento(6);
+            string outro = Dados.Fin("Outro Banco");
+            int bancoOutro = Dados.Banco(outro, "1", "2");
+            Dados.Lancamento(bancoOutro, m.Dia(8), "E", 999, m.Receita, Dados.Fin("Outro"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelContaCorrente>(1, VendaBalcao.frmConsultaRelContaCorrente.Modelo.Modelo_1))
+            {
+                tela.Executar(() =>
+                {
+                    var ini = tela.Campo<DateTimePicker>("dtpPeriodoIni");
+                    ini.Checked = true;
+                    ini.Value = m.Dia(1);
+                    tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(30);
+                });
+                tela.Clicar("gerarRelatorioButton");
+                Assert.Equal(new[] { "Deve ser selecionado ao menos um banco!" }, tela.Mensagens);
+
+                tela.Executar(() => tela.Campo<ListView>("lsvBanco").Items[m.Banco.ToString()].Checked = true);
+                tela.Clicar("gerarRelatorioButton");
+                var linhas = Linhas(tela);
+                Assert.Equal(new[] { 30.0, -20 }, linhas.Select(r => D(r["valor_entrada"]) - D(r["valor_saida"])));
+                Assert.Equal(10, D(linhas.Last()["saldo"]));
+            }
+        }
+
+        [Fact]
+        public void ContasAPagarFiltersByDueAndPaymentDates()
+        {
+            int fornecedor = Dados.Fornecedor(Dados.Fin("Fornecedor Relatorio"));
+            string numr = Dados.Fin("RCP").Replace(" ", "");
+            int id = Dados.TituloPagar(numr, fornecedor, null, new DateTime(2040, 7, 10), 150, 250);
+            Dados.Pagar(numr, id, 1, 150, new DateTime(2040, 7, 12));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelContasPagar>(1))
+            {
+                tela.Digitar("txtVenctoIni", "01/07/2040");
+                tela.Digitar("txtVenctoFim", "31/08/2040");
+                tela.Clicar("btnGerar");
+                var linhas = Linhas(tela).Where(r => (string)r["numr_dupl"] == numr).ToList();
+                Assert.Equal(new[] { 150.0, 250 }, linhas.Select(r => D(r["valor_pagar"])));
+                Assert.Equal("Baixado", linhas[0]["dsc_status"]);
+
+                tela.Digitar("txtVenctoFim", "31/07/2040");
+                tela.Clicar("btnGerar");
+                Assert.Equal(new[] { 150.0 }, Linhas(tela).Where(r => (string)r["numr_dupl"] == numr).Select(r => D(r["valor_pagar"])));
+
+                tela.Digitar("txtVenctoFim", "31/08/2040");
+                tela.Digitar("txtPagtoIni", "12/07/2040");
+                tela.Digitar("txtPagtoFim", "12/07/2040");
+                tela.Clicar("btnGerar");
+                Assert.Equal(new[] { 150.0 }, Linhas(tela).Where(r => (string)r["numr_dupl"] == numr).Select(r => D(r["valor_pago"])));
             }
         }
 

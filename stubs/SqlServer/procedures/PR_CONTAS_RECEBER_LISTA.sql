@@ -5,7 +5,8 @@
 -- of 0 filters nothing), the title's number (numr_dupl exact, numr_dupl_com_like containing it), the customer's name,
 -- the ranges data_venc_, data_pagto_, data_emissao_, data_remessa_ and valor_receber_ (_ini/_fim, both ends included),
 -- the document types listed in relacao_tipo_documento ('a, b'), the installments listed in relacao_numr_dupl /
--- relacao_cod_dupl (pairs, '|' between), ocultar_cancelados 'S' (no cancelled), listar_vencidas 'S' (open and past due),
+-- relacao_cod_dupl (pairs, '|' between), the statuses sent (status: one or several, '|' between; 6 is open and past
+-- due), ocultar_cancelados 'S' (no cancelled), listar_vencidas 'S' with no status (open and past due only),
 -- pendente_remessa 'S' (not yet in a remittance file).
 CREATE TABLE IF NOT EXISTS CONTAS_RECEBER (
   numr_dupl VARCHAR(200),
@@ -132,7 +133,8 @@ WHERE (@fk_cod_emp IS NULL OR cr.fk_cod_emp = @fk_cod_emp)
   AND (IFNULL(@fk_serie_nf, '') = '' OR CAST(cr.fk_serie_nf AS TEXT) = CAST(@fk_serie_nf AS TEXT))
   AND (IFNULL(@fk_cod_clie, 0) = 0 OR cr.fk_cod_clie = @fk_cod_clie)
   AND (IFNULL(@nome_fant_clie, '') = '' OR c.nome_fant_clie LIKE '%' || @nome_fant_clie || '%')
-  AND (IFNULL(@status, '') = '' OR CAST(cr.status AS TEXT) = CAST(@status AS TEXT))
+  AND (IFNULL(@status, '') = '' OR instr('|' || @status || '|', '|' || cr.status || '|') > 0
+       OR (instr('|' || @status || '|', '|6|') > 0 AND CAST(cr.status AS TEXT) = '1' AND date(cr.data_vencimento) < date('now', 'localtime')))
   AND (IFNULL(@fk_cod_pedido, 0) = 0 OR cr.fk_cod_pedido = @fk_cod_pedido)
   AND (IFNULL(@seq_banco, 0) = 0 OR cr.seq_banco = @seq_banco)
   AND (IFNULL(@fk_cod_cc, '') = '' OR CAST(cr.fk_cod_cc AS TEXT) = CAST(@fk_cod_cc AS TEXT))
@@ -159,7 +161,7 @@ WHERE (@fk_cod_emp IS NULL OR cr.fk_cod_emp = @fk_cod_emp)
   AND (@valor_receber_ini IS NULL OR cr.valor_receber >= @valor_receber_ini)
   AND (@valor_receber_fim IS NULL OR cr.valor_receber <= @valor_receber_fim)
   AND (IFNULL(@ocultar_cancelados, '') <> 'S' OR IFNULL(CAST(cr.status AS TEXT), '') <> '3')
-  AND (IFNULL(@listar_vencidas, '') <> 'S' OR (CAST(cr.status AS TEXT) = '1' AND date(cr.data_vencimento) < date('now', 'localtime')))
+  AND (IFNULL(@listar_vencidas, '') <> 'S' OR IFNULL(@status, '') <> '' OR (CAST(cr.status AS TEXT) = '1' AND date(cr.data_vencimento) < date('now', 'localtime')))
   AND (IFNULL(@pendente_remessa, '') <> 'S' OR IFNULL(cr.seq_arquivo_rem, 0) = 0)
   AND (IFNULL(@relacao_numr_dupl, '') = '' OR EXISTS (SELECT 1 FROM par WHERE par.n > 0 AND par.numr = cr.numr_dupl AND (IFNULL(par.cod, '') = '' OR par.cod = CAST(cr.cod_dupl AS TEXT))))
 ORDER BY cr.data_vencimento, cr.numr_dupl, cr.cod_dupl;
