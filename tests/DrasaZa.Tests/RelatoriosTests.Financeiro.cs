@@ -227,6 +227,62 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void ContasAReceberListsTheTitlesOfTheFilters()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Relatorio"));
+            string numr = Dados.Fin("RCR").Replace(" ", "");
+            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2040, 9, 10), 120, 180);
+            Dados.Receber(numr, id, 1, 120, new DateTime(2040, 9, 11));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelContasReceber>(1))
+            {
+                tela.Digitar("tituloTextBox", numr);
+                tela.Clicar("gerarRelatorioButton");
+                var linhas = Linhas(tela);
+                Assert.Equal(new[] { 120.0, 180 }, linhas.Select(r => D(r["valor_receber"])));
+                Assert.Equal(new[] { "Baixado", "Aberto" }, linhas.Select(r => (string)r["dsc_status"]));
+                Assert.All(linhas, r => Assert.Equal(2, Convert.ToInt32(r["qtde_parcelas"])));
+
+                // the open ones only
+                tela.Executar(() => tela.Campo<CheckBox>("chkStatusAberto").Checked = true);
+                tela.Clicar("gerarRelatorioButton");
+                Assert.Equal(new[] { 180.0 }, Linhas(tela).Select(r => D(r["valor_receber"])));
+            }
+        }
+
+        [Fact]
+        public void ChequesVinculadosListsTheChequesTiedToTitles()
+        {
+            string titular = Dados.Fin("Titular Vinculo");
+            int grupo = int.Parse(ChequeGrupoFacade.Instance.SalvarBanco(new ChequeGrupo { valorChequeGrupo = 50, saldoChequeGrupo = 0 }));
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Vinculo"));
+            string numr = Dados.Fin("VCR").Replace(" ", "");
+            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2040, 10, 1), 50);
+            ChequeGrupoTituloFacade.Instance.SalvarBanco(new ChequeGrupoTitulo { fk_cheque_grupo = grupo, fk_cod_emp = 1, id_cta_receber = id, cod_dupl_rec = 1 });
+            foreach (var c in new[] { Tuple.Create("111", grupo), Tuple.Create("222", 0) })
+                ChequeFacade.Instance.SalvarCheque(new Cheque
+                {
+                    tipoCheque = 2, num_cheque = c.Item1, valor = 50, titular = titular, documento = "52998224725", fk_cod_emp = 1,
+                    data_cheque = new DateTime(2040, 10, 1), data_cadastro = DateTime.Now, fk_cheque_grupo = c.Item2, devolvido = "N", devolvido1 = "N", criado_por = "admin"
+                });
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelChequeTitulo>(1, "admin"))
+            {
+                tela.Digitar("txtTitular", titular);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "111", "222" }, RelatorioDaTela(tela).Select(r => (string)r["num_cheque"]));
+
+                tela.Escolher("cboVinculado", "Vinculados a títulos");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "111" }, RelatorioDaTela(tela).Select(r => (string)r["num_cheque"]));
+                tela.Escolher("cboVinculado", "Não vinculados");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "222" }, RelatorioDaTela(tela).Select(r => (string)r["num_cheque"]));
+            }
+        }
+
+        /// <summary>The rows of the report a consulta screen shows in its own viewer.</summary>
+        static List<DataRow> RelatorioDaTela(Tela tela) => Tela.Relatorio(tela.Form).Values.Single().Rows.Cast<DataRow>().ToList();
+
         static string CRPagoDoc(Movimento m) => m.CRPago + "/1";
     }
 }
