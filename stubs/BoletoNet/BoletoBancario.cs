@@ -3,7 +3,7 @@
 using System;
 using System.Globalization;
 using System.Text;
-using System.Web;
+using System.Net;
 
 namespace BoletoNet
 {
@@ -52,7 +52,7 @@ namespace BoletoNet
             var instr = new StringBuilder();
             foreach (IInstrucao i in b.Instrucoes)
                 if (i != null && !string.IsNullOrEmpty(i.Descricao))
-                    instr.Append(HttpUtility.HtmlEncode(i.Descricao)).Append("<br/>");
+                    instr.Append(WebUtility.HtmlEncode(i.Descricao)).Append("<br/>");
             h.Append("<tr><td colspan=\"4\" rowspan=\"4\" style=\"vertical-align:top;height:90px\"><small>Instruções (texto de responsabilidade do beneficiário)</small><br/>")
              .Append(instr).Append("</td>")
              .Append(Campo("(-) Desconto/Abatimento", b.ValorDesconto > 0 ? Valor((decimal)b.ValorDesconto) : "&nbsp;")).Append("</tr>");
@@ -70,9 +70,9 @@ namespace BoletoNet
         private static string Cabecalho(Banco banco, string direita)
         {
             return "<table style=\"width:100%;border-bottom:2px solid #000\"><tr>" +
-                   "<td style=\"font-size:14px;font-weight:bold;width:200px\">" + HttpUtility.HtmlEncode(banco.Nome) + "</td>" +
+                   "<td style=\"font-size:14px;font-weight:bold;width:200px\">" + WebUtility.HtmlEncode(banco.Nome) + "</td>" +
                    "<td style=\"font-size:16px;font-weight:bold;width:80px;border-left:2px solid #000;border-right:2px solid #000;text-align:center\">" + banco.CodigoComDigito + "</td>" +
-                   "<td style=\"font-size:13px;font-weight:bold;text-align:right\">" + HttpUtility.HtmlEncode(direita) + "</td></tr></table>";
+                   "<td style=\"font-size:13px;font-weight:bold;text-align:right\">" + WebUtility.HtmlEncode(direita) + "</td></tr></table>";
         }
 
         private static void Linha(StringBuilder h, params string[] celulas)
@@ -84,23 +84,23 @@ namespace BoletoNet
 
         private static string Campo(string rotulo, string valor, int colspan = 1)
         {
-            return "<td" + (colspan > 1 ? " colspan=\"" + colspan + "\"" : string.Empty) + "><small>" + HttpUtility.HtmlEncode(rotulo) +
+            return "<td" + (colspan > 1 ? " colspan=\"" + colspan + "\"" : string.Empty) + "><small>" + WebUtility.HtmlEncode(rotulo) +
                    "</small><br/><b>" + (string.IsNullOrEmpty(valor) ? "&nbsp;" : valor) + "</b></td>";
         }
 
         private static string Cedente(Boleto b)
         {
             Cedente c = b.Cedente;
-            string s = HttpUtility.HtmlEncode(c.Nome) + (string.IsNullOrEmpty(c.CPFCNPJ) ? string.Empty : " - CNPJ/CPF: " + HttpUtility.HtmlEncode(c.CPFCNPJ));
-            if (c.Endereco != null) s += "<br/>" + HttpUtility.HtmlEncode(c.Endereco.Linha());
+            string s = WebUtility.HtmlEncode(c.Nome) + (string.IsNullOrEmpty(c.CPFCNPJ) ? string.Empty : " - CNPJ/CPF: " + WebUtility.HtmlEncode(c.CPFCNPJ));
+            if (c.Endereco != null) s += "<br/>" + WebUtility.HtmlEncode(c.Endereco.Linha());
             return s;
         }
 
         private static string Pagador(Boleto b)
         {
             if (b.Sacado == null) return "&nbsp;";
-            string s = HttpUtility.HtmlEncode(b.Sacado.Nome) + " - CNPJ/CPF: " + HttpUtility.HtmlEncode(b.Sacado.CPFCNPJ);
-            if (b.Sacado.Endereco != null) s += "<br/>" + HttpUtility.HtmlEncode(b.Sacado.Endereco.Linha());
+            string s = WebUtility.HtmlEncode(b.Sacado.Nome) + " - CNPJ/CPF: " + WebUtility.HtmlEncode(b.Sacado.CPFCNPJ);
+            if (b.Sacado.Endereco != null) s += "<br/>" + WebUtility.HtmlEncode(b.Sacado.Endereco.Linha());
             return s;
         }
 

@@ -300,3 +300,39 @@ INSERT INTO "MOTIVO_REQUISICAO_ESTOQUE" ("id_motivo_req_est", "dsc_motivo_req_es
     (2, 'PRODUCAO', 'admin'),
     (3, 'MANUTENCAO', 'admin'),
     (4, 'USO E CONSUMO', 'admin');
+
+-- Financeiro: a bank account of the company and one bank wallet (carteira) for it. Contas a Receber prints a title's bank
+-- slip through a wallet of the title's bank, and no screen saves wallets (BANCO_CARTEIRA, read by PR_BANCO_CARTEIRA_LISTA).
+CREATE TABLE "BANCO" (
+    "seq_banco" INT,
+    "cod_banco" VARCHAR(10),
+    "nome_banco" VARCHAR(100),
+    "agencia" VARCHAR(20),
+    "agencia_digito" CHAR(2),
+    "conta" VARCHAR(20),
+    "conta_digito" CHAR(2),
+    "codigo_boleto" VARCHAR(20),
+    "nosso_numero" VARCHAR(20),
+    "juros" DECIMAL(18,2),
+    "multa" DECIMAL(18,2),
+    "desconto" DECIMAL(18,2),
+    "fk_cod_emp" INT,
+    "criado_por" VARCHAR(50),
+    "dt_criacao" DATETIME
+);
+INSERT INTO "BANCO" ("seq_banco", "cod_banco", "nome_banco", "agencia", "agencia_digito", "conta", "conta_digito", "codigo_boleto",
+    "nosso_numero", "juros", "multa", "desconto", "fk_cod_emp", "criado_por", "dt_criacao")
+VALUES (1, '001', 'BANCO DO BRASIL', '1234', '5', '12345', '6', '1234567', '0', 0, 0, 0, 1, 'admin', '2020-01-01 00:00:00.000');
+
+CREATE TABLE "BANCO_CARTEIRA" (
+    "fk_seq_banco" INT,
+    "carteira" VARCHAR(10),
+    "protesta" CHAR(1),
+    "remessa" CHAR(1),
+    "convenio" VARCHAR(20),
+    "variacao" VARCHAR(10),
+    "nosso_numero_inicial" VARCHAR(20),
+    "especie_documento" VARCHAR(10)
+);
+INSERT INTO "BANCO_CARTEIRA" ("fk_seq_banco", "carteira", "protesta", "remessa", "convenio", "variacao", "nosso_numero_inicial", "especie_documento")
+VALUES (1, '17', 'N', 'S', '1234567', '019', '1', 'DM');

@@ -18,12 +18,31 @@ namespace DrasaZa.Tests
             return "FIN" + (++_fin) + " " + nome;
         }
 
-        public static int Cliente(string nome)
+        /// <summary>A customer (a person) with a CPF of its own, which the screens look the customer up by.</summary>
+        public static int Cliente(string nome) => Cliente(nome, out _);
+
+        public static int Cliente(string nome, out string cpf)
         {
+            cpf = Cpf(100000000 + _fin * 7919 % 800000000);
             return int.Parse(ClienteFacade.Instance.SalvarCliente(new Cliente
             {
-                nome_fant_clie = nome, razao_soc_clie = nome, cpf_cnpj_clie = "52998224725", tipo_clie = "F", criado_por = "admin"
+                nome_fant_clie = nome, razao_soc_clie = nome, cpf_cnpj_clie = cpf, tipo_clie = "F", endereco_comr = "RUA DAS FLORES", numero = "10",
+                bairro_comr = "CENTRO", cep_comr = "01001000", uf_com = "SP", criado_por = "admin"
             }));
+        }
+
+        /// <summary>A valid CPF made of the nine digits given and its two check digits.</summary>
+        static string Cpf(long nove)
+        {
+            string s = nove.ToString("000000000");
+            for (int n = 9; n <= 10; n++)
+            {
+                int soma = 0;
+                for (int i = 0; i < n; i++) soma += (s[i] - '0') * (n + 1 - i);
+                int d = soma * 10 % 11 % 10;
+                s += d;
+            }
+            return s;
         }
 
         public static int Fornecedor(string nome)

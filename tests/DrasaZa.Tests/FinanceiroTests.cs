@@ -188,7 +188,6 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { "O campo 'Dígito da Conta' não foi informado!" }, tela.Mensagens);
                 tela.Digitar("txtContaDigito", "9");
                 tela.Clicar("btnAdicionarCheque");
-                System.IO.File.WriteAllText("/tmp/fin/msg.txt", string.Join("\n", tela.Mensagens));
                 Assert.Empty(tela.Mensagens);
                 var cheques = (List<Cheque>)tela.Campo<DataGridView>("dtGrdInclusaoCheques").DataSource;
                 Assert.Equal(numCheque, Assert.Single(cheques).num_cheque);
@@ -249,6 +248,58 @@ namespace DrasaZa.Tests
             Assert.Equal(idCP, vinculoCP.id_cta_pagar);
             Assert.Equal("2", Assert.Single(ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, id_cta_receber = idCR })).status);
             Assert.Equal("2", Assert.Single(ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, id_cta_pagar = idCP })).status);
+        }
+
+        [Fact]
+        public void ReceivableSavedOnTheScreenIsListedAndItsBankSlipPrints()
+        {
+            string nome = Dados.Fin("Cliente Boleto");
+            Dados.Cliente(nome, out string cpf);
+            string numr = Dados.Fin("CRB").Replace(" ", "");
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasReceber>(1, "admin", 2, "S"))
+            {
+                tela.Clicar("btnNovoLcto");
+                tela.Escolher("cmbEmpLancto", "EMPRESA EXEMPLO");
+                tela.Digitar("txtTitLancto", numr);
+                tela.Digitar("txtVlrTitulo", "150,00");
+                tela.Digitar("txtQtdeParcelasVencto", "2");
+                tela.Digitar("txtDtVenctoLancto", "15/01/2027");
+                tela.Escolher("cmbBcoLancto", "BANCO DO BRASIL");
+                tela.Clicar("gerarParcelasButton");
+                Assert.Equal(2, tela.Campo<DataGridView>("dtGridParcelas").Rows.Count);
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Deve ser informado o Cliente e/ou Documento", tela.Mensagens);
+
+                tela.Digitar("txtCnpjFornLancto", cpf);
+                tela.Chamar("txtCnpjFornLancto_KeyDown", tela.Campo<Control>("txtCnpjFornLancto"), new KeyEventArgs(Keys.Return));
+                Assert.Equal(nome, tela.Campo<Control>("txtNomeFornLancto").Text);
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
+
+                tela.Digitar("txtTitConsulta", numr);
+                tela.Clicar("btnPesquisaLancto");
+                var lista = (List<ContasReceber>)tela.Campo<DataGridView>("dtGrdPesqLancto").DataSource;
+                Assert.Equal(new double?[] { 150, 150 }, lista.Select(p => p.valor_receber));
+                Assert.Equal(new DateTime?[] { new DateTime(2027, 1, 15), new DateTime(2027, 2, 15) }, lista.Select(p => p.data_vencimento));
+
+                // the slip of the first installment, through the bank's (seeded) wallet
+                tela.AoAbrirDialogo = f =>
+                {
+                    if (f is VendaBalcao.frmConsultaBancoCarteira)
+                        ((Button)f.Controls.Find("btnSelecionar", true).Single()).PerformClick();
+                };
+                tela.Chamar("dtGrdPesqLancto_CellContentClick", tela.Campo<DataGridView>("dtGrdPesqLancto"), new DataGridViewCellEventArgs(9, 0));
+                tela.AoAbrirDialogo = null;
+                Assert.DoesNotContain(tela.Mensagens, m => m.StartsWith("Erro"));
+                Assert.Contains(tela.Abertas, f => f is VendaBalcao.frmImpressaoBoleto);
+            }
+            string arquivo = System.IO.Directory.GetFiles(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "Boletos"))
+                .Single(a => a.Contains(numr));
+            Assert.Contains("150,00", System.IO.File.ReadAllText(arquivo));
+            var parcela = ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, numr_dupl = numr, cod_dupl = 1 }).Single();
+            Assert.Equal("17", parcela.carteira);
+            Assert.NotNull(parcela.numr_controle_banco);
+            Assert.Equal(new DateTime(2027, 1, 15), parcela.data_vencimento);
         }
 
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
