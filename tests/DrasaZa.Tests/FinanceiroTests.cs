@@ -302,6 +302,48 @@ namespace DrasaZa.Tests
             Assert.Equal(new DateTime(2027, 1, 15), parcela.data_vencimento);
         }
 
+        [Fact]
+        public void PayableSavedOnTheScreenIsListedByItsTitle()
+        {
+            string fornecedor = Dados.Fin("Fornecedor Tela");
+            int codForn = Dados.Fornecedor(fornecedor);
+            string numr = Dados.Fin("CPT").Replace(" ", "");
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
+            {
+                tela.Clicar("btnNovoLcto");
+                tela.Escolher("cmbEmpLancto", "EMPRESA EXEMPLO");
+                tela.Digitar("txtTitLancto", numr);
+                tela.Digitar("txtVlrTitulo", "200,00");
+                tela.Digitar("txtDtEmisLancto", "01/03/2027");
+                tela.Digitar("txtDtPrimVencto", "10/03/2027");
+                tela.Digitar("txtQtdeParcelas", "2");
+                tela.Escolher("cmbBcoLancto", "BANCO DO BRASIL");
+                tela.Clicar("btnProcessaParcelas");
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Deve ser informado o fornecedor e/ou documento, ou o funcionário e/ou documento!", tela.Mensagens);
+
+                // the supplier picked in its search
+                tela.AoAbrirDialogo = f =>
+                {
+                    var busca = (VendaBalcao.frmBuscaFornecedor)f;
+                    busca._CodForn = codForn;
+                    busca._NomeFantasia = fornecedor;
+                    busca._CNPJ = "11222333000181";
+                };
+                tela.Clicar("btnFornLancto");
+                tela.AoAbrirDialogo = null;
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+
+                // the search by the title lists its installments, and not the others
+                var lista = (List<ContasPagar>)tela.Campo<DataGridView>("dtGrdPesqLancto").DataSource;
+                Assert.Equal(new double?[] { 200, 200 }, lista.Select(p => p.valor_pagar));
+                Assert.All(lista, p => Assert.Equal(numr, p.numr_dupl));
+                Assert.All(lista, p => Assert.Equal(fornecedor, p.nome_fant_forn));
+                Assert.Equal(new DateTime?[] { new DateTime(2027, 3, 10), new DateTime(2027, 4, 10) }, lista.Select(p => p.data_vencimento));
+            }
+        }
+
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
         static void Baixar(Form baixa, string data)
         {
