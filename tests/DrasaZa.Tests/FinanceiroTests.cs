@@ -344,6 +344,62 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void PayableChangedOnTheHistoryScreenKeepsItsFormerValues()
+        {
+            string fornecedor = Dados.Fin("Fornecedor Historico");
+            int codForn = Dados.Fornecedor(fornecedor);
+            string numr = Dados.Fin("CPH").Replace(" ", "");
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar2>(1, "admin", 2))
+            {
+                var abas = tela.Campo<TabControl>("tbcContasPagar");
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("tabLancamento"));
+                tela.Clicar("btnNovoLancamento");
+                tela.Escolher("cmbEmpresaLancamento", "EMPRESA EXEMPLO");
+                tela.Digitar("txtDtEmissao", "01/05/2027");
+                tela.Digitar("txtTitulo", numr);
+                tela.Digitar("txtValorTitulo", "100,00");
+                tela.Digitar("txtDtPrimeiroVencto", "10/05/2027");
+                tela.Digitar("txtQtdeParcelas", "2");
+                tela.Clicar("btnGeraParcelas");
+                tela.Clicar("btnSalvaLancamento");
+                Assert.Contains("Deve ser informado o fornecedor e/ou documento, ou o funcionário e/ou documento!", tela.Mensagens);
+                tela.AoAbrirDialogo = f =>
+                {
+                    var busca = (VendaBalcao.frmBuscaFornecedor)f;
+                    busca._CodForn = codForn;
+                    busca._NomeFantasia = fornecedor;
+                    busca._CNPJ = "11222333000181";
+                };
+                tela.Clicar("btnPesqFornecedor");
+                tela.AoAbrirDialogo = null;
+                tela.Clicar("btnSalvaLancamento");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+
+                // the title reopened from the search, its first installment raised to 120
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("tabConsulta"));
+                tela.Escolher("cmbEmpresaConsulta", "EMPRESA EXEMPLO");
+                tela.Digitar("txtTituloConsulta", numr);
+                tela.Clicar("btnPesquisarConsulta");
+                tela.Chamar("dtgConsultaLancamento_CellClick", tela.Campo<DataGridView>("dtgConsultaLancamento"), new DataGridViewCellEventArgs(0, 0));
+                var parcelas = tela.Campo<DataGridView>("dtgParcelas");
+                Assert.Equal(2, parcelas.Rows.Count);
+                tela.Executar(() => parcelas.Rows[0].Cells["valor_pagar_bx"].Value = 120.0);
+                tela.Clicar("btnSalvaLancamento");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+
+                tela.Clicar("btnPesquisarConsulta");
+                tela.Chamar("dtgConsultaLancamento_CellClick", tela.Campo<DataGridView>("dtgConsultaLancamento"), new DataGridViewCellEventArgs(0, 0));
+                List<ContasPagarHistorico> historico = null;
+                tela.AoAbrirDialogo = f => historico = (List<ContasPagarHistorico>)((DataGridView)f.Controls.Find("dtgHistorico", true).Single()).DataSource;
+                tela.Clicar("btnHistorico");
+                tela.AoAbrirDialogo = null;
+                Assert.Equal(new[] { "100", "100" }, historico.Select(h => Convert.ToDouble(h.valor_anterior).ToString()));
+                Assert.All(historico, h => Assert.Equal("admin", h.usuario_historico));
+            }
+            Assert.Equal(new double?[] { 120, 100 }, ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, numr_dupl = numr }).OrderBy(p => p.cod_dupl).Select(p => p.valor_pagar));
+        }
+
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
         static void Baixar(Form baixa, string data)
         {
