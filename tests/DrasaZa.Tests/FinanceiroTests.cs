@@ -400,6 +400,49 @@ namespace DrasaZa.Tests
             Assert.Equal(new double?[] { 120, 100 }, ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, numr_dupl = numr }).OrderBy(p => p.cod_dupl).Select(p => p.valor_pagar));
         }
 
+        [Fact]
+        public void CurrentAccountEntriesSavedOnTheScreenAreListedOnTheirBank()
+        {
+            string banco = Dados.Fin("Banco Conta Corrente");
+            int seqBanco = Dados.Banco(banco, "321", "654");
+            int receita = Dados.TipoDocumento(Dados.Fin("Rendimentos"), "1");
+            int despesa = Dados.TipoDocumento(Dados.Fin("Tarifas"), "2");
+            using (var tela = Tela.Abrir<VendaBalcao.frmContaCorrente>(1, "admin", 2))
+            {
+                var abas = tela.Campo<TabControl>("contaCorrenteTabPage");
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("lancamentoTabControl"));
+                var grade = tela.Campo<DataGridView>("lancamentoDataGrid");
+                tela.Escolher("bancoLancamentoComboBox", banco);
+                // an income entry given an expense type is refused
+                tela.Executar(() => grade.Rows.Add(null, "05/06/2027", "Entrada", 250.0, "x", null, "Aplicacao", null, null, null, null, null, despesa.ToString()));
+                tela.Clicar("salvarLancamentoButton");
+                Assert.Contains(tela.Mensagens, m => m.StartsWith("Evento de \"Entrada\" somente pode ser selecionado com documento de Receita"));
+
+                tela.Executar(() =>
+                {
+                    grade.Rows.Clear();
+                    grade.Rows.Add(null, "05/06/2027", "Entrada", 250.0, "x", null, "Aplicacao", null, null, null, null, null, receita.ToString());
+                    grade.Rows.Add(null, "07/06/2027", "Saída", 12.5, "x", null, "Tarifa", null, null, null, null, null, despesa.ToString());
+                });
+                tela.Clicar("salvarLancamentoButton");
+                Assert.Contains("Salvo com sucesso!", tela.Mensagens);
+
+                tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("consultaTabControl"));
+                tela.Escolher("bancoConsultaComboBox", banco);
+                tela.Digitar("periodoDeConsultaTextBox", "01/06/2027");
+                tela.Digitar("periodoAteConsultaTextBox", "30/06/2027");
+                tela.Clicar("pesquisarConsultaButton");
+                var lista = (List<LancamentosDiarios>)tela.Campo<DataGridView>("consultaDataGrid").DataSource;
+                Assert.Equal(new[] { "E 250", "S 12.5" }, lista.Select(l => l.evento + " " + Convert.ToDouble(l.valor).ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                Assert.All(lista, l => Assert.Equal(seqBanco, l.fk_seq_banco));
+
+                // a period without them lists none of them
+                tela.Digitar("periodoDeConsultaTextBox", "08/06/2027");
+                tela.Clicar("pesquisarConsultaButton");
+                Assert.Empty((List<LancamentosDiarios>)tela.Campo<DataGridView>("consultaDataGrid").DataSource);
+            }
+        }
+
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
         static void Baixar(Form baixa, string data)
         {
