@@ -443,6 +443,38 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void RentReceiptSavedIsListedAndPrinted()
+        {
+            string nome = Dados.Fin("Inquilino");
+            int cliente = Dados.Cliente(nome);
+            string descricao = Dados.Fin("Aluguel sala 2");
+            using (var tela = Tela.Abrir<VendaBalcao.frmReciboAluguel>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodClieForn", cliente.ToString());
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtValor", "1000,00");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Informe a descrição do recibo." }, tela.Mensagens);
+
+                tela.Digitar("txtDescricao", descricao);
+                tela.Executar(() => tela.Campo<CheckBox>("chkReterImpostos").Checked = true);
+                tela.Digitar("txtAliqIrrf", "1,5");
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+                var recibo = ((List<ReciboAluguel>)tela.Campo<DataGridView>("dtgRecibos").DataSource).Single(r => r.descricao == descricao);
+                Assert.Equal(1000, recibo.vlr_recibo);
+                Assert.Equal(15, recibo.vlr_irrf);
+                Assert.Equal(985, recibo.vlr_liq_recibo);
+
+                tela.Clicar("btnImprimir");
+                var linha = Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(descricao, linha["descricao"]);
+                Assert.Equal(nome, linha["nome_fant_clie"]);
+                Assert.Equal(985, Convert.ToDouble(linha["vlr_liq_recibo"]));
+            }
+        }
+
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
         static void Baixar(Form baixa, string data)
         {
