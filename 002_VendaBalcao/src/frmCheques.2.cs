@@ -410,7 +410,9 @@ namespace VendaBalcao
             LimparContasReceber();
             LimparDadosCheque();
             LimparInclusaoCheques();
-            cboTipoCheque.SelectedItem = "...";
+            // the "..." entry is the TipoCheque of id 0 (the list holds TipoCheque items, not texts: Mono cleared the
+            // selection for the text, and the type handler failed on no value)
+            cboTipoCheque.SelectedValue = 0;
             cboTipo.SelectedValue = 0;
             txtDataCheque.Text = DateTime.Now.ToShortDateString();
             tabControleCheques.SelectedTab = tabDadosCheque;

@@ -95,6 +95,7 @@ namespace VendaBalcao
             this.dtgItens.Location = new System.Drawing.Point(12, 280);
             this.dtgItens.Name = "dtgItens";
             this.dtgItens.Size = new System.Drawing.Size(536, 288);
+            this.dtgItens.AllowUserToAddRows = false;
             this.dtgItens.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colItemTipoDoc,
@@ -104,7 +105,7 @@ namespace VendaBalcao
             this.colItemTipoDoc.Name = "cod_tipo_doc";
             this.colItemTipoDoc.HeaderText = "Tipo de Documento";
             this.colItemTipoDoc.DisplayMember = "dsc_tipo_doc";
-            this.colItemTipoDoc.ValueMember = "cod_tipo_doc";
+            this.colItemTipoDoc.ValueMember = "dsc_tipo_doc";
             this.colItemTipoDoc.Width = 250;
             // colItemPeriodo
             this.colItemPeriodo.Name = "periodo";

@@ -33,6 +33,8 @@ namespace VendaBalcao
             try
             {
                 colItemTipoDoc.DataSource = TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento());
+                // the row for a new item is made once the types are there (a row made before keeps no list of them)
+                dtgItens.AllowUserToAddRows = true;
             }
             catch (Exception ex)
             {
@@ -53,7 +55,8 @@ namespace VendaBalcao
                     new PlanejamentoFinanceiroMesAMes(_CodEmp, _cod_plan_fin));
                 foreach (PlanejamentoFinanceiroMesAMes item in lst.OrderBy(p => p.cod_tipo_doc).ThenBy(p => p.periodo))
                 {
-                    dtgItens.Rows.Add(item.cod_tipo_doc, item.periodo == null ? string.Empty : item.periodo.Value.ToString("MM/yyyy"),
+                    TipoDocumento objTipo = ((List<TipoDocumento>)colItemTipoDoc.DataSource ?? new List<TipoDocumento>()).FirstOrDefault(t => t.cod_tipo_doc == item.cod_tipo_doc);
+                    dtgItens.Rows.Add(objTipo == null ? null : objTipo.dsc_tipo_doc, item.periodo == null ? string.Empty : item.periodo.Value.ToString("MM/yyyy"),
                         (item.valor_por_mes ?? 0).ToString("#,##0.00"));
                     if (item.cod_tipo_doc != null && !_tipos_carregados.Contains(item.cod_tipo_doc.Value))
                         _tipos_carregados.Add(item.cod_tipo_doc.Value);
@@ -78,14 +81,17 @@ namespace VendaBalcao
                 string valor = Convert.ToString(row.Cells[colItemValor.Index].Value).Trim();
                 DateTime dtPeriodo;
                 double dValor;
-                if (tipo == null || !DateTime.TryParseExact("01/" + periodo, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtPeriodo)
+                int iTipo;
+                // the cell holds the type's description (what Mono's grid shows and keeps); its code is looked up
+                TipoDocumento objTipo = ((List<TipoDocumento>)colItemTipoDoc.DataSource ?? new List<TipoDocumento>())
+                    .FirstOrDefault(t => t.dsc_tipo_doc == Convert.ToString(tipo));
+                if (objTipo == null || !int.TryParse(Convert.ToString(objTipo.cod_tipo_doc), out iTipo) || !DateTime.TryParseExact("01/" + periodo, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtPeriodo)
                     || !double.TryParse(valor, out dValor))
                 {
                     MessageBox.Show("Informe o tipo de documento, o mês (MM/aaaa) e o valor de cada item.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    dtgItens.CurrentCell = row.Cells[tipo == null ? colItemTipoDoc.Index : colItemPeriodo.Index];
                     return null;
                 }
-                meses.Add(Tuple.Create(Convert.ToInt32(tipo), dtPeriodo, dValor));
+                meses.Add(Tuple.Create(iTipo, dtPeriodo, dValor));
             }
             var itens = new List<PlanejamentoFinanceiroItens>();
             foreach (var grupo in meses.GroupBy(m => m.Item1))

@@ -53,8 +53,9 @@ namespace DrasaZa.Tests
         [Fact]
         public void PlanItemsAreSavedAndReloadedWithThePlan()
         {
-            int aluguel = Dados.TipoDocumento(Dados.Fin("Aluguel"), "2");
-            int vendas = Dados.TipoDocumento(Dados.Fin("Vendas"), "1");
+            string aluguel = Dados.Fin("Aluguel"), vendas = Dados.Fin("Vendas");
+            int codAluguel = Dados.TipoDocumento(aluguel, "2");
+            Dados.TipoDocumento(vendas, "1");
             string nome = Dados.Fin("Plano");
             using (var tela = Tela.Abrir<VendaBalcao.frmPlanejamentoFinanceiro>(1, "admin"))
             {
@@ -87,7 +88,7 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnSalvar");
                 var meses = PlanejamentoFinanceiroMesAMesFacade.Instance.ListPlanejamentoFinanceiroMesAMes(new PlanejamentoFinanceiroMesAMes(1, planos[linha].cod_plan_fin));
                 Assert.Equal(new double?[] { 1000, 1100 }, meses.OrderBy(m => m.periodo).Select(m => m.valor_por_mes));
-                Assert.All(meses, m => Assert.Equal(aluguel, m.cod_tipo_doc));
+                Assert.All(meses, m => Assert.Equal(codAluguel, m.cod_tipo_doc));
             }
         }
             [Fact]
@@ -171,6 +172,8 @@ namespace DrasaZa.Tests
 
             using (var tela = Tela.Abrir<VendaBalcao.frmCheques>(1, "admin", 2))
             {
+                Assert.Empty(tela.Mensagens);
+                tela.Clicar("btnNovo");
                 Assert.Empty(tela.Mensagens);
                 tela.Escolher("cboEmpresa", "EMPRESA EXEMPLO");
                 tela.Escolher("cboTipoCheque", "Recebido");
