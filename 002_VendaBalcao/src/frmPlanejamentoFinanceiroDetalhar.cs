@@ -32,6 +32,11 @@ namespace VendaBalcao
                 List<PlanejamentoFinanceiroMesAMes> lst = PlanejamentoFinanceiroMesAMesFacade.Instance.ListPlanejamentoFinanceiroMesAMes(
                     new PlanejamentoFinanceiroMesAMes(_CodEmp, _cod_plan_fin, _cod_tipo_doc));
 
+                // the months come without the type's description (the facade reads none): it is the document type's
+                List<TipoDocumento> lstTipo = TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento(_cod_tipo_doc));
+                foreach (PlanejamentoFinanceiroMesAMes item in lst)
+                    if (string.IsNullOrEmpty(item.dsc_tipo_doc) && lstTipo.Count > 0) item.dsc_tipo_doc = lstTipo[0].dsc_tipo_doc;
+
                 dtgDetalhe.AutoGenerateColumns = false;
                 dtgDetalhe.DataSource = lst.OrderBy(p => p.periodo).ToList();
                 lblDocumento.Text = lst.Count > 0 ? lst[0].dsc_tipo_doc : string.Empty;

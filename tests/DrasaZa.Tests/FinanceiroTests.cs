@@ -130,6 +130,18 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { "-1.000,00", "-1.000,00", "0,00", "0,00" }, Meses(nos[Nome(aluguel)]));
                 Assert.Equal(new[] { "5.000,00", "4.500,00", "4.000,00", "0,00" }, Meses(nos[Nome(receitas)]));
 
+                // the sales type's months, detailed
+                tela.Executar(() => typeof(WinControls.ListView.ContainerListView).GetField("_selected", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(arvore, nos[Nome(vendas)]));
+                string detalhe = null;
+                tela.AoAbrirDialogo = f =>
+                {
+                    var grade = (DataGridView)f.Controls.Find("dtgDetalhe", true).Single();
+                    detalhe = f.Controls.Find("lblDocumento", true).Single().Text + ": " + string.Join(", ", ((List<PlanejamentoFinanceiroMesAMes>)grade.DataSource).Select(m => m.valor_por_mes));
+                };
+                tela.Clicar("btnDetalhar");
+                tela.AoAbrirDialogo = null;
+                Assert.Equal(Nome(vendas) + ": 5000, 4000", detalhe);
+
                 tela.Clicar("btnImprimir");
                 // (the store's other titles paid in those months are there too)
                 var linhas = Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<System.Data.DataRow>()
