@@ -880,6 +880,7 @@ namespace VendaBalcao
             this.btnIncluirServico.Click += new System.EventHandler(this.btnIncluirServico_Click);
             this.btnCadastrarPV.Click += new System.EventHandler(this.btnCadastrarPV_Click);
             this.btnPesquisarPedido.Click += new System.EventHandler(this.btnPesquisarPedido_Click);
+            this.btnCarregar.Click += new System.EventHandler(this.btnCarregar_Click);
             this.dtgItens.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgItens_CellContentClick);
             this.txtCodServico.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodServico_KeyDown);
             this.btnAprovarOS.Click += new System.EventHandler(this.btnAprovarOS_Click);

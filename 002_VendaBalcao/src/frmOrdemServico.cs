@@ -383,6 +383,11 @@ namespace VendaBalcao
             ExibeStatusOS(StatusOS.Aberto.GetHashCode().ToString());
         }
 
+        private void btnCarregar_Click(object sender, EventArgs e)
+        {
+            CarregarOS();
+        }
+
         private void btnPesquisarPedido_Click(object sender, EventArgs e)
         {
             LimparTela();

@@ -446,6 +446,11 @@ namespace VendaBalcao
             ExibeStatus(((int)StatusPreNS.Aberta).ToString());
         }
 
+        private void btnCarregar_Click(object sender, EventArgs e)
+        {
+            CarregarPreNotaServico();
+        }
+
         private void btnPesquisarPreNota_Click(object sender, EventArgs e)
         {
             LimparTela();

@@ -929,6 +929,7 @@ namespace VendaBalcao
             this.btnIncluirServico.Click += new System.EventHandler(this.btnIncluirServico_Click);
             this.btnCadastrarPreNota.Click += new System.EventHandler(this.btnCadastrarPreNota_Click);
             this.btnPesquisarPreNota.Click += new System.EventHandler(this.btnPesquisarPreNota_Click);
+            this.btnCarregar.Click += new System.EventHandler(this.btnCarregar_Click);
             this.dtgItens.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgItens_CellContentClick);
             this.txtCodServico.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodServico_KeyDown);
             this.btnGerarNota.Click += new System.EventHandler(this.btnGerarNota_Click);

@@ -420,9 +420,7 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.fk_cod_emp;
 
-                // criado_por is declared Int here although the save call sends it as VarChar, so
-                // the value must convert to an integer.
-                objSqlParameter[2] = new SqlParameter("@criado_por", SqlDbType.Int);
+                objSqlParameter[2] = new SqlParameter("@criado_por", SqlDbType.VarChar);
                 objSqlParameter[2].Value = objVO.criado_por;
 
                 
