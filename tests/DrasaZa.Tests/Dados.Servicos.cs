@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,94 @@ namespace DrasaZa.Tests
         {
             var s = new Servicos { fk_cod_emp = 1, cod_servico = codigo, descricao = descricao, perc_iss = percIss, unitario = unitario, criado_por = "admin", alterado_por = "admin" };
             return int.Parse(ServicosFacade.Instance.SalvarServicos(s));
+        }
+
+        /// <summary>A CFOP (Cadastros > CFOP) with its accounting account; its code.</summary>
+        public static string CfopS16(int codigo, string descricao, string conta)
+        {
+            CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_tipo = codigo, cod_cfop = codigo.ToString(), dsc_cfop = descricao, cta_cont_reduzida = conta, gera_dupl = "S", gera_icms = "S", gera_ipi = "S" });
+            return codigo.ToString();
+        }
+
+        /// <summary>An account of the chart of accounts (Cadastros > Plano de Contas); its sequence number.</summary>
+        public static int ContaS16(string reduzida, string descricao, string natureza)
+        {
+            var c = new PlanoContas { fk_cod_emp = 1, cod_plano = int.Parse(reduzida), reduzida = reduzida, desc_conta = descricao, analitico = "S", natureza = natureza };
+            return int.Parse(PlanoContasFacade.Instance.SalvarPlanoContas(c));
+        }
+
+        /// <summary>A sales invoice (Faturamento) of two items, issued today, as the invoice screen saves it: items with their
+        /// CFOP, quantities, prices and ICMS / IPI rates and amounts; its number.</summary>
+        public static int NotaFiscalS16(int nf, int cliente, string cfop, double total1, double total2, double percIcms, double percIpi)
+        {
+            string n(double v) => v.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+            var o = new NotaFiscal
+            {
+                nf = nf, serie_nf = "1", fk_cod_clie = cliente, fk_cod_emp = 1, status = "1", criado_por = "admin", alterado_por = "admin",
+                relacao_produto = "0|0", relacao_qtde = "1|1", relacao_vlrunitario = n(total1) + "|" + n(total2), relacao_cfop = cfop + "|" + cfop,
+                relacao_percicms = n(percIcms) + "|" + n(percIcms), relacao_vlricms = n(total1 * percIcms / 100) + "|" + n(total2 * percIcms / 100),
+                relacao_base_icms = n(total1) + "|" + n(total2),
+                relacao_percipi = n(percIpi) + "|" + n(percIpi), relacao_vlripi = n(total1 * percIpi / 100) + "|" + n(total2 * percIpi / 100),
+                relacao_BaseIPI = n(total1) + "|" + n(total2),
+                total_nf = total1 + total2 + (total1 + total2) * percIpi / 100, total_prod = total1 + total2,
+            };
+            NotaFiscalFacade.Instance.SalvarNotaFiscalSimples(o);
+            return nf;
+        }
+
+        static int _conta = (int)(DateTime.Now.Ticks % 90000);
+
+        /// <summary>A reduced account code unique in this run.</summary>
+        public static string ContaReduzidaS16() => "9" + (++_conta).ToString("00000");
+
+        /// <summary>A customer with its own accounting account (Cadastros > Clientes, Plano de Contas reduzida); its code.</summary>
+        public static int ClienteS16(string nome, string cnpj, string conta)
+        {
+            var c = new Cliente { fk_cod_emp = 1, nome_fant_clie = nome, razao_soc_clie = nome + " LTDA", cpf_cnpj_clie = cnpj, tipo_clie = "J", desativado = "N", cta_cont_reduzida = conta };
+            return int.Parse(ClienteFacade.Instance.SalvarCliente(c));
+        }
+
+        /// <summary>A receivable title (Financeiro > Contas a Receber) of one installment per amount, issued on a day,
+        /// booked to an account of the chart; its id.</summary>
+        public static int ContaReceberS16(int cliente, string numero, DateTime emissao, int? plano, params double[] valores)
+        {
+            Tela.Sessao();
+            string inv(double v) => v.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+            var r = new ContasReceber
+            {
+                numr_dupl = numero, fk_cod_clie = cliente, fk_cod_emp = 1, data_emissao = emissao, criado_por = "admin",
+                relacao_data_vencimento = string.Join("|", valores.Select((v, i) => emissao.AddDays(30 * (i + 1)).ToString("yyyyMMdd"))),
+                relacao_valor_receber = string.Join("|", valores.Select(inv)),
+                relacao_status = string.Join("|", valores.Select(v => "1")),
+                relacao_fk_cod_plano = string.Join("|", valores.Select(v => plano.HasValue ? plano.ToString() : "--##--")),
+            };
+            return int.Parse(ContasReceberFacade.Instance.SalvarContasReceberFixas(r));
+        }
+
+        /// <summary>A document type (Cadastros > Tipos de Documento) with its provision accounts; its code.</summary>
+        public static int TipoDocumentoS16(string descricao, string provDebito, string provCredito)
+        {
+            var t = new TipoDocumento { dsc_tipo_doc = descricao, receita_despesa = "2", cta_cont_prov_debito = provDebito, cta_cont_prov_credito = provCredito };
+            return int.Parse(TipoDocumentoFacade.Instance.SalvarTipoDocumento(t));
+        }
+
+        /// <summary>A payable title (Financeiro > Contas a Pagar) of one installment, issued on a day, of a document type; its id.</summary>
+        public static int ContaPagarS16(string numero, DateTime emissao, int tipoDoc, double valor)
+        {
+            Tela.Sessao();
+            var p = new ContasPagar
+            {
+                numr_dupl = numero, fk_cod_emp = 1, data_emissao = emissao, criado_por = "admin", fk_cod_tipo_doc = tipoDoc,
+                vencimentos = emissao.AddDays(30).ToString("yyyyMMdd"), valores = valor.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), relacao_status = "1",
+            };
+            return int.Parse(ContasPagarFacade.Instance.SalvarContasPagarFixas(p));
+        }
+
+        /// <summary>Presses the Save button of a save-file dialog (the name the screen proposes, in the dialog's folder).</summary>
+        public static void Salvar(Form dialogo)
+        {
+            IEnumerable<Control> todas(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(todas(x)));
+            todas(dialogo).OfType<Button>().First(b => b.Text.Replace("&", "").Replace("_", "") == "Save").PerformClick();
         }
 
         /// <summary>Picks the current row of a search dialog (frmConsultaCliente, frmServicosLista...), as its Selecionar button.</summary>

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Contabilização: accounting export, customer/supplier export and import, accounting balances, SPED, ICMS assessment
+    // and tax integration screens.
+    public class ContabilizacaoTests
+    {
+        [Fact]
+        public void ExportacaoArquivoModulosWritesTheEntriesOfTheMonthWithTheirAccounts()
+        {
+            string cCli = Dados.ContaReduzidaS16(), cRec = Dados.ContaReduzidaS16(), cDesp = Dados.ContaReduzidaS16(), cForn = Dados.ContaReduzidaS16();
+            string nome = Dados.S16("CliCtb");
+            int cli = Dados.ClienteS16(nome, "11444777000161", cCli);
+            int plano = Dados.ContaS16(cRec, "Receita de servicos S16", "C");
+            string dupl = Dados.S16("R");
+            Dados.ContaReceberS16(cli, dupl, new DateTime(2001, 3, 10), plano, 100, 200);
+            Dados.ContaReceberS16(cli, Dados.S16("Abr"), new DateTime(2001, 4, 10), plano, 999);
+            string duplP = Dados.S16("P");
+            Dados.ContaPagarS16(duplP, new DateTime(2001, 3, 12), Dados.TipoDocumentoS16(Dados.S16("Aluguel"), cDesp, cForn), 300);
+
+            string arquivo;
+            File.Delete(Path.Combine(Environment.CurrentDirectory, "CONTABILIZACAO_200103.txt"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmContabilizacao>(1, "admin"))
+            {
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = new DateTime(2001, 3, 1);
+                tela.AoAbrirDialogo = Dados.Salvar;
+                tela.Clicar("btnGerarArquivo");
+                arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "")).FirstOrDefault(File.Exists);
+            }
+            var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            File.Delete(arquivo);
+            Assert.Contains("10/03/2001;" + cCli + ";" + cRec + ";100.00;CR;DUPL " + dupl + "/1 - " + nome, linhas);
+            Assert.Contains("10/03/2001;" + cCli + ";" + cRec + ";200.00;CR;DUPL " + dupl + "/2 - " + nome, linhas);
+            Assert.Contains(linhas, l => l.StartsWith("12/03/2001;" + cDesp + ";" + cForn + ";300.00;CP;DUPL " + duplP + "/1"));
+            Assert.DoesNotContain(linhas, l => l.Contains("999.00"));
+        }
+
+        [Fact]
+        public void SaldosContabeisShowTheAccountsDebitsAndCreditsOfThePeriod()
+        {
+            string cCli = Dados.ContaReduzidaS16(), cRec = Dados.ContaReduzidaS16();
+            int cli = Dados.ClienteS16(Dados.S16("CliSaldo"), "11444777000161", cCli);
+            int plano = Dados.ContaS16(cRec, "Receita S16 saldo", "C");
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 5, 10), plano, 100, 250);
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 6, 10), plano, 999);
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmSaldoContabil>(1, "admin"))
+            {
+                tela.Campo<DateTimePicker>("dtpDataIni").Value = new DateTime(2001, 5, 31);
+                tela.Campo<DateTimePicker>("dtpDataFim").Value = new DateTime(2001, 5, 1);
+                tela.Clicar("btnPesquisar");
+                Assert.Equal("Período inválido.", Assert.Single(tela.Mensagens));
+
+                tela.Campo<DateTimePicker>("dtpDataIni").Value = new DateTime(2001, 5, 1);
+                tela.Campo<DateTimePicker>("dtpDataFim").Value = new DateTime(2001, 5, 31);
+                tela.Digitar("txtContaReduzida", cRec);
+                tela.Clicar("btnPesquisar");
+                var saldo = Assert.Single((List<Contabilizacao>)tela.Campo<DataGridView>("dtgSaldos").DataSource);
+                Assert.Equal(cRec + " - Receita S16 saldo", saldo.complemento);
+                Assert.Equal(0, saldo.valor_debito);
+                Assert.Equal(350, saldo.valor_credito);
+                Assert.Equal("Débitos: 0,00   Créditos: 350,00   Saldo: -350,00", tela.Campo<Label>("lblTotais").Text);
+
+                tela.Digitar("txtContaReduzida", cCli);
+                tela.Clicar("btnPesquisar");
+                saldo = Assert.Single((List<Contabilizacao>)tela.Campo<DataGridView>("dtgSaldos").DataSource);
+                Assert.Equal(350, saldo.valor_debito);
+            }
+        }
+
+        [Fact]
+        public void BalanceteShowsEachAccountsBalanceBeforeTheMonthItsDebitsCreditsAndFinalBalance()
+        {
+            string cCli = Dados.ContaReduzidaS16(), cRec = Dados.ContaReduzidaS16();
+            int cli = Dados.ClienteS16(Dados.S16("CliBal"), "11444777000161", cCli);
+            int plano = Dados.ContaS16(cRec, "Receita S16 balancete", "C");
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 6, 20), plano, 40);
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 7, 10), plano, 100, 250);
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 8, 10), plano, 999);
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelBalancete>(1))
+            {
+                tela.Campo<DateTimePicker>("dptPeriodo").Value = new DateTime(2001, 7, 1);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelBalancete_PR_CONTABILIZACAO_LISTAR"].Rows.Cast<System.Data.DataRow>().ToList();
+                var rec = Assert.Single(linhas, r => r["reduzida"].ToString() == cRec);
+                Assert.Equal("Receita S16 balancete", rec["desc_conta"]);
+                Assert.Equal(-40m, Convert.ToDecimal(rec["saldo_anterior"]));
+                Assert.Equal(350m, Convert.ToDecimal(rec["valor_credito"]));
+                Assert.Equal(-390m, Convert.ToDecimal(rec["saldo_atual"]));
+                var clie = Assert.Single(linhas, r => r["reduzida"].ToString() == cCli);
+                Assert.Equal(350m, Convert.ToDecimal(clie["valor_debito"]));
+            }
+        }
+    }
+}
