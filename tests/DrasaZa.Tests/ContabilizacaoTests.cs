@@ -74,30 +74,5 @@ namespace DrasaZa.Tests
                 Assert.Equal(350, saldo.valor_debito);
             }
         }
-
-        [Fact]
-        public void BalanceteShowsEachAccountsBalanceBeforeTheMonthItsDebitsCreditsAndFinalBalance()
-        {
-            string cCli = Dados.ContaReduzidaS16(), cRec = Dados.ContaReduzidaS16();
-            int cli = Dados.ClienteS16(Dados.S16("CliBal"), "11444777000161", cCli);
-            int plano = Dados.ContaS16(cRec, "Receita S16 balancete", "C");
-            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 6, 20), plano, 40);
-            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 7, 10), plano, 100, 250);
-            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 8, 10), plano, 999);
-
-            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelBalancete>(1))
-            {
-                tela.Campo<DateTimePicker>("dptPeriodo").Value = new DateTime(2001, 7, 1);
-                tela.Clicar("btnGerarRelatorio");
-                var linhas = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelBalancete_PR_CONTABILIZACAO_LISTAR"].Rows.Cast<System.Data.DataRow>().ToList();
-                var rec = Assert.Single(linhas, r => r["reduzida"].ToString() == cRec);
-                Assert.Equal("Receita S16 balancete", rec["desc_conta"]);
-                Assert.Equal(-40m, Convert.ToDecimal(rec["saldo_anterior"]));
-                Assert.Equal(350m, Convert.ToDecimal(rec["valor_credito"]));
-                Assert.Equal(-390m, Convert.ToDecimal(rec["saldo_atual"]));
-                var clie = Assert.Single(linhas, r => r["reduzida"].ToString() == cCli);
-                Assert.Equal(350m, Convert.ToDecimal(clie["valor_debito"]));
-            }
-        }
     }
 }

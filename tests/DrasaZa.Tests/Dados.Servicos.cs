@@ -118,6 +118,39 @@ namespace DrasaZa.Tests
             todas(dialogo).OfType<Button>().First(b => b.Text.Replace("&", "").Replace("_", "") == "Save").PerformClick();
         }
 
+        /// <summary>A supplier (Cadastros > Fornecedores); its code.</summary>
+        public static int FornecedorS16(string nome, string cnpj)
+        {
+            string r = FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor { nome_fant_forn = nome, razao_soc_forn = nome + " LTDA", cnpj_forn = cnpj, desativado = "N", criado_por = "admin", alterado_por = "admin" });
+            return FornecedorFacade.Instance.ListFornecedor(new Fornecedor { cnpj_forn = cnpj }).Select(f => f.cod_forn).Max() ?? int.Parse(r);
+        }
+
+        /// <summary>A taken service (Serviços > Serviços Tomados) of a supplier, issued on a day, with the taxes withheld.</summary>
+        public static int ServicoTomadoS16(int fornecedor, int nf, DateTime emissao, double valor, double issRetido, double irrf, double pis, double cofins, double csll)
+        {
+            Tela.Sessao();
+            var rs = new RecebimentoServicos
+            {
+                fk_cod_emp = 1, fk_cod_forn = fornecedor, dsc_servico = "Servico tomado " + nf, dt_emissao = emissao, nf = nf, serie = "1", fk_cod_pgto = 1,
+                vlr_nota = valor, base_iss = valor, aliq_iss = 5, vlr_iss = valor * 0.05, vlr_iss_retido = issRetido, iss_retido = issRetido, aliq_iss_retido = issRetido > 0 ? 5 : 0,
+                vlr_irrf = irrf, vlr_pis = pis, vlr_cofins = cofins, vlr_csll = csll, vlr_liq_nota = valor - issRetido - irrf - pis - cofins - csll, reter_impostos = "S",
+                status = RecebimentoServicos.Status.Instance.Aberto, criado_por = "admin", alterado_por = "admin",
+                relacaoDuplicatas = "1", relacaoVenctos = emissao.AddDays(30).ToString("yyyyMMdd"),
+                relacaoValores = (valor - issRetido - irrf - pis - cofins - csll).ToString(System.Globalization.CultureInfo.InvariantCulture),
+            };
+            return int.Parse(RecebimentoServicosFacade.Instance.SalvarNotaServicos(rs));
+        }
+
+        static long _doc = DateTime.Now.Ticks % 100000000;
+
+        /// <summary>A company document (14 digits) unique in this run.</summary>
+        public static string CnpjS16() => "16" + (++_doc).ToString("000000000000");
+
+        static int _nf = 700000 + (int)(DateTime.Now.Ticks % 90000) * 3;
+
+        /// <summary>An invoice number unique in this run.</summary>
+        public static int NumeroNfS16() => ++_nf;
+
         /// <summary>Picks the current row of a search dialog (frmConsultaCliente, frmServicosLista...), as its Selecionar button.</summary>
         public static void Selecionar(Form dialogo) =>
             dialogo.GetType().GetMethod("Selecionar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, null);

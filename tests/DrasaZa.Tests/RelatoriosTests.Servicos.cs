@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Relatórios > Serviços, > Contablização and > Impostos.
+    public partial class RelatoriosTests
+    {
+        static List<DataRow> LinhasS16(Tela tela, string fonte) => Tela.Relatorio(tela.JanelaDeRelatorio())[fonte].Rows.Cast<DataRow>().ToList();
+
+        static decimal ValorS16(DataRow r, string coluna) => Convert.ToDecimal(r[coluna]);
+
+        /// <summary>Two customers, each with an invoice of today: the first of two items (1000 and 500, ICMS 18%, IPI 5%), the
+        /// second of one item (300, ICMS 12%, IPI 10%); the first customer's document and both invoice numbers.</summary>
+        static (string cnpj, int nf1, int nf2) NotasComIcmsIpiS16()
+        {
+            string cfop = Dados.CfopS16(Dados.NumeroNfS16(), "Venda S16", null);
+            string cnpj1 = Dados.CnpjS16(), cnpj2 = Dados.CnpjS16();
+            int nf1 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), Dados.ClienteS16(Dados.S16("CliIcms"), cnpj1), cfop, 1000, 500, 18, 5);
+            int nf2 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), Dados.ClienteS16(Dados.S16("CliIcms"), cnpj2), cfop, 300, 0, 12, 10);
+            return (cnpj1, nf1, nf2);
+        }
+
+        [Fact]
+        public void ApuracaoDeIcmsEIpiShowsEachInvoicesIcmsAndIpiAndTheCustomerFilterKeepsOnlyItsInvoices()
+        {
+            var (cnpj, nf1, nf2) = NotasComIcmsIpiS16();
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaApuracaoIcmsIpi>(1))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                var todas = LinhasS16(tela, "ds_REL_APURACAO_ICMS_IPI");
+                Assert.Contains(todas, r => r["nf"].ToString() == nf2.ToString() && ValorS16(r, "vlr_icms") == 36m && ValorS16(r, "vlr_ipi") == 30m);
+
+                tela.Digitar("txtCPFCNPJ", cnpj);
+                tela.Clicar("btnGerarRelatorio");
+                var linha = Assert.Single(LinhasS16(tela, "ds_REL_APURACAO_ICMS_IPI"));
+                Assert.Equal(nf1.ToString(), linha["nf"].ToString());
+                Assert.Equal("S", linha["entrada_saida"]);
+                Assert.Equal(1575m, ValorS16(linha, "valor_contabil"));
+                Assert.Equal(1500m, ValorS16(linha, "base_icms"));
+                Assert.Equal(270m, ValorS16(linha, "vlr_icms"));
+                Assert.Equal(1500m, ValorS16(linha, "base_ipi"));
+                Assert.Equal(75m, ValorS16(linha, "vlr_ipi"));
+            }
+        }
+
+        [Fact]
+        public void ApuracaoDeIcmsShowsTheCustomersInvoiceIcms()
+        {
+            var (cnpj, nf1, _) = NotasComIcmsIpiS16();
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaApuracaoICMS>(1))
+            {
+                tela.Campo<DateTimePicker>("dtpInicio").Value = DateTime.Today.AddDays(1);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal("A data final deve ser maior ou igual à data inicial.", Assert.Single(tela.Mensagens));
+
+                tela.Campo<DateTimePicker>("dtpInicio").Value = DateTime.Today;
+                tela.Digitar("txtCPFCNPJ", cnpj);
+                tela.Clicar("btnGerarRelatorio");
+                var linha = Assert.Single(LinhasS16(tela, "ds_REL_APURACAO_ICMS_IPI"));
+                Assert.Equal(nf1.ToString(), linha["nf"].ToString());
+                Assert.Equal(18m, ValorS16(linha, "perc_icms"));
+                Assert.Equal(270m, ValorS16(linha, "vlr_icms"));
+            }
+        }
+
+        [Fact]
+        public void ApuracaoDeIpiShowsTheCustomersInvoiceIpi()
+        {
+            var (cnpj, nf1, _) = NotasComIcmsIpiS16();
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaApuracaoIPI>(1))
+            {
+                tela.Digitar("txtCPFCNPJ", cnpj);
+                tela.Clicar("btnGerarRelatorio");
+                var linha = Assert.Single(LinhasS16(tela, "ds_REL_APURACAO_ICMS_IPI"));
+                Assert.Equal(nf1.ToString(), linha["nf"].ToString());
+                Assert.Equal(5m, ValorS16(linha, "perc_ipi"));
+                Assert.Equal(75m, ValorS16(linha, "vlr_ipi"));
+            }
+        }
+
+        [Fact]
+        public void ApuracaoDeImpostosTotalsTheInvoicesOfTheCfopInThePeriod()
+        {
+            string cfop = Dados.CfopS16(Dados.NumeroNfS16(), "Venda S16 impostos", null);
+            int cli = Dados.ClienteS16(Dados.S16("CliImp"), Dados.CnpjS16());
+            Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
+            Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelApuracaoImpostos>(1, "admin"))
+            {
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today;
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today;
+                tela.Clicar("btnGerarRelatorio");
+                var linha = Assert.Single(LinhasS16(tela, "dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS"), r => r["cod_cfop"].ToString() == cfop);
+                Assert.Equal("S", linha["entrada_saida"]);
+                Assert.Equal(2L, Convert.ToInt64(linha["qtde_documentos"]));
+                Assert.Equal(1905m, ValorS16(linha, "valor_contabil"));
+                Assert.Equal(306m, ValorS16(linha, "vlr_icms"));
+                Assert.Equal(105m, ValorS16(linha, "vlr_ipi"));
+
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today.AddDays(1);
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today.AddDays(1);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.DoesNotContain(LinhasS16(tela, "dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS"), r => r["cod_cfop"].ToString() == cfop);
+            }
+        }
+
+        [Fact]
+        public void ServicosTomadosShowsTheTaxesWithheldOfTheSuppliersServicesOfThePeriod()
+        {
+            int forn = Dados.FornecedorS16(Dados.S16("Forn"), Dados.CnpjS16());
+            int nf1 = Dados.NumeroNfS16(), nf2 = Dados.NumeroNfS16(), nf3 = Dados.NumeroNfS16();
+            Dados.ServicoTomadoS16(forn, nf1, new DateTime(2002, 2, 5), 1000, 50, 15, 6.5, 30, 10);
+            Dados.ServicoTomadoS16(forn, nf2, new DateTime(2002, 2, 20), 2000, 100, 30, 13, 60, 20);
+            Dados.ServicoTomadoS16(forn, nf3, new DateTime(2002, 3, 5), 500, 25, 0, 0, 0, 0);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelRecebtoServicosImpostosRetidos>(1))
+            {
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = new DateTime(2002, 2, 1);
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = new DateTime(2002, 2, 28);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasS16(tela, "ds_Rel_Recebto_Servicos_Impostos_Retidos_PR_REL_IMPOSTOS_RETIDOS").Where(r => Convert.ToInt32(r["fk_cod_forn"]) == forn).ToList();
+                Assert.Equal(new[] { nf1, nf2 }, linhas.Select(r => Convert.ToInt32(r["nf"])));
+                Assert.Equal(111.5m, ValorS16(linhas[0], "total_retido"));
+                Assert.Equal(223m, ValorS16(linhas[1], "total_retido"));
+                Assert.Equal(100m, ValorS16(linhas[1], "vlr_iss_retido"));
+
+                tela.Digitar("txtNF", nf2.ToString());
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(nf2, Convert.ToInt32(Assert.Single(LinhasS16(tela, "ds_Rel_Recebto_Servicos_Impostos_Retidos_PR_REL_IMPOSTOS_RETIDOS"))["nf"]));
+            }
+        }
+
+        [Fact]
+        public void BalanceteShowsEachAccountsBalanceBeforeTheMonthItsDebitsCreditsAndFinalBalance()
+        {
+            string cCli = Dados.ContaReduzidaS16(), cRec = Dados.ContaReduzidaS16();
+            int cli = Dados.ClienteS16(Dados.S16("CliBal"), "11444777000161", cCli);
+            int plano = Dados.ContaS16(cRec, "Receita S16 balancete", "C");
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 6, 20), plano, 40);
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 7, 10), plano, 100, 250);
+            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 8, 10), plano, 999);
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelBalancete>(1))
+            {
+                tela.Campo<DateTimePicker>("dptPeriodo").Value = new DateTime(2001, 7, 1);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelBalancete_PR_CONTABILIZACAO_LISTAR"].Rows.Cast<System.Data.DataRow>().ToList();
+                var rec = Assert.Single(linhas, r => r["reduzida"].ToString() == cRec);
+                Assert.Equal("Receita S16 balancete", rec["desc_conta"]);
+                Assert.Equal(-40m, Convert.ToDecimal(rec["saldo_anterior"]));
+                Assert.Equal(350m, Convert.ToDecimal(rec["valor_credito"]));
+                Assert.Equal(-390m, Convert.ToDecimal(rec["saldo_atual"]));
+                var clie = Assert.Single(linhas, r => r["reduzida"].ToString() == cCli);
+                Assert.Equal(350m, Convert.ToDecimal(clie["valor_debito"]));
+            }
+        }
+    }
+}
