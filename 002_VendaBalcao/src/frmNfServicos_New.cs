@@ -706,9 +706,8 @@ namespace VendaBalcao
 
                 objNFServ.cod_art = txtCodART.Text;
                 objNFServ.cod_obra = txtCodObra.Text;
-                // This field must hold a number. Empty text throws here, the outer handler shows
-                // the error, and nothing is saved.
-                objNFServ.vlr_desc_incondic = double.Parse(txtVlrDescIncondic.Text.Trim());
+                // An empty field counts as no discount, as in TotalizarNF.
+                objNFServ.vlr_desc_incondic = double.Parse("0" + txtVlrDescIncondic.Text.Trim());
 
                 // Place of service: 0 = the company's municipality, 1 = the customer's, 2 = the
                 // cost center's. Any other index leaves the code unset.

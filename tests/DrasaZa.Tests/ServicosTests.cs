@@ -77,5 +77,114 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 200.0, 50.0 }, itens.OrderBy(i => i.item).Select(i => i.qtde * i.unitario));
             }
         }
+
+        [Fact]
+        public void OrdemDeServicoSavedWithTwoItemsReloadsWithThemThroughCarregar()
+        {
+            string nome = Dados.S16("CliOS");
+            int cli = Dados.ClienteS16(nome, Dados.CnpjS16());
+            string cod1 = Dados.S16("OSA"), cod2 = Dados.S16("OSB");
+            Dados.ServicoS16(cod1, "Revisao " + cod1, 5, 100);
+            Dados.ServicoS16(cod2, "Limpeza " + cod2, 2, 50);
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmOrdemServico>(1, "admin", 2))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqCli");
+                tela.Clicar("btnSalvar");
+                Assert.Equal("É necessário incluir itens para salvar!", Assert.Single(tela.Mensagens));
+                foreach (var (cod, qtde, unit) in new[] { (cod1, "2", "100"), (cod2, "3", "50") })
+                {
+                    tela.Digitar("txtCodServico", cod);
+                    tela.Clicar("btnPesqServico");
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Digitar("txtUnitario", unit);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Escolher("cboCondPagto", "Contra Apresenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Ordem de serviço cadastrada com sucesso!", tela.Mensagens);
+                string numero = tela.Campo<TextBox>("txtNrOS").Text;
+
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtNrOS", numero);
+                tela.Clicar("btnCarregar");
+                Assert.Equal(nome, tela.Campo<TextBox>("txtCliente").Text);
+                var fonte = tela.Campo<DataGridView>("dtgItens").DataSource;
+                var itens = (IEnumerable<OrdemItemServicos>)(fonte is BindingSource b ? b.DataSource : fonte);
+                Assert.Equal(new[] { cod1, cod2 }, itens.OrderBy(i => i.item).Select(i => i.cod_servico));
+                Assert.Equal(new[] { 200.0, 150.0 }, itens.OrderBy(i => i.item).Select(i => i.qtde * i.unitario));
+            }
+        }
+
+        [Fact]
+        public void NotaFiscalDeServicoSavedIsListedForSendingAndReloadsWithItsService()
+        {
+            string nome = Dados.S16("CliNFS");
+            Dados.ClienteS16(nome, Dados.CnpjS16());
+            string cod = Dados.S16("NFS");
+            Dados.ServicoS16(cod, "Consultoria " + cod, 5, 150);
+
+            int nf;
+            using (var tela = Tela.Abrir<VendaBalcao.frmNfServicos_New>(1, "admin", 2, "11222333000181"))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqCli");
+                tela.Digitar("txtCodServico", cod);
+                tela.Clicar("btnPesqServico");
+                tela.Digitar("txtQtde", "x");
+                tela.Escolher("cboCondPagto", "Contra Apresenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Quantidade informada é inválida!", tela.Mensagens);
+                tela.Digitar("txtQtde", "2");
+                tela.Digitar("txtUnitario", "150");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Nota de serviço cadastrada com sucesso!", tela.Mensagens);
+                nf = int.Parse(tela.Campo<TextBox>("txtNrNF").Text);
+            }
+            var item = Assert.Single(NotaServicoItensFacade.Instance.ListNotaServicoItens(new NotaServicoItens { fk_cod_emp = 1, fk_id_nf_serv = nf }));
+            Assert.Equal(cod, item.cod_servico);
+            Assert.Equal(300, item.qtde * item.unitario);
+
+            // Serviços > Nota Fiscal (Envio Lote) lists it among the invoices to send
+            using (var envio = Tela.Abrir<VendaBalcao.frmNfServicosEnvio>(1))
+            {
+                envio.Digitar("txtNrOS", nf.ToString());
+                envio.Clicar("btnPesquisar");
+                var nota = Assert.Single((List<NotaServicos>)envio.Campo<DataGridView>("dtgItens").DataSource);
+                Assert.Equal(nome, nota.nome_cliente);
+                Assert.Equal(300, nota.vlr_total);
+            }
+        }
+
+        [Fact]
+        public void ServicoTomadoSavedIsListedInTheMonthWithItsNetAmount()
+        {
+            int forn = Dados.FornecedorS16(Dados.S16("FornTom"), Dados.CnpjS16());
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoServicos>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodFornecedor", forn.ToString());
+                tela.Digitar("txtDscServico", "Manutencao predial");
+                tela.Digitar("txtCodPgto", "1");
+                tela.Clicar("btnSalvar");
+                Assert.Equal("Informe o número da nota de serviço.", Assert.Single(tela.Mensagens));
+                int nf = Dados.NumeroNfS16();
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Digitar("txtVlrNota", "1000");
+                tela.Digitar("txtVlrIssRetido", "50");
+                tela.Digitar("txtVlrIrrf", "15");
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+                var lista = (List<RecebimentoServicos>)tela.Campo<DataGridView>("dtgServicos").DataSource;
+                var salvo = Assert.Single(lista, r => r.nf == nf);
+                Assert.Equal(forn, salvo.fk_cod_forn);
+                Assert.Equal(1000, salvo.vlr_nota);
+                Assert.Equal(935, salvo.vlr_liq_nota);
+            }
+        }
     }
 }
