@@ -42,6 +42,50 @@ namespace DrasaZa.Tests
             Assert.DoesNotContain(linhas, l => l.Contains("999.00"));
         }
 
+        /// <summary>A line of the accounting system's customer/supplier file (the layout Exportação Cliente/Fornecedor
+        /// writes): razão social at 10, fantasia at 70, C/F at 100, address, city, UF, CEP, phone, CNPJ at 250.</summary>
+        static string LinhaModulos(string razao, string fantasia, string tipo, string cnpj)
+        {
+            var l = new System.Text.StringBuilder("9991" + new string(' ', 6));
+            l.Append(razao.PadRight(60)).Append(fantasia.PadRight(30)).Append(tipo).Append(new string(' ', 10));
+            l.Append("Rua das Flores".PadRight(30)).Append("00012").Append(new string(' ', 15)).Append("Centro".PadRight(30));
+            l.Append("Campinas".PadRight(30)).Append("SP").Append("13010000").Append("0019").Append("32345678".PadRight(15));
+            l.Append(cnpj).Append("ISENTO".PadRight(20)).Append(new string(' ', 15)).Append(new string(' ', 11));
+            return l.ToString();
+        }
+
+        [Fact]
+        public void ImportacaoClienteFornecedorModulosRegistersTheFilesCustomerAndSupplierOnce()
+        {
+            string cnpjC = Dados.CnpjS16(), cnpjF = Dados.CnpjS16();
+            string nomeC = Dados.S16("ImpCli"), nomeF = Dados.S16("ImpForn");
+            string arquivo = Path.Combine(Path.GetTempPath(), Dados.S16("modulos") + ".txt");
+            File.WriteAllLines(arquivo, new[] { LinhaModulos(nomeC + " LTDA", nomeC, "C", cnpjC), LinhaModulos(nomeF + " SA", nomeF, "F", cnpjF) },
+                System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            try
+            {
+                using (var tela = Tela.Abrir<VendaBalcao.frmImportacaoClienteFornecedor>(1))
+                {
+                    tela.Clicar("btnImportar");
+                    Assert.Equal("Selecione o arquivo a importar.", Assert.Single(tela.Mensagens));
+
+                    tela.Digitar("txtArquivo", arquivo);
+                    tela.Clicar("btnImportar");
+                    Assert.Equal("1 cliente(s) e 1 fornecedor(es) importado(s).", Assert.Single(tela.Mensagens));
+                    var cliente = Assert.Single(DrasaZa.controller.ClienteFacade.Instance.ListCliente(new Cliente { fk_cod_emp = 1, cpf_cnpj_clie = cnpjC }));
+                    Assert.Equal(nomeC + " LTDA", cliente.razao_soc_clie);
+                    Assert.Equal("Centro", cliente.bairro_comr);
+                    var forn = Assert.Single(DrasaZa.controller.FornecedorFacade.Instance.ListFornecedor(new Fornecedor { cnpj_forn = cnpjF }));
+                    Assert.Equal(nomeF, forn.nome_fant_forn);
+
+                    tela.Clicar("btnImportar");
+                    Assert.Equal("0 cliente(s) e 0 fornecedor(es) importado(s).", Assert.Single(tela.Mensagens));
+                    Assert.Contains("Linha 1: cliente " + cnpjC + " já cadastrado.", tela.Campo<ListBox>("lstResultado").Items.Cast<string>());
+                }
+            }
+            finally { File.Delete(arquivo); }
+        }
+
         [Fact]
         public void SaldosContabeisShowTheAccountsDebitsAndCreditsOfThePeriod()
         {
