@@ -118,5 +118,57 @@ namespace DrasaZa.Tests
                 Assert.Equal(350, saldo.valor_debito);
             }
         }
+
+        [Fact]
+        public void ApuracaoIcmsSavesTheMonthAndTheNextMonthStartsFromTheCreditCarriedForward()
+        {
+            var mes = new DateTime(1990 + Dados.NumeroNfS16() % 9, 1 + Dados.NumeroNfS16() % 12, 1);
+            using (var tela = Tela.Abrir<VendaBalcao.frmApuracaoICMS>(1))
+            {
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = mes;
+                tela.Clicar("btnCarregar");
+                tela.Digitar("txtTotDebitos", "abc");
+                Assert.Equal("Verifique os valores informados.", Assert.Single(tela.Mensagens));
+                tela.Digitar("txtTotDebitos", "100");
+                tela.Digitar("txtTotCreditos", "250");
+                tela.Digitar("txtAjCreditos", "50");
+                Assert.Equal("200,00", tela.Campo<TextBox>("txtSldCredorTransportar").Text);
+                tela.Clicar("btnSalvar");
+                Assert.Equal("Apuração de ICMS de " + mes.ToString("MM/yyyy") + " salva com sucesso", Assert.Single(tela.Mensagens));
+
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = mes.AddMonths(1);
+                tela.Clicar("btnCarregar");
+                Assert.Equal("200", tela.Campo<TextBox>("txtSldCredorAnt").Text);
+                tela.Digitar("txtTotDebitos", "500");
+                Assert.Equal("300,00", tela.Campo<TextBox>("txtIcmsRecolher").Text);
+
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = mes;
+                tela.Clicar("btnCarregar");
+                Assert.Equal("100", tela.Campo<TextBox>("txtTotDebitos").Text);
+                Assert.Equal("50", tela.Campo<TextBox>("txtAjCreditos").Text);
+            }
+        }
+
+        [Fact]
+        public void IntegracaoContabilSavesTheTaxAccountsAndShowsThemAgain()
+        {
+            string c1 = Dados.ContaReduzidaS16(), c2 = Dados.ContaReduzidaS16();
+            using (var tela = Tela.Abrir<VendaBalcao.frmIntegracaoImposto>(1, "admin"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgContas");
+                grade.Rows[0].Cells["credito"].Value = c1;
+                grade.Rows[7].Cells["debito"].Value = c2;
+                tela.Clicar("btnSalvar");
+                Assert.Equal("Integração de impostos salva com sucesso", Assert.Single(tela.Mensagens));
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmIntegracaoImposto>(1, "admin"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgContas");
+                Assert.Equal("PIS retido - serviços prestados", grade.Rows[0].Cells["descricao"].Value);
+                Assert.Equal(c1, grade.Rows[0].Cells["credito"].Value);
+                Assert.Equal("COFINS retido - serviços tomados", grade.Rows[7].Cells["descricao"].Value);
+                Assert.Equal(c2, grade.Rows[7].Cells["debito"].Value);
+            }
+        }
     }
 }
