@@ -170,5 +170,35 @@ namespace DrasaZa.Tests
                 Assert.Equal(c2, grade.Rows[7].Cells["debito"].Value);
             }
         }
+
+        [Fact]
+        public void SpedFiscalWritesTheMonthsInvoicesWithTheirCustomerAndIcms()
+        {
+            string cfop = Dados.CfopS16(Dados.NumeroNfS16(), "Venda S16 sped", null);
+            string cnpj = Dados.CnpjS16(), nome = Dados.S16("CliSped");
+            int cli = Dados.ClienteS16(nome, cnpj);
+            int nf1 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
+            int nf2 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
+            string arquivo;
+            using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
+            {
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
+                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt");
+                File.Delete(nomeArquivo);
+                tela.AoAbrirDialogo = Dados.Salvar;
+                tela.Clicar("btnGerar");
+                arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "").Split('\r')[0]).FirstOrDefault(File.Exists);
+                Assert.True(arquivo != null, string.Join(" / ", tela.Mensagens));
+            }
+            var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            File.Delete(arquivo);
+            Assert.StartsWith("|0000|", linhas[0]);
+            Assert.Contains(linhas, l => l.StartsWith("|0150|C" + cli + "|" + nome + " LTDA|1058|" + cnpj + "|"));
+            var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
+            Assert.Equal(2, c100.Count);
+            Assert.Contains(c100, l => l.Contains("|" + nf1 + "|") && l.Contains("|1575,00|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C190|") && l.Contains("|" + cfop + "|18,00|"));
+            Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
+        }
     }
 }
