@@ -151,6 +151,50 @@ namespace DrasaZa.Tests
         /// <summary>An invoice number unique in this run.</summary>
         public static int NumeroNfS16() => ++_nf;
 
+        /// <summary>A service order (Serviços > Ordem de Serviços) of a customer, open, issued on a day, of one service item;
+        /// its number.</summary>
+        public static int OrdemServicoS16(int cliente, int servico, DateTime emissao, double qtde, double unitario)
+        {
+            Tela.Sessao();
+            string n(double v) => v.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var o = new OrdemServicos
+            {
+                fk_cod_emp = 1, fk_cod_clie = cliente, dt_criacao = emissao, status = "1", criado_por = "admin", alterado_por = "admin", contra_apresentacao = "S",
+                vlr_total = qtde * unitario, relacao_servico = servico.ToString(), relacao_qtde = n(qtde), relacao_unitario = n(unitario),
+            };
+            return int.Parse(OrdemServicosFacade.Instance.SalvarOrdemServicos(o));
+        }
+
+        /// <summary>A service receipt (Serviços > Recibo de Serviços) of a customer, open, issued on a day, of one service item;
+        /// its number.</summary>
+        public static int ReciboServicoS16(int cliente, int servico, DateTime emissao, double qtde, double unitario)
+        {
+            Tela.Sessao();
+            string n(double v) => v.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var o = new PreNotaServicos
+            {
+                fk_cod_emp = 1, fk_cod_clie = cliente, dt_criacao = emissao, status = "1", criado_por = "admin", alterado_por = "admin", contra_apresentacao = "S",
+                vlr_total = qtde * unitario, qtde = 1, unitario = qtde * unitario, fk_id_servico = servico,
+                relacao_fk_id_servico = servico.ToString(), relacao_qtde = n(qtde), relacao_unitario = n(unitario),
+                relacao_duplicatas = "0", relacao_valores_dupl = "0", relacao_venctos_dupl = "0",
+            };
+            return int.Parse(PreNotaServicosFacade.Instance.SalvarPreNotaServicos(o));
+        }
+
+        /// <summary>A service invoice (Serviços > Nota Fiscal) of a customer, issued on a day, of one service item; its number.</summary>
+        public static int NotaServicoS16(int cliente, int servico, DateTime emissao, double qtde, double unitario)
+        {
+            Tela.Sessao();
+            string n(double v) => v.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var o = new NotaServicos
+            {
+                fk_cod_emp = 1, fk_cod_clie = cliente, dt_criacao = emissao, status = "1", criado_por = "admin", alterado_por = "admin", contra_apresentacao = "S",
+                vlr_total = qtde * unitario, relacao_servico = servico.ToString(), relacao_qtde = n(qtde), relacao_unitario = n(unitario),
+                relacao_duplicatas = "0", relacao_valores_dupl = "0", relacao_venctos_dupl = "0", reter_impostos = "N",
+            };
+            return int.Parse(NotaServicosFacade.Instance.SalvarNotaServicos(o));
+        }
+
         /// <summary>Picks the current row of a search dialog (frmConsultaCliente, frmServicosLista...), as its Selecionar button.</summary>
         public static void Selecionar(Form dialogo) =>
             dialogo.GetType().GetMethod("Selecionar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, null);

@@ -158,5 +158,96 @@ namespace DrasaZa.Tests
                 Assert.Equal(350m, Convert.ToDecimal(clie["valor_debito"]));
             }
         }
+
+        /// <summary>Two customers and a service; the first customer's name and code, the second's code and the service id.</summary>
+        static (string nome, int cli1, int cli2, int servico) ClientesServicoS16()
+        {
+            string nome = Dados.S16("CliRelServ");
+            int cli1 = Dados.ClienteS16(nome, Dados.CnpjS16()), cli2 = Dados.ClienteS16(Dados.S16("CliOutro"), Dados.CnpjS16());
+            string cod = Dados.S16("RelS");
+            return (nome, cli1, cli2, Dados.ServicoS16(cod, "Servico " + cod, 5, 100));
+        }
+
+        [Fact]
+        public void ServicosNotaFiscalListsTheCustomersServiceInvoicesOfThePeriod()
+        {
+            var (nome, cli1, cli2, serv) = ClientesServicoS16();
+            int a = Dados.NotaServicoS16(cli1, serv, new DateTime(2003, 4, 10), 2, 150);
+            int b = Dados.NotaServicoS16(cli1, serv, new DateTime(2003, 4, 20), 1, 80);
+            Dados.NotaServicoS16(cli1, serv, new DateTime(2003, 5, 20), 1, 999);
+            Dados.NotaServicoS16(cli2, serv, new DateTime(2003, 4, 15), 1, 777);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelNotaFiscalServico>(1))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Digitar("txtNomeFantClie", nome);
+                tela.Clicar("btnPesquisar");
+                tela.Campo<DateTimePicker>("dptDtEmissaoIni").Checked = true;
+                tela.Campo<DateTimePicker>("dptDtEmissaoIni").Value = new DateTime(2003, 4, 1);
+                tela.Campo<DateTimePicker>("dptDtEmissaoFim").Value = new DateTime(2003, 4, 30);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasS16(tela, "dsRelNotaFiscalServico_PR_NOTA_SERVICOS_LISTA");
+                Assert.Equal(new[] { a, b }, linhas.Select(r => Convert.ToInt32(r["id"])).OrderBy(x => x));
+                Assert.Equal(380m, linhas.Sum(r => ValorS16(r, "vlr_total")));
+                Assert.All(linhas, r => Assert.Equal(nome, r["nome_fant_clie"]));
+            }
+        }
+
+        [Fact]
+        public void ServicosOrdemDeServicosListsTheCustomersOrdersOfThePeriod()
+        {
+            var (nome, cli1, cli2, serv) = ClientesServicoS16();
+            // the save stamps the document with the day it is made (dt_criacao)
+            int a = Dados.OrdemServicoS16(cli1, serv, DateTime.Today, 2, 150);
+            int b = Dados.OrdemServicoS16(cli1, serv, DateTime.Today, 1, 80);
+            Dados.OrdemServicoS16(cli2, serv, DateTime.Today, 1, 777);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelOrdemServico>(1, "admin"))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqClie");
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Checked = true;
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today;
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Checked = true;
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today;
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasS16(tela, "dsRelOrdemServico_PR_ORDEM_SERVICOS_LISTA");
+                Assert.Equal(new[] { a, b }, linhas.Select(r => Convert.ToInt32(r["id"])).OrderBy(x => x));
+                Assert.Equal(380m, linhas.Sum(r => ValorS16(r, "vlr_total")));
+
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today.AddDays(-3);
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today.AddDays(-1);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(LinhasS16(tela, "dsRelOrdemServico_PR_ORDEM_SERVICOS_LISTA"));
+            }
+        }
+
+        [Fact]
+        public void ServicosReciboDeServicosListsTheCustomersReceiptsOfThePeriod()
+        {
+            var (nome, cli1, cli2, serv) = ClientesServicoS16();
+            // the save stamps the document with the day it is made (dt_criacao)
+            int a = Dados.ReciboServicoS16(cli1, serv, DateTime.Today, 2, 150);
+            int b = Dados.ReciboServicoS16(cli1, serv, DateTime.Today, 1, 80);
+            Dados.ReciboServicoS16(cli2, serv, DateTime.Today, 1, 777);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelPreNotaServico>(1, "admin"))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqClie");
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Checked = true;
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today;
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Checked = true;
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today;
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasS16(tela, "dsRelPreNotaServicosLista_PR_PRE_NOTA_SERVICOS_LISTA");
+                Assert.Equal(new[] { a, b }, linhas.Select(r => Convert.ToInt32(r["id"])).OrderBy(x => x));
+                Assert.Equal(380m, linhas.Sum(r => ValorS16(r, "vlr_total")));
+
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today.AddDays(-3);
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today.AddDays(-1);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(LinhasS16(tela, "dsRelPreNotaServicosLista_PR_PRE_NOTA_SERVICOS_LISTA"));
+            }
+        }
     }
 }
