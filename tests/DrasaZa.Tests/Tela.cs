@@ -73,7 +73,7 @@ namespace DrasaZa.Tests
                     {
                         Mensagens.Add((string)f.GetType().GetField("msgbox_text", Todos).GetValue(f));
                         f.DialogResult = Respostas.Count > 0 ? Respostas.Dequeue() : DialogResult.OK;
-                        if (f.DialogResult == DialogResult.OK && f.AcceptButton == null && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
+                        if (f.DialogResult == DialogResult.OK && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
                             f.DialogResult = DialogResult.Yes;
                     }
                     else

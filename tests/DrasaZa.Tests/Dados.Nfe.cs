@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace DrasaZa.Tests
+{
+    // Data of the NFE/PDV/invoice-report tests, saved through the program's own facades. Codes and names carry a prefix
+    // unique to the run, so the shared store's other rows never match them.
+    static partial class Dados
+    {
+        static readonly string NfeRodada = "N" + (DateTime.Now.Ticks % 1000000).ToString("000000");
+        static int _nfeSeq;
+
+        /// <summary>A code or name unique in the run.</summary>
+        public static string NfeUnico(string prefixo) => prefixo + NfeRodada + (++_nfeSeq).ToString("00");
+
+        /// <summary>A product of company 1 with its sale price, as the product register saves it.</summary>
+        public static Produto NfeProduto(string nome, double preco)
+        {
+            string cod = NfeUnico("P");
+            ProdutoFacade.Instance.SalvarProduto(new Produto
+            {
+                cod_produto = cod, nome_tecnico = nome + " " + cod, fk_cod_emp = 1, preco_venda = preco, fk_cod_unidade = "1",
+                tipo_produto = "1", cod_barras = "789" + cod.Substring(1)
+            });
+            return ProdutoFacade.Instance.ListProduto(new Produto { cod_produto = cod, fk_cod_emp = 1 }).Single(p => p.cod_produto == cod);
+        }
+
+        /// <summary>A customer of company 1 with a valid CPF of its own.</summary>
+        public static Cliente NfeCliente(string nome)
+        {
+            string cpf = NfeCpf();
+            ClienteFacade.Instance.SalvarCliente(new Cliente { fk_cod_emp = 1, nome_fant_clie = nome + " " + cpf, razao_soc_clie = nome + " " + cpf, cpf_cnpj_clie = cpf });
+            return ClienteFacade.Instance.ListCliente(new Cliente { cpf_cnpj_clie = cpf }).Single(c => c.cpf_cnpj_clie == cpf);
+        }
+
+        /// <summary>A form of payment (active).</summary>
+        public static TipoPagamento NfeFormaPagto(string descr)
+        {
+            string d = descr + " " + NfeUnico("");
+            TipoPagamentoFacade.Instance.SalvarTipoPagamento(new TipoPagamento { descr = d, ativo = "S" });
+            return TipoPagamentoFacade.Instance.ListTipoPagamento(new TipoPagamento()).Single(t => t.descr == d);
+        }
+
+        /// <summary>A salesman with his commission percentage.</summary>
+        public static Representante NfeVendedor(string nome, double percComissao, int? idComissaoFaixa = null)
+        {
+            string n = nome + " " + NfeUnico("");
+            RepresentanteFacade.Instance.SalvarRepresentante(new Representante
+            {
+                nome_vendedor = n, nome_abreviado = n, tipo_vendedor = "I", percent_comissao = percComissao, desativado = "N", fk_id_comissao = idComissaoFaixa
+            });
+            return RepresentanteFacade.Instance.ListRepresentante(new Representante { nome_vendedor = n }).Single(r => r.nome_vendedor == n);
+        }
+
+        /// <summary>A valid CPF never given before in the run.</summary>
+        public static string NfeCpf()
+        {
+            var r = new Random(Guid.NewGuid().GetHashCode());
+            int[] d = Enumerable.Range(0, 9).Select(i => r.Next(10)).ToArray();
+            int Digito(int[] n)
+            {
+                int s = 0;
+                for (int i = 0; i < n.Length; i++) s += n[i] * (n.Length + 1 - i);
+                int m = s % 11;
+                return m < 2 ? 0 : 11 - m;
+            }
+            d = d.Concat(new[] { Digito(d) }).ToArray();
+            d = d.Concat(new[] { Digito(d) }).ToArray();
+            return string.Concat(d);
+        }
+    }
+}
