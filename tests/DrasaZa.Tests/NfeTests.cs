@@ -69,5 +69,48 @@ namespace DrasaZa.Tests
                 Assert.Equal("2", NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single().status);
             }
         }
+
+        [Fact]
+        public void InutilizacaoRefusesAnIssuedNumberAndVoidsAFreeOne()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Inutil");
+            int emitida = EmitirNota(cliente, (Dados.NfeProduto("NFE Arruela", 0.5), 10, "5102"), (Dados.NfeProduto("NFE Rebite", 0.2), 5, "5102"));
+            int livre = emitida + 500;
+            using (var tela = Tela.Abrir<VendaBalcao.frmInutilizaNFe>(1, Cnpj, "admin", 1))
+            {
+                tela.Digitar("txtNfInicial", emitida.ToString());
+                tela.Digitar("txtNfFinal", (emitida + 1).ToString());
+                tela.Digitar("txtJustificativa", "Numeracao pulada por falha");
+                tela.Clicar("btnInutilizar");
+                Assert.Contains(tela.Mensagens, m => m.StartsWith("Numeração não disponível para inutilização: " + emitida));
+
+                tela.Digitar("txtNfInicial", livre.ToString());
+                tela.Digitar("txtNfFinal", (livre + 1).ToString());
+                tela.Clicar("btnInutilizar");
+                string gravado = tela.Mensagens.Single(m => m.StartsWith("Pedido de inutilização gravado em ")).Substring("Pedido de inutilização gravado em ".Length);
+                string xml = System.IO.File.ReadAllText(gravado);
+                Assert.Contains("<nNFIni>" + livre + "</nNFIni>", xml);
+                Assert.Contains("<nNFFin>" + (livre + 1) + "</nNFFin>", xml);
+                Assert.Contains("<xJust>Numeracao pulada por falha</xJust>", xml);
+
+                // the voided numbers are no longer free
+                tela.Digitar("txtNfInicial", (livre + 1).ToString());
+                tela.Digitar("txtNfFinal", "");
+                tela.Clicar("btnInutilizar");
+                Assert.Contains("Numeração não disponível para inutilização: " + (livre + 1), tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void InutilizacaoAsksForAJustificationOfFifteenCharacters()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmInutilizaNFe>(1, Cnpj, "admin", 1))
+            {
+                tela.Digitar("txtNfInicial", "900000");
+                tela.Digitar("txtJustificativa", "curta");
+                tela.Clicar("btnInutilizar");
+                Assert.Equal(new[] { "A justificativa deve ter no mínimo 15 caracteres." }, tela.Mensagens);
+            }
+        }
     }
 }
