@@ -21,7 +21,7 @@ namespace DrasaZa.Tests
             string cod = NfeUnico("P");
             ProdutoFacade.Instance.SalvarProduto(new Produto
             {
-                cod_produto = cod, nome_tecnico = nome + " " + cod, fk_cod_emp = 1, preco_venda = preco, fk_cod_unidade = "1",
+                cod_produto = cod, nome_grupo = nome + " " + cod, nome_tecnico = nome + " " + cod, fk_cod_emp = 1, preco_venda = preco, fk_cod_unidade = "1",
                 tipo_produto = "1", cod_barras = "789" + cod.Substring(1)
             });
             return ProdutoFacade.Instance.ListProduto(new Produto { cod_produto = cod, fk_cod_emp = 1 }).Single(p => p.cod_produto == cod);

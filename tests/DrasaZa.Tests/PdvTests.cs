@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // PDV: the counter sale (Fiscal / Não Fiscal) and the Nota Fiscal Paulista file of the main menu's PDV entries.
+    public class PdvTests
+    {
+        /// <summary>The product's stock balance as the shared product picker lists it (PR_PRODUTO_KIT_LISTA).</summary>
+        internal static double Saldo(Produto p)
+        {
+            DataTable t = ProdutoFacade.Instance.ListaProdutoKit(new Produto { cod_produto = p.cod_produto, fk_cod_emp = 1 }).Tables[0];
+            return Convert.ToDouble(t.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["codigo"]) == p.cod_produto)["saldo_produto_estoque"]);
+        }
+
+        /// <summary>Sells the products on the counter-sale screen (fiscal unless naoFiscal) paid with the form given; the
+        /// coupon's number, read from the coupon text the screen shows.</summary>
+        internal static int Vender(bool naoFiscal, TipoPagamento pagto, string cpf, params (Produto produto, double qtde)[] itens)
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmVenda>(1, "admin", "N", naoFiscal))
+            {
+                foreach (var i in itens)
+                {
+                    tela.Digitar("txtCodProduto", i.produto.cod_produto);
+                    tela.Digitar("txtQtde", i.qtde.ToString());
+                    tela.Clicar("btnAdicionar");
+                    Assert.Empty(tela.Mensagens);
+                }
+                tela.Escolher("cboTipoPagto", pagto.descr);
+                if (cpf != null) tela.Digitar("txtCpfCnpj", cpf);
+                tela.Clicar("btnFinalizar");
+                string cupom = Assert.Single(tela.Mensagens);
+                Assert.StartsWith(naoFiscal ? "COMPROVANTE NÃO FISCAL " : "CUPOM ", cupom);
+                return int.Parse(cupom.Split(' ').First(w => w.Length > 0 && char.IsDigit(w[0])));
+            }
+        }
+
+        [Fact]
+        public void FiscalSaleSavesTheCouponAndLowersTheStockOfEachProduct()
+        {
+            var a = Dados.NfeProduto("PDV Caneta", 3.5);
+            var b = Dados.NfeProduto("PDV Lapis", 1.2);
+            var pagto = Dados.NfeFormaPagto("PDV Dinheiro");
+            double saldoA = Saldo(a), saldoB = Saldo(b);
+
+            int cupom = Vender(false, pagto, null, (a, 2), (b, 5));
+
+            var linhas = CupomFiscalFacade.Instance.ListCupomFiscal(new CupomFiscal { cod_cupom = cupom, fk_cod_emp = 1 });
+            Assert.Equal(new[] { (a.seq_cod_produto, 2.0), (b.seq_cod_produto, 5.0) }, linhas.OrderBy(l => l.item).Select(l => (l.fk_seq_cod_produto, l.qtde)).ToArray());
+            Assert.All(linhas, l => Assert.Equal(13.0, l.total_cupom));
+            Assert.Equal(saldoA - 2, Saldo(a));
+            Assert.Equal(saldoB - 5, Saldo(b));
+        }
+
+        [Fact]
+        public void NaoFiscalSaleAlsoLowersTheStock()
+        {
+            var a = Dados.NfeProduto("PDV Borracha", 0.8);
+            var pagto = Dados.NfeFormaPagto("PDV Cartao");
+            double saldo = Saldo(a);
+            Vender(true, pagto, null, (a, 3));
+            Assert.Equal(saldo - 3, Saldo(a));
+        }
+
+        [Fact]
+        public void SaleChecksProductCpfAndAmountReceived()
+        {
+            var a = Dados.NfeProduto("PDV Regua", 4);
+            var pagto = Dados.NfeFormaPagto("PDV Pix");
+            using (var tela = Tela.Abrir<VendaBalcao.frmVenda>(1, "admin", "N", false))
+            {
+                tela.Digitar("txtCodProduto", "NAOEXISTE" + a.cod_produto);
+                tela.Clicar("btnAdicionar");
+                Assert.Equal(new[] { "Produto não encontrado." }, tela.Mensagens);
+
+                tela.Clicar("btnFinalizar");
+                Assert.Equal(new[] { "Inclua ao menos um item." }, tela.Mensagens);
+
+                tela.Digitar("txtCodProduto", a.cod_produto);
+                tela.Clicar("btnAdicionar");
+                tela.Escolher("cboTipoPagto", pagto.descr);
+                tela.Digitar("txtCpfCnpj", "12345678900");
+                tela.Clicar("btnFinalizar");
+                Assert.Equal(new[] { "CPF/CNPJ inválido." }, tela.Mensagens);
+
+                tela.Digitar("txtCpfCnpj", "");
+                tela.Digitar("txtVlrRecebido", "3,00");
+                tela.Clicar("btnFinalizar");
+                Assert.Equal(new[] { "Valor recebido menor que o total." }, tela.Mensagens);
+            }
+        }
+    }
+}
