@@ -49,7 +49,11 @@ namespace VendaBalcao
                 obj.dt_emissao_ini = dtpPeriodoIni.Value.Date;
                 obj.dt_emissao_fim = dtpPeriodoFim.Value.Date;
                 if (rdbCanceladas.Checked)
+                {
+                    // The cancelled invoices' report asks for that status; without one the issued invoices come.
+                    obj.status = ((int)StatusNotaFiscal.Cancelada).ToString();
                     new frmRelFaturamentoGerencialCancelada(obj) { MdiParent = this.MdiParent }.Show();
+                }
                 else
                     new frmRelFaturamentoGerencial(obj) { MdiParent = this.MdiParent }.Show();
             }

@@ -34,6 +34,8 @@ namespace VendaBalcao
             this.lblTroco = new System.Windows.Forms.Label();
             this.btnFinalizar = new System.Windows.Forms.Button();
             this.btnCancelar = new System.Windows.Forms.Button();
+            this.lblVendedor = new System.Windows.Forms.Label();
+            this.cboVendedor = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
             this.SuspendLayout();
             // lblCodProduto
@@ -113,6 +115,16 @@ namespace VendaBalcao
             this.lblTroco.Name = "lblTroco";
             this.lblTroco.AutoSize = true;
             this.lblTroco.Text = "";
+            // lblVendedor
+            this.lblVendedor.Location = new System.Drawing.Point(450, 430);
+            this.lblVendedor.Name = "lblVendedor";
+            this.lblVendedor.AutoSize = true;
+            this.lblVendedor.Text = "Vendedor";
+            // cboVendedor
+            this.cboVendedor.Location = new System.Drawing.Point(510, 427);
+            this.cboVendedor.Name = "cboVendedor";
+            this.cboVendedor.Size = new System.Drawing.Size(180, 21);
+            this.cboVendedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // btnFinalizar
             this.btnFinalizar.Location = new System.Drawing.Point(590, 470);
             this.btnFinalizar.Name = "btnFinalizar";
@@ -144,6 +156,8 @@ namespace VendaBalcao
             this.Controls.Add(this.txtVlrRecebido);
             this.Controls.Add(this.lblTotal);
             this.Controls.Add(this.lblTroco);
+            this.Controls.Add(this.lblVendedor);
+            this.Controls.Add(this.cboVendedor);
             this.Controls.Add(this.btnFinalizar);
             this.Controls.Add(this.btnCancelar);
             this.Name = "frmVenda";
@@ -173,5 +187,7 @@ namespace VendaBalcao
         private System.Windows.Forms.Label lblTroco;
         private System.Windows.Forms.Button btnFinalizar;
         private System.Windows.Forms.Button btnCancelar;
+        private System.Windows.Forms.Label lblVendedor;
+        private System.Windows.Forms.ComboBox cboVendedor;
     }
 }

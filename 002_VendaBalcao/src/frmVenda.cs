@@ -10,7 +10,8 @@ namespace VendaBalcao
     /// <summary>
     /// Counter sale (PDV): products by code or bar code, quantity and the product's sale price,
     /// customer CPF/CNPJ, payment type and amount received (change). Finishing saves the coupon
-    /// item by item and its payment. The fiscal sale (the fiscal menu passes bNaoFiscal false) keeps the same records; printing
+    /// item by item and its payment, with the salesman chosen (the coupons' cod_vendedor, which the commission reports
+    /// read). The fiscal sale (the fiscal menu passes bNaoFiscal false) keeps the same records; printing
     /// on the fiscal printer is the device's part and is not reachable here, so both sales show
     /// the coupon as text.
     /// </summary>
@@ -53,6 +54,20 @@ namespace VendaBalcao
             catch (Exception ex)
             {
                 MessageBox.Show("Erro ao carregar formas de pagamento..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            try
+            {
+                // "..." (no code) first: a sale without a salesman.
+                List<Representante> lstVend = new List<Representante>();
+                lstVend.Add(new Representante() { nome_vendedor = "..." });
+                lstVend.AddRange(RepresentanteFacade.Instance.ListRepresentante(new Representante()).FindAll(r => r.desativado != "S"));
+                cboVendedor.DisplayMember = "nome_vendedor";
+                cboVendedor.ValueMember = "cod_vendedor";
+                cboVendedor.DataSource = lstVend;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar vendedores..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -193,6 +208,7 @@ namespace VendaBalcao
                     item.qtde = Convert.ToDouble(row.Cells["qtde"].Value);
                     item.unitario = Convert.ToDouble(row.Cells["unitario"].Value);
                     item.flag_nfe = "N";
+                    if (cboVendedor.SelectedItem is Representante) item.cod_vendedor = ((Representante)cboVendedor.SelectedItem).cod_vendedor;
                     string ret = CupomFiscalFacade.Instance.SalvarCupomFiscal(item);
                     int iCod;
                     if (iCodCupom == null)

@@ -70,5 +70,24 @@ namespace DrasaZa.Tests
             d = d.Concat(new[] { Digito(d) }).ToArray();
             return string.Concat(d);
         }
+
+        /// <summary>An invoice saved as the issuing screen saves it (NotaFiscalFacade.SalvarNotaFiscalSimples), in the
+        /// status given (3: cancelled); its number.</summary>
+        public static int NfeNota(Cliente cliente, string status, params (Produto produto, double qtde, string cfop)[] itens)
+        {
+            string Inv(double d) => d.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            double total = itens.Sum(i => Math.Round(i.qtde * i.produto.preco_venda, 2));
+            var nf = new NotaFiscal
+            {
+                fk_cod_emp = 1, serie_nf = "1", fk_cod_clie = cliente.cod_clie, fk_cod_pgto = 1, resp_frete = "9", total_prod = total, total_nf = total,
+                status = status, finNFE = "1", sdt_saida = DateTime.Now.ToString("dd/MM/yyyy"), baixa_estoque = "S", criado_por = "admin", alterado_por = "admin",
+                relacao_produto = string.Join("|", itens.Select(i => i.produto.seq_cod_produto.ToString())),
+                relacao_qtde = string.Join("|", itens.Select(i => Inv(i.qtde))),
+                relacao_vlrunitario = string.Join("|", itens.Select(i => Inv(i.produto.preco_venda))),
+                relacao_cfop = string.Join("|", itens.Select(i => i.cfop)),
+                relacao_unidade = string.Join("|", itens.Select(i => "UN"))
+            };
+            return int.Parse(NotaFiscalFacade.Instance.SalvarNotaFiscalSimples(nf));
+        }
     }
 }

@@ -18,9 +18,9 @@ namespace DrasaZa.Tests
             return Convert.ToDouble(t.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["codigo"]) == p.cod_produto)["saldo_produto_estoque"]);
         }
 
-        /// <summary>Sells the products on the counter-sale screen (fiscal unless naoFiscal) paid with the form given; the
-        /// coupon's number, read from the coupon text the screen shows.</summary>
-        internal static int Vender(bool naoFiscal, TipoPagamento pagto, string cpf, params (Produto produto, double qtde)[] itens)
+        /// <summary>Sells the products on the counter-sale screen (fiscal unless naoFiscal) paid with the form given, by the
+        /// salesman given (or none); the coupon's number, read from the coupon text the screen shows.</summary>
+        internal static int Vender(bool naoFiscal, TipoPagamento pagto, string cpf, Representante vendedor, params (Produto produto, double qtde)[] itens)
         {
             using (var tela = Tela.Abrir<VendaBalcao.frmVenda>(1, "admin", "N", naoFiscal))
             {
@@ -33,6 +33,7 @@ namespace DrasaZa.Tests
                 }
                 tela.Escolher("cboTipoPagto", pagto.descr);
                 if (cpf != null) tela.Digitar("txtCpfCnpj", cpf);
+                if (vendedor != null) tela.Escolher("cboVendedor", vendedor.nome_vendedor);
                 tela.Clicar("btnFinalizar");
                 string cupom = Assert.Single(tela.Mensagens);
                 Assert.StartsWith(naoFiscal ? "COMPROVANTE NÃO FISCAL " : "CUPOM ", cupom);
@@ -48,7 +49,7 @@ namespace DrasaZa.Tests
             var pagto = Dados.NfeFormaPagto("PDV Dinheiro");
             double saldoA = Saldo(a), saldoB = Saldo(b);
 
-            int cupom = Vender(false, pagto, null, (a, 2), (b, 5));
+            int cupom = Vender(false, pagto, null, null, (a, 2), (b, 5));
 
             var linhas = CupomFiscalFacade.Instance.ListCupomFiscal(new CupomFiscal { cod_cupom = cupom, fk_cod_emp = 1 });
             Assert.Equal(new[] { (a.seq_cod_produto, 2.0), (b.seq_cod_produto, 5.0) }, linhas.OrderBy(l => l.item).Select(l => (l.fk_seq_cod_produto, l.qtde)).ToArray());
@@ -63,7 +64,7 @@ namespace DrasaZa.Tests
             var a = Dados.NfeProduto("PDV Borracha", 0.8);
             var pagto = Dados.NfeFormaPagto("PDV Cartao");
             double saldo = Saldo(a);
-            Vender(true, pagto, null, (a, 3));
+            Vender(true, pagto, null, null, (a, 3));
             Assert.Equal(saldo - 3, Saldo(a));
         }
 
