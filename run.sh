@@ -11,6 +11,9 @@ export MONO_IOMAP=all
 # The program reads and writes dates and amounts in the Brazilian way (dd/MM/yyyy, 1.234,56).
 export LANG=pt_BR.UTF-8
 mkdir -p data
+# Relatórios > Etiquetas > Gerar Etiquetas writes c:\temp\Etiquetas.pdf; under Mono (MONO_IOMAP) that path reaches the
+# folder c:/temp below the working directory: provide it.
+mkdir -p "c:/temp"
 dotnet stubs/SqlServer/bin/Debug/SqlServer.dll 1433 data/drasaza.db > data/sqlserver-standin.log 2>&1 &
 pids=($!)
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT

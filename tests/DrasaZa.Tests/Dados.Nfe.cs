@@ -22,7 +22,7 @@ namespace DrasaZa.Tests
             ProdutoFacade.Instance.SalvarProduto(new Produto
             {
                 cod_produto = cod, nome_grupo = nome + " " + cod, nome_tecnico = nome + " " + cod, fk_cod_emp = 1, preco_venda = preco, fk_cod_unidade = "1",
-                tipo_produto = "1", cod_barras = "789" + cod.Substring(1)
+                tipo_produto = "1", cod_barras = NfeEan13()
             });
             return ProdutoFacade.Instance.ListProduto(new Produto { cod_produto = cod, fk_cod_emp = 1 }).Single(p => p.cod_produto == cod);
         }
@@ -52,6 +52,15 @@ namespace DrasaZa.Tests
                 nome_vendedor = n, nome_abreviado = n, tipo_vendedor = "I", percent_comissao = percComissao, desativado = "N", fk_id_comissao = idComissaoFaixa
             });
             return RepresentanteFacade.Instance.ListRepresentante(new Representante { nome_vendedor = n }).Single(r => r.nome_vendedor == n);
+        }
+
+        /// <summary>A valid EAN-13 bar code (789 prefix) never given before in the run.</summary>
+        public static string NfeEan13()
+        {
+            string d = "789" + NfeRodada.Substring(1) + (++_nfeSeq).ToString("000");
+            int s = 0;
+            for (int i = 0; i < 12; i++) s += (d[i] - '0') * (i % 2 == 0 ? 1 : 3);
+            return d + ((10 - s % 10) % 10);
         }
 
         /// <summary>A valid CPF never given before in the run.</summary>

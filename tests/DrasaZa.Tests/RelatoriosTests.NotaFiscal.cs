@@ -172,5 +172,188 @@ namespace DrasaZa.Tests
                 Assert.DoesNotContain(emitida, notas);
             }
         }
+
+        [Fact]
+        public void CupomFiscalAnaliticoKeepsTheCouponsOfTheChosenPaymentAndSemFormaPagtoListsAll()
+        {
+            var a = DrasaZa.Tests.Dados.NfeProduto("RELPDV Cafe", 9);
+            var b = DrasaZa.Tests.Dados.NfeProduto("RELPDV Acucar", 4.5);
+            var dinheiro = DrasaZa.Tests.Dados.NfeFormaPagto("RELPDV Dinheiro");
+            var cartao = DrasaZa.Tests.Dados.NfeFormaPagto("RELPDV Cartao");
+            int c1 = PdvTests.Vender(false, dinheiro, null, null, (a, 2), (b, 1));
+            int c2 = PdvTests.Vender(true, cartao, null, null, (b, 4));
+            using (var tela = Tela.Abrir<VendaBalcao.FrmConsulta_RelCupomFiscal>(1))
+            {
+                tela.Escolher("cboFormaPagto", dinheiro.descr);
+                tela.Campo<RadioButton>("rdbAnalitico").Checked = true;
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = Linhas(Dados(tela, "dsRelCupomFiscal_Analitico_PR_REL_CUPOM_FISCAL_ANALITICO")).ToList();
+                Assert.All(linhas, r => Assert.Equal(dinheiro.descr, (string)r["descr"]));
+                Assert.Equal(new[] { (c1, a.nome_tecnico, 18.0), (c1, b.nome_tecnico, 4.5) },
+                    linhas.Where(r => Int(r["cod_cupom"]) == c1 || Int(r["cod_cupom"]) == c2).Select(r => (Int(r["cod_cupom"]), (string)r["produto"], Dbl(r["total"]))).ToArray());
+
+                tela.Campo<RadioButton>("rdbSemFormaPagto").Checked = true;
+                tela.Clicar("btnGerarRelatorio");
+                var todas = Linhas(Dados(tela, "dsRelCupomFiscal_SemFormaPagto_PR_REL_CUPOM_FISCAL_SEM_FORMA_PAGTO"))
+                    .Where(r => Int(r["cod_cupom"]) == c1 || Int(r["cod_cupom"]) == c2).Select(r => (Int(r["cod_cupom"]), (string)r["produto"], Dbl(r["qtde"]))).ToArray();
+                Assert.Equal(new[] { (c1, a.nome_tecnico, 2.0), (c1, b.nome_tecnico, 1.0), (c2, b.nome_tecnico, 4.0) }, todas);
+            }
+        }
+
+        [Fact]
+        public void CupomAnaliticoListsTheCouponOfTheNumberGiven()
+        {
+            var a = DrasaZa.Tests.Dados.NfeProduto("RELCUP Sal", 2);
+            var b = DrasaZa.Tests.Dados.NfeProduto("RELCUP Oleo", 8);
+            var pagto = DrasaZa.Tests.Dados.NfeFormaPagto("RELCUP Dinheiro");
+            PdvTests.Vender(false, pagto, null, null, (a, 1));
+            int cupom = PdvTests.Vender(false, pagto, null, null, (a, 3), (b, 2));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaCupomAnalitico>(1))
+            {
+                tela.Digitar("txtCodCupom", cupom.ToString());
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = Linhas(Dados(tela, "dsRelCupomFiscal_Analitico_PR_REL_CUPOM_FISCAL_ANALITICO")).ToList();
+                Assert.Equal(new[] { (a.nome_tecnico, 6.0), (b.nome_tecnico, 16.0) }, linhas.Select(r => ((string)r["produto"], Dbl(r["total"]))).ToArray());
+                Assert.All(linhas, r => Assert.Equal((cupom, 22.0, pagto.descr), (Int(r["cod_cupom"]), Dbl(r["total_cupom"]), (string)r["descr"])));
+
+                tela.Digitar("txtCodCupom", "12a");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "O número do cupom deve ser numérico." }, tela.Mensagens);
+            }
+        }
+
+        /// <summary>The commission report (Relatórios > Comissão) of the salesman chosen: the rows of the report window
+        /// the screen opens as a dialog.</summary>
+        static DataTable Comissao(Tela tela, Representante vendedor, bool faixas)
+        {
+            DataTable dados = null;
+            if (vendedor != null) tela.Escolher("cboVendedor", vendedor.nome_vendedor); else tela.Campo<ComboBox>("cboVendedor").SelectedIndex = 0;
+            tela.Campo<CheckBox>("chkFaixas").Checked = faixas;
+            tela.AoAbrirDialogo = f => dados = Tela.Relatorio(f).Values.Single();
+            tela.Clicar("btnGerarRelatorio");
+            tela.AoAbrirDialogo = null;
+            return dados;
+        }
+
+        [Fact]
+        public void ComissaoGivesEachSalesmansCommissionOnHisCouponsAndTheFilterKeepsOne()
+        {
+            var a = DrasaZa.Tests.Dados.NfeProduto("RELCOM Mesa", 200);
+            var b = DrasaZa.Tests.Dados.NfeProduto("RELCOM Cadeira", 50);
+            var pagto = DrasaZa.Tests.Dados.NfeFormaPagto("RELCOM Dinheiro");
+            var v1 = DrasaZa.Tests.Dados.NfeVendedor("RELCOM Vendedor A", 5);
+            var v2 = DrasaZa.Tests.Dados.NfeVendedor("RELCOM Vendedor B", 10);
+            PdvTests.Vender(false, pagto, null, v1, (a, 1), (b, 2));
+            PdvTests.Vender(false, pagto, null, v2, (b, 1));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaComissao>(1))
+            {
+                var todas = Linhas(Comissao(tela, null, false)).Where(r => Int(r["cod_vendedor"]) == v1.cod_vendedor || Int(r["cod_vendedor"]) == v2.cod_vendedor)
+                    .GroupBy(r => (string)r["nome_vendedor"]).Select(g => (g.Key, g.Sum(r => Dbl(r["total"])), g.Sum(r => Dbl(r["vlr_comissao"])))).OrderBy(x => x.Key).ToArray();
+                Assert.Equal(new[] { (v1.nome_vendedor, 300.0, 15.0), (v2.nome_vendedor, 50.0, 5.0) }, todas);
+
+                var so1 = Linhas(Comissao(tela, v1, false)).ToList();
+                Assert.Equal(2, so1.Count);
+                Assert.All(so1, r => Assert.Equal(v1.cod_vendedor, Int(r["cod_vendedor"])));
+            }
+        }
+
+        [Fact]
+        public void ComissaoPorFaixasAppliesEachBandsPercentToItsSliceOfTheSales()
+        {
+            var p = DrasaZa.Tests.Dados.NfeProduto("RELFX Armario", 150);
+            var pagto = DrasaZa.Tests.Dados.NfeFormaPagto("RELFX Dinheiro");
+            string id = ComissaoFaixaFacade.Instance.SalvarComissaoFaixa(new ComissaoFaixa { dsc_comissao = DrasaZa.Tests.Dados.NfeUnico("RELFX Tabela "), tp_calculo = "P", relacao_faixas = "0|100|2#100|0|5" });
+            var v = DrasaZa.Tests.Dados.NfeVendedor("RELFX Vendedor", 0, int.Parse(id));
+            PdvTests.Vender(false, pagto, null, v, (p, 1));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaComissao>(1))
+            {
+                var faixas = Linhas(Comissao(tela, v, true)).Select(r => (Dbl(r["percentual"]), Dbl(r["vlr_base"]), Dbl(r["vlr_comissao"]))).ToArray();
+                Assert.Equal(new[] { (2.0, 100.0, 2.0), (5.0, 50.0, 2.5) }, faixas);
+            }
+        }
+
+        [Fact]
+        public void EtiquetasDeApoioGiveOneLabelPerVolumeOrPerItemOfTheInvoice()
+        {
+            var c = DrasaZa.Tests.Dados.NfeCliente("RELETQ Cliente");
+            var a = DrasaZa.Tests.Dados.NfeProduto("RELETQ Caixa", 5);
+            var b = DrasaZa.Tests.Dados.NfeProduto("RELETQ Saco", 1);
+            int nf = NfeTests.EmitirNota(c, (a, 2, "5102"), (b, 10, "5102"));
+            NfeTests.EmitirNota(c, (a, 1, "5102"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEtiquetaNotaFiscal>(1, "admin"))
+            {
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Digitar("txtVolume", "3");
+                tela.Clicar("btnGerarRelatorio");
+                var etiquetas = Linhas(Dados(tela, "dsRelEtiquetaNotaFiscal_PR_REL_ETIQUETA_NF")).ToList();
+                Assert.Equal(new[] { "1/3", "2/3", "3/3" }, etiquetas.Select(r => (string)r["dsc_volume"]).ToArray());
+                Assert.All(etiquetas, r => Assert.Equal((nf, c.nome_fant_clie), (Int(r["nf"]), (string)r["nome_fant_clie"])));
+
+                tela.Campo<RadioButton>("rdbEtiquetaProduto").Checked = true;
+                tela.Clicar("btnGerarRelatorio");
+                var produtos = Linhas(Dados(tela, "dsRelEtiquetaNotaFiscalProduto_PR_REL_ETIQUETA_NF_PRODUTO")).Select(r => ((string)r["cod_produto"], Dbl(r["qtde"]))).ToArray();
+                Assert.Equal(new[] { (a.cod_produto, 2.0), (b.cod_produto, 10.0) }, produtos);
+            }
+        }
+
+        [Fact]
+        public void GerarEtiquetasWritesThePdfOfTheProductsLabels()
+        {
+            // run.sh provides the folder c:\temp\ reaches under Mono from the working directory; the test does the same
+            System.IO.Directory.CreateDirectory("c:/temp");
+            string pdf = "c:/temp/Etiquetas.pdf";
+            System.IO.File.Delete(pdf);
+            var p = DrasaZa.Tests.Dados.NfeProduto("RELGEN Martelo", 45.9);
+            using (var tela = Tela.Abrir<VendaBalcao.frmGerarEtiquetas>(1, "EMPRESA EXEMPLO LTDA", "11222333000181"))
+            {
+                tela.Campo<RadioButton>("rdbEtqPDF").Checked = true;
+                tela.Escolher("cboPapel", "A4 -");
+                tela.Digitar("txtCodProd", p.cod_produto);
+                tela.Digitar("txtLarg", "5");
+                tela.Digitar("txtAlt", "3");
+                tela.Digitar("txtQtde", "2");
+                tela.Digitar("txtTamFonte", "6");
+                tela.Digitar("txtTamFonteProduto", "6");
+                tela.Digitar("txtEspacamento", "8");
+                tela.Campo<CheckBox>("chkValor").Checked = true;
+                tela.Clicar("btnPesquisar");
+                Assert.DoesNotContain(tela.Mensagens, m => m.Contains("Exception"));
+            }
+            string texto = TextoDoPdf(pdf);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(texto, System.Text.RegularExpressions.Regex.Escape(p.nome_grupo)).Count);
+            Assert.Contains("R$ 45,90", texto);
+        }
+
+        [Fact]
+        public void GerarEtiquetasAsksForThePaper()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmGerarEtiquetas>(1, "EMPRESA EXEMPLO LTDA", "11222333000181"))
+            {
+                tela.Campo<RadioButton>("rdbEtqPDF").Checked = true;
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "Deve ser informado o papel a ser utilizado!" }, tela.Mensagens);
+            }
+        }
+
+        /// <summary>The text of a PDF's pages: its streams, inflated when compressed.</summary>
+        static string TextoDoPdf(string arquivo)
+        {
+            byte[] b = System.IO.File.ReadAllBytes(arquivo);
+            string bruto = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(b);
+            var texto = new System.Text.StringBuilder(bruto);
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(bruto, "stream\r?\n"))
+            {
+                int ini = m.Index + m.Length, fim = bruto.IndexOf("endstream", ini, StringComparison.Ordinal);
+                if (fim < 0) continue;
+                try
+                {
+                    using (var z = new System.IO.Compression.DeflateStream(new System.IO.MemoryStream(b, ini + 2, fim - ini - 2), System.IO.Compression.CompressionMode.Decompress))
+                    using (var r = new System.IO.StreamReader(z, System.Text.Encoding.GetEncoding("ISO-8859-1")))
+                        texto.Append(r.ReadToEnd());
+                }
+                catch { }
+            }
+            return texto.ToString();
+        }
     }
 }

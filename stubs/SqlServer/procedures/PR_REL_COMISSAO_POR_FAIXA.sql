@@ -1,8 +1,9 @@
 -- Stand-in for Microsoft SQL Server: the salesmen's commission by value bands (Relatórios > Comissão, "Por Faixas/Progressão";
 -- CupomFiscalFacade.RelatorioComissaoFaixas). Each salesman's sales are the lines of the company's coupons (cancelled ones,
 -- status 2, left out) made between the two days (@data_ini/@data_fim, yyyyMMdd) that carry him (cod_vendedor); his bands are
--- those of his commission table (REPRESENTANTE.fk_id_comissao → COMISSAO_FAIXA, relacao_faixas "start|end|percent#...", an
--- end of 0 open). Faixa (tp_calculo F): the whole total earns the percent of the band it lies in; Progressiva (P): each
+-- those of his commission table (REPRESENTANTE.fk_id_comissao → COMISSAO_FAIXA, relacao_faixas "start|end|percent#...", the
+-- numbers as the screen writes them, decimal comma; an end of 0 open). Faixa (tp_calculo F): the whole total earns the
+-- percent of the band it lies in; Progressiva (P): each
 -- band's slice of the total earns that band's percent. One row per salesman and band reached: the total of his sales
 -- (total_vendas) and coupons, the band (vlr_inicio, vlr_fim, percentual), the amount it applies to (vlr_base) and the
 -- commission (vlr_comissao). @fk_cod_vendedor keeps one salesman.
@@ -22,7 +23,7 @@ WITH RECURSIVE vendas AS (
        AND (@data_fim IS NULL OR date(k.dt_criacao) <= date(to_date(@data_fim)))
      GROUP BY k.cod_vendedor),
 faixas(id_comissao, faixa, resto) AS (
-    SELECT id_comissao, NULL, IFNULL(relacao_faixas, '') || '#' FROM COMISSAO_FAIXA
+    SELECT id_comissao, NULL, REPLACE(IFNULL(relacao_faixas, ''), ',', '.') || '#' FROM COMISSAO_FAIXA
     UNION ALL
     SELECT id_comissao, substr(resto, 1, instr(resto, '#') - 1), substr(resto, instr(resto, '#') + 1) FROM faixas WHERE resto <> ''),
 bandas AS (
