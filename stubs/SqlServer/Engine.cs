@@ -762,6 +762,7 @@ namespace SqlServerStandIn
                     foreach (var f in flags.Where(f => string.Equals(Codec.ToText(ps.FirstOrDefault(p => p.Name.Equals(f.Param, StringComparison.OrdinalIgnoreCase))?.Value)?.Trim(), f.Value, StringComparison.OrdinalIgnoreCase)))
                         w += (w.Length == 0 ? " WHERE (" : " AND (") + f.Condition + ")";
                 w = RangeFilter(w, proc, stored, ps, cmd);
+                w = ListedFilter(db, w, table, stored, listed, ps, cmd);
                 cmd.CommandText = "SELECT " + string.Join(", ", stored.Select(c => Q(c.Name))) + " FROM " + Q(table) + w + " ORDER BY rowid";
                 foreach (var a in args) cmd.Parameters.Add(a);
                 using var r = cmd.ExecuteReader();
@@ -790,6 +791,31 @@ namespace SqlServerStandIn
             }
             Finish(set);
             outcome.Sets.Add(set);
+        }
+
+        /// <summary>A parameter naming a listed column the table lacks, which the rows show read through one of their fk_X
+        /// codes (fk_cod_clie → CLIENTE.cod_clie → cpf_cnpj_clie), keeps the rows whose linked row has that value.</summary>
+        static string ListedFilter(SqliteConnection db, string w, string table, List<StoredColumn> stored, string[] listed, List<Param> ps, SqliteCommand cmd)
+        {
+            if (listed == null) return w;
+            List<(string Name, List<StoredColumn> Cols)> others = null;
+            foreach (var p in ps)
+            {
+                if (p.Name == null || p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
+                if (IsKeyName(p.Name) || IsDetailName(p.Name) || p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) continue;
+                if (!listed.Contains(p.Name, StringComparer.OrdinalIgnoreCase) || stored.Any(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase))) continue;
+                others ??= OtherTables(db, table);
+                var via = stored.Where(f => f.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase))
+                    .SelectMany(f => others.Where(o => o.Cols.Any(c => c.Name.Equals(f.Name.Substring(3), StringComparison.OrdinalIgnoreCase))
+                        && o.Cols.Any(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase))).Select(o => (Fk: f.Name, o.Name)))
+                    .FirstOrDefault();
+                if (via.Fk == null) continue;
+                string n = "$l" + cmd.Parameters.Count;
+                w += (w.Length == 0 ? " WHERE " : " AND ") + Q(via.Fk) + " IN (SELECT " + Q(via.Fk.Substring(3)) + " FROM " + Q(via.Name) +
+                    " WHERE " + Q(p.Name) + " = " + n + " COLLATE NOCASE)";
+                cmd.Parameters.Add(new SqliteParameter(n, Codec.ToStore(p.Value)));
+            }
+            return w;
         }
 
         /// <summary>A listed column the table lacks, read through one of the row's fk_X codes from the table

@@ -112,5 +112,85 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { "A justificativa deve ter no mínimo 15 caracteres." }, tela.Mensagens);
             }
         }
+
+        [Fact]
+        public void ConsultaListsTheCustomersInvoicesAndTheStatusKeepsTheFinalisedOne()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Consulta");
+            var p = Dados.NfeProduto("NFE Tomada", 6);
+            int aberta = EmitirNota(cliente, (p, 1, "5102"), (p, 2, "5102"));
+            int finalizada = EmitirNota(cliente, (p, 5, "5102"));
+            NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = finalizada, fk_cod_clie = cliente.cod_clie, completo = "S" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmListaNotaFiscal>(1, Cnpj, "admin", false, "T", 2))
+            {
+                tela.Digitar("txtCpfCnpj", cliente.cpf_cnpj_clie);
+                tela.Clicar("btnPesquisar");
+                var notas = (List<NotaFiscal>)tela.Campo<DataGridView>("dtgNotas").DataSource;
+                Assert.Equal(new[] { (aberta, 18.0), (finalizada, 30.0) }, notas.OrderBy(n => n.nf).Select(n => (n.nf.Value, n.total_nf)).ToArray());
+                Assert.StartsWith("2 nota(s)   Total: 48,00", tela.Campo<Label>("lblTotal").Text);
+
+                tela.Escolher("cboStatus", "Impressa");
+                tela.Clicar("btnPesquisar");
+                notas = (List<NotaFiscal>)tela.Campo<DataGridView>("dtgNotas").DataSource;
+                Assert.Equal(new int?[] { finalizada }, notas.Select(n => n.nf).ToArray());
+
+                tela.Digitar("txtNF", "12x");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "Nº da nota inválido." }, tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void CorrecaoDeDuplicidadeMovesTheInvoiceWithItsItemsToTheNextNumber()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Duplic");
+            var a = Dados.NfeProduto("NFE Lampada", 9);
+            var b = Dados.NfeProduto("NFE Soquete", 3);
+            int nf = EmitirNota(cliente, (a, 1, "5102"), (b, 2, "5102"));
+            var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cnpj_emp = Cnpj })[0];
+            int nova;
+            using (var tela = Tela.Abrir<VendaBalcao.frmNfeCorrigeDuplicidade>(empresa, "admin"))
+            {
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Clicar("btnPesquisar");
+                nova = int.Parse(tela.Campo<TextBox>("txtNfNova").Text);
+                Assert.True(nova > nf);
+                tela.Clicar("btnCorrigir");
+                Assert.Contains("Nota alterada para o número " + nova, tela.Mensagens);
+            }
+            Assert.Empty(NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }));
+            Assert.Equal(cliente.cod_clie, NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nova }).Single().fk_cod_clie);
+            var itens = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem { fk_cod_emp = 1, nf = nova, serie_nf = "1" });
+            Assert.Equal(new int?[] { a.seq_cod_produto, b.seq_cod_produto }, itens.Select(i => (int?)i.fk_seq_cod_produto).ToArray());
+        }
+
+        [Fact]
+        public void ImportacaoDeCadastrosBasicosRegistersTheSupplierCustomerAndProductsOfTheXml()
+        {
+            string fornCnpj = "99" + Dados.NfeCpf().Substring(0, 10) + "01", clieCpf = Dados.NfeCpf();
+            string c1 = Dados.NfeUnico("IMP"), c2 = Dados.NfeUnico("IMP");
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), c1 + "-nfe.xml");
+            System.IO.File.WriteAllText(arquivo, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\">"
+                + "<emit><CNPJ>" + fornCnpj + "</CNPJ><xNome>IMP Fornecedor " + c1 + "</xNome><enderEmit><xLgr>Rua A</xLgr><nro>1</nro><xBairro>Centro</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP></enderEmit><IE>123</IE></emit>"
+                + "<dest><CPF>" + clieCpf + "</CPF><xNome>IMP Cliente " + c1 + "</xNome><enderDest><xLgr>Rua B</xLgr><nro>2</nro><xBairro>Centro</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP></enderDest></dest>"
+                + "<det nItem=\"1\"><prod><cProd>" + c1 + "</cProd><cEAN>SEM GTIN</cEAN><xProd>IMP Produto Um</xProd><NCM>84715010</NCM><uCom>UN</uCom><vUnCom>12.50</vUnCom></prod></det>"
+                + "<det nItem=\"2\"><prod><cProd>" + c2 + "</cProd><cEAN>SEM GTIN</cEAN><xProd>IMP Produto Dois</xProd><NCM>84715010</NCM><uCom>CX</uCom><vUnCom>3.00</vUnCom></prod></det>"
+                + "</infNFe></NFe>");
+            using (var tela = Tela.Abrir<VendaBalcao.frmImportCadastrosBasicosXMLNfe>(1, Cnpj, "admin"))
+            {
+                tela.Clicar("btnImportar");
+                Assert.Equal(new[] { "Selecione os arquivos XML." }, tela.Mensagens);
+
+                tela.Executar(() => tela.Campo<ListBox>("lstArquivos").Items.Add(arquivo));
+                tela.Clicar("btnImportar");
+                Assert.Equal(new[] { "Importação concluída." }, tela.Mensagens);
+                Assert.Equal(4, tela.Campo<ListBox>("lstResultado").Items.Count);
+            }
+            Assert.Single(FornecedorFacade.Instance.ListFornecedor(new Fornecedor { fk_cod_emp = 1, cnpj_forn = fornCnpj }), f => f.cnpj_forn == fornCnpj);
+            Assert.Single(ClienteFacade.Instance.ListCliente(new Cliente { fk_cod_emp = 1, cpf_cnpj_clie = clieCpf }), c => c.razao_soc_clie == "IMP Cliente " + c1);
+            var produto = ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c1 }).Single(p => p.cod_produto == c1);
+            Assert.Equal(("IMP Produto Um", 12.5), (produto.nome_tecnico, produto.preco_venda));
+            Assert.Single(ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c2 }), p => p.cod_produto == c2);
+        }
     }
 }

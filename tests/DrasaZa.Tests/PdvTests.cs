@@ -51,7 +51,7 @@ namespace DrasaZa.Tests
 
             int cupom = Vender(false, pagto, null, null, (a, 2), (b, 5));
 
-            var linhas = CupomFiscalFacade.Instance.ListCupomFiscal(new CupomFiscal { cod_cupom = cupom, fk_cod_emp = 1 });
+            var linhas = CupomFiscalFacade.Instance.ListCupomFiscal(new CupomFiscal { fk_cod_emp = 1 }).Where(l => l.cod_cupom == cupom).ToList();
             Assert.Equal(new[] { (a.seq_cod_produto, 2.0), (b.seq_cod_produto, 5.0) }, linhas.OrderBy(l => l.item).Select(l => (l.fk_seq_cod_produto, l.qtde)).ToArray());
             Assert.All(linhas, l => Assert.Equal(13.0, l.total_cupom));
             Assert.Equal(saldoA - 2, Saldo(a));

@@ -1,6 +1,7 @@
 -- Stand-in for Microsoft SQL Server: one line of a counter-sale coupon (PDV > Fiscal / Não Fiscal, frmVenda through
 -- CupomFiscalFacade.SalvarCupomFiscal). As the plain rule did: the line is saved into CUPOM_FISCAL keyed by coupon and
--- item (a coupon sent without a number gets the next one) and the coupon's number is answered. Besides, the goods leave
+-- item (a coupon sent without a number gets the next one) and the coupon's number is answered; the line's status is also
+-- kept as status_item, the column the coupon list (PR_CUPOM_FISCAL_LISTA) gives as the line's status. Besides, the goods leave
 -- the stock: the line's product gets an ESTOQUE movement in the shared shape (qtde, entrada_saida 'S'; a return coupon,
 -- tipo_movto 'D', brings them back with 'E'), tied to the coupon line so a line saved again replaces its movement.
 CREATE TABLE IF NOT EXISTS CUPOM_FISCAL (cod_cupom INT, cpf_cnpj_clie CHAR(14), fk_cod_emp INT, total_cupom DECIMAL(18,2),
@@ -9,7 +10,7 @@ CREATE TABLE IF NOT EXISTS CUPOM_FISCAL (cod_cupom INT, cpf_cnpj_clie CHAR(14), 
     perc_ipi DECIMAL(18,2), fk_cod_kit VARCHAR(200), tipo_movto CHAR(1), cod_cupom_regist INT, tipo_item INT, flag_nfe CHAR(1),
     fk_cod_transp INT, tp_frete CHAR(1), marca VARCHAR(200), especie VARCHAR(200), valor_frete DECIMAL(18,2),
     peso_liquido DECIMAL(18,4), peso_bruto DECIMAL(18,4), seguro DECIMAL(18,2), volume DECIMAL(18,4), placa VARCHAR(200),
-    uf_placa CHAR(2), desconto_item DECIMAL(18,2), cod_vendedor INT, cod_gerente INT, dt_criacao DATETIME);
+    uf_placa CHAR(2), desconto_item DECIMAL(18,2), cod_vendedor INT, cod_gerente INT, status_item CHAR(1), dt_criacao DATETIME);
 CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, tp_movimento VARCHAR(200), qtde DECIMAL(18,4),
     entrada_saida CHAR(1), vlr_unitario DECIMAL(18,4), criado_por VARCHAR(200), fk_cod_cupom INT, item_cupom INT, dt_criacao DATETIME);
 
@@ -24,11 +25,11 @@ DELETE FROM CUPOM_FISCAL WHERE cod_cupom = (SELECT cod_cupom FROM cupom_salvar) 
 INSERT INTO CUPOM_FISCAL (cod_cupom, cpf_cnpj_clie, fk_cod_emp, total_cupom, criado_por, cancelado_por, status, desconto,
     outras_desp, item, fk_cod_unidade, fk_seq_cod_produto, qtde, unitario, perc_icems, perc_ipi, fk_cod_kit, tipo_movto,
     cod_cupom_regist, tipo_item, flag_nfe, fk_cod_transp, tp_frete, marca, especie, valor_frete, peso_liquido, peso_bruto,
-    seguro, volume, placa, uf_placa, desconto_item, cod_vendedor, cod_gerente, dt_criacao)
+    seguro, volume, placa, uf_placa, desconto_item, cod_vendedor, cod_gerente, status_item, dt_criacao)
 SELECT cod_cupom, @cpf_cnpj_clie, @fk_cod_emp, @total_cupom, @criado_por, @cancelado_por, @status, @desconto,
     @outras_desp, @item, @fk_cod_unidade, @fk_seq_cod_produto, @qtde, @unitario, @perc_icems, @perc_ipi, @fk_cod_kit, @tipo_movto,
     @cod_cupom_regist, @tipo_item, @flag_nfe, @fk_cod_transp, @tp_frete, @marca, @especie, @valor_frete, @peso_liquido, @peso_bruto,
-    @seguro, @volume, @placa, @uf_placa, @desconto_item, @cod_vendedor, @cod_gerente, dt_criacao
+    @seguro, @volume, @placa, @uf_placa, @desconto_item, @cod_vendedor, @cod_gerente, @status, dt_criacao
 FROM cupom_salvar;
 
 -- the stock movement of the line
