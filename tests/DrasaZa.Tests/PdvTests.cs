@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -93,6 +94,48 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtVlrRecebido", "3,00");
                 tela.Clicar("btnFinalizar");
                 Assert.Equal(new[] { "Valor recebido menor que o total." }, tela.Mensagens);
+            }
+        }
+
+        static IEnumerable<Control> Todas(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todas(x)));
+
+        [Fact]
+        public void NotaFiscalPaulistaFileHasTheCouponsWithACustomerDocument()
+        {
+            var a = Dados.NfeProduto("NFP Sabao", 2.5);
+            var pagto = Dados.NfeFormaPagto("NFP Dinheiro");
+            string cpf = Dados.NfeCpf();
+            int comCpf = Vender(false, pagto, cpf, null, (a, 4));
+            int semCpf = Vender(false, pagto, null, null, (a, 1));
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Dados.NfeUnico("NFP") + ".txt");
+            using (var tela = Tela.Abrir<VendaBalcao.frmGeraArquivosNFP>())
+            {
+                tela.Campo<DateTimePicker>("dtpDataIni").Value = DateTime.Today.AddDays(-1);
+                tela.Campo<DateTimePicker>("dtpDataFim").Value = DateTime.Today;
+                // the save dialog: the file's name typed, Save pressed
+                tela.AoAbrirDialogo = f =>
+                {
+                    Todas(f).OfType<ComboBox>().Single(c => c.Text.EndsWith(".txt")).Text = arquivo;
+                    Todas(f).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                };
+                tela.Clicar("btnGerar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith(" gravado(s) em " + arquivo));
+            }
+            var linhas = System.IO.File.ReadAllLines(arquivo);
+            Assert.StartsWith("10|11222333000181|", linhas[0]);
+            Assert.Contains("20|" + comCpf + "|" + DateTime.Today.ToString("ddMMyyyy") + "|" + cpf + "|10.00", linhas);
+            Assert.DoesNotContain(linhas, l => l.StartsWith("20|" + semCpf + "|"));
+            Assert.StartsWith("90|", linhas.Last());
+        }
+
+        [Fact]
+        public void NotaFiscalPaulistaRefusesAnEndBeforeTheStart()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmGeraArquivosNFP>())
+            {
+                tela.Campo<DateTimePicker>("dtpDataFim").Value = tela.Campo<DateTimePicker>("dtpDataIni").Value.AddDays(-1);
+                tela.Clicar("btnGerar");
+                Assert.Equal(new[] { "Período inválido." }, tela.Mensagens);
             }
         }
     }
