@@ -192,5 +192,45 @@ namespace DrasaZa.Tests
             Assert.Equal(("IMP Produto Um", 12.5), (produto.nome_tecnico, produto.preco_venda));
             Assert.Single(ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c2 }), p => p.cod_produto == c2);
         }
+
+        /// <summary>An NF-e access key (44 digits, check digit) of the company's invoice: SP, this month, model 55, series 1.</summary>
+        static string Chave(int nf)
+        {
+            string c = "35" + DateTime.Today.ToString("yyMM") + Cnpj + "55" + "001" + nf.ToString("000000000") + "1" + (nf + 12345678).ToString("00000000").Substring(0, 8);
+            int soma = 0, peso = 2;
+            for (int i = c.Length - 1; i >= 0; i--) { soma += (c[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
+            int r = soma % 11;
+            return c + (r < 2 ? 0 : 11 - r);
+        }
+
+        [Fact]
+        public void GravarArquivosEnviadosCopiesTheAuthorisedFilesOfTheRange()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Gravar");
+            var p = Dados.NfeProduto("NFE Fio", 1.5);
+            int autorizada = EmitirNota(cliente, (p, 10, "5102"), (p, 20, "5102"));
+            int semChave = EmitirNota(cliente, (p, 1, "5102"));
+            string chave = Chave(autorizada);
+            // what the invoice service program leaves once the invoice is authorised: its control record and the file
+            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = autorizada, numr_serie = "1", item = 1, cod_acao = "100", chave_acesso = chave, data_process = DateTime.Now });
+            string autorizados = System.IO.Path.Combine("bin/NFE/XML", "Enviados", "Autorizados");
+            System.IO.Directory.CreateDirectory(autorizados);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(autorizados, chave + "-procNFe.xml"), "<nfeProc><NFe>" + autorizada + "</NFe></nfeProc>");
+            string destino = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Dados.NfeUnico("XML"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmGravarXMLEnviado>(1, "admin", "", "", ""))
+            {
+                tela.Digitar("txtNfInicial", autorizada.ToString());
+                tela.Digitar("txtNfFinal", semChave.ToString());
+                tela.Digitar("txtSerie", "1");
+                tela.Clicar("btnGravar");
+                Assert.Equal(new[] { "Informe a pasta de destino." }, tela.Mensagens);
+
+                tela.Digitar("txtPasta", destino);
+                tela.Clicar("btnGravar");
+                Assert.Equal(new[] { "1 arquivo(s) gravado(s)." }, tela.Mensagens);
+                Assert.Contains("NF " + semChave + ": sem chave de acesso", tela.Campo<ListBox>("lstResultado").Items.Cast<string>());
+            }
+            Assert.Contains("<NFe>" + autorizada + "</NFe>", System.IO.File.ReadAllText(System.IO.Path.Combine(destino, chave + "-procNFe.xml")));
+        }
     }
 }
