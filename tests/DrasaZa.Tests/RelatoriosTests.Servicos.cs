@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using D16 = DrasaZa.Tests.Dados;
 
 namespace DrasaZa.Tests
 {
@@ -18,10 +19,10 @@ namespace DrasaZa.Tests
         /// second of one item (300, ICMS 12%, IPI 10%); the first customer's document and both invoice numbers.</summary>
         static (string cnpj, int nf1, int nf2) NotasComIcmsIpiS16()
         {
-            string cfop = Dados.CfopS16(Dados.NumeroNfS16(), "Venda S16", null);
-            string cnpj1 = Dados.CnpjS16(), cnpj2 = Dados.CnpjS16();
-            int nf1 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), Dados.ClienteS16(Dados.S16("CliIcms"), cnpj1), cfop, 1000, 500, 18, 5);
-            int nf2 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), Dados.ClienteS16(Dados.S16("CliIcms"), cnpj2), cfop, 300, 0, 12, 10);
+            string cfop = D16.CfopS16(D16.NumeroNfS16(), "Venda S16", null);
+            string cnpj1 = D16.CnpjS16(), cnpj2 = D16.CnpjS16();
+            int nf1 = D16.NotaFiscalS16(D16.NumeroNfS16(), D16.ClienteS16(D16.S16("CliIcms"), cnpj1), cfop, 1000, 500, 18, 5);
+            int nf2 = D16.NotaFiscalS16(D16.NumeroNfS16(), D16.ClienteS16(D16.S16("CliIcms"), cnpj2), cfop, 300, 0, 12, 10);
             return (cnpj1, nf1, nf2);
         }
 
@@ -86,10 +87,10 @@ namespace DrasaZa.Tests
         [Fact]
         public void ApuracaoDeImpostosTotalsTheInvoicesOfTheCfopInThePeriod()
         {
-            string cfop = Dados.CfopS16(Dados.NumeroNfS16(), "Venda S16 impostos", null);
-            int cli = Dados.ClienteS16(Dados.S16("CliImp"), Dados.CnpjS16());
-            Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
-            Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
+            string cfop = D16.CfopS16(D16.NumeroNfS16(), "Venda S16 impostos", null);
+            int cli = D16.ClienteS16(D16.S16("CliImp"), D16.CnpjS16());
+            D16.NotaFiscalS16(D16.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
+            D16.NotaFiscalS16(D16.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelApuracaoImpostos>(1, "admin"))
             {
                 tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today;
@@ -112,11 +113,11 @@ namespace DrasaZa.Tests
         [Fact]
         public void ServicosTomadosShowsTheTaxesWithheldOfTheSuppliersServicesOfThePeriod()
         {
-            int forn = Dados.FornecedorS16(Dados.S16("Forn"), Dados.CnpjS16());
-            int nf1 = Dados.NumeroNfS16(), nf2 = Dados.NumeroNfS16(), nf3 = Dados.NumeroNfS16();
-            Dados.ServicoTomadoS16(forn, nf1, new DateTime(2002, 2, 5), 1000, 50, 15, 6.5, 30, 10);
-            Dados.ServicoTomadoS16(forn, nf2, new DateTime(2002, 2, 20), 2000, 100, 30, 13, 60, 20);
-            Dados.ServicoTomadoS16(forn, nf3, new DateTime(2002, 3, 5), 500, 25, 0, 0, 0, 0);
+            int forn = D16.FornecedorS16(D16.S16("Forn"), D16.CnpjS16());
+            int nf1 = D16.NumeroNfS16(), nf2 = D16.NumeroNfS16(), nf3 = D16.NumeroNfS16();
+            D16.ServicoTomadoS16(forn, nf1, new DateTime(2002, 2, 5), 1000, 50, 15, 6.5, 30, 10);
+            D16.ServicoTomadoS16(forn, nf2, new DateTime(2002, 2, 20), 2000, 100, 30, 13, 60, 20);
+            D16.ServicoTomadoS16(forn, nf3, new DateTime(2002, 3, 5), 500, 25, 0, 0, 0, 0);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelRecebtoServicosImpostosRetidos>(1))
             {
                 tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = new DateTime(2002, 2, 1);
@@ -137,12 +138,12 @@ namespace DrasaZa.Tests
         [Fact]
         public void BalanceteShowsEachAccountsBalanceBeforeTheMonthItsDebitsCreditsAndFinalBalance()
         {
-            string cCli = Dados.ContaReduzidaS16(), cRec = Dados.ContaReduzidaS16();
-            int cli = Dados.ClienteS16(Dados.S16("CliBal"), "11444777000161", cCli);
-            int plano = Dados.ContaS16(cRec, "Receita S16 balancete", "C");
-            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 6, 20), plano, 40);
-            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 7, 10), plano, 100, 250);
-            Dados.ContaReceberS16(cli, Dados.S16("R"), new DateTime(2001, 8, 10), plano, 999);
+            string cCli = D16.ContaReduzidaS16(), cRec = D16.ContaReduzidaS16();
+            int cli = D16.ClienteS16(D16.S16("CliBal"), "11444777000161", cCli);
+            int plano = D16.ContaS16(cRec, "Receita S16 balancete", "C");
+            D16.ContaReceberS16(cli, D16.S16("R"), new DateTime(2001, 6, 20), plano, 40);
+            D16.ContaReceberS16(cli, D16.S16("R"), new DateTime(2001, 7, 10), plano, 100, 250);
+            D16.ContaReceberS16(cli, D16.S16("R"), new DateTime(2001, 8, 10), plano, 999);
 
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelBalancete>(1))
             {
@@ -162,23 +163,23 @@ namespace DrasaZa.Tests
         /// <summary>Two customers and a service; the first customer's name and code, the second's code and the service id.</summary>
         static (string nome, int cli1, int cli2, int servico) ClientesServicoS16()
         {
-            string nome = Dados.S16("CliRelServ");
-            int cli1 = Dados.ClienteS16(nome, Dados.CnpjS16()), cli2 = Dados.ClienteS16(Dados.S16("CliOutro"), Dados.CnpjS16());
-            string cod = Dados.S16("RelS");
-            return (nome, cli1, cli2, Dados.ServicoS16(cod, "Servico " + cod, 5, 100));
+            string nome = D16.S16("CliRelServ");
+            int cli1 = D16.ClienteS16(nome, D16.CnpjS16()), cli2 = D16.ClienteS16(D16.S16("CliOutro"), D16.CnpjS16());
+            string cod = D16.S16("RelS");
+            return (nome, cli1, cli2, D16.ServicoS16(cod, "Servico " + cod, 5, 100));
         }
 
         [Fact]
         public void ServicosNotaFiscalListsTheCustomersServiceInvoicesOfThePeriod()
         {
             var (nome, cli1, cli2, serv) = ClientesServicoS16();
-            int a = Dados.NotaServicoS16(cli1, serv, new DateTime(2003, 4, 10), 2, 150);
-            int b = Dados.NotaServicoS16(cli1, serv, new DateTime(2003, 4, 20), 1, 80);
-            Dados.NotaServicoS16(cli1, serv, new DateTime(2003, 5, 20), 1, 999);
-            Dados.NotaServicoS16(cli2, serv, new DateTime(2003, 4, 15), 1, 777);
+            int a = D16.NotaServicoS16(cli1, serv, new DateTime(2003, 4, 10), 2, 150);
+            int b = D16.NotaServicoS16(cli1, serv, new DateTime(2003, 4, 20), 1, 80);
+            D16.NotaServicoS16(cli1, serv, new DateTime(2003, 5, 20), 1, 999);
+            D16.NotaServicoS16(cli2, serv, new DateTime(2003, 4, 15), 1, 777);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelNotaFiscalServico>(1))
             {
-                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.AoAbrirDialogo = D16.Selecionar;
                 tela.Digitar("txtNomeFantClie", nome);
                 tela.Clicar("btnPesquisar");
                 tela.Campo<DateTimePicker>("dptDtEmissaoIni").Checked = true;
@@ -197,12 +198,12 @@ namespace DrasaZa.Tests
         {
             var (nome, cli1, cli2, serv) = ClientesServicoS16();
             // the save stamps the document with the day it is made (dt_criacao)
-            int a = Dados.OrdemServicoS16(cli1, serv, DateTime.Today, 2, 150);
-            int b = Dados.OrdemServicoS16(cli1, serv, DateTime.Today, 1, 80);
-            Dados.OrdemServicoS16(cli2, serv, DateTime.Today, 1, 777);
+            int a = D16.OrdemServicoS16(cli1, serv, DateTime.Today, 2, 150);
+            int b = D16.OrdemServicoS16(cli1, serv, DateTime.Today, 1, 80);
+            D16.OrdemServicoS16(cli2, serv, DateTime.Today, 1, 777);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelOrdemServico>(1, "admin"))
             {
-                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.AoAbrirDialogo = D16.Selecionar;
                 tela.Digitar("txtCliente", nome);
                 tela.Clicar("btnPesqClie");
                 tela.Campo<DateTimePicker>("dtpPeriodoIni").Checked = true;
@@ -226,12 +227,12 @@ namespace DrasaZa.Tests
         {
             var (nome, cli1, cli2, serv) = ClientesServicoS16();
             // the save stamps the document with the day it is made (dt_criacao)
-            int a = Dados.ReciboServicoS16(cli1, serv, DateTime.Today, 2, 150);
-            int b = Dados.ReciboServicoS16(cli1, serv, DateTime.Today, 1, 80);
-            Dados.ReciboServicoS16(cli2, serv, DateTime.Today, 1, 777);
+            int a = D16.ReciboServicoS16(cli1, serv, DateTime.Today, 2, 150);
+            int b = D16.ReciboServicoS16(cli1, serv, DateTime.Today, 1, 80);
+            D16.ReciboServicoS16(cli2, serv, DateTime.Today, 1, 777);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelPreNotaServico>(1, "admin"))
             {
-                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.AoAbrirDialogo = D16.Selecionar;
                 tela.Digitar("txtCliente", nome);
                 tela.Clicar("btnPesqClie");
                 tela.Campo<DateTimePicker>("dtpPeriodoIni").Checked = true;
