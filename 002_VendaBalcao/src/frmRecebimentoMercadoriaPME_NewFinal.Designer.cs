@@ -993,16 +993,12 @@ namespace VendaBalcao
             this.txtCFOPEntrada.Leave += this.txtCFOPEntrada_Leave;
             this.txtSitTributICMS.KeyDown += this.txtSitTributICMS_KeyDown;
             this.txtSitTributICMS.Leave += this.txtSitTributICMS_Leave;
-            this.txtSitTributICMS.TextChanged += this.txtSitTributICMS_TextChanged;
             this.txtSitTributIPI.KeyDown += this.txtSitTributIPI_KeyDown;
             this.txtSitTributIPI.Leave += this.txtSitTributIPI_Leave;
-            this.txtSitTributIPI.TextChanged += this.txtSitTributIPI_TextChanged;
             this.txtSitTributPIS.KeyDown += this.txtSitTributPIS_KeyDown;
             this.txtSitTributPIS.Leave += this.txtSitTributPIS_Leave;
-            this.txtSitTributPIS.TextChanged += this.txtSitTributPIS_TextChanged;
             this.txtSitTributCofins.KeyDown += this.txtSitTributCofins_KeyDown;
             this.txtSitTributCofins.Leave += this.txtSitTributCofins_Leave;
-            this.txtSitTributCofins.TextChanged += this.txtSitTributCofins_TextChanged;
             this.chkMaterialTerceiro.CheckedChanged += this.chkMaterialTerceiro_CheckedChanged;
             this.cboCondPagto.SelectedIndexChanged += this.cboCondPagto_SelectedIndexChanged;
             this.dtgDuplicatas.RowsAdded += this.dtgDuplicatas_RowsAdded;

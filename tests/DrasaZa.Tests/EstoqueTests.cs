@@ -43,5 +43,35 @@ namespace DrasaZa.Tests
                 Assert.Equal(3.5, picker._ret_preco_venda);
             }
         }
-    }
+    
+        [Fact]
+        public void ReceiptAcceptsTheStandardTaxSituationCodesOnLeavingTheBoxAndRefusesAnUnknownOne()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                // typing a code's first digit validates nothing yet (the boxes validate when left)
+                tela.Executar(() => tela.Campo<TextBox>("txtSitTributCofins").Text = "0");
+                Assert.Empty(tela.Mensagens);
+                foreach (var caixa in new[] { ("txtSitTributICMS", "102"), ("txtSitTributIPI", "49"), ("txtSitTributPIS", "70"), ("txtSitTributCofins", "01") })
+                {
+                    tela.Digitar(caixa.Item1, caixa.Item2);
+                    Assert.Empty(tela.Mensagens);
+                    Assert.Equal(caixa.Item2, tela.Campo<TextBox>(caixa.Item1).Text);
+                }
+                tela.Digitar("txtSitTributCofins", "77");
+                Assert.Equal(new[] { "Situação Tributária de COFINS inválida!" }, tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void StockAdjustmentOffersTheMovementReasons()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
+            {
+                var motivos = tela.Campo<ComboBox>("cboMotivo").Items.Cast<MotivoMovimentacaoEstoque>().Select(m => m.descricao).ToList();
+                Assert.Contains("AJUSTE DE INVENTARIO", motivos);
+                Assert.Contains("PERDA / QUEBRA", motivos);
+            }
+        }
+}
 }
