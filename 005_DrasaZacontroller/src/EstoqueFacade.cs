@@ -743,8 +743,8 @@ namespace DrasaZa.controller
                 objSqlParameter[20] = new SqlParameter("@vlr_unitario", SqlDbType.Decimal);
                 objSqlParameter[20].Value = objVO.vlr_unitario;
 
-                objSqlParameter[21] = new SqlParameter("@numr_lote_op", SqlDbType.Decimal);
-                objSqlParameter[21].Value = objVO.vlr_unitario;
+                objSqlParameter[21] = new SqlParameter("@numr_lote_op", SqlDbType.VarChar);
+                objSqlParameter[21].Value = objVO.lote;
 
                 objSqlParameter[22] = new SqlParameter("@nf_entrada_terceiros", SqlDbType.Int);
                 // A null Value leaves this parameter out of the call, so the procedure's default

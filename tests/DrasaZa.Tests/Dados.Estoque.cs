@@ -28,6 +28,16 @@ namespace DrasaZa.Tests
             return p;
         }
 
+        /// <summary>A stock movement as Estoque > Acerto de Saldos saves it (EstoqueFacade.SalvarEstoqueInserir).</summary>
+        public static void MovimentoEstoque(Produto p, string entradaSaida, double qtde, double unitario = 1, string lote = null)
+        {
+            EstoqueFacade.Instance.SalvarEstoqueInserir(new Estoque
+            {
+                fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto, tp_movimento = "MANUAL", entrada_saida = entradaSaida, qtde = qtde,
+                vlr_unitario = unitario, lote = lote, fk_id_motivo_moviment_estoque = 1, criado_por = "admin"
+            });
+        }
+
         /// <summary>A kit of the given products (one of each) as Cadastros > Kit de Produto saves it; returns its code.</summary>
         public static string KitEstoque(string descricao, double valor, params Produto[] produtos)
         {

@@ -73,5 +73,56 @@ namespace DrasaZa.Tests
                 Assert.Contains("PERDA / QUEBRA", motivos);
             }
         }
+
+        [Fact]
+        public void StockAdjustmentPostsEachEntryAndExitAsItsOwnMovementAndShowsTheBalance()
+        {
+            var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("ACERTO PRODUTO "));
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
+            {
+                tela.Digitar("txtCodProduto", p.seq_cod_produto.ToString());
+                tela.Escolher("cboMotivo", "AJUSTE DE INVENTARIO");
+                tela.Digitar("txtVlrUnitario", "4,00");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Informe a quantidade." }, tela.Mensagens);
+
+                tela.Digitar("txtQtde", "50");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Movimentação registrada com sucesso" }, tela.Mensagens);
+                // an exit at the same unit price is a movement of its own, not a change of the entry
+                tela.Escolher("cboEntradaSaida", "S - Saída");
+                tela.Digitar("txtQtde", "20");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Movimentação registrada com sucesso" }, tela.Mensagens);
+
+                var saldo = Assert.Single((List<Estoque>)tela.Campo<DataGridView>("dtgEstoque").DataSource);
+                Assert.Equal(30, saldo.qtde);
+                Assert.Equal(p.cod_produto, saldo.cod_produto);
+            }
+        }
+
+        [Fact]
+        public void ConsultaEstoqueShowsEachProductsBalanceAndItsCodeFilterExcludesTheOthers()
+        {
+            string nome = Dados.CodigoEstoque("CONSULTA ");
+            var a = Dados.ProdutoEstoque(nome + " A");
+            var b = Dados.ProdutoEstoque(nome + " B");
+            Dados.MovimentoEstoque(a, "E", 50, 2);
+            Dados.MovimentoEstoque(a, "S", 20, 2);
+            Dados.MovimentoEstoque(b, "E", 7, 3);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoque>(1))
+            {
+                tela.Digitar("txtNomeProd", nome);
+                tela.Clicar("gerarRelatorioButton");
+                var linhas = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelConsultaEstoque_PR_LISTA_PME_AGRUP_ESTOQUE"].Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { a.cod_produto, b.cod_produto }, linhas.Select(r => r["cod_produto"].ToString()).ToArray());
+                Assert.Equal(new[] { 30m, 7m }, linhas.Select(r => System.Convert.ToDecimal(r["saldo"])).ToArray());
+
+                tela.Digitar("txtCodProd", b.cod_produto);
+                tela.Clicar("gerarRelatorioButton");
+                var so = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelConsultaEstoque_PR_LISTA_PME_AGRUP_ESTOQUE"];
+                Assert.Equal(b.cod_produto, Assert.Single(so.Rows.Cast<DataRow>())["cod_produto"].ToString());
+            }
+        }
 }
 }
