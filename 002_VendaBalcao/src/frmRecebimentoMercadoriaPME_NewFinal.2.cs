@@ -707,6 +707,9 @@ namespace VendaBalcao
                     return; 
                 }
                 objItemRecebto.cod_cfop_entrada = txtCFOPEntrada.Text.Trim();
+                // The screen has one CFOP per item, the entry CFOP; it is also the item's CFOP that
+                // the save sends (relacaoCFOP, from fk_cod_tipo), which was otherwise left 0.
+                objItemRecebto.fk_cod_tipo = objItemRecebto.fk_cod_tipo_entrada;
                 // No product selected means _SeqProdAtual is null. This throws into the outer
                 // catch, which shows a generic error.
                 objItemRecebto.fk_seq_cod_produto = int.Parse(_SeqProdAtual.ToString());

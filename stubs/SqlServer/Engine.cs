@@ -516,7 +516,7 @@ namespace SqlServerStandIn
                 foreach (var a in dargs) del.Parameters.Add(a);
                 del.ExecuteNonQuery();
             }
-            var split = lists.ToDictionary(kv => kv.Key, kv => kv.Value is string s ? s.Split('|') : null, StringComparer.OrdinalIgnoreCase);
+            var split = lists.ToDictionary(kv => kv.Key, kv => kv.Value is string s ? s.Split(d.Split) : null, StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < split.Values.Where(a => a != null).Max(a => a.Length); i++)
             {
                 var row = keyTypes.ToList();

@@ -28,6 +28,34 @@ namespace DrasaZa.Tests
             return p;
         }
 
+        /// <summary>A supplier as Cadastros > Fornecedores saves it; returns its code.</summary>
+        public static int FornecedorEstoque(string nome)
+        {
+            return int.Parse(FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor
+            {
+                nome_fant_forn = nome, razao_soc_forn = nome + " LTDA", cnpj_forn = "55" + CodigoEstoque("").PadLeft(12, '0'), fk_cod_emp = 1,
+                desativado = "N", optante_simples = "N", flag_inclusao = "S", criado_por = "admin", fk_cod_cida = "3550308"
+            }));
+        }
+
+        /// <summary>An entry CFOP that generates installments (Cadastros > CFOP); returns its code.</summary>
+        public static string CfopEntradaEstoque()
+        {
+            var cfops = CFOPFacade.Instance.ListCFOP(new CFOP { cod_cfop = "1102" });
+            if (cfops.Count == 0)
+                CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_cfop = "1102", dsc_cfop = "COMPRA PARA COMERCIALIZACAO", gera_dupl = "S", gera_icms = "S", gera_ipi = "N" });
+            return "1102";
+        }
+
+        /// <summary>A payment condition of two installments (30 and 60 days, half each); returns its name.</summary>
+        public static string CondicaoPagamentoEstoque()
+        {
+            string nome = CodigoEstoque("EST 30/60 ");
+            CondicaoPagamentoFacade.Instance.SalvarCondicaoPagamento(new CondicaoPagamento { nome_pgto = nome, qtdParcelas = 2, criado_por = "admin" },
+                new CondicaoPagamentoItem { relacao_dias = "30|60", relacao_percentuais = "50|50" });
+            return nome;
+        }
+
         /// <summary>A stock movement as Estoque > Acerto de Saldos saves it (EstoqueFacade.SalvarEstoqueInserir).</summary>
         public static void MovimentoEstoque(Produto p, string entradaSaida, double qtde, double unitario = 1, string lote = null)
         {

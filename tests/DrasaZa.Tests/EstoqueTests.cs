@@ -124,5 +124,69 @@ namespace DrasaZa.Tests
                 Assert.Equal(b.cod_produto, Assert.Single(so.Rows.Cast<DataRow>())["cod_produto"].ToString());
             }
         }
+
+        /// <summary>Fills the goods receipt screen with a supplier, an invoice and one item per (product, quantity, unit
+        /// price), picking supplier and products through their search dialogs, and saves it.</summary>
+        internal static void LancarRecebimento(Tela tela, int fornecedor, string nf, params (Produto produto, string qtde, string unitario)[] itens)
+        {
+            tela.AoAbrirDialogo = f =>
+            {
+                if (f is VendaBalcao.frmBuscaFornecedor busca) { busca._CodForn = fornecedor; busca._NomeFantasia = "FORNECEDOR"; busca._CNPJ = ""; }
+            };
+            tela.Clicar("btnPesquisaForn");
+            tela.Digitar("txtNF", nf);
+            tela.Escolher("cboRespFrete", "");
+            foreach (var item in itens)
+            {
+                tela.AoAbrirDialogo = f =>
+                {
+                    if (f is VendaBalcao.frmConsultaProdutoNome picker)
+                    {
+                        var grade = (DataGridView)picker.Controls.Find("dtgProdutos", true)[0];
+                        int linha = ((DataTable)grade.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["codigo"].ToString() == item.produto.cod_produto);
+                        picker.GetType().GetMethod("dtgProdutos_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(picker, new object[] { grade, new DataGridViewCellEventArgs(10, linha) });
+                    }
+                };
+                tela.Digitar("txtCodProduto", item.produto.cod_produto);
+                tela.Clicar("btnPesqProduto");
+                tela.Digitar("txtQtde", item.qtde);
+                tela.Digitar("txtVlrUnitario", item.unitario);
+                tela.Digitar("txtCFOPEntrada", Dados.CfopEntradaEstoque());
+                tela.Digitar("txtSitTributICMS", "102");
+                tela.Clicar("btnIncluir");
+            }
+            tela.AoAbrirDialogo = null;
+        }
+
+        [Fact]
+        public void GoodsReceiptFinalisedPutsItsItemsInStockWithItsInstallments()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RECEBIDO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("RECEBIDO B "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN RECEB "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                LancarRecebimento(tela, fornecedor, "4711", (a, "30", "2,00"), (b, "5", "10,00"));
+                Assert.Equal(2, tela.Campo<DataGridView>("dtgItens").Rows.Count);
+                tela.Escolher("cboCondPagto", condicao);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                int id = (int)(int?)tela.Form.GetType().GetField("_IdRecebto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela.Form);
+                // the installments keep their due dates (the screen sends them joined by ',') and the items their CFOP
+                var parcelas = RecebtoMercadoriasDuplicFacade.Instance.ListaRecebtoDuplicata(new RecebtoMercadoriasDuplic { fk_cod_emp = 1, fk_id_receb = id }).Tables[0];
+                Assert.Equal(2, parcelas.Rows.Count);
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.IsType<System.DateTime>(r["dt_vencimento"]));
+                Assert.All(RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id }), i => Assert.Equal("1102", i.cod_cfop));
+                Assert.Empty(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }).Where(e => e.qtde != 0));
+
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnFinalizarRecebto");
+                Assert.Equal(new[] { "Confirma a finalização do recebimento?", "Registro salvo com sucesso" }, tela.Mensagens);
+            }
+            Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
+            Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
+        }
 }
 }
