@@ -56,6 +56,12 @@ namespace DrasaZa.Tests
             return nome;
         }
 
+        /// <summary>An employee (Cadastros > Funcionários); returns its code.</summary>
+        public static int FuncionarioEstoque(string nome)
+        {
+            return int.Parse(FuncionarioFacade.Instance.SalvarFuncionario(new Funcionario { nome_func = nome, fk_cod_emp = 1, ativo = "S", criado_por = "admin" }));
+        }
+
         /// <summary>A stock movement as Estoque > Acerto de Saldos saves it (EstoqueFacade.SalvarEstoqueInserir).</summary>
         public static void MovimentoEstoque(Produto p, string entradaSaida, double qtde, double unitario = 1, string lote = null)
         {

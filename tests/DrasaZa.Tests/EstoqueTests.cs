@@ -125,6 +125,16 @@ namespace DrasaZa.Tests
             }
         }
 
+        /// <summary>Chooses the product's row (its Selecionar cell) in the product picker the screen opened.</summary>
+        internal static void EscolherProduto(Form f, Produto produto)
+        {
+            if (!(f is VendaBalcao.frmConsultaProdutoNome picker)) return;
+            var grade = (DataGridView)picker.Controls.Find("dtgProdutos", true)[0];
+            int linha = ((DataTable)grade.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["codigo"].ToString() == produto.cod_produto);
+            picker.GetType().GetMethod("dtgProdutos_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(picker, new object[] { grade, new DataGridViewCellEventArgs(10, linha) });
+        }
+
         /// <summary>Fills the goods receipt screen with a supplier, an invoice and one item per (product, quantity, unit
         /// price), picking supplier and products through their search dialogs, and saves it.</summary>
         internal static void LancarRecebimento(Tela tela, int fornecedor, string nf, params (Produto produto, string qtde, string unitario)[] itens)
@@ -138,16 +148,7 @@ namespace DrasaZa.Tests
             tela.Escolher("cboRespFrete", "");
             foreach (var item in itens)
             {
-                tela.AoAbrirDialogo = f =>
-                {
-                    if (f is VendaBalcao.frmConsultaProdutoNome picker)
-                    {
-                        var grade = (DataGridView)picker.Controls.Find("dtgProdutos", true)[0];
-                        int linha = ((DataTable)grade.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["codigo"].ToString() == item.produto.cod_produto);
-                        picker.GetType().GetMethod("dtgProdutos_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(picker, new object[] { grade, new DataGridViewCellEventArgs(10, linha) });
-                    }
-                };
+                tela.AoAbrirDialogo = f => EscolherProduto(f, item.produto);
                 tela.Digitar("txtCodProduto", item.produto.cod_produto);
                 tela.Clicar("btnPesqProduto");
                 tela.Digitar("txtQtde", item.qtde);
@@ -187,6 +188,48 @@ namespace DrasaZa.Tests
             }
             Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
             Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
+        }
+
+        [Fact]
+        public void StockRequisitionPutIntoEffectTakesItsItemsOutOfStockAndRefusesMoreThanTheBalance()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO B "));
+            Dados.MovimentoEstoque(a, "E", 50);
+            Dados.MovimentoEstoque(b, "E", 10);
+            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("ALMOXARIFE "));
+            using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoEstoque>(1, "admin", "S"))
+            {
+                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+                tela.Clicar("btnPesqFuncSolicitou");
+                tela.Digitar("txtTituloRequisicao", "CONSUMO DA OFICINA");
+                foreach (var item in new[] { (a, "20"), (b, "11") })
+                {
+                    tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+                    tela.Clicar("btnPesqFuncEntregou");
+                    tela.AoAbrirDialogo = f => EscolherProduto(f, item.Item1);
+                    tela.Clicar("btnPesqProduto");
+                    tela.Digitar("txtQtde", item.Item2);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
+                tela.Clicar("btnEfetivar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("com estoque insuficiente"));
+                Assert.Equal(10, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
+
+                // the second item asks for 4 of the 10 instead
+                tela.Chamar("EditarItemRequisicaoEstoque", 1);
+                tela.Digitar("txtQtde", "4");
+                tela.Clicar("btnAdicionar");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
+                tela.Clicar("btnEfetivar");
+                Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
+                Assert.Equal("Efetivado", tela.Campo<Label>("lblStatus").Text);
+            }
+            Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
+            Assert.Equal(6, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
 }
 }
