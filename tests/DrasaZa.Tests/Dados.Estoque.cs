@@ -15,7 +15,8 @@ namespace DrasaZa.Tests
         public static string CodigoEstoque(string prefixo) => prefixo + (++_estSeq).ToString();
 
         /// <summary>A product registered as Cadastros > Produtos saves it; returns its seq_cod_produto.</summary>
-        public static Produto ProdutoEstoque(string nome, double preco = 10, double? minimo = null, double? seguranca = null, string local = null)
+        public static Produto ProdutoEstoque(string nome, double preco = 10, double? minimo = null, double? seguranca = null, string local = null,
+            params (Produto componente, double qtde)[] composicao)
         {
             var p = new Produto
             {
@@ -24,6 +25,12 @@ namespace DrasaZa.Tests
                 fk_cod_unidade = "UN", desativado = "N", isento = "N", isento_ipi = "N", sit_tributaria_ICMS = "102",
                 sit_tributaria_IPI = "99", cod_barras = CodigoEstoque("789"), flag_inclusao = "S", criado_por = "admin"
             };
+            if (composicao.Length > 0)
+            {
+                // the composition as the product screen sends it (its grid's prod_filho / qtde columns)
+                p.relacao_prod_filho = string.Join("|", composicao.Select(c => c.componente.seq_cod_produto.ToString()));
+                p.relacao_qtde = string.Join("|", composicao.Select(c => c.qtde.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            }
             p.seq_cod_produto = int.Parse(ProdutoFacade.Instance.SalvarProduto(p));
             return p;
         }
@@ -60,6 +67,19 @@ namespace DrasaZa.Tests
         public static int FuncionarioEstoque(string nome)
         {
             return int.Parse(FuncionarioFacade.Instance.SalvarFuncionario(new Funcionario { nome_func = nome, fk_cod_emp = 1, ativo = "S", criado_por = "admin" }));
+        }
+
+        /// <summary>A sales order of the given products (the sales order screen's save); returns its number.</summary>
+        public static int PedidoVendasEstoque(params (Produto produto, double qtde)[] itens)
+        {
+            var inv = System.Globalization.CultureInfo.InvariantCulture;
+            return int.Parse(PedidoVendasFacade.Instance.SalvarPedidoVendas(new PedidoVendas
+            {
+                fk_cod_emp = 1, fk_cod_clie = 1, status = 1, criado_por = "admin", dt_emissao = DateTime.Today,
+                relacao_produto = string.Join("|", itens.Select(i => i.produto.seq_cod_produto.ToString())),
+                relacao_qtde = string.Join("|", itens.Select(i => i.qtde.ToString(inv))),
+                relacao_vlrunitario = string.Join("|", itens.Select(i => i.produto.preco_venda.ToString(inv)))
+            }));
         }
 
         /// <summary>A stock movement as Estoque > Acerto de Saldos saves it (EstoqueFacade.SalvarEstoqueInserir).</summary>

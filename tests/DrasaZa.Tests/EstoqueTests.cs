@@ -231,5 +231,39 @@ namespace DrasaZa.Tests
             Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
             Assert.Equal(6, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
+
+        [Fact]
+        public void KitLaunchOfASalesOrderTakesTheComponentsOutAndPutsTheKitsIn()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPONENTE A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPONENTE B "));
+            var kit = Dados.ProdutoEstoque(Dados.CodigoEstoque("KIT MONTADO "), 50, composicao: new[] { (a, 2.0), (b, 1.0) });
+            var avulso = Dados.ProdutoEstoque(Dados.CodigoEstoque("AVULSO "));
+            Dados.MovimentoEstoque(a, "E", 10);
+            Dados.MovimentoEstoque(b, "E", 10);
+            int pedido = Dados.PedidoVendasEstoque((kit, 3), (avulso, 1));
+            double Saldo(Produto p) => Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto })).qtde;
+            using (var tela = Tela.Abrir<VendaBalcao.frmLancamentoKit>(1, "admin"))
+            {
+                tela.Clicar("btnLancar");
+                Assert.Equal(new[] { "Informe o número do pedido ou da nota fiscal." }, tela.Mensagens);
+
+                tela.Digitar("txtPedido", pedido.ToString());
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnLancar");
+                Assert.Equal("Lançamento realizado com sucesso (1)", tela.Mensagens.Last());
+                var lancado = Assert.Single(((DataTable)tela.Campo<DataGridView>("dtgKits").DataSource).Rows.Cast<DataRow>());
+                Assert.Equal(kit.cod_produto, lancado["cod_produto"].ToString());
+                Assert.Equal(new[] { 4.0, 7.0, 3.0, 0.0 }, new[] { Saldo(a), Saldo(b), Saldo(kit), Saldo(avulso) });
+
+                // launching the same order again launches nothing more; its reversal puts the components back
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnLancar");
+                Assert.Equal(4.0, Saldo(a));
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEstornar");
+                Assert.Equal(new[] { 10.0, 10.0, 0.0 }, new[] { Saldo(a), Saldo(b), Saldo(kit) });
+            }
+        }
 }
 }
