@@ -265,5 +265,29 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 10.0, 10.0, 0.0 }, new[] { Saldo(a), Saldo(b), Saldo(kit) });
             }
         }
+
+        [Fact]
+        public void KitStockAdjustmentPostsEntriesAndExitsAndShowsTheKitsBalance()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("PECA KIT "));
+            string kit = Dados.KitEstoque(Dados.CodigoEstoque("CESTA "), 30, a);
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoqueKit>(1, "admin"))
+            {
+                tela.Digitar("txtQtde", "5");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Informe o código do kit." }, tela.Mensagens);
+
+                tela.Digitar("txtCodKit", kit);
+                tela.Digitar("txtVlrUnitario", "30");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Movimentação do kit registrada com sucesso" }, tela.Mensagens);
+                tela.Escolher("cboEntradaSaida", "S - Saída");
+                tela.Digitar("txtQtde", "2");
+                tela.Clicar("btnSalvar");
+                var saldo = Assert.Single((List<EstoqueKit>)tela.Campo<DataGridView>("dtgEstoque").DataSource);
+                Assert.Equal(kit, saldo.fk_cod_kit);
+                Assert.Equal(3, saldo.qtde);
+            }
+        }
 }
 }
