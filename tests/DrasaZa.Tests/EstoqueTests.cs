@@ -289,5 +289,35 @@ namespace DrasaZa.Tests
                 Assert.Equal(3, saldo.qtde);
             }
         }
+
+        [Fact]
+        public void ConsultaReservasListsTheOrdersReservedItemsAndTheReservationLowersTheAvailableStock()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RESERVADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("RESERVADO B "));
+            Dados.MovimentoEstoque(a, "E", 10);
+            int pedido = Dados.PedidoVendasEstoque((a, 4), (b, 1));
+            int outro = Dados.PedidoVendasEstoque((a, 1));
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "1",
+                fk_cod_produto = a.cod_produto, quantidade = "4", status = "1" });
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "2",
+                fk_cod_produto = b.cod_produto, quantidade = "1", status = "1" });
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = outro, fk_item_pedido = "1",
+                fk_cod_produto = a.cod_produto, quantidade = "1", status = "1" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaEstoqueReserva>(1))
+            {
+                tela.Digitar("txtCodPedido", "X1");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "O número do pedido deve ser numérico." }, tela.Mensagens);
+
+                tela.Digitar("txtCodPedido", pedido.ToString());
+                tela.Clicar("btnPesquisar");
+                var linhas = ((DataTable)tela.Campo<DataGridView>("dtgLista").DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { a.cod_produto, b.cod_produto }, linhas.Select(r => r["fk_cod_produto"].ToString()).ToArray());
+                Assert.Equal(a.nome_grupo, linhas[0]["nome_produto"].ToString());
+            }
+            var saldo = Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }));
+            Assert.Equal(new[] { 10.0, 5.0, 5.0 }, new[] { saldo.qtde, saldo.saldo_produto_reserva, saldo.saldo_produto_disponivel });
+        }
 }
 }

@@ -33,7 +33,7 @@ WITH mov AS (
     GROUP BY e.fk_seq_cod_produto
 ), res AS (
     SELECT r.fk_cod_produto AS cod, SUM(CAST(REPLACE(r.quantidade, ',', '.') AS REAL)) AS qtde
-    FROM ESTOQUE_RESERVA r WHERE r.fk_cod_emp = @fk_cod_emp AND IFNULL(r.status, '1') NOT IN ('0', '2', '9')
+    FROM ESTOQUE_RESERVA r WHERE r.fk_cod_emp = @fk_cod_emp AND IFNULL(r.status, '1') = '1'
     GROUP BY r.fk_cod_produto
 ), pos AS (
     SELECT p.*, IFNULL(m.saldo, 0) AS saldo_calc, IFNULL(m.saldo_terceiro, 0) AS saldo_terceiro_calc,

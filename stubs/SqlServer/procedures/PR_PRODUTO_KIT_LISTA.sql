@@ -28,7 +28,7 @@ FROM (
                    FROM ESTOQUE e WHERE e.fk_seq_cod_produto = p.seq_cod_produto AND e.fk_cod_emp = p.fk_cod_emp), 0) AS saldo_produto_estoque,
            IFNULL((SELECT SUM(CAST(REPLACE(r.quantidade, ',', '.') AS REAL)) FROM ESTOQUE_RESERVA r
                    WHERE r.fk_cod_emp = p.fk_cod_emp AND (r.fk_cod_produto = p.cod_produto OR r.fk_cod_produto = CAST(p.seq_cod_produto AS TEXT))
-                     AND IFNULL(r.status, '1') NOT IN ('0', '2', '9')), 0) AS saldo_produto_reserva,
+                     AND IFNULL(r.status, '1') = '1'), 0) AS saldo_produto_reserva,
            p.cod_barras, 'Produto' AS tipo, p.seq_cod_produto,
            CASE WHEN IFNULL(p.desativado, 'N') = 'S' THEN 'Nao' ELSE 'Sim' END AS ativo,
            IFNULL(p.desativado, 'N') AS desativado, IFNULL(p.desativado_motivo, '') AS desativado_motivo,

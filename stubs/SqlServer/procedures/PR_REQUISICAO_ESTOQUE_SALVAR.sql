@@ -13,8 +13,8 @@ CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto I
 
 -- the item: a new one gets the next id; a saved one is updated (by its id)
 INSERT INTO REQUISICAO_ESTOQUE (id_requisicao, fk_cod_emp, dt_criacao, criado_por)
-SELECT IFNULL(MAX(id_requisicao), 0) + 1, @fk_cod_emp, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), @criado_por
-FROM REQUISICAO_ESTOQUE WHERE IFNULL(@id_requisicao, 0) = 0;
+SELECT (SELECT IFNULL(MAX(id_requisicao), 0) + 1 FROM REQUISICAO_ESTOQUE), @fk_cod_emp, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), @criado_por
+WHERE IFNULL(@id_requisicao, 0) = 0;
 
 UPDATE REQUISICAO_ESTOQUE SET
     fk_id_requisicao_cabecalho = IFNULL(@fk_id_requisicao_cabecalho, fk_id_requisicao_cabecalho),
