@@ -28,7 +28,7 @@ WITH mov AS (
            p.est_minimo, p.est_seguranca, p.local_estoque, p.sub_local_estoque, p.preco_venda,
            m.agrup AS fk_id_agrup_estoque, (SELECT a.dsc_agrupamento FROM AGRUPAMENTO_ESTOQUE a WHERE a.id = m.agrup) AS dsc_agrupamento,
            IFNULL(m.saldo, 0) AS saldo,
-           CASE WHEN IFNULL(m.qtde_entradas, 0) > 0 THEN m.valor_entradas / m.qtde_entradas ELSE 0 END AS vlr_unitario
+           CASE WHEN IFNULL(m.qtde_entradas, 0) > 0 THEN m.valor_entradas * 1.0 / m.qtde_entradas ELSE 0 END AS vlr_unitario
     FROM PRODUTO p LEFT JOIN mov m ON m.seq = p.seq_cod_produto
     WHERE p.fk_cod_emp = @fk_cod_emp
       AND (IFNULL(@fk_seq_cod_produto, 0) = 0 OR p.seq_cod_produto = @fk_seq_cod_produto)

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Relatórios > Estoque: the stock reports, each made as its menu entry makes it, with data of its own.
+    public partial class RelatoriosTests
+    {
+        static List<DataRow> LinhasEstoque(Tela tela, string fonte) =>
+            Tela.Relatorio(tela.JanelaDeRelatorio())[fonte].Rows.Cast<DataRow>().ToList();
+
+        static DataRow LinhaDoProduto(List<DataRow> linhas, Produto p) =>
+            Assert.Single(linhas, r => r["cod_produto"].ToString() == p.cod_produto);
+
+        [Fact]
+        public void EstoquePorLoteGivesEachLotsBalanceAndItsLotFilterExcludesTheOtherLots()
+        {
+            string lote = Dados.CodigoEstoque("LT"), outro = Dados.CodigoEstoque("LT");
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("LOTEADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("LOTEADO B "));
+            Dados.MovimentoEstoque(a, "E", 50, 2, lote);
+            Dados.MovimentoEstoque(a, "S", 20, 2, lote);
+            Dados.MovimentoEstoque(a, "E", 30, 2, outro);
+            Dados.MovimentoEstoque(b, "E", 5, 1, lote);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueLote>(1, "admin"))
+            {
+                tela.Digitar("txtLote", lote);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "dsRelConsultaEstoqueLote_PR_ESTOQUE_LISTA_PME_DETALHE");
+                Assert.Equal(30m, Convert.ToDecimal(LinhaDoProduto(linhas, a)["saldo"]));
+                Assert.Equal(5m, Convert.ToDecimal(LinhaDoProduto(linhas, b)["saldo"]));
+                Assert.All(linhas, r => Assert.Equal(lote, r["lote"].ToString()));
+
+                tela.Digitar("txtLote", "");
+                tela.Clicar("btnGerarRelatorio");
+                var lotes = LinhasEstoque(tela, "dsRelConsultaEstoqueLote_PR_ESTOQUE_LISTA_PME_DETALHE").Where(r => r["cod_produto"].ToString() == a.cod_produto);
+                Assert.Equal(new[] { (lote, 30m), (outro, 30m) }, lotes.Select(r => (r["lote"].ToString(), Convert.ToDecimal(r["saldo"]))).OrderBy(x => x.Item1).ToArray());
+            }
+        }
+
+        [Fact]
+        public void EstoqueDeSegurancaEMinimoListsOnlyTheProductsBelowTheirLimit()
+        {
+            var abaixo = Dados.ProdutoEstoque(Dados.CodigoEstoque("ABAIXO "), minimo: 20, seguranca: 100);
+            var acima = Dados.ProdutoEstoque(Dados.CodigoEstoque("ACIMA "), minimo: 1, seguranca: 2);
+            Dados.MovimentoEstoque(abaixo, "E", 60);
+            Dados.MovimentoEstoque(acima, "E", 5);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueSegurancaMinimo>(1))
+            {
+                tela.Executar(() => tela.Campo<RadioButton>("rdbEstoqueSeguranca").Checked = true);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "dsRelConsultaEstoqueSegurancaMinimo_PR_REL_ESTOQUE_SEGURANCA_MINIMO");
+                Assert.Equal(60m, Convert.ToDecimal(LinhaDoProduto(linhas, abaixo)["saldo"]));
+                Assert.DoesNotContain(linhas, r => r["cod_produto"].ToString() == acima.cod_produto);
+
+                // 60 is not below the minimum of 20
+                tela.Executar(() => tela.Campo<RadioButton>("rdbEstoqueMinimo").Checked = true);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.DoesNotContain(LinhasEstoque(tela, "dsRelConsultaEstoqueSegurancaMinimo_PR_REL_ESTOQUE_SEGURANCA_MINIMO"),
+                    r => r["cod_produto"].ToString() == abaixo.cod_produto);
+            }
+        }
+
+        [Fact]
+        public void LivroDeInventarioValuesTheBalancesAtThePeriodsEnd()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("INVENTARIADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("INVENTARIADO B "));
+            var zerado = Dados.ProdutoEstoque(Dados.CodigoEstoque("ZERADO "));
+            Dados.MovimentoEstoque(a, "E", 50, 2);
+            Dados.MovimentoEstoque(a, "E", 30, 4);
+            Dados.MovimentoEstoque(a, "S", 20, 2);
+            Dados.MovimentoEstoque(b, "E", 5, 10);
+            Dados.MovimentoEstoque(zerado, "E", 5, 10);
+            Dados.MovimentoEstoque(zerado, "S", 5, 10);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelLivroInventario>(1))
+            {
+                tela.Executar(() =>
+                {
+                    tela.Campo<DateTimePicker>("dtpPeriodoIni").Checked = true;
+                    tela.Campo<DateTimePicker>("dtpPeriodoFim").Checked = true;
+                });
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "dsRelLivroInventario_PR_REL_LIVRO_INVENTARIO");
+                var la = LinhaDoProduto(linhas, a);
+                Assert.Equal(60m, Convert.ToDecimal(la["saldo"]));
+                // valued at the average cost of the entries: (50 x 2 + 30 x 4) / 80 = 2.75
+                Assert.Equal(165m, Math.Round(Convert.ToDecimal(la["vlr_total"]), 2));
+                Assert.Equal(50m, Convert.ToDecimal(LinhaDoProduto(linhas, b)["vlr_total"]));
+                Assert.DoesNotContain(linhas, r => r["cod_produto"].ToString() == zerado.cod_produto);
+
+                // a period that ended before the movements holds none of them
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today.AddDays(-1));
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today.AddMonths(-1));
+                tela.Clicar("btnGerarRelatorio");
+                Assert.DoesNotContain(LinhasEstoque(tela, "dsRelLivroInventario_PR_REL_LIVRO_INVENTARIO"), r => r["cod_produto"].ToString() == a.cod_produto);
+            }
+        }
+
+        [Fact]
+        public void EstoqueEmTerceirosListsOnlyTheThirdPartiesMaterialOfTheReceipts()
+        {
+            string nome = Dados.CodigoEstoque("TERCEIRO ");
+            var a = Dados.ProdutoEstoque(nome + " A");
+            var b = Dados.ProdutoEstoque(nome + " B");
+            var proprio = Dados.ProdutoEstoque(nome + " PROPRIO");
+            Dados.MovimentoEstoque(proprio, "E", 8);
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("DONO DO MATERIAL "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            using (var receb = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                EstoqueTests.LancarRecebimento(receb, fornecedor, "9100", (a, "12", "1,00"), (b, "3", "1,00"));
+                receb.Executar(() => receb.Campo<CheckBox>("chkMaterialTerceiro").Checked = true);
+                receb.Escolher("cboCondPagto", condicao);
+                receb.Clicar("btnSalvar");
+                receb.Respostas.Enqueue(DialogResult.Yes);
+                receb.Clicar("btnFinalizarRecebto");
+                Assert.Contains("Registro salvo com sucesso", receb.Mensagens);
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueTerceiro>(1))
+            {
+                tela.Digitar("txtNomeProduto", nome);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "dsRelEstoqueTerceiro_PR_ESTOQUE_LISTA_PME");
+                Assert.Equal(new[] { a.cod_produto, b.cod_produto }, linhas.Select(r => r["cod_produto"].ToString()).ToArray());
+                Assert.Equal(new[] { 12m, 3m }, linhas.Select(r => Convert.ToDecimal(r["saldo_terceiro"])).ToArray());
+                Assert.Equal("Remessa", linhas[0]["proprietario_material"].ToString());
+            }
+        }
+    }
+}
