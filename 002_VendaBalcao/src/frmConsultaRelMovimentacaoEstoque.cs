@@ -64,6 +64,8 @@ namespace VendaBalcao
                 obj.fk_seq_cod_produto = _SeqProduto;
                 if (rdbEntrada.Checked) obj.entrada_saida = "E";
                 if (rdbSaida.Checked) obj.entrada_saida = "S";
+                // Acerto de Saldo lists the balance adjustments only (Estoque > Acerto de Saldos posts them as MANUAL).
+                if (_ConfigTela == ConfigTelaRelMovEstoque.Acerto_Saldos) obj.tp_movimento = "MANUAL";
                 obj.fk_cod_centro_custo = CentroCusto();
                 obj.fk_cod_sub_centro_custo = SubCentroCusto();
                 DataSet ds = EstoqueFacade.Instance.ListaRelatorioMovimentacaoEstoque(obj);

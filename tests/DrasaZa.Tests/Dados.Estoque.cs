@@ -83,11 +83,11 @@ namespace DrasaZa.Tests
         }
 
         /// <summary>A stock movement as Estoque > Acerto de Saldos saves it (EstoqueFacade.SalvarEstoqueInserir).</summary>
-        public static void MovimentoEstoque(Produto p, string entradaSaida, double qtde, double unitario = 1, string lote = null)
+        public static void MovimentoEstoque(Produto p, string entradaSaida, double qtde, double unitario = 1, string lote = null, string tipo = "MANUAL")
         {
             EstoqueFacade.Instance.SalvarEstoqueInserir(new Estoque
             {
-                fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto, tp_movimento = "MANUAL", entrada_saida = entradaSaida, qtde = qtde,
+                fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto, tp_movimento = tipo, entrada_saida = entradaSaida, qtde = qtde,
                 vlr_unitario = unitario, lote = lote, fk_id_motivo_moviment_estoque = 1, criado_por = "admin"
             });
         }

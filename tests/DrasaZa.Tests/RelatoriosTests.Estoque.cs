@@ -133,5 +133,33 @@ namespace DrasaZa.Tests
                 Assert.Equal("Remessa", linhas[0]["proprietario_material"].ToString());
             }
         }
-    }
+    
+        [Fact]
+        public void MovimentacaoDeProdutosListsEachMovementAndAcertoDeSaldoOnlyTheAdjustments()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("MOVIMENTADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("MOVIMENTADO B "));
+            Dados.MovimentoEstoque(a, "E", 50, 2);
+            Dados.MovimentoEstoque(a, "S", 20, 2);
+            Dados.MovimentoEstoque(b, "S", 3, 5, tipo: "OP");
+            // the screen shows the report in its own viewer
+            Func<Tela, List<DataRow>> meus = t => Tela.Relatorio(t.Form)["dsRelMovimentacaoEstoque_PR_REL_MOVIMENTACAO_ESTOQUE"].Rows.Cast<DataRow>()
+                .Where(r => r["cod_produto"].ToString() == a.cod_produto || r["cod_produto"].ToString() == b.cod_produto).ToList();
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelMovimentacaoEstoque>(1, "admin", VendaBalcao.ConfigTelaRelMovEstoque.Movimentacao_Estoque))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "E50", "S20", "S3" }, meus(tela).Select(r => r["entrada_saida"].ToString() + Convert.ToDecimal(r["qtde"])).ToArray());
+                Assert.Equal("AJUSTE DE INVENTARIO", meus(tela)[0]["dsc_motivo"].ToString());
+
+                tela.Executar(() => tela.Campo<RadioButton>("rdbSaida").Checked = true);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "S20", "S3" }, meus(tela).Select(r => r["entrada_saida"].ToString() + Convert.ToDecimal(r["qtde"])).ToArray());
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelMovimentacaoEstoque>(1, "admin", VendaBalcao.ConfigTelaRelMovEstoque.Acerto_Saldos))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "E50", "S20" }, meus(tela).Select(r => r["entrada_saida"].ToString() + Convert.ToDecimal(r["qtde"])).ToArray());
+            }
+        }
+}
 }

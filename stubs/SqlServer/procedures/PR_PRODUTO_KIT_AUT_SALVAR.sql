@@ -72,7 +72,7 @@ WHERE UPPER(@tp_movimento) = 'E' AND id IN (SELECT id FROM kit_mov);
 
 -- the stock: components out and the kit in (a reversal the other way round)
 INSERT INTO ESTOQUE (id, fk_cod_emp, fk_seq_cod_produto, tp_movimento, qtde, entrada_saida, pk_numr_pedido, nf_recebida, criado_por, dt_entrada, status, fk_id_kit_aut)
-SELECT (SELECT IFNULL(MAX(id), 0) FROM ESTOQUE) + ROW_NUMBER() OVER (ORDER BY x.kit, x.ordem, x.seq), @fk_cod_emp, x.seq, 'KIT', x.qtde,
+SELECT (SELECT IFNULL(MAX(id), 0) FROM ESTOQUE) + ROW_NUMBER() OVER (ORDER BY x.kit, x.ordem, x.seq), @fk_cod_emp, x.seq, 'MONTAGEM_DE_KIT', x.qtde,
        CASE WHEN (x.ordem = 1) = (UPPER(@tp_movimento) = 'S') THEN 'S' ELSE 'E' END,
        NULLIF(@fk_cod_pedido, 0), CAST(NULLIF(@fk_nf, 0) AS TEXT), @criado_por, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), 'F', x.kit
 FROM (SELECT m.id AS kit, 1 AS ordem, c.filho AS seq, m.qtde * c.qtde AS qtde FROM kit_mov m JOIN kit_comp c ON c.pai = m.seq
