@@ -161,5 +161,33 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { "E50", "S20" }, meus(tela).Select(r => r["entrada_saida"].ToString() + Convert.ToDecimal(r["qtde"])).ToArray());
             }
         }
+
+        [Fact]
+        public void RecebimentoDeMercadoriasListsTheReceiptsItemsAndItsSupplierFilterExcludesTheOthers()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPRADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPRADO B "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN REL "));
+            int outro = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN OUTRO "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            foreach (var (forn, nf) in new[] { (fornecedor, "7001"), (outro, "7002") })
+                using (var receb = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+                {
+                    EstoqueTests.LancarRecebimento(receb, forn, nf, (a, "10", "2,50"), (b, "4", "7,00"));
+                    receb.Escolher("cboCondPagto", condicao);
+                    receb.Clicar("btnSalvar");
+                    Assert.Contains("Registro salvo com sucesso!", receb.Mensagens);
+                }
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelCompras>(1, "admin"))
+            {
+                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmBuscaFornecedor busca) { busca._CodForn = fornecedor; busca._NomeFantasia = "FORN REL"; } };
+                tela.Clicar("btnPesqForn");
+                tela.Clicar("gerarRelatorioButton");
+                var linhas = LinhasEstoque(tela, "dsRelCompras_PR_REL_COMPRAS");
+                Assert.Equal(new[] { "7001:" + a.cod_produto, "7001:" + b.cod_produto }, linhas.Select(r => r["nf"] + ":" + r["cod_produto"]).ToArray());
+                Assert.Equal(new[] { 25m, 28m }, linhas.Select(r => Convert.ToDecimal(r["total_item"])).ToArray());
+                Assert.Equal("1102", linhas[0]["cod_cfop"].ToString());
+            }
+        }
 }
 }
