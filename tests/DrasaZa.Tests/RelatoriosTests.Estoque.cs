@@ -189,5 +189,23 @@ namespace DrasaZa.Tests
                 Assert.Equal("1102", linhas[0]["cod_cfop"].ToString());
             }
         }
+
+        [Fact]
+        public void LocalEstoqueShowsWhereEachProductIsKeptWithItsBalanceAndItsNameFilterExcludesTheOthers()
+        {
+            string nome = Dados.CodigoEstoque("GUARDADO ");
+            var a = Dados.ProdutoEstoque(nome + " A", local: "CORREDOR 1");
+            var b = Dados.ProdutoEstoque(nome + " B", local: "CORREDOR 2");
+            var outro = Dados.ProdutoEstoque(Dados.CodigoEstoque("OUTRO LUGAR "), local: "CORREDOR 3");
+            Dados.MovimentoEstoque(a, "E", 9);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaProdutoLocal>(1))
+            {
+                tela.Digitar("txtNomeProduto", nome);
+                tela.Clicar("btnPesquisar");
+                var linhas = ((DataTable)tela.Campo<DataGridView>("dtgLista").DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { "CORREDOR 1:" + a.cod_produto + ":9", "CORREDOR 2:" + b.cod_produto + ":0" },
+                    linhas.Select(r => r["local_estoque"] + ":" + r["cod_produto"] + ":" + Convert.ToDecimal(r["saldo"])).ToArray());
+            }
+        }
 }
 }
