@@ -319,5 +319,39 @@ namespace DrasaZa.Tests
             var saldo = Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }));
             Assert.Equal(new[] { 10.0, 5.0, 5.0 }, new[] { saldo.qtde, saldo.saldo_produto_reserva, saldo.saldo_produto_disponivel });
         }
+
+        [Fact]
+        public void ProductTracingShowsTheMovementsWithTheirReceiptAndSupplierAndItsSupplierFilterExcludesTheOthers()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RASTREADO "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("ORIGEM "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            Dados.MovimentoEstoque(a, "E", 50);
+            using (var receb = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                LancarRecebimento(receb, fornecedor, "8123", (a, "30", "2,00"));
+                receb.Escolher("cboCondPagto", condicao);
+                receb.Clicar("btnSalvar");
+                receb.Respostas.Enqueue(DialogResult.Yes);
+                receb.Clicar("btnFinalizarRecebto");
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmEstoqueRastreamentoProduto>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodProduto", "X");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "Informe somente números nos códigos." }, tela.Mensagens);
+
+                tela.Digitar("txtCodProduto", a.seq_cod_produto.ToString());
+                tela.Clicar("btnPesquisar");
+                var linhas = ((DataTable)tela.Campo<DataGridView>("dtgRastreamento").DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { "MANUAL:", "RECEBIMENTO:8123" }, linhas.Select(r => r["tp_movimento"] + ":" + r["nf_recebida"]).ToArray());
+
+                tela.Digitar("txtCodFornecedor", fornecedor.ToString());
+                tela.Clicar("btnPesquisar");
+                var doFornecedor = Assert.Single(((DataTable)tela.Campo<DataGridView>("dtgRastreamento").DataSource).Rows.Cast<DataRow>());
+                Assert.Equal(30m, System.Convert.ToDecimal(doFornecedor["qtde"]));
+                Assert.StartsWith("ORIGEM", doFornecedor["nome_fant_forn"].ToString());
+            }
+        }
 }
 }

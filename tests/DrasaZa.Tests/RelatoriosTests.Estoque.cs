@@ -207,5 +207,33 @@ namespace DrasaZa.Tests
                     linhas.Select(r => r["local_estoque"] + ":" + r["cod_produto"] + ":" + Convert.ToDecimal(r["saldo"])).ToArray());
             }
         }
+
+        [Fact]
+        public void RequisicaoDeEstoqueListsTheItemsOfTheRequisitionAsked()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("PEDIDO ALMOX A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("PEDIDO ALMOX B "));
+            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("SOLICITANTE "));
+            int Requisicao(string titulo, params (Produto p, double q)[] itens)
+            {
+                int id = int.Parse(RequisicaoEstoqueFacade.Instance.SalvarRequisicaoEstoqueCabecalho(new RequisicaoEstoqueCabecalho
+                    { fk_cod_emp = 1, titulo_requisicao = titulo, fk_cod_func_solicitou = func, status = "0", flag_inclusao = "S", criado_por = "admin" }));
+                foreach (var i in itens)
+                    RequisicaoEstoqueFacade.Instance.SalvarRequisicaoEstoque(new RequisicaoEstoque { fk_cod_emp = 1, fk_id_requisicao_cabecalho = id,
+                        fk_cod_func_solicitou = func, fk_cod_func_entregou = func, fk_seq_cod_produto = i.p.seq_cod_produto, qtde = i.q, status = "0", criado_por = "admin" });
+                return id;
+            }
+            int pedida = Requisicao("MANUTENCAO DA PRENSA", (a, 2), (b, 5));
+            Requisicao("OUTRA", (a, 1));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelRequisicaoEstoque>(1, "admin"))
+            {
+                tela.Digitar("txtIdRequisicao", pedida.ToString());
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "dsRelRequisicaoEstoque_PR_REL_REQUISICAO_ESTOQUE");
+                Assert.Equal(new[] { a.cod_produto + ":2", b.cod_produto + ":5" }, linhas.Select(r => r["cod_produto"] + ":" + Convert.ToDecimal(r["qtde"])).ToArray());
+                Assert.All(linhas, r => Assert.Equal("MANUTENCAO DA PRENSA", r["titulo_requisicao"].ToString()));
+                Assert.All(linhas, r => Assert.Equal("Cadastrado", r["desc_status"].ToString()));
+            }
+        }
 }
 }
