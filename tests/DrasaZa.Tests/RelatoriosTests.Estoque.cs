@@ -21,13 +21,13 @@ namespace DrasaZa.Tests
         [Fact]
         public void EstoquePorLoteGivesEachLotsBalanceAndItsLotFilterExcludesTheOtherLots()
         {
-            string lote = Dados.CodigoEstoque("LT"), outro = Dados.CodigoEstoque("LT");
-            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("LOTEADO A "));
-            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("LOTEADO B "));
-            Dados.MovimentoEstoque(a, "E", 50, 2, lote);
-            Dados.MovimentoEstoque(a, "S", 20, 2, lote);
-            Dados.MovimentoEstoque(a, "E", 30, 2, outro);
-            Dados.MovimentoEstoque(b, "E", 5, 1, lote);
+            string lote = global::DrasaZa.Tests.Dados.CodigoEstoque("LT"), outro = global::DrasaZa.Tests.Dados.CodigoEstoque("LT");
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("LOTEADO A "));
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("LOTEADO B "));
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "E", 50, 2, lote);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "S", 20, 2, lote);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "E", 30, 2, outro);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(b, "E", 5, 1, lote);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueLote>(1, "admin"))
             {
                 tela.Digitar("txtLote", lote);
@@ -47,10 +47,10 @@ namespace DrasaZa.Tests
         [Fact]
         public void EstoqueDeSegurancaEMinimoListsOnlyTheProductsBelowTheirLimit()
         {
-            var abaixo = Dados.ProdutoEstoque(Dados.CodigoEstoque("ABAIXO "), minimo: 20, seguranca: 100);
-            var acima = Dados.ProdutoEstoque(Dados.CodigoEstoque("ACIMA "), minimo: 1, seguranca: 2);
-            Dados.MovimentoEstoque(abaixo, "E", 60);
-            Dados.MovimentoEstoque(acima, "E", 5);
+            var abaixo = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("ABAIXO "), minimo: 20, seguranca: 100);
+            var acima = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("ACIMA "), minimo: 1, seguranca: 2);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(abaixo, "E", 60);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(acima, "E", 5);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueSegurancaMinimo>(1))
             {
                 tela.Executar(() => tela.Campo<RadioButton>("rdbEstoqueSeguranca").Checked = true);
@@ -70,15 +70,15 @@ namespace DrasaZa.Tests
         [Fact]
         public void LivroDeInventarioValuesTheBalancesAtThePeriodsEnd()
         {
-            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("INVENTARIADO A "));
-            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("INVENTARIADO B "));
-            var zerado = Dados.ProdutoEstoque(Dados.CodigoEstoque("ZERADO "));
-            Dados.MovimentoEstoque(a, "E", 50, 2);
-            Dados.MovimentoEstoque(a, "E", 30, 4);
-            Dados.MovimentoEstoque(a, "S", 20, 2);
-            Dados.MovimentoEstoque(b, "E", 5, 10);
-            Dados.MovimentoEstoque(zerado, "E", 5, 10);
-            Dados.MovimentoEstoque(zerado, "S", 5, 10);
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("INVENTARIADO A "));
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("INVENTARIADO B "));
+            var zerado = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("ZERADO "));
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "E", 50, 2);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "E", 30, 4);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "S", 20, 2);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(b, "E", 5, 10);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(zerado, "E", 5, 10);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(zerado, "S", 5, 10);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelLivroInventario>(1))
             {
                 tela.Executar(() =>
@@ -106,13 +106,13 @@ namespace DrasaZa.Tests
         [Fact]
         public void EstoqueEmTerceirosListsOnlyTheThirdPartiesMaterialOfTheReceipts()
         {
-            string nome = Dados.CodigoEstoque("TERCEIRO ");
-            var a = Dados.ProdutoEstoque(nome + " A");
-            var b = Dados.ProdutoEstoque(nome + " B");
-            var proprio = Dados.ProdutoEstoque(nome + " PROPRIO");
-            Dados.MovimentoEstoque(proprio, "E", 8);
-            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("DONO DO MATERIAL "));
-            string condicao = Dados.CondicaoPagamentoEstoque();
+            string nome = global::DrasaZa.Tests.Dados.CodigoEstoque("TERCEIRO ");
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " A");
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " B");
+            var proprio = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " PROPRIO");
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(proprio, "E", 8);
+            int fornecedor = global::DrasaZa.Tests.Dados.FornecedorEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("DONO DO MATERIAL "));
+            string condicao = global::DrasaZa.Tests.Dados.CondicaoPagamentoEstoque();
             using (var receb = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
             {
                 EstoqueTests.LancarRecebimento(receb, fornecedor, "9100", (a, "12", "1,00"), (b, "3", "1,00"));
@@ -137,11 +137,11 @@ namespace DrasaZa.Tests
         [Fact]
         public void MovimentacaoDeProdutosListsEachMovementAndAcertoDeSaldoOnlyTheAdjustments()
         {
-            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("MOVIMENTADO A "));
-            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("MOVIMENTADO B "));
-            Dados.MovimentoEstoque(a, "E", 50, 2);
-            Dados.MovimentoEstoque(a, "S", 20, 2);
-            Dados.MovimentoEstoque(b, "S", 3, 5, tipo: "OP");
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("MOVIMENTADO A "));
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("MOVIMENTADO B "));
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "E", 50, 2);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "S", 20, 2);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(b, "S", 3, 5, tipo: "OP");
             // the screen shows the report in its own viewer
             Func<Tela, List<DataRow>> meus = t => Tela.Relatorio(t.Form)["dsRelMovimentacaoEstoque_PR_REL_MOVIMENTACAO_ESTOQUE"].Rows.Cast<DataRow>()
                 .Where(r => r["cod_produto"].ToString() == a.cod_produto || r["cod_produto"].ToString() == b.cod_produto).ToList();
@@ -165,11 +165,11 @@ namespace DrasaZa.Tests
         [Fact]
         public void RecebimentoDeMercadoriasListsTheReceiptsItemsAndItsSupplierFilterExcludesTheOthers()
         {
-            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPRADO A "));
-            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPRADO B "));
-            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN REL "));
-            int outro = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN OUTRO "));
-            string condicao = Dados.CondicaoPagamentoEstoque();
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("COMPRADO A "));
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("COMPRADO B "));
+            int fornecedor = global::DrasaZa.Tests.Dados.FornecedorEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("FORN REL "));
+            int outro = global::DrasaZa.Tests.Dados.FornecedorEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("FORN OUTRO "));
+            string condicao = global::DrasaZa.Tests.Dados.CondicaoPagamentoEstoque();
             foreach (var (forn, nf) in new[] { (fornecedor, "7001"), (outro, "7002") })
                 using (var receb = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
                 {
@@ -193,11 +193,11 @@ namespace DrasaZa.Tests
         [Fact]
         public void LocalEstoqueShowsWhereEachProductIsKeptWithItsBalanceAndItsNameFilterExcludesTheOthers()
         {
-            string nome = Dados.CodigoEstoque("GUARDADO ");
-            var a = Dados.ProdutoEstoque(nome + " A", local: "CORREDOR 1");
-            var b = Dados.ProdutoEstoque(nome + " B", local: "CORREDOR 2");
-            var outro = Dados.ProdutoEstoque(Dados.CodigoEstoque("OUTRO LUGAR "), local: "CORREDOR 3");
-            Dados.MovimentoEstoque(a, "E", 9);
+            string nome = global::DrasaZa.Tests.Dados.CodigoEstoque("GUARDADO ");
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " A", local: "CORREDOR 1");
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " B", local: "CORREDOR 2");
+            var outro = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("OUTRO LUGAR "), local: "CORREDOR 3");
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(a, "E", 9);
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaProdutoLocal>(1))
             {
                 tela.Digitar("txtNomeProduto", nome);
@@ -211,9 +211,9 @@ namespace DrasaZa.Tests
         [Fact]
         public void RequisicaoDeEstoqueListsTheItemsOfTheRequisitionAsked()
         {
-            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("PEDIDO ALMOX A "));
-            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("PEDIDO ALMOX B "));
-            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("SOLICITANTE "));
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("PEDIDO ALMOX A "));
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("PEDIDO ALMOX B "));
+            int func = global::DrasaZa.Tests.Dados.FuncionarioEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("SOLICITANTE "));
             int Requisicao(string titulo, params (Produto p, double q)[] itens)
             {
                 int id = int.Parse(RequisicaoEstoqueFacade.Instance.SalvarRequisicaoEstoqueCabecalho(new RequisicaoEstoqueCabecalho

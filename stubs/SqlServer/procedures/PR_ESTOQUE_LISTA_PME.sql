@@ -8,7 +8,7 @@ CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), data_validade DATETIME, est_minimo DECIMAL(18,2),
     est_seguranca DECIMAL(18,2), local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
-    dt_entrada DATETIME, lote VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), material_terceiro VARCHAR(200),
+    dt_entrada DATETIME, dt_criacao DATETIME, lote VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), material_terceiro VARCHAR(200),
     fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), fabricacao DATETIME, validade DATETIME);
 CREATE TABLE IF NOT EXISTS ESTOQUE_RESERVA (fk_cod_emp INT, fk_cod_produto VARCHAR(200), quantidade VARCHAR(200), status VARCHAR(200));
 
@@ -24,8 +24,8 @@ WITH mov AS (
       AND (IFNULL(@material_terceiro, '') = '' OR IFNULL(e.material_terceiro, 'N') = @material_terceiro)
       AND (IFNULL(@fk_cod_centro_custo, '') = '' OR e.fk_cod_cc = @fk_cod_centro_custo)
       AND (IFNULL(@fk_cod_sub_centro_custo, '') = '' OR e.fk_sub_cod_cc = @fk_cod_sub_centro_custo)
-      AND (@dtEntradaIni IS NULL OR date(e.dt_entrada) >= date(to_date(@dtEntradaIni)))
-      AND (@dtEntradaFim IS NULL OR date(e.dt_entrada) <= date(to_date(@dtEntradaFim)))
+      AND (@dtEntradaIni IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) >= date(to_date(@dtEntradaIni)))
+      AND (@dtEntradaFim IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) <= date(to_date(@dtEntradaFim)))
       AND (@dtFabricacaoIni IS NULL OR date(e.fabricacao) >= date(to_date(@dtFabricacaoIni)))
       AND (@dtFabricacaoFim IS NULL OR date(e.fabricacao) <= date(to_date(@dtFabricacaoFim)))
       AND (@dtValidGarantIni IS NULL OR date(e.validade) >= date(to_date(@dtValidGarantIni)))

@@ -5,7 +5,7 @@ CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), data_validade DATETIME, est_minimo DECIMAL(18,2),
     est_seguranca DECIMAL(18,2), local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
-    dt_entrada DATETIME, lote VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), material_terceiro VARCHAR(200),
+    dt_entrada DATETIME, dt_criacao DATETIME, lote VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), material_terceiro VARCHAR(200),
     fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), fabricacao DATETIME, validade DATETIME, fk_id_cor INT, fk_id_medida INT,
     fk_id_categoria INT, vlr_unitario DECIMAL(18,4));
 
@@ -26,8 +26,8 @@ WITH mov AS (
       AND (IFNULL(@fk_id_cor, 0) = 0 OR e.fk_id_cor = @fk_id_cor)
       AND (IFNULL(@fk_id_medida, 0) = 0 OR e.fk_id_medida = @fk_id_medida)
       AND (IFNULL(@fk_id_categoria, 0) = 0 OR e.fk_id_categoria = @fk_id_categoria)
-      AND (@dtEntradaIni IS NULL OR date(e.dt_entrada) >= date(to_date(@dtEntradaIni)))
-      AND (@dtEntradaFim IS NULL OR date(e.dt_entrada) <= date(to_date(@dtEntradaFim)))
+      AND (@dtEntradaIni IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) >= date(to_date(@dtEntradaIni)))
+      AND (@dtEntradaFim IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) <= date(to_date(@dtEntradaFim)))
       AND (@dtFabricacaoIni IS NULL OR date(e.fabricacao) >= date(to_date(@dtFabricacaoIni)))
       AND (@dtFabricacaoFim IS NULL OR date(e.fabricacao) <= date(to_date(@dtFabricacaoFim)))
       AND (@dtValidGarantIni IS NULL OR date(e.validade) >= date(to_date(@dtValidGarantIni)))

@@ -7,20 +7,20 @@ CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), est_minimo DECIMAL(18,2), est_seguranca DECIMAL(18,2),
     local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
-    material_terceiro VARCHAR(200), tipo_material_terceiro VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), dt_entrada DATETIME,
+    material_terceiro VARCHAR(200), tipo_material_terceiro VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), dt_entrada DATETIME, dt_criacao DATETIME,
     vlr_unitario DECIMAL(18,4), lote VARCHAR(200));
 CREATE TABLE IF NOT EXISTS FORNECEDOR (cod_forn INT, nome_fant_forn VARCHAR(200), razao_soc_forn VARCHAR(200), cnpj_forn VARCHAR(200));
 
 WITH mov AS (
     SELECT e.fk_seq_cod_produto AS seq, e.fk_cod_forn AS forn,
            SUM(CASE WHEN e.entrada_saida = 'E' THEN e.qtde WHEN e.entrada_saida = 'S' THEN -e.qtde ELSE 0 END) AS saldo,
-           MAX(e.nf_recebida) AS nf_recebida, MAX(e.dt_entrada) AS dt_entrada, MAX(e.tipo_material_terceiro) AS tipo_material_terceiro,
+           MAX(e.nf_recebida) AS nf_recebida, MAX(IFNULL(e.dt_entrada, e.dt_criacao)) AS dt_entrada, MAX(e.tipo_material_terceiro) AS tipo_material_terceiro,
            MAX(e.vlr_unitario) AS vlr_unitario
     FROM ESTOQUE e
     WHERE e.fk_cod_emp = @fk_cod_emp AND IFNULL(e.material_terceiro, 'N') = 'S'
       AND (IFNULL(@fk_cod_forn, 0) = 0 OR e.fk_cod_forn = @fk_cod_forn)
-      AND (@dtEntradaIni IS NULL OR date(e.dt_entrada) >= date(to_date(@dtEntradaIni)))
-      AND (@dtEntradaFim IS NULL OR date(e.dt_entrada) <= date(to_date(@dtEntradaFim)))
+      AND (@dtEntradaIni IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) >= date(to_date(@dtEntradaIni)))
+      AND (@dtEntradaFim IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) <= date(to_date(@dtEntradaFim)))
     GROUP BY e.fk_seq_cod_produto, e.fk_cod_forn
 )
 SELECT p.seq_cod_produto, p.cod_produto, p.nome_grupo AS nome_produto, p.nome_tecnico, p.fk_cod_unidade, p.fk_cod_grupo, p.est_minimo,

@@ -6,7 +6,7 @@
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), fk_cod_emp INT);
 CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto INT, tp_movimento VARCHAR(200), qtde DECIMAL(18,4),
     entrada_saida VARCHAR(200), lote VARCHAR(200), validade DATETIME, fabricacao DATETIME, fk_cod_forn INT, nf_recebida VARCHAR(200),
-    emissao_nf_recebida DATETIME, dt_entrada DATETIME, fk_id_receb INT, pk_numr_pedido INT, fk_cod_clie INT, fk_id_requisicao INT,
+    emissao_nf_recebida DATETIME, dt_entrada DATETIME, dt_criacao DATETIME, fk_id_receb INT, pk_numr_pedido INT, fk_cod_clie INT, fk_id_requisicao INT,
     vlr_unitario DECIMAL(18,4), fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), criado_por VARCHAR(200), fk_id_contrato INT);
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, fk_cod_emp INT, nf INT, emissao_nf DATETIME, fk_cod_forn INT);
 CREATE TABLE IF NOT EXISTS FORNECEDOR (cod_forn INT, nome_fant_forn VARCHAR(200), razao_soc_forn VARCHAR(200), cnpj_forn VARCHAR(200));
@@ -20,7 +20,7 @@ WITH mov AS (
     FROM ESTOQUE e LEFT JOIN RECEBTO_MERC r ON r.id = e.fk_id_receb AND r.fk_cod_emp = e.fk_cod_emp
     WHERE e.fk_cod_emp = @fk_cod_emp
 )
-SELECT m.id, m.dt_entrada, p.seq_cod_produto, p.cod_produto, p.nome_grupo AS nome_produto, m.tp_movimento, m.entrada_saida, m.qtde,
+SELECT m.id, IFNULL(m.dt_entrada, m.dt_criacao) AS dt_entrada, p.seq_cod_produto, p.cod_produto, p.nome_grupo AS nome_produto, m.tp_movimento, m.entrada_saida, m.qtde,
        m.vlr_unitario, m.lote, m.fabricacao, m.validade, m.rastro_nf AS nf_recebida, m.rastro_emissao AS emissao_nf_recebida, m.fk_id_receb,
        m.rastro_forn AS fk_cod_forn, f.nome_fant_forn, f.razao_soc_forn, f.cnpj_forn,
        m.pk_numr_pedido, m.rastro_clie AS fk_cod_clie, c.nome_fant_clie, c.cpf_cnpj_clie, m.fk_id_requisicao, m.fk_cod_cc, m.criado_por
@@ -35,8 +35,8 @@ WHERE (IFNULL(@fk_seq_cod_produto, 0) = 0 OR m.fk_seq_cod_produto = @fk_seq_cod_
   AND (IFNULL(@tp_movimento, '') = '' OR m.tp_movimento = @tp_movimento)
   AND (IFNULL(@fk_cod_centro_custo, '') IN ('', '0') OR m.fk_cod_cc = @fk_cod_centro_custo)
   AND (IFNULL(@fk_cod_sub_centro_custo, '') IN ('', '0') OR m.fk_sub_cod_cc = @fk_cod_sub_centro_custo)
-  AND (@dtEntradaIni IS NULL OR date(m.dt_entrada) >= date(to_date(@dtEntradaIni)))
-  AND (@dtEntradaFim IS NULL OR date(m.dt_entrada) <= date(to_date(@dtEntradaFim)))
+  AND (@dtEntradaIni IS NULL OR date(IFNULL(m.dt_entrada, m.dt_criacao)) >= date(to_date(@dtEntradaIni)))
+  AND (@dtEntradaFim IS NULL OR date(IFNULL(m.dt_entrada, m.dt_criacao)) <= date(to_date(@dtEntradaFim)))
   AND (@dtValidadeIni IS NULL OR date(m.validade) >= date(to_date(@dtValidadeIni)))
   AND (@dtValidadeFim IS NULL OR date(m.validade) <= date(to_date(@dtValidadeFim)))
-ORDER BY m.dt_entrada, m.id;
+ORDER BY IFNULL(m.dt_entrada, m.dt_criacao), m.id;

@@ -5,7 +5,7 @@
 CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR(200), nome_tecnico VARCHAR(200), seq_cod_produto INT,
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), ncm VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
-    material_terceiro VARCHAR(200), vlr_unitario DECIMAL(18,4), dt_entrada DATETIME, fk_id_agrup_estoque INT);
+    material_terceiro VARCHAR(200), vlr_unitario DECIMAL(18,4), dt_entrada DATETIME, dt_criacao DATETIME, fk_id_agrup_estoque INT);
 CREATE TABLE IF NOT EXISTS GRUPO_PRODUTO (cod_grupo VARCHAR(200), nome_grupo VARCHAR(200));
 
 WITH mov AS (
@@ -15,7 +15,7 @@ WITH mov AS (
            SUM(CASE WHEN e.entrada_saida = 'E' THEN e.qtde ELSE 0 END) AS qtde_entradas
     FROM ESTOQUE e
     WHERE e.fk_cod_emp = @fk_cod_emp AND IFNULL(e.material_terceiro, 'N') <> 'S'
-      AND (@data_fim IS NULL OR date(e.dt_entrada) <= date(to_date(@data_fim)))
+      AND (@data_fim IS NULL OR date(IFNULL(e.dt_entrada, e.dt_criacao)) <= date(to_date(@data_fim)))
       AND (IFNULL(@fk_id_agrup_estoque, 0) = 0 OR e.fk_id_agrup_estoque = @fk_id_agrup_estoque)
     GROUP BY e.fk_seq_cod_produto
 )
