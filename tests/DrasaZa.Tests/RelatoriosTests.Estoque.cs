@@ -235,5 +235,25 @@ namespace DrasaZa.Tests
                 Assert.All(linhas, r => Assert.Equal("Cadastrado", r["desc_status"].ToString()));
             }
         }
+
+        [Fact]
+        public void PrecoDeProdutoListsThePricesOfTheProductsNamedAndLeavesTheInactiveOnesOut()
+        {
+            string nome = global::DrasaZa.Tests.Dados.CodigoEstoque("PRECIFICADO ");
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " A", 12.5);
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " B", 3);
+            var inativo = global::DrasaZa.Tests.Dados.ProdutoEstoque(nome + " C", 9);
+            inativo.desativado = "S";
+            inativo.flag_inclusao = "N";
+            ProdutoFacade.Instance.SalvarProduto(inativo);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaListaPrecos>(1))
+            {
+                tela.Digitar("txtDescricao", nome);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "dsRelListaPreco_PR_REL_PRODUTO");
+                Assert.Equal(new[] { a.cod_produto, b.cod_produto }, linhas.Select(r => r["cod_produto"].ToString()).ToArray());
+                Assert.Equal(new[] { 12.5m, 3m }, linhas.Select(r => Convert.ToDecimal(r["preco_venda"])).ToArray());
+            }
+        }
 }
 }
