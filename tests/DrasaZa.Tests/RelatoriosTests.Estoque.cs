@@ -255,5 +255,30 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 12.5m, 3m }, linhas.Select(r => Convert.ToDecimal(r["preco_venda"])).ToArray());
             }
         }
+
+        [Fact]
+        public void KardexListsTheProductionStepsOfTheOrderAsked()
+        {
+            var a = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("PRODUZIDO A "));
+            var b = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("PRODUZIDO B "));
+            string Ordem(params (Produto p, double q)[] itens) => OrdemProducaoFacade.Instance.SalvarOrdemProducao(new OrdemProducao
+            {
+                fk_cod_emp = 1, dt_criacao = DateTime.Now, criado_por = "admin", flag_inclusao = "S", lote = "OP-LOTE",
+                relacao_fk_seq_cod_produto = string.Join("|", itens.Select(x => x.p.seq_cod_produto.ToString())),
+                relacao_qtde = string.Join("|", itens.Select(x => x.q.ToString(System.Globalization.CultureInfo.InvariantCulture))),
+                relacao_status_item = string.Join("|", itens.Select(x => "1"))
+            });
+            string op = Ordem((a, 10), (b, 4));
+            Ordem((a, 1));
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelOrdemProducaoKardex>(1, "ADMINISTRADOR"))
+            {
+                tela.Digitar("txtNumrOp", op);
+                tela.Clicar("btnGerarRelatorio");
+                var linhas = LinhasEstoque(tela, "DataSet1");
+                Assert.Equal(new[] { a.cod_produto + ":10", b.cod_produto + ":4" },
+                    linhas.Select(r => r["cod_produto"] + ":" + Convert.ToDecimal(r["qtde_produzir"])).ToArray());
+                Assert.All(linhas, r => Assert.Equal(op, r["numr_op"].ToString()));
+            }
+        }
 }
 }
