@@ -7,7 +7,7 @@
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL (nf INT, fk_cod_emp INT, fk_cod_clie INT, status CHAR, serie_nf VARCHAR(10), dt_criacao DATETIME);
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL_ITEM (nf INT, fk_cod_emp INT, item INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), cod_cfop VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), perc_icems DECIMAL(18,2), vlr_icms DECIMAL(18,2), BaseIPI DECIMAL(18,2), perc_ipi DECIMAL(18,2), vlr_ipi DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, nf VARCHAR(20), fk_cod_forn INT, fk_cod_emp INT, dt_entrada DATETIME, emissao_nf DATETIME, status CHAR);
-CREATE TABLE IF NOT EXISTS RECEBTO_MERC_ITENS (fk_id_receb INT, item INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), total_prod DECIMAL(18,2), cod_cfop VARCHAR(10), cod_cfop_entrada VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), perc_icms DECIMAL(18,2), vlr_icms DECIMAL(18,2), base_ipi DECIMAL(18,2), perc_ipi DECIMAL(18,2), vlr_ipi DECIMAL(18,2));
+CREATE TABLE IF NOT EXISTS RECEBTO_MERC_ITENS (fk_id_receb INT, item INT, fk_cod_tipo INT, fk_cod_tipo_entrada INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), total_prod DECIMAL(18,2), cod_cfop VARCHAR(10), cod_cfop_entrada VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), perc_icms DECIMAL(18,2), vlr_icms DECIMAL(18,2), base_ipi DECIMAL(18,2), perc_ipi DECIMAL(18,2), vlr_ipi DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(20));
 CREATE TABLE IF NOT EXISTS FORNECEDOR (cod_forn INT, nome_fant_forn VARCHAR(200), razao_soc_forn VARCHAR(200), cnpj_forn VARCHAR(20));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(10), dsc_cfop VARCHAR(200));
@@ -26,7 +26,7 @@ WITH docs AS (
     UNION ALL
     SELECT 'E', 'Entrada', CAST(r.nf AS TEXT), NULL, to_date(r.dt_entrada),
            r.fk_cod_forn, COALESCE(f.razao_soc_forn, f.nome_fant_forn), f.cnpj_forn,
-           CAST(COALESCE(NULLIF(TRIM(i.cod_cfop_entrada), ''), i.cod_cfop) AS TEXT),
+           CAST(COALESCE((SELECT c.cod_cfop FROM CFOP c WHERE c.cod_tipo = COALESCE(NULLIF(i.fk_cod_tipo_entrada, 0), i.fk_cod_tipo)), NULLIF(TRIM(i.cod_cfop_entrada), ''), i.cod_cfop) AS TEXT),
            COALESCE(i.total_prod, COALESCE(i.qtde, 0) * COALESCE(i.unitario, 0)) - COALESCE(i.desconto, 0),
            COALESCE(i.base_icms, 0), COALESCE(i.perc_icms, 0), COALESCE(i.vlr_icms, 0),
            COALESCE(i.base_ipi, 0), COALESCE(i.perc_ipi, 0), COALESCE(i.vlr_ipi, 0)

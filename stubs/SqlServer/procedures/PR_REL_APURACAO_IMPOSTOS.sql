@@ -5,7 +5,7 @@
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL (nf INT, fk_cod_emp INT, fk_cod_clie INT, status CHAR, serie_nf VARCHAR(10), dt_criacao DATETIME);
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL_ITEM (nf INT, fk_cod_emp INT, item INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), cod_cfop VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), vlr_icms DECIMAL(18,2), base_icms_st DECIMAL(18,2), vlr_icms_st DECIMAL(18,2), BaseIPI DECIMAL(18,2), vlr_ipi DECIMAL(18,2), VlrPis DECIMAL(18,2), VlrCofins DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, nf VARCHAR(20), fk_cod_forn INT, fk_cod_emp INT, dt_entrada DATETIME, status CHAR);
-CREATE TABLE IF NOT EXISTS RECEBTO_MERC_ITENS (fk_id_receb INT, item INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), total_prod DECIMAL(18,2), cod_cfop VARCHAR(10), cod_cfop_entrada VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), vlr_icms DECIMAL(18,2), base_icms_st DECIMAL(18,2), vlr_icms_st DECIMAL(18,2), base_ipi DECIMAL(18,2), vlr_ipi DECIMAL(18,2), vlr_pis DECIMAL(18,2), vlr_cofins DECIMAL(18,2));
+CREATE TABLE IF NOT EXISTS RECEBTO_MERC_ITENS (fk_id_receb INT, item INT, fk_cod_tipo INT, fk_cod_tipo_entrada INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), total_prod DECIMAL(18,2), cod_cfop VARCHAR(10), cod_cfop_entrada VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), vlr_icms DECIMAL(18,2), base_icms_st DECIMAL(18,2), vlr_icms_st DECIMAL(18,2), base_ipi DECIMAL(18,2), vlr_ipi DECIMAL(18,2), vlr_pis DECIMAL(18,2), vlr_cofins DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(10), dsc_cfop VARCHAR(200));
 
 WITH itens AS (
@@ -16,7 +16,7 @@ WITH itens AS (
     FROM NOTA_FISCAL n JOIN NOTA_FISCAL_ITEM i ON CAST(i.nf AS TEXT) = CAST(n.nf AS TEXT) AND i.fk_cod_emp = n.fk_cod_emp
     WHERE n.fk_cod_emp = @fk_cod_emp
     UNION ALL
-    SELECT 'E', 'Entrada', 'E' || r.id, to_date(r.dt_entrada), CAST(COALESCE(NULLIF(TRIM(i.cod_cfop_entrada), ''), i.cod_cfop) AS TEXT),
+    SELECT 'E', 'Entrada', 'E' || r.id, to_date(r.dt_entrada), CAST(COALESCE((SELECT c.cod_cfop FROM CFOP c WHERE c.cod_tipo = COALESCE(NULLIF(i.fk_cod_tipo_entrada, 0), i.fk_cod_tipo)), NULLIF(TRIM(i.cod_cfop_entrada), ''), i.cod_cfop) AS TEXT),
            COALESCE(i.total_prod, COALESCE(i.qtde, 0) * COALESCE(i.unitario, 0)) - COALESCE(i.desconto, 0),
            COALESCE(i.base_icms, 0), COALESCE(i.vlr_icms, 0), COALESCE(i.base_icms_st, 0), COALESCE(i.vlr_icms_st, 0),
            COALESCE(i.base_ipi, 0), COALESCE(i.vlr_ipi, 0), COALESCE(i.vlr_pis, 0), COALESCE(i.vlr_cofins, 0)
