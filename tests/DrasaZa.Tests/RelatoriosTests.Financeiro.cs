@@ -25,22 +25,22 @@ namespace DrasaZa.Tests
             public Movimento(int mes)
             {
                 Ano = AnoDoTeste; Mes = mes;
-                NomeBanco = Dados.Fin("Banco Fluxo");
-                Banco = Dados.Banco(NomeBanco, "77" + mes, "88" + mes);
-                ReceitaN1 = Dados.TipoDocumento(Dados.Fin("Receitas"), "1");
-                Receita = Dados.TipoDocumento(Dados.Fin("Servicos"), "1", ReceitaN1);
-                DespesaN1 = Dados.TipoDocumento(Dados.Fin("Despesas"), "2");
-                Despesa = Dados.TipoDocumento(Dados.Fin("Energia"), "2", DespesaN1);
-                int cliente = Dados.Cliente(Dados.Fin("Cliente Fluxo"));
-                CR = Dados.Fin("FCR").Replace(" ", "");
-                Dados.TituloReceber(CR, cliente, Receita, Dia(5), 100);
-                CRPago = Dados.Fin("FCRP").Replace(" ", "");
-                int id = Dados.TituloReceber(CRPago, cliente, Receita, Dia(2), 70);
-                Dados.Receber(CRPago, id, 1, 70, Dia(6), Banco);
-                CP = Dados.Fin("FCP").Replace(" ", "");
-                Dados.TituloPagar(CP, Dados.Fornecedor(Dados.Fin("Fornecedor Fluxo")), Despesa, Dia(5), 40);
-                Dados.Lancamento(Banco, Dia(6), "E", 30, Receita, Dados.Fin("Deposito"));
-                Dados.Lancamento(Banco, Dia(7), "S", 20, Despesa, Dados.Fin("Tarifa"));
+                NomeBanco = DrasaZa.Tests.Dados.Fin("Banco Fluxo");
+                Banco = DrasaZa.Tests.Dados.Banco(NomeBanco, "77" + mes, "88" + mes);
+                ReceitaN1 = DrasaZa.Tests.Dados.TipoDocumento(DrasaZa.Tests.Dados.Fin("Receitas"), "1");
+                Receita = DrasaZa.Tests.Dados.TipoDocumento(DrasaZa.Tests.Dados.Fin("Servicos"), "1", ReceitaN1);
+                DespesaN1 = DrasaZa.Tests.Dados.TipoDocumento(DrasaZa.Tests.Dados.Fin("Despesas"), "2");
+                Despesa = DrasaZa.Tests.Dados.TipoDocumento(DrasaZa.Tests.Dados.Fin("Energia"), "2", DespesaN1);
+                int cliente = DrasaZa.Tests.Dados.Cliente(DrasaZa.Tests.Dados.Fin("Cliente Fluxo"));
+                CR = DrasaZa.Tests.Dados.Fin("FCR").Replace(" ", "");
+                DrasaZa.Tests.Dados.TituloReceber(CR, cliente, Receita, Dia(5), 100);
+                CRPago = DrasaZa.Tests.Dados.Fin("FCRP").Replace(" ", "");
+                int id = DrasaZa.Tests.Dados.TituloReceber(CRPago, cliente, Receita, Dia(2), 70);
+                DrasaZa.Tests.Dados.Receber(CRPago, id, 1, 70, Dia(6), Banco);
+                CP = DrasaZa.Tests.Dados.Fin("FCP").Replace(" ", "");
+                DrasaZa.Tests.Dados.TituloPagar(CP, DrasaZa.Tests.Dados.Fornecedor(DrasaZa.Tests.Dados.Fin("Fornecedor Fluxo")), Despesa, Dia(5), 40);
+                DrasaZa.Tests.Dados.Lancamento(Banco, Dia(6), "E", 30, Receita, DrasaZa.Tests.Dados.Fin("Deposito"));
+                DrasaZa.Tests.Dados.Lancamento(Banco, Dia(7), "S", 20, Despesa, DrasaZa.Tests.Dados.Fin("Tarifa"));
             }
         }
 
@@ -103,7 +103,7 @@ namespace DrasaZa.Tests
         public void MovimentacaoBancariaShowsTheMonthOnTheBankWithItsBalance()
         {
             var m = new Movimento(3);
-            Dados.Lancamento(m.Banco, m.Dia(1).AddYears(-1), "E", 500, m.Receita, Dados.Fin("Saldo anterior"));
+            DrasaZa.Tests.Dados.Lancamento(m.Banco, m.Dia(1).AddYears(-1), "E", 500, m.Receita, DrasaZa.Tests.Dados.Fin("Saldo anterior"));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelMovimentacaoBancaria>(1))
             {
                 tela.Executar(() => tela.Campo<DateTimePicker>("dtpReferencia").Value = m.Dia(15));
@@ -176,9 +176,9 @@ namespace DrasaZa.Tests
         public void ContaCorrenteListsTheEntriesOfTheBanksTicked()
         {
             var m = new Movimento(6);
-            string outro = Dados.Fin("Outro Banco");
-            int bancoOutro = Dados.Banco(outro, "1", "2");
-            Dados.Lancamento(bancoOutro, m.Dia(8), "E", 999, m.Receita, Dados.Fin("Outro"));
+            string outro = DrasaZa.Tests.Dados.Fin("Outro Banco");
+            int bancoOutro = DrasaZa.Tests.Dados.Banco(outro, "1", "2");
+            DrasaZa.Tests.Dados.Lancamento(bancoOutro, m.Dia(8), "E", 999, m.Receita, DrasaZa.Tests.Dados.Fin("Outro"));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelContaCorrente>(1, VendaBalcao.frmConsultaRelContaCorrente.Modelo.Modelo_1))
             {
                 tela.Executar(() =>
@@ -202,10 +202,10 @@ namespace DrasaZa.Tests
         [Fact]
         public void ContasAPagarFiltersByDueAndPaymentDates()
         {
-            int fornecedor = Dados.Fornecedor(Dados.Fin("Fornecedor Relatorio"));
-            string numr = Dados.Fin("RCP").Replace(" ", "");
-            int id = Dados.TituloPagar(numr, fornecedor, null, new DateTime(2040, 7, 10), 150, 250);
-            Dados.Pagar(numr, id, 1, 150, new DateTime(2040, 7, 12));
+            int fornecedor = DrasaZa.Tests.Dados.Fornecedor(DrasaZa.Tests.Dados.Fin("Fornecedor Relatorio"));
+            string numr = DrasaZa.Tests.Dados.Fin("RCP").Replace(" ", "");
+            int id = DrasaZa.Tests.Dados.TituloPagar(numr, fornecedor, null, new DateTime(2040, 7, 10), 150, 250);
+            DrasaZa.Tests.Dados.Pagar(numr, id, 1, 150, new DateTime(2040, 7, 12));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelContasPagar>(1))
             {
                 tela.Digitar("txtVenctoIni", "01/07/2040");
@@ -230,10 +230,10 @@ namespace DrasaZa.Tests
         [Fact]
         public void ContasAReceberListsTheTitlesOfTheFilters()
         {
-            int cliente = Dados.Cliente(Dados.Fin("Cliente Relatorio"));
-            string numr = Dados.Fin("RCR").Replace(" ", "");
-            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2040, 9, 10), 120, 180);
-            Dados.Receber(numr, id, 1, 120, new DateTime(2040, 9, 11));
+            int cliente = DrasaZa.Tests.Dados.Cliente(DrasaZa.Tests.Dados.Fin("Cliente Relatorio"));
+            string numr = DrasaZa.Tests.Dados.Fin("RCR").Replace(" ", "");
+            int id = DrasaZa.Tests.Dados.TituloReceber(numr, cliente, null, new DateTime(2040, 9, 10), 120, 180);
+            DrasaZa.Tests.Dados.Receber(numr, id, 1, 120, new DateTime(2040, 9, 11));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelContasReceber>(1))
             {
                 tela.Digitar("tituloTextBox", numr);
@@ -253,11 +253,11 @@ namespace DrasaZa.Tests
         [Fact]
         public void ChequesVinculadosListsTheChequesTiedToTitles()
         {
-            string titular = Dados.Fin("Titular Vinculo");
+            string titular = DrasaZa.Tests.Dados.Fin("Titular Vinculo");
             int grupo = int.Parse(ChequeGrupoFacade.Instance.SalvarBanco(new ChequeGrupo { valorChequeGrupo = 50, saldoChequeGrupo = 0 }));
-            int cliente = Dados.Cliente(Dados.Fin("Cliente Vinculo"));
-            string numr = Dados.Fin("VCR").Replace(" ", "");
-            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2040, 10, 1), 50);
+            int cliente = DrasaZa.Tests.Dados.Cliente(DrasaZa.Tests.Dados.Fin("Cliente Vinculo"));
+            string numr = DrasaZa.Tests.Dados.Fin("VCR").Replace(" ", "");
+            int id = DrasaZa.Tests.Dados.TituloReceber(numr, cliente, null, new DateTime(2040, 10, 1), 50);
             ChequeGrupoTituloFacade.Instance.SalvarBanco(new ChequeGrupoTitulo { fk_cheque_grupo = grupo, fk_cod_emp = 1, id_cta_receber = id, cod_dupl_rec = 1 });
             foreach (var c in new[] { Tuple.Create("111", grupo), Tuple.Create("222", 0) })
                 ChequeFacade.Instance.SalvarCheque(new Cheque
