@@ -799,7 +799,7 @@ namespace VendaBalcao
 							item.Cells["pode_gerar_pedido"].Value = "N";
 							item.Cells["qtde_para_pedido"].Style.BackColor = System.Drawing.Color.White;
 
-							item.Cells["gerar_pedido"] = cellTextEmpty;
+							TrocarCelula(item, "gerar_pedido", cellTextEmpty);
 							item.Cells["gerar_pedido"].ReadOnly = true;
 
 							//calcular se pode gerar op
@@ -815,7 +815,7 @@ namespace VendaBalcao
                                     double.Parse(item.Cells["qtde_op"].Value.ToString());
 								item.Cells["qtde_op"].ReadOnly = false;
 
-								item.Cells["gerar_op"] = cellCheckBoxOP;
+								TrocarCelula(item, "gerar_op", cellCheckBoxOP);
 								item.Cells["gerar_op"].ReadOnly = false;
 							}
 							else
@@ -824,7 +824,7 @@ namespace VendaBalcao
 								item.Cells["qtde_op"].Value = "";
 								item.Cells["qtde_op"].ReadOnly = true;
 
-								item.Cells["gerar_op"] = celTextEmptyOP;
+								TrocarCelula(item, "gerar_op", celTextEmptyOP);
 								item.Cells["gerar_op"].ReadOnly = true;
 							}
 						}
@@ -833,14 +833,14 @@ namespace VendaBalcao
 							item.Cells["pode_gerar_pedido"].Value = "N";
 							item.Cells["qtde_para_pedido"].Style.BackColor = System.Drawing.Color.Salmon;
 
-							item.Cells["gerar_pedido"] = cellTextEmpty;
+							TrocarCelula(item, "gerar_pedido", cellTextEmpty);
 							item.Cells["gerar_pedido"].ReadOnly = true;
 
 							item.Cells["qtde_op"].Style.BackColor = System.Drawing.Color.White;
 							item.Cells["qtde_op"].Value = "";
 							item.Cells["qtde_op"].ReadOnly = true;
 
-							item.Cells["gerar_op"] = celTextEmptyOP;
+							TrocarCelula(item, "gerar_op", celTextEmptyOP);
 							item.Cells["gerar_op"].ReadOnly = true;
 						}
 						else if (vCalculoParaPedido > vQtdeDisponivel)
@@ -848,14 +848,14 @@ namespace VendaBalcao
 							item.Cells["pode_gerar_pedido"].Value = "N";
 							item.Cells["qtde_para_pedido"].Style.BackColor = System.Drawing.Color.Salmon;
 
-							item.Cells["gerar_pedido"] = cellTextEmpty;
+							TrocarCelula(item, "gerar_pedido", cellTextEmpty);
 							item.Cells["gerar_pedido"].ReadOnly = true;
 
 							item.Cells["qtde_op"].Style.BackColor = System.Drawing.Color.White;
 							item.Cells["qtde_op"].Value = "";
 							item.Cells["qtde_op"].ReadOnly = true;
 
-							item.Cells["gerar_op"] = celTextEmptyOP;
+							TrocarCelula(item, "gerar_op", celTextEmptyOP);
 							item.Cells["gerar_op"].ReadOnly = true;
 						}
 						else
@@ -871,7 +871,7 @@ namespace VendaBalcao
 								item.Cells["gerar_pedido"].Value.ToString()
 							);
 
-							item.Cells["gerar_pedido"] = cellCheckBox;
+							TrocarCelula(item, "gerar_pedido", cellCheckBox);
 							item.Cells["gerar_pedido"].ReadOnly = false;
 
 							//calcular se pode gerar op
@@ -885,7 +885,7 @@ namespace VendaBalcao
                                     double.Parse(item.Cells["qtde_op"].Value.ToString());
 								item.Cells["qtde_op"].ReadOnly = false;
 
-								item.Cells["gerar_op"] = cellCheckBoxOP;
+								TrocarCelula(item, "gerar_op", cellCheckBoxOP);
 								item.Cells["gerar_op"].ReadOnly = false;
 							}
 							else
@@ -894,7 +894,7 @@ namespace VendaBalcao
 								item.Cells["qtde_op"].Value = "";
 								item.Cells["qtde_op"].ReadOnly = true;
 
-								item.Cells["gerar_op"] = celTextEmptyOP;
+								TrocarCelula(item, "gerar_op", celTextEmptyOP);
 								item.Cells["gerar_op"].ReadOnly = true;
 							}
 						}
@@ -912,7 +912,7 @@ namespace VendaBalcao
 								item.Cells["gerar_pedido"].Value.ToString()
 							);
 
-						item.Cells["gerar_pedido"] = cellCheckBox;
+						TrocarCelula(item, "gerar_pedido", cellCheckBox);
 						item.Cells["gerar_pedido"].ReadOnly = false;
 
 						//calcular se pode gerar op
@@ -926,7 +926,7 @@ namespace VendaBalcao
                                 double.Parse(item.Cells["qtde_op"].Value.ToString());
 							item.Cells["qtde_op"].ReadOnly = false;
 
-							item.Cells["gerar_op"] = cellCheckBoxOP;
+							TrocarCelula(item, "gerar_op", cellCheckBoxOP);
 							item.Cells["gerar_op"].ReadOnly = false;
 						}
 						else
@@ -935,7 +935,7 @@ namespace VendaBalcao
 							item.Cells["qtde_op"].Value = "";
 							item.Cells["qtde_op"].ReadOnly = true;
 
-							item.Cells["gerar_op"] = celTextEmptyOP;
+							TrocarCelula(item, "gerar_op", celTextEmptyOP);
 							item.Cells["gerar_op"].ReadOnly = true;
 						}
 					}
@@ -951,6 +951,19 @@ namespace VendaBalcao
 						MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Puts a new cell in the row's column. Mono's cell collection inserts the cell given to its
+		/// indexer instead of replacing the one there, pushing that one and the following cells one
+		/// column along; the pushed cell is taken out so every later column keeps its own cell.
+		/// </summary>
+		private static void TrocarCelula(DataGridViewRow row, string sColuna, DataGridViewCell cell)
+		{
+			int i = row.DataGridView.Columns[sColuna].Index;
+			row.Cells[i] = cell;
+			if (row.Cells.Count > row.DataGridView.Columns.Count)
+				row.Cells.RemoveAt(i + 1);
 		}
 
 		/// <summary>

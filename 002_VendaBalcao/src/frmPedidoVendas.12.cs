@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -183,11 +183,14 @@ namespace VendaBalcao
                 }
             }
 
-            // Only an open order can be changed; the effect button reverses an effected one.
+            // Only an open order can be changed; the effect button reverses an effected one. On a
+            // quote the same button turns it into an order, which its handler allows once the quote
+            // is effected (waiting to become an order).
             bool bAberto = status == (int)StatusVenda.Aberto;
             btnSalvar.Visible = bAberto;
             btnAdicionar.Visible = bAberto;
-            btnCancelarPedido.Visible = bAberto && txtDocumento.Text.Trim() != string.Empty;
+            btnCancelarPedido.Visible = txtDocumento.Text.Trim() != string.Empty && (_Tela == ConfigTelaFrmPedidoVendas.OrcamentoVendas
+                ? status == (int)Orcamento_Vendas.StatusOrcamento.Aguardando_Conversao_em_Pedido_de_Venda : bAberto);
             btnEfetivarPedido.Text = status == (int)StatusVenda.Efetivo && _Tela != ConfigTelaFrmPedidoVendas.OrcamentoVendas ? "Estornar" : "Efetivar";
         }
 
@@ -595,7 +598,8 @@ namespace VendaBalcao
                 lblCadastradoPor.Text = "Cadastrado por: " + pv.criado_por + " " + (pv.dt_criacao == null ? string.Empty : pv.dt_criacao.ToString());
                 lblAlteradoPor.Text = "Alterado por: " + pv.alterado_por + " " + (pv.dt_alteracao == null ? string.Empty : pv.dt_alteracao.ToString());
 
-                try { cboCondPagto.SelectedValue = pv.fk_cod_pgto; } catch { }
+                // The combo's values are the terms' cod_pgto as text, so the stored code is matched as text.
+                try { cboCondPagto.SelectedValue = Convert.ToString(pv.fk_cod_pgto); } catch { }
                 try { cboVendedor.SelectedValue = pv.fk_cod_vendedor; } catch { }
                 try { cboGerente.SelectedValue = pv.cod_gerente; } catch { }
                 try { cboVendedor3.SelectedValue = pv.fk_cod_vendedor3; } catch { }
