@@ -55,6 +55,10 @@ namespace DrasaZa.Tests
             return tela;
         }
 
+        /// <summary>Drives a dialog the last action opened (from AoAbrirDialogo): the message boxes and dialogs of its own
+        /// actions are answered and kept as a screen's are (its own watch, for the nested modal loops).</summary>
+        public static Tela De(Form dialogo) => new Tela(dialogo);
+
         /// <summary>Runs an action of the screen; the message boxes it shows are answered and kept (Mensagens), the
         /// forms it opens are kept (Abertas).</summary>
         public Tela Executar(Action acao)
@@ -73,7 +77,8 @@ namespace DrasaZa.Tests
                     {
                         Mensagens.Add((string)f.GetType().GetField("msgbox_text", Todos).GetValue(f));
                         f.DialogResult = Respostas.Count > 0 ? Respostas.Dequeue() : DialogResult.OK;
-                        if (f.DialogResult == DialogResult.OK && f.AcceptButton == null && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
+                        // a box without an OK button is answered Yes (Mono's Yes/No box has its Yes button as AcceptButton)
+                        if (f.DialogResult == DialogResult.OK && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
                             f.DialogResult = DialogResult.Yes;
                     }
                     else

@@ -111,6 +111,6 @@ WHERE fk_cod_emp = @fk_cod_emp
         AND oi.qtde > IFNULL((SELECT SUM(it.qtde) FROM PEDIDO_ITENS_VENDAS it
                               JOIN PEDIDO_VENDAS pv ON pv.cod_pedido = it.cod_pedido AND pv.fk_cod_emp = it.fk_cod_emp
                               WHERE it.fk_cod_emp = oi.fk_cod_emp AND it.fk_cod_orcamento = oi.cod_orcamento
-                                AND it.fk_item_orcamento = oi.item_orcamento AND IFNULL(pv.status, 0) <> 3), 0));
+                                AND it.fk_item_orcamento = oi.item_orcamento AND CAST(IFNULL(pv.status, 0) AS INTEGER) <> 3), 0));
 
 SELECT cod_pedido FROM gera_pedido;

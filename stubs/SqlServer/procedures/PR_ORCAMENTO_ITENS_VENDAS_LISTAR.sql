@@ -39,7 +39,7 @@ LEFT JOIN CFOP f ON f.cod_tipo = i.fk_cod_cfop
 LEFT JOIN CLIENTE c ON c.cod_clie = o.fk_cod_clie
 LEFT JOIN (SELECT it.fk_cod_emp, it.fk_cod_orcamento, it.fk_item_orcamento, SUM(it.qtde) AS qtde_pedido
            FROM PEDIDO_ITENS_VENDAS it JOIN PEDIDO_VENDAS pv ON pv.cod_pedido = it.cod_pedido AND pv.fk_cod_emp = it.fk_cod_emp
-           WHERE IFNULL(pv.status, 0) <> 3
+           WHERE CAST(IFNULL(pv.status, 0) AS INTEGER) <> 3
            GROUP BY it.fk_cod_emp, it.fk_cod_orcamento, it.fk_item_orcamento) pe
        ON pe.fk_cod_emp = i.fk_cod_emp AND pe.fk_cod_orcamento = i.cod_orcamento AND pe.fk_item_orcamento = i.item_orcamento
 WHERE (@fk_cod_emp IS NULL OR i.fk_cod_emp = @fk_cod_emp)

@@ -1,4 +1,5 @@
--- Stand-in for SQL Server: the company's sales quotes (header) with their customer's name, tax id and state, the
+-- Stand-in for SQL Server: the company's sales quotes (header) with their customer's name, tax id and state (a pre-quote's
+-- own when its customer is not registered), the
 -- contact's, seller's and cost centres' names, filtered by what the quote screen, the quote list and the quote report
 -- send (code, seller, status, customer name/code/tax id/state, creation period, cost centres, customer's order number).
 CREATE TABLE IF NOT EXISTS ORCAMENTO_VENDAS (fk_cod_emp INT, cod_orcamento INT, fk_cod_clie INT, dt_validade DATETIME,
@@ -8,17 +9,18 @@ CREATE TABLE IF NOT EXISTS ORCAMENTO_VENDAS (fk_cod_emp INT, cod_orcamento INT, 
     total_orcamento FLOAT, total_prod FLOAT, consumidor_final VARCHAR(200), calcula_imposto VARCHAR(200),
     tipo_comissao VARCHAR(200), fk_cod_contato INT, observacao VARCHAR(200), fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200),
     numr_ped_compra VARCHAR(200), fk_id_lista_preco INT, resp_frete VARCHAR(200), despesa_compor_bc VARCHAR(200),
-    vlr_frete FLOAT, vlr_seguro FLOAT, outras_desp FLOAT, peso_bruto FLOAT, peso_liquido FLOAT, volume FLOAT);
+    vlr_frete FLOAT, vlr_seguro FLOAT, outras_desp FLOAT, peso_bruto FLOAT, peso_liquido FLOAT, volume FLOAT,
+    nome_fant_clie VARCHAR(200), fk_cpf_cnpj_clie VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200),
     cpf_cnpj_clie VARCHAR(200), uf_com VARCHAR(200), email VARCHAR(200), fk_cod_vendedor VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE_CONTATOS (fk_cod_clie INT, cod_contato INT, nome_contato VARCHAR(200));
 CREATE TABLE IF NOT EXISTS REPRESENTANTE (cod_vendedor INT, nome_vendedor VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CENTRO_CUSTO (cod_cc VARCHAR(200), nome_cc VARCHAR(200));
 CREATE TABLE IF NOT EXISTS SUB_CENTRO_CUSTO (fk_cod_cc VARCHAR(200), sub_cod_cc VARCHAR(200), nome_cc VARCHAR(200));
-SELECT o.fk_cod_emp, o.cod_orcamento, c.cpf_cnpj_clie AS fk_cpf_cnpj_clie, o.dt_validade, o.contato,
+SELECT o.fk_cod_emp, o.cod_orcamento, COALESCE(c.cpf_cnpj_clie, o.fk_cpf_cnpj_clie) AS fk_cpf_cnpj_clie, o.dt_validade, o.contato,
        COALESCE(NULLIF(o.email, ''), c.email) AS email, o.ddd, o.telefone, o.ddd_fax, o.fax, o.fk_cod_pgto, o.fk_cod_vendedor,
        o.cod_gerente, o.perc_comissao, o.tipo_frete, o.fk_cod_transp, o.status, o.dt_criacao, o.criado_por, o.dt_alteracao,
-       o.alterado_por, c.nome_fant_clie, c.razao_soc_clie, o.total_orcamento, o.fk_cod_clie, o.total_prod, o.consumidor_final,
+       o.alterado_por, COALESCE(c.nome_fant_clie, o.nome_fant_clie) AS nome_fant_clie, c.razao_soc_clie, o.total_orcamento, o.fk_cod_clie, o.total_prod, o.consumidor_final,
        o.calcula_imposto, c.uf_com AS uf, o.tipo_comissao, o.fk_cod_contato, ct.nome_contato, o.observacao, o.fk_cod_cc,
        o.fk_sub_cod_cc, o.numr_ped_compra, cc.nome_cc, sc.nome_cc AS nome_sub_cc, o.fk_id_lista_preco, o.resp_frete,
        o.despesa_compor_bc, o.vlr_frete, o.vlr_seguro, o.outras_desp, o.peso_bruto, o.peso_liquido, o.volume,
@@ -36,8 +38,8 @@ WHERE o.fk_cod_emp = @fk_cod_emp
   AND (IFNULL(@cod_gerente, 0) = 0 OR o.cod_gerente = @cod_gerente)
   AND (IFNULL(@status, 0) = 0 OR o.status = @status)
   AND (IFNULL(@fk_cod_clie, 0) = 0 OR o.fk_cod_clie = @fk_cod_clie)
-  AND (IFNULL(@nome_fant_clie, '') = '' OR c.nome_fant_clie LIKE '%' || @nome_fant_clie || '%' OR c.razao_soc_clie LIKE '%' || @nome_fant_clie || '%')
-  AND (IFNULL(@cpf_cnpj_clie, '') = '' OR c.cpf_cnpj_clie = @cpf_cnpj_clie)
+  AND (IFNULL(@nome_fant_clie, '') = '' OR COALESCE(c.nome_fant_clie, o.nome_fant_clie) LIKE '%' || @nome_fant_clie || '%' OR c.razao_soc_clie LIKE '%' || @nome_fant_clie || '%')
+  AND (IFNULL(@cpf_cnpj_clie, '') = '' OR COALESCE(c.cpf_cnpj_clie, o.fk_cpf_cnpj_clie) = @cpf_cnpj_clie)
   AND (IFNULL(@uf, '') = '' OR c.uf_com = @uf)
   AND (IFNULL(@fk_cod_cc, '') = '' OR o.fk_cod_cc = @fk_cod_cc)
   AND (IFNULL(@fk_sub_cod_cc, '') = '' OR o.fk_sub_cod_cc = @fk_sub_cod_cc)

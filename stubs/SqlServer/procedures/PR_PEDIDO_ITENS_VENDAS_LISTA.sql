@@ -1,12 +1,13 @@
 -- Stand-in for SQL Server: the items of sales orders (the rows PR_PEDIDO_VENDAS_SALVAR's lists saved, details.txt)
 -- with their product (name, unit, prices), their CFOP (the item keeps the CFOP's cod_tipo in fk_cod_cfop), the line
--- total, and their order's customer, payment term and carrier; filtered by order, customer, the order's emission
+-- total and taxes, and their order's customer, payment term, carrier and completeness mark; filtered by order, customer, the order's emission
 -- period and the weighing marks (controle_pesagem 'N': items not weighed yet).
 CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (fk_cod_emp INT, cod_pedido INT, item_pedido INT, fk_seq_cod_produto INT,
     qtde FLOAT, vlr_unitario FLOAT, fk_cod_cfop INT, perc_icms FLOAT, controle_pesagem VARCHAR(200),
-    controle_pesagem_fazenda VARCHAR(200), qtde_confronto FLOAT, desconto FLOAT, nome_produto VARCHAR(200));
+    controle_pesagem_fazenda VARCHAR(200), qtde_confronto FLOAT, desconto FLOAT, nome_produto VARCHAR(200), vlr_icms FLOAT, vlr_ipi FLOAT);
 CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido INT, fk_cod_clie INT, dt_emissao DATETIME,
-    fk_cod_pgto INT, fk_cod_transp INT, vlr_frete FLOAT, motorista_transp VARCHAR(200), fk_cod_cc VARCHAR(200));
+    fk_cod_pgto INT, fk_cod_transp INT, vlr_frete FLOAT, motorista_transp VARCHAR(200), fk_cod_cc VARCHAR(200),
+    completo VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), tipo_clie VARCHAR(200), uf_com VARCHAR(200),
     fk_cod_cida_comr VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda FLOAT,
@@ -22,6 +23,7 @@ SELECT i.*,
        f.cod_tipo, f.cod_tipo AS fk_cod_tipo, f.cod_cfop, f.dsc_cfop,
        i.perc_icms AS perc_icems,
        i.qtde * i.vlr_unitario AS total, i.qtde * i.vlr_unitario - IFNULL(i.desconto, 0) AS total_item,
+       i.vlr_icms AS total_icms, i.vlr_ipi AS total_ipi, pv.completo,
        c.cod_clie, c.nome_fant_clie, c.tipo_clie, c.uf_com AS UF, c.fk_cod_cida_comr AS cod_cida,
        cp.cod_pgto, cp.nome_pgto, t.cod_transp, t.nome_fant_transp, pv.motorista_transp, pv.vlr_frete
 FROM PEDIDO_ITENS_VENDAS i

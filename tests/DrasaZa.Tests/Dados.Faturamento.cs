@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using DrasaZa.business;
+using DrasaZa.controller;
+
+namespace DrasaZa.Tests
+{
+    // Data of the sales area (Faturamento): customers and products saved through the program's own facades, with codes
+    // that carry the area's prefix and a number of the run, so each test finds its own rows in the shared store.
+    static partial class Dados
+    {
+        static int _seqFat = Environment.TickCount & 0xFFFFF;
+
+        /// <summary>A code unique in the run, with the sales area's prefix.</summary>
+        public static string CodigoFat(string prefixo) => prefixo + (++_seqFat).ToString();
+
+        /// <summary>A customer of company 1 (as the customer screen saves one), read back with its code.</summary>
+        public static Cliente ClienteFat(string nome, string uf = "SP")
+        {
+            string cnpj = (DateTime.Now.Ticks % 100000000000000L).ToString("00000000000000");
+            var c = new Cliente
+            {
+                fk_cod_emp = 1, nome_fant_clie = nome, razao_soc_clie = nome + " LTDA", cpf_cnpj_clie = cnpj, tipo_clie = "J",
+                uf_com = uf, suframa = "N", email = "", email1 = "", endereco_entr = "", cep_entr = "", endereco_comr = "RUA A",
+                bairro_comr = "CENTRO", cep_comr = "01001000", ddd_comr = "11", telefone_comr = "33334444", desativado = "N",
+                limite_credito = 0
+            };
+            string r = ClienteFacade.Instance.SalvarCliente(c);
+            c.cod_clie = int.Parse(r);
+            return c;
+        }
+
+        /// <summary>A product of company 1 with its sale price and cost, read back with its sequence number.</summary>
+        public static Produto ProdutoFat(string nome, double preco, double custo = 0)
+        {
+            var p = new Produto
+            {
+                fk_cod_emp = 1, cod_produto = CodigoFat("FAT"), nome_grupo = nome, nome_tecnico = nome, preco_venda = preco,
+                vlr_custo_produto = custo, desativado = "N", fk_cod_unidade = "UN", sit_tributaria_ICMS = "00", percent_icms = 18
+            };
+            ProdutoFacade.Instance.SalvarProduto(p);
+            return ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = p.cod_produto }).Single();
+        }
+    
+
+        /// <summary>A payment term (Cadastros > Condição de Pagamento) with its installments' days and shares, read back by its name.</summary>
+        public static CondicaoPagamento CondicaoFat(string nome, string dias, string percentuais)
+        {
+            CondicaoPagamentoFacade.Instance.SalvarCondicaoPagamento(new CondicaoPagamento { nome_pgto = nome, criado_por = "admin", alterado_por = "admin", qtdParcelas = dias.Split('|').Length },
+                new CondicaoPagamentoItem { relacao_dias = dias, relacao_percentuais = percentuais });
+            return CondicaoPagamentoFacade.Instance.ListCondicaoPagamento(new CondicaoPagamento()).Last(c => c.nome_pgto == nome);
+        }
+
+        /// <summary>A CFOP (Cadastros > CFOP), read back with its cod_tipo, which the documents' items keep.</summary>
+        public static CFOP CfopFat(string codigo, string descricao)
+        {
+            var existente = CFOPFacade.Instance.ListCFOP(new CFOP { cod_cfop = codigo }).FirstOrDefault();
+            if (existente != null) return existente;
+            CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_cfop = codigo, dsc_cfop = descricao, gera_dupl = "S", gera_icms = "S", gera_ipi = "N" });
+            return CFOPFacade.Instance.ListCFOP(new CFOP { cod_cfop = codigo }).First();
+        }
+    }
+}

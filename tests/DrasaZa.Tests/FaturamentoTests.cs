@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using VendaBalcao;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Faturamento: the sales screens of the main menu's Faturamento entries (quotes, orders, production orders, order list,
+    // weighing, follow up), made as FrmPrincipal's handlers make them.
+    public class FaturamentoTests
+    {
+        static string Efetivar => Utilitario.Instance.PermissaoAcessoGetTipoPermissao(1, "admin", "frmPedidoVendas_Efetivar");
+
+        /// <summary>Faturamento > Orçamento de Vendas / Pedido de Vendas (admin: master user, company without weighing).</summary>
+        static Tela AbrirPedidoVendas(ConfigTelaFrmPedidoVendas tipo, int? codigo = null) =>
+            Tela.Abrir<frmPedidoVendas>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", codigo, "S", Efetivar, tipo, 2);
+
+        /// <summary>The customer typed by its tax id (Enter) and an item per product, typed by code, as a user adds them.</summary>
+        static void Preencher(Tela tela, Cliente cli, params (Produto p, string qtde)[] itens)
+        {
+            tela.Clicar("btnIncluir");
+            tela.Digitar("txtCnpjCpf", cli.cpf_cnpj_clie);
+            tela.Chamar("txtCnpjCpf_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            foreach (var (p, qtde) in itens)
+            {
+                tela.Digitar("txtCodProduto", p.cod_produto);
+                tela.Digitar("txtQtde", qtde);
+                tela.Digitar("txtCFOP", "5102");
+                tela.Clicar("btnAdicionar");
+            }
+        }
+
+        static int Documento(Tela tela) => int.Parse(tela.Campo<TextBox>("txtDocumento").Text);
+
+        static List<string> Produtos(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["cod_produto"].Value)).ToList();
+
+        [Fact]
+        public void OrcamentoDeVendasSalvoReabreComSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT ORC CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT ORC PARAFUSO", 10);
+            var p2 = Dados.ProdutoFat("FAT ORC PORCA", 2.5);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            Dados.CondicaoFat("FAT ORC 30/60", "30|60", "50|50");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                tela.Clicar("btnIncluir");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe o cliente!", tela.Mensagens);
+
+                Preencher(tela, cli);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe ao menos um item!", tela.Mensagens);
+
+                Preencher(tela, cli, (p1, "3"), (p2, "4"));
+                tela.Escolher("cboCondPagto", "FAT ORC 30/60");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                int orc = Documento(tela);
+
+                // the screen reloads the quote it saved: its items, their CFOP, the payment term and the total
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(grid));
+                Assert.Equal(new[] { "5102", "5102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cod_cfop"].Value));
+                Assert.Equal("FAT ORC 30/60", tela.Campo<ComboBox>("cboCondPagto").Text);
+                Assert.Equal("40,00", tela.Campo<Label>("lblTotalCupom").Text);
+
+                var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = orc }).Tables[0];
+                Assert.Equal(new[] { 3.0, 4.0 }, itens.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["qtde"])));
+                Assert.Equal("FAT ORC CLIENTE", itens.Rows[0]["nome_fant_clie"]);
+            }
+        }
+
+        [Fact]
+        public void OrcamentoEfetivadoViraPedidoDeVendasComSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT GERA CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT GERA MESA", 100);
+            var p2 = Dados.ProdutoFat("FAT GERA CADEIRA", 50);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                Preencher(tela, cli, (p1, "1"), (p2, "4"));
+                tela.Clicar("btnSalvar");
+                int orc = Documento(tela);
+                // an open quote does not offer the order yet
+                Assert.False(tela.Campo<Button>("btnCancelarPedido").Visible);
+
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+                Assert.Equal("4 - AGUARDANDO GERAÇÃO DO PEDIDO", tela.Campo<Label>("lblStatus").Text);
+                Assert.True(tela.Campo<Button>("btnCancelarPedido").Visible);
+
+                var dialogo = new List<string>();
+                tela.AoAbrirDialogo = f => { var d = Tela.De(f); d.Clicar("btnGerarPedidoVendas"); dialogo.AddRange(d.Mensagens); };
+                tela.Clicar("btnCancelarPedido");
+                string gerado = Assert.Single(dialogo, m => m.StartsWith("Pedido de Vendas Nº"));
+                int ped = int.Parse(gerado.Split(' ')[4]);
+                // the quote, now wholly ordered, is closed
+                Assert.Equal("2 - ENCERRADO", tela.Campo<Label>("lblStatus").Text);
+
+                var itens = PedidoItensVendasFacade.Instance.ListaItensPedido(new PedidoItensVendas { fk_cod_emp = 1, cod_pedido = ped });
+                Assert.Equal(new[] { (p1.cod_produto, 1.0, orc), (p2.cod_produto, 4.0, orc) },
+                    itens.Select(i => (i.cod_produto, i.qtde, i.fk_cod_orcamento ?? 0)));
+                var pedido = Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }));
+                Assert.Equal(300, pedido.total_pedido);
+                Assert.Equal(cli.cod_clie, pedido.fk_cod_clie);
+            }
+        }
+
+        [Fact]
+        public void PedidoDeVendasEfetivadoFicaUmSoEReabreComTotaisECondicao()
+        {
+            var cli = Dados.ClienteFat("FAT PED CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT PED TINTA", 30);
+            var p2 = Dados.ProdutoFat("FAT PED PINCEL", 7.5);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            Dados.CondicaoFat("FAT PED 28", "28", "100");
+            int ped;
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas))
+            {
+                Preencher(tela, cli, (p1, "2"), (p2, "2"));
+                tela.Escolher("cboCondPagto", "FAT PED 28");
+                tela.Clicar("btnSalvar");
+                ped = Documento(tela);
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                Assert.Equal("4 - EFETIVADO", tela.Campo<Label>("lblStatus").Text);
+            }
+            var pedido = Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }));
+            Assert.Equal(4, pedido.status);
+            Assert.Equal(75, pedido.total_pedido);
+
+            // reopened as the order list opens it
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                Assert.Equal("75,00", tela.Campo<Label>("lblTotalCupom").Text);
+                Assert.Equal("FAT PED 28", tela.Campo<ComboBox>("cboCondPagto").Text);
+                Assert.Equal(cli.cpf_cnpj_clie, new string(tela.Campo<MaskedTextBox>("txtCnpjCpf").Text.Where(char.IsDigit).ToArray()));
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+            }
+        }
+
+        [Fact]
+        public void OrdemDeProducaoSalvaReabreComSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT OP CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT OP ARMARIO", 500);
+            var p2 = Dados.ProdutoFat("FAT OP GAVETA", 80);
+            using (var tela = Tela.Abrir<frmOrdemProducao>(1, "admin", 2))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe ao menos um item na Ordem de Produção.", tela.Mensagens);
+
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                tela.Digitar("txtCodCliente", cli.cod_clie.ToString());
+                tela.Digitar("txtLote", "FAT-L1");
+                tela.Executar(() => { grid.Rows.Add(p1.seq_cod_produto, null, 2); grid.Rows.Add(p2.seq_cod_produto, null, 8); });
+                tela.Clicar("btnSalvar");
+                string numr = tela.Campo<TextBox>("txtNumrOp").Text;
+                Assert.Contains("Ordem de Produção " + numr + " salva com sucesso", tela.Mensagens);
+
+                // reloaded: the items with their products' names, the order open and listed
+                var linhas = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => (Convert.ToInt32(r.Cells["fk_seq_cod_produto"].Value), (string)r.Cells["nome_produto"].Value, Convert.ToDouble(r.Cells["qtde"].Value)));
+                Assert.Equal(new[] { (p1.seq_cod_produto ?? 0, "FAT OP ARMARIO", 2.0), (p2.seq_cod_produto ?? 0, "FAT OP GAVETA", 8.0) }, linhas);
+                Assert.Equal("Aberto", tela.Campo<Label>("lblStatusDesc").Text);
+                var op = Assert.Single((List<OrdemProducao>)tela.Campo<DataGridView>("dtgOps").DataSource, o => o.numr_op == numr);
+                Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
+            }
+        }
+    }
+}
