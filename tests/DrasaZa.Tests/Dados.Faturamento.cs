@@ -59,5 +59,27 @@ namespace DrasaZa.Tests
             CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_cfop = codigo, dsc_cfop = descricao, gera_dupl = "S", gera_icms = "S", gera_ipi = "N" });
             return CFOPFacade.Instance.ListCFOP(new CFOP { cod_cfop = codigo }).First();
         }
+    
+
+        /// <summary>A sales order of company 1 saved as the order screen saves it (Faturamento > Pedido de Vendas): the
+        /// customer, its items' products, quantities and unit prices (CFOP 5102), status and emission date; its number.</summary>
+        public static int PedidoFat(Cliente cli, DateTime emissao, int status, params (Produto p, double qtde, double unitario)[] itens)
+        {
+            string Lista(Func<(Produto p, double qtde, double unitario), string> f) => string.Join("|", itens.Select(f));
+            string Num(double v) => v.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var cfop = CfopFat("5102", "VENDA DE MERCADORIA");
+            double total = itens.Sum(i => i.qtde * i.unitario);
+            var pv = new PedidoVendas
+            {
+                fk_cod_emp = 1, fk_cod_clie = cli.cod_clie ?? 0, status = status, dt_emissao = emissao, criado_por = "admin", alterado_por = "admin",
+                consumidor_final = "N", calcula_imposto = "N", despesa_compor_bc = "N", resp_frete = "9", total_prod = total, total_pedido = total,
+                relacao_produto = Lista(i => i.p.seq_cod_produto.ToString()), relacao_kitproduto = Lista(i => "0"), relacao_qtde = Lista(i => Num(i.qtde)),
+                relacao_vlrunitario = Lista(i => Num(i.unitario)), relacao_CFOP = Lista(i => cfop.cod_tipo.ToString()),
+                relacao_desc_produto = Lista(i => i.p.nome_grupo), relacao_percicms = Lista(i => "0"), relacao_vlricms = Lista(i => "0"),
+                relacao_percipi = Lista(i => "0"), relacao_vlripi = Lista(i => "0"), relacao_status = Lista(i => status.ToString()),
+                relacao_vlr_custo_produto = Lista(i => Num(i.p.vlr_custo_produto))
+            };
+            return int.Parse(PedidoVendasFacade.Instance.SalvarPedidoVendas(pv));
+        }
     }
 }

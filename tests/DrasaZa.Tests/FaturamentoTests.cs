@@ -176,5 +176,113 @@ namespace DrasaZa.Tests
                 Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
             }
         }
+
+        [Fact]
+        public void ConsultaDePedidosListaOsDoPeriodoEFiltraPorClienteEStatus()
+        {
+            var cliA = Dados.ClienteFat(Dados.CodigoFat("FAT CONS ALFA "));
+            var cliB = Dados.ClienteFat(Dados.CodigoFat("FAT CONS BETA "));
+            var p = Dados.ProdutoFat("FAT CONS LIXA", 3);
+            int aberto = Dados.PedidoFat(cliA, DateTime.Today, 1, (p, 10, 3));
+            int efetivo = Dados.PedidoFat(cliA, DateTime.Today.AddDays(-2), 4, (p, 5, 3));
+            int antigo = Dados.PedidoFat(cliA, DateTime.Today.AddDays(-60), 1, (p, 1, 3));
+            int outro = Dados.PedidoFat(cliB, DateTime.Today, 1, (p, 2, 3));
+            using (var tela = Tela.Abrir<frmPedidoVendasLista>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", "S", Efetivar,
+                Utilitario.Instance.PermissaoAcessoGetTipoPermissao(1, "admin", "frmPedidoVendasLista"), 2))
+            {
+                List<PedidoVendas> Lista() => (List<PedidoVendas>)tela.Campo<DataGridView>("dtgPedidos").DataSource;
+                tela.Digitar("txtCliente", cliA.nome_fant_clie);
+                tela.Clicar("btnPesquisar");
+                // the customer's orders of the last 30 days, not the older one nor the other customer's
+                Assert.Equal(new[] { aberto, efetivo }, Lista().Select(o => o.cod_pedido ?? 0).OrderBy(c => c));
+                Assert.All(Lista(), o => Assert.Equal(cliA.nome_fant_clie, o.nome_fant_clie));
+                Assert.Equal(30, Lista().Single(o => o.cod_pedido == aberto).total_pedido);
+
+                tela.Escolher("cboStatus", "Efetivo");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(efetivo, Assert.Single(Lista()).cod_pedido);
+
+                // selected, the order opens on the order screen
+                tela.Chamar("Selecionar", 0);
+                var aberta = (frmPedidoVendas)Assert.Single(tela.Abertas, f => f is frmPedidoVendas);
+                Assert.Equal(efetivo.ToString(), Tela.De(aberta).Campo<TextBox>("txtDocumento").Text);
+                aberta.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ControleDePesagemGuardaOPesoDosItensEDeixaDeListaLosComoPendentes()
+        {
+            var cli = Dados.ClienteFat("FAT PESO CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT PESO SOJA", 90);
+            var p2 = Dados.ProdutoFat("FAT PESO MILHO", 40);
+            int ped = Dados.PedidoFat(cli, DateTime.Today, 1, (p1, 100, 90), (p2, 50, 40));
+            using (var tela = Tela.Abrir<frmPedidoVendasControlePesagem>(1, "admin"))
+            {
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                tela.Digitar("txtCodPedido", ped.ToString());
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "FAT PESO SOJA", "FAT PESO MILHO" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nome_produto"].Value));
+
+                tela.Executar(() => grid.Rows[1].Cells["qtde_confronto"].Value = "cinquenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Quantidade pesada inválida no pedido " + ped + ".", tela.Mensagens);
+
+                tela.Executar(() =>
+                {
+                    grid.Rows[0].Cells["qtde_confronto"].Value = "98,5";
+                    grid.Rows[0].Cells["controle_pesagem"].Value = true;
+                    grid.Rows[1].Cells["qtde_confronto"].Value = "0";
+                });
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Pesagem salva com sucesso", tela.Mensagens);
+                Assert.Equal(new object[] { 98.5, 0.0 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (object)Convert.ToDouble(r.Cells["qtde_confronto"].Value)));
+                Assert.Equal(new object[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["controle_pesagem"].Value));
+
+                tela.Executar(() => tela.Campo<CheckBox>("chkSomentePendentes").Checked = true);
+                tela.Clicar("btnPesquisar");
+                Assert.Equal("FAT PESO MILHO", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["nome_produto"].Value);
+            }
+        }
+
+        [Fact]
+        public void FollowUpDeVendasGuardaOContatoEOsRetornosDoPedido()
+        {
+            var cli = Dados.ClienteFat("FAT FUP CLIENTE");
+            var p = Dados.ProdutoFat("FAT FUP CABO", 12);
+            int ped = Dados.PedidoFat(cli, DateTime.Today, 1, (p, 1, 12));
+            using (var tela = Tela.Abrir<frmFollowUp>(1, "admin", 2, "S"))
+            {
+                List<FollowUp> Historico() => (List<FollowUp>)tela.Campo<DataGridView>("dtgFollowUp").DataSource;
+                tela.Digitar("txtCodPedido", ped.ToString());
+                tela.Chamar("txtCodPedido_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("Cliente: FAT FUP CLIENTE", tela.Campo<Label>("lblCliente").Text);
+
+                tela.Clicar("btnNovo");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe o Assunto", tela.Mensagens);
+
+                tela.Digitar("txtAssunto", "PROPOSTA ENVIADA");
+                tela.Digitar("txtDescricao", "Cliente pediu prazo");
+                tela.Executar(() => { var d = tela.Campo<DateTimePicker>("dtpDataRetorno"); d.Checked = true; d.Value = DateTime.Today.AddDays(-1); });
+                tela.Digitar("txtAssuntoRetorno", "LIGAR DE NOVO");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                var primeiro = Assert.Single(Historico());
+                Assert.Equal(("PROPOSTA ENVIADA", "1 - 1/1"), (primeiro.assunto, primeiro.item_retorno_descricao));
+
+                // a call-back of that contact is the thread's second link
+                tela.Chamar("EditarItem", 0);
+                tela.Clicar("btnCriarRetorno");
+                tela.Digitar("txtDescricao", "Fechou o pedido");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                Assert.Equal(new[] { ("PROPOSTA ENVIADA", "1 - 1/2"), ("LIGAR DE NOVO", "1 - 2/2") },
+                    Historico().Select(f => (f.assunto, f.item_retorno_descricao)));
+            }
+            // the first link's call-back was answered: no call-back of this order is pending
+            var pendentes = FollowUpFacade.Instance.ListFollowUp(new FollowUp(1) { flag_pendencia_retorno = "S" });
+            Assert.DoesNotContain(pendentes, f => f.fk_cod_pedido == ped);
+        }
     }
 }
