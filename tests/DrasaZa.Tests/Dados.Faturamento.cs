@@ -36,7 +36,8 @@ namespace DrasaZa.Tests
             var p = new Produto
             {
                 fk_cod_emp = 1, cod_produto = CodigoFat("FAT"), nome_grupo = nome, nome_tecnico = nome, preco_venda = preco,
-                vlr_custo_produto = custo, desativado = "N", fk_cod_unidade = "UN", sit_tributaria_ICMS = "00", percent_icms = 18
+                vlr_custo_produto = custo, desativado = "N", fk_cod_unidade = "UN", sit_tributaria_ICMS = "00", percent_icms = 18,
+                isento = "N", isento_ipi = "N", cod_barras = CodigoFat("7890")
             };
             ProdutoFacade.Instance.SalvarProduto(p);
             return ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = p.cod_produto }).Single();

@@ -284,5 +284,50 @@ namespace DrasaZa.Tests
             var pendentes = FollowUpFacade.Instance.ListFollowUp(new FollowUp(1) { flag_pendencia_retorno = "S" });
             Assert.DoesNotContain(pendentes, f => f.fk_cod_pedido == ped);
         }
+
+        [Fact]
+        public void PreOrcamentoSalvoComProdutosDoSeletorReabreComSeusItens()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT PRE CLIENTE "));
+            var p1 = Dados.ProdutoFat("FAT PRE LAMPADA", 15);
+            var p2 = Dados.ProdutoFat("FAT PRE SOQUETE", 4);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = Tela.Abrir<frmPreOrcamento>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", null, "S", Efetivar, 2))
+            {
+                tela.Clicar("btnCadastrarPV");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Nenhum item informado. Verifique!", tela.Mensagens);
+
+                tela.Digitar("txtCnpjCpf", cli.cpf_cnpj_clie);
+                tela.Chamar("txtCnpjCpf_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(cli.nome_fant_clie, tela.Campo<TextBox>("txtCliente").Text);
+                foreach (var (p, qtde) in new[] { (p1, "6"), (p2, "6") })
+                {
+                    // the product is chosen in the shared product picker
+                    tela.AoAbrirDialogo = f =>
+                    {
+                        var picker = Tela.De(f);
+                        picker.Digitar("txtCodProduto", p.cod_produto);
+                        picker.Clicar("btnPesquisar");
+                        picker.Chamar("dtgProdutos_CellClick", picker.Campo<DataGridView>("dtgProdutos"), new DataGridViewCellEventArgs(10, 0));
+                    };
+                    tela.Clicar("btnPesqProduto");
+                    Assert.Equal(p.cod_produto, tela.Campo<TextBox>("txtCodProduto").Text);
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo sucesso!", tela.Mensagens);
+                int pre = int.Parse(tela.Campo<TextBox>("txtDocumento").Text);
+
+                // reloaded from what was saved: a pre-quote of the customer with both items
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(2, grid.Rows.Count);
+                var orc = Assert.Single(Orcamento_Vendas_Facade.Instance.ListOrcamento_Vendas(new Orcamento_Vendas { fk_cod_emp = 1, cod_orcamento = pre }));
+                Assert.Equal(((int)Orcamento_Vendas.StatusOrcamento.PreOrcamento, cli.cod_clie, 114.0), (orc.status, orc.fk_cod_clie, orc.total_prod));
+                var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Tables[0];
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, itens.Rows.Cast<DataRow>().Select(r => r["cod_produto"].ToString()));
+            }
+        }
     }
 }

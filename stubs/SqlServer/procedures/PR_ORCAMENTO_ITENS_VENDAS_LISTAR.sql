@@ -8,13 +8,13 @@ CREATE TABLE IF NOT EXISTS ORCAMENTO_ITENS_VENDAS (fk_cod_emp INT, cod_orcamento
     fk_seq_cod_produto INT, fk_cod_kit VARCHAR(200), qtde FLOAT, vlr_unitario FLOAT, fk_cod_cfop INT, dsc_produto VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ORCAMENTO_VENDAS (fk_cod_emp INT, cod_orcamento INT, fk_cod_clie INT, status INT, tipo_comissao VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200));
-CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda FLOAT,
-    preco_menor_venda FLOAT, cest VARCHAR(200), desativado VARCHAR(200), desativado_motivo VARCHAR(200));
+CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda DECIMAL(18,2),
+    preco_menor_venda DECIMAL(18,2), cest VARCHAR(200), desativado VARCHAR(200), desativado_motivo VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(200), dsc_cfop VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido INT, status INT);
 CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (fk_cod_emp INT, cod_pedido INT, item_pedido INT, qtde FLOAT,
     fk_cod_orcamento INT, fk_item_orcamento INT);
-CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde FLOAT, entrada_saida VARCHAR(200),
+CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
     fk_numr_op VARCHAR(200), fk_item_op INT);
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO_ITENS (fk_cod_emp INT, numr_op VARCHAR(200), item_op INT, fk_cod_orcamento INT,
     fk_item_orcamento INT);

@@ -6,7 +6,7 @@ CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO_ITENS (numr_op VARCHAR(200), fk_cod_em
     qtde FLOAT, status_item VARCHAR(200), fk_cod_orcamento INT, fk_item_orcamento INT);
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO (numr_op VARCHAR(200), fk_cod_emp INT, lote VARCHAR(200), dt_criacao DATETIME);
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200));
-CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde FLOAT, entrada_saida VARCHAR(200),
+CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
     fk_numr_op VARCHAR(200), fk_item_op INT);
 CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (cod_pedido VARCHAR(200), fk_cod_emp INT, fk_cod_orcamento INT,
     fk_item_orcamento INT);

@@ -10,8 +10,8 @@ CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido INT, fk_cod
     completo VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), tipo_clie VARCHAR(200), uf_com VARCHAR(200),
     fk_cod_cida_comr VARCHAR(200));
-CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda FLOAT,
-    preco_menor_venda FLOAT, fk_cod_unidade VARCHAR(200), data_validade DATETIME, local_estoque VARCHAR(200),
+CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda DECIMAL(18,2),
+    preco_menor_venda DECIMAL(18,2), fk_cod_unidade VARCHAR(200), data_validade DATETIME, local_estoque VARCHAR(200),
     sub_local_estoque VARCHAR(200), ncm VARCHAR(200), cest VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(200), dsc_cfop VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CONDICAO_PAGAMENTO (cod_pgto VARCHAR(200), nome_pgto VARCHAR(200));

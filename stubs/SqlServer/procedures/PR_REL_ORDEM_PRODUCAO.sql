@@ -12,7 +12,7 @@ CREATE TABLE IF NOT EXISTS ordem_producao_itens_composicao_por_lote (numr_op VAR
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200),
     fk_cod_unidade VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
-CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, qtde FLOAT, entrada_saida VARCHAR(200), fk_numr_op VARCHAR(200), fk_item_op INT);
+CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200), fk_numr_op VARCHAR(200), fk_item_op INT);
 SELECT o.numr_op, o.fk_cod_emp, o.fk_cod_clie, c.nome_fant_clie, c.cpf_cnpj_clie, o.dt_criacao, o.criado_por,
        IFNULL(o.status, '0') AS status, o.observacao, o.lote, o.fk_numr_op_pai,
        i.item_op, i.fk_seq_cod_produto, p.cod_produto, p.nome_grupo AS nome_produto, p.fk_cod_unidade AS cod_unidade,
