@@ -77,7 +77,6 @@ namespace DrasaZa.Tests
                     {
                         Mensagens.Add((string)f.GetType().GetField("msgbox_text", Todos).GetValue(f));
                         f.DialogResult = Respostas.Count > 0 ? Respostas.Dequeue() : DialogResult.OK;
-                        // a box without an OK button is answered Yes (Mono's Yes/No box has its Yes button as AcceptButton)
                         if (f.DialogResult == DialogResult.OK && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
                             f.DialogResult = DialogResult.Yes;
                     }
