@@ -1,0 +1,113 @@
+-- Stand-in for SQL Server: the printed sales order (the order screen's Imprimir, frmRelPedidoVendas; the columns of
+-- dsRelPedidoVendas.PR_REL_PEDIDO_VENDAS): one row per item of the company's orders, with the order's header (status,
+-- dates, totals, payment term and its installments' days, seller, carrier, freight responsibility, cost centres,
+-- contact, notes), the customer's registration (tax ids, addresses with their cities, phones, e-mails) and the item's
+-- product, CFOP and taxes; filtered by order, customer, status, seller name and creation period; the items in the
+-- order they were added (@ordenacao 'inclusao'), or by product name when the parameter says so (alfabetica/produto).
+CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido VARCHAR(200), fk_cod_clie INT, status VARCHAR(200),
+    dt_emissao DATETIME, dt_criacao DATETIME, criado_por VARCHAR(200), dt_alteracao DATETIME, alterado_por VARCHAR(200),
+    dt_efetivacao DATETIME, dt_liberacao DATETIME, fk_cod_orcamento INT, fk_cod_pgto INT, fk_cod_vendedor INT, cod_gerente INT,
+    fk_cod_transp INT, item_transp INT, motorista_transp VARCHAR(200), fk_cod_contato INT, fk_cod_cc VARCHAR(200),
+    fk_sub_cod_cc VARCHAR(200), resp_frete VARCHAR(200), tipo_frete VARCHAR(200), contato VARCHAR(200), email VARCHAR(200),
+    ddd VARCHAR(200), telefone VARCHAR(200), ddd_fax VARCHAR(200), fax VARCHAR(200), perc_comissao FLOAT,
+    consumidor_final VARCHAR(200), contra_apresentacao VARCHAR(200), iesubtribut VARCHAR(200), completo VARCHAR(200),
+    observacao VARCHAR(200), numr_ped_compra VARCHAR(200), vlr_frete DECIMAL(18,2), vlr_seguro DECIMAL(18,2),
+    outras_desp DECIMAL(18,2), total_prod DECIMAL(18,2), total_pedido DECIMAL(18,2), peso_bruto DECIMAL(18,3),
+    peso_liquido DECIMAL(18,3), volume DECIMAL(18,2), controle_pesagem VARCHAR(200), despesa_compor_bc VARCHAR(200));
+CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (cod_pedido VARCHAR(200), fk_cod_emp INT, item_pedido INT,
+    fk_seq_cod_produto INT, fk_cod_kit VARCHAR(200), nome_produto VARCHAR(200), qtde FLOAT, vlr_unitario FLOAT,
+    dt_entrega DATETIME, fk_cod_cfop INT, perc_icms FLOAT, vlr_icms FLOAT, perc_ipi FLOAT, vlr_ipi FLOAT, status INT,
+    base_icms_st FLOAT, vlr_icms_st FLOAT, sit_tributaria_ICMS VARCHAR(200), perc_red_bc FLOAT, base_icms FLOAT,
+    origem VARCHAR(200), desconto FLOAT, perc_icms_st FLOAT, sit_tributaria_IPI VARCHAR(200), base_ipi FLOAT,
+    sit_tributaria_pis VARCHAR(200), base_pis FLOAT, vlr_aliq_pis FLOAT, perc_pis FLOAT, vlr_pis FLOAT,
+    sit_tributaria_cofins VARCHAR(200), base_cofins FLOAT, vlr_aliq_cofins FLOAT, perc_cofins FLOAT, vlr_cofins FLOAT,
+    iva FLOAT, qtde_confronto FLOAT, perc_desconto FLOAT, controle_pesagem VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200),
+    cpf_cnpj_clie VARCHAR(200), rg_ie_clie VARCHAR(200), endereco_comr VARCHAR(200), numero VARCHAR(200),
+    complemento VARCHAR(200), bairro_comr VARCHAR(200), cep_comr VARCHAR(200), fk_cod_cida_comr VARCHAR(200),
+    uf_com VARCHAR(200), ddd_comr VARCHAR(200), telefone_comr VARCHAR(200), email VARCHAR(200),
+    email_financeiro VARCHAR(200), endereco_entr VARCHAR(200), numr_entr VARCHAR(200), complemento_entr VARCHAR(200),
+    bairro_entr VARCHAR(200), cep_entr VARCHAR(200), fk_cod_cida_entr VARCHAR(200), uf_res VARCHAR(200),
+    ddd_entr VARCHAR(200), telefone_entr VARCHAR(200), contato_entr VARCHAR(200), email_entr VARCHAR(200),
+    endereco_fatr VARCHAR(200), numr_fatr VARCHAR(200), complemento_fatr VARCHAR(200), bairro_fatr VARCHAR(200),
+    cep_fatr VARCHAR(200), fk_cod_cida_fatr VARCHAR(200), ddd_fatr VARCHAR(200), telefone_fatr VARCHAR(200),
+    contato_fatr VARCHAR(200), email_fatr VARCHAR(200), dt_nasc_ativ DATETIME);
+CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), uf CHAR(2));
+CREATE TABLE IF NOT EXISTS CLIENTE_CONTATOS (fk_cod_clie INT, cod_contato INT, nome_contato VARCHAR(200),
+    ddd_contato VARCHAR(200), telefone_contato VARCHAR(200), email_contato VARCHAR(200), complemento_contato VARCHAR(200));
+CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200),
+    fk_cod_unidade VARCHAR(200), caminho_foto VARCHAR(200), especific_tecnica VARCHAR(200), ncm VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(200), dsc_cfop VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CONDICAO_PAGAMENTO (cod_pgto VARCHAR(200), nome_pgto VARCHAR(200), relacao_dias VARCHAR(200));
+CREATE TABLE IF NOT EXISTS REPRESENTANTE (cod_vendedor INT, nome_vendedor VARCHAR(200));
+CREATE TABLE IF NOT EXISTS TRANSPORTADORA (cod_transp INT, nome_fant_transp VARCHAR(200), razao_soc_transp VARCHAR(200),
+    cnpj_transp VARCHAR(200), ddd VARCHAR(200), telefone VARCHAR(200));
+CREATE TABLE IF NOT EXISTS TRANSPORTADORA_VEICULOS (fk_cod_transp INT, item INT, placa VARCHAR(200), marca_modelo VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CENTRO_CUSTO (cod_cc VARCHAR(200), nome_cc VARCHAR(200));
+CREATE TABLE IF NOT EXISTS SUB_CENTRO_CUSTO (fk_cod_cc VARCHAR(200), sub_cod_cc VARCHAR(200), nome_cc VARCHAR(200));
+SELECT p.fk_cod_emp, CAST(p.cod_pedido AS INTEGER) AS cod_pedido, c.cpf_cnpj_clie AS fk_cpf_cnpj_clie,
+       COALESCE(NULLIF(p.contato, ''), ct.nome_contato) AS contato, COALESCE(NULLIF(p.email, ''), c.email) AS email,
+       COALESCE(NULLIF(p.ddd, ''), c.ddd_comr) AS ddd, COALESCE(NULLIF(p.telefone, ''), c.telefone_comr) AS telefone,
+       p.ddd_fax, p.fax, p.fk_cod_pgto, p.fk_cod_vendedor, p.perc_comissao, p.tipo_frete, p.fk_cod_transp, p.status,
+       p.fk_cod_orcamento, p.dt_criacao, p.criado_por, p.dt_alteracao, p.alterado_por,
+       i.fk_cod_emp AS fk_cod_emp1, CAST(i.cod_pedido AS INTEGER) AS cod_pedido1, i.item_pedido, i.fk_seq_cod_produto, i.qtde,
+       i.vlr_unitario, i.dt_entrega, i.fk_cod_cfop, i.perc_icms, i.vlr_icms, i.perc_ipi, i.vlr_ipi, i.status AS status1,
+       i.fk_cod_kit, v.nome_vendedor, COALESCE(NULLIF(i.nome_produto, ''), pr.nome_grupo) AS nome_grupo, c.nome_fant_clie,
+       c.cod_clie,
+       CASE CAST(p.status AS INTEGER) WHEN 1 THEN 'ABERTO' WHEN 2 THEN 'ENCERRADO' WHEN 3 THEN 'CANCELADO'
+            WHEN 4 THEN 'EFETIVADO' WHEN 5 THEN 'NOTA GERADA EM OUTRA EMPRESA' END AS dsc_status,
+       p.completo, p.total_pedido, p.fk_cod_clie, p.vlr_frete, p.vlr_seguro, p.outras_desp, p.total_prod,
+       p.fk_cod_vendedor AS cod_vendedor, p.cod_gerente, p.consumidor_final, p.contra_apresentacao, p.iesubtribut,
+       t.total_icms, t.total_ipi, t.total_pis, p.item_transp, p.motorista_transp, p.fk_cod_cc, p.fk_sub_cod_cc, p.resp_frete,
+       i.base_icms_st, i.vlr_icms_st, i.sit_tributaria_ICMS, i.perc_red_bc, i.base_icms, i.origem, i.desconto, i.perc_icms_st,
+       i.sit_tributaria_IPI, i.base_ipi, i.sit_tributaria_pis AS sit_tributaria_PIS, i.base_pis, i.vlr_aliq_pis, i.perc_pis,
+       i.vlr_pis, i.sit_tributaria_cofins AS sit_tributaria_Cofins, i.base_cofins, i.vlr_aliq_cofins, i.perc_cofins,
+       i.vlr_cofins, i.iva, f.cod_tipo AS fk_cod_tipo, i.qtde_confronto, i.perc_desconto, i.controle_pesagem,
+       c.endereco_comr, c.numero, c.cep_comr, c.bairro_comr, cp.nome_pgto AS dsc_pagto, cc1.nome_cida,
+       COALESCE(cc1.uf, c.uf_com) AS uf, tv.placa, tv.marca_modelo,
+       CASE p.resp_frete WHEN '0' THEN '0 - Emitente (CIF)' WHEN '1' THEN '1 - Destinatário (FOB)'
+            WHEN '2' THEN '2 - Por conta de terceiros' WHEN '3' THEN '3 - Transporte Próprio Remetente'
+            WHEN '4' THEN '4 - Transporte Próprio Destinatário' WHEN '9' THEN '9 - Sem frete' END AS dsc_resp_frete,
+       ccu.nome_cc, scc.nome_cc AS nome_sub_cc, c.cpf_cnpj_clie, tr.razao_soc_transp,
+       REPLACE(cp.relacao_dias, '|', '/') AS dsc_parcelas, pr.cod_produto, pr.fk_cod_unidade, pr.caminho_foto,
+       c.email_financeiro, c.endereco_entr, c.numr_entr, c.bairro_entr, c.email_entr, c.ddd_entr, c.telefone_entr,
+       c.contato_entr, c.endereco_fatr, c.numr_fatr, c.bairro_fatr, c.email_fatr, c.ddd_fatr, c.telefone_fatr,
+       c.contato_fatr, cc2.nome_cida AS nome_cida_entr, COALESCE(cc2.uf, c.uf_res) AS uf_res,
+       cc3.nome_cida AS nome_cida_fatr, cc3.uf AS uf_fat, p.observacao, pr.especific_tecnica, p.numr_ped_compra,
+       ct.ddd_contato, ct.telefone_contato, ct.email_contato, c.complemento, c.complemento_entr, c.cep_entr,
+       c.complemento_fatr, c.cep_fatr, tr.nome_fant_transp, tr.cnpj_transp, ct.complemento_contato,
+       NULL AS cod_produto_clie, p.dt_efetivacao, p.dt_liberacao, i.dt_entrega AS dt_entrega1, c.dt_nasc_ativ,
+       NULL AS nome_prospeccao, NULL AS endereco_prospeccao, NULL AS numero_prospeccao, NULL AS bairro_prospeccao,
+       NULL AS cidade_prospeccao, NULL AS uf_prospeccao, NULL AS ddd1_prospeccao, NULL AS telefone1_prospeccao,
+       NULL AS cpf_cnpj_prospeccao, NULL AS rg_ie_prospeccao, NULL AS dt_nascimento_prospeccao, NULL AS cep_prospeccao,
+       NULL AS idade_prospeccao, c.rg_ie_clie, pr.ncm, p.peso_bruto, p.peso_liquido, p.volume,
+       replace(printf('%.3f', i.qtde), '.', ',') AS qtde_formatado, c.razao_soc_clie, NULL AS dt_validade,
+       tr.ddd AS ddd_transp, tr.telefone AS telefone_transp, p.despesa_compor_bc,
+       i.qtde * i.vlr_unitario AS total_item, f.cod_cfop, f.dsc_cfop
+FROM PEDIDO_VENDAS p
+JOIN PEDIDO_ITENS_VENDAS i ON i.cod_pedido = p.cod_pedido AND i.fk_cod_emp = p.fk_cod_emp
+JOIN (SELECT cod_pedido, fk_cod_emp, SUM(IFNULL(vlr_icms, 0)) AS total_icms, SUM(IFNULL(vlr_ipi, 0)) AS total_ipi,
+             SUM(IFNULL(vlr_pis, 0)) AS total_pis FROM PEDIDO_ITENS_VENDAS GROUP BY cod_pedido, fk_cod_emp) t
+  ON t.cod_pedido = p.cod_pedido AND t.fk_cod_emp = p.fk_cod_emp
+LEFT JOIN CLIENTE c ON c.cod_clie = p.fk_cod_clie
+LEFT JOIN CIDADE cc1 ON cc1.cod_cida = c.fk_cod_cida_comr
+LEFT JOIN CIDADE cc2 ON cc2.cod_cida = c.fk_cod_cida_entr
+LEFT JOIN CIDADE cc3 ON cc3.cod_cida = c.fk_cod_cida_fatr
+LEFT JOIN CLIENTE_CONTATOS ct ON ct.fk_cod_clie = p.fk_cod_clie AND ct.cod_contato = p.fk_cod_contato
+LEFT JOIN PRODUTO pr ON pr.seq_cod_produto = i.fk_seq_cod_produto
+LEFT JOIN CFOP f ON f.cod_tipo = i.fk_cod_cfop
+LEFT JOIN CONDICAO_PAGAMENTO cp ON cp.cod_pgto = p.fk_cod_pgto
+LEFT JOIN REPRESENTANTE v ON v.cod_vendedor = p.fk_cod_vendedor
+LEFT JOIN TRANSPORTADORA tr ON tr.cod_transp = p.fk_cod_transp
+LEFT JOIN TRANSPORTADORA_VEICULOS tv ON tv.fk_cod_transp = p.fk_cod_transp AND tv.item = p.item_transp
+LEFT JOIN CENTRO_CUSTO ccu ON ccu.cod_cc = p.fk_cod_cc
+LEFT JOIN SUB_CENTRO_CUSTO scc ON scc.fk_cod_cc = p.fk_cod_cc AND scc.sub_cod_cc = p.fk_sub_cod_cc
+WHERE p.fk_cod_emp = @fk_cod_emp
+  AND (IFNULL(@cod_pedido, 0) = 0 OR p.cod_pedido = @cod_pedido)
+  AND (IFNULL(@cod_clie, 0) = 0 OR p.fk_cod_clie = @cod_clie)
+  AND (IFNULL(@status, 0) = 0 OR CAST(p.status AS INTEGER) = CAST(@status AS INTEGER))
+  AND (IFNULL(@nome_vendedor, '') = '' OR v.nome_vendedor LIKE '%' || @nome_vendedor || '%')
+  AND (@dt_criacao_ini IS NULL OR date(p.dt_criacao) >= date(to_date(@dt_criacao_ini)))
+  AND (@dt_criacao_fim IS NULL OR date(p.dt_criacao) <= date(to_date(@dt_criacao_fim)))
+ORDER BY CAST(p.cod_pedido AS INTEGER), CASE WHEN @ordenacao LIKE 'alfa%' OR @ordenacao LIKE 'prod%' THEN COALESCE(NULLIF(i.nome_produto, ''), pr.nome_grupo) END,
+         i.item_pedido;

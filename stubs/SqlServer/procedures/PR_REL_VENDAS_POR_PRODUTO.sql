@@ -1,0 +1,27 @@
+-- Stand-in for SQL Server: Relatórios > Faturamento > Vendas por Produto (frmRelVendasPorProduto and its synthetic
+-- layout): what was sold in the period, one row per item of the company's invoices issued (dt_criacao) between the two
+-- days, cancelled ones (status 3) left out, with the invoice, its customer, the product (code, name, family, unit) and
+-- the quantity, unit value and total; @fk_cod_clie keeps one customer's, @fk_cod_grupo one family's,
+-- @fk_seq_cod_produto one product's (0: every product).
+CREATE TABLE IF NOT EXISTS NOTA_FISCAL (nf VARCHAR(200), fk_cod_emp INT, fk_cod_clie INT, status VARCHAR(200), cod_vendedor INT,
+    total_nf DECIMAL(18,2), dt_criacao DATETIME);
+CREATE TABLE IF NOT EXISTS NOTA_FISCAL_ITEM (nf INT, fk_cod_emp INT, item INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4),
+    unitario DECIMAL(18,4), fk_cod_unidade VARCHAR(200), cod_cfop VARCHAR(200), fk_cod_pedido INT);
+CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200),
+    nome_tecnico VARCHAR(200), fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
+SELECT CAST(n.nf AS INTEGER) AS nf, n.dt_criacao AS dt_emissao, n.fk_cod_clie, c.nome_fant_clie, c.razao_soc_clie,
+       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.fk_cod_grupo,
+       COALESCE(i.fk_cod_unidade, p.fk_cod_unidade) AS fk_cod_unidade, i.qtde, i.unitario AS vlr_unitario,
+       ROUND(i.qtde * i.unitario, 2) AS total, i.cod_cfop
+FROM NOTA_FISCAL n
+JOIN NOTA_FISCAL_ITEM i ON i.nf = n.nf AND i.fk_cod_emp = n.fk_cod_emp
+LEFT JOIN PRODUTO p ON p.seq_cod_produto = i.fk_seq_cod_produto
+LEFT JOIN CLIENTE c ON c.cod_clie = n.fk_cod_clie
+WHERE n.fk_cod_emp = @fk_cod_emp AND IFNULL(n.status, '1') <> '3'
+  AND (@dt_emissao_ini IS NULL OR date(n.dt_criacao) >= date(to_date(@dt_emissao_ini)))
+  AND (@dt_emissao_fim IS NULL OR date(n.dt_criacao) <= date(to_date(@dt_emissao_fim)))
+  AND (IFNULL(@fk_cod_clie, 0) = 0 OR n.fk_cod_clie = @fk_cod_clie)
+  AND (IFNULL(@fk_cod_grupo, '') = '' OR p.fk_cod_grupo = @fk_cod_grupo)
+  AND (IFNULL(@fk_seq_cod_produto, 0) = 0 OR i.fk_seq_cod_produto = @fk_seq_cod_produto)
+ORDER BY nome_produto, n.dt_criacao, CAST(n.nf AS INTEGER), i.item;
