@@ -174,6 +174,11 @@ namespace DrasaZa.Tests
                 Assert.Equal("Aberto", tela.Campo<Label>("lblStatusDesc").Text);
                 var op = Assert.Single((List<OrdemProducao>)tela.Campo<DataGridView>("dtgOps").DataSource, o => o.numr_op == numr);
                 Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
+
+                // printed with its items
+                tela.Clicar("btnImprimir");
+                var impresso = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelOrdemProducao_PR_REL_ORDEM_PRODUCAO"];
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, impresso.Rows.Cast<DataRow>().Select(r => r["cod_produto"]));
             }
         }
 
@@ -242,6 +247,11 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<CheckBox>("chkSomentePendentes").Checked = true);
                 tela.Clicar("btnPesquisar");
                 Assert.Equal("FAT PESO MILHO", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["nome_produto"].Value);
+
+                // printed: the pending item of the order
+                tela.Clicar("btnImprimir");
+                var impresso = Tela.Relatorio(tela.JanelaDeRelatorio())["ds_RelControlePesagem_PR_PEDIDO_ITENS_VENDAS_LISTA"];
+                Assert.Equal(p2.cod_produto, Assert.Single(impresso.Rows.Cast<DataRow>())["cod_produto"]);
             }
         }
 
@@ -279,6 +289,10 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
                 Assert.Equal(new[] { ("PROPOSTA ENVIADA", "1 - 1/2"), ("LIGAR DE NOVO", "1 - 2/2") },
                     Historico().Select(f => (f.assunto, f.item_retorno_descricao)));
+
+                tela.Clicar("btnImprimir");
+                var impresso = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelFollowUp_PR_FOLLOW_UP_LISTA"];
+                Assert.Equal(new[] { "Cliente pediu prazo", "Fechou o pedido" }, impresso.Rows.Cast<DataRow>().Select(r => r["descricao"]));
             }
             // the first link's call-back was answered: no call-back of this order is pending
             var pendentes = FollowUpFacade.Instance.ListFollowUp(new FollowUp(1) { flag_pendencia_retorno = "S" });
