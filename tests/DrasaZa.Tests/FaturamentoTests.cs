@@ -343,5 +343,37 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, itens.Rows.Cast<DataRow>().Select(r => r["cod_produto"].ToString()));
             }
         }
+
+        [Fact]
+        public void PedidoEOrcamentoCopiadosGeramNovosDocumentosComOsMesmosItens()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT COPIA CLIENTE "));
+            var p1 = Dados.ProdutoFat("FAT COPIA PORTA", 300);
+            var p2 = Dados.ProdutoFat("FAT COPIA TRINCO", 20);
+            int ped = Dados.PedidoFat(cli, DateTime.Today.AddDays(-3), 4, (p1, 1, 300), (p2, 2, 20));
+            int orc = Dados.OrcamentoFat(cli, (p2, 5, 20));
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnCopiarPedido");
+                string gerado = Assert.Single(tela.Mensagens, m => m.StartsWith("Foi gerado o Pedido de Vendas nº "));
+                int copia = int.Parse(System.Text.RegularExpressions.Regex.Match(gerado, @"nº (\d+)").Groups[1].Value);
+                Assert.NotEqual(ped, copia);
+                // shown: the copy, open, with the original's items
+                Assert.Equal(copia, Documento(tela));
+                Assert.Equal("1 - ABERTO", tela.Campo<Label>("lblStatus").Text);
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+                Assert.Equal("340,00", tela.Campo<Label>("lblTotalCupom").Text);
+            }
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas, orc))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnCopiarPedido");
+                string gerado = Assert.Single(tela.Mensagens, m => m.StartsWith("Foi gerado o Orçamento de Vendas nº "));
+                int copia = int.Parse(System.Text.RegularExpressions.Regex.Match(gerado, @"nº (\d+)").Groups[1].Value);
+                Assert.Equal(copia, Documento(tela));
+                Assert.Equal(new[] { p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+            }
+        }
     }
 }
