@@ -23,7 +23,13 @@ case "${1:-}" in
     exe=002_VendaBalcao/bin/Debug/VendaBalcao.exe
     if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi ;;
   InstalacaoBasePDV)
-    mono 003_InstalacaoBasePDV/bin/Debug/InstalacaoBasePDV.exe ;;
+    # Its Windows login (Integrated Security=SSPI) goes as NTLM (Debian's gss-ntlmssp) with the account of this file,
+    # which stands in for the Windows user; the stand-in accepts any account. Its console writes UTF-8 (under a locale
+    # that is not generated here, such as pt_BR.UTF-8, Mono's console falls back to ASCII); it formats no dates or amounts.
+    # Without MONO_IOMAP its Windows paths are plain names of this folder (C:\PDV\, c:\PDV\ordem_execucao.txt): under
+    # MONO_IOMAP Mono opens c:/PDV/... but still checks the names as written, so the update folder could not be found.
+    env -u MONO_IOMAP LANG=C.UTF-8 NTLM_USER_FILE="$PWD/stubs/SqlServer/windows-account" \
+      mono 003_InstalacaoBasePDV/bin/Debug/InstalacaoBasePDV.exe ;;
   UninfeExample)
     dotnet stubs/NFeService/bin/Debug/NFeService.dll 8085 > data/nfeservice-standin.log 2>&1 &
     pids+=($!)

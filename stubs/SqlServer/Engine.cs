@@ -115,6 +115,7 @@ namespace SqlServerStandIn
             }
             LoadProcRules(dir);
             LoadProcFiles(dir);
+            LoadStatements(dir);
         }
 
         public int KnownProcedures => _columns.Count;
@@ -831,6 +832,8 @@ namespace SqlServerStandIn
         /// <summary>Runs a SQL text batch on the store after trivial rewrites; SQLite's refusal becomes a SQL Server error.</summary>
         public Outcome RunSql(SqliteConnection db, string sql, List<Param> ps)
         {
+            if (Statement(db, sql) is Outcome answered) return answered; // statements.txt
+            ps = Variables(ref sql, ps);
             string text = Rewrite(sql);
             var outcome = new Outcome();
             if (text.Trim().Trim(';').Trim().Length == 0) { outcome.Affected = -1; return outcome; }
@@ -893,6 +896,9 @@ namespace SqlServerStandIn
             s = Regex.Replace(s, @"\bisnull\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bas\s+(date|datetime|smalldatetime|datetime2)\s*\)", "AS TEXT)", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bset\s+nocount\s+(on|off)\s*;?", "", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bsys\s*\.\s*(\w+)", "sys_$1", RegexOptions.IgnoreCase); // system views: system.sql's sys_X tables
+            // text joined with + beside a quoted literal ('a' + x): SQLite joins text with ||
+            s = Regex.Replace(s, @"'(?:[^']|'')*'(\s*\+)?|\+(?=\s*')", m => m.Value == "+" ? "||" : m.Groups[1].Success ? m.Value.Substring(0, m.Value.Length - 1) + "||" : m.Value);
             s = Regex.Replace(s, @"\balter\s+index\s+\w+\s+on\s+[\w\[\]\.]+\s+(reorganize|rebuild)\b(\s*with\s*\([^)]*\))?\s*;?", "", RegexOptions.IgnoreCase); // index upkeep: nothing to do here
             return s;
         }

@@ -24,9 +24,11 @@ namespace SqlServerStandIn
         }
 
         /// <summary>SQL functions the procedure files use: to_date(x), a date sent as a DateTime or as text (yyyyMMdd,
-        /// dd/MM/yyyy, ISO) in the store's form (yyyy-MM-dd HH:mm:ss.fff), NULL when it is none.</summary>
+        /// dd/MM/yyyy, ISO) in the store's form (yyyy-MM-dd HH:mm:ss.fff), NULL when it is none. And T-SQL's quotename(x):
+        /// x between brackets.</summary>
         public static void AddFunctions(SqliteConnection db)
         {
+            db.CreateFunction("quotename", (string v) => v == null ? null : "[" + v.Replace("]", "]]") + "]");
             db.CreateFunction("to_date", (object v) =>
             {
                 if (v is string s)
@@ -42,7 +44,7 @@ namespace SqlServerStandIn
         /// <summary>Runs procedures/PR_NAME.sql: its statements in order, with the call's parameters bound by name (a
         /// parameter the file names and the call does not send is NULL); the last result set goes back. A table the file
         /// declares with CREATE TABLE IF NOT EXISTS gets the columns declared there that it lacks, before the file runs.</summary>
-        void RunProcFile(SqliteConnection db, string name, string sql, List<Param> ps, Outcome outcome)
+        void RunProcFile(SqliteConnection db, string name, string sql, List<Param> ps, Outcome outcome, string what = null)
         {
             foreach (Match m in Regex.Matches(sql, @"create\s+table\s+if\s+not\s+exists\s+""?(\w+)""?\s*\(([^;]*)\)\s*;", RegexOptions.IgnoreCase))
             {
@@ -94,7 +96,7 @@ namespace SqlServerStandIn
             }
             catch (SqliteException e)
             {
-                throw new SqlError(50000, "The SQL Server stand-in could not run procedures/" + name + ".sql: " +
+                throw new SqlError(50000, "The SQL Server stand-in could not run " + (what ?? "procedures/" + name + ".sql") + ": " +
                     e.Message.Replace("SQLite Error " + e.SqliteErrorCode + ": ", ""));
             }
         }

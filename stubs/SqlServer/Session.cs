@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: one client connection speaking TDS 7.4 (PRELOGIN without
-// encryption, LOGIN7 with any SQL login, SQL batches, RPC, transaction manager requests, ATTENTION).
+// encryption, LOGIN7 with any SQL or Windows (SSPI) login, SQL batches, RPC, transaction manager requests, ATTENTION).
 // Not the project's own code; see README.md.
 using System;
 using System.Collections.Generic;
@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Data.Sqlite;
 
@@ -15,7 +16,7 @@ namespace SqlServerStandIn
     sealed class Session
     {
         const byte PktSqlBatch = 0x01, PktRpc = 0x03, PktReply = 0x04, PktAttention = 0x06, PktTransaction = 0x0E,
-            PktLogin7 = 0x10, PktPrelogin = 0x12;
+            PktLogin7 = 0x10, PktSspi = 0x11, PktPrelogin = 0x12;
         const string ServerName = "SQLSTANDIN";
 
         static int _nextSpid = 51;
@@ -28,6 +29,8 @@ namespace SqlServerStandIn
         readonly int _spid = Interlocked.Increment(ref _nextSpid);
         SqliteConnection _db;
         int _packetSize = 4096;
+        int _requestedPacketSize;
+        string _user;            // the login, or the Windows account once its SSPI exchange ends
         long _transaction;       // current transaction descriptor, 0 when none
         string _database = "DrasaZa";
 
@@ -54,6 +57,7 @@ namespace SqlServerStandIn
                     {
                         case PktPrelogin: Prelogin(msg); break;
                         case PktLogin7: Login(msg); break;
+                        case PktSspi: SspiLogin(msg); break;
                         case PktSqlBatch: Request(msg, Batch); break;
                         case PktRpc: Request(msg, Rpc); break;
                         case PktTransaction: Request(msg, TransactionRequest); break;
@@ -171,22 +175,49 @@ namespace SqlServerStandIn
 
         void Login(byte[] msg)
         {
-            var r = new TdsReader(msg);
-            int requested = BitConverter.ToInt32(msg, 8);
+            _requestedPacketSize = BitConverter.ToInt32(msg, 8);
             string Field(int at)
             {
                 int off = BitConverter.ToUInt16(msg, at), len = BitConverter.ToUInt16(msg, at + 2);
                 return len == 0 || off + len * 2 > msg.Length ? "" : Encoding.Unicode.GetString(msg, off, len * 2);
             }
-            string user = Field(40);
+            _user = Field(40);
             string database = Field(68);
             if (database.Length > 0) _database = database;
+            // Integrated Security: the SSPI data (ibSSPI, cbSSPI) opens a Windows login, answered as an SSPI token
+            int sspiOff = BitConverter.ToUInt16(msg, 78), sspiLen = BitConverter.ToUInt16(msg, 80);
+            if ((msg[25] & 0x80) != 0 && sspiLen > 0 && sspiOff + sspiLen <= msg.Length)
+            {
+                SspiLogin(msg.Skip(sspiOff).Take(sspiLen).ToArray());
+                return;
+            }
+            LoginAck();
+        }
 
+        /// <summary>One leg of a Windows login (Sspi.cs): NTLM's challenge goes back as an SSPI token; its last message
+        /// (any account) completes the login.</summary>
+        void SspiLogin(byte[] token)
+        {
+            var answer = Sspi.Answer(token, out string account);
+            if (answer == null)
+            {
+                _user = account;
+                LoginAck();
+                return;
+            }
+            var w = new TdsWriter();
+            w.Byte(0xED); w.UShort(answer.Length); w.Bytes(answer);
+            Send(w);
+        }
+
+        void LoginAck()
+        {
             _db = new SqliteConnection(_connectionString);
             _db.Open();
             Engine.Exec(_db, "PRAGMA busy_timeout = 30000");
             Engine.AddFunctions(_db);
 
+            int requested = _requestedPacketSize;
             int size = requested >= 512 && requested <= 32767 ? requested : 4096;
             var w = new TdsWriter();
             w.EnvChange(1, _database, "master");
@@ -198,7 +229,7 @@ namespace SqlServerStandIn
             w.Done(0xFD, 0, 0, 0);
             Send(w);
             _packetSize = size;
-            Program.Log("session " + _spid + ": login '" + user + "' to " + _database);
+            Program.Log("session " + _spid + ": login '" + _user + "' to " + _database);
         }
 
         // ------------------------------------------------------------------ requests
@@ -229,6 +260,16 @@ namespace SqlServerStandIn
             r.AllHeaders();
             string sql = Encoding.Unicode.GetString(msg, r.Pos, msg.Length - r.Pos);
             Program.Trace("session " + _spid + ": batch " + sql);
+            var use = Regex.Match(sql, @"^\s*use\s+\[?(\w+)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
+            if (use.Success)
+            {   // USE db (SqlConnection.ChangeDatabase): the one store answers every database name, as at login
+                string old = _database;
+                _database = use.Groups[1].Value;
+                w.EnvChange(1, _database, old);
+                w.Message(false, 5701, 1, 0, "Changed database context to '" + _database + "'.", ServerName, "");
+                w.Done(0xFD, 0, 0, 0);
+                return;
+            }
             var outcome = _engine.RunSql(_db, sql, new List<Param>());
             foreach (var set in outcome.Sets)
             {
