@@ -312,7 +312,7 @@ namespace VendaBalcao
             this.lblFamiliaProd.AutoSize = true;
             this.lblFamiliaProd.Location = new System.Drawing.Point(180, 8);
             this.lblFamiliaProd.Name = "lblFamiliaProd";
-            this.lblFamiliaProd.Text = "FamiliaProd:";
+            this.lblFamiliaProd.Text = "Família:";
             this.cboFamiliaProd.Location = new System.Drawing.Point(180, 23);
             this.cboFamiliaProd.Size = new System.Drawing.Size(160, 21);
             this.cboFamiliaProd.Name = "cboFamiliaProd";
@@ -320,7 +320,7 @@ namespace VendaBalcao
             this.lblUddMedida.AutoSize = true;
             this.lblUddMedida.Location = new System.Drawing.Point(352, 8);
             this.lblUddMedida.Name = "lblUddMedida";
-            this.lblUddMedida.Text = "UddMedida:";
+            this.lblUddMedida.Text = "Unidade de medida:";
             this.cboUddMedida.Location = new System.Drawing.Point(352, 23);
             this.cboUddMedida.Size = new System.Drawing.Size(160, 21);
             this.cboUddMedida.Name = "cboUddMedida";
@@ -339,7 +339,7 @@ namespace VendaBalcao
             this.lblCodProd.AutoSize = true;
             this.lblCodProd.Location = new System.Drawing.Point(332, 52);
             this.lblCodProd.Name = "lblCodProd";
-            this.lblCodProd.Text = "CodProd:";
+            this.lblCodProd.Text = "Código:";
             this.txtCodProd.Location = new System.Drawing.Point(332, 67);
             this.txtCodProd.Size = new System.Drawing.Size(140, 20);
             this.txtCodProd.Name = "txtCodProd";
@@ -368,7 +368,7 @@ namespace VendaBalcao
             this.lblEstoqueMinimo.AutoSize = true;
             this.lblEstoqueMinimo.Location = new System.Drawing.Point(8, 302);
             this.lblEstoqueMinimo.Name = "lblEstoqueMinimo";
-            this.lblEstoqueMinimo.Text = "EstoqueMinimo:";
+            this.lblEstoqueMinimo.Text = "Estoque mínimo:";
             this.txtEstoqueMinimo.Location = new System.Drawing.Point(8, 317);
             this.txtEstoqueMinimo.Size = new System.Drawing.Size(140, 20);
             this.txtEstoqueMinimo.Name = "txtEstoqueMinimo";
@@ -381,7 +381,7 @@ namespace VendaBalcao
             this.lblLocalEst.AutoSize = true;
             this.lblLocalEst.Location = new System.Drawing.Point(464, 302);
             this.lblLocalEst.Name = "lblLocalEst";
-            this.lblLocalEst.Text = "LocalEst:";
+            this.lblLocalEst.Text = "Local de estoque:";
             this.txtLocalEst.Location = new System.Drawing.Point(464, 317);
             this.txtLocalEst.Size = new System.Drawing.Size(140, 20);
             this.txtLocalEst.Name = "txtLocalEst";
@@ -395,7 +395,7 @@ namespace VendaBalcao
             this.lblNomeProd.AutoSize = true;
             this.lblNomeProd.Location = new System.Drawing.Point(160, 345);
             this.lblNomeProd.Name = "lblNomeProd";
-            this.lblNomeProd.Text = "NomeProd:";
+            this.lblNomeProd.Text = "Nome:";
             this.txtNomeProd.Location = new System.Drawing.Point(160, 360);
             this.txtNomeProd.Size = new System.Drawing.Size(300, 20);
             this.txtNomeProd.Name = "txtNomeProd";
@@ -417,14 +417,14 @@ namespace VendaBalcao
             this.lblPesoBruto.AutoSize = true;
             this.lblPesoBruto.Location = new System.Drawing.Point(464, 388);
             this.lblPesoBruto.Name = "lblPesoBruto";
-            this.lblPesoBruto.Text = "PesoBruto:";
+            this.lblPesoBruto.Text = "Peso bruto:";
             this.txtPesoBruto.Location = new System.Drawing.Point(464, 403);
             this.txtPesoBruto.Size = new System.Drawing.Size(140, 20);
             this.txtPesoBruto.Name = "txtPesoBruto";
             this.lblPesoLiquido.AutoSize = true;
             this.lblPesoLiquido.Location = new System.Drawing.Point(8, 431);
             this.lblPesoLiquido.Name = "lblPesoLiquido";
-            this.lblPesoLiquido.Text = "PesoLiquido:";
+            this.lblPesoLiquido.Text = "Peso líquido:";
             this.txtPesoLiquido.Location = new System.Drawing.Point(8, 446);
             this.txtPesoLiquido.Size = new System.Drawing.Size(140, 20);
             this.txtPesoLiquido.Name = "txtPesoLiquido";
@@ -458,7 +458,7 @@ namespace VendaBalcao
             this.lblSitTributCofins.AutoSize = true;
             this.lblSitTributCofins.Location = new System.Drawing.Point(8, 52);
             this.lblSitTributCofins.Name = "lblSitTributCofins";
-            this.lblSitTributCofins.Text = "SitTributCofins:";
+            this.lblSitTributCofins.Text = "Sit. trib. COFINS:";
             this.cboSitTributCofins.Location = new System.Drawing.Point(8, 67);
             this.cboSitTributCofins.Size = new System.Drawing.Size(160, 21);
             this.cboSitTributCofins.Name = "cboSitTributCofins";
@@ -466,7 +466,7 @@ namespace VendaBalcao
             this.lblSitTributICMS.AutoSize = true;
             this.lblSitTributICMS.Location = new System.Drawing.Point(180, 52);
             this.lblSitTributICMS.Name = "lblSitTributICMS";
-            this.lblSitTributICMS.Text = "SitTributICMS:";
+            this.lblSitTributICMS.Text = "Sit. trib. ICMS:";
             this.cboSitTributICMS.Location = new System.Drawing.Point(180, 67);
             this.cboSitTributICMS.Size = new System.Drawing.Size(160, 21);
             this.cboSitTributICMS.Name = "cboSitTributICMS";
@@ -474,7 +474,7 @@ namespace VendaBalcao
             this.lblSitTributIPI.AutoSize = true;
             this.lblSitTributIPI.Location = new System.Drawing.Point(352, 52);
             this.lblSitTributIPI.Name = "lblSitTributIPI";
-            this.lblSitTributIPI.Text = "SitTributIPI:";
+            this.lblSitTributIPI.Text = "Sit. trib. IPI:";
             this.cboSitTributIPI.Location = new System.Drawing.Point(352, 67);
             this.cboSitTributIPI.Size = new System.Drawing.Size(160, 21);
             this.cboSitTributIPI.Name = "cboSitTributIPI";
@@ -482,7 +482,7 @@ namespace VendaBalcao
             this.lblSitTributPis.AutoSize = true;
             this.lblSitTributPis.Location = new System.Drawing.Point(524, 52);
             this.lblSitTributPis.Name = "lblSitTributPis";
-            this.lblSitTributPis.Text = "SitTributPis:";
+            this.lblSitTributPis.Text = "Sit. trib. PIS:";
             this.cboSitTributPis.Location = new System.Drawing.Point(524, 67);
             this.cboSitTributPis.Size = new System.Drawing.Size(160, 21);
             this.cboSitTributPis.Name = "cboSitTributPis";
@@ -494,11 +494,11 @@ namespace VendaBalcao
             this.chkIsentoICMS.Location = new System.Drawing.Point(180, 96);
             this.chkIsentoICMS.Size = new System.Drawing.Size(160, 20);
             this.chkIsentoICMS.Name = "chkIsentoICMS";
-            this.chkIsentoICMS.Text = "Isento ICMS";
+            this.chkIsentoICMS.Text = "Isento de ICMS";
             this.chkIsentoIPI.Location = new System.Drawing.Point(352, 96);
             this.chkIsentoIPI.Size = new System.Drawing.Size(160, 20);
             this.chkIsentoIPI.Name = "chkIsentoIPI";
-            this.chkIsentoIPI.Text = "Isento IPI";
+            this.chkIsentoIPI.Text = "Isento de IPI";
             this.txtCnpjFabricante.Location = new System.Drawing.Point(524, 96);
             this.txtCnpjFabricante.Size = new System.Drawing.Size(140, 20);
             this.txtCnpjFabricante.Name = "txtCnpjFabricante";
@@ -532,14 +532,14 @@ namespace VendaBalcao
             this.lblPercCofins.AutoSize = true;
             this.lblPercCofins.Location = new System.Drawing.Point(464, 180);
             this.lblPercCofins.Name = "lblPercCofins";
-            this.lblPercCofins.Text = "PercCofins:";
+            this.lblPercCofins.Text = "% COFINS:";
             this.txtPercCofins.Location = new System.Drawing.Point(464, 195);
             this.txtPercCofins.Size = new System.Drawing.Size(140, 20);
             this.txtPercCofins.Name = "txtPercCofins";
             this.lblPercPis.AutoSize = true;
             this.lblPercPis.Location = new System.Drawing.Point(8, 223);
             this.lblPercPis.Name = "lblPercPis";
-            this.lblPercPis.Text = "PercPis:";
+            this.lblPercPis.Text = "% PIS:";
             this.txtPercPis.Location = new System.Drawing.Point(8, 238);
             this.txtPercPis.Size = new System.Drawing.Size(140, 20);
             this.txtPercPis.Name = "txtPercPis";
@@ -549,7 +549,7 @@ namespace VendaBalcao
             this.lblRedBC.AutoSize = true;
             this.lblRedBC.Location = new System.Drawing.Point(312, 223);
             this.lblRedBC.Name = "lblRedBC";
-            this.lblRedBC.Text = "RedBC:";
+            this.lblRedBC.Text = "% Redução BC:";
             this.txtRedBC.Location = new System.Drawing.Point(312, 238);
             this.txtRedBC.Size = new System.Drawing.Size(140, 20);
             this.txtRedBC.Name = "txtRedBC";
@@ -652,7 +652,7 @@ namespace VendaBalcao
             this.lblPrecoVenda.AutoSize = true;
             this.lblPrecoVenda.Location = new System.Drawing.Point(464, 61);
             this.lblPrecoVenda.Name = "lblPrecoVenda";
-            this.lblPrecoVenda.Text = "PrecoVenda:";
+            this.lblPrecoVenda.Text = "Preço de venda:";
             this.txtPrecoVenda.Location = new System.Drawing.Point(464, 76);
             this.txtPrecoVenda.Size = new System.Drawing.Size(140, 20);
             this.txtPrecoVenda.Name = "txtPrecoVenda";

@@ -34,7 +34,7 @@ namespace VendaBalcao
             this.lblDataEntrada.Name = "lblDataEntrada";
             this.lblDataEntrada.Location = new System.Drawing.Point(8, 8);
             this.lblDataEntrada.Size = new System.Drawing.Size(96, 15);
-            this.lblDataEntrada.Text = "Data Entrada";
+            this.lblDataEntrada.Text = "Data de entrada:";
             // txtDataEntrada
             this.txtDataEntrada.Name = "txtDataEntrada";
             this.txtDataEntrada.Location = new System.Drawing.Point(110, 8);
@@ -92,7 +92,7 @@ namespace VendaBalcao
             this.lblFormaPagamento.Name = "lblFormaPagamento";
             this.lblFormaPagamento.Location = new System.Drawing.Point(8, 88);
             this.lblFormaPagamento.Size = new System.Drawing.Size(117, 15);
-            this.lblFormaPagamento.Text = "Forma Pagamento";
+            this.lblFormaPagamento.Text = "Forma de pagamento:";
             // cmbFormaPagamento
             this.cmbFormaPagamento.Name = "cmbFormaPagamento";
             this.cmbFormaPagamento.Location = new System.Drawing.Point(131, 88);
@@ -101,7 +101,7 @@ namespace VendaBalcao
             this.lblCentroCusto.Name = "lblCentroCusto";
             this.lblCentroCusto.Location = new System.Drawing.Point(287, 88);
             this.lblCentroCusto.Size = new System.Drawing.Size(96, 15);
-            this.lblCentroCusto.Text = "Centro Custo";
+            this.lblCentroCusto.Text = "Centro de custo:";
             // cmbCentroCusto
             this.cmbCentroCusto.Name = "cmbCentroCusto";
             this.cmbCentroCusto.Location = new System.Drawing.Point(389, 88);
@@ -110,7 +110,7 @@ namespace VendaBalcao
             this.lblSubCentroCusto.Name = "lblSubCentroCusto";
             this.lblSubCentroCusto.Location = new System.Drawing.Point(8, 115);
             this.lblSubCentroCusto.Size = new System.Drawing.Size(124, 15);
-            this.lblSubCentroCusto.Text = "Sub Centro Custo";
+            this.lblSubCentroCusto.Text = "Subcentro de custo:";
             // cmbSubCentroCusto
             this.cmbSubCentroCusto.Name = "cmbSubCentroCusto";
             this.cmbSubCentroCusto.Location = new System.Drawing.Point(138, 115);

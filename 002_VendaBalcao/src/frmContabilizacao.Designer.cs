@@ -74,7 +74,7 @@ namespace VendaBalcao
             this.btnGerarArquivo.Location = new System.Drawing.Point(420, 40);
             this.btnGerarArquivo.Name = "btnGerarArquivo";
             this.btnGerarArquivo.Size = new System.Drawing.Size(100, 25);
-            this.btnGerarArquivo.Text = "Gerar Arquivo";
+            this.btnGerarArquivo.Text = "Gerar arquivo";
             this.btnGerarArquivo.Click += new System.EventHandler(this.btnGerarArquivo_Click);
             // dtgLancamentos
             this.dtgLancamentos.Location = new System.Drawing.Point(12, 75);

@@ -140,12 +140,12 @@ namespace VendaBalcao
             this.chkDebitoConta.Name = "chkDebitoConta";
             this.chkDebitoConta.Location = new System.Drawing.Point(485, 61);
             this.chkDebitoConta.Size = new System.Drawing.Size(114, 20);
-            this.chkDebitoConta.Text = "Debito Conta";
+            this.chkDebitoConta.Text = "Débito em conta";
             // chkOcultaCancelados
             this.chkOcultaCancelados.Name = "chkOcultaCancelados";
             this.chkOcultaCancelados.Location = new System.Drawing.Point(605, 61);
             this.chkOcultaCancelados.Size = new System.Drawing.Size(149, 20);
-            this.chkOcultaCancelados.Text = "Oculta Cancelados";
+            this.chkOcultaCancelados.Text = "Ocultar cancelados";
             // cboStatus
             this.cboStatus.Name = "cboStatus";
             this.cboStatus.Location = new System.Drawing.Point(820, 61);
@@ -205,12 +205,12 @@ namespace VendaBalcao
             this.chkDebtoConta.Name = "chkDebtoConta";
             this.chkDebtoConta.Location = new System.Drawing.Point(443, 228);
             this.chkDebtoConta.Size = new System.Drawing.Size(107, 20);
-            this.chkDebtoConta.Text = "Debto Conta";
+            this.chkDebtoConta.Text = "Débito em conta";
             // lblCadastradoPor
             this.lblCadastradoPor.Name = "lblCadastradoPor";
             this.lblCadastradoPor.Location = new System.Drawing.Point(556, 228);
             this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
-            this.lblCadastradoPor.Text = "Cadastrado Por";
+            this.lblCadastradoPor.Text = "Cadastrado por";
             // txtCnpjFornLancto
             this.txtCnpjFornLancto.Name = "txtCnpjFornLancto";
             this.txtCnpjFornLancto.Location = new System.Drawing.Point(802, 228);
@@ -239,7 +239,7 @@ namespace VendaBalcao
             this.lblAlteradoPor.Name = "lblAlteradoPor";
             this.lblAlteradoPor.Location = new System.Drawing.Point(545, 280);
             this.lblAlteradoPor.Size = new System.Drawing.Size(96, 15);
-            this.lblAlteradoPor.Text = "Alterado Por";
+            this.lblAlteradoPor.Text = "Alterado por";
             // cmbEmpBaixa
             this.cmbEmpBaixa.Name = "cmbEmpBaixa";
             this.cmbEmpBaixa.Location = new System.Drawing.Point(89, 8);
@@ -297,7 +297,7 @@ namespace VendaBalcao
             this.chkOcultarCanceladosBaixa.Name = "chkOcultarCanceladosBaixa";
             this.chkOcultarCanceladosBaixa.Location = new System.Drawing.Point(224, 88);
             this.chkOcultarCanceladosBaixa.Size = new System.Drawing.Size(198, 20);
-            this.chkOcultarCanceladosBaixa.Text = "Ocultar Cancelados Baixa";
+            this.chkOcultarCanceladosBaixa.Text = "Ocultar cancelados";
             // lsvDoctoBaixa
             this.lsvDoctoBaixa.Name = "lsvDoctoBaixa";
             this.lsvDoctoBaixa.Location = new System.Drawing.Point(523, 88);
@@ -340,7 +340,7 @@ namespace VendaBalcao
             this.btnPlanoLancto.Name = "btnPlanoLancto";
             this.btnPlanoLancto.Location = new System.Drawing.Point(364, 306);
             this.btnPlanoLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnPlanoLancto.Text = "Plano Lancto";
+            this.btnPlanoLancto.Text = "Plano de contas";
             // tbcContasPagar
             this.tbcContasPagar.Name = "tbcContasPagar";
             this.tbcContasPagar.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -358,37 +358,37 @@ namespace VendaBalcao
             this.btnPesquisaLancto.Name = "btnPesquisaLancto";
             this.btnPesquisaLancto.Location = new System.Drawing.Point(480, 306);
             this.btnPesquisaLancto.Size = new System.Drawing.Size(117, 25);
-            this.btnPesquisaLancto.Text = "Pesquisa Lancto";
+            this.btnPesquisaLancto.Text = "Pesquisar";
             // btnCancelarLancto
             this.btnCancelarLancto.Name = "btnCancelarLancto";
             this.btnCancelarLancto.Location = new System.Drawing.Point(603, 306);
             this.btnCancelarLancto.Size = new System.Drawing.Size(117, 25);
-            this.btnCancelarLancto.Text = "Cancelar Lancto";
+            this.btnCancelarLancto.Text = "Cancelar";
             // btnPesquisaBx
             this.btnPesquisaBx.Name = "btnPesquisaBx";
             this.btnPesquisaBx.Location = new System.Drawing.Point(8, 226);
             this.btnPesquisaBx.Size = new System.Drawing.Size(110, 25);
-            this.btnPesquisaBx.Text = "Pesquisa Bx";
+            this.btnPesquisaBx.Text = "Pesquisar";
             // btnSalvaLancto
             this.btnSalvaLancto.Name = "btnSalvaLancto";
             this.btnSalvaLancto.Location = new System.Drawing.Point(726, 306);
             this.btnSalvaLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnSalvaLancto.Text = "Salva Lancto";
+            this.btnSalvaLancto.Text = "Salvar";
             // btnNovoLcto
             this.btnNovoLcto.Name = "btnNovoLcto";
             this.btnNovoLcto.Location = new System.Drawing.Point(842, 306);
             this.btnNovoLcto.Size = new System.Drawing.Size(110, 25);
-            this.btnNovoLcto.Text = "Novo Lcto";
+            this.btnNovoLcto.Text = "Novo";
             // btnLimparLancto
             this.btnLimparLancto.Name = "btnLimparLancto";
             this.btnLimparLancto.Location = new System.Drawing.Point(8, 337);
             this.btnLimparLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnLimparLancto.Text = "Limpar Lancto";
+            this.btnLimparLancto.Text = "Limpar";
             // btnProcessaParcelas
             this.btnProcessaParcelas.Name = "btnProcessaParcelas";
             this.btnProcessaParcelas.Location = new System.Drawing.Point(124, 337);
             this.btnProcessaParcelas.Size = new System.Drawing.Size(131, 25);
-            this.btnProcessaParcelas.Text = "Processa Parcelas";
+            this.btnProcessaParcelas.Text = "Gerar parcelas";
             // cmbCentroCusto
             this.cmbCentroCusto.Name = "cmbCentroCusto";
             this.cmbCentroCusto.Location = new System.Drawing.Point(363, 337);
@@ -651,17 +651,17 @@ namespace VendaBalcao
             this.btnPesqFuncLancto.Name = "btnPesqFuncLancto";
             this.btnPesqFuncLancto.Location = new System.Drawing.Point(8, 832);
             this.btnPesqFuncLancto.Size = new System.Drawing.Size(124, 25);
-            this.btnPesqFuncLancto.Text = "Pesq Func Lancto";
+            this.btnPesqFuncLancto.Text = "...";
             // btnPesqFuncLanctoFiltro
             this.btnPesqFuncLanctoFiltro.Name = "btnPesqFuncLanctoFiltro";
             this.btnPesqFuncLanctoFiltro.Location = new System.Drawing.Point(138, 832);
             this.btnPesqFuncLanctoFiltro.Size = new System.Drawing.Size(173, 25);
-            this.btnPesqFuncLanctoFiltro.Text = "Pesq Func Lancto Filtro";
+            this.btnPesqFuncLanctoFiltro.Text = "...";
             // btnPesqFuncBaixaFiltro
             this.btnPesqFuncBaixaFiltro.Name = "btnPesqFuncBaixaFiltro";
             this.btnPesqFuncBaixaFiltro.Location = new System.Drawing.Point(8, 463);
             this.btnPesqFuncBaixaFiltro.Size = new System.Drawing.Size(166, 25);
-            this.btnPesqFuncBaixaFiltro.Text = "Pesq Func Baixa Filtro";
+            this.btnPesqFuncBaixaFiltro.Text = "...";
             // txtCpfFuncBaixaFiltro
             this.txtCpfFuncBaixaFiltro.Name = "txtCpfFuncBaixaFiltro";
             this.txtCpfFuncBaixaFiltro.Location = new System.Drawing.Point(345, 463);
@@ -670,62 +670,62 @@ namespace VendaBalcao
             this.btnLimparLanctoConsulta.Name = "btnLimparLanctoConsulta";
             this.btnLimparLanctoConsulta.Location = new System.Drawing.Point(317, 832);
             this.btnLimparLanctoConsulta.Size = new System.Drawing.Size(166, 25);
-            this.btnLimparLanctoConsulta.Text = "Limpar Lancto Consulta";
+            this.btnLimparLanctoConsulta.Text = "Limpar";
             // btnLimparBaixaConsulta
             this.btnLimparBaixaConsulta.Name = "btnLimparBaixaConsulta";
             this.btnLimparBaixaConsulta.Location = new System.Drawing.Point(501, 463);
             this.btnLimparBaixaConsulta.Size = new System.Drawing.Size(159, 25);
-            this.btnLimparBaixaConsulta.Text = "Limpar Baixa Consulta";
+            this.btnLimparBaixaConsulta.Text = "Limpar";
             // btnPesqTipoDocLancto
             this.btnPesqTipoDocLancto.Name = "btnPesqTipoDocLancto";
             this.btnPesqTipoDocLancto.Location = new System.Drawing.Point(489, 832);
             this.btnPesqTipoDocLancto.Size = new System.Drawing.Size(152, 25);
-            this.btnPesqTipoDocLancto.Text = "Pesq Tipo Doc Lancto";
+            this.btnPesqTipoDocLancto.Text = "...";
             // btnPesqTipoDocLanctoFiltro
             this.btnPesqTipoDocLanctoFiltro.Name = "btnPesqTipoDocLanctoFiltro";
             this.btnPesqTipoDocLanctoFiltro.Location = new System.Drawing.Point(647, 832);
             this.btnPesqTipoDocLanctoFiltro.Size = new System.Drawing.Size(201, 25);
-            this.btnPesqTipoDocLanctoFiltro.Text = "Pesq Tipo Doc Lancto Filtro";
+            this.btnPesqTipoDocLanctoFiltro.Text = "...";
             // btnPesqTipoDocBaixaFiltro
             this.btnPesqTipoDocBaixaFiltro.Name = "btnPesqTipoDocBaixaFiltro";
             this.btnPesqTipoDocBaixaFiltro.Location = new System.Drawing.Point(666, 463);
             this.btnPesqTipoDocBaixaFiltro.Size = new System.Drawing.Size(194, 25);
-            this.btnPesqTipoDocBaixaFiltro.Text = "Pesq Tipo Doc Baixa Filtro";
+            this.btnPesqTipoDocBaixaFiltro.Text = "...";
             // chkBoletoRecebido
             this.chkBoletoRecebido.Name = "chkBoletoRecebido";
             this.chkBoletoRecebido.Location = new System.Drawing.Point(8, 863);
             this.chkBoletoRecebido.Size = new System.Drawing.Size(135, 20);
-            this.chkBoletoRecebido.Text = "Boleto Recebido";
+            this.chkBoletoRecebido.Text = "Boleto recebido";
             // btnFornLancto
             this.btnFornLancto.Name = "btnFornLancto";
             this.btnFornLancto.Location = new System.Drawing.Point(149, 863);
             this.btnFornLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnFornLancto.Text = "Forn Lancto";
+            this.btnFornLancto.Text = "...";
             // btnFornConsulta
             this.btnFornConsulta.Name = "btnFornConsulta";
             this.btnFornConsulta.Location = new System.Drawing.Point(265, 863);
             this.btnFornConsulta.Size = new System.Drawing.Size(110, 25);
-            this.btnFornConsulta.Text = "Forn Consulta";
+            this.btnFornConsulta.Text = "...";
             // btnFornBx
             this.btnFornBx.Name = "btnFornBx";
             this.btnFornBx.Location = new System.Drawing.Point(866, 463);
             this.btnFornBx.Size = new System.Drawing.Size(110, 25);
-            this.btnFornBx.Text = "Forn Bx";
+            this.btnFornBx.Text = "...";
             // btnIncluirFornecedor
             this.btnIncluirFornecedor.Name = "btnIncluirFornecedor";
             this.btnIncluirFornecedor.Location = new System.Drawing.Point(381, 863);
             this.btnIncluirFornecedor.Size = new System.Drawing.Size(138, 25);
-            this.btnIncluirFornecedor.Text = "Incluir Fornecedor";
+            this.btnIncluirFornecedor.Text = "+";
             // btnIncluirDocumento
             this.btnIncluirDocumento.Name = "btnIncluirDocumento";
             this.btnIncluirDocumento.Location = new System.Drawing.Point(525, 863);
             this.btnIncluirDocumento.Size = new System.Drawing.Size(131, 25);
-            this.btnIncluirDocumento.Text = "Incluir Documento";
+            this.btnIncluirDocumento.Text = "+";
             // btnIncluirFuncLancto
             this.btnIncluirFuncLancto.Name = "btnIncluirFuncLancto";
             this.btnIncluirFuncLancto.Location = new System.Drawing.Point(662, 863);
             this.btnIncluirFuncLancto.Size = new System.Drawing.Size(145, 25);
-            this.btnIncluirFuncLancto.Text = "Incluir Func Lancto";
+            this.btnIncluirFuncLancto.Text = "+";
             // txtCpfFuncLancto
             this.txtCpfFuncLancto.Name = "txtCpfFuncLancto";
             this.txtCpfFuncLancto.Location = new System.Drawing.Point(131, 894);

@@ -127,7 +127,7 @@ namespace VendaBalcao
             col_dtgParcelas_anexar.Width = 30;
             this.fk_id_tipo_pagto.Name = "fk_id_tipo_pagto";
             this.fk_id_tipo_pagto.DataPropertyName = "fk_id_tipo_pagto";
-            this.fk_id_tipo_pagto.HeaderText = "fk_id_tipo_pagto";
+            this.fk_id_tipo_pagto.HeaderText = "Tipo de pagamento";
             var col_dtgParcelas_boleto_recebido_img = new System.Windows.Forms.DataGridViewImageColumn();
             col_dtgParcelas_boleto_recebido_img.Name = "boleto_recebido_img";
             col_dtgParcelas_boleto_recebido_img.DataPropertyName = "boleto_recebido_img";
@@ -210,17 +210,17 @@ namespace VendaBalcao
             this.chkDebitoContaLancamento.Name = "chkDebitoContaLancamento";
             this.chkDebitoContaLancamento.Location = new System.Drawing.Point(280, 294);
             this.chkDebitoContaLancamento.Size = new System.Drawing.Size(191, 20);
-            this.chkDebitoContaLancamento.Text = "Debito Conta Lancamento";
+            this.chkDebitoContaLancamento.Text = "Débito em conta";
             // chkBoletoRecebidoLancamento
             this.chkBoletoRecebidoLancamento.Name = "chkBoletoRecebidoLancamento";
             this.chkBoletoRecebidoLancamento.Location = new System.Drawing.Point(477, 294);
             this.chkBoletoRecebidoLancamento.Size = new System.Drawing.Size(212, 20);
-            this.chkBoletoRecebidoLancamento.Text = "Boleto Recebido Lancamento";
+            this.chkBoletoRecebidoLancamento.Text = "Boleto recebido";
             // lblCadastradoPor
             this.lblCadastradoPor.Name = "lblCadastradoPor";
             this.lblCadastradoPor.Location = new System.Drawing.Point(695, 294);
             this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
-            this.lblCadastradoPor.Text = "Cadastrado Por";
+            this.lblCadastradoPor.Text = "Cadastrado por";
             // dtgConsultaLancamento
             this.dtgConsultaLancamento.Name = "dtgConsultaLancamento";
             this.dtgConsultaLancamento.Location = new System.Drawing.Point(8, 8);
@@ -301,17 +301,17 @@ namespace VendaBalcao
             this.btnSalvaLancamento.Name = "btnSalvaLancamento";
             this.btnSalvaLancamento.Location = new System.Drawing.Point(811, 294);
             this.btnSalvaLancamento.Size = new System.Drawing.Size(124, 25);
-            this.btnSalvaLancamento.Text = "Salva Lancamento";
+            this.btnSalvaLancamento.Text = "Salvar";
             // btnNovoLancamento
             this.btnNovoLancamento.Name = "btnNovoLancamento";
             this.btnNovoLancamento.Location = new System.Drawing.Point(8, 325);
             this.btnNovoLancamento.Size = new System.Drawing.Size(117, 25);
-            this.btnNovoLancamento.Text = "Novo Lancamento";
+            this.btnNovoLancamento.Text = "Novo";
             // btnLimparLancamento
             this.btnLimparLancamento.Name = "btnLimparLancamento";
             this.btnLimparLancamento.Location = new System.Drawing.Point(131, 325);
             this.btnLimparLancamento.Size = new System.Drawing.Size(131, 25);
-            this.btnLimparLancamento.Text = "Limpar Lancamento";
+            this.btnLimparLancamento.Text = "Limpar";
             // cmbEmpresaConsulta
             this.cmbEmpresaConsulta.Name = "cmbEmpresaConsulta";
             this.cmbEmpresaConsulta.Location = new System.Drawing.Point(138, 214);
@@ -335,7 +335,7 @@ namespace VendaBalcao
             this.lblAlteradoPor.Name = "lblAlteradoPor";
             this.lblAlteradoPor.Location = new System.Drawing.Point(826, 325);
             this.lblAlteradoPor.Size = new System.Drawing.Size(96, 15);
-            this.lblAlteradoPor.Text = "Alterado Por";
+            this.lblAlteradoPor.Text = "Alterado por";
             // txtCpfFuncionario
             this.txtCpfFuncionario.Name = "txtCpfFuncionario";
             this.txtCpfFuncionario.Location = new System.Drawing.Point(131, 356);
@@ -360,7 +360,7 @@ namespace VendaBalcao
             this.chkNotaRecebidaLancamento.Name = "chkNotaRecebidaLancamento";
             this.chkNotaRecebidaLancamento.Location = new System.Drawing.Point(664, 382);
             this.chkNotaRecebidaLancamento.Size = new System.Drawing.Size(198, 20);
-            this.chkNotaRecebidaLancamento.Text = "Nota Recebida Lancamento";
+            this.chkNotaRecebidaLancamento.Text = "Nota recebida";
             // tabConsulta
             this.tabConsulta.Name = "tabConsulta";
             this.tabConsulta.Text = "Consulta";
@@ -375,12 +375,12 @@ namespace VendaBalcao
             this.btnPesquisarConsulta.Name = "btnPesquisarConsulta";
             this.btnPesquisarConsulta.Location = new System.Drawing.Point(573, 214);
             this.btnPesquisarConsulta.Size = new System.Drawing.Size(138, 25);
-            this.btnPesquisarConsulta.Text = "Pesquisar Consulta";
+            this.btnPesquisarConsulta.Text = "Pesquisar";
             // btnPesqFornecedor
             this.btnPesqFornecedor.Name = "btnPesqFornecedor";
             this.btnPesqFornecedor.Location = new System.Drawing.Point(8, 408);
             this.btnPesqFornecedor.Size = new System.Drawing.Size(117, 25);
-            this.btnPesqFornecedor.Text = "Pesq Fornecedor";
+            this.btnPesqFornecedor.Text = "...";
             // btnHistorico
             this.btnHistorico.Name = "btnHistorico";
             this.btnHistorico.Location = new System.Drawing.Point(131, 408);
@@ -395,7 +395,7 @@ namespace VendaBalcao
             this.btnGeraParcelas.Name = "btnGeraParcelas";
             this.btnGeraParcelas.Location = new System.Drawing.Point(363, 408);
             this.btnGeraParcelas.Size = new System.Drawing.Size(110, 25);
-            this.btnGeraParcelas.Text = "Gera Parcelas";
+            this.btnGeraParcelas.Text = "Gerar parcelas";
             var cap_cmbEmpresaLancamento = new System.Windows.Forms.Label();
             cap_cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 11);
             cap_cmbEmpresaLancamento.Size = new System.Drawing.Size(138, 15);

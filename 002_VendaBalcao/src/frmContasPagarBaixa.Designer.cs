@@ -71,7 +71,7 @@ namespace VendaBalcao
             this.lblDataVencimento.Name = "lblDataVencimento";
             this.lblDataVencimento.Location = new System.Drawing.Point(210, 34);
             this.lblDataVencimento.Size = new System.Drawing.Size(117, 15);
-            this.lblDataVencimento.Text = "Data Vencimento";
+            this.lblDataVencimento.Text = "Vencimento:";
             // txtDataVencimento
             this.txtDataVencimento.Name = "txtDataVencimento";
             this.txtDataVencimento.Location = new System.Drawing.Point(333, 34);
@@ -82,7 +82,7 @@ namespace VendaBalcao
             this.lblValorPagar.Name = "lblValorPagar";
             this.lblValorPagar.Location = new System.Drawing.Point(8, 60);
             this.lblValorPagar.Size = new System.Drawing.Size(89, 15);
-            this.lblValorPagar.Text = "Valor Pagar";
+            this.lblValorPagar.Text = "Valor a pagar:";
             // txtValorPagar
             this.txtValorPagar.Name = "txtValorPagar";
             this.txtValorPagar.Location = new System.Drawing.Point(103, 60);
@@ -91,7 +91,7 @@ namespace VendaBalcao
             this.lblDataPagamento.Name = "lblDataPagamento";
             this.lblDataPagamento.Location = new System.Drawing.Point(259, 60);
             this.lblDataPagamento.Size = new System.Drawing.Size(110, 15);
-            this.lblDataPagamento.Text = "Data Pagamento";
+            this.lblDataPagamento.Text = "Data do pagamento:";
             // txtDataPagamento
             this.txtDataPagamento.Name = "txtDataPagamento";
             this.txtDataPagamento.Location = new System.Drawing.Point(375, 60);
@@ -102,7 +102,7 @@ namespace VendaBalcao
             this.lblValorPago.Name = "lblValorPago";
             this.lblValorPago.Location = new System.Drawing.Point(8, 86);
             this.lblValorPago.Size = new System.Drawing.Size(82, 15);
-            this.lblValorPago.Text = "Valor Pago";
+            this.lblValorPago.Text = "Valor pago:";
             // txtValorPago
             this.txtValorPago.Name = "txtValorPago";
             this.txtValorPago.Location = new System.Drawing.Point(96, 86);
@@ -138,7 +138,7 @@ namespace VendaBalcao
             this.lblFormaPagto.Name = "lblFormaPagto";
             this.lblFormaPagto.Location = new System.Drawing.Point(8, 139);
             this.lblFormaPagto.Size = new System.Drawing.Size(89, 15);
-            this.lblFormaPagto.Text = "Forma Pagto";
+            this.lblFormaPagto.Text = "Forma de pagamento:";
             // cboFormaPagto
             this.cboFormaPagto.Name = "cboFormaPagto";
             this.cboFormaPagto.Location = new System.Drawing.Point(103, 139);
@@ -147,7 +147,7 @@ namespace VendaBalcao
             this.lblNumCheque.Name = "lblNumCheque";
             this.lblNumCheque.Location = new System.Drawing.Point(259, 139);
             this.lblNumCheque.Size = new System.Drawing.Size(82, 15);
-            this.lblNumCheque.Text = "Num Cheque";
+            this.lblNumCheque.Text = "Nº do cheque:";
             // txtNumCheque
             this.txtNumCheque.Name = "txtNumCheque";
             this.txtNumCheque.Location = new System.Drawing.Point(347, 139);
@@ -156,12 +156,12 @@ namespace VendaBalcao
             this.chkLiquidarTitulo.Name = "chkLiquidarTitulo";
             this.chkLiquidarTitulo.Location = new System.Drawing.Point(8, 166);
             this.chkLiquidarTitulo.Size = new System.Drawing.Size(135, 20);
-            this.chkLiquidarTitulo.Text = "Liquidar Titulo";
+            this.chkLiquidarTitulo.Text = "Liquidar título";
             // lblNovoVencimento
             this.lblNovoVencimento.Name = "lblNovoVencimento";
             this.lblNovoVencimento.Location = new System.Drawing.Point(149, 166);
             this.lblNovoVencimento.Size = new System.Drawing.Size(117, 15);
-            this.lblNovoVencimento.Text = "Novo Vencimento";
+            this.lblNovoVencimento.Text = "Novo vencimento:";
             // txtNovoVencimento
             this.txtNovoVencimento.Name = "txtNovoVencimento";
             this.txtNovoVencimento.Location = new System.Drawing.Point(272, 166);

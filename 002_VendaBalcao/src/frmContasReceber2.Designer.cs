@@ -117,7 +117,7 @@ namespace VendaBalcao
             col_dtgParcelas_anexo.Width = 30;
             this.fk_id_tipo_pagto.Name = "fk_id_tipo_pagto";
             this.fk_id_tipo_pagto.DataPropertyName = "fk_id_tipo_pagto";
-            this.fk_id_tipo_pagto.HeaderText = "fk_id_tipo_pagto";
+            this.fk_id_tipo_pagto.HeaderText = "Tipo de pagamento";
             var col_dtgParcelas_num_cheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgParcelas_num_cheque.Name = "num_cheque";
             col_dtgParcelas_num_cheque.DataPropertyName = "num_cheque";
@@ -272,12 +272,12 @@ namespace VendaBalcao
             this.lblAlteradoPor.Name = "lblAlteradoPor";
             this.lblAlteradoPor.Location = new System.Drawing.Point(245, 268);
             this.lblAlteradoPor.Size = new System.Drawing.Size(96, 15);
-            this.lblAlteradoPor.Text = "Alterado Por";
+            this.lblAlteradoPor.Text = "Alterado por";
             // lblCadastradoPor
             this.lblCadastradoPor.Name = "lblCadastradoPor";
             this.lblCadastradoPor.Location = new System.Drawing.Point(347, 268);
             this.lblCadastradoPor.Size = new System.Drawing.Size(110, 15);
-            this.lblCadastradoPor.Text = "Cadastrado Por";
+            this.lblCadastradoPor.Text = "Cadastrado por";
             // txtTitulo
             this.txtTitulo.Name = "txtTitulo";
             this.txtTitulo.Location = new System.Drawing.Point(523, 268);
@@ -308,12 +308,12 @@ namespace VendaBalcao
             this.btnModalCliente.Name = "btnModalCliente";
             this.btnModalCliente.Location = new System.Drawing.Point(8, 320);
             this.btnModalCliente.Size = new System.Drawing.Size(110, 25);
-            this.btnModalCliente.Text = "Modal Cliente";
+            this.btnModalCliente.Text = "...";
             // btnAdicionarCliente
             this.btnAdicionarCliente.Name = "btnAdicionarCliente";
             this.btnAdicionarCliente.Location = new System.Drawing.Point(124, 320);
             this.btnAdicionarCliente.Size = new System.Drawing.Size(131, 25);
-            this.btnAdicionarCliente.Text = "Adicionar Cliente";
+            this.btnAdicionarCliente.Text = "+";
             // tbcContasReceber
             this.tbcContasReceber.Name = "tbcContasReceber";
             this.tbcContasReceber.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -448,17 +448,17 @@ namespace VendaBalcao
             this.btnSalvaLancto.Name = "btnSalvaLancto";
             this.btnSalvaLancto.Location = new System.Drawing.Point(261, 320);
             this.btnSalvaLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnSalvaLancto.Text = "Salva Lancto";
+            this.btnSalvaLancto.Text = "Salvar";
             // btnNovoLancto
             this.btnNovoLancto.Name = "btnNovoLancto";
             this.btnNovoLancto.Location = new System.Drawing.Point(377, 320);
             this.btnNovoLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnNovoLancto.Text = "Novo Lancto";
+            this.btnNovoLancto.Text = "Novo";
             // btnLimparLancto
             this.btnLimparLancto.Name = "btnLimparLancto";
             this.btnLimparLancto.Location = new System.Drawing.Point(493, 320);
             this.btnLimparLancto.Size = new System.Drawing.Size(110, 25);
-            this.btnLimparLancto.Text = "Limpar Lancto";
+            this.btnLimparLancto.Text = "Limpar";
             // txtTituloConsulta
             this.txtTituloConsulta.Name = "txtTituloConsulta";
             this.txtTituloConsulta.Location = new System.Drawing.Point(131, 286);
@@ -477,17 +477,17 @@ namespace VendaBalcao
             this.btnPesquisarConsulta.Name = "btnPesquisarConsulta";
             this.btnPesquisarConsulta.Location = new System.Drawing.Point(287, 286);
             this.btnPesquisarConsulta.Size = new System.Drawing.Size(138, 25);
-            this.btnPesquisarConsulta.Text = "Pesquisar Consulta";
+            this.btnPesquisarConsulta.Text = "Pesquisar";
             // btnGerarRem
             this.btnGerarRem.Name = "btnGerarRem";
             this.btnGerarRem.Location = new System.Drawing.Point(431, 286);
             this.btnGerarRem.Size = new System.Drawing.Size(110, 25);
-            this.btnGerarRem.Text = "Gerar Rem";
+            this.btnGerarRem.Text = "Gerar remessa";
             // btnEnviarEmail
             this.btnEnviarEmail.Name = "btnEnviarEmail";
             this.btnEnviarEmail.Location = new System.Drawing.Point(547, 286);
             this.btnEnviarEmail.Size = new System.Drawing.Size(110, 25);
-            this.btnEnviarEmail.Text = "Enviar Email";
+            this.btnEnviarEmail.Text = "E-mail";
             // btnImprimir
             this.btnImprimir.Name = "btnImprimir";
             this.btnImprimir.Location = new System.Drawing.Point(663, 286);
@@ -502,17 +502,17 @@ namespace VendaBalcao
             this.btnGeraParcelas.Name = "btnGeraParcelas";
             this.btnGeraParcelas.Location = new System.Drawing.Point(669, 320);
             this.btnGeraParcelas.Size = new System.Drawing.Size(110, 25);
-            this.btnGeraParcelas.Text = "Gera Parcelas";
+            this.btnGeraParcelas.Text = "Gerar parcelas";
             // rdbDescontoPercentual
             this.rdbDescontoPercentual.Name = "rdbDescontoPercentual";
             this.rdbDescontoPercentual.Location = new System.Drawing.Point(785, 320);
             this.rdbDescontoPercentual.Size = new System.Drawing.Size(163, 20);
-            this.rdbDescontoPercentual.Text = "Desconto Percentual";
+            this.rdbDescontoPercentual.Text = "%";
             // rdbDescontoValor
             this.rdbDescontoValor.Name = "rdbDescontoValor";
             this.rdbDescontoValor.Location = new System.Drawing.Point(8, 351);
             this.rdbDescontoValor.Size = new System.Drawing.Size(128, 20);
-            this.rdbDescontoValor.Text = "Desconto Valor";
+            this.rdbDescontoValor.Text = "R$";
             // txtValorDesconto
             this.txtValorDesconto.Name = "txtValorDesconto";
             this.txtValorDesconto.Location = new System.Drawing.Point(258, 351);
@@ -521,12 +521,12 @@ namespace VendaBalcao
             this.rdbJurosPercentual.Name = "rdbJurosPercentual";
             this.rdbJurosPercentual.Location = new System.Drawing.Point(414, 351);
             this.rdbJurosPercentual.Size = new System.Drawing.Size(142, 20);
-            this.rdbJurosPercentual.Text = "Juros Percentual";
+            this.rdbJurosPercentual.Text = "%";
             // rdbJurosValor
             this.rdbJurosValor.Name = "rdbJurosValor";
             this.rdbJurosValor.Location = new System.Drawing.Point(562, 351);
             this.rdbJurosValor.Size = new System.Drawing.Size(107, 20);
-            this.rdbJurosValor.Text = "Juros Valor";
+            this.rdbJurosValor.Text = "R$";
             // txtValorJuros
             this.txtValorJuros.Name = "txtValorJuros";
             this.txtValorJuros.Location = new System.Drawing.Point(770, 351);
@@ -535,12 +535,12 @@ namespace VendaBalcao
             this.rdbMultaPercentual.Name = "rdbMultaPercentual";
             this.rdbMultaPercentual.Location = new System.Drawing.Point(8, 377);
             this.rdbMultaPercentual.Size = new System.Drawing.Size(142, 20);
-            this.rdbMultaPercentual.Text = "Multa Percentual";
+            this.rdbMultaPercentual.Text = "%";
             // rdbMultaValor
             this.rdbMultaValor.Name = "rdbMultaValor";
             this.rdbMultaValor.Location = new System.Drawing.Point(156, 377);
             this.rdbMultaValor.Size = new System.Drawing.Size(107, 20);
-            this.rdbMultaValor.Text = "Multa Valor";
+            this.rdbMultaValor.Text = "R$";
             // txtValorMulta
             this.txtValorMulta.Name = "txtValorMulta";
             this.txtValorMulta.Location = new System.Drawing.Point(364, 377);
@@ -571,12 +571,12 @@ namespace VendaBalcao
             this.btnModalDocumento.Name = "btnModalDocumento";
             this.btnModalDocumento.Location = new System.Drawing.Point(287, 429);
             this.btnModalDocumento.Size = new System.Drawing.Size(117, 25);
-            this.btnModalDocumento.Text = "Modal Documento";
+            this.btnModalDocumento.Text = "...";
             // btnAdicionarDocumento
             this.btnAdicionarDocumento.Name = "btnAdicionarDocumento";
             this.btnAdicionarDocumento.Location = new System.Drawing.Point(410, 429);
             this.btnAdicionarDocumento.Size = new System.Drawing.Size(145, 25);
-            this.btnAdicionarDocumento.Text = "Adicionar Documento";
+            this.btnAdicionarDocumento.Text = "+";
             var cap_cmbEmpresaLancamento = new System.Windows.Forms.Label();
             cap_cmbEmpresaLancamento.Location = new System.Drawing.Point(8, 217);
             cap_cmbEmpresaLancamento.Size = new System.Drawing.Size(138, 15);

@@ -31,7 +31,7 @@ namespace VendaBalcao
             this.btnGerarPedido.Location = new System.Drawing.Point(132, 58);
             this.btnGerarPedido.Name = "btnGerarPedido";
             this.btnGerarPedido.Size = new System.Drawing.Size(110, 26);
-            this.btnGerarPedido.Text = "Gerar Pedido";
+            this.btnGerarPedido.Text = "Gerar pedido";
             this.btnGerarPedido.UseVisualStyleBackColor = true;
             this.Controls.Add(this.btnGerarPedido);
             this.btnSair.Location = new System.Drawing.Point(252, 58);

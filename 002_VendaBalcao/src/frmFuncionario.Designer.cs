@@ -226,7 +226,7 @@ namespace VendaBalcao
             this.lblDddCelular.AutoSize = true;
             this.lblDddCelular.Location = new System.Drawing.Point(620, 182);
             this.lblDddCelular.Name = "lblDddCelular";
-            this.lblDddCelular.Text = "DDD Celular";
+            this.lblDddCelular.Text = "DDD/Celular:";
             // txtDddCelular
             this.txtDddCelular.Location = new System.Drawing.Point(620, 198);
             this.txtDddCelular.Name = "txtDddCelular";

@@ -581,32 +581,32 @@ namespace VendaBalcao
             this.btnPesquisarCliente.Name = "btnPesquisarCliente";
             this.btnPesquisarCliente.Location = new System.Drawing.Point(691, 92);
             this.btnPesquisarCliente.Size = new System.Drawing.Size(131, 25);
-            this.btnPesquisarCliente.Text = "Pesquisar Cliente";
+            this.btnPesquisarCliente.Text = "...";
             // btnPesquisarServico
             this.btnPesquisarServico.Name = "btnPesquisarServico";
             this.btnPesquisarServico.Location = new System.Drawing.Point(231, 214);
             this.btnPesquisarServico.Size = new System.Drawing.Size(131, 25);
-            this.btnPesquisarServico.Text = "Pesquisar Servico";
+            this.btnPesquisarServico.Text = "...";
             // btnServicoAdicionar
             this.btnServicoAdicionar.Name = "btnServicoAdicionar";
             this.btnServicoAdicionar.Location = new System.Drawing.Point(368, 214);
             this.btnServicoAdicionar.Size = new System.Drawing.Size(131, 25);
-            this.btnServicoAdicionar.Text = "Servico Adicionar";
+            this.btnServicoAdicionar.Text = "Adicionar";
             // btnGerarRelatorioAdendo
             this.btnGerarRelatorioAdendo.Name = "btnGerarRelatorioAdendo";
             this.btnGerarRelatorioAdendo.Location = new System.Drawing.Point(8, 266);
             this.btnGerarRelatorioAdendo.Size = new System.Drawing.Size(166, 25);
-            this.btnGerarRelatorioAdendo.Text = "Gerar Relatorio Adendo";
+            this.btnGerarRelatorioAdendo.Text = "Relatório do adendo";
             // btnPesquisarProduto
             this.btnPesquisarProduto.Name = "btnPesquisarProduto";
             this.btnPesquisarProduto.Location = new System.Drawing.Point(8, 292);
             this.btnPesquisarProduto.Size = new System.Drawing.Size(131, 25);
-            this.btnPesquisarProduto.Text = "Pesquisar Produto";
+            this.btnPesquisarProduto.Text = "...";
             // btnProdutoAdicionar
             this.btnProdutoAdicionar.Name = "btnProdutoAdicionar";
             this.btnProdutoAdicionar.Location = new System.Drawing.Point(145, 292);
             this.btnProdutoAdicionar.Size = new System.Drawing.Size(131, 25);
-            this.btnProdutoAdicionar.Text = "Produto Adicionar";
+            this.btnProdutoAdicionar.Text = "Adicionar";
             // btnLimpar
             this.btnLimpar.Name = "btnLimpar";
             this.btnLimpar.Location = new System.Drawing.Point(828, 92);
@@ -646,7 +646,7 @@ namespace VendaBalcao
             this.btnFiltroCliente.Name = "btnFiltroCliente";
             this.btnFiltroCliente.Location = new System.Drawing.Point(142, 347);
             this.btnFiltroCliente.Size = new System.Drawing.Size(110, 25);
-            this.btnFiltroCliente.Text = "Filtro Cliente";
+            this.btnFiltroCliente.Text = "...";
             // btnPesquisar
             this.btnPesquisar.Name = "btnPesquisar";
             this.btnPesquisar.Location = new System.Drawing.Point(258, 347);
@@ -656,32 +656,32 @@ namespace VendaBalcao
             this.btnLimparConsulta.Name = "btnLimparConsulta";
             this.btnLimparConsulta.Location = new System.Drawing.Point(374, 347);
             this.btnLimparConsulta.Size = new System.Drawing.Size(117, 25);
-            this.btnLimparConsulta.Text = "Limpar Consulta";
+            this.btnLimparConsulta.Text = "Limpar";
             // btnGerarBoleto
             this.btnGerarBoleto.Name = "btnGerarBoleto";
             this.btnGerarBoleto.Location = new System.Drawing.Point(497, 347);
             this.btnGerarBoleto.Size = new System.Drawing.Size(110, 25);
-            this.btnGerarBoleto.Text = "Gerar Boleto";
+            this.btnGerarBoleto.Text = "Gerar boleto";
             // btnGerarNFSe
             this.btnGerarNFSe.Name = "btnGerarNFSe";
             this.btnGerarNFSe.Location = new System.Drawing.Point(613, 347);
             this.btnGerarNFSe.Size = new System.Drawing.Size(110, 25);
-            this.btnGerarNFSe.Text = "Gerar NFSe";
+            this.btnGerarNFSe.Text = "Gerar NFS-e";
             // btnFaturaLoc
             this.btnFaturaLoc.Name = "btnFaturaLoc";
             this.btnFaturaLoc.Location = new System.Drawing.Point(729, 347);
             this.btnFaturaLoc.Size = new System.Drawing.Size(110, 25);
-            this.btnFaturaLoc.Text = "Fatura Loc";
+            this.btnFaturaLoc.Text = "Faturar locação";
             // btnSalvarAdendo
             this.btnSalvarAdendo.Name = "btnSalvarAdendo";
             this.btnSalvarAdendo.Location = new System.Drawing.Point(180, 266);
             this.btnSalvarAdendo.Size = new System.Drawing.Size(110, 25);
-            this.btnSalvarAdendo.Text = "Salvar Adendo";
+            this.btnSalvarAdendo.Text = "Salvar adendo";
             // btnAdendoBuscarArquivo
             this.btnAdendoBuscarArquivo.Name = "btnAdendoBuscarArquivo";
             this.btnAdendoBuscarArquivo.Location = new System.Drawing.Point(296, 266);
             this.btnAdendoBuscarArquivo.Size = new System.Drawing.Size(159, 25);
-            this.btnAdendoBuscarArquivo.Text = "Adendo Buscar Arquivo";
+            this.btnAdendoBuscarArquivo.Text = "...";
             // tabControl
             this.tabControl.Name = "tabControl";
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;

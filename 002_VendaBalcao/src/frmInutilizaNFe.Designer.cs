@@ -31,7 +31,7 @@ namespace VendaBalcao
             this.lblNfInicial.Location = new System.Drawing.Point(12, 15);
             this.lblNfInicial.Name = "lblNfInicial";
             this.lblNfInicial.AutoSize = true;
-            this.lblNfInicial.Text = "NF Inicial";
+            this.lblNfInicial.Text = "NF inicial:";
             // txtNfInicial
             this.txtNfInicial.Location = new System.Drawing.Point(90, 12);
             this.txtNfInicial.Name = "txtNfInicial";
@@ -40,7 +40,7 @@ namespace VendaBalcao
             this.lblNfFinal.Location = new System.Drawing.Point(190, 15);
             this.lblNfFinal.Name = "lblNfFinal";
             this.lblNfFinal.AutoSize = true;
-            this.lblNfFinal.Text = "NF Final";
+            this.lblNfFinal.Text = "NF final:";
             // txtNfFinal
             this.txtNfFinal.Location = new System.Drawing.Point(250, 12);
             this.txtNfFinal.Name = "txtNfFinal";

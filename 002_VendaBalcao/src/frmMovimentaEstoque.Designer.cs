@@ -98,7 +98,7 @@ namespace VendaBalcao
             this.lblCentroCusto.Location = new System.Drawing.Point(12, 75);
             this.lblCentroCusto.Name = "lblCentroCusto";
             this.lblCentroCusto.AutoSize = true;
-            this.lblCentroCusto.Text = "Centro Custo";
+            this.lblCentroCusto.Text = "Centro de custo:";
             // cmbCentroCusto
             this.cmbCentroCusto.Location = new System.Drawing.Point(100, 72);
             this.cmbCentroCusto.Name = "cmbCentroCusto";

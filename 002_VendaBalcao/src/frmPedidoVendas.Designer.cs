@@ -1227,7 +1227,7 @@ namespace VendaBalcao
             this.lblTotalCupom.Location = new System.Drawing.Point(8, 8);
             this.lblTotalCupom.Size = new System.Drawing.Size(200, 20);
             this.lblTotalCupom.Name = "lblTotalCupom";
-            this.lblTotalCupom.Text = "TotalCupom";
+            this.lblTotalCupom.Text = "Total:";
             this.lblTotalCupom.AutoSize = true;
             this.tbcItens.Location = new System.Drawing.Point(8, 36);
             this.tbcItens.Size = new System.Drawing.Size(970, 484);
@@ -1263,7 +1263,7 @@ namespace VendaBalcao
             this.lblVlrComissaoVendedor.AutoSize = true;
             this.lblVlrComissaoVendedor.Location = new System.Drawing.Point(556, 8);
             this.lblVlrComissaoVendedor.Name = "lblVlrComissaoVendedor";
-            this.lblVlrComissaoVendedor.Text = "VlrComissaoVendedor:";
+            this.lblVlrComissaoVendedor.Text = "Valor comissão vendedor:";
             this.txtVlrComissaoVendedor.Location = new System.Drawing.Point(556, 23);
             this.txtVlrComissaoVendedor.Size = new System.Drawing.Size(140, 20);
             this.txtVlrComissaoVendedor.Name = "txtVlrComissaoVendedor";
@@ -1444,7 +1444,7 @@ namespace VendaBalcao
             this.btnCalcularImpostos.Location = new System.Drawing.Point(474, 298);
             this.btnCalcularImpostos.Size = new System.Drawing.Size(100, 23);
             this.btnCalcularImpostos.Name = "btnCalcularImpostos";
-            this.btnCalcularImpostos.Text = "Calcular Impostos";
+            this.btnCalcularImpostos.Text = "Calcular impostos";
             this.chkCalcularImpostos.Location = new System.Drawing.Point(596, 298);
             this.chkCalcularImpostos.Size = new System.Drawing.Size(160, 20);
             this.chkCalcularImpostos.Name = "chkCalcularImpostos";
@@ -1595,7 +1595,7 @@ namespace VendaBalcao
             this.lblTotalDuplicatas.Location = new System.Drawing.Point(8, 8);
             this.lblTotalDuplicatas.Size = new System.Drawing.Size(110, 15);
             this.lblTotalDuplicatas.Name = "lblTotalDuplicatas";
-            this.lblTotalDuplicatas.Text = "TotalDuplicatas";
+            this.lblTotalDuplicatas.Text = "Total das duplicatas:";
             this.lblTotalDuplicatas.AutoSize = true;
             this.lblBanco.AutoSize = true;
             this.lblBanco.Location = new System.Drawing.Point(130, 8);
@@ -1612,7 +1612,7 @@ namespace VendaBalcao
             this.btnSalvarDuplicatas.Location = new System.Drawing.Point(424, 8);
             this.btnSalvarDuplicatas.Size = new System.Drawing.Size(100, 23);
             this.btnSalvarDuplicatas.Name = "btnSalvarDuplicatas";
-            this.btnSalvarDuplicatas.Text = "Salvar Duplicatas";
+            this.btnSalvarDuplicatas.Text = "Salvar duplicatas";
             this.dtgDuplicatas.Location = new System.Drawing.Point(8, 52);
             this.dtgDuplicatas.Size = new System.Drawing.Size(600, 150);
             this.dtgDuplicatas.Name = "dtgDuplicatas";

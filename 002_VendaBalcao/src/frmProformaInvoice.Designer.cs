@@ -111,7 +111,7 @@ namespace VendaBalcao
             this.lblPrazoEntrega.Location = new System.Drawing.Point(420, 75);
             this.lblPrazoEntrega.Name = "lblPrazoEntrega";
             this.lblPrazoEntrega.AutoSize = true;
-            this.lblPrazoEntrega.Text = "Prazo Entrega";
+            this.lblPrazoEntrega.Text = "Prazo de entrega:";
             // txtPrazoEntrega
             this.txtPrazoEntrega.Location = new System.Drawing.Point(510, 72);
             this.txtPrazoEntrega.Name = "txtPrazoEntrega";

@@ -52,7 +52,7 @@ namespace VendaBalcao
             this.lblContaReduzida.Location = new System.Drawing.Point(12, 45);
             this.lblContaReduzida.Name = "lblContaReduzida";
             this.lblContaReduzida.AutoSize = true;
-            this.lblContaReduzida.Text = "Conta Reduzida";
+            this.lblContaReduzida.Text = "Conta reduzida:";
             // txtContaReduzida
             this.txtContaReduzida.Location = new System.Drawing.Point(100, 42);
             this.txtContaReduzida.Name = "txtContaReduzida";

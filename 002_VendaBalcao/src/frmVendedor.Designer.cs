@@ -95,7 +95,7 @@ namespace VendaBalcao
             this.lblNomeCompleto.AutoSize = true;
             this.lblNomeCompleto.Location = new System.Drawing.Point(430, 56);
             this.lblNomeCompleto.Name = "lblNomeCompleto";
-            this.lblNomeCompleto.Text = "Nome Completo";
+            this.lblNomeCompleto.Text = "Nome completo:";
             // txtNomeCompleto
             this.txtNomeCompleto.Location = new System.Drawing.Point(430, 72);
             this.txtNomeCompleto.Name = "txtNomeCompleto";
