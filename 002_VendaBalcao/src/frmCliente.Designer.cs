@@ -395,25 +395,25 @@ namespace VendaBalcao
             // editar
             // 
             this.editar.Name = "editar";
-            this.editar.HeaderText = "";
+            this.editar.HeaderText = "Editar";
             this.editar.Width = 25;
             // 
             // excluir
             // 
             this.excluir.Name = "excluir";
-            this.excluir.HeaderText = "";
+            this.excluir.HeaderText = "Excluir";
             this.excluir.Width = 25;
             // 
             // excluirProd
             // 
             this.excluirProd.Name = "excluirProd";
-            this.excluirProd.HeaderText = "";
+            this.excluirProd.HeaderText = "Excluir";
             this.excluirProd.Width = 25;
             // 
             // editarProd
             // 
             this.editarProd.Name = "editarProd";
-            this.editarProd.HeaderText = "";
+            this.editarProd.HeaderText = "Editar";
             this.editarProd.Width = 25;
             // 
             // cod_produto
@@ -456,13 +456,13 @@ namespace VendaBalcao
             // excluir_contato
             // 
             this.excluir_contato.Name = "excluir_contato";
-            this.excluir_contato.HeaderText = "";
+            this.excluir_contato.HeaderText = "Excluir";
             this.excluir_contato.Width = 25;
             // 
             // editar_contato
             // 
             this.editar_contato.Name = "editar_contato";
-            this.editar_contato.HeaderText = "";
+            this.editar_contato.HeaderText = "Editar";
             this.editar_contato.Width = 25;
             // 
             // socio
@@ -594,7 +594,7 @@ namespace VendaBalcao
             // excluir_ref_com
             // 
             this.excluir_ref_com.Name = "excluir_ref_com";
-            this.excluir_ref_com.HeaderText = "";
+            this.excluir_ref_com.HeaderText = "Excluir";
             this.excluir_ref_com.Width = 25;
             // 
             // nome_fant_ref_com
@@ -621,13 +621,13 @@ namespace VendaBalcao
             // dataGridViewImageColumn1
             // 
             this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
-            this.dataGridViewImageColumn1.HeaderText = "";
+            this.dataGridViewImageColumn1.HeaderText = "Excluir";
             this.dataGridViewImageColumn1.Width = 25;
             // 
             // boleto_recebido_img
             // 
             this.boleto_recebido_img.Name = "boleto_recebido_img";
-            this.boleto_recebido_img.HeaderText = "";
+            this.boleto_recebido_img.HeaderText = "Boleto recebido";
             this.boleto_recebido_img.Width = 25;
             // 
             // data_antecipacao
@@ -731,7 +731,7 @@ namespace VendaBalcao
             // 
             this.txtNomeFiltro.Name = "txtNomeFiltro";
             System.Windows.Forms.Label cap_txtNomeFiltro = new System.Windows.Forms.Label();
-            cap_txtNomeFiltro.Text = "Nome Filtro:";
+            cap_txtNomeFiltro.Text = "Nome:";
             cap_txtNomeFiltro.Size = new System.Drawing.Size(150, 22);
             cap_txtNomeFiltro.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.pnlFiltro.Controls.Add(cap_txtNomeFiltro);
@@ -742,7 +742,7 @@ namespace VendaBalcao
             // 
             this.txtCPFFiltro.Name = "txtCPFFiltro";
             System.Windows.Forms.Label cap_txtCPFFiltro = new System.Windows.Forms.Label();
-            cap_txtCPFFiltro.Text = "CPFFiltro:";
+            cap_txtCPFFiltro.Text = "CPF/CNPJ:";
             cap_txtCPFFiltro.Size = new System.Drawing.Size(150, 22);
             cap_txtCPFFiltro.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.pnlFiltro.Controls.Add(cap_txtCPFFiltro);
@@ -953,7 +953,7 @@ namespace VendaBalcao
             // 
             this.txtRazaoSocial.Name = "txtRazaoSocial";
             System.Windows.Forms.Label cap_txtRazaoSocial = new System.Windows.Forms.Label();
-            cap_txtRazaoSocial.Text = "Razao Social:";
+            cap_txtRazaoSocial.Text = "Razão social:";
             cap_txtRazaoSocial.Size = new System.Drawing.Size(150, 22);
             cap_txtRazaoSocial.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_txtRazaoSocial);
@@ -964,9 +964,10 @@ namespace VendaBalcao
             // 
             this.txtNomeFantasia.Name = "txtNomeFantasia";
             System.Windows.Forms.Label cap_txtNomeFantasia = new System.Windows.Forms.Label();
-            cap_txtNomeFantasia.Text = "Nome Fantasia:";
+            cap_txtNomeFantasia.Text = "Nome fantasia:";
             cap_txtNomeFantasia.Size = new System.Drawing.Size(150, 22);
             cap_txtNomeFantasia.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.txtRazaoSocial, true);
             this.flw_geralTabPage.Controls.Add(cap_txtNomeFantasia);
             this.txtNomeFantasia.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtNomeFantasia);
@@ -975,7 +976,7 @@ namespace VendaBalcao
             // 
             this.txtRG_IE.Name = "txtRG_IE";
             System.Windows.Forms.Label cap_txtRG_IE = new System.Windows.Forms.Label();
-            cap_txtRG_IE.Text = "RG IE:";
+            cap_txtRG_IE.Text = "RG/IE:";
             cap_txtRG_IE.Size = new System.Drawing.Size(150, 22);
             cap_txtRG_IE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_txtRG_IE);
@@ -986,7 +987,7 @@ namespace VendaBalcao
             // 
             this.cboIndIE.Name = "cboIndIE";
             System.Windows.Forms.Label cap_cboIndIE = new System.Windows.Forms.Label();
-            cap_cboIndIE.Text = "Ind IE:";
+            cap_cboIndIE.Text = "Indicador IE:";
             cap_cboIndIE.Size = new System.Drawing.Size(150, 22);
             cap_cboIndIE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_cboIndIE);
@@ -999,9 +1000,10 @@ namespace VendaBalcao
             // 
             this.txtInscrMunicipal.Name = "txtInscrMunicipal";
             System.Windows.Forms.Label cap_txtInscrMunicipal = new System.Windows.Forms.Label();
-            cap_txtInscrMunicipal.Text = "Inscr Municipal:";
+            cap_txtInscrMunicipal.Text = "Inscrição municipal:";
             cap_txtInscrMunicipal.Size = new System.Drawing.Size(150, 22);
             cap_txtInscrMunicipal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.cboIndIE, true);
             this.flw_geralTabPage.Controls.Add(cap_txtInscrMunicipal);
             this.txtInscrMunicipal.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtInscrMunicipal);
@@ -1031,16 +1033,16 @@ namespace VendaBalcao
             this.lblInsc_Suframa.Size = new System.Drawing.Size(220, 22);
             this.lblInsc_Suframa.Text = "Inscrição Suframa:";
             this.lblInsc_Suframa.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.chkSuframa, true);
             this.flw_geralTabPage.Controls.Add(this.lblInsc_Suframa);
             // 
             // txtInsc_Suframa
             // 
             this.txtInsc_Suframa.Name = "txtInsc_Suframa";
             System.Windows.Forms.Label cap_txtInsc_Suframa = new System.Windows.Forms.Label();
-            cap_txtInsc_Suframa.Text = "Insc Suframa:";
+            cap_txtInsc_Suframa.Text = "Inscrição Suframa:";
             cap_txtInsc_Suframa.Size = new System.Drawing.Size(150, 22);
             cap_txtInsc_Suframa.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_geralTabPage.Controls.Add(cap_txtInsc_Suframa);
             this.txtInsc_Suframa.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtInsc_Suframa);
             // 
@@ -1070,6 +1072,7 @@ namespace VendaBalcao
             cap_txtTelefone.Text = "Telefone:";
             cap_txtTelefone.Size = new System.Drawing.Size(150, 22);
             cap_txtTelefone.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.txtDDD, true);
             this.flw_geralTabPage.Controls.Add(cap_txtTelefone);
             this.txtTelefone.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtTelefone);
@@ -1078,7 +1081,7 @@ namespace VendaBalcao
             // 
             this.txtDdd2.Name = "txtDdd2";
             System.Windows.Forms.Label cap_txtDdd2 = new System.Windows.Forms.Label();
-            cap_txtDdd2.Text = "Ddd2:";
+            cap_txtDdd2.Text = "DDD 2:";
             cap_txtDdd2.Size = new System.Drawing.Size(150, 22);
             cap_txtDdd2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_txtDdd2);
@@ -1089,7 +1092,7 @@ namespace VendaBalcao
             // 
             this.txtTelefone2.Name = "txtTelefone2";
             System.Windows.Forms.Label cap_txtTelefone2 = new System.Windows.Forms.Label();
-            cap_txtTelefone2.Text = "Telefone2:";
+            cap_txtTelefone2.Text = "Telefone 2:";
             cap_txtTelefone2.Size = new System.Drawing.Size(150, 22);
             cap_txtTelefone2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_txtTelefone2);
@@ -1100,9 +1103,10 @@ namespace VendaBalcao
             // 
             this.txtDdd3.Name = "txtDdd3";
             System.Windows.Forms.Label cap_txtDdd3 = new System.Windows.Forms.Label();
-            cap_txtDdd3.Text = "Ddd3:";
+            cap_txtDdd3.Text = "DDD 3:";
             cap_txtDdd3.Size = new System.Drawing.Size(150, 22);
             cap_txtDdd3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.txtTelefone2, true);
             this.flw_geralTabPage.Controls.Add(cap_txtDdd3);
             this.txtDdd3.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtDdd3);
@@ -1111,7 +1115,7 @@ namespace VendaBalcao
             // 
             this.txtTelefone3.Name = "txtTelefone3";
             System.Windows.Forms.Label cap_txtTelefone3 = new System.Windows.Forms.Label();
-            cap_txtTelefone3.Text = "Telefone3:";
+            cap_txtTelefone3.Text = "Telefone 3:";
             cap_txtTelefone3.Size = new System.Drawing.Size(150, 22);
             cap_txtTelefone3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_txtTelefone3);
@@ -1122,7 +1126,7 @@ namespace VendaBalcao
             // 
             this.txtEmail.Name = "txtEmail";
             System.Windows.Forms.Label cap_txtEmail = new System.Windows.Forms.Label();
-            cap_txtEmail.Text = "Email:";
+            cap_txtEmail.Text = "E-mail:";
             cap_txtEmail.Size = new System.Drawing.Size(150, 22);
             cap_txtEmail.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_geralTabPage.Controls.Add(cap_txtEmail);
@@ -1136,6 +1140,7 @@ namespace VendaBalcao
             cap_txtContato.Text = "Contato:";
             cap_txtContato.Size = new System.Drawing.Size(150, 22);
             cap_txtContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.txtEmail, true);
             this.flw_geralTabPage.Controls.Add(cap_txtContato);
             this.txtContato.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtContato);
@@ -1153,10 +1158,9 @@ namespace VendaBalcao
             // 
             this.txtDataNasc.Name = "txtDataNasc";
             System.Windows.Forms.Label cap_txtDataNasc = new System.Windows.Forms.Label();
-            cap_txtDataNasc.Text = "Data Nasc:";
+            cap_txtDataNasc.Text = "Nascimento/início:";
             cap_txtDataNasc.Size = new System.Drawing.Size(150, 22);
             cap_txtDataNasc.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_geralTabPage.Controls.Add(cap_txtDataNasc);
             this.txtDataNasc.Size = new System.Drawing.Size(220, 22);
             this.flw_geralTabPage.Controls.Add(this.txtDataNasc);
             // 
@@ -1167,16 +1171,16 @@ namespace VendaBalcao
             this.lblGenero.Size = new System.Drawing.Size(220, 22);
             this.lblGenero.Text = "Gênero:";
             this.lblGenero.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.txtDataNasc, true);
             this.flw_geralTabPage.Controls.Add(this.lblGenero);
             // 
             // cboGenero
             // 
             this.cboGenero.Name = "cboGenero";
             System.Windows.Forms.Label cap_cboGenero = new System.Windows.Forms.Label();
-            cap_cboGenero.Text = "Genero:";
+            cap_cboGenero.Text = "Gênero:";
             cap_cboGenero.Size = new System.Drawing.Size(150, 22);
             cap_cboGenero.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_geralTabPage.Controls.Add(cap_cboGenero);
             this.cboGenero.Size = new System.Drawing.Size(220, 22);
             this.cboGenero.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboGenero.Items.AddRange(new object[] { "Feminino", "Masculino", "Não informado" });
@@ -1198,7 +1202,6 @@ namespace VendaBalcao
             cap_cboVendedor.Text = "Vendedor:";
             cap_cboVendedor.Size = new System.Drawing.Size(150, 22);
             cap_cboVendedor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_geralTabPage.Controls.Add(cap_cboVendedor);
             this.cboVendedor.Size = new System.Drawing.Size(220, 22);
             this.cboVendedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.flw_geralTabPage.Controls.Add(this.cboVendedor);
@@ -1210,6 +1213,7 @@ namespace VendaBalcao
             this.lblGerente.Size = new System.Drawing.Size(220, 22);
             this.lblGerente.Text = "Gerente:";
             this.lblGerente.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_geralTabPage.SetFlowBreak(this.cboVendedor, true);
             this.flw_geralTabPage.Controls.Add(this.lblGerente);
             // 
             // cboGerente
@@ -1219,7 +1223,6 @@ namespace VendaBalcao
             cap_cboGerente.Text = "Gerente:";
             cap_cboGerente.Size = new System.Drawing.Size(150, 22);
             cap_cboGerente.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_geralTabPage.Controls.Add(cap_cboGerente);
             this.cboGerente.Size = new System.Drawing.Size(220, 22);
             this.cboGerente.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.flw_geralTabPage.Controls.Add(this.cboGerente);
@@ -1246,10 +1249,9 @@ namespace VendaBalcao
             // 
             this.txtDesativadoMotivo.Name = "txtDesativadoMotivo";
             System.Windows.Forms.Label cap_txtDesativadoMotivo = new System.Windows.Forms.Label();
-            cap_txtDesativadoMotivo.Text = "Desativado Motivo:";
+            cap_txtDesativadoMotivo.Text = "Motivo da desativação:";
             cap_txtDesativadoMotivo.Size = new System.Drawing.Size(150, 22);
             cap_txtDesativadoMotivo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_geralTabPage.Controls.Add(cap_txtDesativadoMotivo);
             this.txtDesativadoMotivo.Size = new System.Drawing.Size(220, 22);
             this.txtDesativadoMotivo.Visible = false;
             this.flw_geralTabPage.Controls.Add(this.txtDesativadoMotivo);
@@ -1283,7 +1285,7 @@ namespace VendaBalcao
             // 
             this.txtPlanoContasReduzida.Name = "txtPlanoContasReduzida";
             System.Windows.Forms.Label cap_txtPlanoContasReduzida = new System.Windows.Forms.Label();
-            cap_txtPlanoContasReduzida.Text = "Plano Contas Reduzida:";
+            cap_txtPlanoContasReduzida.Text = "Conta reduzida:";
             cap_txtPlanoContasReduzida.Size = new System.Drawing.Size(150, 22);
             cap_txtPlanoContasReduzida.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_txtPlanoContasReduzida);
@@ -1294,7 +1296,7 @@ namespace VendaBalcao
             // 
             this.cboArea.Name = "cboArea";
             System.Windows.Forms.Label cap_cboArea = new System.Windows.Forms.Label();
-            cap_cboArea.Text = "Area:";
+            cap_cboArea.Text = "Área:";
             cap_cboArea.Size = new System.Drawing.Size(150, 22);
             cap_cboArea.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_cboArea);
@@ -1307,9 +1309,10 @@ namespace VendaBalcao
             // 
             this.cboSubArea.Name = "cboSubArea";
             System.Windows.Forms.Label cap_cboSubArea = new System.Windows.Forms.Label();
-            cap_cboSubArea.Text = "Sub Area:";
+            cap_cboSubArea.Text = "Subárea:";
             cap_cboSubArea.Size = new System.Drawing.Size(150, 22);
             cap_cboSubArea.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.SetFlowBreak(this.cboArea, true);
             this.flw_demaisInfTabPage.Controls.Add(cap_cboSubArea);
             this.cboSubArea.Size = new System.Drawing.Size(220, 22);
             this.cboSubArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1319,7 +1322,7 @@ namespace VendaBalcao
             // 
             this.txtEmailFinanceiro.Name = "txtEmailFinanceiro";
             System.Windows.Forms.Label cap_txtEmailFinanceiro = new System.Windows.Forms.Label();
-            cap_txtEmailFinanceiro.Text = "Email Financeiro:";
+            cap_txtEmailFinanceiro.Text = "E-mail financeiro:";
             cap_txtEmailFinanceiro.Size = new System.Drawing.Size(150, 22);
             cap_txtEmailFinanceiro.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_txtEmailFinanceiro);
@@ -1339,9 +1342,10 @@ namespace VendaBalcao
             // 
             this.cboCondPgto.Name = "cboCondPgto";
             System.Windows.Forms.Label cap_cboCondPgto = new System.Windows.Forms.Label();
-            cap_cboCondPgto.Text = "Cond Pgto:";
+            cap_cboCondPgto.Text = "Condição de pagamento:";
             cap_cboCondPgto.Size = new System.Drawing.Size(150, 22);
             cap_cboCondPgto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.SetFlowBreak(this.lblCondPagto, true);
             this.flw_demaisInfTabPage.Controls.Add(cap_cboCondPgto);
             this.cboCondPgto.Size = new System.Drawing.Size(220, 22);
             this.cboCondPgto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1351,7 +1355,7 @@ namespace VendaBalcao
             // 
             this.cboFormaPagto.Name = "cboFormaPagto";
             System.Windows.Forms.Label cap_cboFormaPagto = new System.Windows.Forms.Label();
-            cap_cboFormaPagto.Text = "Forma Pagto:";
+            cap_cboFormaPagto.Text = "Forma de pagamento:";
             cap_cboFormaPagto.Size = new System.Drawing.Size(150, 22);
             cap_cboFormaPagto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_cboFormaPagto);
@@ -1363,7 +1367,7 @@ namespace VendaBalcao
             // 
             this.cboListaPreco.Name = "cboListaPreco";
             System.Windows.Forms.Label cap_cboListaPreco = new System.Windows.Forms.Label();
-            cap_cboListaPreco.Text = "Lista Preco:";
+            cap_cboListaPreco.Text = "Lista de preço:";
             cap_cboListaPreco.Size = new System.Drawing.Size(150, 22);
             cap_cboListaPreco.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_cboListaPreco);
@@ -1384,7 +1388,7 @@ namespace VendaBalcao
             // 
             this.txtCodOutroSistema.Name = "txtCodOutroSistema";
             System.Windows.Forms.Label cap_txtCodOutroSistema = new System.Windows.Forms.Label();
-            cap_txtCodOutroSistema.Text = "Cod Outro Sistema:";
+            cap_txtCodOutroSistema.Text = "Código em outro sistema:";
             cap_txtCodOutroSistema.Size = new System.Drawing.Size(150, 22);
             cap_txtCodOutroSistema.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_txtCodOutroSistema);
@@ -1395,7 +1399,7 @@ namespace VendaBalcao
             // 
             this.txtNomeBanco.Name = "txtNomeBanco";
             System.Windows.Forms.Label cap_txtNomeBanco = new System.Windows.Forms.Label();
-            cap_txtNomeBanco.Text = "Nome Banco:";
+            cap_txtNomeBanco.Text = "Banco:";
             cap_txtNomeBanco.Size = new System.Drawing.Size(150, 22);
             cap_txtNomeBanco.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_txtNomeBanco);
@@ -1406,9 +1410,10 @@ namespace VendaBalcao
             // 
             this.txtAgencia.Name = "txtAgencia";
             System.Windows.Forms.Label cap_txtAgencia = new System.Windows.Forms.Label();
-            cap_txtAgencia.Text = "Agencia:";
+            cap_txtAgencia.Text = "Agência:";
             cap_txtAgencia.Size = new System.Drawing.Size(150, 22);
             cap_txtAgencia.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.SetFlowBreak(this.txtNomeBanco, true);
             this.flw_demaisInfTabPage.Controls.Add(cap_txtAgencia);
             this.txtAgencia.Size = new System.Drawing.Size(220, 22);
             this.flw_demaisInfTabPage.Controls.Add(this.txtAgencia);
@@ -1417,7 +1422,7 @@ namespace VendaBalcao
             // 
             this.txtAgenciaDigito.Name = "txtAgenciaDigito";
             System.Windows.Forms.Label cap_txtAgenciaDigito = new System.Windows.Forms.Label();
-            cap_txtAgenciaDigito.Text = "Agencia Digito:";
+            cap_txtAgenciaDigito.Text = "Dígito da agência:";
             cap_txtAgenciaDigito.Size = new System.Drawing.Size(150, 22);
             cap_txtAgenciaDigito.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_txtAgenciaDigito);
@@ -1439,9 +1444,10 @@ namespace VendaBalcao
             // 
             this.txtContaDigito.Name = "txtContaDigito";
             System.Windows.Forms.Label cap_txtContaDigito = new System.Windows.Forms.Label();
-            cap_txtContaDigito.Text = "Conta Digito:";
+            cap_txtContaDigito.Text = "Dígito da conta:";
             cap_txtContaDigito.Size = new System.Drawing.Size(150, 22);
             cap_txtContaDigito.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.SetFlowBreak(this.txtConta, true);
             this.flw_demaisInfTabPage.Controls.Add(cap_txtContaDigito);
             this.txtContaDigito.Size = new System.Drawing.Size(220, 22);
             this.flw_demaisInfTabPage.Controls.Add(this.txtContaDigito);
@@ -1486,7 +1492,7 @@ namespace VendaBalcao
             // 
             this.txtCnpjCpf.Name = "txtCnpjCpf";
             System.Windows.Forms.Label cap_txtCnpjCpf = new System.Windows.Forms.Label();
-            cap_txtCnpjCpf.Text = "Cnpj Cpf:";
+            cap_txtCnpjCpf.Text = "CNPJ/CPF:";
             cap_txtCnpjCpf.Size = new System.Drawing.Size(150, 22);
             cap_txtCnpjCpf.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_demaisInfTabPage.Controls.Add(cap_txtCnpjCpf);
@@ -1528,6 +1534,7 @@ namespace VendaBalcao
             this.lblDataAlteracao.Size = new System.Drawing.Size(380, 22);
             this.lblDataAlteracao.Text = "";
             this.lblDataAlteracao.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.SetFlowBreak(this.lblAlteradoPor, true);
             this.flw_demaisInfTabPage.Controls.Add(this.lblDataAlteracao);
             // 
             // dtgClienteReferenciaComercial
@@ -1546,7 +1553,7 @@ namespace VendaBalcao
             // 
             this.txtCodProduto.Name = "txtCodProduto";
             System.Windows.Forms.Label cap_txtCodProduto = new System.Windows.Forms.Label();
-            cap_txtCodProduto.Text = "Cod Produto:";
+            cap_txtCodProduto.Text = "Código do produto:";
             cap_txtCodProduto.Size = new System.Drawing.Size(150, 22);
             cap_txtCodProduto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_clienteProdutosTabPage.Controls.Add(cap_txtCodProduto);
@@ -1557,7 +1564,7 @@ namespace VendaBalcao
             // 
             this.txtDescricaoProduto.Name = "txtDescricaoProduto";
             System.Windows.Forms.Label cap_txtDescricaoProduto = new System.Windows.Forms.Label();
-            cap_txtDescricaoProduto.Text = "Descricao Produto:";
+            cap_txtDescricaoProduto.Text = "Descrição do produto:";
             cap_txtDescricaoProduto.Size = new System.Drawing.Size(150, 22);
             cap_txtDescricaoProduto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_clienteProdutosTabPage.Controls.Add(cap_txtDescricaoProduto);
@@ -1575,7 +1582,7 @@ namespace VendaBalcao
             // 
             this.txtCodProdutoClie.Name = "txtCodProdutoClie";
             System.Windows.Forms.Label cap_txtCodProdutoClie = new System.Windows.Forms.Label();
-            cap_txtCodProdutoClie.Text = "Cod Produto Clie:";
+            cap_txtCodProdutoClie.Text = "Código no cliente:";
             cap_txtCodProdutoClie.Size = new System.Drawing.Size(150, 22);
             cap_txtCodProdutoClie.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_clienteProdutosTabPage.Controls.Add(cap_txtCodProdutoClie);
@@ -1605,7 +1612,7 @@ namespace VendaBalcao
             // 
             this.txtLimiteCredito.Name = "txtLimiteCredito";
             System.Windows.Forms.Label cap_txtLimiteCredito = new System.Windows.Forms.Label();
-            cap_txtLimiteCredito.Text = "Limite Credito:";
+            cap_txtLimiteCredito.Text = "Limite de crédito:";
             cap_txtLimiteCredito.Size = new System.Drawing.Size(150, 22);
             cap_txtLimiteCredito.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFatCredito.Controls.Add(cap_txtLimiteCredito);
@@ -1623,7 +1630,7 @@ namespace VendaBalcao
             // 
             this.txtDuplAberto.Name = "txtDuplAberto";
             System.Windows.Forms.Label cap_txtDuplAberto = new System.Windows.Forms.Label();
-            cap_txtDuplAberto.Text = "Dupl Aberto:";
+            cap_txtDuplAberto.Text = "Duplicatas em aberto:";
             cap_txtDuplAberto.Size = new System.Drawing.Size(150, 22);
             cap_txtDuplAberto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFatCredito.Controls.Add(cap_txtDuplAberto);
@@ -1634,9 +1641,10 @@ namespace VendaBalcao
             // 
             this.txtDuplVencidas.Name = "txtDuplVencidas";
             System.Windows.Forms.Label cap_txtDuplVencidas = new System.Windows.Forms.Label();
-            cap_txtDuplVencidas.Text = "Dupl Vencidas:";
+            cap_txtDuplVencidas.Text = "Duplicatas vencidas:";
             cap_txtDuplVencidas.Size = new System.Drawing.Size(150, 22);
             cap_txtDuplVencidas.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_tabFatCredito.SetFlowBreak(this.txtDuplAberto, true);
             this.flw_tabFatCredito.Controls.Add(cap_txtDuplVencidas);
             this.txtDuplVencidas.Size = new System.Drawing.Size(220, 22);
             this.flw_tabFatCredito.Controls.Add(this.txtDuplVencidas);
@@ -1645,7 +1653,7 @@ namespace VendaBalcao
             // 
             this.txtMaiorCompra.Name = "txtMaiorCompra";
             System.Windows.Forms.Label cap_txtMaiorCompra = new System.Windows.Forms.Label();
-            cap_txtMaiorCompra.Text = "Maior Compra:";
+            cap_txtMaiorCompra.Text = "Maior compra:";
             cap_txtMaiorCompra.Size = new System.Drawing.Size(150, 22);
             cap_txtMaiorCompra.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFatCredito.Controls.Add(cap_txtMaiorCompra);
@@ -1656,7 +1664,7 @@ namespace VendaBalcao
             // 
             this.txtMenorCompra.Name = "txtMenorCompra";
             System.Windows.Forms.Label cap_txtMenorCompra = new System.Windows.Forms.Label();
-            cap_txtMenorCompra.Text = "Menor Compra:";
+            cap_txtMenorCompra.Text = "Menor compra:";
             cap_txtMenorCompra.Size = new System.Drawing.Size(150, 22);
             cap_txtMenorCompra.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFatCredito.Controls.Add(cap_txtMenorCompra);
@@ -1667,9 +1675,10 @@ namespace VendaBalcao
             // 
             this.txtMaiorServico.Name = "txtMaiorServico";
             System.Windows.Forms.Label cap_txtMaiorServico = new System.Windows.Forms.Label();
-            cap_txtMaiorServico.Text = "Maior Servico:";
+            cap_txtMaiorServico.Text = "Maior serviço:";
             cap_txtMaiorServico.Size = new System.Drawing.Size(150, 22);
             cap_txtMaiorServico.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_tabFatCredito.SetFlowBreak(this.txtMenorCompra, true);
             this.flw_tabFatCredito.Controls.Add(cap_txtMaiorServico);
             this.txtMaiorServico.Size = new System.Drawing.Size(220, 22);
             this.flw_tabFatCredito.Controls.Add(this.txtMaiorServico);
@@ -1678,7 +1687,7 @@ namespace VendaBalcao
             // 
             this.txtMenorServico.Name = "txtMenorServico";
             System.Windows.Forms.Label cap_txtMenorServico = new System.Windows.Forms.Label();
-            cap_txtMenorServico.Text = "Menor Servico:";
+            cap_txtMenorServico.Text = "Menor serviço:";
             cap_txtMenorServico.Size = new System.Drawing.Size(150, 22);
             cap_txtMenorServico.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFatCredito.Controls.Add(cap_txtMenorServico);
@@ -1699,6 +1708,7 @@ namespace VendaBalcao
             this.lblNotasEmitidas.Size = new System.Drawing.Size(220, 22);
             this.lblNotasEmitidas.Text = "Notas emitidas:";
             this.lblNotasEmitidas.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_tabFatCredito.SetFlowBreak(this.btnCarregarInfNotas, true);
             this.flw_tabFatCredito.Controls.Add(this.lblNotasEmitidas);
             // 
             // dgvNFsEmitidas
@@ -1731,7 +1741,7 @@ namespace VendaBalcao
             // 
             this.txtNomeContato.Name = "txtNomeContato";
             System.Windows.Forms.Label cap_txtNomeContato = new System.Windows.Forms.Label();
-            cap_txtNomeContato.Text = "Nome Contato:";
+            cap_txtNomeContato.Text = "Nome:";
             cap_txtNomeContato.Size = new System.Drawing.Size(150, 22);
             cap_txtNomeContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtNomeContato);
@@ -1742,7 +1752,7 @@ namespace VendaBalcao
             // 
             this.txtCpfCnpfContato.Name = "txtCpfCnpfContato";
             System.Windows.Forms.Label cap_txtCpfCnpfContato = new System.Windows.Forms.Label();
-            cap_txtCpfCnpfContato.Text = "Cpf Cnpf Contato:";
+            cap_txtCpfCnpfContato.Text = "CPF/CNPJ:";
             cap_txtCpfCnpfContato.Size = new System.Drawing.Size(150, 22);
             cap_txtCpfCnpfContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtCpfCnpfContato);
@@ -1753,7 +1763,7 @@ namespace VendaBalcao
             // 
             this.txtDddContato.Name = "txtDddContato";
             System.Windows.Forms.Label cap_txtDddContato = new System.Windows.Forms.Label();
-            cap_txtDddContato.Text = "Ddd Contato:";
+            cap_txtDddContato.Text = "DDD:";
             cap_txtDddContato.Size = new System.Drawing.Size(150, 22);
             cap_txtDddContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtDddContato);
@@ -1764,9 +1774,10 @@ namespace VendaBalcao
             // 
             this.txtTelefoneContato.Name = "txtTelefoneContato";
             System.Windows.Forms.Label cap_txtTelefoneContato = new System.Windows.Forms.Label();
-            cap_txtTelefoneContato.Text = "Telefone Contato:";
+            cap_txtTelefoneContato.Text = "Telefone:";
             cap_txtTelefoneContato.Size = new System.Drawing.Size(150, 22);
             cap_txtTelefoneContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_contatosTabPage.SetFlowBreak(this.txtDddContato, true);
             this.flw_contatosTabPage.Controls.Add(cap_txtTelefoneContato);
             this.txtTelefoneContato.Size = new System.Drawing.Size(220, 22);
             this.flw_contatosTabPage.Controls.Add(this.txtTelefoneContato);
@@ -1775,7 +1786,7 @@ namespace VendaBalcao
             // 
             this.txtEmailContato.Name = "txtEmailContato";
             System.Windows.Forms.Label cap_txtEmailContato = new System.Windows.Forms.Label();
-            cap_txtEmailContato.Text = "Email Contato:";
+            cap_txtEmailContato.Text = "E-mail:";
             cap_txtEmailContato.Size = new System.Drawing.Size(150, 22);
             cap_txtEmailContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtEmailContato);
@@ -1786,7 +1797,7 @@ namespace VendaBalcao
             // 
             this.txtComplementoContato.Name = "txtComplementoContato";
             System.Windows.Forms.Label cap_txtComplementoContato = new System.Windows.Forms.Label();
-            cap_txtComplementoContato.Text = "Complemento Contato:";
+            cap_txtComplementoContato.Text = "Complemento:";
             cap_txtComplementoContato.Size = new System.Drawing.Size(150, 22);
             cap_txtComplementoContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtComplementoContato);
@@ -1811,7 +1822,7 @@ namespace VendaBalcao
             // 
             this.txtPercCapital.Name = "txtPercCapital";
             System.Windows.Forms.Label cap_txtPercCapital = new System.Windows.Forms.Label();
-            cap_txtPercCapital.Text = "Perc Capital:";
+            cap_txtPercCapital.Text = "% do capital:";
             cap_txtPercCapital.Size = new System.Drawing.Size(150, 22);
             cap_txtPercCapital.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtPercCapital);
@@ -1822,7 +1833,7 @@ namespace VendaBalcao
             // 
             this.txtNomeBancoContato.Name = "txtNomeBancoContato";
             System.Windows.Forms.Label cap_txtNomeBancoContato = new System.Windows.Forms.Label();
-            cap_txtNomeBancoContato.Text = "Nome Banco Contato:";
+            cap_txtNomeBancoContato.Text = "Banco:";
             cap_txtNomeBancoContato.Size = new System.Drawing.Size(150, 22);
             cap_txtNomeBancoContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtNomeBancoContato);
@@ -1833,7 +1844,7 @@ namespace VendaBalcao
             // 
             this.txtAgenciaContato.Name = "txtAgenciaContato";
             System.Windows.Forms.Label cap_txtAgenciaContato = new System.Windows.Forms.Label();
-            cap_txtAgenciaContato.Text = "Agencia Contato:";
+            cap_txtAgenciaContato.Text = "Agência:";
             cap_txtAgenciaContato.Size = new System.Drawing.Size(150, 22);
             cap_txtAgenciaContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtAgenciaContato);
@@ -1844,9 +1855,10 @@ namespace VendaBalcao
             // 
             this.txtAgenciaDigitoContato.Name = "txtAgenciaDigitoContato";
             System.Windows.Forms.Label cap_txtAgenciaDigitoContato = new System.Windows.Forms.Label();
-            cap_txtAgenciaDigitoContato.Text = "Agencia Digito Contato:";
+            cap_txtAgenciaDigitoContato.Text = "Dígito da agência:";
             cap_txtAgenciaDigitoContato.Size = new System.Drawing.Size(150, 22);
             cap_txtAgenciaDigitoContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_contatosTabPage.SetFlowBreak(this.txtAgenciaContato, true);
             this.flw_contatosTabPage.Controls.Add(cap_txtAgenciaDigitoContato);
             this.txtAgenciaDigitoContato.Size = new System.Drawing.Size(220, 22);
             this.flw_contatosTabPage.Controls.Add(this.txtAgenciaDigitoContato);
@@ -1855,7 +1867,7 @@ namespace VendaBalcao
             // 
             this.txtContaContato.Name = "txtContaContato";
             System.Windows.Forms.Label cap_txtContaContato = new System.Windows.Forms.Label();
-            cap_txtContaContato.Text = "Conta Contato:";
+            cap_txtContaContato.Text = "Conta:";
             cap_txtContaContato.Size = new System.Drawing.Size(150, 22);
             cap_txtContaContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtContaContato);
@@ -1866,7 +1878,7 @@ namespace VendaBalcao
             // 
             this.txtContaDigitoContato.Name = "txtContaDigitoContato";
             System.Windows.Forms.Label cap_txtContaDigitoContato = new System.Windows.Forms.Label();
-            cap_txtContaDigitoContato.Text = "Conta Digito Contato:";
+            cap_txtContaDigitoContato.Text = "Dígito da conta:";
             cap_txtContaDigitoContato.Size = new System.Drawing.Size(150, 22);
             cap_txtContaDigitoContato.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_contatosTabPage.Controls.Add(cap_txtContaDigitoContato);
@@ -1903,7 +1915,7 @@ namespace VendaBalcao
             // 
             this.txtHistorico.Name = "txtHistorico";
             System.Windows.Forms.Label cap_txtHistorico = new System.Windows.Forms.Label();
-            cap_txtHistorico.Text = "Historico:";
+            cap_txtHistorico.Text = "Histórico:";
             cap_txtHistorico.Size = new System.Drawing.Size(150, 22);
             cap_txtHistorico.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabHistorico.Controls.Add(cap_txtHistorico);
@@ -1917,7 +1929,7 @@ namespace VendaBalcao
             // 
             this.txtInfAdicionais.Name = "txtInfAdicionais";
             System.Windows.Forms.Label cap_txtInfAdicionais = new System.Windows.Forms.Label();
-            cap_txtInfAdicionais.Text = "Inf Adicionais:";
+            cap_txtInfAdicionais.Text = "Informações adicionais:";
             cap_txtInfAdicionais.Size = new System.Drawing.Size(150, 22);
             cap_txtInfAdicionais.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_infComplementartabPage.Controls.Add(cap_txtInfAdicionais);
@@ -1931,7 +1943,7 @@ namespace VendaBalcao
             // 
             this.txtDataAntecipacao.Name = "txtDataAntecipacao";
             System.Windows.Forms.Label cap_txtDataAntecipacao = new System.Windows.Forms.Label();
-            cap_txtDataAntecipacao.Text = "Data Antecipacao:";
+            cap_txtDataAntecipacao.Text = "Data da antecipação:";
             cap_txtDataAntecipacao.Size = new System.Drawing.Size(150, 22);
             cap_txtDataAntecipacao.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_antecipacaoTabPage.Controls.Add(cap_txtDataAntecipacao);
@@ -1942,7 +1954,7 @@ namespace VendaBalcao
             // 
             this.txtValorAntecipacao.Name = "txtValorAntecipacao";
             System.Windows.Forms.Label cap_txtValorAntecipacao = new System.Windows.Forms.Label();
-            cap_txtValorAntecipacao.Text = "Valor Antecipacao:";
+            cap_txtValorAntecipacao.Text = "Valor da antecipação:";
             cap_txtValorAntecipacao.Size = new System.Drawing.Size(150, 22);
             cap_txtValorAntecipacao.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_antecipacaoTabPage.Controls.Add(cap_txtValorAntecipacao);
@@ -1969,9 +1981,10 @@ namespace VendaBalcao
             // 
             this.dtpDtAntecipacaoInicial.Name = "dtpDtAntecipacaoInicial";
             System.Windows.Forms.Label cap_dtpDtAntecipacaoInicial = new System.Windows.Forms.Label();
-            cap_dtpDtAntecipacaoInicial.Text = "Dt Antecipacao Inicial:";
+            cap_dtpDtAntecipacaoInicial.Text = "Antecipações de:";
             cap_dtpDtAntecipacaoInicial.Size = new System.Drawing.Size(150, 22);
             cap_dtpDtAntecipacaoInicial.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_antecipacaoTabPage.SetFlowBreak(this.lblPeriodoConsulta, true);
             this.flw_antecipacaoTabPage.Controls.Add(cap_dtpDtAntecipacaoInicial);
             this.dtpDtAntecipacaoInicial.Size = new System.Drawing.Size(220, 22);
             this.dtpDtAntecipacaoInicial.Format = System.Windows.Forms.DateTimePickerFormat.Short;
@@ -1981,7 +1994,7 @@ namespace VendaBalcao
             // 
             this.dtpDtAntecipacaoFinal.Name = "dtpDtAntecipacaoFinal";
             System.Windows.Forms.Label cap_dtpDtAntecipacaoFinal = new System.Windows.Forms.Label();
-            cap_dtpDtAntecipacaoFinal.Text = "Dt Antecipacao Final:";
+            cap_dtpDtAntecipacaoFinal.Text = "até:";
             cap_dtpDtAntecipacaoFinal.Size = new System.Drawing.Size(150, 22);
             cap_dtpDtAntecipacaoFinal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_antecipacaoTabPage.Controls.Add(cap_dtpDtAntecipacaoFinal);
@@ -2012,7 +2025,7 @@ namespace VendaBalcao
             // 
             this.txtEnd.Name = "txtEnd";
             System.Windows.Forms.Label cap_txtEnd = new System.Windows.Forms.Label();
-            cap_txtEnd.Text = "End:";
+            cap_txtEnd.Text = "Endereço:";
             cap_txtEnd.Size = new System.Drawing.Size(150, 22);
             cap_txtEnd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabComercial.Controls.Add(cap_txtEnd);
@@ -2023,7 +2036,7 @@ namespace VendaBalcao
             // 
             this.txtNumero.Name = "txtNumero";
             System.Windows.Forms.Label cap_txtNumero = new System.Windows.Forms.Label();
-            cap_txtNumero.Text = "Numero:";
+            cap_txtNumero.Text = "Número:";
             cap_txtNumero.Size = new System.Drawing.Size(150, 22);
             cap_txtNumero.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabComercial.Controls.Add(cap_txtNumero);
@@ -2067,7 +2080,7 @@ namespace VendaBalcao
             // 
             this.cboPais.Name = "cboPais";
             System.Windows.Forms.Label cap_cboPais = new System.Windows.Forms.Label();
-            cap_cboPais.Text = "Pais:";
+            cap_cboPais.Text = "País:";
             cap_cboPais.Size = new System.Drawing.Size(150, 22);
             cap_cboPais.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabComercial.Controls.Add(cap_cboPais);
@@ -2103,7 +2116,7 @@ namespace VendaBalcao
             // 
             this.txtEnderecoEntr.Name = "txtEnderecoEntr";
             System.Windows.Forms.Label cap_txtEnderecoEntr = new System.Windows.Forms.Label();
-            cap_txtEnderecoEntr.Text = "Endereco Entr:";
+            cap_txtEnderecoEntr.Text = "Endereço:";
             cap_txtEnderecoEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtEnderecoEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtEnderecoEntr);
@@ -2114,7 +2127,7 @@ namespace VendaBalcao
             // 
             this.txtEmailEntr.Name = "txtEmailEntr";
             System.Windows.Forms.Label cap_txtEmailEntr = new System.Windows.Forms.Label();
-            cap_txtEmailEntr.Text = "Email Entr:";
+            cap_txtEmailEntr.Text = "E-mail:";
             cap_txtEmailEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtEmailEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtEmailEntr);
@@ -2125,7 +2138,7 @@ namespace VendaBalcao
             // 
             this.txtBairroEntr.Name = "txtBairroEntr";
             System.Windows.Forms.Label cap_txtBairroEntr = new System.Windows.Forms.Label();
-            cap_txtBairroEntr.Text = "Bairro Entr:";
+            cap_txtBairroEntr.Text = "Bairro:";
             cap_txtBairroEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtBairroEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtBairroEntr);
@@ -2136,7 +2149,7 @@ namespace VendaBalcao
             // 
             this.txtContatoEntr.Name = "txtContatoEntr";
             System.Windows.Forms.Label cap_txtContatoEntr = new System.Windows.Forms.Label();
-            cap_txtContatoEntr.Text = "Contato Entr:";
+            cap_txtContatoEntr.Text = "Contato:";
             cap_txtContatoEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtContatoEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtContatoEntr);
@@ -2147,7 +2160,7 @@ namespace VendaBalcao
             // 
             this.cboCidadeEntr.Name = "cboCidadeEntr";
             System.Windows.Forms.Label cap_cboCidadeEntr = new System.Windows.Forms.Label();
-            cap_cboCidadeEntr.Text = "Cidade Entr:";
+            cap_cboCidadeEntr.Text = "Cidade:";
             cap_cboCidadeEntr.Size = new System.Drawing.Size(150, 22);
             cap_cboCidadeEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_cboCidadeEntr);
@@ -2159,7 +2172,7 @@ namespace VendaBalcao
             // 
             this.cboUfEntr.Name = "cboUfEntr";
             System.Windows.Forms.Label cap_cboUfEntr = new System.Windows.Forms.Label();
-            cap_cboUfEntr.Text = "Uf Entr:";
+            cap_cboUfEntr.Text = "UF:";
             cap_cboUfEntr.Size = new System.Drawing.Size(150, 22);
             cap_cboUfEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_cboUfEntr);
@@ -2171,7 +2184,7 @@ namespace VendaBalcao
             // 
             this.txtComplementoEntr.Name = "txtComplementoEntr";
             System.Windows.Forms.Label cap_txtComplementoEntr = new System.Windows.Forms.Label();
-            cap_txtComplementoEntr.Text = "Complemento Entr:";
+            cap_txtComplementoEntr.Text = "Complemento:";
             cap_txtComplementoEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtComplementoEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtComplementoEntr);
@@ -2182,7 +2195,7 @@ namespace VendaBalcao
             // 
             this.cboPaisEntr.Name = "cboPaisEntr";
             System.Windows.Forms.Label cap_cboPaisEntr = new System.Windows.Forms.Label();
-            cap_cboPaisEntr.Text = "Pais Entr:";
+            cap_cboPaisEntr.Text = "País:";
             cap_cboPaisEntr.Size = new System.Drawing.Size(150, 22);
             cap_cboPaisEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_cboPaisEntr);
@@ -2194,7 +2207,7 @@ namespace VendaBalcao
             // 
             this.txtNumrEntr.Name = "txtNumrEntr";
             System.Windows.Forms.Label cap_txtNumrEntr = new System.Windows.Forms.Label();
-            cap_txtNumrEntr.Text = "Numr Entr:";
+            cap_txtNumrEntr.Text = "Número:";
             cap_txtNumrEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtNumrEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtNumrEntr);
@@ -2205,7 +2218,7 @@ namespace VendaBalcao
             // 
             this.txtCepEntr.Name = "txtCepEntr";
             System.Windows.Forms.Label cap_txtCepEntr = new System.Windows.Forms.Label();
-            cap_txtCepEntr.Text = "Cep Entr:";
+            cap_txtCepEntr.Text = "CEP:";
             cap_txtCepEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtCepEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtCepEntr);
@@ -2216,7 +2229,7 @@ namespace VendaBalcao
             // 
             this.txtDddEntr.Name = "txtDddEntr";
             System.Windows.Forms.Label cap_txtDddEntr = new System.Windows.Forms.Label();
-            cap_txtDddEntr.Text = "Ddd Entr:";
+            cap_txtDddEntr.Text = "DDD:";
             cap_txtDddEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtDddEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtDddEntr);
@@ -2227,7 +2240,7 @@ namespace VendaBalcao
             // 
             this.txtTelefoneEntr.Name = "txtTelefoneEntr";
             System.Windows.Forms.Label cap_txtTelefoneEntr = new System.Windows.Forms.Label();
-            cap_txtTelefoneEntr.Text = "Telefone Entr:";
+            cap_txtTelefoneEntr.Text = "Telefone:";
             cap_txtTelefoneEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtTelefoneEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtTelefoneEntr);
@@ -2238,7 +2251,7 @@ namespace VendaBalcao
             // 
             this.txtRg_IEEntr.Name = "txtRg_IEEntr";
             System.Windows.Forms.Label cap_txtRg_IEEntr = new System.Windows.Forms.Label();
-            cap_txtRg_IEEntr.Text = "Rg IE Entr:";
+            cap_txtRg_IEEntr.Text = "RG/IE:";
             cap_txtRg_IEEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtRg_IEEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtRg_IEEntr);
@@ -2249,7 +2262,7 @@ namespace VendaBalcao
             // 
             this.txtCnpjEntr.Name = "txtCnpjEntr";
             System.Windows.Forms.Label cap_txtCnpjEntr = new System.Windows.Forms.Label();
-            cap_txtCnpjEntr.Text = "Cnpj Entr:";
+            cap_txtCnpjEntr.Text = "CNPJ/CPF:";
             cap_txtCnpjEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtCnpjEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtCnpjEntr);
@@ -2260,7 +2273,7 @@ namespace VendaBalcao
             // 
             this.txtRazaoSocialEntr.Name = "txtRazaoSocialEntr";
             System.Windows.Forms.Label cap_txtRazaoSocialEntr = new System.Windows.Forms.Label();
-            cap_txtRazaoSocialEntr.Text = "Razao Social Entr:";
+            cap_txtRazaoSocialEntr.Text = "Razão social:";
             cap_txtRazaoSocialEntr.Size = new System.Drawing.Size(150, 22);
             cap_txtRazaoSocialEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_txtRazaoSocialEntr);
@@ -2271,7 +2284,7 @@ namespace VendaBalcao
             // 
             this.cboTipoEntr.Name = "cboTipoEntr";
             System.Windows.Forms.Label cap_cboTipoEntr = new System.Windows.Forms.Label();
-            cap_cboTipoEntr.Text = "Tipo Entr:";
+            cap_cboTipoEntr.Text = "Tipo:";
             cap_cboTipoEntr.Size = new System.Drawing.Size(150, 22);
             cap_cboTipoEntr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabEntrega.Controls.Add(cap_cboTipoEntr);
@@ -2284,7 +2297,7 @@ namespace VendaBalcao
             // 
             this.txtEnderecoFatr.Name = "txtEnderecoFatr";
             System.Windows.Forms.Label cap_txtEnderecoFatr = new System.Windows.Forms.Label();
-            cap_txtEnderecoFatr.Text = "Endereco Fatr:";
+            cap_txtEnderecoFatr.Text = "Endereço:";
             cap_txtEnderecoFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtEnderecoFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtEnderecoFatr);
@@ -2295,7 +2308,7 @@ namespace VendaBalcao
             // 
             this.txtEmailFatr.Name = "txtEmailFatr";
             System.Windows.Forms.Label cap_txtEmailFatr = new System.Windows.Forms.Label();
-            cap_txtEmailFatr.Text = "Email Fatr:";
+            cap_txtEmailFatr.Text = "E-mail:";
             cap_txtEmailFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtEmailFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtEmailFatr);
@@ -2306,7 +2319,7 @@ namespace VendaBalcao
             // 
             this.txtBairroFatr.Name = "txtBairroFatr";
             System.Windows.Forms.Label cap_txtBairroFatr = new System.Windows.Forms.Label();
-            cap_txtBairroFatr.Text = "Bairro Fatr:";
+            cap_txtBairroFatr.Text = "Bairro:";
             cap_txtBairroFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtBairroFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtBairroFatr);
@@ -2317,7 +2330,7 @@ namespace VendaBalcao
             // 
             this.txtContatoFatr.Name = "txtContatoFatr";
             System.Windows.Forms.Label cap_txtContatoFatr = new System.Windows.Forms.Label();
-            cap_txtContatoFatr.Text = "Contato Fatr:";
+            cap_txtContatoFatr.Text = "Contato:";
             cap_txtContatoFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtContatoFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtContatoFatr);
@@ -2328,7 +2341,7 @@ namespace VendaBalcao
             // 
             this.cboCidadeFatr.Name = "cboCidadeFatr";
             System.Windows.Forms.Label cap_cboCidadeFatr = new System.Windows.Forms.Label();
-            cap_cboCidadeFatr.Text = "Cidade Fatr:";
+            cap_cboCidadeFatr.Text = "Cidade:";
             cap_cboCidadeFatr.Size = new System.Drawing.Size(150, 22);
             cap_cboCidadeFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_cboCidadeFatr);
@@ -2340,7 +2353,7 @@ namespace VendaBalcao
             // 
             this.cboUfFatr.Name = "cboUfFatr";
             System.Windows.Forms.Label cap_cboUfFatr = new System.Windows.Forms.Label();
-            cap_cboUfFatr.Text = "Uf Fatr:";
+            cap_cboUfFatr.Text = "UF:";
             cap_cboUfFatr.Size = new System.Drawing.Size(150, 22);
             cap_cboUfFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_cboUfFatr);
@@ -2352,7 +2365,7 @@ namespace VendaBalcao
             // 
             this.txtComplementoFatr.Name = "txtComplementoFatr";
             System.Windows.Forms.Label cap_txtComplementoFatr = new System.Windows.Forms.Label();
-            cap_txtComplementoFatr.Text = "Complemento Fatr:";
+            cap_txtComplementoFatr.Text = "Complemento:";
             cap_txtComplementoFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtComplementoFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtComplementoFatr);
@@ -2363,7 +2376,7 @@ namespace VendaBalcao
             // 
             this.cboPaisFatr.Name = "cboPaisFatr";
             System.Windows.Forms.Label cap_cboPaisFatr = new System.Windows.Forms.Label();
-            cap_cboPaisFatr.Text = "Pais Fatr:";
+            cap_cboPaisFatr.Text = "País:";
             cap_cboPaisFatr.Size = new System.Drawing.Size(150, 22);
             cap_cboPaisFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_cboPaisFatr);
@@ -2375,7 +2388,7 @@ namespace VendaBalcao
             // 
             this.txtNumrFatr.Name = "txtNumrFatr";
             System.Windows.Forms.Label cap_txtNumrFatr = new System.Windows.Forms.Label();
-            cap_txtNumrFatr.Text = "Numr Fatr:";
+            cap_txtNumrFatr.Text = "Número:";
             cap_txtNumrFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtNumrFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtNumrFatr);
@@ -2386,7 +2399,7 @@ namespace VendaBalcao
             // 
             this.txtCepFatr.Name = "txtCepFatr";
             System.Windows.Forms.Label cap_txtCepFatr = new System.Windows.Forms.Label();
-            cap_txtCepFatr.Text = "Cep Fatr:";
+            cap_txtCepFatr.Text = "CEP:";
             cap_txtCepFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtCepFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtCepFatr);
@@ -2397,7 +2410,7 @@ namespace VendaBalcao
             // 
             this.txtDddFatr.Name = "txtDddFatr";
             System.Windows.Forms.Label cap_txtDddFatr = new System.Windows.Forms.Label();
-            cap_txtDddFatr.Text = "Ddd Fatr:";
+            cap_txtDddFatr.Text = "DDD:";
             cap_txtDddFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtDddFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtDddFatr);
@@ -2408,7 +2421,7 @@ namespace VendaBalcao
             // 
             this.txtTelefoneFatr.Name = "txtTelefoneFatr";
             System.Windows.Forms.Label cap_txtTelefoneFatr = new System.Windows.Forms.Label();
-            cap_txtTelefoneFatr.Text = "Telefone Fatr:";
+            cap_txtTelefoneFatr.Text = "Telefone:";
             cap_txtTelefoneFatr.Size = new System.Drawing.Size(150, 22);
             cap_txtTelefoneFatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.flw_tabFaturamento.Controls.Add(cap_txtTelefoneFatr);
@@ -2716,7 +2729,7 @@ namespace VendaBalcao
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(960, 680);
+            this.ClientSize = new System.Drawing.Size(1280, 880);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.pnlFiltro);
             this.Controls.Add(this.pnlBotoes);
