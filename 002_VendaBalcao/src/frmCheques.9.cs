@@ -253,8 +253,8 @@ namespace VendaBalcao
             this.tabDadosCheque.UseVisualStyleBackColor = true;
             // lblEmpConsulta
             this.lblEmpConsulta.Name = "lblEmpConsulta";
-            this.lblEmpConsulta.Location = new System.Drawing.Point(356, 8);
-            this.lblEmpConsulta.Size = new System.Drawing.Size(96, 15);
+            this.lblEmpConsulta.Location = new System.Drawing.Point(8, 463);
+            this.lblEmpConsulta.Size = new System.Drawing.Size(61, 15);
             this.lblEmpConsulta.Text = "Empresa:";
             // cboTipoCheque
             this.cboTipoCheque.Name = "cboTipoCheque";
@@ -528,10 +528,10 @@ namespace VendaBalcao
             this.fk_cod_forn.HeaderText = "Fornecedor";
             this.status_lancto.Name = "status_lancto";
             this.status_lancto.DataPropertyName = "status";
-            this.status_lancto.HeaderText = "status";
+            this.status_lancto.HeaderText = "Status";
             this.cod_dupl_lancto.Name = "cod_dupl_lancto";
             this.cod_dupl_lancto.DataPropertyName = "cod_dupl";
-            this.cod_dupl_lancto.HeaderText = "cod_dupl";
+            this.cod_dupl_lancto.HeaderText = "Duplicata";
             this.fk_cod_emp.Name = "fk_cod_emp";
             this.fk_cod_emp.DataPropertyName = "fk_cod_emp";
             this.fk_cod_emp.HeaderText = "Empresa";
@@ -714,10 +714,10 @@ namespace VendaBalcao
             this.baixar_rec.Width = 30;
             this.valor_baixa.Name = "valor_baixa";
             this.valor_baixa.DataPropertyName = "valor";
-            this.valor_baixa.HeaderText = "valor";
+            this.valor_baixa.HeaderText = "Valor";
             this.parcela_lancto.Name = "parcela_lancto";
             this.parcela_lancto.DataPropertyName = "parcela";
-            this.parcela_lancto.HeaderText = "parcela";
+            this.parcela_lancto.HeaderText = "Parcela";
             this.valor_receber.Name = "valor_receber";
             this.valor_receber.DataPropertyName = "valor_receber";
             this.valor_receber.HeaderText = "Valor a receber";
@@ -735,7 +735,7 @@ namespace VendaBalcao
             this.fk_cod_clie.HeaderText = "Cliente";
             this.qtde_parcelas.Name = "qtde_parcelas";
             this.qtde_parcelas.DataPropertyName = "qtde";
-            this.qtde_parcelas.HeaderText = "qtde";
+            this.qtde_parcelas.HeaderText = "Parcelas";
             this.cod_dupl.Name = "cod_dupl";
             this.cod_dupl.DataPropertyName = "cod_dupl";
             this.cod_dupl.HeaderText = "Duplicata";
@@ -1524,7 +1524,6 @@ namespace VendaBalcao
             this.tabDadosCheque.Controls.Add(this.label41);
             this.tabDadosCheque.Controls.Add(this.label42);
             this.tabDadosCheque.Controls.Add(this.label15);
-            this.tabDadosCheque.Controls.Add(cap_cboEmpresa);
             this.tabDadosCheque.Controls.Add(this.cboEmpresa);
             this.tabDadosCheque.Controls.Add(cap_txtAgenciaDigito);
             this.tabDadosCheque.Controls.Add(this.txtAgenciaDigito);
