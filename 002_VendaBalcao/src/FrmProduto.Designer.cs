@@ -623,7 +623,7 @@ namespace VendaBalcao
             this.lblComissao.AutoSize = true;
             this.lblComissao.Location = new System.Drawing.Point(8, 18);
             this.lblComissao.Name = "lblComissao";
-            this.lblComissao.Text = "Comissao:";
+            this.lblComissao.Text = "Comissão:";
             this.txtComissao.Location = new System.Drawing.Point(8, 33);
             this.txtComissao.Size = new System.Drawing.Size(140, 20);
             this.txtComissao.Name = "txtComissao";

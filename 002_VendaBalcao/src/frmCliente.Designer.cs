@@ -441,7 +441,7 @@ namespace VendaBalcao
             // 
             this.fk_cod_clie.Name = "fk_cod_clie";
             this.fk_cod_clie.DataPropertyName = "fk_cod_clie";
-            this.fk_cod_clie.HeaderText = "fk cod clie";
+            this.fk_cod_clie.HeaderText = "Fk cod clie";
             this.fk_cod_clie.ReadOnly = true;
             this.fk_cod_clie.Visible = false;
             // 
@@ -449,7 +449,7 @@ namespace VendaBalcao
             // 
             this.fk_seq_cod_produto.Name = "fk_seq_cod_produto";
             this.fk_seq_cod_produto.DataPropertyName = "fk_seq_cod_produto";
-            this.fk_seq_cod_produto.HeaderText = "fk seq cod produto";
+            this.fk_seq_cod_produto.HeaderText = "Fk seq cod produto";
             this.fk_seq_cod_produto.ReadOnly = true;
             this.fk_seq_cod_produto.Visible = false;
             // 
@@ -494,7 +494,7 @@ namespace VendaBalcao
             // 
             this.cod_contato.Name = "cod_contato";
             this.cod_contato.DataPropertyName = "cod_contato";
-            this.cod_contato.HeaderText = "cod contato";
+            this.cod_contato.HeaderText = "Cod contato";
             this.cod_contato.ReadOnly = true;
             this.cod_contato.Visible = false;
             // 
@@ -502,28 +502,28 @@ namespace VendaBalcao
             // 
             this.ddd_contato.Name = "ddd_contato";
             this.ddd_contato.DataPropertyName = "ddd_contato";
-            this.ddd_contato.HeaderText = "ddd contato";
+            this.ddd_contato.HeaderText = "Ddd contato";
             this.ddd_contato.ReadOnly = true;
             // 
             // telefone_contato
             // 
             this.telefone_contato.Name = "telefone_contato";
             this.telefone_contato.DataPropertyName = "telefone_contato";
-            this.telefone_contato.HeaderText = "telefone contato";
+            this.telefone_contato.HeaderText = "Telefone contato";
             this.telefone_contato.ReadOnly = true;
             // 
             // email_contato
             // 
             this.email_contato.Name = "email_contato";
             this.email_contato.DataPropertyName = "email_contato";
-            this.email_contato.HeaderText = "email contato";
+            this.email_contato.HeaderText = "Email contato";
             this.email_contato.ReadOnly = true;
             // 
             // em_uso
             // 
             this.em_uso.Name = "em_uso";
             this.em_uso.DataPropertyName = "em_uso";
-            this.em_uso.HeaderText = "em uso";
+            this.em_uso.HeaderText = "Em uso";
             this.em_uso.ReadOnly = true;
             this.em_uso.Visible = false;
             // 
@@ -531,63 +531,63 @@ namespace VendaBalcao
             // 
             this.cpf_cnpj_contato.Name = "cpf_cnpj_contato";
             this.cpf_cnpj_contato.DataPropertyName = "cpf_cnpj_contato";
-            this.cpf_cnpj_contato.HeaderText = "cpf cnpj contato";
+            this.cpf_cnpj_contato.HeaderText = "Cpf cnpj contato";
             this.cpf_cnpj_contato.ReadOnly = true;
             // 
             // perc_capital
             // 
             this.perc_capital.Name = "perc_capital";
             this.perc_capital.DataPropertyName = "perc_capital";
-            this.perc_capital.HeaderText = "perc capital";
+            this.perc_capital.HeaderText = "Perc capital";
             this.perc_capital.ReadOnly = true;
             // 
             // nome_banco_contato
             // 
             this.nome_banco_contato.Name = "nome_banco_contato";
             this.nome_banco_contato.DataPropertyName = "nome_banco_contato";
-            this.nome_banco_contato.HeaderText = "nome banco contato";
+            this.nome_banco_contato.HeaderText = "Nome banco contato";
             this.nome_banco_contato.ReadOnly = true;
             // 
             // agencia_contato
             // 
             this.agencia_contato.Name = "agencia_contato";
             this.agencia_contato.DataPropertyName = "agencia_contato";
-            this.agencia_contato.HeaderText = "agencia contato";
+            this.agencia_contato.HeaderText = "Agência";
             this.agencia_contato.ReadOnly = true;
             // 
             // agencia_digito_contato
             // 
             this.agencia_digito_contato.Name = "agencia_digito_contato";
             this.agencia_digito_contato.DataPropertyName = "agencia_digito_contato";
-            this.agencia_digito_contato.HeaderText = "agencia digito contato";
+            this.agencia_digito_contato.HeaderText = "Dígito agência";
             this.agencia_digito_contato.ReadOnly = true;
             // 
             // conta_contato
             // 
             this.conta_contato.Name = "conta_contato";
             this.conta_contato.DataPropertyName = "conta_contato";
-            this.conta_contato.HeaderText = "conta contato";
+            this.conta_contato.HeaderText = "Conta contato";
             this.conta_contato.ReadOnly = true;
             // 
             // conta_digito_contato
             // 
             this.conta_digito_contato.Name = "conta_digito_contato";
             this.conta_digito_contato.DataPropertyName = "conta_digito_contato";
-            this.conta_digito_contato.HeaderText = "conta digito contato";
+            this.conta_digito_contato.HeaderText = "Dígito conta";
             this.conta_digito_contato.ReadOnly = true;
             // 
             // complemento_contato
             // 
             this.complemento_contato.Name = "complemento_contato";
             this.complemento_contato.DataPropertyName = "complemento_contato";
-            this.complemento_contato.HeaderText = "complemento contato";
+            this.complemento_contato.HeaderText = "Complemento contato";
             this.complemento_contato.ReadOnly = true;
             // 
             // cod_prospeccao_contato
             // 
             this.cod_prospeccao_contato.Name = "cod_prospeccao_contato";
             this.cod_prospeccao_contato.DataPropertyName = "cod_prospeccao_contato";
-            this.cod_prospeccao_contato.HeaderText = "cod prospeccao contato";
+            this.cod_prospeccao_contato.HeaderText = "Cod prospeccao contato";
             this.cod_prospeccao_contato.ReadOnly = true;
             this.cod_prospeccao_contato.Visible = false;
             // 
@@ -662,7 +662,7 @@ namespace VendaBalcao
             // 
             this.id_antecipacao.Name = "id_antecipacao";
             this.id_antecipacao.DataPropertyName = "id_antecipacao";
-            this.id_antecipacao.HeaderText = "id antecipacao";
+            this.id_antecipacao.HeaderText = "Id antecipacao";
             this.id_antecipacao.ReadOnly = true;
             this.id_antecipacao.Visible = false;
             // 
@@ -670,7 +670,7 @@ namespace VendaBalcao
             // 
             this.id_cta_receber.Name = "id_cta_receber";
             this.id_cta_receber.DataPropertyName = "id_cta_receber";
-            this.id_cta_receber.HeaderText = "id cta receber";
+            this.id_cta_receber.HeaderText = "Id cta receber";
             this.id_cta_receber.ReadOnly = true;
             this.id_cta_receber.Visible = false;
             // 

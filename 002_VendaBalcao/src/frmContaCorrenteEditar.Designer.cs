@@ -74,7 +74,7 @@ namespace VendaBalcao
             this.lblDescricao.Name = "lblDescricao";
             this.lblDescricao.Location = new System.Drawing.Point(8, 61);
             this.lblDescricao.Size = new System.Drawing.Size(75, 15);
-            this.lblDescricao.Text = "Descricao";
+            this.lblDescricao.Text = "Descrição";
             // txtDescricao
             this.txtDescricao.Name = "txtDescricao";
             this.txtDescricao.Location = new System.Drawing.Point(89, 61);

@@ -44,7 +44,7 @@ namespace VendaBalcao
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.Location = new System.Drawing.Point(8, 8);
             this.lblTitulo.Size = new System.Drawing.Size(54, 15);
-            this.lblTitulo.Text = "Titulo";
+            this.lblTitulo.Text = "Título";
             // txtTitulo
             this.txtTitulo.Name = "txtTitulo";
             this.txtTitulo.Location = new System.Drawing.Point(68, 8);

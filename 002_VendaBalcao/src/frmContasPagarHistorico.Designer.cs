@@ -17,7 +17,7 @@ namespace VendaBalcao
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.Location = new System.Drawing.Point(8, 8);
             this.lblTitulo.Size = new System.Drawing.Size(54, 15);
-            this.lblTitulo.Text = "Titulo";
+            this.lblTitulo.Text = "Título";
             this.lblTitulo.Size = new System.Drawing.Size(400, 15);
             // dtgHistorico
             this.dtgHistorico.Name = "dtgHistorico";
@@ -29,27 +29,27 @@ namespace VendaBalcao
             var col_dtgHistorico_data_historico = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_data_historico.Name = "data_historico";
             col_dtgHistorico_data_historico.DataPropertyName = "data_historico";
-            col_dtgHistorico_data_historico.HeaderText = "data_historico";
+            col_dtgHistorico_data_historico.HeaderText = "Data historico";
             var col_dtgHistorico_parcela = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_parcela.Name = "parcela";
             col_dtgHistorico_parcela.DataPropertyName = "parcela";
-            col_dtgHistorico_parcela.HeaderText = "parcela";
+            col_dtgHistorico_parcela.HeaderText = "Parcela";
             var col_dtgHistorico_data_anterior = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_data_anterior.Name = "data_anterior";
             col_dtgHistorico_data_anterior.DataPropertyName = "data_anterior";
-            col_dtgHistorico_data_anterior.HeaderText = "data_anterior";
+            col_dtgHistorico_data_anterior.HeaderText = "Data anterior";
             var col_dtgHistorico_valor_anterior = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_valor_anterior.Name = "valor_anterior";
             col_dtgHistorico_valor_anterior.DataPropertyName = "valor_anterior";
-            col_dtgHistorico_valor_anterior.HeaderText = "valor_anterior";
+            col_dtgHistorico_valor_anterior.HeaderText = "Valor anterior";
             var col_dtgHistorico_dsc_forma_pagto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_dsc_forma_pagto.Name = "dsc_forma_pagto";
             col_dtgHistorico_dsc_forma_pagto.DataPropertyName = "dsc_forma_pagto";
-            col_dtgHistorico_dsc_forma_pagto.HeaderText = "dsc_forma_pagto";
+            col_dtgHistorico_dsc_forma_pagto.HeaderText = "Forma de pagamento";
             var col_dtgHistorico_usuario_historico = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgHistorico_usuario_historico.Name = "usuario_historico";
             col_dtgHistorico_usuario_historico.DataPropertyName = "usuario_historico";
-            col_dtgHistorico_usuario_historico.HeaderText = "usuario_historico";
+            col_dtgHistorico_usuario_historico.HeaderText = "Usuário";
             this.dtgHistorico.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 col_dtgHistorico_data_historico,
                 col_dtgHistorico_parcela,

@@ -536,7 +536,7 @@ namespace VendaBalcao
             this.btnAdicionar.Name = "btnAdicionar";
             this.btnAdicionar.Text = "Adicionar";
             this.label19.Name = "label19";
-            this.label19.Text = "Desc Servico";
+            this.label19.Text = "Serviço";
             this.label19.AutoSize = true;
             this.btnPesqServico.Name = "btnPesqServico";
             this.btnPesqServico.Text = "...";
@@ -544,7 +544,7 @@ namespace VendaBalcao
             this.label20.Text = "Qtde";
             this.label20.AutoSize = true;
             this.label21.Name = "label21";
-            this.label21.Text = "Unitario";
+            this.label21.Text = "Unitário";
             this.label21.AutoSize = true;
             this.dtgItens.Name = "dtgItens";
             this.btnEnviarEmail.Name = "btnEnviarEmail";
@@ -568,7 +568,7 @@ namespace VendaBalcao
             this.txtDtOrcamento.Name = "txtDtOrcamento";
             this.txtDtOrcamento.Mask = "00/00/0000";
             this.label1.Name = "label1";
-            this.label1.Text = "Dt Orcamento";
+            this.label1.Text = "Orçamento";
             this.label1.AutoSize = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "Impostos";
@@ -634,7 +634,7 @@ namespace VendaBalcao
             this.btnGerarNota.Text = "Gerar nota";
             this.txtCodServico.Name = "txtCodServico";
             this.label8.Name = "label8";
-            this.label8.Text = "Cod Servico";
+            this.label8.Text = "Código";
             this.label8.AutoSize = true;
             this.lblTotalOS.Name = "lblTotalOS";
             this.lblTotalOS.Text = "0,00";
@@ -655,7 +655,7 @@ namespace VendaBalcao
             this.btnAdicionar4.Name = "btnAdicionar4";
             this.btnAdicionar4.Text = "Adicionar";
             this.label40.Name = "label40";
-            this.label40.Text = "Servico Executado";
+            this.label40.Text = "Serviço executado";
             this.label40.AutoSize = true;
             this.txtServicoExecutado.Name = "txtServicoExecutado";
             this.txtServicoExecutado.Multiline = true;

@@ -31,23 +31,23 @@ namespace VendaBalcao
             var col_dtgDetalhe_periodo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgDetalhe_periodo.Name = "periodo";
             col_dtgDetalhe_periodo.DataPropertyName = "periodo";
-            col_dtgDetalhe_periodo.HeaderText = "periodo";
+            col_dtgDetalhe_periodo.HeaderText = "Período";
             var col_dtgDetalhe_dsc_tipo_doc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgDetalhe_dsc_tipo_doc.Name = "dsc_tipo_doc";
             col_dtgDetalhe_dsc_tipo_doc.DataPropertyName = "dsc_tipo_doc";
-            col_dtgDetalhe_dsc_tipo_doc.HeaderText = "dsc_tipo_doc";
+            col_dtgDetalhe_dsc_tipo_doc.HeaderText = "Tipo de documento";
             var col_dtgDetalhe_tipo_frequencia_desc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgDetalhe_tipo_frequencia_desc.Name = "tipo_frequencia_desc";
             col_dtgDetalhe_tipo_frequencia_desc.DataPropertyName = "tipo_frequencia_desc";
-            col_dtgDetalhe_tipo_frequencia_desc.HeaderText = "tipo_frequencia_desc";
+            col_dtgDetalhe_tipo_frequencia_desc.HeaderText = "Frequência";
             var col_dtgDetalhe_valor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgDetalhe_valor.Name = "valor";
             col_dtgDetalhe_valor.DataPropertyName = "valor";
-            col_dtgDetalhe_valor.HeaderText = "valor";
+            col_dtgDetalhe_valor.HeaderText = "Valor";
             var col_dtgDetalhe_valor_por_mes = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgDetalhe_valor_por_mes.Name = "valor_por_mes";
             col_dtgDetalhe_valor_por_mes.DataPropertyName = "valor_por_mes";
-            col_dtgDetalhe_valor_por_mes.HeaderText = "valor_por_mes";
+            col_dtgDetalhe_valor_por_mes.HeaderText = "Valor por mês";
             this.dtgDetalhe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 col_dtgDetalhe_periodo,
                 col_dtgDetalhe_dsc_tipo_doc,

@@ -585,7 +585,7 @@ namespace VendaBalcao
             this.btnAdicionarItem.Name = "btnAdicionarItem";
             this.btnAdicionarItem.Text = "Adicionar";
             this.label19.Name = "label19";
-            this.label19.Text = "Desc Servico";
+            this.label19.Text = "Serviço";
             this.label19.AutoSize = true;
             this.btnPesqServico.Name = "btnPesqServico";
             this.btnPesqServico.Text = "...";
@@ -593,7 +593,7 @@ namespace VendaBalcao
             this.label20.Text = "Qtde Item";
             this.label20.AutoSize = true;
             this.label21.Name = "label21";
-            this.label21.Text = "Unitario Item";
+            this.label21.Text = "Unitário";
             this.label21.AutoSize = true;
             this.dtgItens.Name = "dtgItens";
             this.btnSalvar.Name = "btnSalvar";
@@ -611,7 +611,7 @@ namespace VendaBalcao
             this.txtDtOrcamento.Name = "txtDtOrcamento";
             this.txtDtOrcamento.Mask = "00/00/0000";
             this.label1.Name = "label1";
-            this.label1.Text = "Dt Orcamento";
+            this.label1.Text = "Orçamento";
             this.label1.AutoSize = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "Impostos";
@@ -667,7 +667,7 @@ namespace VendaBalcao
             this.btnGerarNota.Text = "Gerar nota";
             this.txtCodServico.Name = "txtCodServico";
             this.label8.Name = "label8";
-            this.label8.Text = "Cod Servico";
+            this.label8.Text = "Código";
             this.label8.AutoSize = true;
             this.lblTotalItens.Name = "lblTotalItens";
             this.lblTotalItens.Text = "0,00";
@@ -688,7 +688,7 @@ namespace VendaBalcao
             this.btnAdicionar4.Name = "btnAdicionar4";
             this.btnAdicionar4.Text = "Adicionar";
             this.label40.Name = "label40";
-            this.label40.Text = "Servico Executado";
+            this.label40.Text = "Serviço executado";
             this.label40.AutoSize = true;
             this.txtServicoExecutado.Name = "txtServicoExecutado";
             this.txtServicoExecutado.Multiline = true;
@@ -791,11 +791,11 @@ namespace VendaBalcao
             this.vlr_parcela.HeaderText = "Valor";
             this.cod_dupl.Name = "cod_dupl";
             this.cod_dupl.DataPropertyName = "cod_dupl";
-            this.cod_dupl.HeaderText = "cod_dupl";
+            this.cod_dupl.HeaderText = "Duplicata";
             this.cod_dupl.Visible = false;
             this.qtde_parcelas.Name = "qtde_parcelas";
             this.qtde_parcelas.DataPropertyName = "qtde_parcelas";
-            this.qtde_parcelas.HeaderText = "qtde_parcelas";
+            this.qtde_parcelas.HeaderText = "Parcelas";
             this.qtde_parcelas.Visible = false;
             this.txtUnitarioCapa.Name = "txtUnitarioCapa";
             this.txtQtdeCapa.Name = "txtQtdeCapa";

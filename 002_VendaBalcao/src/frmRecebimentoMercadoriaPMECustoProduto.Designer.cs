@@ -81,7 +81,7 @@ namespace VendaBalcao
             System.Windows.Forms.DataGridViewTextBoxColumn col_dtgCusto_fk_seq_cod_produto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgCusto_fk_seq_cod_produto.Name = "fk_seq_cod_produto";
             col_dtgCusto_fk_seq_cod_produto.DataPropertyName = "fk_seq_cod_produto";
-            col_dtgCusto_fk_seq_cod_produto.HeaderText = "fk_seq_cod_produto";
+            col_dtgCusto_fk_seq_cod_produto.HeaderText = "Produto (seq.)";
             col_dtgCusto_fk_seq_cod_produto.ReadOnly = true;
             col_dtgCusto_fk_seq_cod_produto.Visible = false;
             this.dtgCusto.Columns.Add(col_dtgCusto_fk_seq_cod_produto);

@@ -134,14 +134,14 @@ namespace VendaBalcao
             System.Windows.Forms.DataGridViewTextBoxColumn col_dtgRecebimentos_fk_cod_forn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgRecebimentos_fk_cod_forn.Name = "fk_cod_forn";
             col_dtgRecebimentos_fk_cod_forn.DataPropertyName = "fk_cod_forn";
-            col_dtgRecebimentos_fk_cod_forn.HeaderText = "fk_cod_forn";
+            col_dtgRecebimentos_fk_cod_forn.HeaderText = "Fornecedor";
             col_dtgRecebimentos_fk_cod_forn.ReadOnly = true;
             col_dtgRecebimentos_fk_cod_forn.Visible = false;
             this.dtgRecebimentos.Columns.Add(col_dtgRecebimentos_fk_cod_forn);
             System.Windows.Forms.DataGridViewTextBoxColumn col_dtgRecebimentos_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgRecebimentos_status.Name = "status";
             col_dtgRecebimentos_status.DataPropertyName = "status";
-            col_dtgRecebimentos_status.HeaderText = "status";
+            col_dtgRecebimentos_status.HeaderText = "Status";
             col_dtgRecebimentos_status.ReadOnly = true;
             col_dtgRecebimentos_status.Visible = false;
             this.dtgRecebimentos.Columns.Add(col_dtgRecebimentos_status);

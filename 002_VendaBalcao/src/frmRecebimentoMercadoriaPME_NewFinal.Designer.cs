@@ -251,7 +251,7 @@ namespace VendaBalcao
             this.pRedBCST.HeaderText = "% Redução BCST";
             this.pRedBCST.DataPropertyName = "pRedBCST";
             this.vlr_pauta.Name = "vlr_pauta";
-            this.vlr_pauta.HeaderText = "Valor pauta";
+            this.vlr_pauta.HeaderText = "Valor de pauta";
             this.vlr_pauta.DataPropertyName = "vlr_pauta";
             this.excluir_duplicatas.Name = "excluir_duplicatas";
             this.excluir_duplicatas.HeaderText = "Excluir duplicatas";

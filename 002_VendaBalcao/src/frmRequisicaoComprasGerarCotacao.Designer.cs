@@ -88,7 +88,7 @@ namespace VendaBalcao
             System.Windows.Forms.DataGridViewTextBoxColumn col_dtgItens_fk_seq_cod_produto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             col_dtgItens_fk_seq_cod_produto.Name = "fk_seq_cod_produto";
             col_dtgItens_fk_seq_cod_produto.DataPropertyName = "fk_seq_cod_produto";
-            col_dtgItens_fk_seq_cod_produto.HeaderText = "fk_seq_cod_produto";
+            col_dtgItens_fk_seq_cod_produto.HeaderText = "Produto (seq.)";
             col_dtgItens_fk_seq_cod_produto.ReadOnly = true;
             col_dtgItens_fk_seq_cod_produto.Visible = false;
             this.dtgItens.Columns.Add(col_dtgItens_fk_seq_cod_produto);
