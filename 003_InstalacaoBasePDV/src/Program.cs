@@ -174,10 +174,10 @@ namespace InstalacaoBasePDV
                                     myConnection.Open();
                                 }
 
-                                // Filling the same DataSet appends a new table, so Tables[0] stays
-                                // the count result and the generated GRANT rows land in Tables[1].
-                                // Each row of Tables[0] is then run as a command.
-                                da.Fill(ds);
+                                // The generated GRANT rows go to a table of their own (filled into the
+                                // same DataSet they would join the count's table), each run as a command.
+                                DataTable dtGrants = new DataTable();
+                                da.Fill(dtGrants);
 
                                 if (ds.Tables.Count > 0)
                                 {
@@ -188,7 +188,7 @@ namespace InstalacaoBasePDV
 
                                     // Any failure here, including a failing GRANT, is swallowed by
                                     // the empty catch below. The message on success still prints.
-                                    foreach (DataRow dr in ds.Tables[0].Rows)
+                                    foreach (DataRow dr in dtGrants.Rows)
                                     {
                                         cmd = new SqlCommand(dr[0].ToString(), myConnection);
                                         cmd.ExecuteNonQuery();

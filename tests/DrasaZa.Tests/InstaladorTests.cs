@@ -127,6 +127,8 @@ namespace DrasaZa.Tests
                 // its user setup: the login web, a user of the database reading its data
                 Assert.Single(Rows("select a.name from sys.server_principals a where a.name = 'web'"));
                 Assert.Contains("web|db_datareader", Rows("sp_helpuser 'web'"));
+                // and the right to run each procedure
+                Assert.Single(Rows("select grantee from sys.database_permissions where permission_name = 'EXECUTE' and object_name = 'PR_EMPRESA_LISTA' and grantee = 'web'"));
             }
             catch (SqlException e) when (e.Message.Contains("no such table: " + tabela))
             {
