@@ -73,7 +73,8 @@ namespace DrasaZa.Tests
                     {
                         Mensagens.Add((string)f.GetType().GetField("msgbox_text", Todos).GetValue(f));
                         f.DialogResult = Respostas.Count > 0 ? Respostas.Dequeue() : DialogResult.OK;
-                        if (f.DialogResult == DialogResult.OK && f.AcceptButton == null && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
+                        var botoes = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", Todos).GetValue(f);
+                        if (f.DialogResult == DialogResult.OK && (botoes == MessageBoxButtons.YesNo || botoes == MessageBoxButtons.YesNoCancel))
                             f.DialogResult = DialogResult.Yes;
                     }
                     else
