@@ -43,11 +43,12 @@ namespace DrasaZa.Tests
         }
 
         // Opens a listed row in the fields (double click), as the screens' lists do.
-        static void Abrir<T>(Tela tela, T item, string grade = "dtgLista")
+        static void Abrir<T>(Tela tela, T item, string grade = "dtgLista", string evento = "_CellDoubleClick")
         {
             var dgv = tela.Campo<DataGridView>(grade);
             int linha = ((IList)dgv.DataSource).IndexOf(item);
-            tela.Chamar(grade + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(0, linha));
+            Assert.True(linha >= 0);
+            tela.Chamar(grade + evento, dgv, new DataGridViewCellEventArgs(0, linha));
         }
 
         static void Excluir(Tela tela)
@@ -230,12 +231,12 @@ namespace DrasaZa.Tests
                 Assert.Contains("Informe código!", tela.Mensagens);
                 Salvar(tela, "txtCodCc=A" + M, "txtNomeCc=Fabrica " + M, "txtContato=Carlos");
                 Salvar(tela, "txtCodCc=B" + M, "txtNomeCc=Loja " + M);
-                var lista = Pesquisar<CentroCusto>(tela, M);
-                Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.cod_cc == "A" + M));
+                Assert.Equal("B" + M, Assert.Single(Pesquisar<CentroCusto>(tela, "Loja " + M)).cod_cc);
+                Abrir(tela, Assert.Single(Pesquisar<CentroCusto>(tela, "Fabrica " + M)));
                 Assert.Equal("Carlos", Texto(tela, "txtContato"));
                 Excluir(tela);
-                Assert.Equal("B" + M, Assert.Single(Pesquisar<CentroCusto>(tela, M)).cod_cc);
+                Assert.Empty(Pesquisar<CentroCusto>(tela, "Fabrica " + M));
+                Assert.Single(Pesquisar<CentroCusto>(tela, "Loja " + M));
             }
         }
 
@@ -362,6 +363,263 @@ namespace DrasaZa.Tests
                 Assert.Equal("Revenda " + M, Texto(tela, "txtDscTpProduto"));
                 Excluir(tela);
                 Assert.Equal("Insumo " + M, Assert.Single(Pesquisar<TipoProduto>(tela, M)).dsc_tp_produto);
+            }
+        }
+
+        [Fact]
+        public void CondicaoDePagamento()
+        {
+            using (var tela = Tela.Abrir<frmCondicaoPagamento>(1, "admin"))
+            {
+                var parcelas = tela.Campo<DataGridView>("dtgDetalhe");
+                tela.Digitar("txtNomePgto", "30/60 " + M);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe as parcelas (dias e percentual)!", tela.Mensagens);
+                tela.Executar(() => { parcelas.Rows.Add("30", "50"); parcelas.Rows.Add("60", "50"); });
+                Salvar(tela, "txtQtdParcelas=2");
+                tela.Executar(() => parcelas.Rows.Add("0", "100"));
+                Salvar(tela, "txtNomePgto=A vista " + M, "txtQtdParcelas=1");
+                var lista = Pesquisar<CondicaoPagamento>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.nome_pgto == "30/60 " + M));
+                Assert.Equal(new[] { "30|50", "60|50" }, parcelas.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => System.Convert.ToInt32(r.Cells["dias"].Value) + "|" + System.Convert.ToDouble(r.Cells["percentual"].Value)));
+                Excluir(tela);
+                Assert.Equal("A vista " + M, Assert.Single(Pesquisar<CondicaoPagamento>(tela, M)).nome_pgto);
+            }
+        }
+
+        [Fact]
+        public void SubCentroDeCusto()
+        {
+            Dados.CentroDeCusto("C" + M, "Obra " + M);
+            using (var tela = Tela.Abrir<frmSubCentroCusto>(1, "admin"))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe centro de custo!", tela.Mensagens);
+                Salvar(tela, "cboFkCodCc=Obra " + M, "txtSubCodCc=01", "txtNomeCc=Fundacao " + M);
+                Salvar(tela, "cboFkCodCc=Obra " + M, "txtSubCodCc=02", "txtNomeCc=Telhado " + M);
+                var lista = Pesquisar<SubCentroCusto>(tela, M);
+                Assert.Equal(new[] { "01", "02" }, lista.Where(x => x.fk_cod_cc == "C" + M).Select(x => x.sub_cod_cc).OrderBy(x => x));
+                Abrir(tela, lista.First(x => x.sub_cod_cc == "01"));
+                Assert.Equal("Fundacao " + M, Texto(tela, "txtNomeCc"));
+                Assert.Equal("C" + M, tela.Campo<ComboBox>("cboFkCodCc").SelectedValue);
+                Excluir(tela);
+                Assert.Equal("Telhado " + M, Assert.Single(Pesquisar<SubCentroCusto>(tela, M)).nome_cc);
+            }
+        }
+
+        [Fact]
+        public void GrupoDeProduto()
+        {
+            using (var tela = Tela.Abrir<frmGrupoProduto>(1))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe o código.", tela.Mensagens);
+                Salvar(tela, "txtCodigo=GA" + M, "txtNome=Ferragens " + M);
+                Salvar(tela, "txtCodigo=GB" + M, "txtNome=Tintas " + M);
+                var lista = Pesquisar<GrupoProduto>(tela, M, grade: "dgvLista");
+                Assert.Equal(new[] { "GA" + M, "GB" + M }, lista.Select(x => x.cod_grupo).OrderBy(x => x));
+                Abrir(tela, lista.First(x => x.cod_grupo == "GA" + M), "dgvLista", "_CellClick");
+                Assert.Equal("Ferragens " + M, Texto(tela, "txtNome"));
+                tela.Clicar("btnExcluir");
+                Assert.Equal("Tintas " + M, Assert.Single(Pesquisar<GrupoProduto>(tela, M, grade: "dgvLista")).nome_grupo);
+            }
+        }
+
+        [Fact]
+        public void UnidadeDeMedida()
+        {
+            using (var tela = Tela.Abrir<frmUddMedida>(1))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe o código.", tela.Mensagens);
+                Salvar(tela, "txtCodigo=C" + M, "txtNome=Caixa " + M);
+                Salvar(tela, "txtCodigo=F" + M, "txtNome=Fardo " + M);
+                var lista = Pesquisar<UnidadeMedida>(tela, M, grade: "dgvLista");
+                Assert.Equal(new[] { "C" + M, "F" + M }, lista.Select(x => x.cod_unidade).OrderBy(x => x));
+                Abrir(tela, lista.First(x => x.cod_unidade == "C" + M), "dgvLista", "_CellClick");
+                Assert.Equal("Caixa " + M, Texto(tela, "txtNome"));
+                tela.Clicar("btnExcluir");
+                Assert.Equal("Fardo " + M, Assert.Single(Pesquisar<UnidadeMedida>(tela, M, grade: "dgvLista")).nome_unidade);
+            }
+        }
+
+        [Fact]
+        public void Servicos()
+        {
+            using (var tela = Tela.Abrir<frmServico>(1, "admin"))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe código do serviço!", tela.Mensagens);
+                Salvar(tela, "txtCodServico=SA" + M, "txtDescricao=Instalacao " + M, "txtUnitario=150,5", "txtPercIss=5");
+                Salvar(tela, "txtCodServico=SB" + M, "txtDescricao=Manutencao " + M, "txtUnitario=80");
+                var lista = Pesquisar<Servicos>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.cod_servico == "SA" + M));
+                Assert.Equal(150.5, double.Parse(Texto(tela, "txtUnitario")));
+                Assert.Equal(5, double.Parse(Texto(tela, "txtPercIss")));
+                Excluir(tela);
+                Assert.Equal("SB" + M, Assert.Single(Pesquisar<Servicos>(tela, M)).cod_servico);
+            }
+        }
+
+        [Fact]
+        public void Banco()
+        {
+            using (var tela = Tela.Abrir<frmBanco>("admin", 1))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe código do banco!", tela.Mensagens);
+                Salvar(tela, "txtCodBanco=341", "txtNomeBanco=Itau " + M, "txtAgencia=1234", "txtConta=5678", "txtJuros=1,5");
+                Salvar(tela, "txtCodBanco=001", "txtNomeBanco=Brasil " + M, "txtAgencia=4321");
+                var lista = Pesquisar<Banco>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.nome_banco == "Itau " + M));
+                Assert.Equal("5678", Texto(tela, "txtConta"));
+                Assert.Equal(1.5, double.Parse(Texto(tela, "txtJuros")));
+                Excluir(tela);
+                Assert.Equal("Brasil " + M, Assert.Single(Pesquisar<Banco>(tela, M)).nome_banco);
+            }
+        }
+
+        [Fact]
+        public void TipoDeDocumento()
+        {
+            using (var tela = Tela.Abrir<frmTipoDocumento>(1, "admin"))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe descrição!", tela.Mensagens);
+                Salvar(tela, "txtDscTipoDoc=Aluguel " + M, "cboReceitaDespesa=Despesa");
+                Salvar(tela, "txtDscTipoDoc=Vendas " + M, "cboReceitaDespesa=Receita");
+                var lista = Pesquisar<TipoDocumento>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.dsc_tipo_doc == "Aluguel " + M));
+                Assert.Equal("Despesa", tela.Campo<ComboBox>("cboReceitaDespesa").Text);
+                Excluir(tela);
+                Assert.Equal("Vendas " + M, Assert.Single(Pesquisar<TipoDocumento>(tela, M)).dsc_tipo_doc);
+            }
+        }
+
+        [Fact]
+        public void PlanoDeContas()
+        {
+            using (var tela = Tela.Abrir<frmPlanoContas>(1, "admin"))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe classificação (ex.: 1.1.01)!", tela.Mensagens);
+                Salvar(tela, "txtAnalitico=1.1." + M, "txtDescConta=Caixa " + M, "txtNivel=3", "cboNatureza=Devedora", "chkCaixa=S");
+                Salvar(tela, "txtAnalitico=2.1." + M, "txtDescConta=Fornecedores " + M, "txtNivel=3", "cboNatureza=Credora");
+                var lista = Pesquisar<PlanoContas>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.desc_conta == "Caixa " + M));
+                Assert.Equal("1.1." + M, Texto(tela, "txtAnalitico"));
+                Assert.Equal("D", tela.Campo<ComboBox>("cboNatureza").SelectedValue);
+                Assert.True(tela.Campo<CheckBox>("chkCaixa").Checked);
+                Excluir(tela);
+                Assert.Equal("Fornecedores " + M, Assert.Single(Pesquisar<PlanoContas>(tela, M)).desc_conta);
+            }
+        }
+
+        [Fact]
+        public void Departamento()
+        {
+            using (var tela = Tela.Abrir<frmDepartamento>(1))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe descrição!", tela.Mensagens);
+                Salvar(tela, "txtLote=LA" + M, "txtDescricao=Expedicao " + M);
+                Salvar(tela, "txtLote=LB" + M, "txtDescricao=Compras " + M);
+                var dep = Assert.Single(Pesquisar<Departamento>(tela, "LA" + M));
+                Assert.Equal(2, Pesquisar<Departamento>(tela, "").Count(x => x.descricao != null && x.descricao.EndsWith(M)));
+                Abrir(tela, Assert.Single(Pesquisar<Departamento>(tela, "LA" + M)));
+                Assert.Equal("Expedicao " + M, Texto(tela, "txtDescricao"));
+                Excluir(tela);
+                Assert.Empty(Pesquisar<Departamento>(tela, "LA" + M));
+                Assert.Single(Pesquisar<Departamento>(tela, "LB" + M));
+            }
+        }
+
+        [Fact]
+        public void ComissaoPorLucro()
+        {
+            using (var tela = Tela.Abrir<frmComissaoLucro>(1, "admin", 2))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe lucro inicial (%)!", tela.Mensagens);
+                Salvar(tela, "txtPercLucroIni=1" + M, "txtPercLucroFim=2" + M, "txtPercComissao=3,5");
+                Salvar(tela, "txtPercLucroIni=3" + M, "txtPercLucroFim=4" + M, "txtPercComissao=5");
+                tela.Clicar("btnPesquisar");
+                var lista = ((IEnumerable)tela.Campo<DataGridView>("dtgLista").DataSource).Cast<ComissaoLucro>().ToList();
+                var faixa = lista.Single(x => x.perc_lucro_ini == double.Parse("1" + M));
+                Assert.Equal(3.5, faixa.perc_comissao);
+                Assert.Contains(lista, x => x.perc_lucro_ini == double.Parse("3" + M));
+                Abrir(tela, faixa);
+                Assert.Equal(double.Parse("2" + M), double.Parse(Texto(tela, "txtPercLucroFim")));
+                Excluir(tela);
+                tela.Clicar("btnPesquisar");
+                Assert.DoesNotContain(((IEnumerable)tela.Campo<DataGridView>("dtgLista").DataSource).Cast<ComissaoLucro>(), x => x.perc_lucro_ini == double.Parse("1" + M));
+            }
+        }
+
+        [Fact]
+        public void ComissaoPorFaixas()
+        {
+            using (var tela = Tela.Abrir<frmComissaoPorFaixa>(1, "admin", 2))
+            {
+                var faixas = tela.Campo<DataGridView>("dtgDetalhe");
+                tela.Digitar("txtDscComissao", "Balcao " + M);
+                tela.Escolher("cboTpCalculo", "Faixa");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe as faixas da comissão!", tela.Mensagens);
+                tela.Executar(() => { faixas.Rows.Add("0", "1000", "1"); faixas.Rows.Add("1000,01", "5000", "2,5"); });
+                Salvar(tela);
+                tela.Executar(() => faixas.Rows.Add("0", "99999", "3"));
+                Salvar(tela, "txtDscComissao=Externa " + M, "cboTpCalculo=Progressiva");
+                var lista = Pesquisar<ComissaoFaixa>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.dsc_comissao == "Balcao " + M));
+                Assert.Equal(new[] { "0|1000|1", "1000,01|5000|2,5" }, faixas.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => System.Convert.ToDouble(c.Value).ToString()))));
+                Excluir(tela);
+                Assert.Equal("Externa " + M, Assert.Single(Pesquisar<ComissaoFaixa>(tela, M)).dsc_comissao);
+            }
+        }
+
+        [Fact]
+        public void AgrupamentoEstoque()
+        {
+            using (var tela = Tela.Abrir<frmAgrupamentoEstoque>())
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe descrição do agrupamento!", tela.Mensagens);
+                Salvar(tela, "txtDscAgrupamento=Pecas " + M);
+                Salvar(tela, "txtDscAgrupamento=Acabados " + M);
+                var meus = Pesquisar<AgrupamentoEstoque>(tela, "").Where(x => x.dsc_agrupamento.EndsWith(M)).ToList();
+                Assert.Equal(2, meus.Count);
+                var pecas = Assert.Single(Pesquisar<AgrupamentoEstoque>(tela, meus.First(x => x.dsc_agrupamento.StartsWith("Pecas")).id.ToString()));
+                Abrir(tela, pecas);
+                Assert.Equal("Pecas " + M, Texto(tela, "txtDscAgrupamento"));
+                Excluir(tela);
+                Assert.Equal("Acabados " + M, Assert.Single(Pesquisar<AgrupamentoEstoque>(tela, "").Where(x => x.dsc_agrupamento.EndsWith(M))).dsc_agrupamento);
+            }
+        }
+
+        [Fact]
+        public void Fornecedor()
+        {
+            using (var tela = Tela.Abrir<FrmFornecedor>(1, "N", "admin", 2))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe razão social!", tela.Mensagens);
+                Salvar(tela, "txtRazaoSocForn=Aco " + M + " Ltda", "txtNomeFantForn=Aco " + M, "txtCnpjForn=33" + M + "0001", "txtContato=Rui");
+                Salvar(tela, "txtRazaoSocForn=Madeira " + M + " Ltda", "txtNomeFantForn=Madeira " + M, "txtCnpjForn=44" + M + "0001");
+                var lista = Pesquisar<Fornecedor>(tela, M);
+                Assert.Equal(2, lista.Count);
+                Abrir(tela, lista.First(x => x.nome_fant_forn == "Aco " + M));
+                Assert.Equal("Rui", Texto(tela, "txtContato"));
+                Excluir(tela);
+                Assert.Equal("Madeira " + M, Assert.Single(Pesquisar<Fornecedor>(tela, M)).nome_fant_forn);
             }
         }
     }
