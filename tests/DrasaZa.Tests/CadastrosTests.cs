@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -620,6 +621,107 @@ namespace DrasaZa.Tests
                 Assert.Equal("Rui", Texto(tela, "txtContato"));
                 Excluir(tela);
                 Assert.Equal("Madeira " + M, Assert.Single(Pesquisar<Fornecedor>(tela, M)).nome_fant_forn);
+            }
+        }
+
+        [Fact]
+        public void NcmKeepsItsPerStateRows()
+        {
+            string a = "8471" + M, b = "7308" + M;
+            using (var tela = Tela.Abrir<frmNcm>(1, "admin"))
+            {
+                var estados = tela.Campo<DataGridView>("dtgDetalhe");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe ncm!", tela.Mensagens);
+                tela.Executar(() =>
+                {
+                    estados.Rows.Add("SP", "40", "18", null, "10", "N", "18");
+                    estados.Rows.Add("MG", "35,5", "18", null, "10", "N", "12");
+                });
+                Salvar(tela, "txtCodNcm=" + a, "txtDscNcm=Computadores " + M, "txtAliqNac=13,45");
+                tela.Executar(() => estados.Rows.Add("RJ", "30", "20", null, "10", "N", "20"));
+                Salvar(tela, "txtCodNcm=" + b, "txtDscNcm=Estruturas " + M);
+                Func<string[]> linhas = () => estados.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["uf_iva"].Value + "|" + System.Convert.ToDouble(r.Cells["perc_iva"].Value) + "|" + System.Convert.ToDouble(r.Cells["perc_icms"].Value)).OrderBy(x => x).ToArray();
+                Abrir(tela, Assert.Single(Pesquisar<Ncm>(tela, a)));
+                Assert.Equal("Computadores " + M, Texto(tela, "txtDscNcm"));
+                Assert.Equal(new[] { "MG|35,5|12", "SP|40|18" }, linhas());
+                Salvar(tela, "txtDscNcm=Computadores e partes " + M);
+                Abrir(tela, Assert.Single(Pesquisar<Ncm>(tela, a)));
+                Assert.Equal("Computadores e partes " + M, Texto(tela, "txtDscNcm"));
+                Assert.Equal(new[] { "MG|35,5|12", "SP|40|18" }, linhas());
+                Abrir(tela, Assert.Single(Pesquisar<Ncm>(tela, b)));
+                Assert.Equal(new[] { "RJ|30|20" }, linhas());
+                Excluir(tela);
+                Assert.Empty(Pesquisar<Ncm>(tela, b));
+            }
+        }
+
+        // The tax settings lines of a detail grid, as "first|second|..." of the given columns, in order.
+        static string[] Linhas(DataGridView grade, params string[] colunas) => grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            .Select(r => string.Join("|", colunas.Select(c => r.Cells[c].Value is string t ? t : System.Convert.ToDouble(r.Cells[c].Value).ToString()))).OrderBy(x => x).ToArray();
+
+        [Fact]
+        public void ConfiguracaoFiscalDeEntrada()
+        {
+            string a = "1" + M.Substring(1), b = "2" + M.Substring(1);
+            Dados.Cfop(a, "Compra " + M);
+            Dados.Cfop(b, "Compra fora " + M);
+            using (var tela = Tela.Abrir<frmCFOPConfigEntrada>(1, "admin"))
+            {
+                var estados = tela.Campo<DataGridView>("dtgDetalhe");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe cfop!", tela.Mensagens);
+                tela.Escolher("cboFkCodTipo", a);
+                tela.Executar(() => { estados.Rows.Add("SP", "40", "18", "10", "N", "18"); estados.Rows.Add("MG", "35,5", "18", "10", "N", "12"); });
+                Salvar(tela);
+                tela.Escolher("cboFkCodTipo", b);
+                tela.Executar(() => estados.Rows.Add("RJ", "30", "20", "00", "N", "20"));
+                Salvar(tela);
+                tela.Escolher("cboFkCodTipo", a);
+                var lista = Pesquisar<CFOPConfigEntrada>(tela, "");
+                Assert.Equal(new[] { "MG", "SP" }, lista.Select(x => x.uf_iva).OrderBy(x => x));
+                Assert.All(lista, x => Assert.Equal(a, x.cod_cfop));
+                Abrir(tela, lista[0]);
+                Assert.Equal(new[] { "MG|35,5|12", "SP|40|18" }, Linhas(estados, "uf_iva", "perc_iva", "perc_icms"));
+                Salvar(tela);
+                tela.Escolher("cboFkCodTipo", a);
+                Assert.Equal(2, Pesquisar<CFOPConfigEntrada>(tela, "").Count);
+                Abrir(tela, Pesquisar<CFOPConfigEntrada>(tela, "")[0]);
+                Excluir(tela);
+                tela.Escolher("cboFkCodTipo", a);
+                Assert.Empty(Pesquisar<CFOPConfigEntrada>(tela, ""));
+                tela.Escolher("cboFkCodTipo", b);
+                Assert.Equal("RJ", Assert.Single(Pesquisar<CFOPConfigEntrada>(tela, "")).uf_iva);
+            }
+        }
+
+        [Fact]
+        public void ConfiguracaoFiscalDeEntradaPorFornecedor()
+        {
+            Dados.Fornecedor("Usina " + M, "55" + M + "0001");
+            Dados.Fornecedor("Serraria " + M, "66" + M + "0001");
+            using (var tela = Tela.Abrir<frmCFOPFornecedorConfigEntrada>(1, "admin"))
+            {
+                var linhas = tela.Campo<DataGridView>("dtgDetalhe");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe fornecedor!", tela.Mensagens);
+                tela.Escolher("cboFkCodForn", "Usina " + M);
+                tela.Executar(() => { linhas.Rows.Add("1102", "SP", "0", "0", "00", "N", "18"); linhas.Rows.Add("2102", "MG", "0", "0", "00", "N", "12"); });
+                Salvar(tela);
+                tela.Escolher("cboFkCodForn", "Serraria " + M);
+                tela.Executar(() => linhas.Rows.Add("1101", "SP", "0", "0", "00", "N", "7"));
+                Salvar(tela);
+                tela.Escolher("cboFkCodForn", "Usina " + M);
+                var lista = Pesquisar<CFOPFornecedorConfigEntrada>(tela, "");
+                Assert.Equal(new[] { "1102", "2102" }, lista.Select(x => x.cod_cfop).OrderBy(x => x));
+                Abrir(tela, lista[0]);
+                Assert.Equal(new[] { "1102|SP|18", "2102|MG|12" }, Linhas(linhas, "cod_cfop", "uf_iva", "perc_icms"));
+                Excluir(tela);
+                tela.Escolher("cboFkCodForn", "Usina " + M);
+                Assert.Empty(Pesquisar<CFOPFornecedorConfigEntrada>(tela, ""));
+                tela.Escolher("cboFkCodForn", "Serraria " + M);
+                Assert.Equal("1101", Assert.Single(Pesquisar<CFOPFornecedorConfigEntrada>(tela, "")).cod_cfop);
             }
         }
     }

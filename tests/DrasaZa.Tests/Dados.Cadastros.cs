@@ -10,6 +10,18 @@ namespace DrasaZa.Tests
         /// <summary>A short number unique to this run (the store is shared by the whole run and may be reused).</summary>
         public static readonly string Marca = (DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 90000 + 10000).ToString();
 
+        /// <summary>A CFOP, saved as Cadastros > CFOP saves it; its code (cod_tipo).</summary>
+        public static int Cfop(string cfop, string descricao)
+        {
+            return int.Parse(CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_cfop = cfop, dsc_cfop = descricao, gera_dupl = "S", gera_icms = "S", gera_ipi = "N" }));
+        }
+
+        /// <summary>A supplier of company 1, saved as Cadastros > Fornecedor saves it; its code.</summary>
+        public static int Fornecedor(string nome, string cnpj)
+        {
+            return int.Parse(FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor { razao_soc_forn = nome + " Ltda", nome_fant_forn = nome, cnpj_forn = cnpj, fk_cod_emp = 1, desativado = "N", optante_simples = "N", criado_por = "admin", alterado_por = "admin", flag_inclusao = "S" }));
+        }
+
         /// <summary>A cost centre, saved as Cadastros > Centro de Custo saves it.</summary>
         public static void CentroDeCusto(string codigo, string nome)
         {
