@@ -102,6 +102,7 @@ namespace VendaBalcao
             {
                 Empresa oExcluir = new Empresa();
                 oExcluir.cod_emp = oEmpresa.cod_emp;
+                oExcluir.cnpj_emp = oEmpresa.cnpj_emp;
                 EmpresaFacade.Instance.ExcluirEmpresa(oExcluir);
                 CarregarGrid();
             }

@@ -724,5 +724,48 @@ namespace DrasaZa.Tests
                 Assert.Equal("1101", Assert.Single(Pesquisar<CFOPFornecedorConfigEntrada>(tela, "")).cod_cfop);
             }
         }
+
+        // A control of a form the screen opened, by name.
+        static T Controle<T>(Form f, string nome) where T : Control => (T)f.Controls.Find(nome, true).Single();
+
+        [Fact]
+        public void Empresa()
+        {
+            using (var tela = Tela.Abrir<frmConsultaEmpresa>(1, "admin"))
+            {
+                foreach (var (nome, cnpj) in new[] { ("Filial Norte " + M, "77" + M + "000101"), ("Filial Sul " + M, "88" + M + "000101") })
+                {
+                    tela.AoAbrirDialogo = f =>
+                    {
+                        Controle<TextBox>(f, "txtNome_emp").Text = nome;
+                        Controle<Control>(f, "txtCnpj_Emp").Text = cnpj;
+                        Controle<TextBox>(f, "txtResponsavel").Text = "Gerente " + cnpj;
+                        Controle<ComboBox>(f, "cboUf").SelectedValue = "SP";
+                        Controle<ComboBox>(f, "cboVersaoNfe").SelectedItem = "4.00";
+                        Controle<Button>(f, "btnSalvar").PerformClick();
+                    };
+                    tela.Clicar("btnNovo");
+                    Assert.Contains("Empresa salva com sucesso.", tela.Mensagens);
+                }
+                var grade = tela.Campo<DataGridView>("dgvEmpresa");
+                Func<List<Empresa>> listar = () => { tela.Digitar("txtNome", "Filial"); tela.Clicar("btnPesquisar"); return ((List<Empresa>)grade.DataSource).Where(x => x.nome_emp.EndsWith(M)).ToList(); };
+                var lista = listar();
+                Assert.Equal(new[] { "Filial Norte " + M, "Filial Sul " + M }, lista.Select(x => x.nome_emp).OrderBy(x => x));
+                string responsavel = null;
+                tela.AoAbrirDialogo = f => responsavel = Controle<TextBox>(f, "txtResponsavel").Text;
+                tela.Executar(() => grade.CurrentCell = grade.Rows[((IList)grade.DataSource).IndexOf(lista.First(x => x.nome_emp == "Filial Norte " + M))].Cells[1]);
+                tela.Clicar("btnAlterar");
+                Assert.Equal("Gerente 77" + M + "000101", responsavel);
+                Assert.Empty(tela.Mensagens);
+                tela.Executar(() => grade.CurrentCell = grade.Rows[((IList)grade.DataSource).IndexOf(((List<Empresa>)grade.DataSource).First(x => x.nome_emp == "Filial Norte " + M))].Cells[1]);
+                tela.Clicar("btnExcluir");
+                Assert.Equal(new[] { "Filial Sul " + M }, listar().Select(x => x.nome_emp));
+                tela.Digitar("txtNome", "");
+                tela.Clicar("btnPesquisar");
+                tela.Executar(() => grade.CurrentCell = grade.Rows[((List<Empresa>)grade.DataSource).FindIndex(x => x.cod_emp == 1)].Cells[1]);
+                tela.Clicar("btnExcluir");
+                Assert.Contains("A empresa em uso não pode ser excluída.", tela.Mensagens);
+            }
+        }
     }
 }

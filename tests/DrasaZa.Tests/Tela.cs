@@ -62,6 +62,16 @@ namespace DrasaZa.Tests
             Mensagens.Clear();
             Abertas.Clear();
             var antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Vigiar(antes, acao);
+            foreach (Form f in Application.OpenForms.Cast<Form>())
+                if (!antes.Contains(f)) Abertas.Add(f);
+            return this;
+        }
+
+        // Runs an action while a timer answers the message boxes it shows and closes the modal dialogs it opens, after
+        // AoAbrirDialogo ran on them (watched the same way: a timer does not tick again while its handler runs).
+        void Vigiar(HashSet<Form> antes, Action acao)
+        {
             var relogio = new System.Windows.Forms.Timer { Interval = 50 };
             relogio.Tick += (s, e) =>
             {
@@ -80,7 +90,7 @@ namespace DrasaZa.Tests
                     else
                     {
                         Abertas.Add(f);
-                        AoAbrirDialogo?.Invoke(f);
+                        if (AoAbrirDialogo != null) Vigiar(antes, () => AoAbrirDialogo(f));
                         if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
                     }
                     f.Close();
@@ -89,9 +99,6 @@ namespace DrasaZa.Tests
             relogio.Start();
             try { acao(); Application.DoEvents(); }
             finally { relogio.Stop(); relogio.Dispose(); }
-            foreach (Form f in Application.OpenForms.Cast<Form>())
-                if (!antes.Contains(f)) Abertas.Add(f);
-            return this;
         }
 
         /// <summary>Presses a button (or menu item) of the screen.</summary>
