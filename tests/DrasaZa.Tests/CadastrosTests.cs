@@ -767,5 +767,63 @@ namespace DrasaZa.Tests
                 Assert.Contains("A empresa em uso não pode ser excluída.", tela.Mensagens);
             }
         }
+
+        // Fills the customer screen's required fields for a company customer in São Paulo.
+        static void PreencherCliente(Tela tela, string nome, string cnpj, string telefone)
+        {
+            tela.Executar(() => tela.Campo<ComboBox>("cboTipo").SelectedItem = "Jurídica");
+            tela.Digitar("txtCPF", cnpj);
+            Preencher(tela, "txtRazaoSocial=" + nome + " Ltda", "txtNomeFantasia=" + nome, "txtRG_IE=ISENTO", "txtEnd=Rua das Flores",
+                "txtNumero=100", "txtCEP=01001000", "cboPais=BRASIL", "cboUF=SP", "cboCidade=SAO PAULO", "txtBairro=Centro", "txtDDD=11",
+                "txtTelefone=" + telefone, "cboIndIE=2 - Contribuinte isento");
+        }
+
+        [Fact]
+        public void ClienteSavedReloadedChangedAndDeleted()
+        {
+            string a = Dados.Cnpj("31" + M + "00001"), b = Dados.Cnpj("32" + M + "00001");
+            using (var tela = Tela.Abrir<frmCliente>(1, "admin", 2))
+            {
+                tela.Clicar("btnNovo");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informar o Endereço!", tela.Mensagens);
+                PreencherCliente(tela, "Mercado " + M, a, "33334444");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                tela.Clicar("btnNovo");
+                PreencherCliente(tela, "Acougue " + M, b, "55556666");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+
+                var grade = tela.Campo<DataGridView>("dtGrdCliente");
+                Func<List<string>> pesquisar = () =>
+                {
+                    tela.Digitar("txtNomeFiltro", M);
+                    tela.Clicar("btnPesquisar");
+                    return grade.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(r.Cells[1].Value)).OrderBy(x => x).ToList();
+                };
+                Action<string, int> clicar = (nome, coluna) =>
+                {
+                    var linha = grade.Rows.Cast<DataGridViewRow>().First(r => System.Convert.ToString(r.Cells[1].Value) == nome);
+                    tela.Executar(() => grade.CurrentCell = linha.Cells[coluna]);
+                    tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(coluna, linha.Index));
+                };
+                Assert.Equal(new[] { "Acougue " + M, "Mercado " + M }, pesquisar());
+
+                clicar("Mercado " + M, 3);
+                Assert.Equal("Mercado " + M + " Ltda", Texto(tela, "txtRazaoSocial"));
+                Assert.Equal("SP", tela.Campo<ComboBox>("cboUF").SelectedValue);
+                Assert.Equal("3550308", tela.Campo<ComboBox>("cboCidade").SelectedValue);
+                tela.Digitar("txtTelefone", "77778888");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                pesquisar();
+                clicar("Mercado " + M, 3);
+                Assert.Equal("77778888", Texto(tela, "txtTelefone").Replace("-", ""));
+
+                clicar("Acougue " + M, 4);
+                Assert.Equal(new[] { "Mercado " + M }, pesquisar());
+            }
+        }
     }
 }

@@ -10,6 +10,20 @@ namespace DrasaZa.Tests
         /// <summary>A short number unique to this run (the store is shared by the whole run and may be reused).</summary>
         public static readonly string Marca = (DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 90000 + 10000).ToString();
 
+        /// <summary>A valid CNPJ (its two check digits computed) from twelve digits.</summary>
+        public static string Cnpj(string doze)
+        {
+            string n = doze;
+            foreach (var pesos in new[] { new[] { 5, 4, 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 }, new[] { 6, 5, 4, 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 } })
+            {
+                int soma = 0;
+                for (int i = 0; i < pesos.Length; i++) soma += (n[i] - '0') * pesos[i];
+                int resto = soma % 11;
+                n += resto < 2 ? "0" : (11 - resto).ToString();
+            }
+            return n;
+        }
+
         /// <summary>A CFOP, saved as Cadastros > CFOP saves it; its code (cod_tipo).</summary>
         public static int Cfop(string cfop, string descricao)
         {
