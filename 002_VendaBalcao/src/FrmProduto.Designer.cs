@@ -317,6 +317,7 @@ namespace VendaBalcao
             this.cboFamiliaProd.Size = new System.Drawing.Size(160, 21);
             this.cboFamiliaProd.Name = "cboFamiliaProd";
             this.cboFamiliaProd.FormattingEnabled = true;
+            this.cboFamiliaProd.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.lblUddMedida.AutoSize = true;
             this.lblUddMedida.Location = new System.Drawing.Point(352, 8);
             this.lblUddMedida.Name = "lblUddMedida";
@@ -325,10 +326,12 @@ namespace VendaBalcao
             this.cboUddMedida.Size = new System.Drawing.Size(160, 21);
             this.cboUddMedida.Name = "cboUddMedida";
             this.cboUddMedida.FormattingEnabled = true;
+            this.cboUddMedida.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUddMedidaTributaria.Location = new System.Drawing.Point(524, 8);
             this.cboUddMedidaTributaria.Size = new System.Drawing.Size(160, 21);
             this.cboUddMedidaTributaria.Name = "cboUddMedidaTributaria";
             this.cboUddMedidaTributaria.FormattingEnabled = true;
+            this.cboUddMedidaTributaria.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.chkProdutoAtivo.Location = new System.Drawing.Point(8, 52);
             this.chkProdutoAtivo.Size = new System.Drawing.Size(160, 20);
             this.chkProdutoAtivo.Name = "chkProdutoAtivo";

@@ -825,5 +825,49 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { "Mercado " + M }, pesquisar());
             }
         }
+
+        // Types a text's first letter into a list as the keyboard does (a drop-down list picks the first entry it starts).
+        static void Teclar(Tela tela, string lista, char letra)
+        {
+            var c = tela.Campo<ComboBox>(lista);
+            tela.Executar(() => { c.Focus(); c.GetType().GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { new KeyPressEventArgs(letra) }); });
+        }
+
+        [Fact]
+        public void ProdutoSavedWithFamilyAndUnitChosenByKeyboard()
+        {
+            string ncm = "3208" + M;
+            Dados.Ncm(ncm, "Tintas " + M);
+            Dados.GrupoEUnidade("W" + M, "Wtintas " + M, "L" + M, "Litro " + M);
+            using (var tela = Tela.Abrir<FrmProduto>(1, "N", "admin", 2))
+            {
+                var familia = tela.Campo<ComboBox>("cboFamiliaProd");
+                var unidade = tela.Campo<ComboBox>("cboUddMedida");
+                Preencher(tela, "txtCodProd=PA" + M, "txtNomeProd=Tinta branca " + M, "txtNCM=" + ncm);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Seleciona a Família do produto!", tela.Mensagens);
+                Teclar(tela, "cboFamiliaProd", 'W');
+                Teclar(tela, "cboUddMedida", 'L');
+                Assert.NotNull(familia.SelectedValue);
+                Assert.NotNull(unidade.SelectedValue);
+                string codFamilia = (string)familia.SelectedValue, codUnidade = (string)unidade.SelectedValue;
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                tela.Clicar("btnNovo");
+                Preencher(tela, "txtCodProd=PB" + M, "txtNomeProd=Tinta azul " + M, "txtNCM=" + ncm, "cboFamiliaProd=Wtintas " + M, "cboUddMedida=Litro " + M);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+
+                tela.Digitar("txtNomeProdFiltro", M);
+                tela.Clicar("btnPesquisar");
+                var grade = tela.Campo<DataGridView>("dtGrdProduto");
+                var linhas = grade.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { "PA" + M, "PB" + M }, linhas.Select(r => System.Convert.ToString(r.Cells[0].Value)).OrderBy(x => x));
+                tela.Chamar("dtGrdProduto_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linhas.First(r => System.Convert.ToString(r.Cells[0].Value) == "PA" + M).Index));
+                Assert.Equal("Tinta branca " + M, Texto(tela, "txtNomeProd"));
+                Assert.Equal(codFamilia, familia.SelectedValue);
+                Assert.Equal(codUnidade, unidade.SelectedValue);
+            }
+        }
     }
 }

@@ -36,6 +36,19 @@ namespace DrasaZa.Tests
             return int.Parse(FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor { razao_soc_forn = nome + " Ltda", nome_fant_forn = nome, cnpj_forn = cnpj, fk_cod_emp = 1, desativado = "N", optante_simples = "N", criado_por = "admin", alterado_por = "admin", flag_inclusao = "S" }));
         }
 
+        /// <summary>An NCM (the product screen accepts only a registered one), saved as Cadastros > NCM saves it.</summary>
+        public static void Ncm(string codigo, string descricao)
+        {
+            NcmFacade.Instance.Salvar(new Ncm { cod_ncm = codigo, dsc_ncm = descricao, ativo = "S", fk_cod_emp = 1 });
+        }
+
+        /// <summary>A product family and a unit, saved as their Cadastros screens save them.</summary>
+        public static void GrupoEUnidade(string grupo, string nomeGrupo, string unidade, string nomeUnidade)
+        {
+            GrupoProdutoFacade.Instance.SalvarGrupoProduto(new GrupoProduto { cod_grupo = grupo, nome_grupo = nomeGrupo, desativado = "N", flag_inclusao = "S" });
+            UnidadeMedidaFacade.Instance.SalvarUnidadeMedida(new UnidadeMedida { cod_unidade = unidade, nome_unidade = nomeUnidade, flag_inclusao = "S" });
+        }
+
         /// <summary>A cost centre, saved as Cadastros > Centro de Custo saves it.</summary>
         public static void CentroDeCusto(string codigo, string nome)
         {
