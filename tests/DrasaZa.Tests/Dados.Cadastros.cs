@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DrasaZa.business;
 using DrasaZa.controller;
 
@@ -47,6 +48,24 @@ namespace DrasaZa.Tests
         {
             GrupoProdutoFacade.Instance.SalvarGrupoProduto(new GrupoProduto { cod_grupo = grupo, nome_grupo = nomeGrupo, desativado = "N", flag_inclusao = "S" });
             UnidadeMedidaFacade.Instance.SalvarUnidadeMedida(new UnidadeMedida { cod_unidade = unidade, nome_unidade = nomeUnidade, flag_inclusao = "S" });
+        }
+
+        /// <summary>A supplier of company 1 with its address in São Paulo (seeded city 3550308); its code.</summary>
+        public static int FornecedorComEndereco(string nome, string cnpj, string endereco, string numero, string bairro)
+        {
+            return int.Parse(FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor { razao_soc_forn = nome + " Ltda", nome_fant_forn = nome, cnpj_forn = cnpj,
+                ie_forn = "110042490114", endereco = endereco, numero = numero, bairro = bairro, cep = "01001-000", fk_cod_cida = "3550308", ddd = "11",
+                telefone = "3333-4444", fk_cod_emp = 1, desativado = "N", optante_simples = "N", criado_por = "admin", alterado_por = "admin", flag_inclusao = "S" }));
+        }
+
+        /// <summary>A carrier with its address in São Paulo and its vehicles (placa|placa), saved as its registration saves
+        /// them; its code.</summary>
+        public static int TransportadoraComVeiculos(string nome, string cnpj, string endereco, string placas)
+        {
+            return int.Parse(TransportadoraFacade.Instance.SalvarTransportadora(new Transportadora { nome_fant_transp = nome, razao_soc_transp = nome + " Ltda",
+                cnpj_transp = cnpj, ie_transp = "220042490114", endereco = endereco, numero = "50", bairro = "Bras", cep = "03001-000", fk_cod_cida = "3550308",
+                ddd = "11", telefone = "2222-1111", desativado = "N", criado_por = "admin", alterado_por = "admin", flag_inclusao = "S",
+                relacao_placa = placas, relacao_marca_modelo = string.Join("|", placas.Split('|').Select(x => "Caminhao"))}));
         }
 
         /// <summary>A cost centre, saved as Cadastros > Centro de Custo saves it.</summary>

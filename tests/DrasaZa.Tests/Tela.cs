@@ -164,6 +164,14 @@ namespace DrasaZa.Tests
             return dados;
         }
 
+        /// <summary>The parameters of the report a window shows (its ReportViewer), by name (values joined with ", ").</summary>
+        public static Dictionary<string, string> Parametros(Form janela)
+        {
+            var report = Todas(janela).OfType<ReportViewer>().First().LocalReport;
+            var lista = (IEnumerable<ReportParameter>)typeof(LocalReport).GetProperty("ParameterList", Todos).GetValue(report);
+            return lista.ToDictionary(p => p.Name, p => string.Join(", ", p.Values.Cast<string>()));
+        }
+
         /// <summary>The report window the last action opened.</summary>
         public Form JanelaDeRelatorio() => Abertas.First(f => Todas(f).OfType<ReportViewer>().Any());
 
