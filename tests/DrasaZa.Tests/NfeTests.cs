@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // NFE: the invoice screens of the main menu's NFE entries.
+    public class NfeTests
+    {
+        const string Cnpj = "11222333000181";
+
+        /// <summary>NFE > Emissão as the menu opens it (the admin has no permission row: "T").</summary>
+        static Tela AbrirEmissao() =>
+            Tela.Abrir<VendaBalcao.frmNfe>(1, null, "N", "admin", Cnpj, "EMPRESA EXEMPLO LTDA", "S", "N", 0, "T", 2);
+
+        /// <summary>Types a customer and two items into the issuing screen and saves; the invoice's number.</summary>
+        internal static int EmitirNota(Cliente cliente, params (Produto produto, double qtde, string cfop)[] itens)
+        {
+            using (var tela = AbrirEmissao())
+            {
+                tela.Digitar("txtCodCliente", cliente.cod_clie.ToString());
+                tela.Digitar("txtCodPgto", "1");
+                var grade = tela.Campo<DataGridView>("dtgItens");
+                tela.Executar(() =>
+                {
+                    foreach (var i in itens)
+                        grade.Rows.Add(i.produto.seq_cod_produto, i.produto.nome_tecnico, "UN", i.qtde, i.produto.preco_venda, i.cfop, "00", 18, 0);
+                });
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("salva com sucesso"));
+                return int.Parse(tela.Campo<TextBox>("txtNF").Text);
+            }
+        }
+
+        [Fact]
+        public void EmissaoSavesTheInvoiceWithItsItemsAndFinalizarChangesItsStatus()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Emissao");
+            var a = Dados.NfeProduto("NFE Parafuso", 2.5);
+            var b = Dados.NfeProduto("NFE Porca", 1.25);
+            using (var tela = AbrirEmissao())
+            {
+                tela.Digitar("txtCodCliente", cliente.cod_clie.ToString());
+                tela.Digitar("txtCodPgto", "1");
+                var grade = tela.Campo<DataGridView>("dtgItens");
+                tela.Executar(() =>
+                {
+                    grade.Rows.Add(a.seq_cod_produto, a.nome_tecnico, "UN", 4, 2.5, "5102", "00", 18, 0);
+                    grade.Rows.Add(b.seq_cod_produto, b.nome_tecnico, "UN", 8, 1.25, "5102", "00", 18, 0);
+                });
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("salva com sucesso"));
+                int nf = int.Parse(tela.Campo<TextBox>("txtNF").Text);
+
+                var nota = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single();
+                Assert.Equal(cliente.cod_clie, nota.fk_cod_clie);
+                Assert.Equal(20.0, nota.total_nf);
+                Assert.Equal("1", nota.status);
+                var itens = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem { fk_cod_emp = 1, nf = nf, serie_nf = "1" });
+                Assert.Equal(new[] { a.seq_cod_produto, b.seq_cod_produto }, itens.Select(i => (int?)i.fk_seq_cod_produto).ToArray());
+
+                tela.Clicar("btnFinalizar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("finalizada"));
+                Assert.Equal(((int)StatusNotaFiscal.Impressa).ToString(), tela.Campo<Label>("lblStatus").Text);
+                Assert.Equal("2", NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single().status);
+            }
+        }
+
+        [Fact]
+        public void InutilizacaoRefusesAnIssuedNumberAndVoidsAFreeOne()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Inutil");
+            int emitida = EmitirNota(cliente, (Dados.NfeProduto("NFE Arruela", 0.5), 10, "5102"), (Dados.NfeProduto("NFE Rebite", 0.2), 5, "5102"));
+            int livre = emitida + 500;
+            using (var tela = Tela.Abrir<VendaBalcao.frmInutilizaNFe>(1, Cnpj, "admin", 1))
+            {
+                tela.Digitar("txtNfInicial", emitida.ToString());
+                tela.Digitar("txtNfFinal", (emitida + 1).ToString());
+                tela.Digitar("txtJustificativa", "Numeracao pulada por falha");
+                tela.Clicar("btnInutilizar");
+                Assert.Contains(tela.Mensagens, m => m.StartsWith("Numeração não disponível para inutilização: " + emitida));
+
+                tela.Digitar("txtNfInicial", livre.ToString());
+                tela.Digitar("txtNfFinal", (livre + 1).ToString());
+                tela.Clicar("btnInutilizar");
+                string gravado = tela.Mensagens.Single(m => m.StartsWith("Pedido de inutilização gravado em ")).Substring("Pedido de inutilização gravado em ".Length);
+                string xml = System.IO.File.ReadAllText(gravado);
+                Assert.Contains("<nNFIni>" + livre + "</nNFIni>", xml);
+                Assert.Contains("<nNFFin>" + (livre + 1) + "</nNFFin>", xml);
+                Assert.Contains("<xJust>Numeracao pulada por falha</xJust>", xml);
+
+                // the voided numbers are no longer free
+                tela.Digitar("txtNfInicial", (livre + 1).ToString());
+                tela.Digitar("txtNfFinal", "");
+                tela.Clicar("btnInutilizar");
+                Assert.Contains("Numeração não disponível para inutilização: " + (livre + 1), tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void InutilizacaoAsksForAJustificationOfFifteenCharacters()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmInutilizaNFe>(1, Cnpj, "admin", 1))
+            {
+                tela.Digitar("txtNfInicial", "900000");
+                tela.Digitar("txtJustificativa", "curta");
+                tela.Clicar("btnInutilizar");
+                Assert.Equal(new[] { "A justificativa deve ter no mínimo 15 caracteres." }, tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void ConsultaListsTheCustomersInvoicesAndTheStatusKeepsTheFinalisedOne()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Consulta");
+            var p = Dados.NfeProduto("NFE Tomada", 6);
+            int aberta = EmitirNota(cliente, (p, 1, "5102"), (p, 2, "5102"));
+            int finalizada = EmitirNota(cliente, (p, 5, "5102"));
+            NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = finalizada, fk_cod_clie = cliente.cod_clie, completo = "S" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmListaNotaFiscal>(1, Cnpj, "admin", false, "T", 2))
+            {
+                tela.Digitar("txtCpfCnpj", cliente.cpf_cnpj_clie);
+                tela.Clicar("btnPesquisar");
+                var notas = (List<NotaFiscal>)tela.Campo<DataGridView>("dtgNotas").DataSource;
+                Assert.Equal(new[] { (aberta, 18.0), (finalizada, 30.0) }, notas.OrderBy(n => n.nf).Select(n => (n.nf.Value, n.total_nf)).ToArray());
+                Assert.StartsWith("2 nota(s)   Total: 48,00", tela.Campo<Label>("lblTotal").Text);
+
+                tela.Escolher("cboStatus", "Impressa");
+                tela.Clicar("btnPesquisar");
+                notas = (List<NotaFiscal>)tela.Campo<DataGridView>("dtgNotas").DataSource;
+                Assert.Equal(new int?[] { finalizada }, notas.Select(n => n.nf).ToArray());
+
+                tela.Digitar("txtNF", "12x");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "Nº da nota inválido." }, tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void CorrecaoDeDuplicidadeMovesTheInvoiceWithItsItemsToTheNextNumber()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Duplic");
+            var a = Dados.NfeProduto("NFE Lampada", 9);
+            var b = Dados.NfeProduto("NFE Soquete", 3);
+            int nf = EmitirNota(cliente, (a, 1, "5102"), (b, 2, "5102"));
+            var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cnpj_emp = Cnpj })[0];
+            int nova;
+            using (var tela = Tela.Abrir<VendaBalcao.frmNfeCorrigeDuplicidade>(empresa, "admin"))
+            {
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Clicar("btnPesquisar");
+                nova = int.Parse(tela.Campo<TextBox>("txtNfNova").Text);
+                Assert.True(nova > nf);
+                tela.Clicar("btnCorrigir");
+                Assert.Contains("Nota alterada para o número " + nova, tela.Mensagens);
+            }
+            Assert.Empty(NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }));
+            Assert.Equal(cliente.cod_clie, NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nova }).Single().fk_cod_clie);
+            var itens = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem { fk_cod_emp = 1, nf = nova, serie_nf = "1" });
+            Assert.Equal(new int?[] { a.seq_cod_produto, b.seq_cod_produto }, itens.Select(i => (int?)i.fk_seq_cod_produto).ToArray());
+        }
+
+        [Fact]
+        public void ImportacaoDeCadastrosBasicosRegistersTheSupplierCustomerAndProductsOfTheXml()
+        {
+            string fornCnpj = "99" + Dados.NfeCpf().Substring(0, 10) + "01", clieCpf = Dados.NfeCpf();
+            string c1 = Dados.NfeUnico("IMP"), c2 = Dados.NfeUnico("IMP");
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), c1 + "-nfe.xml");
+            System.IO.File.WriteAllText(arquivo, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\">"
+                + "<emit><CNPJ>" + fornCnpj + "</CNPJ><xNome>IMP Fornecedor " + c1 + "</xNome><enderEmit><xLgr>Rua A</xLgr><nro>1</nro><xBairro>Centro</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP></enderEmit><IE>123</IE></emit>"
+                + "<dest><CPF>" + clieCpf + "</CPF><xNome>IMP Cliente " + c1 + "</xNome><enderDest><xLgr>Rua B</xLgr><nro>2</nro><xBairro>Centro</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP></enderDest></dest>"
+                + "<det nItem=\"1\"><prod><cProd>" + c1 + "</cProd><cEAN>SEM GTIN</cEAN><xProd>IMP Produto Um</xProd><NCM>84715010</NCM><uCom>UN</uCom><vUnCom>12.50</vUnCom></prod></det>"
+                + "<det nItem=\"2\"><prod><cProd>" + c2 + "</cProd><cEAN>SEM GTIN</cEAN><xProd>IMP Produto Dois</xProd><NCM>84715010</NCM><uCom>CX</uCom><vUnCom>3.00</vUnCom></prod></det>"
+                + "</infNFe></NFe>");
+            using (var tela = Tela.Abrir<VendaBalcao.frmImportCadastrosBasicosXMLNfe>(1, Cnpj, "admin"))
+            {
+                tela.Clicar("btnImportar");
+                Assert.Equal(new[] { "Selecione os arquivos XML." }, tela.Mensagens);
+
+                tela.Executar(() => tela.Campo<ListBox>("lstArquivos").Items.Add(arquivo));
+                tela.Clicar("btnImportar");
+                Assert.Equal(new[] { "Importação concluída." }, tela.Mensagens);
+                Assert.Equal(4, tela.Campo<ListBox>("lstResultado").Items.Count);
+            }
+            Assert.Single(FornecedorFacade.Instance.ListFornecedor(new Fornecedor { fk_cod_emp = 1, cnpj_forn = fornCnpj }), f => f.cnpj_forn == fornCnpj);
+            Assert.Single(ClienteFacade.Instance.ListCliente(new Cliente { fk_cod_emp = 1, cpf_cnpj_clie = clieCpf }), c => c.razao_soc_clie == "IMP Cliente " + c1);
+            var produto = ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c1 }).Single(p => p.cod_produto == c1);
+            Assert.Equal(("IMP Produto Um", 12.5), (produto.nome_tecnico, produto.preco_venda));
+            Assert.Single(ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c2 }), p => p.cod_produto == c2);
+        }
+
+        /// <summary>An NF-e access key (44 digits, check digit) of the company's invoice: SP, this month, model 55, series 1.</summary>
+        static string Chave(int nf)
+        {
+            string c = "35" + DateTime.Today.ToString("yyMM") + Cnpj + "55" + "001" + nf.ToString("000000000") + "1" + (nf + 12345678).ToString("00000000").Substring(0, 8);
+            int soma = 0, peso = 2;
+            for (int i = c.Length - 1; i >= 0; i--) { soma += (c[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
+            int r = soma % 11;
+            return c + (r < 2 ? 0 : 11 - r);
+        }
+
+        [Fact]
+        public void GravarArquivosEnviadosCopiesTheAuthorisedFilesOfTheRange()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Gravar");
+            var p = Dados.NfeProduto("NFE Fio", 1.5);
+            int autorizada = EmitirNota(cliente, (p, 10, "5102"), (p, 20, "5102"));
+            int semChave = EmitirNota(cliente, (p, 1, "5102"));
+            string chave = Chave(autorizada);
+            // what the invoice service program leaves once the invoice is authorised: its control record and the file
+            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = autorizada, numr_serie = "1", item = 1, cod_acao = "100", chave_acesso = chave, data_process = DateTime.Now });
+            string autorizados = System.IO.Path.Combine("bin/NFE/XML", "Enviados", "Autorizados");
+            System.IO.Directory.CreateDirectory(autorizados);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(autorizados, chave + "-procNFe.xml"), "<nfeProc><NFe>" + autorizada + "</NFe></nfeProc>");
+            string destino = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Dados.NfeUnico("XML"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmGravarXMLEnviado>(1, "admin", "", "", ""))
+            {
+                tela.Digitar("txtNfInicial", autorizada.ToString());
+                tela.Digitar("txtNfFinal", semChave.ToString());
+                tela.Digitar("txtSerie", "1");
+                tela.Clicar("btnGravar");
+                Assert.Equal(new[] { "Informe a pasta de destino." }, tela.Mensagens);
+
+                tela.Digitar("txtPasta", destino);
+                tela.Clicar("btnGravar");
+                Assert.Equal(new[] { "1 arquivo(s) gravado(s)." }, tela.Mensagens);
+                Assert.Contains("NF " + semChave + ": sem chave de acesso", tela.Campo<ListBox>("lstResultado").Items.Cast<string>());
+            }
+            Assert.Contains("<NFe>" + autorizada + "</NFe>", System.IO.File.ReadAllText(System.IO.Path.Combine(destino, chave + "-procNFe.xml")));
+        }
+    }
+}
