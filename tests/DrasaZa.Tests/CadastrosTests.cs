@@ -112,55 +112,58 @@ namespace DrasaZa.Tests
         [Fact]
         public void Prospeccao()
         {
+            string K = M + "P";
             using (var tela = Tela.Abrir<frmProspeccao>(1, "admin", "11222333000181"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe nome!", tela.Mensagens);
-                Salvar(tela, "txtNomeProspeccao=Padaria " + M, "txtRazaoSocialProspeccao=Padaria Pao " + M + " Ltda", "cboTipoProspeccao=Jur", "cboUf=SP", "txtEmail=pao@x.com");
-                Salvar(tela, "txtNomeProspeccao=Oficina " + M, "txtRazaoSocialProspeccao=Oficina Roda " + M + " ME", "cboTipoProspeccao=Jur", "cboUf=MG");
-                var lista = Pesquisar<Prospeccao>(tela, M);
+                Salvar(tela, "txtNomeProspeccao=Padaria " + K, "txtRazaoSocialProspeccao=Padaria Pao " + K + " Ltda", "cboTipoProspeccao=Jur", "cboUf=SP", "txtEmail=pao@x.com");
+                Salvar(tela, "txtNomeProspeccao=Oficina " + K, "txtRazaoSocialProspeccao=Oficina Roda " + K + " ME", "cboTipoProspeccao=Jur", "cboUf=MG");
+                var lista = Pesquisar<Prospeccao>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.NomeProspeccao == "Padaria " + M));
+                Abrir(tela, lista.First(x => x.NomeProspeccao == "Padaria " + K));
                 Assert.Equal("pao@x.com", Texto(tela, "txtEmail"));
                 Assert.Equal("SP", tela.Campo<ComboBox>("cboUf").SelectedValue);
                 Excluir(tela);
-                Assert.Equal("Oficina " + M, Assert.Single(Pesquisar<Prospeccao>(tela, M)).NomeProspeccao);
+                Assert.Equal("Oficina " + K, Assert.Single(Pesquisar<Prospeccao>(tela, K)).NomeProspeccao);
             }
         }
 
         [Fact]
         public void FormaDePagamento()
         {
+            string K = M + "F";
             using (var tela = Tela.Abrir<frmTipoPagamento>())
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe descrição!", tela.Mensagens);
-                Salvar(tela, "txtDescr=Pix " + M, "txtCodigoSefaz=17");
-                Salvar(tela, "txtDescr=Vale " + M, "txtCodigoSefaz=10");
-                var lista = Pesquisar<TipoPagamento>(tela, M);
+                Salvar(tela, "txtDescr=Pix " + K, "txtCodigoSefaz=17");
+                Salvar(tela, "txtDescr=Vale " + K, "txtCodigoSefaz=10");
+                var lista = Pesquisar<TipoPagamento>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.descr == "Pix " + M));
+                Abrir(tela, lista.First(x => x.descr == "Pix " + K));
                 Assert.Equal("17", Texto(tela, "txtCodigoSefaz"));
                 Excluir(tela);
-                Assert.Equal("Vale " + M, Assert.Single(Pesquisar<TipoPagamento>(tela, M)).descr);
+                Assert.Equal("Vale " + K, Assert.Single(Pesquisar<TipoPagamento>(tela, K)).descr);
             }
         }
 
         [Fact]
         public void Transportadora()
         {
+            string K = M + "T";
             using (var tela = Tela.Abrir<frmTransportadora>("admin", 1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe cnpj!", tela.Mensagens);
-                Salvar(tela, "txtCnpjTransp=11" + M + "0001", "txtRazaoSocTransp=Rapido " + M + " Ltda", "txtNomeFantTransp=Rapido " + M, "txtTelefone=5555-1111");
-                Salvar(tela, "txtCnpjTransp=22" + M + "0001", "txtRazaoSocTransp=Lento " + M + " Ltda", "txtNomeFantTransp=Lento " + M);
-                var lista = Pesquisar<Transportadora>(tela, M);
+                Salvar(tela, "txtCnpjTransp=11" + M + "0001", "txtRazaoSocTransp=Rapido " + K + " Ltda", "txtNomeFantTransp=Rapido " + K, "txtTelefone=5555-1111");
+                Salvar(tela, "txtCnpjTransp=22" + M + "0001", "txtRazaoSocTransp=Lento " + K + " Ltda", "txtNomeFantTransp=Lento " + K);
+                var lista = Pesquisar<Transportadora>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_fant_transp == "Rapido " + M));
+                Abrir(tela, lista.First(x => x.nome_fant_transp == "Rapido " + K));
                 Assert.Equal("5555-1111", Texto(tela, "txtTelefone"));
                 Excluir(tela);
-                Assert.Equal("Lento " + M, Assert.Single(Pesquisar<Transportadora>(tela, M)).nome_fant_transp);
+                Assert.Equal("Lento " + K, Assert.Single(Pesquisar<Transportadora>(tela, K)).nome_fant_transp);
             }
         }
 
@@ -187,19 +190,20 @@ namespace DrasaZa.Tests
         [Fact]
         public void GerenteVendedor()
         {
+            string K = M + "G";
             using (var tela = Tela.Abrir<frmVendedor>(1, "N", "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe nome (apelido)!", tela.Mensagens);
-                Salvar(tela, "txtNomeVendedor=Ana " + M, "txtNomeCompleto=Ana Souza", "txtPercentComissao=2,5");
-                Salvar(tela, "txtNomeVendedor=Bia " + M, "txtNomeCompleto=Bia Lima", "chkGerente=S");
-                var lista = Pesquisar<Representante>(tela, M);
+                Salvar(tela, "txtNomeVendedor=Ana " + K, "txtNomeCompleto=Ana Souza", "txtPercentComissao=2,5");
+                Salvar(tela, "txtNomeVendedor=Bia " + K, "txtNomeCompleto=Bia Lima", "chkGerente=S");
+                var lista = Pesquisar<Representante>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_vendedor == "Ana " + M));
+                Abrir(tela, lista.First(x => x.nome_vendedor == "Ana " + K));
                 Assert.Equal("Ana Souza", Texto(tela, "txtNomeCompleto"));
                 Assert.Equal(2.5, double.Parse(Texto(tela, "txtPercentComissao")));
                 Excluir(tela);
-                Assert.Equal("Bia " + M, Assert.Single(Pesquisar<Representante>(tela, M)).nome_vendedor);
+                Assert.Equal("Bia " + K, Assert.Single(Pesquisar<Representante>(tela, K)).nome_vendedor);
             }
         }
 
@@ -244,91 +248,96 @@ namespace DrasaZa.Tests
         [Fact]
         public void InformacaoComplementar()
         {
+            string K = M + "I";
             using (var tela = Tela.Abrir<frmInformacoesComplementares>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe descrição!", tela.Mensagens);
-                Salvar(tela, "txtDescricao=Isento de IPI " + M);
-                Salvar(tela, "txtDescricao=Produto importado " + M);
-                var lista = Pesquisar<InformacoesComplementares>(tela, M);
+                Salvar(tela, "txtDescricao=Isento de IPI " + K);
+                Salvar(tela, "txtDescricao=Produto importado " + K);
+                var lista = Pesquisar<InformacoesComplementares>(tela, K);
                 Assert.Equal(2, lista.Count);
                 Abrir(tela, lista.First(x => x.descricao.StartsWith("Isento")));
-                Assert.Equal("Isento de IPI " + M, Texto(tela, "txtDescricao"));
+                Assert.Equal("Isento de IPI " + K, Texto(tela, "txtDescricao"));
                 Excluir(tela);
-                Assert.Equal("Produto importado " + M, Assert.Single(Pesquisar<InformacoesComplementares>(tela, M)).descricao);
+                Assert.Equal("Produto importado " + K, Assert.Single(Pesquisar<InformacoesComplementares>(tela, K)).descricao);
             }
         }
 
         [Fact]
         public void Cidade()
         {
+            string K = M + "C";
             using (var tela = Tela.Abrir<frmCidade>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe nome da cidade!", tela.Mensagens);
-                Salvar(tela, "txtNomeCida=Vila " + M, "cboUf=SP", "txtCodMunicipio=3550308");
-                Salvar(tela, "txtNomeCida=Serra " + M, "cboUf=MG");
-                var lista = Pesquisar<Cidade>(tela, M);
+                Salvar(tela, "txtNomeCida=Vila " + K, "cboUf=SP", "txtCodMunicipio=3550308");
+                Salvar(tela, "txtNomeCida=Serra " + K, "cboUf=MG");
+                var lista = Pesquisar<Cidade>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_cida == "Vila " + M));
+                Abrir(tela, lista.First(x => x.nome_cida == "Vila " + K));
                 Assert.Equal("3550308", Texto(tela, "txtCodMunicipio"));
                 Assert.Equal("SP", tela.Campo<ComboBox>("cboUf").SelectedValue);
                 Excluir(tela);
-                Assert.Equal("Serra " + M, Assert.Single(Pesquisar<Cidade>(tela, M)).nome_cida);
+                Assert.Equal("Serra " + K, Assert.Single(Pesquisar<Cidade>(tela, K)).nome_cida);
             }
         }
 
         [Fact]
         public void Funcionario()
         {
+            string K = M + "U";
             using (var tela = Tela.Abrir<frmFuncionario>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe nome!", tela.Mensagens);
-                Salvar(tela, "txtNomeFunc=Marcos " + M, "txtCpfCnpjFunc=111" + M, "txtProfissao=Soldador");
-                Salvar(tela, "txtNomeFunc=Paula " + M, "txtCpfCnpjFunc=222" + M);
-                var lista = Pesquisar<Funcionario>(tela, M);
+                Salvar(tela, "txtNomeFunc=Marcos " + K, "txtCpfCnpjFunc=111" + M, "txtProfissao=Soldador");
+                Salvar(tela, "txtNomeFunc=Paula " + K, "txtCpfCnpjFunc=222" + M);
+                var lista = Pesquisar<Funcionario>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_func == "Marcos " + M));
+                Abrir(tela, lista.First(x => x.nome_func == "Marcos " + K));
                 Assert.Equal("Soldador", Texto(tela, "txtProfissao"));
                 Excluir(tela);
-                Assert.Equal("Paula " + M, Assert.Single(Pesquisar<Funcionario>(tela, M)).nome_func);
+                Assert.Equal("Paula " + K, Assert.Single(Pesquisar<Funcionario>(tela, K)).nome_func);
             }
         }
 
         [Fact]
         public void Area()
         {
+            string K = M + "A";
             using (var tela = Tela.Abrir<frmArea>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe nome da área!", tela.Mensagens);
-                Salvar(tela, "txtNomeArea=Norte " + M);
-                Salvar(tela, "txtNomeArea=Sul " + M);
-                var lista = Pesquisar<Area>(tela, M);
+                Salvar(tela, "txtNomeArea=Norte " + K);
+                Salvar(tela, "txtNomeArea=Sul " + K);
+                var lista = Pesquisar<Area>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_area == "Norte " + M));
-                Assert.Equal("Norte " + M, Texto(tela, "txtNomeArea"));
+                Abrir(tela, lista.First(x => x.nome_area == "Norte " + K));
+                Assert.Equal("Norte " + K, Texto(tela, "txtNomeArea"));
                 Excluir(tela);
-                Assert.Equal("Sul " + M, Assert.Single(Pesquisar<Area>(tela, M)).nome_area);
+                Assert.Equal("Sul " + K, Assert.Single(Pesquisar<Area>(tela, K)).nome_area);
             }
         }
 
         [Fact]
         public void Moeda()
         {
+            string K = M + "O";
             using (var tela = Tela.Abrir<frmMoeda>(1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe símbolo!", tela.Mensagens);
-                Salvar(tela, "txtSimbolo=US$", "txtDscMoeda=Dolar " + M);
-                Salvar(tela, "txtSimbolo=€", "txtDscMoeda=Euro " + M);
-                var lista = Pesquisar<Moeda>(tela, M);
+                Salvar(tela, "txtSimbolo=US$", "txtDscMoeda=Dolar " + K);
+                Salvar(tela, "txtSimbolo=€", "txtDscMoeda=Euro " + K);
+                var lista = Pesquisar<Moeda>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.dsc_moeda == "Dolar " + M));
+                Abrir(tela, lista.First(x => x.dsc_moeda == "Dolar " + K));
                 Assert.Equal("US$", Texto(tela, "txtSimbolo"));
                 Excluir(tela);
-                Assert.Equal("Euro " + M, Assert.Single(Pesquisar<Moeda>(tela, M)).dsc_moeda);
+                Assert.Equal("Euro " + K, Assert.Single(Pesquisar<Moeda>(tela, K)).dsc_moeda);
             }
         }
 
@@ -352,192 +361,202 @@ namespace DrasaZa.Tests
         [Fact]
         public void TipoDeProduto()
         {
+            string K = M + "Y";
             using (var tela = Tela.Abrir<frmTipoProduto>(1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe descrição do tipo!", tela.Mensagens);
-                Salvar(tela, "txtDscTpProduto=Revenda " + M);
-                Salvar(tela, "txtDscTpProduto=Insumo " + M);
-                var lista = Pesquisar<TipoProduto>(tela, M);
+                Salvar(tela, "txtDscTpProduto=Revenda " + K);
+                Salvar(tela, "txtDscTpProduto=Insumo " + K);
+                var lista = Pesquisar<TipoProduto>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.dsc_tp_produto == "Revenda " + M));
-                Assert.Equal("Revenda " + M, Texto(tela, "txtDscTpProduto"));
+                Abrir(tela, lista.First(x => x.dsc_tp_produto == "Revenda " + K));
+                Assert.Equal("Revenda " + K, Texto(tela, "txtDscTpProduto"));
                 Excluir(tela);
-                Assert.Equal("Insumo " + M, Assert.Single(Pesquisar<TipoProduto>(tela, M)).dsc_tp_produto);
+                Assert.Equal("Insumo " + K, Assert.Single(Pesquisar<TipoProduto>(tela, K)).dsc_tp_produto);
             }
         }
 
         [Fact]
         public void CondicaoDePagamento()
         {
+            string K = M + "N";
             using (var tela = Tela.Abrir<frmCondicaoPagamento>(1, "admin"))
             {
                 var parcelas = tela.Campo<DataGridView>("dtgDetalhe");
-                tela.Digitar("txtNomePgto", "30/60 " + M);
+                tela.Digitar("txtNomePgto", "30/60 " + K);
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe as parcelas (dias e percentual)!", tela.Mensagens);
                 tela.Executar(() => { parcelas.Rows.Add("30", "50"); parcelas.Rows.Add("60", "50"); });
                 Salvar(tela, "txtQtdParcelas=2");
                 tela.Executar(() => parcelas.Rows.Add("0", "100"));
-                Salvar(tela, "txtNomePgto=A vista " + M, "txtQtdParcelas=1");
-                var lista = Pesquisar<CondicaoPagamento>(tela, M);
+                Salvar(tela, "txtNomePgto=A vista " + K, "txtQtdParcelas=1");
+                var lista = Pesquisar<CondicaoPagamento>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_pgto == "30/60 " + M));
+                Abrir(tela, lista.First(x => x.nome_pgto == "30/60 " + K));
                 Assert.Equal(new[] { "30|50", "60|50" }, parcelas.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => System.Convert.ToInt32(r.Cells["dias"].Value) + "|" + System.Convert.ToDouble(r.Cells["percentual"].Value)));
                 Excluir(tela);
-                Assert.Equal("A vista " + M, Assert.Single(Pesquisar<CondicaoPagamento>(tela, M)).nome_pgto);
+                Assert.Equal("A vista " + K, Assert.Single(Pesquisar<CondicaoPagamento>(tela, K)).nome_pgto);
             }
         }
 
         [Fact]
         public void SubCentroDeCusto()
         {
-            Dados.CentroDeCusto("C" + M, "Obra " + M);
+            string K = M + "S";
+            Dados.CentroDeCusto("C" + K, "Obra " + K);
             using (var tela = Tela.Abrir<frmSubCentroCusto>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe centro de custo!", tela.Mensagens);
-                Salvar(tela, "cboFkCodCc=Obra " + M, "txtSubCodCc=01", "txtNomeCc=Fundacao " + M);
-                Salvar(tela, "cboFkCodCc=Obra " + M, "txtSubCodCc=02", "txtNomeCc=Telhado " + M);
-                var lista = Pesquisar<SubCentroCusto>(tela, M);
-                Assert.Equal(new[] { "01", "02" }, lista.Where(x => x.fk_cod_cc == "C" + M).Select(x => x.sub_cod_cc).OrderBy(x => x));
+                Salvar(tela, "cboFkCodCc=Obra " + K, "txtSubCodCc=01", "txtNomeCc=Fundacao " + K);
+                Salvar(tela, "cboFkCodCc=Obra " + K, "txtSubCodCc=02", "txtNomeCc=Telhado " + K);
+                var lista = Pesquisar<SubCentroCusto>(tela, K);
+                Assert.Equal(new[] { "01", "02" }, lista.Where(x => x.fk_cod_cc == "C" + K).Select(x => x.sub_cod_cc).OrderBy(x => x));
                 Abrir(tela, lista.First(x => x.sub_cod_cc == "01"));
-                Assert.Equal("Fundacao " + M, Texto(tela, "txtNomeCc"));
-                Assert.Equal("C" + M, tela.Campo<ComboBox>("cboFkCodCc").SelectedValue);
+                Assert.Equal("Fundacao " + K, Texto(tela, "txtNomeCc"));
+                Assert.Equal("C" + K, tela.Campo<ComboBox>("cboFkCodCc").SelectedValue);
                 Excluir(tela);
-                Assert.Equal("Telhado " + M, Assert.Single(Pesquisar<SubCentroCusto>(tela, M)).nome_cc);
+                Assert.Equal("Telhado " + K, Assert.Single(Pesquisar<SubCentroCusto>(tela, K)).nome_cc);
             }
         }
 
         [Fact]
         public void GrupoDeProduto()
         {
+            string K = M + "R";
             using (var tela = Tela.Abrir<frmGrupoProduto>(1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe o código.", tela.Mensagens);
-                Salvar(tela, "txtCodigo=GA" + M, "txtNome=Ferragens " + M);
-                Salvar(tela, "txtCodigo=GB" + M, "txtNome=Tintas " + M);
-                var lista = Pesquisar<GrupoProduto>(tela, M, grade: "dgvLista");
-                Assert.Equal(new[] { "GA" + M, "GB" + M }, lista.Select(x => x.cod_grupo).OrderBy(x => x));
-                Abrir(tela, lista.First(x => x.cod_grupo == "GA" + M), "dgvLista", "_CellClick");
-                Assert.Equal("Ferragens " + M, Texto(tela, "txtNome"));
+                Salvar(tela, "txtCodigo=GA" + K, "txtNome=Ferragens " + K);
+                Salvar(tela, "txtCodigo=GB" + K, "txtNome=Tintas " + K);
+                var lista = Pesquisar<GrupoProduto>(tela, K, grade: "dgvLista");
+                Assert.Equal(new[] { "GA" + K, "GB" + K }, lista.Select(x => x.cod_grupo).OrderBy(x => x));
+                Abrir(tela, lista.First(x => x.cod_grupo == "GA" + K), "dgvLista", "_CellClick");
+                Assert.Equal("Ferragens " + K, Texto(tela, "txtNome"));
                 tela.Clicar("btnExcluir");
-                Assert.Equal("Tintas " + M, Assert.Single(Pesquisar<GrupoProduto>(tela, M, grade: "dgvLista")).nome_grupo);
+                Assert.Equal("Tintas " + K, Assert.Single(Pesquisar<GrupoProduto>(tela, K, grade: "dgvLista")).nome_grupo);
             }
         }
 
         [Fact]
         public void UnidadeDeMedida()
         {
+            string K = M + "D";
             using (var tela = Tela.Abrir<frmUddMedida>(1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe o código.", tela.Mensagens);
-                Salvar(tela, "txtCodigo=C" + M, "txtNome=Caixa " + M);
-                Salvar(tela, "txtCodigo=F" + M, "txtNome=Fardo " + M);
-                var lista = Pesquisar<UnidadeMedida>(tela, M, grade: "dgvLista");
-                Assert.Equal(new[] { "C" + M, "F" + M }, lista.Select(x => x.cod_unidade).OrderBy(x => x));
-                Abrir(tela, lista.First(x => x.cod_unidade == "C" + M), "dgvLista", "_CellClick");
-                Assert.Equal("Caixa " + M, Texto(tela, "txtNome"));
+                Salvar(tela, "txtCodigo=C" + K, "txtNome=Caixa " + K);
+                Salvar(tela, "txtCodigo=F" + K, "txtNome=Fardo " + K);
+                var lista = Pesquisar<UnidadeMedida>(tela, K, grade: "dgvLista");
+                Assert.Equal(new[] { "C" + K, "F" + K }, lista.Select(x => x.cod_unidade).OrderBy(x => x));
+                Abrir(tela, lista.First(x => x.cod_unidade == "C" + K), "dgvLista", "_CellClick");
+                Assert.Equal("Caixa " + K, Texto(tela, "txtNome"));
                 tela.Clicar("btnExcluir");
-                Assert.Equal("Fardo " + M, Assert.Single(Pesquisar<UnidadeMedida>(tela, M, grade: "dgvLista")).nome_unidade);
+                Assert.Equal("Fardo " + K, Assert.Single(Pesquisar<UnidadeMedida>(tela, K, grade: "dgvLista")).nome_unidade);
             }
         }
 
         [Fact]
         public void Servicos()
         {
+            string K = M + "V";
             using (var tela = Tela.Abrir<frmServico>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe código do serviço!", tela.Mensagens);
-                Salvar(tela, "txtCodServico=SA" + M, "txtDescricao=Instalacao " + M, "txtUnitario=150,5", "txtPercIss=5");
-                Salvar(tela, "txtCodServico=SB" + M, "txtDescricao=Manutencao " + M, "txtUnitario=80");
-                var lista = Pesquisar<Servicos>(tela, M);
+                Salvar(tela, "txtCodServico=SA" + K, "txtDescricao=Instalacao " + K, "txtUnitario=150,5", "txtPercIss=5");
+                Salvar(tela, "txtCodServico=SB" + K, "txtDescricao=Manutencao " + K, "txtUnitario=80");
+                var lista = Pesquisar<Servicos>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.cod_servico == "SA" + M));
+                Abrir(tela, lista.First(x => x.cod_servico == "SA" + K));
                 Assert.Equal(150.5, double.Parse(Texto(tela, "txtUnitario")));
                 Assert.Equal(5, double.Parse(Texto(tela, "txtPercIss")));
                 Excluir(tela);
-                Assert.Equal("SB" + M, Assert.Single(Pesquisar<Servicos>(tela, M)).cod_servico);
+                Assert.Equal("SB" + K, Assert.Single(Pesquisar<Servicos>(tela, K)).cod_servico);
             }
         }
 
         [Fact]
         public void Banco()
         {
+            string K = M + "B";
             using (var tela = Tela.Abrir<frmBanco>("admin", 1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe código do banco!", tela.Mensagens);
-                Salvar(tela, "txtCodBanco=341", "txtNomeBanco=Itau " + M, "txtAgencia=1234", "txtConta=5678", "txtJuros=1,5");
-                Salvar(tela, "txtCodBanco=001", "txtNomeBanco=Brasil " + M, "txtAgencia=4321");
-                var lista = Pesquisar<Banco>(tela, M);
+                Salvar(tela, "txtCodBanco=341", "txtNomeBanco=Itau " + K, "txtAgencia=1234", "txtConta=5678", "txtJuros=1,5");
+                Salvar(tela, "txtCodBanco=001", "txtNomeBanco=Brasil " + K, "txtAgencia=4321");
+                var lista = Pesquisar<Banco>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_banco == "Itau " + M));
+                Abrir(tela, lista.First(x => x.nome_banco == "Itau " + K));
                 Assert.Equal("5678", Texto(tela, "txtConta"));
                 Assert.Equal(1.5, double.Parse(Texto(tela, "txtJuros")));
                 Excluir(tela);
-                Assert.Equal("Brasil " + M, Assert.Single(Pesquisar<Banco>(tela, M)).nome_banco);
+                Assert.Equal("Brasil " + K, Assert.Single(Pesquisar<Banco>(tela, K)).nome_banco);
             }
         }
 
         [Fact]
         public void TipoDeDocumento()
         {
+            string K = M + "E";
             using (var tela = Tela.Abrir<frmTipoDocumento>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe descrição!", tela.Mensagens);
-                Salvar(tela, "txtDscTipoDoc=Aluguel " + M, "cboReceitaDespesa=Despesa");
-                Salvar(tela, "txtDscTipoDoc=Vendas " + M, "cboReceitaDespesa=Receita");
-                var lista = Pesquisar<TipoDocumento>(tela, M);
+                Salvar(tela, "txtDscTipoDoc=Aluguel " + K, "cboReceitaDespesa=Despesa");
+                Salvar(tela, "txtDscTipoDoc=Vendas " + K, "cboReceitaDespesa=Receita");
+                var lista = Pesquisar<TipoDocumento>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.dsc_tipo_doc == "Aluguel " + M));
+                Abrir(tela, lista.First(x => x.dsc_tipo_doc == "Aluguel " + K));
                 Assert.Equal("Despesa", tela.Campo<ComboBox>("cboReceitaDespesa").Text);
                 Excluir(tela);
-                Assert.Equal("Vendas " + M, Assert.Single(Pesquisar<TipoDocumento>(tela, M)).dsc_tipo_doc);
+                Assert.Equal("Vendas " + K, Assert.Single(Pesquisar<TipoDocumento>(tela, K)).dsc_tipo_doc);
             }
         }
 
         [Fact]
         public void PlanoDeContas()
         {
+            string K = M + "L";
             using (var tela = Tela.Abrir<frmPlanoContas>(1, "admin"))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe classificação (ex.: 1.1.01)!", tela.Mensagens);
-                Salvar(tela, "txtAnalitico=1.1." + M, "txtDescConta=Caixa " + M, "txtNivel=3", "cboNatureza=Devedora", "chkCaixa=S");
-                Salvar(tela, "txtAnalitico=2.1." + M, "txtDescConta=Fornecedores " + M, "txtNivel=3", "cboNatureza=Credora");
-                var lista = Pesquisar<PlanoContas>(tela, M);
+                Salvar(tela, "txtAnalitico=1.1." + K, "txtDescConta=Caixa " + K, "txtNivel=3", "cboNatureza=Devedora", "chkCaixa=S");
+                Salvar(tela, "txtAnalitico=2.1." + K, "txtDescConta=Fornecedores " + K, "txtNivel=3", "cboNatureza=Credora");
+                var lista = Pesquisar<PlanoContas>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.desc_conta == "Caixa " + M));
-                Assert.Equal("1.1." + M, Texto(tela, "txtAnalitico"));
+                Abrir(tela, lista.First(x => x.desc_conta == "Caixa " + K));
+                Assert.Equal("1.1." + K, Texto(tela, "txtAnalitico"));
                 Assert.Equal("D", tela.Campo<ComboBox>("cboNatureza").SelectedValue);
                 Assert.True(tela.Campo<CheckBox>("chkCaixa").Checked);
                 Excluir(tela);
-                Assert.Equal("Fornecedores " + M, Assert.Single(Pesquisar<PlanoContas>(tela, M)).desc_conta);
+                Assert.Equal("Fornecedores " + K, Assert.Single(Pesquisar<PlanoContas>(tela, K)).desc_conta);
             }
         }
 
         [Fact]
         public void Departamento()
         {
+            string K = M + "Q";
             using (var tela = Tela.Abrir<frmDepartamento>(1))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe descrição!", tela.Mensagens);
-                Salvar(tela, "txtLote=LA" + M, "txtDescricao=Expedicao " + M);
-                Salvar(tela, "txtLote=LB" + M, "txtDescricao=Compras " + M);
-                var dep = Assert.Single(Pesquisar<Departamento>(tela, "LA" + M));
-                Assert.Equal(2, Pesquisar<Departamento>(tela, "").Count(x => x.descricao != null && x.descricao.EndsWith(M)));
-                Abrir(tela, Assert.Single(Pesquisar<Departamento>(tela, "LA" + M)));
-                Assert.Equal("Expedicao " + M, Texto(tela, "txtDescricao"));
+                Salvar(tela, "txtLote=LA" + K, "txtDescricao=Expedicao " + K);
+                Salvar(tela, "txtLote=LB" + K, "txtDescricao=Compras " + K);
+                var dep = Assert.Single(Pesquisar<Departamento>(tela, "LA" + K));
+                Assert.Equal(2, Pesquisar<Departamento>(tela, "").Count(x => x.descricao != null && x.descricao.EndsWith(K)));
+                Abrir(tela, Assert.Single(Pesquisar<Departamento>(tela, "LA" + K)));
+                Assert.Equal("Expedicao " + K, Texto(tela, "txtDescricao"));
                 Excluir(tela);
-                Assert.Empty(Pesquisar<Departamento>(tela, "LA" + M));
-                Assert.Single(Pesquisar<Departamento>(tela, "LB" + M));
+                Assert.Empty(Pesquisar<Departamento>(tela, "LA" + K));
+                Assert.Single(Pesquisar<Departamento>(tela, "LB" + K));
             }
         }
 
@@ -566,24 +585,25 @@ namespace DrasaZa.Tests
         [Fact]
         public void ComissaoPorFaixas()
         {
+            string K = M + "X";
             using (var tela = Tela.Abrir<frmComissaoPorFaixa>(1, "admin", 2))
             {
                 var faixas = tela.Campo<DataGridView>("dtgDetalhe");
-                tela.Digitar("txtDscComissao", "Balcao " + M);
+                tela.Digitar("txtDscComissao", "Balcao " + K);
                 tela.Escolher("cboTpCalculo", "Faixa");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe as faixas da comissão!", tela.Mensagens);
                 tela.Executar(() => { faixas.Rows.Add("0", "1000", "1"); faixas.Rows.Add("1000,01", "5000", "2,5"); });
                 Salvar(tela);
                 tela.Executar(() => faixas.Rows.Add("0", "99999", "3"));
-                Salvar(tela, "txtDscComissao=Externa " + M, "cboTpCalculo=Progressiva");
-                var lista = Pesquisar<ComissaoFaixa>(tela, M);
+                Salvar(tela, "txtDscComissao=Externa " + K, "cboTpCalculo=Progressiva");
+                var lista = Pesquisar<ComissaoFaixa>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.dsc_comissao == "Balcao " + M));
+                Abrir(tela, lista.First(x => x.dsc_comissao == "Balcao " + K));
                 Assert.Equal(new[] { "0|1000|1", "1000,01|5000|2,5" }, faixas.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => System.Convert.ToDouble(c.Value).ToString()))));
                 Excluir(tela);
-                Assert.Equal("Externa " + M, Assert.Single(Pesquisar<ComissaoFaixa>(tela, M)).dsc_comissao);
+                Assert.Equal("Externa " + K, Assert.Single(Pesquisar<ComissaoFaixa>(tela, K)).dsc_comissao);
             }
         }
 
@@ -609,18 +629,19 @@ namespace DrasaZa.Tests
         [Fact]
         public void Fornecedor()
         {
+            string K = M + "Z";
             using (var tela = Tela.Abrir<FrmFornecedor>(1, "N", "admin", 2))
             {
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informe razão social!", tela.Mensagens);
-                Salvar(tela, "txtRazaoSocForn=Aco " + M + " Ltda", "txtNomeFantForn=Aco " + M, "txtCnpjForn=33" + M + "0001", "txtContato=Rui");
-                Salvar(tela, "txtRazaoSocForn=Madeira " + M + " Ltda", "txtNomeFantForn=Madeira " + M, "txtCnpjForn=44" + M + "0001");
-                var lista = Pesquisar<Fornecedor>(tela, M);
+                Salvar(tela, "txtRazaoSocForn=Aco " + K + " Ltda", "txtNomeFantForn=Aco " + K, "txtCnpjForn=33" + M + "0001", "txtContato=Rui");
+                Salvar(tela, "txtRazaoSocForn=Madeira " + K + " Ltda", "txtNomeFantForn=Madeira " + K, "txtCnpjForn=44" + M + "0001");
+                var lista = Pesquisar<Fornecedor>(tela, K);
                 Assert.Equal(2, lista.Count);
-                Abrir(tela, lista.First(x => x.nome_fant_forn == "Aco " + M));
+                Abrir(tela, lista.First(x => x.nome_fant_forn == "Aco " + K));
                 Assert.Equal("Rui", Texto(tela, "txtContato"));
                 Excluir(tela);
-                Assert.Equal("Madeira " + M, Assert.Single(Pesquisar<Fornecedor>(tela, M)).nome_fant_forn);
+                Assert.Equal("Madeira " + K, Assert.Single(Pesquisar<Fornecedor>(tela, K)).nome_fant_forn);
             }
         }
 

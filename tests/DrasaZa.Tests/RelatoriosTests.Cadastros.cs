@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using VendaBalcao;
 using Xunit;
+using D = DrasaZa.Tests.Dados;
 
 namespace DrasaZa.Tests
 {
@@ -13,7 +14,7 @@ namespace DrasaZa.Tests
     // a filter that must exclude rows excludes them.
     public partial class RelatoriosTests
     {
-        static readonly string C = Dados.Marca;
+        static readonly string C = D.Marca;
 
         // Picks a supplier in the supplier lookup dialog (frmBuscaFornecedor) the action opens.
         static Action<Form> EscolherFornecedor(string nome) => f =>
@@ -28,9 +29,9 @@ namespace DrasaZa.Tests
         [Fact]
         public void ControleDeTransporteDeResiduos()
         {
-            Dados.FornecedorComEndereco("Reciclagem " + C, Dados.Cnpj("41" + C + "00001"), "Rua do Lixo", "10", "Mooca");
-            Dados.FornecedorComEndereco("Sucata " + C, Dados.Cnpj("42" + C + "00001"), "Av. do Ferro", "99", "Lapa");
-            Dados.TransportadoraComVeiculos("Coleta " + C, Dados.Cnpj("43" + C + "00001"), "Rua da Coleta", "ABC1D" + C.Substring(3) + "|XYZ9K" + C.Substring(3));
+            D.FornecedorComEndereco("Reciclagem " + C, D.Cnpj("41" + C + "00001"), "Rua do Lixo", "10", "Mooca");
+            D.FornecedorComEndereco("Sucata " + C, D.Cnpj("42" + C + "00001"), "Av. do Ferro", "99", "Lapa");
+            D.TransportadoraComVeiculos("Coleta " + C, D.Cnpj("43" + C + "00001"), "Rua da Coleta", "ABC1D" + C.Substring(3) + "|XYZ9K" + C.Substring(3));
             int numero1 = int.Parse(C) * 10 + 1, numero2 = numero1 + 1;
             using (var tela = Tela.Abrir<frmConsultaRelResiduos>(1, "admin"))
             {
