@@ -160,7 +160,8 @@ namespace SqlServerStandIn
             if (_procFiles.TryGetValue(name, out var procSql))
             {   // the procedure's own logic, procedures/PR_NAME.sql
                 var sent = ps;
-                if (inTransaction) RunProcFile(db, name, procSql, sent, outcome);
+                // a file that VACUUMs (a backup: VACUUM INTO) runs as it is: SQLite cannot vacuum inside a transaction
+                if (inTransaction || Regex.IsMatch(procSql, @"^\s*vacuum\b", RegexOptions.IgnoreCase | RegexOptions.Multiline)) RunProcFile(db, name, procSql, sent, outcome);
                 else Atomically(db, () => RunProcFile(db, name, procSql, sent, outcome));
             }
             else if (ProcRule(db, name, ref words, ref v, ref kind, ref ps, outcome)) { }

@@ -68,6 +68,14 @@ namespace DrasaZa.Tests
                 relacao_placa = placas, relacao_marca_modelo = string.Join("|", placas.Split('|').Select(x => "Caminhao"))}));
         }
 
+        /// <summary>A product of the company with its ICMS tax situation, saved as Cadastros > Produto saves it; its seq_cod_produto.</summary>
+        public static int ProdutoCadastro(string codigo, string nome, string sitIcms, int empresa = 1)
+        {
+            return int.Parse(ProdutoFacade.Instance.SalvarProduto(new Produto { cod_produto = codigo, nome_grupo = nome, nome_tecnico = nome, fk_cod_emp = empresa,
+                fk_cod_unidade = "UN", preco_venda = 10, sit_tributaria_ICMS = sitIcms, sit_tributaria_IPI = "99", isento = "N", isento_ipi = "N",
+                desativado = "N", flag_inclusao = "S", criado_por = "admin" }));
+        }
+
         /// <summary>A cost centre, saved as Cadastros > Centro de Custo saves it.</summary>
         public static void CentroDeCusto(string codigo, string nome)
         {
