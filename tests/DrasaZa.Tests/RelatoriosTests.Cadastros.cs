@@ -80,5 +80,131 @@ namespace DrasaZa.Tests
                 Assert.Equal("Reciclagem " + C, Tela.Parametros(tela.JanelaDeRelatorio())["nome_fant_forn"]);
             }
         }
+
+        // The rows of the report window the last action opened (its one data source).
+        static DataTable Linhas(Tela tela) => Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single();
+
+        static List<string> Coluna(DataTable t, string coluna, string marca) =>
+            t.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[coluna])).Where(x => x.Contains(marca)).OrderBy(x => x).ToList();
+
+        [Fact]
+        public void CadastroDeClientes()
+        {
+            string k = C + "c";
+            D.ClienteCadastro("Bazar " + k, D.Cnpj("51" + C + "00001"));
+            D.ClienteCadastro("Emporio " + k, D.Cnpj("52" + C + "00001"), desativado: "S");
+            using (var tela = Tela.Abrir<frmConsultaRelCliente>(1))
+            {
+                tela.Digitar("txtNomeFiltro", k);
+                tela.Clicar("gerarRelatorioButton");
+                var t = Linhas(tela);
+                Assert.Equal(new[] { "Bazar " + k, "Emporio " + k }, Coluna(t, "nome_fant_clie", k));
+                Assert.Equal("SP", t.Rows.Cast<DataRow>().First(r => (string)r["nome_fant_clie"] == "Bazar " + k)["uf_com"]);
+                Assert.Equal("2", Tela.Parametros(tela.JanelaDeRelatorio())["qtde_clientes"]);
+                tela.Executar(() => tela.Campo<CheckBox>("chkAtivo").Checked = true);
+                tela.Clicar("gerarRelatorioButton");
+                Assert.Equal(new[] { "Bazar " + k }, Coluna(Linhas(tela), "nome_fant_clie", k));
+            }
+        }
+
+        [Fact]
+        public void CadastroDeFornecedores()
+        {
+            string k = C + "f";
+            string cnpj = D.Cnpj("53" + C + "00001");
+            D.FornecedorComEndereco("Forja " + k, cnpj, "Rua do Aco", "5", "Ipiranga");
+            D.FornecedorComEndereco("Olaria " + k, D.Cnpj("54" + C + "00001"), "Rua do Barro", "6", "Se");
+            using (var tela = Tela.Abrir<frmConsultaRelFornecedor>(1))
+            {
+                tela.Digitar("txtNomeFiltro", k);
+                tela.Clicar("gerarRelatorioButton");
+                var t = Linhas(tela);
+                Assert.Equal(new[] { "Forja " + k, "Olaria " + k }, Coluna(t, "nome_fant_forn", k));
+                tela.Digitar("txtCNPJFiltro", cnpj);
+                tela.Clicar("gerarRelatorioButton");
+                Assert.Equal(new[] { "Forja " + k }, Coluna(Linhas(tela), "nome_fant_forn", k));
+            }
+        }
+
+        [Fact]
+        public void CadastroDeProspeccao()
+        {
+            string k = C + "p";
+            foreach (var (nome, uf) in new[] { ("Grafica " + k, "SP"), ("Livraria " + k, "RJ") })
+                DrasaZa.controller.ProspeccaoFacade.Instance.SalvarProspeccao(new DrasaZa.business.Prospeccao { NomeProspeccao = nome, RazaoSocialProspeccao = nome + " Ltda",
+                    TipoProspeccao = "J", Uf = uf, ativo = "S", FkCodEmp = 1, CriadoPor = "admin", AlteradoPor = "admin", FlagInclusao = "S" });
+            using (var tela = Tela.Abrir<frmConsultaRelProspeccao>(1, "admin"))
+            {
+                tela.Digitar("txtNome", k);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Grafica " + k, "Livraria " + k }, Coluna(Linhas(tela), "nome_prospeccao", k));
+                tela.Digitar("txtUf", "rj");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Livraria " + k }, Coluna(Linhas(tela), "nome_prospeccao", k));
+            }
+        }
+
+        [Fact]
+        public void CadastroDeFuncionarios()
+        {
+            string k = C + "u";
+            foreach (var (nome, cpf, ativo) in new[] { ("Carla " + k, "701" + C, "S"), ("Davi " + k, "702" + C, "N") })
+                DrasaZa.controller.FuncionarioFacade.Instance.SalvarFuncionario(new DrasaZa.business.Funcionario { nome_func = nome, cpf_cnpj_func = cpf,
+                    profissao = "Vendedor", ativo = ativo, fk_cod_emp = 1, criado_por = "admin", alterado_por = "admin" });
+            using (var tela = Tela.Abrir<frmConsultaRelFuncionario>(1, "admin"))
+            {
+                tela.Digitar("txtNome", k);
+                tela.Clicar("btnGerarRelatorio");
+                var t = Tela.Relatorio(tela.Form).Values.Single();
+                Assert.Equal(new[] { "Carla " + k, "Davi " + k }, Coluna(t, "nome_func", k));
+                tela.Executar(() => tela.Campo<CheckBox>("chkAtivos").Checked = true);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Carla " + k }, Coluna(Tela.Relatorio(tela.Form).Values.Single(), "nome_func", k));
+            }
+        }
+
+        [Fact]
+        public void CadastroDeProdutos()
+        {
+            string k = C + "r";
+            D.GrupoEUnidade("RG" + C, "Relgrupo " + k, "UN", "Unidade");
+            D.GrupoEUnidade("RH" + C, "Outro grupo " + k, "UN", "Unidade");
+            foreach (var (cod, nome, grupo) in new[] { ("RA" + C, "Parafuso " + k, "RG" + C), ("RB" + C, "Porca " + k, "RG" + C), ("RC" + C, "Arruela " + k, "RH" + C) })
+                DrasaZa.controller.ProdutoFacade.Instance.SalvarProduto(new DrasaZa.business.Produto { cod_produto = cod, nome_grupo = nome, nome_tecnico = nome,
+                    fk_cod_grupo = grupo, fk_cod_emp = 1, fk_cod_unidade = "UN", preco_venda = 2.5, desativado = "N", flag_inclusao = "S", criado_por = "admin" });
+            using (var tela = Tela.Abrir<frmConsultaRelProduto>(1, "admin"))
+            {
+                tela.Digitar("txtNomeProduto", k);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Arruela " + k, "Parafuso " + k, "Porca " + k }, Coluna(Linhas(tela), "nome_grupo", k));
+                tela.Escolher("cboFamilia", "Relgrupo " + k);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Parafuso " + k, "Porca " + k }, Coluna(Linhas(tela), "nome_grupo", k));
+            }
+        }
+
+        [Fact]
+        public void CadastroDeTransportadoras()
+        {
+            string k = C + "t";
+            string cnpj = D.Cnpj("55" + C + "00001");
+            D.TransportadoraComVeiculos("Expresso " + k, cnpj, "Rua do Frete", "AAA1B11");
+            D.TransportadoraComVeiculos("Cargas " + k, D.Cnpj("56" + C + "00001"), "Rua da Carga", "BBB2C22");
+            using (var tela = Tela.Abrir<frmConsultaRelTransportadora>(1))
+            {
+                tela.Digitar("txtNome", k);
+                tela.Digitar("txtUf", "sp");
+                tela.Clicar("btnGerarRelatorio");
+                var t = Linhas(tela);
+                Assert.Equal(new[] { "Cargas " + k, "Expresso " + k }, Coluna(t, "nome_fant_transp", k));
+                tela.Digitar("txtCnpj", cnpj);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Expresso " + k }, Coluna(Linhas(tela), "nome_fant_transp", k));
+                tela.Digitar("txtCnpj", "");
+                tela.Digitar("txtUf", "RJ");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(Coluna(Linhas(tela), "nome_fant_transp", k));
+            }
+        }
     }
 }
