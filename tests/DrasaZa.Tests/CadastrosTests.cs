@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaZa.business;
@@ -888,6 +889,62 @@ namespace DrasaZa.Tests
                 Assert.Equal("Tinta branca " + M, Texto(tela, "txtNomeProd"));
                 Assert.Equal(codFamilia, familia.SelectedValue);
                 Assert.Equal(codUnidade, unidade.SelectedValue);
+            }
+        }
+
+        // Picks a file in the open/save dialog the action opens: its file name typed, then Save/Open pressed.
+        static Action<Form> Arquivo(string caminho) => f =>
+        {
+            var todos = Todas(f).ToList();
+            todos.OfType<ComboBox>().First(c => !c.Text.Contains("(*.")).Text = caminho;
+            todos.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        };
+
+        static IEnumerable<Control> Todas(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todas(x)));
+
+        static List<ListaPrecoItens> Itens(int lista) =>
+            DrasaZa.controller.ListaPrecoItensFacade.Instance.ListListaPrecoItens(new ListaPrecoItens { fk_id_lista_preco = lista, fk_cod_emp = 1 });
+
+        [Fact]
+        public void ExportarImportarPreco()
+        {
+            int a = Dados.ProdutoCadastro("EXA" + M, "Preco A " + M, "00"), b = Dados.ProdutoCadastro("EXB" + M, "Preco B " + M, "00");
+            var listas = DrasaZa.controller.ListaPrecoFacade.Instance;
+            int origem = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Varejo " + M, relacao_produto = a + "|" + b,
+                relacao_vlr_min = "10|20", relacao_vlr_med = "12|22", relacao_vlr_max = "15|25.5", relacao_perc_comissao_min = "1|1",
+                relacao_perc_comissao_med = "2|2", relacao_perc_comissao_max = "3|3", relacao_perc_lucro_min = "5|5", relacao_perc_lucro_med = "6|6", relacao_perc_lucro_max = "7|7" }));
+            int destino = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Atacado " + M }));
+            string csv = Path.Combine(Path.GetTempPath(), "precos" + M + ".csv"), ruim = Path.Combine(Path.GetTempPath(), "ruim" + M + ".csv");
+            try
+            {
+                using (var tela = Tela.Abrir<frmImpExpPreco>(1))
+                {
+                    tela.Escolher("cboListaPreco", "Varejo " + M);
+                    tela.AoAbrirDialogo = Arquivo(csv);
+                    tela.Clicar("btnExportar");
+                    Assert.Contains("2 item(ns) exportado(s).", tela.Mensagens);
+                    var linhas = File.ReadAllLines(csv);
+                    Assert.Equal(a + ";EXA" + M, string.Join(";", linhas[1].Split(';').Take(2)));
+                    Assert.Equal("20;22;25.5", string.Join(";", linhas[2].Split(';').Skip(3).Take(3)));
+
+                    File.WriteAllLines(ruim, new[] { linhas[0], a + ";EXA;x;1" });
+                    tela.Escolher("cboListaPreco", "Atacado " + M);
+                    tela.AoAbrirDialogo = Arquivo(ruim);
+                    tela.Clicar("btnImportar");
+                    Assert.Contains(tela.Mensagens, m => m.StartsWith("Arquivo inválido na linha 2"));
+                    tela.AoAbrirDialogo = Arquivo(csv);
+                    tela.Clicar("btnImportar");
+                    Assert.Contains("2 item(ns) importado(s).", tela.Mensagens);
+                }
+                var importados = Itens(destino);
+                Assert.Equal(new[] { a, b }, importados.Select(i => i.fk_seq_cod_produto.Value).OrderBy(x => x));
+                Assert.Equal(25.5, importados.Single(i => i.fk_seq_cod_produto == b).vlr_max);
+                Assert.Equal(2, Itens(origem).Count);
+            }
+            finally
+            {
+                File.Delete(csv);
+                File.Delete(ruim);
             }
         }
     }
