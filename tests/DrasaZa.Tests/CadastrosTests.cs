@@ -947,5 +947,36 @@ namespace DrasaZa.Tests
                 File.Delete(ruim);
             }
         }
+
+        [Fact]
+        public void SubArea()
+        {
+            string K = M + "W";
+            DrasaZa.controller.AreaFacade.Instance.SalvarArea(new Area { nome_area = "Regiao " + K });
+            using (var tela = Tela.Abrir<frmSubArea>(1, "admin"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgSubArea");
+                tela.Digitar("txtNomeSubArea", "Centro " + K);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Erro ao salvar...Área não informado", tela.Mensagens);
+                foreach (var nome in new[] { "Centro " + K, "Periferia " + K })
+                {
+                    tela.Escolher("cboSeqArea", "Regiao " + K);
+                    tela.Digitar("txtNomeSubArea", nome);
+                    tela.Clicar("btnSalvar");
+                    Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
+                }
+                var lista = Pesquisar<SubArea>(tela, K, "txtNomeSubAreaFiltro", "dtgSubArea");
+                Assert.Equal(new[] { "Centro " + K, "Periferia " + K }, lista.Select(x => x.nome_sub_area).OrderBy(x => x));
+                Assert.All(lista, x => Assert.Equal("Regiao " + K, x.nome_area));
+                int linha = lista.FindIndex(x => x.nome_sub_area == "Centro " + K);
+                tela.Chamar("dtgSubArea_CellContentClick", grade, new DataGridViewCellEventArgs(grade.Columns["edita"].Index, linha));
+                Assert.Equal("Centro " + K, Texto(tela, "txtNomeSubArea"));
+                Assert.Equal("Regiao " + K, tela.Campo<ComboBox>("cboSeqArea").Text);
+                tela.Chamar("dtgSubArea_CellContentClick", grade, new DataGridViewCellEventArgs(grade.Columns["exclui"].Index, linha));
+                Assert.Contains("Registro excluído com sucesso", tela.Mensagens);
+                Assert.Equal("Periferia " + K, Assert.Single(Pesquisar<SubArea>(tela, K, "txtNomeSubAreaFiltro", "dtgSubArea")).nome_sub_area);
+            }
+        }
     }
 }
