@@ -1,0 +1,190 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Serviços: the service order, service receipt, service invoice, batch sending and taken-services screens.
+    public class ServicosTests
+    {
+        [Fact]
+        public void ReciboDeServicosSavedWithTwoItemsBecomesAServiceInvoiceWithItsItems()
+        {
+            string nome = Dados.S16("Cli");
+            int cli = Dados.ClienteS16(nome, "11444777000161");
+            string cod1 = Dados.S16("A"), cod2 = Dados.S16("B");
+            Dados.ServicoS16(cod1, "Manutencao " + cod1, 5, 100);
+            Dados.ServicoS16(cod2, "Instalacao " + cod2, 2, 50);
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmPreNotaServico>(1, "admin", 2))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Clicar("btnCadastrarPreNota");
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqCli");
+                tela.Digitar("txtCodServCapa", cod1);
+                tela.Clicar("btnPesqServCapa");
+                tela.Digitar("txtQtdeItem", "2");
+                tela.Digitar("txtUnitarioItem", "100");
+                tela.Clicar("btnAdicionarItem");
+                tela.Digitar("txtCodServico", cod2);
+                tela.Clicar("btnPesqServico");
+                tela.Digitar("txtQtdeItem", "1");
+                tela.Digitar("txtUnitarioItem", "50");
+                tela.Clicar("btnAdicionarItem");
+                tela.Clicar("btnSalvar");
+                Assert.Equal("É necessário informar a condição de pagamento!", Assert.Single(tela.Mensagens));
+                tela.Escolher("cboCondPagto", "Contra Apresenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("sucesso"));
+                int recibo = int.Parse(tela.Campo<TextBox>("txtNrPreNota").Text);
+
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnGerarNota");
+                var gerada = tela.Mensagens.FirstOrDefault(m => m.StartsWith("Nota Gerada: "));
+                Assert.True(gerada != null, string.Join(" / ", tela.Mensagens));
+                int nf = int.Parse(gerada.Substring("Nota Gerada: ".Length));
+
+                tela.Clicar("btnCarregar");
+                Assert.Equal("Nota Fiscal Gerada", tela.Campo<Label>("lblStatus").Text);
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Chamar("GerarNota");
+                Assert.Contains(tela.Mensagens, m => m.StartsWith("Erro ao gerar nota fiscal!"));
+
+                // Serviços > Nota Fiscal lists it (search by its number) and loads it
+                using (var nfTela = Tela.Abrir<VendaBalcao.frmNfServicos_New>(1, "admin", 2, "11222333000181"))
+                {
+                    nfTela.AoAbrirDialogo = f =>
+                    {
+                        ((TextBox)f.Controls.Find("txtNumero", true)[0]).Text = nf.ToString();
+                        f.GetType().GetMethod("Pesquisar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                        Dados.Selecionar(f);
+                    };
+                    nfTela.Clicar("btnPesquisarPedido");
+                    Assert.Equal("Cadastrada", nfTela.Campo<Label>("lblStatus").Text);
+                    Assert.Equal(nome, nfTela.Campo<TextBox>("txtCliente").Text);
+                }
+                var nota = Assert.Single(NotaServicosFacade.Instance.ListNotaServicos(new NotaServicos { fk_cod_emp = 1, id = nf }));
+                Assert.Equal(cli, nota.fk_cod_clie);
+                Assert.Equal(recibo, nota.fk_id_pre_nota_serv);
+                Assert.Equal(250, nota.vlr_total);
+                var itens = NotaServicoItensFacade.Instance.ListNotaServicoItens(new NotaServicoItens { fk_cod_emp = 1, fk_id_nf_serv = nf });
+                Assert.Equal(new[] { cod1, cod2 }, itens.OrderBy(i => i.item).Select(i => i.cod_servico));
+                Assert.Equal(new[] { 200.0, 50.0 }, itens.OrderBy(i => i.item).Select(i => i.qtde * i.unitario));
+            }
+        }
+
+        [Fact]
+        public void OrdemDeServicoSavedWithTwoItemsReloadsWithThemThroughCarregar()
+        {
+            string nome = Dados.S16("CliOS");
+            int cli = Dados.ClienteS16(nome, Dados.CnpjS16());
+            string cod1 = Dados.S16("OSA"), cod2 = Dados.S16("OSB");
+            Dados.ServicoS16(cod1, "Revisao " + cod1, 5, 100);
+            Dados.ServicoS16(cod2, "Limpeza " + cod2, 2, 50);
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmOrdemServico>(1, "admin", 2))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqCli");
+                tela.Clicar("btnSalvar");
+                Assert.Equal("É necessário incluir itens para salvar!", Assert.Single(tela.Mensagens));
+                foreach (var (cod, qtde, unit) in new[] { (cod1, "2", "100"), (cod2, "3", "50") })
+                {
+                    tela.Digitar("txtCodServico", cod);
+                    tela.Clicar("btnPesqServico");
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Digitar("txtUnitario", unit);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Escolher("cboCondPagto", "Contra Apresenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Ordem de serviço cadastrada com sucesso!", tela.Mensagens);
+                string numero = tela.Campo<TextBox>("txtNrOS").Text;
+
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtNrOS", numero);
+                tela.Clicar("btnCarregar");
+                Assert.Equal(nome, tela.Campo<TextBox>("txtCliente").Text);
+                var fonte = tela.Campo<DataGridView>("dtgItens").DataSource;
+                var itens = (IEnumerable<OrdemItemServicos>)(fonte is BindingSource b ? b.DataSource : fonte);
+                Assert.Equal(new[] { cod1, cod2 }, itens.OrderBy(i => i.item).Select(i => i.cod_servico));
+                Assert.Equal(new[] { 200.0, 150.0 }, itens.OrderBy(i => i.item).Select(i => i.qtde * i.unitario));
+            }
+        }
+
+        [Fact]
+        public void NotaFiscalDeServicoSavedIsListedForSendingAndReloadsWithItsService()
+        {
+            string nome = Dados.S16("CliNFS");
+            Dados.ClienteS16(nome, Dados.CnpjS16());
+            string cod = Dados.S16("NFS");
+            Dados.ServicoS16(cod, "Consultoria " + cod, 5, 150);
+
+            int nf;
+            using (var tela = Tela.Abrir<VendaBalcao.frmNfServicos_New>(1, "admin", 2, "11222333000181"))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqCli");
+                tela.Digitar("txtCodServico", cod);
+                tela.Clicar("btnPesqServico");
+                tela.Digitar("txtQtde", "x");
+                tela.Escolher("cboCondPagto", "Contra Apresenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Quantidade informada é inválida!", tela.Mensagens);
+                tela.Digitar("txtQtde", "2");
+                tela.Digitar("txtUnitario", "150");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Nota de serviço cadastrada com sucesso!", tela.Mensagens);
+                nf = int.Parse(tela.Campo<TextBox>("txtNrNF").Text);
+            }
+            var item = Assert.Single(NotaServicoItensFacade.Instance.ListNotaServicoItens(new NotaServicoItens { fk_cod_emp = 1, fk_id_nf_serv = nf }));
+            Assert.Equal(cod, item.cod_servico);
+            Assert.Equal(300, item.qtde * item.unitario);
+
+            // Serviços > Nota Fiscal (Envio Lote) lists it among the invoices to send
+            using (var envio = Tela.Abrir<VendaBalcao.frmNfServicosEnvio>(1))
+            {
+                envio.Digitar("txtNrOS", nf.ToString());
+                envio.Clicar("btnPesquisar");
+                var nota = Assert.Single((List<NotaServicos>)envio.Campo<DataGridView>("dtgItens").DataSource);
+                Assert.Equal(nome, nota.nome_cliente);
+                Assert.Equal(300, nota.vlr_total);
+            }
+        }
+
+        [Fact]
+        public void ServicoTomadoSavedIsListedInTheMonthWithItsNetAmount()
+        {
+            int forn = Dados.FornecedorS16(Dados.S16("FornTom"), Dados.CnpjS16());
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoServicos>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodFornecedor", forn.ToString());
+                tela.Digitar("txtDscServico", "Manutencao predial");
+                tela.Digitar("txtCodPgto", "1");
+                tela.Clicar("btnSalvar");
+                Assert.Equal("Informe o número da nota de serviço.", Assert.Single(tela.Mensagens));
+                int nf = Dados.NumeroNfS16();
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Digitar("txtVlrNota", "1000");
+                tela.Digitar("txtVlrIssRetido", "50");
+                tela.Digitar("txtVlrIrrf", "15");
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+                var lista = (List<RecebimentoServicos>)tela.Campo<DataGridView>("dtgServicos").DataSource;
+                var salvo = Assert.Single(lista, r => r.nf == nf);
+                Assert.Equal(forn, salvo.fk_cod_forn);
+                Assert.Equal(1000, salvo.vlr_nota);
+                Assert.Equal(935, salvo.vlr_liq_nota);
+            }
+        }
+    }
+}
