@@ -803,24 +803,25 @@ namespace DrasaZa.Tests
         [Fact]
         public void ClienteSavedReloadedChangedAndDeleted()
         {
+            string K = M + "K";
             string a = Dados.Cnpj("31" + M + "00001"), b = Dados.Cnpj("32" + M + "00001");
             using (var tela = Tela.Abrir<frmCliente>(1, "admin", 2))
             {
                 tela.Clicar("btnNovo");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informar o Endereço!", tela.Mensagens);
-                PreencherCliente(tela, "Mercado " + M, a, "33334444");
+                PreencherCliente(tela, "Mercado " + K, a, "33334444");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
                 tela.Clicar("btnNovo");
-                PreencherCliente(tela, "Acougue " + M, b, "55556666");
+                PreencherCliente(tela, "Acougue " + K, b, "55556666");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
 
                 var grade = tela.Campo<DataGridView>("dtGrdCliente");
                 Func<List<string>> pesquisar = () =>
                 {
-                    tela.Digitar("txtNomeFiltro", M);
+                    tela.Digitar("txtNomeFiltro", K);
                     tela.Clicar("btnPesquisar");
                     return grade.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(r.Cells[1].Value)).OrderBy(x => x).ToList();
                 };
@@ -830,21 +831,21 @@ namespace DrasaZa.Tests
                     tela.Executar(() => grade.CurrentCell = linha.Cells[coluna]);
                     tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(coluna, linha.Index));
                 };
-                Assert.Equal(new[] { "Acougue " + M, "Mercado " + M }, pesquisar());
+                Assert.Equal(new[] { "Acougue " + K, "Mercado " + K }, pesquisar());
 
-                clicar("Mercado " + M, 3);
-                Assert.Equal("Mercado " + M + " Ltda", Texto(tela, "txtRazaoSocial"));
+                clicar("Mercado " + K, 3);
+                Assert.Equal("Mercado " + K + " Ltda", Texto(tela, "txtRazaoSocial"));
                 Assert.Equal("SP", tela.Campo<ComboBox>("cboUF").SelectedValue);
                 Assert.Equal("3550308", tela.Campo<ComboBox>("cboCidade").SelectedValue);
                 tela.Digitar("txtTelefone", "77778888");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
                 pesquisar();
-                clicar("Mercado " + M, 3);
+                clicar("Mercado " + K, 3);
                 Assert.Equal("77778888", Texto(tela, "txtTelefone").Replace("-", ""));
 
-                clicar("Acougue " + M, 4);
-                Assert.Equal(new[] { "Mercado " + M }, pesquisar());
+                clicar("Acougue " + K, 4);
+                Assert.Equal(new[] { "Mercado " + K }, pesquisar());
             }
         }
 
@@ -858,14 +859,15 @@ namespace DrasaZa.Tests
         [Fact]
         public void ProdutoSavedWithFamilyAndUnitChosenByKeyboard()
         {
+            string K = M + "J";
             string ncm = "3208" + M;
-            Dados.Ncm(ncm, "Tintas " + M);
-            Dados.GrupoEUnidade("W" + M, "Wtintas " + M, "L" + M, "Litro " + M);
+            Dados.Ncm(ncm, "Tintas " + K);
+            Dados.GrupoEUnidade("W" + K, "Wtintas " + K, "L" + K, "Litro " + K);
             using (var tela = Tela.Abrir<FrmProduto>(1, "N", "admin", 2))
             {
                 var familia = tela.Campo<ComboBox>("cboFamiliaProd");
                 var unidade = tela.Campo<ComboBox>("cboUddMedida");
-                Preencher(tela, "txtCodProd=PA" + M, "txtNomeProd=Tinta branca " + M, "txtNCM=" + ncm);
+                Preencher(tela, "txtCodProd=PA" + K, "txtNomeProd=Tinta branca " + K, "txtNCM=" + ncm);
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Seleciona a Família do produto!", tela.Mensagens);
                 Teclar(tela, "cboFamiliaProd", 'W');
@@ -876,17 +878,17 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
                 tela.Clicar("btnNovo");
-                Preencher(tela, "txtCodProd=PB" + M, "txtNomeProd=Tinta azul " + M, "txtNCM=" + ncm, "cboFamiliaProd=Wtintas " + M, "cboUddMedida=Litro " + M);
+                Preencher(tela, "txtCodProd=PB" + K, "txtNomeProd=Tinta azul " + K, "txtNCM=" + ncm, "cboFamiliaProd=Wtintas " + K, "cboUddMedida=Litro " + K);
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
 
-                tela.Digitar("txtNomeProdFiltro", M);
+                tela.Digitar("txtNomeProdFiltro", K);
                 tela.Clicar("btnPesquisar");
                 var grade = tela.Campo<DataGridView>("dtGrdProduto");
                 var linhas = grade.Rows.Cast<DataGridViewRow>().ToList();
-                Assert.Equal(new[] { "PA" + M, "PB" + M }, linhas.Select(r => System.Convert.ToString(r.Cells[0].Value)).OrderBy(x => x));
-                tela.Chamar("dtGrdProduto_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linhas.First(r => System.Convert.ToString(r.Cells[0].Value) == "PA" + M).Index));
-                Assert.Equal("Tinta branca " + M, Texto(tela, "txtNomeProd"));
+                Assert.Equal(new[] { "PA" + K, "PB" + K }, linhas.Select(r => System.Convert.ToString(r.Cells[0].Value)).OrderBy(x => x));
+                tela.Chamar("dtGrdProduto_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linhas.First(r => System.Convert.ToString(r.Cells[0].Value) == "PA" + K).Index));
+                Assert.Equal("Tinta branca " + K, Texto(tela, "txtNomeProd"));
                 Assert.Equal(codFamilia, familia.SelectedValue);
                 Assert.Equal(codUnidade, unidade.SelectedValue);
             }

@@ -14,7 +14,9 @@ namespace DrasaZa.Tests
     // a filter that must exclude rows excludes them.
     public partial class RelatoriosTests
     {
-        static readonly string C = D.Marca;
+        // the run's mark with each digit shifted by 5: these reports' data never hold Dados.Marca, which the Cadastros tests
+        // search by
+        static readonly string C = new string(D.Marca.Select(d => (char)('0' + (d - '0' + 5) % 10)).ToArray());
 
         // Picks a supplier in the supplier lookup dialog (frmBuscaFornecedor) the action opens.
         static Action<Form> EscolherFornecedor(string nome) => f =>
