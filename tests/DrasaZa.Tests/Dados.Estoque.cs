@@ -15,7 +15,8 @@ namespace DrasaZa.Tests
         public static string CodigoEstoque(string prefixo) => prefixo + (++_estSeq).ToString();
 
         /// <summary>A product registered as Cadastros > Produtos saves it; returns its seq_cod_produto.</summary>
-        public static Produto ProdutoEstoque(string nome, double preco = 10, double? minimo = null, double? seguranca = null, string local = null)
+        public static Produto ProdutoEstoque(string nome, double preco = 10, double? minimo = null, double? seguranca = null, string local = null,
+            params (Produto componente, double qtde)[] composicao)
         {
             var p = new Produto
             {
@@ -24,8 +25,71 @@ namespace DrasaZa.Tests
                 fk_cod_unidade = "UN", desativado = "N", isento = "N", isento_ipi = "N", sit_tributaria_ICMS = "102",
                 sit_tributaria_IPI = "99", cod_barras = CodigoEstoque("789"), flag_inclusao = "S", criado_por = "admin"
             };
+            if (composicao.Length > 0)
+            {
+                // the composition as the product screen sends it (its grid's prod_filho / qtde columns)
+                p.relacao_prod_filho = string.Join("|", composicao.Select(c => c.componente.seq_cod_produto.ToString()));
+                p.relacao_qtde = string.Join("|", composicao.Select(c => c.qtde.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            }
             p.seq_cod_produto = int.Parse(ProdutoFacade.Instance.SalvarProduto(p));
             return p;
+        }
+
+        /// <summary>A supplier as Cadastros > Fornecedores saves it; returns its code.</summary>
+        public static int FornecedorEstoque(string nome)
+        {
+            return int.Parse(FornecedorFacade.Instance.SalvarFornecedor(new Fornecedor
+            {
+                nome_fant_forn = nome, razao_soc_forn = nome + " LTDA", cnpj_forn = "55" + CodigoEstoque("").PadLeft(12, '0'), fk_cod_emp = 1,
+                desativado = "N", optante_simples = "N", flag_inclusao = "S", criado_por = "admin", fk_cod_cida = "3550308"
+            }));
+        }
+
+        /// <summary>An entry CFOP that generates installments (Cadastros > CFOP); returns its code.</summary>
+        public static string CfopEntradaEstoque()
+        {
+            var cfops = CFOPFacade.Instance.ListCFOP(new CFOP { cod_cfop = "1102" });
+            if (cfops.Count == 0)
+                CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_cfop = "1102", dsc_cfop = "COMPRA PARA COMERCIALIZACAO", gera_dupl = "S", gera_icms = "S", gera_ipi = "N" });
+            return "1102";
+        }
+
+        /// <summary>A payment condition of two installments (30 and 60 days, half each); returns its name.</summary>
+        public static string CondicaoPagamentoEstoque()
+        {
+            string nome = CodigoEstoque("EST 30/60 ");
+            CondicaoPagamentoFacade.Instance.SalvarCondicaoPagamento(new CondicaoPagamento { nome_pgto = nome, qtdParcelas = 2, criado_por = "admin" },
+                new CondicaoPagamentoItem { relacao_dias = "30|60", relacao_percentuais = "50|50" });
+            return nome;
+        }
+
+        /// <summary>An employee (Cadastros > Funcionários); returns its code.</summary>
+        public static int FuncionarioEstoque(string nome)
+        {
+            return int.Parse(FuncionarioFacade.Instance.SalvarFuncionario(new Funcionario { nome_func = nome, fk_cod_emp = 1, ativo = "S", criado_por = "admin" }));
+        }
+
+        /// <summary>A sales order of the given products (the sales order screen's save); returns its number.</summary>
+        public static int PedidoVendasEstoque(params (Produto produto, double qtde)[] itens)
+        {
+            var inv = System.Globalization.CultureInfo.InvariantCulture;
+            return int.Parse(PedidoVendasFacade.Instance.SalvarPedidoVendas(new PedidoVendas
+            {
+                fk_cod_emp = 1, fk_cod_clie = 1, status = 1, criado_por = "admin", dt_emissao = DateTime.Today,
+                relacao_produto = string.Join("|", itens.Select(i => i.produto.seq_cod_produto.ToString())),
+                relacao_qtde = string.Join("|", itens.Select(i => i.qtde.ToString(inv))),
+                relacao_vlrunitario = string.Join("|", itens.Select(i => i.produto.preco_venda.ToString(inv)))
+            }));
+        }
+
+        /// <summary>A stock movement as Estoque > Acerto de Saldos saves it (EstoqueFacade.SalvarEstoqueInserir).</summary>
+        public static void MovimentoEstoque(Produto p, string entradaSaida, double qtde, double unitario = 1, string lote = null, string tipo = "MANUAL")
+        {
+            EstoqueFacade.Instance.SalvarEstoqueInserir(new Estoque
+            {
+                fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto, tp_movimento = tipo, entrada_saida = entradaSaida, qtde = qtde,
+                vlr_unitario = unitario, lote = lote, fk_id_motivo_moviment_estoque = 1, criado_por = "admin"
+            });
         }
 
         /// <summary>A kit of the given products (one of each) as Cadastros > Kit de Produto saves it; returns its code.</summary>

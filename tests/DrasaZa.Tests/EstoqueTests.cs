@@ -43,5 +43,315 @@ namespace DrasaZa.Tests
                 Assert.Equal(3.5, picker._ret_preco_venda);
             }
         }
-    }
+    
+        [Fact]
+        public void ReceiptAcceptsTheStandardTaxSituationCodesOnLeavingTheBoxAndRefusesAnUnknownOne()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                // typing a code's first digit validates nothing yet (the boxes validate when left)
+                tela.Executar(() => tela.Campo<TextBox>("txtSitTributCofins").Text = "0");
+                Assert.Empty(tela.Mensagens);
+                foreach (var caixa in new[] { ("txtSitTributICMS", "102"), ("txtSitTributIPI", "49"), ("txtSitTributPIS", "70"), ("txtSitTributCofins", "01") })
+                {
+                    tela.Digitar(caixa.Item1, caixa.Item2);
+                    Assert.Empty(tela.Mensagens);
+                    Assert.Equal(caixa.Item2, tela.Campo<TextBox>(caixa.Item1).Text);
+                }
+                tela.Digitar("txtSitTributCofins", "77");
+                Assert.Equal(new[] { "Situação Tributária de COFINS inválida!" }, tela.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void StockAdjustmentOffersTheMovementReasons()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
+            {
+                var motivos = tela.Campo<ComboBox>("cboMotivo").Items.Cast<MotivoMovimentacaoEstoque>().Select(m => m.descricao).ToList();
+                Assert.Contains("AJUSTE DE INVENTARIO", motivos);
+                Assert.Contains("PERDA / QUEBRA", motivos);
+            }
+        }
+
+        [Fact]
+        public void StockAdjustmentPostsEachEntryAndExitAsItsOwnMovementAndShowsTheBalance()
+        {
+            var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("ACERTO PRODUTO "));
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
+            {
+                tela.Digitar("txtCodProduto", p.seq_cod_produto.ToString());
+                tela.Escolher("cboMotivo", "AJUSTE DE INVENTARIO");
+                tela.Digitar("txtVlrUnitario", "4,00");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Informe a quantidade." }, tela.Mensagens);
+
+                tela.Digitar("txtQtde", "50");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Movimentação registrada com sucesso" }, tela.Mensagens);
+                // an exit at the same unit price is a movement of its own, not a change of the entry
+                tela.Escolher("cboEntradaSaida", "S - Saída");
+                tela.Digitar("txtQtde", "20");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Movimentação registrada com sucesso" }, tela.Mensagens);
+
+                var saldo = Assert.Single((List<Estoque>)tela.Campo<DataGridView>("dtgEstoque").DataSource);
+                Assert.Equal(30, saldo.qtde);
+                Assert.Equal(p.cod_produto, saldo.cod_produto);
+            }
+        }
+
+        [Fact]
+        public void ConsultaEstoqueShowsEachProductsBalanceAndItsCodeFilterExcludesTheOthers()
+        {
+            string nome = Dados.CodigoEstoque("CONSULTA ");
+            var a = Dados.ProdutoEstoque(nome + " A");
+            var b = Dados.ProdutoEstoque(nome + " B");
+            Dados.MovimentoEstoque(a, "E", 50, 2);
+            Dados.MovimentoEstoque(a, "S", 20, 2);
+            Dados.MovimentoEstoque(b, "E", 7, 3);
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoque>(1))
+            {
+                tela.Digitar("txtNomeProd", nome);
+                tela.Clicar("gerarRelatorioButton");
+                var linhas = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelConsultaEstoque_PR_LISTA_PME_AGRUP_ESTOQUE"].Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { a.cod_produto, b.cod_produto }, linhas.Select(r => r["cod_produto"].ToString()).ToArray());
+                Assert.Equal(new[] { 30m, 7m }, linhas.Select(r => System.Convert.ToDecimal(r["saldo"])).ToArray());
+
+                tela.Digitar("txtCodProd", b.cod_produto);
+                tela.Clicar("gerarRelatorioButton");
+                var so = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelConsultaEstoque_PR_LISTA_PME_AGRUP_ESTOQUE"];
+                Assert.Equal(b.cod_produto, Assert.Single(so.Rows.Cast<DataRow>())["cod_produto"].ToString());
+            }
+        }
+
+        /// <summary>Chooses the product's row (its Selecionar cell) in the product picker the screen opened.</summary>
+        internal static void EscolherProduto(Form f, Produto produto)
+        {
+            if (!(f is VendaBalcao.frmConsultaProdutoNome picker)) return;
+            var grade = (DataGridView)picker.Controls.Find("dtgProdutos", true)[0];
+            int linha = ((DataTable)grade.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["codigo"].ToString() == produto.cod_produto);
+            picker.GetType().GetMethod("dtgProdutos_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(picker, new object[] { grade, new DataGridViewCellEventArgs(10, linha) });
+        }
+
+        /// <summary>Fills the goods receipt screen with a supplier, an invoice and one item per (product, quantity, unit
+        /// price), picking supplier and products through their search dialogs, and saves it.</summary>
+        internal static void LancarRecebimento(Tela tela, int fornecedor, string nf, params (Produto produto, string qtde, string unitario)[] itens)
+        {
+            tela.AoAbrirDialogo = f =>
+            {
+                if (f is VendaBalcao.frmBuscaFornecedor busca) { busca._CodForn = fornecedor; busca._NomeFantasia = "FORNECEDOR"; busca._CNPJ = ""; }
+            };
+            tela.Clicar("btnPesquisaForn");
+            tela.Digitar("txtNF", nf);
+            tela.Escolher("cboRespFrete", "");
+            foreach (var item in itens)
+            {
+                tela.AoAbrirDialogo = f => EscolherProduto(f, item.produto);
+                tela.Digitar("txtCodProduto", item.produto.cod_produto);
+                tela.Clicar("btnPesqProduto");
+                tela.Digitar("txtQtde", item.qtde);
+                tela.Digitar("txtVlrUnitario", item.unitario);
+                tela.Digitar("txtCFOPEntrada", Dados.CfopEntradaEstoque());
+                tela.Digitar("txtSitTributICMS", "102");
+                tela.Clicar("btnIncluir");
+            }
+            tela.AoAbrirDialogo = null;
+        }
+
+        [Fact]
+        public void GoodsReceiptFinalisedPutsItsItemsInStockWithItsInstallments()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RECEBIDO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("RECEBIDO B "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN RECEB "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                LancarRecebimento(tela, fornecedor, "4711", (a, "30", "2,00"), (b, "5", "10,00"));
+                Assert.Equal(2, tela.Campo<DataGridView>("dtgItens").Rows.Count);
+                tela.Escolher("cboCondPagto", condicao);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                int id = (int)(int?)tela.Form.GetType().GetField("_IdRecebto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela.Form);
+                // the installments keep their due dates (the screen sends them joined by ',') and the items their CFOP
+                var parcelas = RecebtoMercadoriasDuplicFacade.Instance.ListaRecebtoDuplicata(new RecebtoMercadoriasDuplic { fk_cod_emp = 1, fk_id_receb = id }).Tables[0];
+                Assert.Equal(2, parcelas.Rows.Count);
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.IsType<System.DateTime>(r["dt_vencimento"]));
+                Assert.All(RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id }), i => Assert.Equal("1102", i.cod_cfop));
+                Assert.Empty(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }).Where(e => e.qtde != 0));
+
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnFinalizarRecebto");
+                Assert.Equal(new[] { "Confirma a finalização do recebimento?", "Registro salvo com sucesso" }, tela.Mensagens);
+            }
+            Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
+            Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
+        }
+
+        [Fact]
+        public void StockRequisitionPutIntoEffectTakesItsItemsOutOfStockAndRefusesMoreThanTheBalance()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO B "));
+            Dados.MovimentoEstoque(a, "E", 50);
+            Dados.MovimentoEstoque(b, "E", 10);
+            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("ALMOXARIFE "));
+            using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoEstoque>(1, "admin", "S"))
+            {
+                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+                tela.Clicar("btnPesqFuncSolicitou");
+                tela.Digitar("txtTituloRequisicao", "CONSUMO DA OFICINA");
+                foreach (var item in new[] { (a, "20"), (b, "11") })
+                {
+                    tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+                    tela.Clicar("btnPesqFuncEntregou");
+                    tela.AoAbrirDialogo = f => EscolherProduto(f, item.Item1);
+                    tela.Clicar("btnPesqProduto");
+                    tela.Digitar("txtQtde", item.Item2);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
+                tela.Clicar("btnEfetivar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("com estoque insuficiente"));
+                Assert.Equal(10, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
+
+                // the second item asks for 4 of the 10 instead
+                tela.Chamar("EditarItemRequisicaoEstoque", 1);
+                tela.Digitar("txtQtde", "4");
+                tela.Clicar("btnAdicionar");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
+                tela.Clicar("btnEfetivar");
+                Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
+                Assert.Equal("Efetivado", tela.Campo<Label>("lblStatus").Text);
+            }
+            Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
+            Assert.Equal(6, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
+        }
+
+        [Fact]
+        public void KitLaunchOfASalesOrderTakesTheComponentsOutAndPutsTheKitsIn()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPONENTE A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPONENTE B "));
+            var kit = Dados.ProdutoEstoque(Dados.CodigoEstoque("KIT MONTADO "), 50, composicao: new[] { (a, 2.0), (b, 1.0) });
+            var avulso = Dados.ProdutoEstoque(Dados.CodigoEstoque("AVULSO "));
+            Dados.MovimentoEstoque(a, "E", 10);
+            Dados.MovimentoEstoque(b, "E", 10);
+            int pedido = Dados.PedidoVendasEstoque((kit, 3), (avulso, 1));
+            double Saldo(Produto p) => Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto })).qtde;
+            using (var tela = Tela.Abrir<VendaBalcao.frmLancamentoKit>(1, "admin"))
+            {
+                tela.Clicar("btnLancar");
+                Assert.Equal(new[] { "Informe o número do pedido ou da nota fiscal." }, tela.Mensagens);
+
+                tela.Digitar("txtPedido", pedido.ToString());
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnLancar");
+                Assert.Equal("Lançamento realizado com sucesso (1)", tela.Mensagens.Last());
+                var lancado = Assert.Single(((DataTable)tela.Campo<DataGridView>("dtgKits").DataSource).Rows.Cast<DataRow>());
+                Assert.Equal(kit.cod_produto, lancado["cod_produto"].ToString());
+                Assert.Equal(new[] { 4.0, 7.0, 3.0, 0.0 }, new[] { Saldo(a), Saldo(b), Saldo(kit), Saldo(avulso) });
+
+                // launching the same order again launches nothing more; its reversal puts the components back
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnLancar");
+                Assert.Equal(4.0, Saldo(a));
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEstornar");
+                Assert.Equal(new[] { 10.0, 10.0, 0.0 }, new[] { Saldo(a), Saldo(b), Saldo(kit) });
+            }
+        }
+
+        [Fact]
+        public void KitStockAdjustmentPostsEntriesAndExitsAndShowsTheKitsBalance()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("PECA KIT "));
+            string kit = Dados.KitEstoque(Dados.CodigoEstoque("CESTA "), 30, a);
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoqueKit>(1, "admin"))
+            {
+                tela.Digitar("txtQtde", "5");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Informe o código do kit." }, tela.Mensagens);
+
+                tela.Digitar("txtCodKit", kit);
+                tela.Digitar("txtVlrUnitario", "30");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Movimentação do kit registrada com sucesso" }, tela.Mensagens);
+                tela.Escolher("cboEntradaSaida", "S - Saída");
+                tela.Digitar("txtQtde", "2");
+                tela.Clicar("btnSalvar");
+                var saldo = Assert.Single((List<EstoqueKit>)tela.Campo<DataGridView>("dtgEstoque").DataSource);
+                Assert.Equal(kit, saldo.fk_cod_kit);
+                Assert.Equal(3, saldo.qtde);
+            }
+        }
+
+        [Fact]
+        public void ConsultaReservasListsTheOrdersReservedItemsAndTheReservationLowersTheAvailableStock()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RESERVADO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("RESERVADO B "));
+            Dados.MovimentoEstoque(a, "E", 10);
+            int pedido = Dados.PedidoVendasEstoque((a, 4), (b, 1));
+            int outro = Dados.PedidoVendasEstoque((a, 1));
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "1",
+                fk_cod_produto = a.cod_produto, quantidade = "4", status = "1" });
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "2",
+                fk_cod_produto = b.cod_produto, quantidade = "1", status = "1" });
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = outro, fk_item_pedido = "1",
+                fk_cod_produto = a.cod_produto, quantidade = "1", status = "1" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaEstoqueReserva>(1))
+            {
+                tela.Digitar("txtCodPedido", "X1");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "O número do pedido deve ser numérico." }, tela.Mensagens);
+
+                tela.Digitar("txtCodPedido", pedido.ToString());
+                tela.Clicar("btnPesquisar");
+                var linhas = ((DataTable)tela.Campo<DataGridView>("dtgLista").DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { a.cod_produto, b.cod_produto }, linhas.Select(r => r["fk_cod_produto"].ToString()).ToArray());
+                Assert.Equal(a.nome_grupo, linhas[0]["nome_produto"].ToString());
+            }
+            var saldo = Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }));
+            Assert.Equal(new[] { 10.0, 5.0, 5.0 }, new[] { saldo.qtde, saldo.saldo_produto_reserva, saldo.saldo_produto_disponivel });
+        }
+
+        [Fact]
+        public void ProductTracingShowsTheMovementsWithTheirReceiptAndSupplierAndItsSupplierFilterExcludesTheOthers()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RASTREADO "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("ORIGEM "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            Dados.MovimentoEstoque(a, "E", 50);
+            using (var receb = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                LancarRecebimento(receb, fornecedor, "8123", (a, "30", "2,00"));
+                receb.Escolher("cboCondPagto", condicao);
+                receb.Clicar("btnSalvar");
+                receb.Respostas.Enqueue(DialogResult.Yes);
+                receb.Clicar("btnFinalizarRecebto");
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmEstoqueRastreamentoProduto>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodProduto", "X");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "Informe somente números nos códigos." }, tela.Mensagens);
+
+                tela.Digitar("txtCodProduto", a.seq_cod_produto.ToString());
+                tela.Clicar("btnPesquisar");
+                var linhas = ((DataTable)tela.Campo<DataGridView>("dtgRastreamento").DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { "MANUAL:", "RECEBIMENTO:8123" }, linhas.Select(r => r["tp_movimento"] + ":" + r["nf_recebida"]).ToArray());
+
+                tela.Digitar("txtCodFornecedor", fornecedor.ToString());
+                tela.Clicar("btnPesquisar");
+                var doFornecedor = Assert.Single(((DataTable)tela.Campo<DataGridView>("dtgRastreamento").DataSource).Rows.Cast<DataRow>());
+                Assert.Equal(30m, System.Convert.ToDecimal(doFornecedor["qtde"]));
+                Assert.StartsWith("ORIGEM", doFornecedor["nome_fant_forn"].ToString());
+            }
+        }
+}
 }
