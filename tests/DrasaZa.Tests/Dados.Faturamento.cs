@@ -14,14 +14,15 @@ namespace DrasaZa.Tests
         /// <summary>A code unique in the run, with the sales area's prefix.</summary>
         public static string CodigoFat(string prefixo) => prefixo + (++_seqFat).ToString();
 
-        /// <summary>A customer of company 1 (as the customer screen saves one), read back with its code.</summary>
-        public static Cliente ClienteFat(string nome, string uf = "SP", double limite = 0)
+        /// <summary>A customer of company 1 (as the customer screen saves one: its state is its city's, São Paulo by
+        /// default), read back with its code.</summary>
+        public static Cliente ClienteFat(string nome, string cidade = "3550308", double limite = 0)
         {
             string cnpj = (DateTime.Now.Ticks % 100000000000000L).ToString("00000000000000");
             var c = new Cliente
             {
                 fk_cod_emp = 1, nome_fant_clie = nome, razao_soc_clie = nome + " LTDA", cpf_cnpj_clie = cnpj, tipo_clie = "J",
-                uf_com = uf, suframa = "N", email = "", email1 = "", endereco_entr = "", cep_entr = "", endereco_comr = "RUA A",
+                fk_cod_cida_comr = cidade, cod_pais = "1058", suframa = "N", email = "", email1 = "", endereco_entr = "", cep_entr = "", endereco_comr = "RUA A",
                 bairro_comr = "CENTRO", cep_comr = "01001000", ddd_comr = "11", telefone_comr = "33334444", desativado = "N",
                 limite_credito = limite
             };

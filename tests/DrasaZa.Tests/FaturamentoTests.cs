@@ -100,7 +100,8 @@ namespace DrasaZa.Tests
                 var dialogo = new List<string>();
                 tela.AoAbrirDialogo = f => { var d = Tela.De(f); d.Clicar("btnGerarPedidoVendas"); dialogo.AddRange(d.Mensagens); };
                 tela.Clicar("btnCancelarPedido");
-                string gerado = Assert.Single(dialogo, m => m.StartsWith("Pedido de Vendas Nº"));
+                // the dialog's message box is answered by whichever watch sees it first (the dialog's or the screen's)
+                string gerado = Assert.Single(dialogo.Concat(tela.Mensagens), m => m.StartsWith("Pedido de Vendas Nº"));
                 int ped = int.Parse(gerado.Split(' ')[4]);
                 // the quote, now wholly ordered, is closed
                 Assert.Equal("2 - ENCERRADO", tela.Campo<Label>("lblStatus").Text);

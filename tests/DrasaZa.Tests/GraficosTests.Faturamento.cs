@@ -63,7 +63,7 @@ namespace DrasaZa.Tests
                 ClienteDoGrafico(tela, a);
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { (1, p2.cod_produto, 8.0, 360.0), (2, p3.cod_produto, 6.0, 84.0), (3, p1.cod_produto, 5.0, 45.0) },
-                    Grafico(tela).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["posicao"]), (string)r["cod_produto"], Convert.ToDouble(r["qtde"]), Convert.ToDouble(r["total"]))));
+                    Grafico(tela).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["posicao"]), Convert.ToString(r["cod_produto"]), Convert.ToDouble(r["qtde"]), Convert.ToDouble(r["total"]))));
             }
         }
     }

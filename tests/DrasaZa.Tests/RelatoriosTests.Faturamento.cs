@@ -16,6 +16,8 @@ namespace DrasaZa.Tests
     public partial class RelatoriosTests
     {
         static DataTable Fonte(Tela tela) => Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single();
+        // a text column read whatever the store gave (other runs' rows may leave it empty)
+        static string Txt(object v) => v as string ?? (v is DBNull ? null : v?.ToString());
 
         [Fact]
         public void LimiteDeCreditoListsTheCustomerOfTheTaxIdWithItsLimit()
@@ -29,8 +31,8 @@ namespace DrasaZa.Tests
                 Assert.Equal(a.nome_fant_clie, tela.Campo<TextBox>("txtCliente").Text);
                 tela.Clicar("btnGerarRelatorio");
                 var linha = Assert.Single(Linhas(Fonte(tela)));
-                Assert.Equal((a.nome_fant_clie, 5000.0), ((string)linha["nome_fant_clie"], Dbl(linha["limite_credito"])));
-                Assert.DoesNotContain(Linhas(Fonte(tela)), r => (string)r["nome_fant_clie"] == b.nome_fant_clie);
+                Assert.Equal((a.nome_fant_clie, 5000.0), (Txt(linha["nome_fant_clie"]), Dbl(linha["limite_credito"])));
+                Assert.DoesNotContain(Linhas(Fonte(tela)), r => Txt(r["nome_fant_clie"]) == b.nome_fant_clie);
             }
         }
 
@@ -48,13 +50,13 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnGerarRelatorio");
                 var orcs = Linhas(Fonte(tela)).Where(r => new[] { oa, ob }.Contains(Int(r["cod_orcamento"]))).OrderBy(r => Int(r["cod_orcamento"]));
                 Assert.Equal(new[] { (oa, a.nome_fant_clie, 31.0), (ob, b.nome_fant_clie, 50.0) },
-                    orcs.Select(r => (Int(r["cod_orcamento"]), (string)r["nome_fant_clie"], Dbl(r["total_orcamento"]))));
+                    orcs.Select(r => (Int(r["cod_orcamento"]), Txt(r["nome_fant_clie"]), Dbl(r["total_orcamento"]))));
 
                 EscolherCliente(tela, "btnPesqClie", a);
                 tela.Executar(() => tela.Campo<RadioButton>("rdbAnalitico").Checked = true);
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { (oa, p1.cod_produto, 2.0, 16.0), (oa, p2.cod_produto, 3.0, 15.0) },
-                    Linhas(Fonte(tela)).Select(r => (Int(r["cod_orcamento"]), (string)r["cod_produto"], Dbl(r["qtde"]), Dbl(r["total"]))));
+                    Linhas(Fonte(tela)).Select(r => (Int(r["cod_orcamento"]), Txt(r["cod_produto"]), Dbl(r["qtde"]), Dbl(r["total"]))));
             }
         }
 
@@ -72,7 +74,7 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnGerarRelatorio");
                 var itens = Linhas(Fonte(tela)).Where(r => new[] { pa, pb }.Contains(Int(r["cod_pedido"])));
                 Assert.Equal(new[] { (pa, p1.cod_produto, 320.0), (pa, p2.cod_produto, 90.0), (pb, p1.cod_produto, 64.0) },
-                    itens.Select(r => (Int(r["cod_pedido"]), (string)r["cod_produto"], Dbl(r["total"]))));
+                    itens.Select(r => (Int(r["cod_pedido"]), Txt(r["cod_produto"]), Dbl(r["total"]))));
                 Assert.Equal(410, Dbl(itens.First()["total_pedido"]));
 
                 EscolherCliente(tela, "btnPesqClie", b);
@@ -107,7 +109,7 @@ namespace DrasaZa.Tests
                 var linhas = Linhas(Fonte(tela)).Where(r => Int(r["fk_seq_cod_produto"]) == p1.seq_cod_produto || Int(r["fk_seq_cod_produto"]) == p2.seq_cod_produto).ToList();
                 // martelo: 6 sold for 300 at a mean cost of 25 (150): 50%; serrote: 1 for 80 at 72: 10% (the cancelled invoice left out)
                 Assert.Equal(new[] { (p1.nome_grupo, 6.0, 300.0, 150.0, 50.0), (p2.nome_grupo, 1.0, 80.0, 8.0, 10.0) },
-                    linhas.Select(r => ((string)r["nome_produto"], Dbl(r["qtde"]), Dbl(r["vlr_venda"]), Dbl(r["vlr_lucro"]), Dbl(r["lucratividade_produto"]))));
+                    linhas.Select(r => (Txt(r["nome_produto"]), Dbl(r["qtde"]), Dbl(r["vlr_venda"]), Dbl(r["vlr_lucro"]), Dbl(r["lucratividade_produto"]))));
 
                 tela.Executar(() => tela.Campo<RadioButton>("rdbMenorLucratividade").Checked = true);
                 tela.Clicar("btnGerarRelatorio");
@@ -134,13 +136,13 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnGerarRelatorio");
                 var meus = Linhas(Fonte(tela)).Where(r => Int(r["fk_cod_clie"]) == c.cod_clie).ToList();
                 Assert.Equal(new[] { (nf, p2.cod_produto, 3.0, 120.0), (nf, p1.cod_produto, 100.0, 1200.0) },
-                    meus.Select(r => (Int(r["nf"]), (string)r["cod_produto"], Dbl(r["qtde"]), Dbl(r["total"]))));
-                Assert.DoesNotContain(Linhas(Fonte(tela)), r => (string)r["cod_produto"] == naoVendido.cod_produto);
+                    meus.Select(r => (Int(r["nf"]), Txt(r["cod_produto"]), Dbl(r["qtde"]), Dbl(r["total"]))));
+                Assert.DoesNotContain(Linhas(Fonte(tela)), r => Txt(r["cod_produto"]) == naoVendido.cod_produto);
 
                 tela.AoAbrirDialogo = f => { var b = (frmBuscarProduto)f; b.CodProd = p2.cod_produto; b.SeqProd = p2.seq_cod_produto; b.NomeProd = p2.nome_grupo; };
                 tela.Clicar("btnPesqProd");
                 tela.Clicar("btnGerarRelatorio");
-                Assert.All(Linhas(Fonte(tela)), r => Assert.Equal(p2.cod_produto, (string)r["cod_produto"]));
+                Assert.All(Linhas(Fonte(tela)), r => Assert.Equal(p2.cod_produto, Txt(r["cod_produto"])));
             }
         }
 
@@ -161,13 +163,13 @@ namespace DrasaZa.Tests
                 string hoje = DateTime.Today.ToString("dd/MM/yyyy");
                 tela.Digitar("periodoDeTextBox", hoje);
                 tela.Digitar("periodoAteTextBox", hoje);
-                IEnumerable<DataRow> Meus() => Linhas(Fonte(tela)).Where(r => new[] { p1.cod_produto, p2.cod_produto }.Contains((string)r["cod_produto"]));
-                List<(string, double, double)> Somas() => Meus().Select(r => ((string)r["cod_produto"], Dbl(r["qtde"]), Dbl(r["total"]))).ToList();
+                IEnumerable<DataRow> Meus() => Linhas(Fonte(tela)).Where(r => new[] { p1.cod_produto, p2.cod_produto }.Contains(Txt(r["cod_produto"])));
+                List<(string, double, double)> Somas() => Meus().Select(r => (Txt(r["cod_produto"]), Dbl(r["qtde"]), Dbl(r["total"]))).ToList();
                 // synthetic, grouped by customer: each product's quantity per customer
                 tela.Executar(() => { tela.Campo<RadioButton>("rdbSintetico").Checked = true; tela.Campo<CheckBox>("chkAgrupCliente").Checked = true; });
                 tela.Clicar("gerarRelatorioButton");
                 Assert.Equal(new[] { (p1.cod_produto, c1.nome_fant_clie, 10.0), (p1.cod_produto, c2.nome_fant_clie, 5.0), (p2.cod_produto, c1.nome_fant_clie, 2.0), (p2.cod_produto, c2.nome_fant_clie, 7.0) },
-                    Meus().Select(r => ((string)r["cod_produto"], (string)r["nome_fant_clie"], Dbl(r["qtde"]))).OrderBy(x => x.Item1).ThenBy(x => x.Item2));
+                    Meus().Select(r => (Txt(r["cod_produto"]), Txt(r["nome_fant_clie"]), Dbl(r["qtde"]))).OrderBy(x => x.Item1).ThenBy(x => x.Item2));
 
                 // not grouped: each product's whole sales, the most sold first
                 tela.Executar(() => tela.Campo<CheckBox>("chkAgrupCliente").Checked = false);
@@ -181,8 +183,8 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<RadioButton>("rdbAnalitico").Checked = true);
                 tela.Clicar("gerarRelatorioButton");
                 Assert.Equal(new[] { (c1.nome_fant_clie, p1.cod_produto, 10.0), (c2.nome_fant_clie, p1.cod_produto, 5.0), (c1.nome_fant_clie, p2.cod_produto, 2.0) },
-                    Linhas(Fonte(tela)).Where(r => new[] { p1.cod_produto, p2.cod_produto }.Contains((string)r["cod_produto"]))
-                        .Select(r => ((string)r["nome_fant_clie"], (string)r["cod_produto"], Dbl(r["qtde"]))).OrderBy(x => x.Item2).ThenByDescending(x => x.Item3));
+                    Linhas(Fonte(tela)).Where(r => new[] { p1.cod_produto, p2.cod_produto }.Contains(Txt(r["cod_produto"])))
+                        .Select(r => (Txt(r["nome_fant_clie"]), Txt(r["cod_produto"]), Dbl(r["qtde"]))).OrderBy(x => x.Item2).ThenByDescending(x => x.Item3));
             }
         }
 
@@ -198,7 +200,7 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtNumrOp", numr);
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { (p1.cod_produto, 3.0, "0"), (p2.cod_produto, 1.0, "0") },
-                    Linhas(Fonte(tela)).Select(r => ((string)r["cod_produto"], Dbl(r["qtde"]), r["status_item"].ToString())));
+                    Linhas(Fonte(tela)).Select(r => (Txt(r["cod_produto"]), Dbl(r["qtde"]), r["status_item"].ToString())));
                 Assert.Equal(cli.nome_fant_clie, Fonte(tela).Rows[0]["nome_fant_clie"]);
 
                 // the period's list shows the effected orders' items: this open one is not among them
@@ -226,14 +228,14 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnGerarRelatorio");
                 // 5 chairs: 20 boards (30 in stock) and 100 nails (none)
                 Assert.Equal(new[] { (prego.cod_produto, 100.0, 0.0, 100.0), (tabua.cod_produto, 20.0, 30.0, 0.0) },
-                    Linhas(Fonte(tela)).Select(r => ((string)r["cod_produto"], Dbl(r["qtde_necessaria"]), Dbl(r["saldo_estoque"]), Dbl(r["qtde_faltante"]))).OrderBy(x => x.Item1 == prego.cod_produto ? 0 : 1));
+                    Linhas(Fonte(tela)).Select(r => (Txt(r["cod_produto"]), Dbl(r["qtde_necessaria"]), Dbl(r["saldo_estoque"]), Dbl(r["qtde_faltante"]))).OrderBy(x => x.Item1 == prego.cod_produto ? 0 : 1));
 
                 tela.Digitar("txtNumrOp", "");
                 tela.Executar(() => tela.Campo<RadioButton>("rdbAnalitico").Checked = true);
                 EscolherCliente(tela, "btnPesqClie", outro);
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { (op2, tabua.cod_produto, 8.0), (op2, prego.cod_produto, 40.0) },
-                    Linhas(Fonte(tela)).Select(r => (r["numr_op"].ToString(), (string)r["cod_insumo"], Dbl(r["qtde_necessaria"]))).OrderByDescending(x => x.Item2 == tabua.cod_produto));
+                    Linhas(Fonte(tela)).Select(r => (r["numr_op"].ToString(), Txt(r["cod_insumo"]), Dbl(r["qtde_necessaria"]))).OrderByDescending(x => x.Item2 == tabua.cod_produto));
             }
         }
 
@@ -251,15 +253,15 @@ namespace DrasaZa.Tests
                 Assert.Empty(tela.Mensagens);
                 var rel = Tela.Relatorio(tela.JanelaDeRelatorio());
                 var linhas = Linhas(rel["dsRelPedidoVendas_PR_REL_PEDIDO_VENDAS"]).ToList();
-                Assert.Equal(new[] { (ped, p1.cod_produto, 2.0), (ped, p2.cod_produto, 4.0) }, linhas.Select(r => (Int(r["cod_pedido"]), (string)r["cod_produto"], Dbl(r["qtde"]))));
-                Assert.Equal((cli.nome_fant_clie, "RUA A", 110.0), ((string)linhas[0]["nome_fant_clie"], (string)linhas[0]["endereco_comr"], Dbl(linhas[0]["total_pedido"])));
+                Assert.Equal(new[] { (ped, p1.cod_produto, 2.0), (ped, p2.cod_produto, 4.0) }, linhas.Select(r => (Int(r["cod_pedido"]), Txt(r["cod_produto"]), Dbl(r["qtde"]))));
+                Assert.Equal((cli.nome_fant_clie, "RUA A", 110.0), (Txt(linhas[0]["nome_fant_clie"]), Txt(linhas[0]["endereco_comr"]), Dbl(linhas[0]["total_pedido"])));
             }
             using (var tela = Tela.Abrir<frmPedidoVendas>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", orc, "S", "", ConfigTelaFrmPedidoVendas.OrcamentoVendas, 2))
             {
                 tela.Chamar("btnImprimir_Click", null, EventArgs.Empty);
                 Assert.Empty(tela.Mensagens);
                 var linha = Assert.Single(Linhas(Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelPedidoVendas_PR_REL_PEDIDO_VENDAS"]));
-                Assert.Equal((orc, cli.nome_fant_clie, p2.cod_produto), (Int(linha["cod_orcamento"]), (string)linha["nome_fant_clie"], (string)linha["cod_produto"]));
+                Assert.Equal((orc, cli.nome_fant_clie, p2.cod_produto), (Int(linha["cod_orcamento"]), Txt(linha["nome_fant_clie"]), Txt(linha["cod_produto"])));
             }
         }
     }

@@ -8,8 +8,8 @@ CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (fk_cod_emp INT, cod_pedido INT, 
 CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido INT, fk_cod_clie INT, dt_emissao DATETIME,
     fk_cod_pgto INT, fk_cod_transp INT, vlr_frete FLOAT, motorista_transp VARCHAR(200), fk_cod_cc VARCHAR(200),
     completo VARCHAR(200));
-CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), tipo_clie VARCHAR(200), uf_com VARCHAR(200),
-    fk_cod_cida_comr VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), tipo_clie VARCHAR(200), fk_cod_cida_comr VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), cod_municipio CHAR(7), uf CHAR(2));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda DECIMAL(18,2),
     preco_menor_venda DECIMAL(18,2), fk_cod_unidade VARCHAR(200), data_validade DATETIME, local_estoque VARCHAR(200),
     sub_local_estoque VARCHAR(200), ncm VARCHAR(200), cest VARCHAR(200));
@@ -24,13 +24,14 @@ SELECT i.*,
        i.perc_icms AS perc_icems,
        i.qtde * i.vlr_unitario AS total, i.qtde * i.vlr_unitario - IFNULL(i.desconto, 0) AS total_item,
        i.vlr_icms AS total_icms, i.vlr_ipi AS total_ipi, pv.completo,
-       c.cod_clie, c.nome_fant_clie, c.tipo_clie, c.uf_com AS UF, c.fk_cod_cida_comr AS cod_cida,
+       c.cod_clie, c.nome_fant_clie, c.tipo_clie, cid.uf AS UF, c.fk_cod_cida_comr AS cod_cida,
        cp.cod_pgto, cp.nome_pgto, t.cod_transp, t.nome_fant_transp, pv.motorista_transp, pv.vlr_frete
 FROM PEDIDO_ITENS_VENDAS i
 JOIN PEDIDO_VENDAS pv ON pv.cod_pedido = i.cod_pedido AND pv.fk_cod_emp = i.fk_cod_emp
 LEFT JOIN PRODUTO p ON p.seq_cod_produto = i.fk_seq_cod_produto
 LEFT JOIN CFOP f ON f.cod_tipo = i.fk_cod_cfop
 LEFT JOIN CLIENTE c ON c.cod_clie = pv.fk_cod_clie
+LEFT JOIN CIDADE cid ON cid.cod_cida = c.fk_cod_cida_comr
 LEFT JOIN CONDICAO_PAGAMENTO cp ON cp.cod_pgto = pv.fk_cod_pgto
 LEFT JOIN TRANSPORTADORA t ON t.cod_transp = pv.fk_cod_transp
 WHERE i.fk_cod_emp = @fk_cod_emp

@@ -14,14 +14,16 @@ CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido VARCHAR(200
     observacao VARCHAR(200), consumidor_final VARCHAR(200), fk_id_lista_preco INT, peso_bruto DECIMAL(18,3),
     peso_liquido DECIMAL(18,3), despesa_compor_bc VARCHAR(200), volume DECIMAL(18,2), numr_ped_compra VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200),
-    cpf_cnpj_clie VARCHAR(200), uf_com VARCHAR(200));
+    cpf_cnpj_clie VARCHAR(200), fk_cod_cida_comr VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), cod_municipio CHAR(7), uf CHAR(2));
 CREATE TABLE IF NOT EXISTS CLIENTE_CONTATOS (fk_cod_clie INT, cod_contato INT, nome_contato VARCHAR(200));
 CREATE TABLE IF NOT EXISTS REPRESENTANTE (cod_vendedor INT, nome_vendedor VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CONDICAO_PAGAMENTO (cod_pgto VARCHAR(200), nome_pgto VARCHAR(200));
-SELECT p.*, c.cpf_cnpj_clie AS fk_cpf_cnpj_clie, c.nome_fant_clie, c.razao_soc_clie, c.uf_com AS uf, ct.nome_contato,
+SELECT p.*, c.cpf_cnpj_clie AS fk_cpf_cnpj_clie, c.nome_fant_clie, c.razao_soc_clie, cid.uf AS uf, ct.nome_contato,
        v.nome_vendedor, cp.nome_pgto
 FROM PEDIDO_VENDAS p
 LEFT JOIN CLIENTE c ON c.cod_clie = p.fk_cod_clie
+LEFT JOIN CIDADE cid ON cid.cod_cida = c.fk_cod_cida_comr
 LEFT JOIN CLIENTE_CONTATOS ct ON ct.fk_cod_clie = p.fk_cod_clie AND ct.cod_contato = p.fk_cod_contato
 LEFT JOIN REPRESENTANTE v ON v.cod_vendedor = p.fk_cod_vendedor
 LEFT JOIN CONDICAO_PAGAMENTO cp ON cp.cod_pgto = p.fk_cod_pgto

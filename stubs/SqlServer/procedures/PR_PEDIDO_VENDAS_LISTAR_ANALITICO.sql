@@ -11,7 +11,8 @@ CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (cod_pedido VARCHAR(200), fk_cod_
     fk_seq_cod_produto INT, nome_produto VARCHAR(200), qtde FLOAT, vlr_unitario FLOAT, desconto FLOAT, vlr_icms FLOAT,
     vlr_ipi FLOAT, fk_cod_cfop INT, status INT, dt_entrega DATETIME);
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200),
-    cpf_cnpj_clie VARCHAR(200), uf_com VARCHAR(200));
+    cpf_cnpj_clie VARCHAR(200), fk_cod_cida_comr VARCHAR(200));
+CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), cod_municipio CHAR(7), uf CHAR(2));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200),
     fk_cod_unidade VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(200));
@@ -20,7 +21,7 @@ CREATE TABLE IF NOT EXISTS CONDICAO_PAGAMENTO (cod_pgto VARCHAR(200), nome_pgto 
 SELECT p.fk_cod_emp, CAST(p.cod_pedido AS INTEGER) AS cod_pedido, p.dt_emissao, p.dt_criacao, CAST(p.status AS INTEGER) AS status,
        CASE CAST(p.status AS INTEGER) WHEN 1 THEN 'ABERTO' WHEN 2 THEN 'ENCERRADO' WHEN 3 THEN 'CANCELADO'
             WHEN 4 THEN 'EFETIVADO' WHEN 5 THEN 'NOTA GERADA EM OUTRA EMPRESA' END AS dsc_status,
-       p.fk_cod_clie, c.nome_fant_clie, c.razao_soc_clie, c.cpf_cnpj_clie, c.uf_com AS uf,
+       p.fk_cod_clie, c.nome_fant_clie, c.razao_soc_clie, c.cpf_cnpj_clie, cid.uf AS uf,
        p.fk_cod_vendedor, v.nome_vendedor, p.cod_gerente, p.fk_cod_pgto, cp.nome_pgto, p.fk_cod_cc, p.fk_sub_cod_cc,
        p.total_prod, p.total_pedido, p.vlr_frete, p.observacao, p.numr_ped_compra, p.origem_orcamento,
        i.item_pedido, i.fk_seq_cod_produto, pr.cod_produto, COALESCE(NULLIF(i.nome_produto, ''), pr.nome_grupo) AS nome_produto,
@@ -30,6 +31,7 @@ SELECT p.fk_cod_emp, CAST(p.cod_pedido AS INTEGER) AS cod_pedido, p.dt_emissao, 
 FROM PEDIDO_VENDAS p
 JOIN PEDIDO_ITENS_VENDAS i ON i.cod_pedido = p.cod_pedido AND i.fk_cod_emp = p.fk_cod_emp
 LEFT JOIN CLIENTE c ON c.cod_clie = p.fk_cod_clie
+LEFT JOIN CIDADE cid ON cid.cod_cida = c.fk_cod_cida_comr
 LEFT JOIN PRODUTO pr ON pr.seq_cod_produto = i.fk_seq_cod_produto
 LEFT JOIN CFOP f ON f.cod_tipo = i.fk_cod_cfop
 LEFT JOIN REPRESENTANTE v ON v.cod_vendedor = p.fk_cod_vendedor

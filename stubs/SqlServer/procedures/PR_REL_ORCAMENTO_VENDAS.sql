@@ -24,14 +24,14 @@ CREATE TABLE IF NOT EXISTS ORCAMENTO_ITENS_VENDAS (fk_cod_emp INT, cod_orcamento
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200),
     cpf_cnpj_clie VARCHAR(200), rg_ie_clie VARCHAR(200), endereco_comr VARCHAR(200), numero VARCHAR(200),
     complemento VARCHAR(200), bairro_comr VARCHAR(200), cep_comr VARCHAR(200), fk_cod_cida_comr VARCHAR(200),
-    uf_com VARCHAR(200), ddd_comr VARCHAR(200), telefone_comr VARCHAR(200), email VARCHAR(200),
+    ddd_comr VARCHAR(200), telefone_comr VARCHAR(200), email VARCHAR(200),
     email_financeiro VARCHAR(200), endereco_entr VARCHAR(200), numr_entr VARCHAR(200), complemento_entr VARCHAR(200),
     bairro_entr VARCHAR(200), cep_entr VARCHAR(200), fk_cod_cida_entr VARCHAR(200), uf_res VARCHAR(200),
     ddd_entr VARCHAR(200), telefone_entr VARCHAR(200), contato_entr VARCHAR(200), email_entr VARCHAR(200),
     endereco_fatr VARCHAR(200), numr_fatr VARCHAR(200), complemento_fatr VARCHAR(200), bairro_fatr VARCHAR(200),
     cep_fatr VARCHAR(200), fk_cod_cida_fatr VARCHAR(200), ddd_fatr VARCHAR(200), telefone_fatr VARCHAR(200),
     contato_fatr VARCHAR(200), email_fatr VARCHAR(200), dt_nasc_ativ DATETIME);
-CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), uf CHAR(2));
+CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), cod_municipio CHAR(7), uf CHAR(2));
 CREATE TABLE IF NOT EXISTS CLIENTE_CONTATOS (fk_cod_clie INT, cod_contato INT, nome_contato VARCHAR(200),
     ddd_contato VARCHAR(200), telefone_contato VARCHAR(200), email_contato VARCHAR(200), complemento_contato VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200),
@@ -63,7 +63,7 @@ SELECT p.fk_cod_emp, p.cod_orcamento, p.cod_orcamento AS cod_pedido, COALESCE(c.
        i.sit_tributaria_Cofins, i.base_cofins, i.vlr_aliq_cofins, i.perc_cofins, i.vlr_cofins, i.iva,
        f.cod_tipo AS fk_cod_tipo, i.qtde_confronto, i.perc_desconto, NULL AS controle_pesagem,
        c.endereco_comr, c.numero, c.cep_comr, c.bairro_comr, cp.nome_pgto AS dsc_pagto, cc1.nome_cida,
-       COALESCE(cc1.uf, c.uf_com) AS uf, NULL AS placa, NULL AS marca_modelo,
+       cc1.uf AS uf, NULL AS placa, NULL AS marca_modelo,
        CASE p.resp_frete WHEN '0' THEN '0 - Emitente (CIF)' WHEN '1' THEN '1 - Destinatário (FOB)'
             WHEN '2' THEN '2 - Por conta de terceiros' WHEN '3' THEN '3 - Transporte Próprio Remetente'
             WHEN '4' THEN '4 - Transporte Próprio Destinatário' WHEN '9' THEN '9 - Sem frete' END AS dsc_resp_frete,
