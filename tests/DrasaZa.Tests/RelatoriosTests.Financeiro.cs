@@ -47,9 +47,9 @@ namespace DrasaZa.Tests
         /// <summary>The year of this run's cash movements (a year of its own, so a store kept from an earlier run adds nothing to its days).</summary>
         static readonly int AnoDoTeste = 2100 + (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 5000);
 
-        static List<DataRow> Linhas(Tela tela) => Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<DataRow>().ToList();
+        static List<DataRow> LinhasFin(Tela tela) => Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<DataRow>().ToList();
 
-        static double D(object v) => v == DBNull.Value ? 0 : Convert.ToDouble(v);
+        static double ValorFin(object v) => v == DBNull.Value ? 0 : Convert.ToDouble(v);
 
         [Fact]
         public void FluxoDeCaixaShowsEachDaysInflowsAndOutflows()
@@ -59,7 +59,7 @@ namespace DrasaZa.Tests
             {
                 tela.Executar(() => { tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = m.Dia(1); tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(31); });
                 tela.Clicar("btnGerarRelatorio");
-                var dias = Linhas(tela).ToDictionary(r => Convert.ToDateTime(r["data_vencimento"]).Day, r => D(r["valor_entrada"]) + "/" + D(r["valor_saida"]));
+                var dias = LinhasFin(tela).ToDictionary(r => Convert.ToDateTime(r["data_vencimento"]).Day, r => ValorFin(r["valor_entrada"]) + "/" + ValorFin(r["valor_saida"]));
                 Assert.Equal("100/40", dias[5]);
                 Assert.Equal("100/0", dias[6]);
                 Assert.Equal("0/20", dias[7]);
@@ -67,15 +67,15 @@ namespace DrasaZa.Tests
                 // the bank as filter keeps its movements only
                 tela.Escolher("cboBanco", m.NomeBanco);
                 tela.Clicar("btnGerarRelatorio");
-                dias = Linhas(tela).ToDictionary(r => Convert.ToDateTime(r["data_vencimento"]).Day, r => D(r["valor_entrada"]) + "/" + D(r["valor_saida"]));
+                dias = LinhasFin(tela).ToDictionary(r => Convert.ToDateTime(r["data_vencimento"]).Day, r => ValorFin(r["valor_entrada"]) + "/" + ValorFin(r["valor_saida"]));
                 Assert.Equal(new[] { 6, 7 }, dias.Keys.OrderBy(d => d));
                 Assert.Equal("100/0", dias[6]);
 
                 tela.Executar(() => tela.Campo<RadioButton>("rdbAnalitico").Checked = true);
                 tela.Clicar("btnGerarRelatorio");
-                var movimentos = Linhas(tela);
+                var movimentos = LinhasFin(tela);
                 Assert.Equal(new[] { CRPagoDoc(m), "Conta Corrente", "Conta Corrente" }, movimentos.Select(r => (string)r["origem"] == "Conta Corrente" ? "Conta Corrente" : (string)r["documento"]));
-                Assert.Equal(80, D(movimentos.Last()["saldo"]));
+                Assert.Equal(80, ValorFin(movimentos.Last()["saldo"]));
             }
         }
 
@@ -87,15 +87,15 @@ namespace DrasaZa.Tests
             {
                 tela.Executar(() => { tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = m.Dia(1); tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(28); });
                 tela.Clicar("btnGerarRelatorio");
-                var linhas = Linhas(tela);
-                Assert.Equal(new[] { m.CP + "/1", m.CR + "/1" }.OrderBy(x => x), linhas.Where(r => D(r["valor_saida"]) == 40 || D(r["valor_entrada"]) == 100).Select(r => (string)r["documento"]).OrderBy(x => x));
+                var linhas = LinhasFin(tela);
+                Assert.Equal(new[] { m.CP + "/1", m.CR + "/1" }.OrderBy(x => x), linhas.Where(r => ValorFin(r["valor_saida"]) == 40 || ValorFin(r["valor_entrada"]) == 100).Select(r => (string)r["documento"]).OrderBy(x => x));
                 Assert.Equal(5, linhas.Count);
-                Assert.Equal(140, D(linhas.Last()["saldo"]));
+                Assert.Equal(140, ValorFin(linhas.Last()["saldo"]));
 
                 // the bank as filter leaves the open titles (no bank) out
                 tela.Escolher("cboBanco", m.NomeBanco);
                 tela.Clicar("btnGerarRelatorio");
-                Assert.Equal(3, Linhas(tela).Count);
+                Assert.Equal(3, LinhasFin(tela).Count);
             }
         }
 
@@ -109,15 +109,15 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<DateTimePicker>("dtpReferencia").Value = m.Dia(15));
                 tela.Escolher("cboBanco", m.NomeBanco);
                 tela.Clicar("btnGerarRelatorio");
-                var linhas = Linhas(tela);
+                var linhas = LinhasFin(tela);
                 Assert.Equal(new[] { 6, 6, 7 }, linhas.Select(r => Convert.ToDateTime(r["data"]).Day));
-                Assert.All(linhas, r => Assert.Equal(500, D(r["saldo_anterior"])));
-                Assert.Equal(580, D(linhas.Last()["saldo"]));
+                Assert.All(linhas, r => Assert.Equal(500, ValorFin(r["saldo_anterior"])));
+                Assert.Equal(580, ValorFin(linhas.Last()["saldo"]));
 
                 // with the open titles without a bank
                 tela.Executar(() => tela.Campo<CheckBox>("chkAbertosSemBanco").Checked = true);
                 tela.Clicar("btnGerarRelatorio");
-                Assert.Contains(Linhas(tela), r => (string)r["documento"] == m.CR + "/1" && D(r["valor_entrada"]) == 100);
+                Assert.Contains(LinhasFin(tela), r => (string)r["documento"] == m.CR + "/1" && ValorFin(r["valor_entrada"]) == 100);
             }
         }
 
@@ -136,16 +136,16 @@ namespace DrasaZa.Tests
                 });
                 // realised (as the screen opens): the paid title and the entries
                 tela.Clicar("btnGerarRelatório");
-                var linhas = Linhas(tela).Where(r => new[] { m.Receita, m.Despesa }.Contains(Convert.ToInt32(r["cod_tipo_doc"]))).ToList();
-                Assert.Equal(new[] { 100.0, -20 }, new[] { m.Receita, m.Despesa }.Select(t => linhas.Where(r => Convert.ToInt32(r["cod_tipo_doc"]) == t).Sum(r => D(r["valor"]))));
+                var linhas = LinhasFin(tela).Where(r => new[] { m.Receita, m.Despesa }.Contains(Convert.ToInt32(r["cod_tipo_doc"]))).ToList();
+                Assert.Equal(new[] { 100.0, -20 }, new[] { m.Receita, m.Despesa }.Select(t => linhas.Where(r => Convert.ToInt32(r["cod_tipo_doc"]) == t).Sum(r => ValorFin(r["valor"]))));
                 Assert.All(linhas, r => Assert.Equal("Realizado", r["situacao"]));
 
                 // planned: the open titles only
                 tela.Executar(() => tela.Campo<CheckBox>("chkPrevisto").Checked = true);
                 tela.Clicar("btnGerarRelatório");
-                linhas = Linhas(tela).Where(r => new[] { m.Receita, m.Despesa }.Contains(Convert.ToInt32(r["cod_tipo_doc"]))).ToList();
+                linhas = LinhasFin(tela).Where(r => new[] { m.Receita, m.Despesa }.Contains(Convert.ToInt32(r["cod_tipo_doc"]))).ToList();
                 Assert.Equal(new[] { m.CR + "/1", m.CP + "/1" }, linhas.Select(r => (string)r["documento"]));
-                Assert.Equal(new[] { 100.0, -40 }, linhas.Select(r => D(r["valor"])));
+                Assert.Equal(new[] { 100.0, -40 }, linhas.Select(r => ValorFin(r["valor"])));
             }
         }
 
@@ -157,18 +157,18 @@ namespace DrasaZa.Tests
             {
                 tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = m.Dia(1));
                 tela.Clicar("btnGerarRelatório");
-                var linhas = Linhas(tela);
+                var linhas = LinhasFin(tela);
                 var receita = linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Receita);
-                Assert.Equal(200, D(receita["valor_05"]));
-                Assert.Equal(200, D(receita["total"]));
-                Assert.Equal(-60, D(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Despesa)["valor_05"]));
+                Assert.Equal(200, ValorFin(receita["valor_05"]));
+                Assert.Equal(200, ValorFin(receita["total"]));
+                Assert.Equal(-60, ValorFin(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Despesa)["valor_05"]));
 
                 // the bank ticked keeps its movements only
                 tela.Executar(() => tela.Campo<ListView>("lsvBanco").Items[m.Banco.ToString()].Checked = true);
                 tela.Clicar("btnGerarRelatório");
-                linhas = Linhas(tela);
-                Assert.Equal(100, D(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Receita)["valor_05"]));
-                Assert.Equal(-20, D(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Despesa)["valor_05"]));
+                linhas = LinhasFin(tela);
+                Assert.Equal(100, ValorFin(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Receita)["valor_05"]));
+                Assert.Equal(-20, ValorFin(linhas.Single(r => Convert.ToInt32(r["cod_tipo_doc"]) == m.Despesa)["valor_05"]));
             }
         }
 
@@ -193,9 +193,9 @@ namespace DrasaZa.Tests
 
                 tela.Executar(() => tela.Campo<ListView>("lsvBanco").Items[m.Banco.ToString()].Checked = true);
                 tela.Clicar("gerarRelatorioButton");
-                var linhas = Linhas(tela);
-                Assert.Equal(new[] { 30.0, -20 }, linhas.Select(r => D(r["valor_entrada"]) - D(r["valor_saida"])));
-                Assert.Equal(10, D(linhas.Last()["saldo"]));
+                var linhas = LinhasFin(tela);
+                Assert.Equal(new[] { 30.0, -20 }, linhas.Select(r => ValorFin(r["valor_entrada"]) - ValorFin(r["valor_saida"])));
+                Assert.Equal(10, ValorFin(linhas.Last()["saldo"]));
             }
         }
 
@@ -211,19 +211,19 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtVenctoIni", "01/07/2040");
                 tela.Digitar("txtVenctoFim", "31/08/2040");
                 tela.Clicar("btnGerar");
-                var linhas = Linhas(tela).Where(r => (string)r["numr_dupl"] == numr).ToList();
-                Assert.Equal(new[] { 150.0, 250 }, linhas.Select(r => D(r["valor_pagar"])));
+                var linhas = LinhasFin(tela).Where(r => (string)r["numr_dupl"] == numr).ToList();
+                Assert.Equal(new[] { 150.0, 250 }, linhas.Select(r => ValorFin(r["valor_pagar"])));
                 Assert.Equal("Baixado", linhas[0]["dsc_status"]);
 
                 tela.Digitar("txtVenctoFim", "31/07/2040");
                 tela.Clicar("btnGerar");
-                Assert.Equal(new[] { 150.0 }, Linhas(tela).Where(r => (string)r["numr_dupl"] == numr).Select(r => D(r["valor_pagar"])));
+                Assert.Equal(new[] { 150.0 }, LinhasFin(tela).Where(r => (string)r["numr_dupl"] == numr).Select(r => ValorFin(r["valor_pagar"])));
 
                 tela.Digitar("txtVenctoFim", "31/08/2040");
                 tela.Digitar("txtPagtoIni", "12/07/2040");
                 tela.Digitar("txtPagtoFim", "12/07/2040");
                 tela.Clicar("btnGerar");
-                Assert.Equal(new[] { 150.0 }, Linhas(tela).Where(r => (string)r["numr_dupl"] == numr).Select(r => D(r["valor_pago"])));
+                Assert.Equal(new[] { 150.0 }, LinhasFin(tela).Where(r => (string)r["numr_dupl"] == numr).Select(r => ValorFin(r["valor_pago"])));
             }
         }
 
@@ -238,15 +238,15 @@ namespace DrasaZa.Tests
             {
                 tela.Digitar("tituloTextBox", numr);
                 tela.Clicar("gerarRelatorioButton");
-                var linhas = Linhas(tela);
-                Assert.Equal(new[] { 120.0, 180 }, linhas.Select(r => D(r["valor_receber"])));
+                var linhas = LinhasFin(tela);
+                Assert.Equal(new[] { 120.0, 180 }, linhas.Select(r => ValorFin(r["valor_receber"])));
                 Assert.Equal(new[] { "Baixado", "Aberto" }, linhas.Select(r => (string)r["dsc_status"]));
                 Assert.All(linhas, r => Assert.Equal(2, Convert.ToInt32(r["qtde_parcelas"])));
 
                 // the open ones only
                 tela.Executar(() => tela.Campo<CheckBox>("chkStatusAberto").Checked = true);
                 tela.Clicar("gerarRelatorioButton");
-                Assert.Equal(new[] { 180.0 }, Linhas(tela).Select(r => D(r["valor_receber"])));
+                Assert.Equal(new[] { 180.0 }, LinhasFin(tela).Select(r => ValorFin(r["valor_receber"])));
             }
         }
 

@@ -55,6 +55,10 @@ namespace DrasaZa.Tests
             return tela;
         }
 
+        /// <summary>Drives a dialog the last action opened (from AoAbrirDialogo): the message boxes and dialogs of its own
+        /// actions are answered and kept as a screen's are (its own watch, for the nested modal loops).</summary>
+        public static Tela De(Form dialogo) => new Tela(dialogo);
+
         /// <summary>Runs an action of the screen; the message boxes it shows are answered and kept (Mensagens), the
         /// forms it opens are kept (Abertas).</summary>
         public Tela Executar(Action acao)
@@ -62,9 +66,18 @@ namespace DrasaZa.Tests
             Mensagens.Clear();
             Abertas.Clear();
             var antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Vigiar(antes, acao);
+            foreach (Form f in Application.OpenForms.Cast<Form>())
+                if (!antes.Contains(f)) Abertas.Add(f);
+            return this;
+        }
+
+        // Runs an action while a timer answers the message boxes it shows and closes the modal dialogs it opens, after
+        // AoAbrirDialogo ran on them (watched the same way: a timer does not tick again while its handler runs).
+        void Vigiar(HashSet<Form> antes, Action acao)
+        {
             var relogio = new System.Windows.Forms.Timer { Interval = 50 };
-            EventHandler tick = null;
-            tick = (s, e) =>
+            relogio.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -80,24 +93,15 @@ namespace DrasaZa.Tests
                     else
                     {
                         Abertas.Add(f);
-                        // the boxes and dialogs that what AoAbrirDialogo does opens are answered by another timer
-                        var interno = new System.Windows.Forms.Timer { Interval = 50 };
-                        interno.Tick += tick;
-                        interno.Start();
-                        try { AoAbrirDialogo?.Invoke(f); }
-                        finally { interno.Stop(); interno.Dispose(); }
+                        if (AoAbrirDialogo != null) Vigiar(antes, () => AoAbrirDialogo(f));
                         if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
                     }
                     f.Close();
                 }
             };
-            relogio.Tick += tick;
             relogio.Start();
             try { acao(); Application.DoEvents(); }
             finally { relogio.Stop(); relogio.Dispose(); }
-            foreach (Form f in Application.OpenForms.Cast<Form>())
-                if (!antes.Contains(f)) Abertas.Add(f);
-            return this;
         }
 
         /// <summary>Presses a button (or menu item) of the screen.</summary>
@@ -161,6 +165,14 @@ namespace DrasaZa.Tests
             foreach (ReportDataSource ds in viewer.LocalReport.DataSources)
                 dados[ds.Name ?? ""] = Tabela(ds.Value);
             return dados;
+        }
+
+        /// <summary>The parameters of the report a window shows (its ReportViewer), by name (values joined with ", ").</summary>
+        public static Dictionary<string, string> Parametros(Form janela)
+        {
+            var report = Todas(janela).OfType<ReportViewer>().First().LocalReport;
+            var lista = (IEnumerable<ReportParameter>)typeof(LocalReport).GetProperty("ParameterList", Todos).GetValue(report);
+            return lista.ToDictionary(p => p.Name, p => string.Join(", ", p.Values.Cast<string>()));
         }
 
         /// <summary>The report window the last action opened.</summary>
