@@ -9,7 +9,7 @@ using Xunit;
 namespace DrasaZa.Tests
 {
     // Serviços: the service order, service receipt, service invoice, batch sending and taken-services screens.
-    public class ServicosTests
+    public partial class ServicosTests
     {
         [Fact]
         public void ReciboDeServicosSavedWithTwoItemsBecomesAServiceInvoiceWithItsItems()
