@@ -10,7 +10,7 @@ namespace DrasaZa.Tests
 {
     // Estoque: the stock screens of the main menu's Estoque entries, and the shared product picker they and the sales
     // screens add items with.
-    public class EstoqueTests
+    public partial class EstoqueTests
     {
         [Fact]
         public void ProductPickerListsTheRegisteredProductsWithTheirBalanceAndHonoursItsFilters()

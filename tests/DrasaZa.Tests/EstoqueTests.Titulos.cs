@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Estoque > Recebimento de Mercadorias: the payables a finalised goods receipt makes from its installments.
+    public partial class EstoqueTests
+    {
+        /// <summary>Financeiro > Contas a Pagar (Baixa tab) searched by an invoice number: the titles it lists.</summary>
+        static List<ContasPagar> ContasPagarDaNota(string nf)
+        {
+            using (var cp = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
+            {
+                cp.Executar(() => cp.Campo<TabControl>("tbcContasPagar").SelectedTab = cp.Campo<TabPage>("tabBaixas"));
+                cp.Digitar("txtNotaFiscalBx", nf);
+                cp.Clicar("btnPesquisaBx");
+                Assert.Empty(cp.Mensagens);
+                return (List<ContasPagar>)cp.Campo<DataGridView>("dtGrdPesqBx").DataSource;
+            }
+        }
+
+        [Fact]
+        public void GoodsReceiptFinalisedMakesItsInstallmentsPayablesOnceAndItsReversalTakesThemAway()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("TITULO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("TITULO B "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN TIT "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            string nf = Dados.CodigoEstoque("9");
+            int id;
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                LancarRecebimento(tela, fornecedor, nf, (a, "10", "3,00"), (b, "4", "5,00"));
+                tela.Escolher("cboCondPagto", condicao);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                id = (int)(int?)tela.Form.GetType().GetField("_IdRecebto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela.Form);
+                var parcelas = RecebtoMercadoriasDuplicFacade.Instance.ListaRecebtoDuplicata(new RecebtoMercadoriasDuplic { fk_cod_emp = 1, fk_id_receb = id }).Tables[0]
+                    .Rows.Cast<DataRow>().Select(r => (DateTime)r["dt_vencimento"]).OrderBy(d => d).ToList();
+
+                // not finalised (the confirmation answered No): nothing to pay yet
+                tela.Respostas.Enqueue(DialogResult.No);
+                tela.Clicar("btnFinalizarRecebto");
+                Assert.Equal(new[] { "Confirma a finalização do recebimento?" }, tela.Mensagens);
+                Assert.DoesNotContain(ContasPagarDaNota(nf), t => t.fk_id_receb == id);
+
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnFinalizarRecebto");
+                Assert.Equal(new[] { "Confirma a finalização do recebimento?", "Registro salvo com sucesso" }, tela.Mensagens);
+                var titulos = ContasPagarDaNota(nf).Where(t => t.fk_id_receb == id).OrderBy(t => t.cod_dupl).ToList();
+                Assert.Equal(new[] { 1, 2 }, titulos.Select(t => (int)t.cod_dupl));
+                Assert.Equal(new[] { "1/2", "2/2" }, titulos.Select(t => t.qtde_de + "/" + t.qtde_ate));
+                Assert.Equal(parcelas, titulos.Select(t => t.data_vencimento.Value));
+                Assert.All(titulos, t =>
+                {
+                    Assert.Equal(25, t.valor_pagar);
+                    Assert.Equal(fornecedor, t.fk_cod_forn);
+                    Assert.Equal(nf, t.numr_dupl);
+                    Assert.Equal("1", t.status);
+                });
+                Assert.Single(titulos.Select(t => t.id_cta_pagar).Distinct());
+
+                // finalised again (the status sent once more), no second title
+                RecebtoMercadoriaFacade.Instance.AlterarStatusRecebto(new RecebtoMercadoria
+                {
+                    id = id, fk_cod_emp = 1, fk_cod_forn = fornecedor, status = "2",
+                    relacaoVenctos = string.Join(",", parcelas.Select(d => d.ToString("yyyyMMdd"))), relacaoValores = "25|25", relacaoFormaPagamento = "||",
+                });
+                Assert.Equal(2, ContasPagarDaNota(nf).Count(t => t.fk_id_receb == id));
+
+                tela.Clicar("btnEstornarRecebto");
+                Assert.Empty(tela.Mensagens);
+            }
+            Assert.DoesNotContain(ContasPagarDaNota(nf), t => t.fk_id_receb == id);
+        }
+    }
+}
