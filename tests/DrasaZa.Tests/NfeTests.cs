@@ -9,7 +9,7 @@ using Xunit;
 namespace DrasaZa.Tests
 {
     // NFE: the invoice screens of the main menu's NFE entries.
-    public class NfeTests
+    public partial class NfeTests
     {
         const string Cnpj = "11222333000181";
 
