@@ -50,7 +50,8 @@ SELECT id, @fk_cod_emp, @status, @fk_cod_clie, @fk_tomador, @fk_cod_pgto, @contr
 FROM pre_nota_salvar WHERE novo;
 
 -- the lists, one row per entry: empty or "--##--" is NULL, a dt_ entry a date ("0" none), whole numbers and numbers with
--- '.' numbers (a code with a leading zero stays text), as the plain rules typed them
+-- '.' numbers (a code with a leading zero stays text), as the plain rules typed them; a tax situation sent as "0" is
+-- none (the screen sends "0" for an empty one, as it sends "0" for an empty date: no CST is "0")
 CREATE TEMP TABLE IF NOT EXISTS pre_nota_listas (nome TEXT, n INT, v);
 DELETE FROM pre_nota_listas;
 WITH RECURSIVE src(nome, resto) AS (
@@ -74,6 +75,7 @@ INSERT INTO pre_nota_listas
 SELECT nome, n,
        CASE WHEN v IN ('', '--##--') THEN NULL
             WHEN nome LIKE 'dt%' THEN CASE WHEN v = '0' THEN NULL ELSE to_date(v) END
+            WHEN nome LIKE 'sit_tribut%' AND v = '0' THEN NULL
             WHEN CAST(CAST(v AS INTEGER) AS TEXT) = v THEN CAST(v AS INTEGER)
             WHEN v GLOB '*[0-9]*' AND v GLOB '*.*' AND v NOT GLOB '*[^0-9.-]*' THEN CAST(v AS REAL)
             ELSE v END
