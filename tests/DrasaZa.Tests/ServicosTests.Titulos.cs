@@ -94,7 +94,7 @@ namespace DrasaZa.Tests
                     Dados.Selecionar(f);
                 };
                 nfTela.Clicar("btnPesquisarPedido");
-                Assert.DoesNotContain(nfTela.Mensagens, m => m.StartsWith("Object reference"));
+                Assert.Empty(nfTela.Mensagens);
                 var parcelas = Parcelas(nfTela.Campo<DataGridView>("dtgDuplicatas"));
                 Assert.Equal(new double?[] { 125, 125 }, parcelas.Select(p => p.valor_receber));
                 Assert.All(parcelas, p => Assert.Equal(recibo, p.fk_id_pre_nota_serv));
