@@ -1,0 +1,380 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using VendaBalcao;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Faturamento: the sales screens of the main menu's Faturamento entries (quotes, orders, production orders, order list,
+    // weighing, follow up), made as FrmPrincipal's handlers make them.
+    public class FaturamentoTests
+    {
+        static string Efetivar => Utilitario.Instance.PermissaoAcessoGetTipoPermissao(1, "admin", "frmPedidoVendas_Efetivar");
+
+        /// <summary>Faturamento > Orçamento de Vendas / Pedido de Vendas (admin: master user, company without weighing).</summary>
+        static Tela AbrirPedidoVendas(ConfigTelaFrmPedidoVendas tipo, int? codigo = null) =>
+            Tela.Abrir<frmPedidoVendas>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", codigo, "S", Efetivar, tipo, 2);
+
+        /// <summary>The customer typed by its tax id (Enter) and an item per product, typed by code, as a user adds them.</summary>
+        static void Preencher(Tela tela, Cliente cli, params (Produto p, string qtde)[] itens)
+        {
+            tela.Clicar("btnIncluir");
+            tela.Digitar("txtCnpjCpf", cli.cpf_cnpj_clie);
+            tela.Chamar("txtCnpjCpf_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            foreach (var (p, qtde) in itens)
+            {
+                tela.Digitar("txtCodProduto", p.cod_produto);
+                tela.Digitar("txtQtde", qtde);
+                tela.Digitar("txtCFOP", "5102");
+                tela.Clicar("btnAdicionar");
+            }
+        }
+
+        static int Documento(Tela tela) => int.Parse(tela.Campo<TextBox>("txtDocumento").Text);
+
+        static List<string> Produtos(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["cod_produto"].Value)).ToList();
+
+        [Fact]
+        public void OrcamentoDeVendasSalvoReabreComSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT ORC CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT ORC PARAFUSO", 10);
+            var p2 = Dados.ProdutoFat("FAT ORC PORCA", 2.5);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            Dados.CondicaoFat("FAT ORC 30/60", "30|60", "50|50");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                tela.Clicar("btnIncluir");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe o cliente!", tela.Mensagens);
+
+                Preencher(tela, cli);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe ao menos um item!", tela.Mensagens);
+
+                Preencher(tela, cli, (p1, "3"), (p2, "4"));
+                tela.Escolher("cboCondPagto", "FAT ORC 30/60");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                int orc = Documento(tela);
+
+                // the screen reloads the quote it saved: its items, their CFOP, the payment term and the total
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(grid));
+                Assert.Equal(new[] { "5102", "5102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cod_cfop"].Value));
+                Assert.Equal("FAT ORC 30/60", tela.Campo<ComboBox>("cboCondPagto").Text);
+                Assert.Equal("40,00", tela.Campo<Label>("lblTotalCupom").Text);
+
+                var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = orc }).Tables[0];
+                Assert.Equal(new[] { 3.0, 4.0 }, itens.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["qtde"])));
+                Assert.Equal("FAT ORC CLIENTE", itens.Rows[0]["nome_fant_clie"]);
+            }
+        }
+
+        [Fact]
+        public void OrcamentoEfetivadoViraPedidoDeVendasComSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT GERA CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT GERA MESA", 100);
+            var p2 = Dados.ProdutoFat("FAT GERA CADEIRA", 50);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                Preencher(tela, cli, (p1, "1"), (p2, "4"));
+                tela.Clicar("btnSalvar");
+                int orc = Documento(tela);
+                // an open quote does not offer the order yet
+                Assert.False(tela.Campo<Button>("btnCancelarPedido").Visible);
+
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+                Assert.Equal("4 - AGUARDANDO GERAÇÃO DO PEDIDO", tela.Campo<Label>("lblStatus").Text);
+                Assert.True(tela.Campo<Button>("btnCancelarPedido").Visible);
+
+                var dialogo = new List<string>();
+                tela.AoAbrirDialogo = f => { var d = Tela.De(f); d.Clicar("btnGerarPedidoVendas"); dialogo.AddRange(d.Mensagens); };
+                tela.Clicar("btnCancelarPedido");
+                // the dialog's message box is answered by whichever watch sees it first (the dialog's or the screen's)
+                string gerado = Assert.Single(dialogo.Concat(tela.Mensagens), m => m.StartsWith("Pedido de Vendas Nº"));
+                int ped = int.Parse(gerado.Split(' ')[4]);
+                // the quote, now wholly ordered, is closed
+                Assert.Equal("2 - ENCERRADO", tela.Campo<Label>("lblStatus").Text);
+
+                var itens = PedidoItensVendasFacade.Instance.ListaItensPedido(new PedidoItensVendas { fk_cod_emp = 1, cod_pedido = ped });
+                Assert.Equal(new[] { (p1.cod_produto, 1.0, orc), (p2.cod_produto, 4.0, orc) },
+                    itens.Select(i => (i.cod_produto, i.qtde, i.fk_cod_orcamento ?? 0)));
+                var pedido = Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }));
+                Assert.Equal(300, pedido.total_pedido);
+                Assert.Equal(cli.cod_clie, pedido.fk_cod_clie);
+            }
+        }
+
+        [Fact]
+        public void PedidoDeVendasEfetivadoFicaUmSoEReabreComTotaisECondicao()
+        {
+            var cli = Dados.ClienteFat("FAT PED CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT PED TINTA", 30);
+            var p2 = Dados.ProdutoFat("FAT PED PINCEL", 7.5);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            Dados.CondicaoFat("FAT PED 28", "28", "100");
+            int ped;
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas))
+            {
+                Preencher(tela, cli, (p1, "2"), (p2, "2"));
+                tela.Escolher("cboCondPagto", "FAT PED 28");
+                tela.Clicar("btnSalvar");
+                ped = Documento(tela);
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                Assert.Equal("4 - EFETIVADO", tela.Campo<Label>("lblStatus").Text);
+            }
+            var pedido = Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }));
+            Assert.Equal(4, pedido.status);
+            Assert.Equal(75, pedido.total_pedido);
+
+            // reopened as the order list opens it
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                Assert.Equal("75,00", tela.Campo<Label>("lblTotalCupom").Text);
+                Assert.Equal("FAT PED 28", tela.Campo<ComboBox>("cboCondPagto").Text);
+                Assert.Equal(cli.cpf_cnpj_clie, new string(tela.Campo<MaskedTextBox>("txtCnpjCpf").Text.Where(char.IsDigit).ToArray()));
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+            }
+        }
+
+        [Fact]
+        public void OrdemDeProducaoSalvaReabreComSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT OP CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT OP ARMARIO", 500);
+            var p2 = Dados.ProdutoFat("FAT OP GAVETA", 80);
+            using (var tela = Tela.Abrir<frmOrdemProducao>(1, "admin", 2))
+            {
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe ao menos um item na Ordem de Produção.", tela.Mensagens);
+
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                tela.Digitar("txtCodCliente", cli.cod_clie.ToString());
+                tela.Digitar("txtLote", "FAT-L1");
+                tela.Executar(() => { grid.Rows.Add(p1.seq_cod_produto, null, 2); grid.Rows.Add(p2.seq_cod_produto, null, 8); });
+                tela.Clicar("btnSalvar");
+                string numr = tela.Campo<TextBox>("txtNumrOp").Text;
+                Assert.Contains("Ordem de Produção " + numr + " salva com sucesso", tela.Mensagens);
+
+                // reloaded: the items with their products' names, the order open and listed
+                var linhas = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => (Convert.ToInt32(r.Cells["fk_seq_cod_produto"].Value), (string)r.Cells["nome_produto"].Value, Convert.ToDouble(r.Cells["qtde"].Value)));
+                Assert.Equal(new[] { (p1.seq_cod_produto ?? 0, "FAT OP ARMARIO", 2.0), (p2.seq_cod_produto ?? 0, "FAT OP GAVETA", 8.0) }, linhas);
+                Assert.Equal("Aberto", tela.Campo<Label>("lblStatusDesc").Text);
+                var op = Assert.Single((List<OrdemProducao>)tela.Campo<DataGridView>("dtgOps").DataSource, o => o.numr_op == numr);
+                Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
+
+                // printed with its items
+                tela.Clicar("btnImprimir");
+                var impresso = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelOrdemProducao_PR_REL_ORDEM_PRODUCAO"];
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, impresso.Rows.Cast<DataRow>().Select(r => r["cod_produto"]));
+            }
+        }
+
+        [Fact]
+        public void ConsultaDePedidosListaOsDoPeriodoEFiltraPorClienteEStatus()
+        {
+            var cliA = Dados.ClienteFat(Dados.CodigoFat("FAT CONS ALFA "));
+            var cliB = Dados.ClienteFat(Dados.CodigoFat("FAT CONS BETA "));
+            var p = Dados.ProdutoFat("FAT CONS LIXA", 3);
+            int aberto = Dados.PedidoFat(cliA, DateTime.Today, 1, (p, 10, 3));
+            int efetivo = Dados.PedidoFat(cliA, DateTime.Today.AddDays(-2), 4, (p, 5, 3));
+            int antigo = Dados.PedidoFat(cliA, DateTime.Today.AddDays(-60), 1, (p, 1, 3));
+            int outro = Dados.PedidoFat(cliB, DateTime.Today, 1, (p, 2, 3));
+            using (var tela = Tela.Abrir<frmPedidoVendasLista>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", "S", Efetivar,
+                Utilitario.Instance.PermissaoAcessoGetTipoPermissao(1, "admin", "frmPedidoVendasLista"), 2))
+            {
+                List<PedidoVendas> Lista() => (List<PedidoVendas>)tela.Campo<DataGridView>("dtgPedidos").DataSource;
+                tela.Digitar("txtCliente", cliA.nome_fant_clie);
+                tela.Clicar("btnPesquisar");
+                // the customer's orders of the last 30 days, not the older one nor the other customer's
+                Assert.Equal(new[] { aberto, efetivo }, Lista().Select(o => o.cod_pedido ?? 0).OrderBy(c => c));
+                Assert.All(Lista(), o => Assert.Equal(cliA.nome_fant_clie, o.nome_fant_clie));
+                Assert.Equal(30, Lista().Single(o => o.cod_pedido == aberto).total_pedido);
+
+                tela.Escolher("cboStatus", "Efetivo");
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(efetivo, Assert.Single(Lista()).cod_pedido);
+
+                // selected, the order opens on the order screen
+                tela.Chamar("Selecionar", 0);
+                var aberta = (frmPedidoVendas)Assert.Single(tela.Abertas, f => f is frmPedidoVendas);
+                Assert.Equal(efetivo.ToString(), Tela.De(aberta).Campo<TextBox>("txtDocumento").Text);
+                aberta.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ControleDePesagemGuardaOPesoDosItensEDeixaDeListaLosComoPendentes()
+        {
+            var cli = Dados.ClienteFat("FAT PESO CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT PESO SOJA", 90);
+            var p2 = Dados.ProdutoFat("FAT PESO MILHO", 40);
+            int ped = Dados.PedidoFat(cli, DateTime.Today, 1, (p1, 100, 90), (p2, 50, 40));
+            using (var tela = Tela.Abrir<frmPedidoVendasControlePesagem>(1, "admin"))
+            {
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                tela.Digitar("txtCodPedido", ped.ToString());
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { "FAT PESO SOJA", "FAT PESO MILHO" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nome_produto"].Value));
+
+                tela.Executar(() => grid.Rows[1].Cells["qtde_confronto"].Value = "cinquenta");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Quantidade pesada inválida no pedido " + ped + ".", tela.Mensagens);
+
+                tela.Executar(() =>
+                {
+                    grid.Rows[0].Cells["qtde_confronto"].Value = "98,5";
+                    grid.Rows[0].Cells["controle_pesagem"].Value = true;
+                    grid.Rows[1].Cells["qtde_confronto"].Value = "0";
+                });
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Pesagem salva com sucesso", tela.Mensagens);
+                Assert.Equal(new object[] { 98.5, 0.0 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (object)Convert.ToDouble(r.Cells["qtde_confronto"].Value)));
+                Assert.Equal(new object[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["controle_pesagem"].Value));
+
+                tela.Executar(() => tela.Campo<CheckBox>("chkSomentePendentes").Checked = true);
+                tela.Clicar("btnPesquisar");
+                Assert.Equal("FAT PESO MILHO", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["nome_produto"].Value);
+
+                // printed: the pending item of the order
+                tela.Clicar("btnImprimir");
+                var impresso = Tela.Relatorio(tela.JanelaDeRelatorio())["ds_RelControlePesagem_PR_PEDIDO_ITENS_VENDAS_LISTA"];
+                Assert.Equal(p2.cod_produto, Assert.Single(impresso.Rows.Cast<DataRow>())["cod_produto"]);
+            }
+        }
+
+        [Fact]
+        public void FollowUpDeVendasGuardaOContatoEOsRetornosDoPedido()
+        {
+            var cli = Dados.ClienteFat("FAT FUP CLIENTE");
+            var p = Dados.ProdutoFat("FAT FUP CABO", 12);
+            int ped = Dados.PedidoFat(cli, DateTime.Today, 1, (p, 1, 12));
+            using (var tela = Tela.Abrir<frmFollowUp>(1, "admin", 2, "S"))
+            {
+                List<FollowUp> Historico() => (List<FollowUp>)tela.Campo<DataGridView>("dtgFollowUp").DataSource;
+                tela.Digitar("txtCodPedido", ped.ToString());
+                tela.Chamar("txtCodPedido_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("Cliente: FAT FUP CLIENTE", tela.Campo<Label>("lblCliente").Text);
+
+                tela.Clicar("btnNovo");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe o Assunto", tela.Mensagens);
+
+                tela.Digitar("txtAssunto", "PROPOSTA ENVIADA");
+                tela.Digitar("txtDescricao", "Cliente pediu prazo");
+                tela.Executar(() => { var d = tela.Campo<DateTimePicker>("dtpDataRetorno"); d.Checked = true; d.Value = DateTime.Today.AddDays(-1); });
+                tela.Digitar("txtAssuntoRetorno", "LIGAR DE NOVO");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                var primeiro = Assert.Single(Historico());
+                Assert.Equal(("PROPOSTA ENVIADA", "1 - 1/1"), (primeiro.assunto, primeiro.item_retorno_descricao));
+
+                // a call-back of that contact is the thread's second link
+                tela.Chamar("EditarItem", 0);
+                tela.Clicar("btnCriarRetorno");
+                tela.Digitar("txtDescricao", "Fechou o pedido");
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                Assert.Equal(new[] { ("PROPOSTA ENVIADA", "1 - 1/2"), ("LIGAR DE NOVO", "1 - 2/2") },
+                    Historico().Select(f => (f.assunto, f.item_retorno_descricao)));
+
+                tela.Clicar("btnImprimir");
+                var impresso = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelFollowUp_PR_FOLLOW_UP_LISTA"];
+                Assert.Equal(new[] { "Cliente pediu prazo", "Fechou o pedido" }, impresso.Rows.Cast<DataRow>().Select(r => r["descricao"]));
+            }
+            // the first link's call-back was answered: no call-back of this order is pending
+            var pendentes = FollowUpFacade.Instance.ListFollowUp(new FollowUp(1) { flag_pendencia_retorno = "S" });
+            Assert.DoesNotContain(pendentes, f => f.fk_cod_pedido == ped);
+        }
+
+        [Fact]
+        public void PreOrcamentoSalvoComProdutosDoSeletorReabreComSeusItens()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT PRE CLIENTE "));
+            var p1 = Dados.ProdutoFat("FAT PRE LAMPADA", 15);
+            var p2 = Dados.ProdutoFat("FAT PRE SOQUETE", 4);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = Tela.Abrir<frmPreOrcamento>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", null, "S", Efetivar, 2))
+            {
+                tela.Clicar("btnCadastrarPV");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Nenhum item informado. Verifique!", tela.Mensagens);
+
+                tela.Digitar("txtCnpjCpf", cli.cpf_cnpj_clie);
+                tela.Chamar("txtCnpjCpf_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(cli.nome_fant_clie, tela.Campo<TextBox>("txtCliente").Text);
+                foreach (var (p, qtde) in new[] { (p1, "6"), (p2, "6") })
+                {
+                    // the product is chosen in the shared product picker
+                    tela.AoAbrirDialogo = f =>
+                    {
+                        var picker = Tela.De(f);
+                        picker.Digitar("txtCodProduto", p.cod_produto);
+                        picker.Clicar("btnPesquisar");
+                        picker.Chamar("dtgProdutos_CellClick", picker.Campo<DataGridView>("dtgProdutos"), new DataGridViewCellEventArgs(10, 0));
+                    };
+                    tela.Clicar("btnPesqProduto");
+                    Assert.Equal(p.cod_produto, tela.Campo<TextBox>("txtCodProduto").Text);
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo sucesso!", tela.Mensagens);
+                int pre = int.Parse(tela.Campo<TextBox>("txtDocumento").Text);
+
+                // reloaded from what was saved: a pre-quote of the customer with both items
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(2, grid.Rows.Count);
+                var orc = Assert.Single(Orcamento_Vendas_Facade.Instance.ListOrcamento_Vendas(new Orcamento_Vendas { fk_cod_emp = 1, cod_orcamento = pre }));
+                Assert.Equal(((int)Orcamento_Vendas.StatusOrcamento.PreOrcamento, cli.cod_clie, 114.0), (orc.status, orc.fk_cod_clie, orc.total_prod));
+                var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Tables[0];
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, itens.Rows.Cast<DataRow>().Select(r => r["cod_produto"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void PedidoEOrcamentoCopiadosGeramNovosDocumentosComOsMesmosItens()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT COPIA CLIENTE "));
+            var p1 = Dados.ProdutoFat("FAT COPIA PORTA", 300);
+            var p2 = Dados.ProdutoFat("FAT COPIA TRINCO", 20);
+            int ped = Dados.PedidoFat(cli, DateTime.Today.AddDays(-3), 4, (p1, 1, 300), (p2, 2, 20));
+            int orc = Dados.OrcamentoFat(cli, (p2, 5, 20));
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnCopiarPedido");
+                string gerado = Assert.Single(tela.Mensagens, m => m.StartsWith("Foi gerado o Pedido de Vendas nº "));
+                int copia = int.Parse(System.Text.RegularExpressions.Regex.Match(gerado, @"nº (\d+)").Groups[1].Value);
+                Assert.NotEqual(ped, copia);
+                // shown: the copy, open, with the original's items
+                Assert.Equal(copia, Documento(tela));
+                Assert.Equal("1 - ABERTO", tela.Campo<Label>("lblStatus").Text);
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+                Assert.Equal("340,00", tela.Campo<Label>("lblTotalCupom").Text);
+            }
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas, orc))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnCopiarPedido");
+                string gerado = Assert.Single(tela.Mensagens, m => m.StartsWith("Foi gerado o Orçamento de Vendas nº "));
+                int copia = int.Parse(System.Text.RegularExpressions.Regex.Match(gerado, @"nº (\d+)").Groups[1].Value);
+                Assert.Equal(copia, Documento(tela));
+                Assert.Equal(new[] { p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+            }
+        }
+    }
+}
