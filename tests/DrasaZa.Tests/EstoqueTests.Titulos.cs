@@ -12,18 +12,9 @@ namespace DrasaZa.Tests
     // Estoque > Recebimento de Mercadorias: the payables a finalised goods receipt makes from its installments.
     public partial class EstoqueTests
     {
-        /// <summary>Financeiro > Contas a Pagar (Baixa tab) searched by an invoice number: the titles it lists.</summary>
-        static List<ContasPagar> ContasPagarDaNota(string nf)
-        {
-            using (var cp = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
-            {
-                cp.Executar(() => cp.Campo<TabControl>("tbcContasPagar").SelectedTab = cp.Campo<TabPage>("tabBaixas"));
-                cp.Digitar("txtNotaFiscalBx", nf);
-                cp.Clicar("btnPesquisaBx");
-                Assert.Empty(cp.Mensagens);
-                return (List<ContasPagar>)cp.Campo<DataGridView>("dtGrdPesqBx").DataSource;
-            }
-        }
+        /// <summary>The payables Financeiro > Contas a Pagar lists for an invoice number (its list call, by company and invoice).</summary>
+        static List<ContasPagar> ContasPagarDaNota(string nf) =>
+            ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, fk_nf = nf });
 
         [Fact]
         public void GoodsReceiptFinalisedMakesItsInstallmentsPayablesOnceAndItsReversalTakesThemAway()
