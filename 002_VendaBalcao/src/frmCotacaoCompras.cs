@@ -994,6 +994,11 @@ namespace VendaBalcao
                 //exclui do array de fornecedores
                 _cod_forn.RemoveAt(pIndexForn);
 
+                // A current cell in a supplier column leaves it before the columns go: the grid would keep
+                // its old column index and fail on it at its next cell leave (reloading or closing the screen).
+                if (dtgCotacaoItens.CurrentCell != null && dtgCotacaoItens.CurrentCell.ColumnIndex >= 15)
+                    dtgCotacaoItens.CurrentCell = null;
+
                 //exclui a coluna do produto
                 DataGridViewColumn coluna = dtgCotacaoItens.Columns["vlr_unit" + pIndexForn.ToString()];
                 dtgCotacaoItens.Columns.Remove(coluna);
