@@ -1109,6 +1109,7 @@ namespace VendaBalcao
             this.btnPesqCli.Click += this.btnPesqCli_Click;
             this.btnCarregar.Click += this.btnCarregar_Click;
             this.btnCadastrarPV.Click += this.btnCadastrarNf_Click;
+            this.btnIncluir.Click += this.btnCadastrarNf_Click;
             this.btnIncluirCliente.Click += this.btnIncluirCliente_Click;
             this.btnIncluirCondPagto.Click += this.btnIncluirCondPagto_Click;
             this.txtCFOP.TextChanged += this.txtCFOP_TextChanged;
