@@ -63,7 +63,8 @@ namespace DrasaZa.Tests
             Abertas.Clear();
             var antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var relogio = new System.Windows.Forms.Timer { Interval = 50 };
-            relogio.Tick += (s, e) =>
+            EventHandler olhar = null;
+            olhar = (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -79,12 +80,18 @@ namespace DrasaZa.Tests
                     else
                     {
                         Abertas.Add(f);
-                        AoAbrirDialogo?.Invoke(f);
+                        // what the dialog itself opens meanwhile (its message boxes) is answered by a timer of its own
+                        var interno = new System.Windows.Forms.Timer { Interval = 50 };
+                        interno.Tick += olhar;
+                        interno.Start();
+                        try { AoAbrirDialogo?.Invoke(f); }
+                        finally { interno.Stop(); interno.Dispose(); }
                         if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
                     }
                     f.Close();
                 }
             };
+            relogio.Tick += olhar;
             relogio.Start();
             try { acao(); Application.DoEvents(); }
             finally { relogio.Stop(); relogio.Dispose(); }
