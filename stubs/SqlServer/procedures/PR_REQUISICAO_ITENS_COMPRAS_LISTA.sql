@@ -11,5 +11,5 @@ SELECT i.fk_cod_emp, i.cod_requisicao, i.cod_item_requisicao, i.fk_seq_cod_produ
  WHERE i.fk_cod_emp = @fk_cod_emp
    AND (IFNULL(@cod_requisicao, 0) = 0 OR i.cod_requisicao = @cod_requisicao)
    AND (IFNULL(@fk_seq_cod_produto, 0) = 0 OR i.fk_seq_cod_produto = @fk_seq_cod_produto)
-   AND (IFNULL(@status_item, '') = '' OR i.status_item = @status_item)
+   AND (IFNULL(@status_item, '') = '' OR CAST(i.status_item AS TEXT) = CAST(@status_item AS TEXT))
  ORDER BY i.cod_requisicao, i.item_requisicao;

@@ -1,0 +1,319 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Compras: the purchasing screens of the main menu's Compras entries (requisition, quotation, purchase order,
+    // proforma invoice), made as FrmPrincipal's handlers make them; items are added through the shared product picker.
+    public class ComprasTests
+    {
+        const BindingFlags Todos = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static List<DataRow> Linhas(DataGridView grade) => ((DataTable)grade.DataSource).Rows.Cast<DataRow>().ToList();
+
+        /// <summary>A new requisition on the screen with one product per (product, quantity), each picked in the product picker.</summary>
+        static void NovaRequisicao(Tela tela, params (int produto, string qtde)[] itens)
+        {
+            var grade = tela.Campo<DataGridView>("dtgItens");
+            tela.Clicar("btnCadastrar");
+            for (int i = 0; i < itens.Length; i++)
+            {
+                if (i > 0) tela.Executar(() => grade.Rows.Add());
+                int seq = itens[i].produto;
+                tela.AoAbrirDialogo = f => Dados.EscolherProdutoCompras(f, seq);
+                tela.Chamar("dtgItens_CellClick", grade, new DataGridViewCellEventArgs(4, i));
+                grade["qtde", i].Value = itens[i].qtde;
+            }
+        }
+
+        [Fact]
+        public void RequisicaoSavedReloadsWithItsItems()
+        {
+            int p1 = Dados.ProdutoCompras("PARAFUSO REQ"), p2 = Dados.ProdutoCompras("PORCA REQ");
+            string cod;
+            using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoCompras>(1, "admin", "S"))
+            {
+                NovaRequisicao(tela, (p1, "5"), (p2, ""));
+                tela.Clicar("btnSalvar");
+                Assert.Equal("Ocorreu o seguinte erro...Qtde não informada", Assert.Single(tela.Mensagens));
+
+                tela.Campo<DataGridView>("dtgItens")["qtde", 1].Value = "2,5";
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                cod = tela.Campo<TextBox>("txtCodRequisicao").Text;
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoCompras>(1, "admin", "S"))
+            {
+                tela.AoAbrirDialogo = f => Dados.EscolherNaListaCompras(f, "dtgRequisicao", "cod_requisicao", cod, "dtgRequisicao_CellDoubleClick", 0);
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(cod, tela.Campo<TextBox>("txtCodRequisicao").Text);
+                Assert.Equal("Status: Aberto", tela.Campo<Label>("lblStatus").Text);
+                var itens = Linhas(tela.Campo<DataGridView>("dtgItens"));
+                Assert.Equal(new[] { Dados.ProdutoDeCompras(p1).cod_produto, Dados.ProdutoDeCompras(p2).cod_produto }, itens.Select(r => r["cod_produto"].ToString()));
+                Assert.Equal(new[] { 5.0, 2.5 }, itens.Select(r => System.Convert.ToDouble(r["qtde"])));
+                Assert.StartsWith("PARAFUSO REQ", itens[0]["nome_produto"].ToString());
+            }
+        }
+
+        [Fact]
+        public void RequisicaoApprovedItemBecomesQuotation()
+        {
+            int p1 = Dados.ProdutoCompras("LUVA REQ"), p2 = Dados.ProdutoCompras("BOTA REQ");
+            using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoCompras>(1, "admin", "S"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgItens");
+                NovaRequisicao(tela, (p1, "6"), (p2, "2"));
+                tela.Clicar("btnSalvar");
+                int cod = int.Parse(tela.Campo<TextBox>("txtCodRequisicao").Text);
+                tela.Clicar("btnEnviarAprov");
+                Assert.Equal("Status: Aguardando Aprovação", tela.Campo<Label>("lblStatus").Text);
+
+                tela.Clicar("btnAprovarItens");
+                Assert.Equal("Ocorreu o seguinte erro...Nenhum item marcado para aprovação", tela.Mensagens.Last());
+
+                // only the first item is approved: the requisition still awaits the approval of the other
+                grade["check_aprov", 0].Value = "S";
+                tela.Clicar("btnAprovarItens");
+                Assert.Equal(new[] { "3", "2" }, Linhas(grade).Select(r => r["status_item"].ToString()));
+                Assert.Equal("Status: Aguardando Aprovação", tela.Campo<Label>("lblStatus").Text);
+
+                // Gerar Cotação offers the approved item; the quotation made of it comes from the requisition
+                string cotacao = null;
+                tela.AoAbrirDialogo = f =>
+                {
+                    var itens = (DataGridView)f.GetType().GetField("dtgItens", Todos).GetValue(f);
+                    var linha = itens.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cod_requisicao"].Value.ToString() == cod.ToString());
+                    Assert.Equal(p1.ToString(), linha.Cells["fk_seq_cod_produto"].Value.ToString());
+                    linha.Cells["check"].Value = true;
+                    f.GetType().GetMethod("btnGerarCotacao_Click", Todos).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                };
+                tela.Clicar("btnGerarCotacaoCompras");
+                cotacao = tela.Mensagens.Single(m => m.StartsWith("Cotação de compras gerada")).Split(' ').Last();
+                Assert.Equal(new[] { "4", "2" }, Linhas(grade).Select(r => r["status_item"].ToString()));
+
+                var cab = Assert.Single(CotacaoComprasFacade.Instance.ListCotacaoCompras(new CotacaoCompras { fk_cod_emp = 1, cod_cotacao = int.Parse(cotacao) }));
+                Assert.Equal("S", cab.origem_requisicao);
+                Assert.Equal("1", cab.status);
+                var item = Assert.Single(CotacaoItensComprasFacade.Instance.ListItensCotacao(new CotacaoItensCompras { fk_cod_emp = 1, cod_cotacao = int.Parse(cotacao) }));
+                Assert.Equal(p1, item.fk_seq_cod_produto);
+                Assert.Equal(6, item.qtde);
+            }
+        }
+
+        /// <summary>Adds the suppliers' columns to the quotation on the screen, each supplier chosen in the supplier search.</summary>
+        static void Fornecedores(Tela tela, params int[] fornecedores)
+        {
+            foreach (int forn in fornecedores)
+            {
+                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, forn);
+                tela.Clicar("btnAddForn");
+            }
+        }
+
+        /// <summary>Picks the product in the product picker for the quotation's row and types its quantity and each
+        /// supplier's unit price.</summary>
+        static void ItemDaCotacao(Tela tela, int linha, int produto, string qtde, params string[] precos)
+        {
+            var grade = tela.Campo<DataGridView>("dtgCotacaoItens");
+            tela.AoAbrirDialogo = f => Dados.EscolherProdutoCompras(f, produto);
+            tela.Chamar("dtgCotacaoItens_CellClick", grade, new DataGridViewCellEventArgs(4, linha));
+            grade["qtde", linha].Value = qtde;
+            for (int k = 0; k < precos.Length; k++) grade["vlr_unit" + k, linha].Value = precos[k];
+        }
+
+        /// <summary>A new quotation on the screen with the suppliers' columns and one product per row (product, quantity,
+        /// each supplier's unit price).</summary>
+        static void NovaCotacao(Tela tela, int[] fornecedores, params (int produto, string qtde, string[] precos)[] itens)
+        {
+            tela.Clicar("btnCadastrar");
+            Fornecedores(tela, fornecedores);
+            for (int i = 0; i < itens.Length; i++) ItemDaCotacao(tela, i, itens[i].produto, itens[i].qtde, itens[i].precos);
+        }
+
+        [Fact]
+        public void CotacaoSavedReloadsWithEachSuppliersPrices()
+        {
+            int p1 = Dados.ProdutoCompras("CHAPA COT"), p2 = Dados.ProdutoCompras("TUBO COT");
+            int f1 = Dados.FornecedorCompras("ACO COT"), f2 = Dados.FornecedorCompras("METAL COT");
+            using (var tela = Tela.Abrir<VendaBalcao.frmCotacaoCompras>(1, "admin", "S"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgCotacaoItens");
+                tela.Clicar("btnCadastrar");
+                ItemDaCotacao(tela, 0, p1, "10");
+                tela.Clicar("btnSalvaLancto");
+                Assert.Equal("Nenhum fornecedor informado", Assert.Single(tela.Mensagens));
+
+                Fornecedores(tela, f1, f2);
+                grade["vlr_unit0", 0].Value = "12,50"; grade["vlr_unit1", 0].Value = "11,90";
+                ItemDaCotacao(tela, 1, p2, "4", "3,00", "3,20");
+                tela.Clicar("btnSalvaLancto");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                int cod = int.Parse(tela.Campo<TextBox>("txtCodCotacao").Text);
+
+                // reloaded with the current cell in a supplier's column: the columns are rebuilt (closing the screen after such a
+                // reload ended the program)
+                tela.Executar(() => grade.CurrentCell = grade["vlr_unit1", 0]);
+                tela.Chamar("Pesquisar", cod);
+                Assert.Empty(tela.Mensagens);
+                Assert.Equal("Status da Cotação: Aberto", tela.Campo<Label>("lblStatus").Text);
+                var linhas = grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { p1.ToString(), p2.ToString() }, linhas.Select(r => r.Cells["fk_seq_cod_produto"].Value.ToString()));
+                Assert.Equal(new[] { "12,5000", "3,0000" }, linhas.Select(r => r.Cells["vlr_unit0"].Value.ToString()));
+                Assert.Equal(new[] { "11,9000", "3,2000" }, linhas.Select(r => r.Cells["vlr_unit1"].Value.ToString()));
+                Assert.Equal(new[] { Dados.FornecedorDeCompras(f1).nome_fant_forn, Dados.FornecedorDeCompras(f2).nome_fant_forn },
+                    new[] { "forn0", "forn1" }.Select(n => grade.Controls[n].Text));
+                tela.Executar(() => tela.Form.Close());
+                Assert.True(tela.Form.IsDisposed || !tela.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void CotacaoApprovedBecomesPurchaseOrderOfChosenSupplier()
+        {
+            int p1 = Dados.ProdutoCompras("CHAPA GER"), p2 = Dados.ProdutoCompras("TUBO GER"), p3 = Dados.ProdutoCompras("BARRA GER");
+            int f1 = Dados.FornecedorCompras("ACO GER"), f2 = Dados.FornecedorCompras("METAL GER");
+            using (var tela = Tela.Abrir<VendaBalcao.frmCotacaoCompras>(1, "admin", "S"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgCotacaoItens");
+                NovaCotacao(tela, new[] { f1, f2 }, (p1, "10", new[] { "12,50", "11,90" }), (p2, "4", new[] { "3,00", "3,20" }), (p3, "1", new[] { "9,00", "8,00" }));
+                grade["ipi0", 1].Value = "10";
+                tela.Clicar("btnSalvaLancto");
+                int cod = int.Parse(tela.Campo<TextBox>("txtCodCotacao").Text);
+                tela.Clicar("btnEnviarAprov");
+                Assert.Equal("Status da Cotação: Aguardando Aprovação", tela.Campo<Label>("lblStatus").Text);
+
+                // the second supplier for the first item, the first for the second; the third item, not approved, is rejected
+                grade["check_forn1", 0].Value = "S";
+                grade["check_forn0", 1].Value = "S";
+                tela.Clicar("btnAprovarItens");
+                Assert.Equal("Status da Cotação: Aguardando Geração do Pedido de Compras", tela.Campo<Label>("lblStatus").Text);
+                Assert.Equal(new[] { "5", "5", "6" }, grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["status"].Value.ToString()));
+
+                tela.AoAbrirDialogo = f =>
+                {
+                    var itens = (DataGridView)f.GetType().GetField("dtgItens", Todos).GetValue(f);
+                    foreach (DataGridViewRow r in itens.Rows)
+                        if (r.Cells["cod_cotacao"].Value.ToString() == cod.ToString()) r.Cells["check"].Value = true;
+                    f.GetType().GetMethod("btnGerarPedido_Click", Todos).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                };
+                tela.Clicar("btnGerarPedidoCompra");
+                Assert.Contains(tela.Mensagens, m => m.StartsWith("Pedido(s) de compras gerado(s): "));
+                Assert.Equal("Status da Cotação: Encerrado", tela.Campo<Label>("lblStatus").Text);
+            }
+
+            var doPrimeiro = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, fk_cod_forn = f1 }));
+            var item = Assert.Single(PedidoItensComprasFacade.Instance.ListPedidoItensCompras(new PedidoItensCompras { fk_cod_emp = 1, cod_pedido = doPrimeiro.cod_pedido }));
+            Assert.Equal((p2, 4.0, 3.0, 10.0, "0"), (item.fk_seq_cod_produto, item.qtde, item.unitario, (double)item.percent_ipi, doPrimeiro.status));
+            Assert.Equal(13.2, (double)doPrimeiro.total_pedido, 2);
+            var doSegundo = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, fk_cod_forn = f2 }));
+            item = Assert.Single(PedidoItensComprasFacade.Instance.ListPedidoItensCompras(new PedidoItensCompras { fk_cod_emp = 1, cod_pedido = doSegundo.cod_pedido }));
+            Assert.Equal((p1, 10.0, 11.9), (item.fk_seq_cod_produto, item.qtde, item.unitario));
+        }
+
+        static Tela AbrirPedido() => Tela.Abrir<VendaBalcao.frmPedidoComprasNew>(1, "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", null, "S", null, 2);
+
+        [Fact]
+        public void PedidoSavedReloadsWithItsItemsAndPrints()
+        {
+            int p1 = Dados.ProdutoCompras("BROCA PED"), p2 = Dados.ProdutoCompras("SERRA PED");
+            int forn = Dados.FornecedorCompras("FERRAGENS PED");
+            string cond = Dados.CondicaoPagamentoCompras("30 DIAS PED");
+            Dados.UnidadeCompras();
+            string cod;
+            using (var tela = AbrirPedido())
+            {
+                tela.Clicar("btnIncluir");
+                Assert.Equal("1 - CADASTRADO", tela.Campo<Label>("lblStatus").Text);
+                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, forn);
+                tela.Clicar("btnPesqCli");
+                Assert.Equal(Dados.FornecedorDeCompras(forn).nome_fant_forn, tela.Campo<TextBox>("txtNomeFantasiaForn").Text);
+                var combo = tela.Campo<ComboBox>("cboCondPagto");
+                tela.Executar(() => combo.SelectedValue = cond);
+                foreach (var (seq, qtde, unit) in new[] { (p1, "3", "12,50"), (p2, "2", "40,00") })
+                {
+                    tela.AoAbrirDialogo = f => Dados.EscolherProdutoCompras(f, seq);
+                    tela.Clicar("btnPesqProduto");
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Digitar("txtUnitario", unit);
+                    if (seq == p1)
+                    {
+                        tela.Clicar("btnAdicionar");
+                        Assert.Equal("Informe a origem da mercadoria!", Assert.Single(tela.Mensagens));
+                    }
+                    tela.Escolher("cboOrigem", "Nacional");
+                    tela.Clicar("btnAdicionar");
+                    Assert.Empty(tela.Mensagens);
+                }
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Pedido de Compras cadastrado com sucesso!" }, tela.Mensagens);
+                cod = tela.Campo<TextBox>("txtDocumento").Text;
+            }
+            using (var tela = AbrirPedido())
+            {
+                tela.AoAbrirDialogo = f => Dados.EscolherNaListaCompras(f, "dtgPedidos", "cod_pedido", cod, "dtgCotacao_CellContentClick", 6);
+                tela.Clicar("btnPesquisarPedido");
+                Assert.Equal(Dados.FornecedorDeCompras(forn).nome_fant_forn, tela.Campo<TextBox>("txtNomeFantasiaForn").Text);
+                Assert.Equal("1 - ABERTO", tela.Campo<Label>("lblStatus").Text);
+                Assert.Equal("117,50", tela.Campo<Label>("lblTotalCupom").Text);
+                var itens = Linhas(tela.Campo<DataGridView>("dtgItens"));
+                Assert.Equal(new[] { p1.ToString(), p2.ToString() }, itens.Select(r => r["fk_seq_cod_produto"].ToString()));
+                Assert.Equal(new[] { "3,000", "2,000" }, itens.Select(r => r["qtde"].ToString()));
+                Assert.Equal(new[] { 12.5, 40.0 }, itens.Select(r => double.Parse(r["unitario"].ToString())));
+
+                Dictionary<string, DataTable> relatorio = null;
+                tela.AoAbrirDialogo = f => relatorio = Tela.Relatorio(f);
+                tela.Clicar("btnSplitImprimir");
+                Assert.Empty(tela.Mensagens);
+                var linhas = relatorio["dsRelPedidoCompras_PR_PEDIDO_ITENS_COMPRAS_LISTA"].Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { "BROCA PED", "SERRA PED" }, linhas.Select(r => r["nome_produto"].ToString().Substring(0, 9)));
+                Assert.All(linhas, r => Assert.Equal(Dados.FornecedorDeCompras(forn).nome_fant_forn, r["nome_fant_forn"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void ProformaSavedReloadsWithItsItemsAndPrints()
+        {
+            int p1 = Dados.ProdutoCompras("VALVULA PRO"), p2 = Dados.ProdutoCompras("BOMBA PRO");
+            int forn = Dados.FornecedorCompras("IMPORT PRO"), clie = Dados.ClienteCompras("CLIENTE PRO");
+            string numero;
+            using (var tela = Tela.Abrir<VendaBalcao.frmProformaInvoice>(1, "admin", 2, "N"))
+            {
+                var itens = tela.Campo<DataGridView>("dtgItens");
+                tela.Clicar("btnNovo");
+                tela.Digitar("txtCodFornecedor", forn.ToString());
+                tela.Digitar("txtFrete", "10");
+                tela.Executar(() => { itens.Rows.Add(p1, null, "UN", "3", "12,5", forn); itens.Rows.Add(p2, null, "UN", "2", "100", forn); });
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Informe o cliente." }, tela.Mensagens);
+
+                tela.Digitar("txtCodCliente", clie.ToString());
+                tela.Clicar("btnSalvar");
+                numero = tela.Campo<TextBox>("txtNumrProforma").Text;
+                Assert.Equal(new[] { "Proforma Invoice " + numero + " salva com sucesso" }, tela.Mensagens);
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmProformaInvoice>(1, "admin", 2, "N"))
+            {
+                var lista = tela.Campo<DataGridView>("dtgProformas");
+                int linha = lista.Rows.Cast<DataGridViewRow>().Single(r => ((ProformaInvoice)r.DataBoundItem).numr_proforma == numero).Index;
+                tela.Chamar("dtgProformas_CellDoubleClick", lista, new DataGridViewCellEventArgs(0, linha));
+                Assert.Equal("Cadastrado", tela.Campo<Label>("lblStatusDesc").Text);
+                Assert.Equal("247,50", tela.Campo<TextBox>("txtTotal").Text);
+                var itens = tela.Campo<DataGridView>("dtgItens").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { p1.ToString(), p2.ToString() }, itens.Select(r => r.Cells["fk_seq_cod_produto"].Value.ToString()));
+                Assert.StartsWith("VALVULA PRO", itens[0].Cells["nome_produto"].Value.ToString());
+                Assert.Equal(new[] { "3", "2" }, itens.Select(r => r.Cells["qtde"].Value.ToString()));
+
+                tela.Clicar("btnImprimir");
+                var relatorio = Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelProformaInvoiceCompras_PR_PROFORMA_INVOICE_ITENS_LISTA"];
+                Assert.Equal(new[] { 37.5, 200.0 }, relatorio.Rows.Cast<DataRow>().Select(r => System.Convert.ToDouble(r["total_item"])));
+                Assert.All(relatorio.Rows.Cast<DataRow>(), r => Assert.Equal(Dados.FornecedorDeCompras(forn).nome_fant_forn, r["nome_fant_forn_item"].ToString()));
+            }
+        }
+    }
+}
