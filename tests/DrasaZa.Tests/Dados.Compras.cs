@@ -101,6 +101,34 @@ namespace DrasaZa.Tests
             }));
         }
 
+        /// <summary>Chooses the product in the product search of the report filters (frmBuscarProduto) as a user does.</summary>
+        public static void EscolherProdutoNaBuscaCompras(Form busca, int seq)
+        {
+            const BindingFlags todos = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            var t = busca.GetType();
+            ((TextBox)t.GetField("txtCodProduto", todos).GetValue(busca)).Text = ProdutoDeCompras(seq).cod_produto;
+            t.GetMethod("btnPesquisar_Click", todos).Invoke(busca, new object[] { null, EventArgs.Empty });
+            var grid = (DataGridView)t.GetField("dtgLista", todos).GetValue(busca);
+            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            t.GetMethod("btnSelecionar_Click", todos).Invoke(busca, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>A purchase order of the supplier, saved through the facade as Compras > Pedido de Compras saves it, one
+        /// item per (product, quantity, unit price); its number.</summary>
+        public static int PedidoCompras(int forn, params (int produto, double qtde, double unitario)[] itens)
+        {
+            string Lista(Func<(int produto, double qtde, double unitario), object> v) =>
+                string.Join("|", itens.Select(i => Convert.ToString(v(i), System.Globalization.CultureInfo.InvariantCulture)));
+            double total = itens.Sum(i => i.qtde * i.unitario);
+            return int.Parse(PedidoComprasFacade.Instance.SalvarPedidoCompras(new PedidoCompras
+            {
+                fk_cod_emp = 1, fk_cod_forn = forn, status = "0", criado_por = "admin", alterado_por = "admin", calcula_imposto = "N",
+                total_prod = total, total_pedido = total, relacao_fk_seq_cod_produto = Lista(i => i.produto), relacao_qtde = Lista(i => i.qtde),
+                relacao_unitario = Lista(i => i.unitario), relacao_status = Lista(i => "0"), relacao_fk_cod_unidade = Lista(i => "UN"),
+                relacao_origem = Lista(i => "0"), relacao_desconto = Lista(i => "0"),
+            }));
+        }
+
         /// <summary>Chooses in a list dialog the row whose column holds the value, through the dialog's own cell handler
         /// (the click on its select column).</summary>
         public static void EscolherNaListaCompras(Form lista, string grade, string coluna, string valor, string handler, int colunaSelecionar)
