@@ -174,6 +174,25 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void CotacaoSuggestsTheBestSuppliersOfTheProduct()
+        {
+            int p1 = Dados.ProdutoCompras("PERFIL MEL");
+            int[] forn = { Dados.FornecedorCompras("A MEL"), Dados.FornecedorCompras("B MEL"), Dados.FornecedorCompras("C MEL"), Dados.FornecedorCompras("D MEL") };
+            using (var tela = Tela.Abrir<VendaBalcao.frmCotacaoCompras>(1, "admin", "S"))
+            {
+                NovaCotacao(tela, forn, (p1, "1", new[] { "9,00", "7,50", "8,00", "9,50" }));
+                tela.Clicar("btnSalvaLancto");
+
+                // a new quotation of the product brings the three cheapest suppliers of the earlier one, with their prices
+                var grade = tela.Campo<DataGridView>("dtgCotacaoItens");
+                tela.Clicar("btnCadastrar");
+                ItemDaCotacao(tela, 0, p1, "2");
+                Assert.Equal(new[] { forn[1], forn[2], forn[0] }.Select(f => Dados.FornecedorDeCompras(f).nome_fant_forn), new[] { "forn0", "forn1", "forn2" }.Select(n => grade.Controls[n].Text));
+                Assert.Equal(new[] { "7,5000", "8,0000", "9,0000" }, new[] { 0, 1, 2 }.Select(k => grade["vlr_unit" + k, 0].Value.ToString()));
+            }
+        }
+
+        [Fact]
         public void CotacaoApprovedBecomesPurchaseOrderOfChosenSupplier()
         {
             int p1 = Dados.ProdutoCompras("CHAPA GER"), p2 = Dados.ProdutoCompras("TUBO GER"), p3 = Dados.ProdutoCompras("BARRA GER");
