@@ -1040,6 +1040,23 @@ namespace VendaBalcao
     }
 
     /// <summary>
+    /// Keeps a ticked or cleared check box cell at its column's TrueValue / FalseValue ("S" / "N"), the values the
+    /// screens read: Mono's check box cell stores the tick as true / false (as the text "True" / "False" in a bound
+    /// text column) instead.
+    /// </summary>
+    public void ManterValoresCheckBox(DataGridView dtg)
+    {
+        dtg.CellValueChanged += (sender, e) =>
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            DataGridViewCheckBoxColumn col = dtg.Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn;
+            string valor = Convert.ToString(dtg[e.ColumnIndex, e.RowIndex].Value);
+            if (col != null && col.TrueValue != null && (valor == "True" || valor == "False"))
+                dtg[e.ColumnIndex, e.RowIndex].Value = valor == "True" ? col.TrueValue : col.FalseValue;
+        };
+    }
+
+    /// <summary>
     /// Retorna o index de uma coluna em função do nome
     /// </summary>
     /// <param name="dtg"></param>

@@ -33,6 +33,7 @@ namespace VendaBalcao
         {
             this.LimparTela();
             Utilitario.Instance.DesabilitarOrdenacaoDataGrid(dtgCotacaoItens);
+            Utilitario.Instance.ManterValoresCheckBox(dtgCotacaoItens);
             _TipoPermissao = Utilitario.Instance.PermissaoAcessoGetTipoPermissao(_CodEmp, _Login, this.Name);
             // Supplier labels and delete buttons are child controls laid over the header and do
             // not follow the columns. They are repositioned on every invalidate, paint and scroll.

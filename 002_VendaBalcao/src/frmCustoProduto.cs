@@ -31,6 +31,7 @@ namespace VendaBalcao
         private void frmCustoProduto_Load(object sender, EventArgs e)
         {
             Utilitario.Instance.FormatarControleParaValor(2, txtPercVendaMed, txtPercVendaMax);
+            Utilitario.Instance.ManterValoresCheckBox(dtgCustoProduto);
             Utilitario.Instance.CarregaComboBoxGrupoProduto(this.cboGrupoProdutoFiltro);
             Utilitario.Instance.CarregarComboBoxListaPreco(this.cboListaPreco);
             Utilitario.Instance.CarregarComboBoxListaCusto(this.cboListaCusto);

@@ -43,6 +43,7 @@ namespace VendaBalcao
         private void frmRequisicaoCompras_Load(object sender, EventArgs e)
         {
             Utilitario.Instance.DesabilitarOrdenacaoDataGrid(dtgItens);
+            Utilitario.Instance.ManterValoresCheckBox(dtgItens);
 
             // The permission type is read before FormatarTela, which passes it to PermissaoAcesso.
             _TipoPermissao = Utilitario.Instance.PermissaoAcessoGetTipoPermissao(_CodEmp, _Login, this.Name);
@@ -286,6 +287,10 @@ namespace VendaBalcao
                 bool bAchouCheckAprov = false;
 
                 double dQtde;
+
+                // A row the user typed into the grid's new row is numbered here too: Mono's grid raises RowsAdded
+                // (where FormatarTela numbers the rows) while that row still counts as the new row.
+                FormatarTela();
 
                 // Every non-new row appends one entry to each relacao_* string in the same order,
                 // so the lists stay parallel and index N in each refers to the same item. A "|"
