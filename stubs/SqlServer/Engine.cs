@@ -115,6 +115,7 @@ namespace SqlServerStandIn
             }
             LoadProcRules(dir);
             LoadProcFiles(dir);
+            LoadStatements(dir);
         }
 
         public int KnownProcedures => _columns.Count;
@@ -160,7 +161,8 @@ namespace SqlServerStandIn
             if (_procFiles.TryGetValue(name, out var procSql))
             {   // the procedure's own logic, procedures/PR_NAME.sql
                 var sent = ps;
-                if (inTransaction) RunProcFile(db, name, procSql, sent, outcome);
+                // a file that VACUUMs (a backup: VACUUM INTO) runs as it is: SQLite cannot vacuum inside a transaction
+                if (inTransaction || Regex.IsMatch(procSql, @"^\s*vacuum\b", RegexOptions.IgnoreCase | RegexOptions.Multiline)) RunProcFile(db, name, procSql, sent, outcome);
                 else Atomically(db, () => RunProcFile(db, name, procSql, sent, outcome));
             }
             else if (ProcRule(db, name, ref words, ref v, ref kind, ref ps, outcome)) { }
@@ -516,7 +518,7 @@ namespace SqlServerStandIn
                 foreach (var a in dargs) del.Parameters.Add(a);
                 del.ExecuteNonQuery();
             }
-            var split = lists.ToDictionary(kv => kv.Key, kv => kv.Value is string s ? s.Split('|') : null, StringComparer.OrdinalIgnoreCase);
+            var split = lists.ToDictionary(kv => kv.Key, kv => kv.Value is string s ? s.Split(d.Split) : null, StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < split.Values.Where(a => a != null).Max(a => a.Length); i++)
             {
                 var row = keyTypes.ToList();
@@ -762,6 +764,7 @@ namespace SqlServerStandIn
                     foreach (var f in flags.Where(f => string.Equals(Codec.ToText(ps.FirstOrDefault(p => p.Name.Equals(f.Param, StringComparison.OrdinalIgnoreCase))?.Value)?.Trim(), f.Value, StringComparison.OrdinalIgnoreCase)))
                         w += (w.Length == 0 ? " WHERE (" : " AND (") + f.Condition + ")";
                 w = RangeFilter(w, proc, stored, ps, cmd);
+                w = ListedFilter(db, w, table, stored, listed, ps, cmd);
                 cmd.CommandText = "SELECT " + string.Join(", ", stored.Select(c => Q(c.Name))) + " FROM " + Q(table) + w + " ORDER BY rowid";
                 foreach (var a in args) cmd.Parameters.Add(a);
                 using var r = cmd.ExecuteReader();
@@ -790,6 +793,31 @@ namespace SqlServerStandIn
             }
             Finish(set);
             outcome.Sets.Add(set);
+        }
+
+        /// <summary>A parameter naming a listed column the table lacks, which the rows show read through one of their fk_X
+        /// codes (fk_cod_clie → CLIENTE.cod_clie → cpf_cnpj_clie), keeps the rows whose linked row has that value.</summary>
+        static string ListedFilter(SqliteConnection db, string w, string table, List<StoredColumn> stored, string[] listed, List<Param> ps, SqliteCommand cmd)
+        {
+            if (listed == null) return w;
+            List<(string Name, List<StoredColumn> Cols)> others = null;
+            foreach (var p in ps)
+            {
+                if (p.Name == null || p.Value == null || (p.Value is string s && s.Trim().Length == 0)) continue;
+                if (IsKeyName(p.Name) || IsDetailName(p.Name) || p.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase)) continue;
+                if (!listed.Contains(p.Name, StringComparer.OrdinalIgnoreCase) || stored.Any(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase))) continue;
+                others ??= OtherTables(db, table);
+                var via = stored.Where(f => f.Name.StartsWith("fk_", StringComparison.OrdinalIgnoreCase))
+                    .SelectMany(f => others.Where(o => o.Cols.Any(c => c.Name.Equals(f.Name.Substring(3), StringComparison.OrdinalIgnoreCase))
+                        && o.Cols.Any(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase))).Select(o => (Fk: f.Name, o.Name)))
+                    .FirstOrDefault();
+                if (via.Fk == null) continue;
+                string n = "$l" + cmd.Parameters.Count;
+                w += (w.Length == 0 ? " WHERE " : " AND ") + Q(via.Fk) + " IN (SELECT " + Q(via.Fk.Substring(3)) + " FROM " + Q(via.Name) +
+                    " WHERE " + Q(p.Name) + " = " + n + " COLLATE NOCASE)";
+                cmd.Parameters.Add(new SqliteParameter(n, Codec.ToStore(p.Value)));
+            }
+            return w;
         }
 
         /// <summary>A listed column the table lacks, read through one of the row's fk_X codes from the table
@@ -831,6 +859,8 @@ namespace SqlServerStandIn
         /// <summary>Runs a SQL text batch on the store after trivial rewrites; SQLite's refusal becomes a SQL Server error.</summary>
         public Outcome RunSql(SqliteConnection db, string sql, List<Param> ps)
         {
+            if (Statement(db, sql) is Outcome answered) return answered; // statements.txt
+            ps = Variables(ref sql, ps);
             string text = Rewrite(sql);
             var outcome = new Outcome();
             if (text.Trim().Trim(';').Trim().Length == 0) { outcome.Affected = -1; return outcome; }
@@ -893,6 +923,9 @@ namespace SqlServerStandIn
             s = Regex.Replace(s, @"\bisnull\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bas\s+(date|datetime|smalldatetime|datetime2)\s*\)", "AS TEXT)", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bset\s+nocount\s+(on|off)\s*;?", "", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"\bsys\s*\.\s*(\w+)", "sys_$1", RegexOptions.IgnoreCase); // system views: system.sql's sys_X tables
+            // text joined with + beside a quoted literal ('a' + x): SQLite joins text with ||
+            s = Regex.Replace(s, @"'(?:[^']|'')*'(\s*\+)?|\+(?=\s*')", m => m.Value == "+" ? "||" : m.Groups[1].Success ? m.Value.Substring(0, m.Value.Length - 1) + "||" : m.Value);
             s = Regex.Replace(s, @"\balter\s+index\s+\w+\s+on\s+[\w\[\]\.]+\s+(reorganize|rebuild)\b(\s*with\s*\([^)]*\))?\s*;?", "", RegexOptions.IgnoreCase); // index upkeep: nothing to do here
             return s;
         }

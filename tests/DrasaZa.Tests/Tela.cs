@@ -62,9 +62,18 @@ namespace DrasaZa.Tests
             Mensagens.Clear();
             Abertas.Clear();
             var antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Vigiar(antes, acao);
+            foreach (Form f in Application.OpenForms.Cast<Form>())
+                if (!antes.Contains(f)) Abertas.Add(f);
+            return this;
+        }
+
+        // Runs an action while a timer answers the message boxes it shows and closes the modal dialogs it opens, after
+        // AoAbrirDialogo ran on them (watched the same way: a timer does not tick again while its handler runs).
+        void Vigiar(HashSet<Form> antes, Action acao)
+        {
             var relogio = new System.Windows.Forms.Timer { Interval = 50 };
-            EventHandler olhar = null;
-            olhar = (s, e) =>
+            relogio.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -74,30 +83,21 @@ namespace DrasaZa.Tests
                     {
                         Mensagens.Add((string)f.GetType().GetField("msgbox_text", Todos).GetValue(f));
                         f.DialogResult = Respostas.Count > 0 ? Respostas.Dequeue() : DialogResult.OK;
-                        if (f.DialogResult == DialogResult.OK && f.AcceptButton == null && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
+                        if (f.DialogResult == DialogResult.OK && f.Controls.OfType<Button>().All(b => b.Text != "OK"))
                             f.DialogResult = DialogResult.Yes;
                     }
                     else
                     {
                         Abertas.Add(f);
-                        // what the dialog itself opens meanwhile (its message boxes) is answered by a timer of its own
-                        var interno = new System.Windows.Forms.Timer { Interval = 50 };
-                        interno.Tick += olhar;
-                        interno.Start();
-                        try { AoAbrirDialogo?.Invoke(f); }
-                        finally { interno.Stop(); interno.Dispose(); }
+                        if (AoAbrirDialogo != null) Vigiar(antes, () => AoAbrirDialogo(f));
                         if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
                     }
                     f.Close();
                 }
             };
-            relogio.Tick += olhar;
             relogio.Start();
             try { acao(); Application.DoEvents(); }
             finally { relogio.Stop(); relogio.Dispose(); }
-            foreach (Form f in Application.OpenForms.Cast<Form>())
-                if (!antes.Contains(f)) Abertas.Add(f);
-            return this;
         }
 
         /// <summary>Presses a button (or menu item) of the screen.</summary>
@@ -161,6 +161,14 @@ namespace DrasaZa.Tests
             foreach (ReportDataSource ds in viewer.LocalReport.DataSources)
                 dados[ds.Name ?? ""] = Tabela(ds.Value);
             return dados;
+        }
+
+        /// <summary>The parameters of the report a window shows (its ReportViewer), by name (values joined with ", ").</summary>
+        public static Dictionary<string, string> Parametros(Form janela)
+        {
+            var report = Todas(janela).OfType<ReportViewer>().First().LocalReport;
+            var lista = (IEnumerable<ReportParameter>)typeof(LocalReport).GetProperty("ParameterList", Todos).GetValue(report);
+            return lista.ToDictionary(p => p.Name, p => string.Join(", ", p.Values.Cast<string>()));
         }
 
         /// <summary>The report window the last action opened.</summary>
