@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DrasaZa.business;
 using DrasaZa.controller;
 using Xunit;
+using DC = DrasaZa.Tests.Dados;
 
 namespace DrasaZa.Tests
 {
@@ -22,21 +23,21 @@ namespace DrasaZa.Tests
         [Fact]
         public void PedidoComprasReportListsTheOrdersWithTheirSupplier()
         {
-            int p1 = Dados.ProdutoCompras("MARTELO RPC"), p2 = Dados.ProdutoCompras("ALICATE RPC");
-            int fa = Dados.FornecedorCompras("FERRAMENTAS RPC"), fb = Dados.FornecedorCompras("OUTRO RPC");
-            int pa = Dados.PedidoCompras(fa, (p1, 2, 30), (p2, 1, 25)), pb = Dados.PedidoCompras(fb, (p1, 5, 28));
+            int p1 = DC.ProdutoCompras("MARTELO RPC"), p2 = DC.ProdutoCompras("ALICATE RPC");
+            int fa = DC.FornecedorCompras("FERRAMENTAS RPC"), fb = DC.FornecedorCompras("OUTRO RPC");
+            int pa = DC.PedidoCompras(fa, (p1, 2, 30), (p2, 1, 25)), pb = DC.PedidoCompras(fb, (p1, 5, 28));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelPedidoCompras>(1, "admin"))
             {
-                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, fa);
+                tela.AoAbrirDialogo = f => DC.EscolherFornecedorCompras(f, fa);
                 tela.Clicar("btnPesqForn");
                 var linha = Assert.Single(RelatorioCompras(tela, "dsRelPedidoComprasSintetico_PR_REL_PEDIDO_COMPRAS").Rows.Cast<DataRow>());
-                Assert.Equal((pa.ToString(), Dados.FornecedorDeCompras(fa).nome_fant_forn, "Aberto", 85.0, "2"),
+                Assert.Equal((pa.ToString(), DC.FornecedorDeCompras(fa).nome_fant_forn, "Aberto", 85.0, "2"),
                     (linha["cod_pedido"].ToString(), linha["nome_fant_forn"].ToString(), linha["status_desc"].ToString(), Convert.ToDouble(linha["total_pedido"]), linha["qtde_itens"].ToString()));
 
                 tela.Digitar("txtFornecedor", "");
                 tela.Digitar("txtCodPedido", pb.ToString());
                 linha = Assert.Single(RelatorioCompras(tela, "dsRelPedidoComprasSintetico_PR_REL_PEDIDO_COMPRAS").Rows.Cast<DataRow>());
-                Assert.Equal(Dados.FornecedorDeCompras(fb).nome_fant_forn, linha["nome_fant_forn"].ToString());
+                Assert.Equal(DC.FornecedorDeCompras(fb).nome_fant_forn, linha["nome_fant_forn"].ToString());
 
                 tela.Escolher("cboStatus", "Cancelado");
                 Assert.Empty(RelatorioCompras(tela, "dsRelPedidoComprasSintetico_PR_REL_PEDIDO_COMPRAS").Rows);
@@ -46,8 +47,8 @@ namespace DrasaZa.Tests
         [Fact]
         public void CotacaoComprasReportListsEachSuppliersPrices()
         {
-            int p1 = Dados.ProdutoCompras("CIMENTO RCO"), p2 = Dados.ProdutoCompras("AREIA RCO");
-            int fa = Dados.FornecedorCompras("OBRA RCO"), fb = Dados.FornecedorCompras("CONSTRUCAO RCO");
+            int p1 = DC.ProdutoCompras("CIMENTO RCO"), p2 = DC.ProdutoCompras("AREIA RCO");
+            int fa = DC.FornecedorCompras("OBRA RCO"), fb = DC.FornecedorCompras("CONSTRUCAO RCO");
             string cod = CotacaoItensComprasFacade.Instance.SalvarCotacaoItensCompras(new CotacaoItensCompras
             {
                 fk_cod_emp = 1, criado_por = "admin", alterado_por = "admin", observacao = "",
@@ -61,9 +62,9 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtCodCotacao", cod);
                 var linhas = RelatorioCompras(tela, "dsRelCotacaoCompras_PR_COTACAO_ITEN_FORNECEDOR_COMPRAS_LISTA").Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { 32.0, 30.5, 90, 95 }, linhas.Select(r => Convert.ToDouble(r["vlr_unit"])));
-                Assert.Equal(Dados.FornecedorDeCompras(fb).nome_fant_forn, linhas[1]["nome_fant_forn"].ToString());
+                Assert.Equal(DC.FornecedorDeCompras(fb).nome_fant_forn, linhas[1]["nome_fant_forn"].ToString());
 
-                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, fb);
+                tela.AoAbrirDialogo = f => DC.EscolherFornecedorCompras(f, fb);
                 tela.Clicar("btnPesqForn");
                 linhas = RelatorioCompras(tela, "dsRelCotacaoCompras_PR_COTACAO_ITEN_FORNECEDOR_COMPRAS_LISTA").Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { 30.5, 95 }, linhas.Select(r => Convert.ToDouble(r["vlr_unit"])));
@@ -74,9 +75,9 @@ namespace DrasaZa.Tests
         [Fact]
         public void CustoProdutoReportListsTheCostOfTheProductAsked()
         {
-            int p1 = Dados.ProdutoCompras("LAMPADA RCU", 15), p2 = Dados.ProdutoCompras("REATOR RCU", 40);
-            int forn = Dados.FornecedorCompras("LUZ RCU");
-            Dados.RecebimentoCompras(forn, (p1, 10, 6, 5), (p2, 2, 25, 0));
+            int p1 = DC.ProdutoCompras("LAMPADA RCU", 15), p2 = DC.ProdutoCompras("REATOR RCU", 40);
+            int forn = DC.FornecedorCompras("LUZ RCU");
+            DC.RecebimentoCompras(forn, (p1, 10, 6, 5), (p2, 2, 25, 0));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelCustoProduto>(1))
             {
                 var linhas = RelatorioCompras(tela, "dsRelCustoProduto_PR_REL_CUSTO_PRODUTO").Rows.Cast<DataRow>()
@@ -84,10 +85,10 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 6.5, 25 }, linhas.Select(r => Convert.ToDouble(r["vlr_compra"])));
                 Assert.Equal(new[] { 15.0, 40 }, linhas.Select(r => Convert.ToDouble(r["vlr_venda"])));
 
-                tela.AoAbrirDialogo = f => Dados.EscolherProdutoNaBuscaCompras(f, p2);
+                tela.AoAbrirDialogo = f => DC.EscolherProdutoNaBuscaCompras(f, p2);
                 tela.Clicar("btnPesqProd");
                 var linha = Assert.Single(RelatorioCompras(tela, "dsRelCustoProduto_PR_REL_CUSTO_PRODUTO").Rows.Cast<DataRow>());
-                Assert.Equal((p2.ToString(), 25.0, Dados.FornecedorDeCompras(forn).nome_fant_forn),
+                Assert.Equal((p2.ToString(), 25.0, DC.FornecedorDeCompras(forn).nome_fant_forn),
                     (linha["fk_seq_cod_produto"].ToString(), Convert.ToDouble(linha["vlr_compra"]), linha["nome_fant_forn"].ToString()));
             }
         }
