@@ -134,6 +134,9 @@ namespace VendaBalcao
                 frmPedidoComprasNewSugestaoCompra frmSugCompra =
                     new frmPedidoComprasNewSugestaoCompra((int)_CodEmp, (int)_CodForn,
                 RelacaoProdutosInclusosNoGrid(), _UsuarioMaster.ToUpper().Equals("S"));
+                // With nothing to suggest the suggestion closed (disposed) itself in its constructor: showing it
+                // then left this window disabled under Mono.
+                if (frmSugCompra.IsDisposed) return;
                 frmSugCompra.ShowDialog();
 
                 // The grid is rebuilt and recalculated only when products were picked.

@@ -1110,6 +1110,8 @@ namespace VendaBalcao
             this.btnCarregar.Click += this.btnCarregar_Click;
             this.btnCadastrarPV.Click += this.btnCadastrarNf_Click;
             this.btnIncluir.Click += this.btnCadastrarNf_Click;
+            this.btnEnviarEmail.Click += this.button1_Click;
+            this.btnSugestaoCompras.Click += this.button1_Click_1;
             this.btnIncluirCliente.Click += this.btnIncluirCliente_Click;
             this.btnIncluirCondPagto.Click += this.btnIncluirCondPagto_Click;
             this.txtCFOP.TextChanged += this.txtCFOP_TextChanged;

@@ -292,6 +292,53 @@ namespace DrasaZa.Tests
                 var linhas = relatorio["dsRelPedidoCompras_PR_PEDIDO_ITENS_COMPRAS_LISTA"].Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { "BROCA PED", "SERRA PED" }, linhas.Select(r => r["nome_produto"].ToString().Substring(0, 9)));
                 Assert.All(linhas, r => Assert.Equal(Dados.FornecedorDeCompras(forn).nome_fant_forn, r["nome_fant_forn"].ToString()));
+
+                string para = null, mensagem = null;
+                tela.AoAbrirDialogo = f => { para = f.Controls.Find("txtPara", true)[0].Text; mensagem = f.Controls.Find("txtMensagem", true)[0].Text; };
+                tela.Clicar("btnEnviarEmail");
+                Assert.Equal(Dados.FornecedorDeCompras(forn).email, para);
+                Assert.All(new[] { p1, p2 }, p => Assert.Contains(Dados.ProdutoDeCompras(p).cod_produto, mensagem));
+                Assert.Contains("Total dos itens: 117,50", mensagem);
+            }
+        }
+
+        [Fact]
+        public void PedidoSuggestionBringsTheSuppliersProductsMissingInStockAtItsLastPrice()
+        {
+            int falta = Dados.ProdutoCompras("LIXA SUG", 10, 10), sobra = Dados.ProdutoCompras("TRENA SUG", 10, 1);
+            int forn = Dados.FornecedorCompras("ABRASIVOS SUG"), outro = Dados.FornecedorCompras("SEM COMPRAS SUG");
+            Dados.RecebimentoCompras(forn, (falta, 3, 2.5, 0), (sobra, 4, 9, 0));
+            Dados.MovimentoEstoque(Dados.ProdutoDeCompras(falta), "E", 3);
+            Dados.MovimentoEstoque(Dados.ProdutoDeCompras(sobra), "E", 4);
+            Dados.UnidadeCompras();
+            using (var tela = AbrirPedido())
+            {
+                tela.Clicar("btnIncluir");
+                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, outro);
+                tela.Clicar("btnPesqCli");
+                tela.AoAbrirDialogo = null;
+                tela.Clicar("btnSugestaoCompras");
+                Assert.Equal(new[] { "Não existem produtos com quantidades a sugerir compra para este fornecedor!" }, tela.Mensagens);
+
+                tela.Digitar("txtNomeFantasiaForn", "");
+                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, forn);
+                tela.Clicar("btnPesqCli");
+                List<DataRow> sugestao = null;
+                tela.AoAbrirDialogo = f =>
+                {
+                    var grade = (DataGridView)f.Controls.Find("dtgProdutos", true)[0];
+                    sugestao = Linhas(grade);
+                    grade.Rows.Cast<DataGridViewRow>().First(r => r.Cells["seq_cod_produto"].Value.ToString() == falta.ToString()).Cells[0].Value = true;
+                    f.GetType().GetMethod("btnSelecionar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                };
+                tela.Clicar("btnSugestaoCompras");
+                Assert.Equal(new[] { falta.ToString(), sobra.ToString() }, sugestao.Select(r => r["fk_seq_cod_produto"].ToString()));
+                Assert.Equal(new[] { 7.0, 0.0 }, sugestao.Select(r => double.Parse(r["qtde_comprar"].ToString())));
+                Assert.Equal(new[] { 2.5, 9.0 }, sugestao.Select(r => double.Parse(r["unitario"].ToString())));
+                var itens = Linhas(tela.Campo<DataGridView>("dtgItens"));
+                Assert.Equal(falta.ToString(), Assert.Single(itens)["fk_seq_cod_produto"].ToString());
+                Assert.Equal(7.0, double.Parse(itens[0]["qtde"].ToString()));
+                Assert.Equal(2.5, double.Parse(itens[0]["unitario"].ToString()));
             }
         }
 

@@ -17,14 +17,14 @@ namespace DrasaZa.Tests
         public static string UnicoCompras() => "CMP" + (DateTime.Now.Ticks / 10000 % 100000000).ToString() + (++_compras).ToString("00");
 
         /// <summary>A product saved as the product screen saves one; its seq_cod_produto.</summary>
-        public static int ProdutoCompras(string nome, double precoVenda = 10)
+        public static int ProdutoCompras(string nome, double precoVenda = 10, double? minimo = null)
         {
             string cod = UnicoCompras();
             string seq = ProdutoFacade.Instance.SalvarProduto(new Produto
             {
                 cod_produto = cod, nome_grupo = nome + " " + cod, fk_cod_emp = 1, fk_cod_unidade = "UN", tipo_produto = "P",
                 preco_venda = precoVenda, flag_inclusao = "S", criado_por = "admin", alterado_por = "admin", ncm = "12345678",
-                cod_barras = "0" + cod.Substring(3), desativado = "N",
+                cod_barras = "0" + cod.Substring(3), desativado = "N", est_minimo = minimo,
             });
             return int.Parse(seq);
         }
