@@ -31,8 +31,8 @@ SELECT IFNULL((SELECT MAX(cod_pedido) FROM PEDIDO_COMPRAS), 0) + 1 AS cod_pedido
 INSERT INTO PEDIDO_COMPRAS (fk_cod_emp, cod_pedido, fk_cod_forn, contato, email, seq_cod_pgto, observacao, criado_por, alterado_por,
        calcula_imposto, total_prod, total_icms, total_ipi, status, vlr_frete, vlr_seguro, vlr_outras_despesas, total_pedido, dt_criacao, origem_cotacao)
 SELECT @fk_cod_emp, g.cod_pedido, @fk_cod_forn, fo.contato, fo.email, fo.fk_cod_pgto, 'Cotação ' || group_concat(DISTINCT g.cod_cotacao),
-       @criado_por, @criado_por, 'N', ROUND(SUM(g.qtde * g.vlr_unit), 2), ROUND(SUM(g.qtde * g.vlr_unit * g.icms / 100), 2),
-       ROUND(SUM(g.qtde * g.vlr_unit * g.ipi / 100), 2), '0', 0, 0, 0, ROUND(SUM(g.qtde * g.vlr_unit * (1 + g.ipi / 100)), 2),
+       @criado_por, @criado_por, 'N', ROUND(SUM(g.qtde * g.vlr_unit), 2), ROUND(SUM(g.qtde * g.vlr_unit * g.icms / 100.0), 2),
+       ROUND(SUM(g.qtde * g.vlr_unit * g.ipi / 100.0), 2), '0', 0, 0, 0, ROUND(SUM(g.qtde * g.vlr_unit * (1 + g.ipi / 100.0)), 2),
        strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), 'S'
   FROM temp.gera_pedido g LEFT JOIN FORNECEDOR fo ON fo.cod_forn = @fk_cod_forn
  GROUP BY g.cod_pedido;
@@ -40,8 +40,8 @@ SELECT @fk_cod_emp, g.cod_pedido, @fk_cod_forn, fo.contato, fo.email, fo.fk_cod_
 INSERT INTO PEDIDO_ITENS_COMPRAS (fk_cod_emp, cod_pedido, seq_item_compras, fk_seq_cod_produto, fk_cod_unidade, qtde, fk_cod_cc, fk_cod_sub_cc,
        unitario, percent_ipi, percent_icms, status, fk_cod_cotacao, fk_cod_item_cotacao, vlr_ipi, vlr_icms, vlr_icms_st, base_icms, base_ipi, desconto, origem)
 SELECT @fk_cod_emp, g.cod_pedido, g.seq_item_compras, g.fk_seq_cod_produto, p.fk_cod_unidade, g.qtde, g.fk_cod_cc, g.fk_sub_cod_cc,
-       g.vlr_unit, g.ipi, g.icms, '0', g.cod_cotacao, g.cod_item_compras, ROUND(g.qtde * g.vlr_unit * g.ipi / 100, 2),
-       ROUND(g.qtde * g.vlr_unit * g.icms / 100, 2), 0, CASE WHEN g.icms > 0 THEN ROUND(g.qtde * g.vlr_unit, 2) ELSE 0 END,
+       g.vlr_unit, g.ipi, g.icms, '0', g.cod_cotacao, g.cod_item_compras, ROUND(g.qtde * g.vlr_unit * g.ipi / 100.0, 2),
+       ROUND(g.qtde * g.vlr_unit * g.icms / 100.0, 2), 0, CASE WHEN g.icms > 0 THEN ROUND(g.qtde * g.vlr_unit, 2) ELSE 0 END,
        CASE WHEN g.ipi > 0 THEN ROUND(g.qtde * g.vlr_unit, 2) ELSE 0 END, 0, IFNULL(p.origem_merc, '0')
   FROM temp.gera_pedido g LEFT JOIN PRODUTO p ON p.seq_cod_produto = g.fk_seq_cod_produto;
 

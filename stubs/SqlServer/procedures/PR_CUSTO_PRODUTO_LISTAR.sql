@@ -14,7 +14,7 @@ WITH recebido AS (
     SELECT i.fk_seq_cod_produto, IFNULL(r.dt_entrada, r.emissao_nf) AS dia, r.id, i.item,
            i.unitario + (IFNULL(i.vlr_ipi, 0) + IFNULL(i.vlr_icms_st, 0) + IFNULL(i.vlr_seguro_item, 0) + IFNULL(i.outras_desp_item, 0)
                          + CASE WHEN TRIM(IFNULL(r.resp_frete, '')) = '0' OR r.despesa_compor_bc = 'S' THEN IFNULL(i.vlr_frete_item, 0) ELSE 0 END)
-                        / NULLIF(i.qtde, 0) AS custo
+                        / NULLIF(CAST(i.qtde AS REAL), 0) AS custo
       FROM RECEBTO_MERC_ITENS i JOIN RECEBTO_MERC r ON r.id = i.fk_id_receb
      WHERE r.fk_cod_emp = @fk_cod_emp AND TRIM(IFNULL(r.status, '')) NOT IN ('3', 'C') AND i.fk_seq_cod_produto IS NOT NULL
        AND (IFNULL(@fk_cod_forn, 0) = 0 OR r.fk_cod_forn = @fk_cod_forn)

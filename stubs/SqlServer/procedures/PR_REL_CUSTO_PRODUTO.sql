@@ -13,7 +13,7 @@ WITH recebido AS (
     SELECT i.fk_seq_cod_produto, IFNULL(r.dt_entrada, r.emissao_nf) AS dia, r.id, i.item, r.fk_cod_forn, i.qtde,
            i.unitario + (IFNULL(i.vlr_ipi, 0) + IFNULL(i.vlr_icms_st, 0) + IFNULL(i.vlr_seguro_item, 0) + IFNULL(i.outras_desp_item, 0)
                          + CASE WHEN TRIM(IFNULL(r.resp_frete, '')) = '0' OR r.despesa_compor_bc = 'S' THEN IFNULL(i.vlr_frete_item, 0) ELSE 0 END)
-                        / NULLIF(i.qtde, 0) AS custo
+                        / NULLIF(CAST(i.qtde AS REAL), 0) AS custo
       FROM RECEBTO_MERC_ITENS i JOIN RECEBTO_MERC r ON r.id = i.fk_id_receb
      WHERE r.fk_cod_emp = CAST(@fk_cod_emp AS INTEGER) AND TRIM(IFNULL(r.status, '')) NOT IN ('3', 'C') AND i.fk_seq_cod_produto IS NOT NULL),
 ultimo_recebido AS (SELECT * FROM recebido x WHERE NOT EXISTS (SELECT 1 FROM recebido y WHERE y.fk_seq_cod_produto = x.fk_seq_cod_produto
@@ -28,7 +28,7 @@ SELECT p.seq_cod_produto AS fk_seq_cod_produto, p.cod_produto, p.nome_grupo AS n
        uv.dia AS dt_ultima_compra, uv.fk_cod_forn, f.nome_fant_forn, ROUND(uv.custo, 4) AS vlr_ultima_compra,
        (SELECT SUM(r.qtde) FROM recebido r WHERE r.fk_seq_cod_produto = p.seq_cod_produto) AS qtde_recebida,
        p.preco_venda AS vlr_venda, p.preco_menor_venda,
-       CASE WHEN IFNULL(ur.vlr_compra, uv.custo) > 0 THEN ROUND((p.preco_venda / IFNULL(ur.vlr_compra, uv.custo) - 1) * 100, 2) END AS perc_margem
+       CASE WHEN IFNULL(ur.vlr_compra, uv.custo) > 0 THEN ROUND((CAST(p.preco_venda AS REAL) / IFNULL(ur.vlr_compra, uv.custo) - 1) * 100, 2) END AS perc_margem
   FROM produtos x
   JOIN PRODUTO p ON p.seq_cod_produto = x.fk_seq_cod_produto
   LEFT JOIN GRUPO_PRODUTO g ON g.cod_grupo = p.fk_cod_grupo
