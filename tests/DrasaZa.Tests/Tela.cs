@@ -55,6 +55,10 @@ namespace DrasaZa.Tests
             return tela;
         }
 
+        /// <summary>Drives a dialog the last action opened (from AoAbrirDialogo): the message boxes and dialogs of its own
+        /// actions are answered and kept as a screen's are (its own watch, for the nested modal loops).</summary>
+        public static Tela De(Form dialogo) => new Tela(dialogo);
+
         /// <summary>Runs an action of the screen; the message boxes it shows are answered and kept (Mensagens), the
         /// forms it opens are kept (Abertas).</summary>
         public Tela Executar(Action acao)
