@@ -343,6 +343,44 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoEffectedItemsClosedByHandCloseTheOrder()
+        {
+            int p1 = Dados.ProdutoCompras("COLA BXA"), p2 = Dados.ProdutoCompras("FITA BXA");
+            int forn = Dados.FornecedorCompras("ADESIVOS BXA");
+            string cond = Dados.CondicaoPagamentoCompras("30 DIAS BXA");
+            Dados.UnidadeCompras();
+            string cod = Dados.PedidoCompras(forn, (p1, 6, 4), (p2, 3, 2)).ToString();
+            using (var tela = AbrirPedido())
+            {
+                tela.AoAbrirDialogo = f => Dados.EscolherNaListaCompras(f, "dtgPedidos", "cod_pedido", cod, "dtgCotacao_CellContentClick", 6);
+                tela.Clicar("btnPesquisarPedido");
+                tela.AoAbrirDialogo = null;
+                var fechar = new System.Windows.Forms.DataGridViewCellEventArgs(2, 0);
+                tela.Chamar("dtgItens_CellClick", tela.Campo<DataGridView>("dtgItens"), fechar);
+                Assert.Equal(new[] { "Para Baixa do item é necessário que o pedido de compras esteja Efetivado!" }, tela.Mensagens);
+
+                var combo = tela.Campo<ComboBox>("cboCondPagto");
+                tela.Executar(() => combo.SelectedValue = cond);
+                tela.Clicar("btnEfetivarPedido");
+                Assert.Equal("Pedido de Compras efetivado com sucesso!", tela.Mensagens.Last());
+                Assert.Equal("2 - EFETIVADO", tela.Campo<Label>("lblStatus").Text);
+                tela.Chamar("dtgItens_CellClick", tela.Campo<DataGridView>("dtgItens"), fechar);
+                Assert.Contains("Baixa realizada com sucesso", tela.Mensagens);
+                Assert.Equal(new[] { "2", "1" }, Linhas(tela.Campo<DataGridView>("dtgItens")).Select(r => r["status"].ToString().Trim()));
+                Assert.Equal("5 - RECEBIMENTO PARCIAL", tela.Campo<Label>("lblStatus").Text);
+
+                tela.Chamar("dtgItens_CellClick", tela.Campo<DataGridView>("dtgItens"), new System.Windows.Forms.DataGridViewCellEventArgs(2, 1));
+                Assert.Contains("Baixa realizada com sucesso", tela.Mensagens);
+                Assert.Equal("3 - ENCERRADO", tela.Campo<Label>("lblStatus").Text);
+            }
+            var pedido = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, cod_pedido = int.Parse(cod) }));
+            Assert.Equal("2", pedido.status.ToString().Trim());
+            var itens = PedidoItensComprasFacade.Instance.ListPedidoItensCompras(new PedidoItensCompras { fk_cod_emp = 1, cod_pedido = int.Parse(cod) });
+            Assert.Equal(2, itens.Count);
+            Assert.All(itens, i => Assert.Equal("admin", i.baixado_por));
+        }
+
+        [Fact]
         public void ProformaSavedReloadsWithItsItemsAndPrints()
         {
             int p1 = Dados.ProdutoCompras("VALVULA PRO"), p2 = Dados.ProdutoCompras("BOMBA PRO");
