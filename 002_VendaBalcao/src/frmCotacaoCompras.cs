@@ -33,6 +33,7 @@ namespace VendaBalcao
         {
             this.LimparTela();
             Utilitario.Instance.DesabilitarOrdenacaoDataGrid(dtgCotacaoItens);
+            Utilitario.Instance.ManterValoresCheckBox(dtgCotacaoItens);
             _TipoPermissao = Utilitario.Instance.PermissaoAcessoGetTipoPermissao(_CodEmp, _Login, this.Name);
             // Supplier labels and delete buttons are child controls laid over the header and do
             // not follow the columns. They are repositioned on every invalidate, paint and scroll.
@@ -993,6 +994,11 @@ namespace VendaBalcao
             {
                 //exclui do array de fornecedores
                 _cod_forn.RemoveAt(pIndexForn);
+
+                // A current cell in a supplier column leaves it before the columns go: the grid would keep
+                // its old column index and fail on it at its next cell leave (reloading or closing the screen).
+                if (dtgCotacaoItens.CurrentCell != null && dtgCotacaoItens.CurrentCell.ColumnIndex >= 15)
+                    dtgCotacaoItens.CurrentCell = null;
 
                 //exclui a coluna do produto
                 DataGridViewColumn coluna = dtgCotacaoItens.Columns["vlr_unit" + pIndexForn.ToString()];
