@@ -1260,6 +1260,70 @@ namespace VendaBalcao
         }
 
         /// <summary>
+        /// The product search button: the shared product picker, searched by the code and name typed, as the
+        /// pre-quote screen's button opens it; the product picked fills the item fields as its code typed does.
+        /// </summary>
+        private void btnPesqProduto_Click(object sender, EventArgs e)
+        {
+            frmConsultaProdutoNome frm = new frmConsultaProdutoNome(txtCodProduto.Text.Trim(), txtProduto.Text.Trim(), _CodEmp, _UsuarioMaster == "S");
+            frm.ShowDialog();
+            // A null bar code means no product was picked.
+            if (frm._ret_cod_barras != null)
+            {
+                txtCodProduto.Text = frm._ret_codigo;
+                CarregarProdutoItem();
+                txtUnitario.Focus();
+            }
+        }
+
+        /// <summary>
+        /// The "+" buttons beside the customer, product, payment term and carrier open their registration screens,
+        /// as on the pre-quote and service order screens; a new payment term is then listed in its combo.
+        /// </summary>
+        private void btnIncluirCliente_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // No customer with the typed name and tax id: the registration opens filled with them.
+                if (ClienteFacade.Instance.ListCliente(new Cliente() { cpf_cnpj_clie = txtCnpjCpf.Text, nome_fant_clie = txtCliente.Text }).Count == 0)
+                    new frmCliente(_CodEmp, txtCliente.Text, _CasasDecimais, txtCnpjCpf.Text, _CodUsuario, _fk_cod_clie).ShowDialog();
+                else
+                    new frmCliente(_CodEmp, _CodUsuario, _CasasDecimais).ShowDialog();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Erro ao acessar cadastro de clientes!", "Erro");
+            }
+        }
+
+        private void btnIncluirProduto_Click(object sender, EventArgs e)
+        {
+            FrmProduto frmProd = new FrmProduto(_CodEmp, _comissao_gerente, _CodUsuario, _CasasDecimais);
+            frmProd.ShowDialog();
+            frmProd.Dispose();
+        }
+
+        private void btnIncluirCondPagto_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new frmCondicaoPagamento(_CodEmp, _CodUsuario).ShowDialog();
+                CarregarComboPagamento();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Erro ao acessar cadastro de condição de pagamento!", "Erro");
+            }
+        }
+
+        private void btnIncluirTransportadora_Click(object sender, EventArgs e)
+        {
+            frmTransportadora frmTransp = new frmTransportadora(_CodUsuario, _CodEmp);
+            frmTransp.ShowDialog();
+            frmTransp.Dispose();
+        }
+
+        /// <summary>
         /// Fills the item fields with the product whose code is in txtCodProduto: name, price, bar
         /// code and its tax situations and rates, then the rates of its NCM for the chosen CFOP.
         /// </summary>

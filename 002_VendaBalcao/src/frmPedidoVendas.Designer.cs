@@ -1797,6 +1797,13 @@ namespace VendaBalcao
             this.txtCodProduto.KeyDown += this.txtCodProduto_KeyDown;
             this.txtCodProduto.Leave += this.txtCodProduto_Leave;
             this.btnAdicionar.Click += this.btnAdicionar_Click;
+            this.btnAdicionarTabTributo.Click += this.btnAdicionar_Click;
+            this.btnPesqProduto.Click += this.btnPesqProduto_Click;
+            this.btnCadastrarPV.Click += this.btnIncluir_Click;
+            this.btnIncluirCliente.Click += this.btnIncluirCliente_Click;
+            this.btnIncluirProduto.Click += this.btnIncluirProduto_Click;
+            this.btnIncluirCondPagto.Click += this.btnIncluirCondPagto_Click;
+            this.btnIncluirTransportadora.Click += this.btnIncluirTransportadora_Click;
             this.btnPesquisarPedido.Click += this.btnPesquisarPedido_Click;
             this.chkCalcularImpostos.CheckedChanged += this.chkCalcularImpostos_CheckedChanged;
             this.btnGerarNF.Click += this.btnGerarNF_Click;
