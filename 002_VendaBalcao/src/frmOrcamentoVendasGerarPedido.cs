@@ -1126,6 +1126,7 @@ namespace VendaBalcao
             this.btnClieConsulta.BackgroundImage = ResourceImages.Ico_Pesquisar;
             this.btnClieConsulta.Location = new System.Drawing.Point(666, 101);
             this.btnClieConsulta.Name = "btnClieConsulta";
+            this.btnClieConsulta.Text = "...";
             this.btnClieConsulta.Size = new System.Drawing.Size(26, 26);
             this.btnClieConsulta.TabIndex = 1033;
             this.btnClieConsulta.UseVisualStyleBackColor = true;
@@ -1156,6 +1157,7 @@ namespace VendaBalcao
             this.btnProdutoConsulta.BackgroundImage = ResourceImages.Ico_Pesquisar;
             this.btnProdutoConsulta.Location = new System.Drawing.Point(305, 101);
             this.btnProdutoConsulta.Name = "btnProdutoConsulta";
+            this.btnProdutoConsulta.Text = "...";
             this.btnProdutoConsulta.Size = new System.Drawing.Size(26, 26);
             this.btnProdutoConsulta.TabIndex = 1030;
             this.btnProdutoConsulta.UseVisualStyleBackColor = true;
@@ -1285,7 +1287,7 @@ namespace VendaBalcao
             // 
             this.tipo_comissao.DataPropertyName = "tipo_comissao";
             this.tipo_comissao.Frozen = true;
-            this.tipo_comissao.HeaderText = "tipo_comissao";
+            this.tipo_comissao.HeaderText = "Tipo de comissão";
             this.tipo_comissao.Name = "tipo_comissao";
             // 
             // nome_produto
@@ -1462,6 +1464,7 @@ namespace VendaBalcao
             this.btnSair.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSair.Location = new System.Drawing.Point(985, 6);
             this.btnSair.Name = "btnSair";
+            this.btnSair.Text = "Sair";
             this.btnSair.Size = new System.Drawing.Size(100, 28);
             this.btnSair.TabIndex = 1026;
             this.btnSair.UseVisualStyleBackColor = false;
@@ -1474,6 +1477,7 @@ namespace VendaBalcao
             this.btnPesquisar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPesquisar.Location = new System.Drawing.Point(730, 100);
             this.btnPesquisar.Name = "btnPesquisar";
+            this.btnPesquisar.Text = "Pesquisar";
             this.btnPesquisar.Size = new System.Drawing.Size(100, 28);
             this.btnPesquisar.TabIndex = 1020;
             this.btnPesquisar.UseVisualStyleBackColor = false;
@@ -1561,7 +1565,7 @@ namespace VendaBalcao
             this.lblAviso.Name = "lblAviso";
             this.lblAviso.Size = new System.Drawing.Size(56, 15);
             this.lblAviso.TabIndex = 33;
-            this.lblAviso.Text = "lblAviso";
+            this.lblAviso.Text = "";
             // 
             // picStatus
             // 

@@ -244,6 +244,7 @@ namespace VendaBalcao
             this.btnPesquisar.BackgroundImage = ResourceImages.Btn_Pesquisar1;
             this.btnPesquisar.Location = new System.Drawing.Point(973, 36);
             this.btnPesquisar.Name = "btnPesquisar";
+            this.btnPesquisar.Text = "Pesquisar";
             this.btnPesquisar.Size = new System.Drawing.Size(90, 28);
             this.btnPesquisar.TabIndex = 548;
             this.btnPesquisar.UseVisualStyleBackColor = true;
@@ -320,6 +321,7 @@ namespace VendaBalcao
             this.btnPesqCli.BackgroundImage = ResourceImages.Ico_Pesquisar;
             this.btnPesqCli.Location = new System.Drawing.Point(706, 29);
             this.btnPesqCli.Name = "btnPesqCli";
+            this.btnPesqCli.Text = "...";
             this.btnPesqCli.Size = new System.Drawing.Size(28, 23);
             this.btnPesqCli.TabIndex = 1025;
             this.btnPesqCli.UseVisualStyleBackColor = true;

@@ -2876,6 +2876,7 @@ namespace VendaBalcao
             this.btnIncluirCliente.BackgroundImage = global::VendaBalcao.ResourceImages.Ico_Incluir;
             this.btnIncluirCliente.Location = new System.Drawing.Point(344, 20);
             this.btnIncluirCliente.Name = "btnIncluirCliente";
+            this.btnIncluirCliente.Text = "+";
             this.btnIncluirCliente.Size = new System.Drawing.Size(27, 22);
             this.btnIncluirCliente.TabIndex = 110;
             this.btnIncluirCliente.UseVisualStyleBackColor = true;
@@ -2886,6 +2887,7 @@ namespace VendaBalcao
             this.btnPesqCli.BackgroundImage = global::VendaBalcao.ResourceImages.Ico_Pesquisar;
             this.btnPesqCli.Location = new System.Drawing.Point(318, 20);
             this.btnPesqCli.Name = "btnPesqCli";
+            this.btnPesqCli.Text = "...";
             this.btnPesqCli.Size = new System.Drawing.Size(27, 22);
             this.btnPesqCli.TabIndex = 100;
             this.btnPesqCli.UseVisualStyleBackColor = true;
@@ -2919,6 +2921,7 @@ namespace VendaBalcao
             this.btnPesqListaPreco.BackgroundImage = global::VendaBalcao.ResourceImages.Ico_Pesquisar;
             this.btnPesqListaPreco.Location = new System.Drawing.Point(570, 22);
             this.btnPesqListaPreco.Name = "btnPesqListaPreco";
+            this.btnPesqListaPreco.Text = "...";
             this.btnPesqListaPreco.Size = new System.Drawing.Size(27, 22);
             this.btnPesqListaPreco.TabIndex = 485;
             this.btnPesqListaPreco.UseVisualStyleBackColor = true;
@@ -2930,6 +2933,7 @@ namespace VendaBalcao
             this.btnAdicionar.BackgroundImage = global::VendaBalcao.ResourceImages.Btn_Novo_Item;
             this.btnAdicionar.Location = new System.Drawing.Point(729, 18);
             this.btnAdicionar.Name = "btnAdicionar";
+            this.btnAdicionar.Text = "Adicionar";
             this.btnAdicionar.Size = new System.Drawing.Size(102, 28);
             this.btnAdicionar.TabIndex = 480;
             this.btnAdicionar.UseVisualStyleBackColor = true;
@@ -3005,6 +3009,7 @@ namespace VendaBalcao
             this.btnPesqProduto.BackgroundImage = global::VendaBalcao.ResourceImages.Ico_Pesquisar;
             this.btnPesqProduto.Location = new System.Drawing.Point(455, 22);
             this.btnPesqProduto.Name = "btnPesqProduto";
+            this.btnPesqProduto.Text = "...";
             this.btnPesqProduto.Size = new System.Drawing.Size(27, 22);
             this.btnPesqProduto.TabIndex = 360;
             this.btnPesqProduto.UseVisualStyleBackColor = true;
@@ -3047,6 +3052,7 @@ namespace VendaBalcao
             this.btnIncluirProduto.BackgroundImage = global::VendaBalcao.ResourceImages.Ico_Incluir;
             this.btnIncluirProduto.Location = new System.Drawing.Point(480, 22);
             this.btnIncluirProduto.Name = "btnIncluirProduto";
+            this.btnIncluirProduto.Text = "+";
             this.btnIncluirProduto.Size = new System.Drawing.Size(27, 22);
             this.btnIncluirProduto.TabIndex = 370;
             this.btnIncluirProduto.UseVisualStyleBackColor = true;
@@ -3069,6 +3075,7 @@ namespace VendaBalcao
             this.btnSalvar.BackgroundImage = global::VendaBalcao.ResourceImages.Btn_Salvar;
             this.btnSalvar.Location = new System.Drawing.Point(763, 404);
             this.btnSalvar.Name = "btnSalvar";
+            this.btnSalvar.Text = "Salvar";
             this.btnSalvar.Size = new System.Drawing.Size(90, 30);
             this.btnSalvar.TabIndex = 920;
             this.btnSalvar.UseVisualStyleBackColor = true;
@@ -3109,6 +3116,7 @@ namespace VendaBalcao
             this.btnExcluir.BackgroundImage = global::VendaBalcao.ResourceImages.Btn_Excluir;
             this.btnExcluir.Location = new System.Drawing.Point(667, 404);
             this.btnExcluir.Name = "btnExcluir";
+            this.btnExcluir.Text = "Excluir";
             this.btnExcluir.Size = new System.Drawing.Size(90, 30);
             this.btnExcluir.TabIndex = 900;
             this.btnExcluir.UseVisualStyleBackColor = true;
@@ -3191,7 +3199,7 @@ namespace VendaBalcao
             // editar
             // 
             this.editar.DataPropertyName = "editar";
-            this.editar.HeaderText = "";
+            this.editar.HeaderText = "Editar";
             this.editar.Image = global::VendaBalcao.ResourceImages.Ico_Editar;
             this.editar.Name = "editar";
             this.editar.ReadOnly = true;
@@ -3200,7 +3208,7 @@ namespace VendaBalcao
             // excluir
             // 
             this.excluir.DataPropertyName = "excluir";
-            this.excluir.HeaderText = "";
+            this.excluir.HeaderText = "Excluir";
             this.excluir.Image = global::VendaBalcao.ResourceImages.Ico_Excluir;
             this.excluir.Name = "excluir";
             this.excluir.ReadOnly = true;
