@@ -31,6 +31,14 @@ namespace VendaBalcao
             this.btnSelecionar = new System.Windows.Forms.Button();
             this.dtgPedidos = new System.Windows.Forms.DataGridView();
             this.lblTotal = new System.Windows.Forms.Label();
+            this.cod_pedido = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dt_emissao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nome_fant_clie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.fk_cpf_cnpj_clie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.uf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.numr_ped_compra = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.total_pedido = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dtgPedidos)).BeginInit();
             this.SuspendLayout();
             // lblCodPedido
@@ -102,6 +110,42 @@ namespace VendaBalcao
             this.dtgPedidos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgPedidos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgPedidos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgPedidos_CellDoubleClick);
+            this.cod_pedido.DataPropertyName = "cod_pedido";
+            this.cod_pedido.HeaderText = "Nº Pedido";
+            this.cod_pedido.Name = "cod_pedido";
+            this.cod_pedido.Width = 70;
+            this.dt_emissao.DataPropertyName = "dt_emissao";
+            this.dt_emissao.HeaderText = "Emissão";
+            this.dt_emissao.Name = "dt_emissao";
+            this.dt_emissao.Width = 80;
+            this.dt_emissao.DefaultCellStyle.Format = "dd/MM/yyyy";
+            this.nome_fant_clie.DataPropertyName = "nome_fant_clie";
+            this.nome_fant_clie.HeaderText = "Cliente";
+            this.nome_fant_clie.Name = "nome_fant_clie";
+            this.nome_fant_clie.Width = 200;
+            this.fk_cpf_cnpj_clie.DataPropertyName = "fk_cpf_cnpj_clie";
+            this.fk_cpf_cnpj_clie.HeaderText = "CNPJ/CPF";
+            this.fk_cpf_cnpj_clie.Name = "fk_cpf_cnpj_clie";
+            this.fk_cpf_cnpj_clie.Width = 120;
+            this.uf.DataPropertyName = "uf";
+            this.uf.HeaderText = "UF";
+            this.uf.Name = "uf";
+            this.uf.Width = 35;
+            this.numr_ped_compra.DataPropertyName = "numr_ped_compra";
+            this.numr_ped_compra.HeaderText = "Nº Ped. Compra";
+            this.numr_ped_compra.Name = "numr_ped_compra";
+            this.numr_ped_compra.Width = 90;
+            this.status.DataPropertyName = "status";
+            this.status.HeaderText = "Status";
+            this.status.Name = "status";
+            this.status.Width = 50;
+            this.total_pedido.DataPropertyName = "total_pedido";
+            this.total_pedido.HeaderText = "Total (R$)";
+            this.total_pedido.Name = "total_pedido";
+            this.total_pedido.Width = 90;
+            this.total_pedido.DefaultCellStyle.Format = "N2";
+            this.dtgPedidos.AutoGenerateColumns = false;
+            this.dtgPedidos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.cod_pedido, this.dt_emissao, this.nome_fant_clie, this.fk_cpf_cnpj_clie, this.uf, this.numr_ped_compra, this.status, this.total_pedido });
             // lblTotal
             this.lblTotal.Location = new System.Drawing.Point(12, 475);
             this.lblTotal.Name = "lblTotal";
@@ -149,5 +193,13 @@ namespace VendaBalcao
         private System.Windows.Forms.Button btnSelecionar;
         private System.Windows.Forms.DataGridView dtgPedidos;
         private System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cod_pedido;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dt_emissao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nome_fant_clie;
+        private System.Windows.Forms.DataGridViewTextBoxColumn fk_cpf_cnpj_clie;
+        private System.Windows.Forms.DataGridViewTextBoxColumn uf;
+        private System.Windows.Forms.DataGridViewTextBoxColumn numr_ped_compra;
+        private System.Windows.Forms.DataGridViewTextBoxColumn status;
+        private System.Windows.Forms.DataGridViewTextBoxColumn total_pedido;
     }
 }
