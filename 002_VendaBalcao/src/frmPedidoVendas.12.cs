@@ -209,6 +209,8 @@ namespace VendaBalcao
             lblNotaFiscal.Visible = false;
             legendaOrcamentoGroupBox.Visible = true;
             btnCadastrarPV.Text = "Novo Orçamento";
+            // On a quote the cancel button turns the quote into an order (btnCancelarPedido_Click).
+            btnCancelarPedido.Text = "Gerar Pedido";
         }
 
         #endregion
@@ -594,9 +596,10 @@ namespace VendaBalcao
                 chkCalcularImpostos.Checked = pv.calcula_imposto == "S";
                 chkComporBaseImpostos.Checked = pv.despesa_compor_bc == "S";
                 lblOrigemOrcamento.Text = string.IsNullOrEmpty(pv.origem_orcamento) ? string.Empty : "Orçamento: " + pv.origem_orcamento;
-                lblNotaFiscal.Text = pv.nota_gerada == null ? string.Empty : "Nota Fiscal: " + pv.nota_gerada;
-                lblCadastradoPor.Text = "Cadastrado por: " + pv.criado_por + " " + (pv.dt_criacao == null ? string.Empty : pv.dt_criacao.ToString());
-                lblAlteradoPor.Text = "Alterado por: " + pv.alterado_por + " " + (pv.dt_alteracao == null ? string.Empty : pv.dt_alteracao.ToString());
+                // No invoice is stored as 0 and no date as DateTime.MinValue (the dates are not nullable).
+                lblNotaFiscal.Text = pv.nota_gerada == null || pv.nota_gerada == 0 ? string.Empty : "Nota Fiscal: " + pv.nota_gerada;
+                lblCadastradoPor.Text = "Cadastrado por: " + pv.criado_por + " " + (pv.dt_criacao == DateTime.MinValue ? string.Empty : pv.dt_criacao.ToString());
+                lblAlteradoPor.Text = "Alterado por: " + pv.alterado_por + " " + (pv.dt_alteracao == DateTime.MinValue ? string.Empty : pv.dt_alteracao.ToString());
 
                 // The combo's values are the terms' cod_pgto as text, so the stored code is matched as text.
                 try { cboCondPagto.SelectedValue = Convert.ToString(pv.fk_cod_pgto); } catch { }
