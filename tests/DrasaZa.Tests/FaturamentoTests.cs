@@ -12,7 +12,7 @@ namespace DrasaZa.Tests
 {
     // Faturamento: the sales screens of the main menu's Faturamento entries (quotes, orders, production orders, order list,
     // weighing, follow up), made as FrmPrincipal's handlers make them.
-    public class FaturamentoTests
+    public partial class FaturamentoTests
     {
         static string Efetivar => Utilitario.Instance.PermissaoAcessoGetTipoPermissao(1, "admin", "frmPedidoVendas_Efetivar");
 
