@@ -70,6 +70,47 @@ namespace DrasaZa.Tests
             Assert.NotNull(WaitForWindow("EMPRESA EXEMPLO LTDA", 60));
         }
 
+        // Clicks an entry of the main window's menu bar at its place from the window's left edge (the bar's entries are no
+        // windows of their own): the window is moved left first, so that the entry lies on the screen however small it is.
+        static void ClicarNoMenu(string janela, int x)
+        {
+            Xdotool("windowmove --sync " + janela + " " + (300 - x) + " 0");
+            Thread.Sleep(500);
+            Xdotool("mousemove --window " + janela + " " + x + " 14 click 1");
+        }
+
+        const int MenuLogin = 999, MenuSair = 1050;
+
+        [Fact]
+        public void LoginFromTheMenuRefusesAWrongPasswordAndTheSessionStays()
+        {
+            LogOn("admin", "admin");
+            string principal = WaitForWindow("EMPRESA EXEMPLO LTDA", 60);
+            Assert.NotNull(principal);
+            ClicarNoMenu(principal, MenuLogin);
+            LogOn("admin", "errada");
+            Assert.NotNull(WaitForWindow("Aten", 30));
+            Xdotool("key Return");
+            Thread.Sleep(500);
+            string cancelar = WaitForWindow("&Cancelar", 5);
+            Assert.NotNull(cancelar);
+            Xdotool("mousemove --window " + cancelar + " 10 10 click 1");
+            Thread.Sleep(1500);
+            Assert.Null(WaitForWindow("Login", 1));
+            Assert.Contains("Usuário: ADMINISTRADOR", Xdotool("getwindowname " + principal));
+            Assert.False(programa.HasExited);
+        }
+
+        [Fact]
+        public void SairEndsTheProgram()
+        {
+            LogOn("admin", "admin");
+            string principal = WaitForWindow("EMPRESA EXEMPLO LTDA", 60);
+            Assert.NotNull(principal);
+            ClicarNoMenu(principal, MenuSair);
+            Assert.True(programa.WaitForExit(20000));
+        }
+
         [Fact]
         public void WrongPasswordIsRefusedAndNoSessionStarts()
         {
