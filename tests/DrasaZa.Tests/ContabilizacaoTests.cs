@@ -10,7 +10,7 @@ namespace DrasaZa.Tests
 {
     // Contabilização: accounting export, customer/supplier export and import, accounting balances, SPED, ICMS assessment
     // and tax integration screens.
-    public class ContabilizacaoTests
+    public partial class ContabilizacaoTests
     {
         [Fact]
         public void ExportacaoArquivoModulosWritesTheEntriesOfTheMonthWithTheirAccounts()
