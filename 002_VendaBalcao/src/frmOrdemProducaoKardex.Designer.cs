@@ -27,6 +27,16 @@ namespace VendaBalcao
             this.dtpDataFim = new System.Windows.Forms.DateTimePicker();
             this.btnImprimir = new System.Windows.Forms.Button();
             this.btnFechar = new System.Windows.Forms.Button();
+            this.btnPesquisar = new System.Windows.Forms.Button();
+            this.lblLote = new System.Windows.Forms.Label();
+            this.txtLote = new System.Windows.Forms.TextBox();
+            this.lblQtde = new System.Windows.Forms.Label();
+            this.txtQtde = new System.Windows.Forms.TextBox();
+            this.btnApontar = new System.Windows.Forms.Button();
+            this.dtgItens = new System.Windows.Forms.DataGridView();
+            this.dtgApontamentos = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgApontamentos)).BeginInit();
             this.SuspendLayout();
             // lblNumrOp
             this.lblNumrOp.Location = new System.Drawing.Point(12, 15);
@@ -67,21 +77,68 @@ namespace VendaBalcao
             this.dtpDataFim.Size = new System.Drawing.Size(100, 20);
             this.dtpDataFim.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // btnImprimir
-            this.btnImprimir.Location = new System.Drawing.Point(400, 10);
+            this.btnImprimir.Location = new System.Drawing.Point(400, 70);
             this.btnImprimir.Name = "btnImprimir";
             this.btnImprimir.Size = new System.Drawing.Size(90, 25);
             this.btnImprimir.Text = "Imprimir";
             this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
             // btnFechar
-            this.btnFechar.Location = new System.Drawing.Point(400, 40);
+            this.btnFechar.Location = new System.Drawing.Point(670, 70);
             this.btnFechar.Name = "btnFechar";
             this.btnFechar.Size = new System.Drawing.Size(90, 25);
             this.btnFechar.Text = "Fechar";
             this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click);
+            // btnPesquisar
+            this.btnPesquisar.Location = new System.Drawing.Point(240, 10);
+            this.btnPesquisar.Name = "btnPesquisar";
+            this.btnPesquisar.Size = new System.Drawing.Size(90, 23);
+            this.btnPesquisar.Text = "Carregar";
+            this.btnPesquisar.Click += new System.EventHandler(this.btnPesquisar_Click);
+            // lblLote
+            this.lblLote.Location = new System.Drawing.Point(520, 15);
+            this.lblLote.Name = "lblLote";
+            this.lblLote.AutoSize = true;
+            this.lblLote.Text = "Lote";
+            // txtLote
+            this.txtLote.Location = new System.Drawing.Point(570, 12);
+            this.txtLote.Name = "txtLote";
+            this.txtLote.Size = new System.Drawing.Size(90, 20);
+            // lblQtde
+            this.lblQtde.Location = new System.Drawing.Point(520, 45);
+            this.lblQtde.Name = "lblQtde";
+            this.lblQtde.AutoSize = true;
+            this.lblQtde.Text = "Qtde";
+            // txtQtde
+            this.txtQtde.Location = new System.Drawing.Point(570, 42);
+            this.txtQtde.Name = "txtQtde";
+            this.txtQtde.Size = new System.Drawing.Size(90, 20);
+            // btnApontar
+            this.btnApontar.Location = new System.Drawing.Point(670, 40);
+            this.btnApontar.Name = "btnApontar";
+            this.btnApontar.Size = new System.Drawing.Size(90, 25);
+            this.btnApontar.Text = "Apontar";
+            this.btnApontar.Click += new System.EventHandler(this.btnApontar_Click);
+            // dtgItens
+            this.dtgItens.AllowUserToAddRows = false;
+            this.dtgItens.AllowUserToDeleteRows = false;
+            this.dtgItens.ReadOnly = true;
+            this.dtgItens.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dtgItens.MultiSelect = false;
+            this.dtgItens.Location = new System.Drawing.Point(12, 105);
+            this.dtgItens.Name = "dtgItens";
+            this.dtgItens.Size = new System.Drawing.Size(748, 160);
+            this.dtgItens.SelectionChanged += new System.EventHandler(this.dtgItens_SelectionChanged);
+            // dtgApontamentos
+            this.dtgApontamentos.AllowUserToAddRows = false;
+            this.dtgApontamentos.AllowUserToDeleteRows = false;
+            this.dtgApontamentos.ReadOnly = true;
+            this.dtgApontamentos.Location = new System.Drawing.Point(12, 275);
+            this.dtgApontamentos.Name = "dtgApontamentos";
+            this.dtgApontamentos.Size = new System.Drawing.Size(748, 200);
             // frmOrdemProducaoKardex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 200);
+            this.ClientSize = new System.Drawing.Size(772, 487);
             this.Controls.Add(this.lblNumrOp);
             this.Controls.Add(this.txtNumrOp);
             this.Controls.Add(this.lblCodFunc);
@@ -92,9 +149,19 @@ namespace VendaBalcao
             this.Controls.Add(this.dtpDataFim);
             this.Controls.Add(this.btnImprimir);
             this.Controls.Add(this.btnFechar);
+            this.Controls.Add(this.btnPesquisar);
+            this.Controls.Add(this.lblLote);
+            this.Controls.Add(this.txtLote);
+            this.Controls.Add(this.lblQtde);
+            this.Controls.Add(this.txtQtde);
+            this.Controls.Add(this.btnApontar);
+            this.Controls.Add(this.dtgItens);
+            this.Controls.Add(this.dtgApontamentos);
             this.Name = "frmOrdemProducaoKardex";
             this.Text = "Kardex da Ordem de Produção";
 
+            ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgApontamentos)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -111,5 +178,13 @@ namespace VendaBalcao
         private System.Windows.Forms.DateTimePicker dtpDataFim;
         private System.Windows.Forms.Button btnImprimir;
         private System.Windows.Forms.Button btnFechar;
+        private System.Windows.Forms.Button btnPesquisar;
+        private System.Windows.Forms.Label lblLote;
+        private System.Windows.Forms.TextBox txtLote;
+        private System.Windows.Forms.Label lblQtde;
+        private System.Windows.Forms.TextBox txtQtde;
+        private System.Windows.Forms.Button btnApontar;
+        private System.Windows.Forms.DataGridView dtgItens;
+        private System.Windows.Forms.DataGridView dtgApontamentos;
     }
 }

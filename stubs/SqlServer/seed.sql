@@ -300,3 +300,23 @@ INSERT INTO "MOTIVO_REQUISICAO_ESTOQUE" ("id_motivo_req_est", "dsc_motivo_req_es
     (2, 'PRODUCAO', 'admin'),
     (3, 'MANUTENCAO', 'admin'),
     (4, 'USO E CONSUMO', 'admin');
+
+-- The production entries of the orders (Estoque > Ordem de Produção (Kardex)), empty: the table the database ships, which
+-- ApontamentoProducaoFacade.ObterUltimoNumeroLoteProducao reads in plain SQL before any entry is saved (the
+-- PR_APONTAMENTO_PRODUCAO_ files declare the same columns).
+CREATE TABLE "APONTAMENTO_PRODUCAO" (
+    "fk_numr_op" VARCHAR(200),
+    "fk_cod_emp" INT,
+    "fk_item_op" INT,
+    "item_apontamento" INT,
+    "fk_seq_cod_produto" INT,
+    "prod_pai" INT,
+    "qtde_produzido" DECIMAL(18,4),
+    "tp_movimento" VARCHAR(200),
+    "lote" VARCHAR(200),
+    "numr_lote_op" INT,
+    "fk_cod_func" INT,
+    "nf_entrada_terceiros" INT,
+    "criado_por" VARCHAR(200),
+    "dt_criacao" DATETIME
+);

@@ -2,15 +2,17 @@
 -- de Produção (Kardex) and Relatórios > Estoque > Kardex): the production steps of the orders, one row per item of an order
 -- (ORDEM_PRODUCAO_ITENS, else the item lists its save keeps: relacao_fk_seq_cod_produto / relacao_qtde / relacao_status_item)
 -- with the order's day, customer, lot and department, the product, the quantity to make, the quantity made (the order's
--- production entries: APONTAMENTO_PRODUCAO, and the stock entries of the order, ESTOQUE 'E' rows with its fk_numr_op) and
--- what is left; filters: order, company, department.
+-- production entries: APONTAMENTO_PRODUCAO, and the stock entries of the order that no entry made, ESTOQUE 'E' rows with its
+-- fk_numr_op and no fk_item_apontamento: an entry's own stock row is counted once) and what is left; filters: order, company,
+-- department.
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO (numr_op INT, fk_cod_emp INT, fk_cod_clie INT, dt_criacao DATETIME, criado_por VARCHAR(200),
     status VARCHAR(200), observacao VARCHAR(200), lote VARCHAR(200), fk_id_depto INT, relacao_fk_seq_cod_produto VARCHAR(200),
     relacao_qtde VARCHAR(200), relacao_status_item VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO_ITENS (numr_op INT, fk_cod_emp INT, item_op INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4),
     status_item VARCHAR(200));
 CREATE TABLE IF NOT EXISTS APONTAMENTO_PRODUCAO (fk_numr_op VARCHAR(200), fk_cod_emp INT, fk_item_op INT, qtde_produzido DECIMAL(18,4));
-CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_numr_op VARCHAR(200), fk_item_op INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200));
+CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_numr_op VARCHAR(200), fk_item_op INT, fk_item_apontamento INT, qtde DECIMAL(18,4),
+    entrada_saida VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200));
 
@@ -29,7 +31,7 @@ WITH RECURSIVE ops AS (
     FROM lista WHERE rp <> '' AND instr(rp, '|') > 0
 ), itens AS (
     SELECT i.numr_op, i.fk_cod_emp, i.item_op, i.fk_seq_cod_produto, i.qtde, i.status_item FROM ORDEM_PRODUCAO_ITENS i
-    WHERE EXISTS (SELECT 1 FROM ops o WHERE o.numr_op = i.numr_op AND o.fk_cod_emp = i.fk_cod_emp)
+    WHERE EXISTS (SELECT 1 FROM ops o WHERE CAST(o.numr_op AS TEXT) = CAST(i.numr_op AS TEXT) AND o.fk_cod_emp = i.fk_cod_emp)
     UNION ALL
     SELECT numr_op, fk_cod_emp, n, CAST(p AS INT), CAST(REPLACE(q, ',', '.') AS REAL), NULLIF(s, '') FROM lista WHERE n > 0 AND p <> ''
 )
@@ -39,7 +41,7 @@ SELECT o.numr_op, i.item_op, o.fk_cod_emp, o.dt_criacao, o.criado_por, o.status,
        IFNULL((SELECT SUM(a.qtde_produzido) FROM APONTAMENTO_PRODUCAO a WHERE CAST(a.fk_numr_op AS TEXT) = CAST(o.numr_op AS TEXT)
                AND a.fk_item_op = i.item_op AND a.fk_cod_emp = o.fk_cod_emp), 0)
        + IFNULL((SELECT SUM(e.qtde) FROM ESTOQUE e WHERE CAST(e.fk_numr_op AS TEXT) = CAST(o.numr_op AS TEXT) AND e.fk_item_op = i.item_op
-               AND e.fk_cod_emp = o.fk_cod_emp AND e.entrada_saida = 'E'), 0) AS qtde_produzido
-FROM itens i JOIN ops o ON o.numr_op = i.numr_op AND o.fk_cod_emp = i.fk_cod_emp
+               AND e.fk_cod_emp = o.fk_cod_emp AND e.entrada_saida = 'E' AND e.fk_item_apontamento IS NULL), 0) AS qtde_produzido
+FROM itens i JOIN ops o ON CAST(o.numr_op AS TEXT) = CAST(i.numr_op AS TEXT) AND o.fk_cod_emp = i.fk_cod_emp
 LEFT JOIN PRODUTO p ON p.seq_cod_produto = i.fk_seq_cod_produto
 ORDER BY o.numr_op, i.item_op;

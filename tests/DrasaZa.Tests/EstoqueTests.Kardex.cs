@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaZa.business;
+using DrasaZa.controller;
+using Xunit;
+
+namespace DrasaZa.Tests
+{
+    // Estoque > Ordem de Produção (Kardex): the production entries recorded against a production order's items.
+    public partial class EstoqueTests
+    {
+        [Fact]
+        public void OrdemProducaoKardexRecordsTheProductionOfAnItemAndItsComponentsLeaveStock()
+        {
+            var chapa = Dados.ProdutoEstoque(Dados.CodigoEstoque("CHAPA KARDEX "));
+            var mesa = Dados.ProdutoEstoque(Dados.CodigoEstoque("MESA KARDEX "), composicao: (chapa, 2));
+            var cadeira = Dados.ProdutoEstoque(Dados.CodigoEstoque("CADEIRA KARDEX "));
+            Dados.MovimentoEstoque(chapa, "E", 20);
+            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("MARCENEIRO "));
+            string op = OrdemProducaoFacade.Instance.SalvarOrdemProducao(new OrdemProducao
+            {
+                fk_cod_emp = 1, dt_criacao = DateTime.Now, criado_por = "admin", flag_inclusao = "S", lote = "LT-KDX",
+                relacao_fk_seq_cod_produto = mesa.seq_cod_produto + "|" + cadeira.seq_cod_produto, relacao_qtde = "10|4", relacao_status_item = "1|1"
+            });
+            double Saldo(Produto p) => Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto })).qtde;
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmOrdemProducaoKardex>(1, "admin", 2))
+            {
+                tela.Clicar("btnPesquisar");
+                Assert.Contains("Informe o número da Ordem de Produção.", tela.Mensagens);
+                tela.Digitar("txtNumrOp", op);
+                tela.Clicar("btnPesquisar");
+                var itens = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(new[] { mesa.cod_produto, cadeira.cod_produto }, ((List<OrdemProducaoItens>)itens.DataSource).Select(i => i.cod_produto));
+
+                tela.Digitar("txtQtde", "abc");
+                tela.Clicar("btnApontar");
+                Assert.Contains("Informe a quantidade produzida.", tela.Mensagens);
+
+                tela.Digitar("txtCodFunc", func.ToString());
+                foreach (string qtde in new[] { "3", "1,5" })
+                {
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Clicar("btnApontar");
+                    Assert.Contains("Apontamento registrado com sucesso", tela.Mensagens);
+                }
+                var mesaOp = ((List<OrdemProducaoItens>)itens.DataSource).Single(i => i.fk_seq_cod_produto == mesa.seq_cod_produto);
+                Assert.Equal(new double?[] { 4.5, 5.5 }, new[] { mesaOp.qtde_produzido, mesaOp.qtde_produzir });
+                var apontamentos = (List<ApontamentoProducao>)tela.Campo<DataGridView>("dtgApontamentos").DataSource;
+                Assert.Equal(new[] { 3, 1.5 }, apontamentos.Select(a => a.qtde_produzido));
+                Assert.Equal(new int?[] { 1, 2 }, apontamentos.Select(a => a.item_apontamento));
+                Assert.Equal(new[] { 4.5, 11.0 }, new[] { Saldo(mesa), Saldo(chapa) });
+                Assert.Equal(2, ApontamentoProducaoFacade.Instance.ObterUltimoNumeroLoteProducao(1, op, mesaOp.item_op.Value));
+
+                tela.Clicar("btnImprimir");
+                var kardex = Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { 4.5m, 0m }, kardex.Select(r => Convert.ToDecimal(r["qtde_produzido"])));
+            }
+        }
+    }
+}
