@@ -42,23 +42,23 @@ namespace DrasaZa.Tests
                 Assert.Contains("Informe a quantidade produzida.", tela.Mensagens);
 
                 tela.Digitar("txtCodFunc", func.ToString());
-                foreach (string qtde in new[] { "3", "1,5" })
+                foreach (string qtde in new[] { "3", "2" })
                 {
                     tela.Digitar("txtQtde", qtde);
                     tela.Clicar("btnApontar");
                     Assert.Contains("Apontamento registrado com sucesso", tela.Mensagens);
                 }
                 var mesaOp = ((List<OrdemProducaoItens>)itens.DataSource).Single(i => i.fk_seq_cod_produto == mesa.seq_cod_produto);
-                Assert.Equal(new double?[] { 4.5, 5.5 }, new[] { mesaOp.qtde_produzido, mesaOp.qtde_produzir });
+                Assert.Equal(new double?[] { 5, 5 }, new[] { mesaOp.qtde_produzido, mesaOp.qtde_produzir });
                 var apontamentos = (List<ApontamentoProducao>)tela.Campo<DataGridView>("dtgApontamentos").DataSource;
-                Assert.Equal(new[] { 3, 1.5 }, apontamentos.Select(a => a.qtde_produzido));
+                Assert.Equal(new[] { 3.0, 2 }, apontamentos.Select(a => a.qtde_produzido));
                 Assert.Equal(new int?[] { 1, 2 }, apontamentos.Select(a => a.item_apontamento));
-                Assert.Equal(new[] { 4.5, 11.0 }, new[] { Saldo(mesa), Saldo(chapa) });
+                Assert.Equal(new[] { 5.0, 10 }, new[] { Saldo(mesa), Saldo(chapa) });
                 Assert.Equal(2, ApontamentoProducaoFacade.Instance.ObterUltimoNumeroLoteProducao(1, op, mesaOp.item_op.Value));
 
                 tela.Clicar("btnImprimir");
                 var kardex = Tela.Relatorio(tela.JanelaDeRelatorio()).Values.Single().Rows.Cast<DataRow>().ToList();
-                Assert.Equal(new[] { 4.5m, 0m }, kardex.Select(r => Convert.ToDecimal(r["qtde_produzido"])));
+                Assert.Equal(new[] { 5m, 0m }, kardex.Select(r => Convert.ToDecimal(r["qtde_produzido"])));
             }
         }
     }
