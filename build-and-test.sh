@@ -14,6 +14,9 @@ trap 'kill $STANDIN 2>/dev/null || true' EXIT
 for i in $(seq 1 50); do grep -q listening /tmp/sqlserver-standin-test.log && break; sleep 0.2; done
 
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# libgdiplus under Mono corrupts its heap ("double free or corruption") when the GC's finalizer thread frees drawing
+# objects while a screen draws: a large nursery leaves the collections to the end of each screen test (Tela.Dispose).
+export MONO_GC_PARAMS=nursery-size=512m
 status=0
 xvfb-run -a mono "$RUNNER" tests/DrasaZa.Tests/bin/Debug/DrasaZa.Tests.dll -xml /tmp/test-results.xml || status=$?
 python3 - <<'PY'

@@ -200,6 +200,10 @@ namespace DrasaZa.Tests
             foreach (var f in Abertas.Where(f => !f.IsDisposed)) f.Dispose();
             if (Form != null && !Form.IsDisposed) Executar(() => Form.Close());
             Form?.Dispose();
+            // The screen's objects are finalized here, while nothing draws: libgdiplus under Mono corrupts its heap when
+            // the finalizer thread frees drawing objects while a screen draws (see build-and-test.sh).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
