@@ -56,10 +56,22 @@ namespace VendaBalcao
             dtgEstoque.DataSource = EstoqueFacade.Instance.ListEstoque(filtro);
         }
 
+        /// <summary>
+        /// The product typed in "Cód. Produto": its code (cod_produto), else its number (seq_cod_produto).
+        /// </summary>
+        private bool ProdutoInformado(out int iCodProd)
+        {
+            string sCodigo = txtCodProduto.Text.Trim();
+            List<Produto> lst = sCodigo == string.Empty ? new List<Produto>() : ProdutoFacade.Instance.ListProduto(new Produto() { cod_produto = sCodigo, fk_cod_emp = _CodEmp });
+            Produto oProduto = lst.Find(delegate (Produto p) { return p.cod_produto == sCodigo; });
+            if (oProduto != null && oProduto.seq_cod_produto != null) { iCodProd = (int)oProduto.seq_cod_produto; return true; }
+            return int.TryParse(sCodigo, out iCodProd);
+        }
+
         private void btnPesquisar_Click(object sender, EventArgs e)
         {
             int iCodProd;
-            if (!int.TryParse(txtCodProduto.Text.Trim(), out iCodProd))
+            if (!ProdutoInformado(out iCodProd))
             {
                 MessageBox.Show("Informe o código do produto.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtCodProduto.Focus();
@@ -79,7 +91,7 @@ namespace VendaBalcao
         {
             int iCodProd;
             double dQtde, dUnit = 0;
-            if (!int.TryParse(txtCodProduto.Text.Trim(), out iCodProd))
+            if (!ProdutoInformado(out iCodProd))
             {
                 MessageBox.Show("Informe o código do produto.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtCodProduto.Focus();

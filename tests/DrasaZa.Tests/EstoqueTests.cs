@@ -80,7 +80,8 @@ namespace DrasaZa.Tests
             var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("ACERTO PRODUTO "));
             using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
             {
-                tela.Digitar("txtCodProduto", p.seq_cod_produto.ToString());
+                // the product as its user knows it, by its code
+                tela.Digitar("txtCodProduto", p.cod_produto);
                 tela.Escolher("cboMotivo", "AJUSTE DE INVENTARIO");
                 tela.Digitar("txtVlrUnitario", "4,00");
                 tela.Clicar("btnSalvar");
