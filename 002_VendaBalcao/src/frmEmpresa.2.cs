@@ -163,6 +163,20 @@ namespace VendaBalcao
                 txtCnpj_Emp.Focus();
                 return;
             }
+            // CarregarEmpresa reads the stored UF and NF-e version unguarded (uf.ToString(),
+            // cboVersaoNfe.SelectedItem.ToString()), so a company is saved with both.
+            if (cboUf.SelectedValue == null)
+            {
+                MessageBox.Show("Informe a UF.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cboUf.Focus();
+                return;
+            }
+            if (cboVersaoNfe.SelectedItem == null)
+            {
+                MessageBox.Show("Informe a versão da NF-e.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cboVersaoNfe.Focus();
+                return;
+            }
             if (txtSenhaConta.Text != txtConfirmaSenhaConta.Text)
             {
                 MessageBox.Show("A confirmação da senha do e-mail não confere.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
