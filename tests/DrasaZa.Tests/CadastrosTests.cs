@@ -865,6 +865,13 @@ namespace DrasaZa.Tests
             Dados.GrupoEUnidade("W" + K, "Wtintas " + K, "L" + K, "Litro " + K);
             using (var tela = Tela.Abrir<FrmProduto>(1, "N", "admin", 2))
             {
+                // The window bears its menu entry's name; on every tab each box has its caption right above it and no
+                // two controls overlap (the designer part left some thirty boxes uncaptioned, piled across subjects); the
+                // lists' headers are captions, not the fields' names.
+                Assert.Equal("Produto", tela.Form.Text);
+                tela.Executar(() => { Legendas(tela.Form); foreach (TabPage aba in tela.Campo<TabControl>("tbcProduto").TabPages) Legendas(aba); });
+                foreach (var lista in new[] { "dtGrdProduto", "dtgListaPreco", "dtgProdutoComposicao" })
+                    Assert.All(tela.Campo<DataGridView>(lista).Columns.Cast<DataGridViewColumn>(), c => Assert.NotEqual(c.DataPropertyName, c.HeaderText));
                 var familia = tela.Campo<ComboBox>("cboFamiliaProd");
                 var unidade = tela.Campo<ComboBox>("cboUddMedida");
                 Preencher(tela, "txtCodProd=PA" + K, "txtNomeProd=Tinta branca " + K, "txtNCM=" + ncm);
@@ -892,6 +899,21 @@ namespace DrasaZa.Tests
                 Assert.Equal(codFamilia, familia.SelectedValue);
                 Assert.Equal(codUnidade, unidade.SelectedValue);
             }
+        }
+
+        // Each text box and list of a container (and of its groups) has a caption ending in ':' at its left edge just above
+        // it, and no two of its controls overlap (an empty label, which the code fills with a value, aside).
+        static void Legendas(Control pai)
+        {
+            var filhos = pai.Controls.Cast<Control>().ToList();
+            foreach (var c in filhos.Where(c => c is TextBox || c is ComboBox))
+                Assert.True(filhos.OfType<Label>().Any(l => l.Left == c.Left && l.Text.EndsWith(":") && l.Bottom <= c.Top && c.Top - l.Bottom <= 4),
+                    pai.Name + ": " + c.Name + " has no caption above it");
+            var vistos = filhos.Where(c => !(c is Label) || c.Text != "").ToList();
+            foreach (var a in vistos)
+                foreach (var b in vistos.Where(b => b != a))
+                    Assert.False(a.Bounds.IntersectsWith(b.Bounds), pai.Name + ": " + a.Name + " " + a.Bounds + " overlaps " + b.Name + " " + b.Bounds);
+            foreach (var g in filhos.OfType<GroupBox>()) Legendas(g);
         }
 
         // Picks a file in the open/save dialog the action opens: its file name typed, then Save/Open pressed.
