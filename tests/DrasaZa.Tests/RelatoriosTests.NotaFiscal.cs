@@ -82,10 +82,13 @@ namespace DrasaZa.Tests
                 var todas = Tela.Relatorio(tela.Form)["dsRelEmissaoDANFE_PR_NOTA_FISCAL_LISTA"];
                 Assert.Equal(new[] { nf1, nf2 }, Linhas(todas).Select(r => Int(r["nf"])).OrderBy(n => n).ToArray());
 
+                // Finalizar totals the invoice's ICMS from its items (the screen saves it per item only).
+                NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf2, fk_cod_clie = c.cod_clie, completo = "S" });
                 tela.Digitar("txtNF", nf2.ToString());
                 tela.Clicar("btnGerarRelatorio");
                 var uma = Tela.Relatorio(tela.Form)["dsRelEmissaoDANFE_PR_NOTA_FISCAL_LISTA"];
                 Assert.Equal(60.0, Dbl(Assert.Single(Linhas(uma))["total_nf"]));
+                Assert.Equal(10.8, Dbl(Linhas(uma).Single()["total_icms"]), 2);
             }
         }
 
@@ -94,7 +97,7 @@ namespace DrasaZa.Tests
         {
             var c1 = DrasaZa.Tests.Dados.NfeCliente("RELCFOP Cliente A");
             var c2 = DrasaZa.Tests.Dados.NfeCliente("RELCFOP Cliente B");
-            var p = DrasaZa.Tests.Dados.NfeProduto("RELCFOP Fita", 4);
+            var p = ProdutoSemNomeTecnico("RELCFOP Fita", 4);
             int nf1 = NfeTests.EmitirNota(c1, (p, 3, "5102"), (p, 1, "5910"));
             int nf2 = NfeTests.EmitirNota(c2, (p, 2, "5102"));
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaFaturamentoCliente>(1))
@@ -105,7 +108,17 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { ("5102", 12.0, "FAT"), ("5910", 4.0, "OUT") },
                     itens.Select(r => (Convert.ToString(r["cod_cfop"]), Dbl(r["total_item"]), (string)r["tipo_nf"])).ToArray());
                 Assert.All(itens, r => Assert.Equal(nf1, Int(r["nf"])));
+                Assert.All(itens, r => Assert.Equal(p.nome_grupo, r["nome_produto"]));
             }
+        }
+
+        /// <summary>A product as Cadastros > Produto saves it when only its name is typed: the technical name empty.</summary>
+        static Produto ProdutoSemNomeTecnico(string nome, double preco)
+        {
+            string cod = DrasaZa.Tests.Dados.NfeUnico("P");
+            ProdutoFacade.Instance.SalvarProduto(new Produto { cod_produto = cod, nome_grupo = nome + " " + cod, nome_tecnico = "", fk_cod_emp = 1,
+                preco_venda = preco, fk_cod_unidade = "UN", tipo_produto = "1" });
+            return ProdutoFacade.Instance.ListProduto(new Produto { cod_produto = cod, fk_cod_emp = 1 }).Single(x => x.cod_produto == cod);
         }
 
         [Fact]

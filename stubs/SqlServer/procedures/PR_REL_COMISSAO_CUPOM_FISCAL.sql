@@ -16,7 +16,7 @@ SELECT cod_vendedor, nome_vendedor, nome_abreviado, cod_cupom, dt_criacao, fk_co
        ROUND(total * percent_comissao / 100, 2) AS vlr_comissao
 FROM (
 SELECT k.cod_vendedor, r.nome_vendedor, r.nome_abreviado, k.cod_cupom, k.dt_criacao, k.fk_cod_emp, k.cpf_cnpj_clie, k.item,
-       k.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, k.qtde, k.unitario,
+       k.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, k.qtde, k.unitario,
        ROUND(k.qtde * k.unitario - IFNULL(k.desconto_item, 0), 2) AS total, k.total_cupom,
        COALESCE(NULLIF(r.percent_comissao, 0), p.percent_comissao, 0) AS percent_comissao
   FROM CUPOM_FISCAL k

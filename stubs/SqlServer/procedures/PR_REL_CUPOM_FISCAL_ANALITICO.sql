@@ -14,8 +14,8 @@ CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200
     cod_barras VARCHAR(200));
 SELECT k.cod_cupom, k.cod_cupom_regist, k.dt_criacao, k.fk_cod_emp, k.cpf_cnpj_clie, k.status,
        CASE WHEN k.tipo_movto = 'D' THEN 'D' ELSE 'V' END AS tipo_cupom, k.criado_por, k.cod_vendedor,
-       k.item, k.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS produto,
-       COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.cod_barras, k.fk_cod_unidade,
+       k.item, k.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS produto,
+       COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, p.cod_barras, k.fk_cod_unidade,
        k.qtde, k.unitario, IFNULL(k.desconto_item, 0) AS desconto_item,
        ROUND(k.qtde * k.unitario - IFNULL(k.desconto_item, 0), 2) AS total, k.total_cupom, IFNULL(k.desconto, 0) AS desconto,
        (SELECT group_concat(t.descr, ' / ') FROM CUPOM_FISCAL_PAGTO g LEFT JOIN TIPO_PAGTO t ON t.cod_tipo_pagto = g.tipo_pagto

@@ -11,7 +11,7 @@ CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200
     cod_barras VARCHAR(200));
 SELECT CAST(n.nf AS INTEGER) AS nf, n.serie_nf, n.dt_criacao AS dt_emissao, n.fk_cod_emp, n.fk_cod_clie,
        c.nome_fant_clie, c.razao_soc_clie, c.cpf_cnpj_clie,
-       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.cod_barras,
+       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, p.cod_barras,
        i.fk_cod_unidade, i.qtde, i.unitario
   FROM NOTA_FISCAL n
   JOIN NOTA_FISCAL_ITEM i ON i.nf = n.nf AND i.fk_cod_emp = n.fk_cod_emp

@@ -11,7 +11,7 @@ CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), r
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_tecnico VARCHAR(200), nome_grupo VARCHAR(200));
 SELECT CAST(n.nf AS INTEGER) AS nf, n.serie_nf, n.dt_criacao AS dt_emissao, n.fk_cod_emp, n.fk_cod_clie,
        c.nome_fant_clie, c.razao_soc_clie, c.cpf_cnpj_clie,
-       i.item, i.fk_seq_cod_produto, p.cod_produto, p.cod_produto AS fk_cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto,
+       i.item, i.fk_seq_cod_produto, p.cod_produto, p.cod_produto AS fk_cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto,
        i.fk_cod_unidade, i.qtde, i.unitario, ROUND(i.qtde * i.unitario, 2) AS total_item, i.cod_cfop, i.vlr_icms, i.vlr_ipi,
        n.total_nf, n.status
   FROM NOTA_FISCAL n

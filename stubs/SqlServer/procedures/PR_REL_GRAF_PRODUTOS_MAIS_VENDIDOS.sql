@@ -9,7 +9,7 @@ CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200
     nome_tecnico VARCHAR(200), fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
 SELECT ROW_NUMBER() OVER (ORDER BY s.qtde DESC, s.total DESC, p.cod_produto) AS posicao, s.fk_seq_cod_produto,
-       p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.fk_cod_unidade, s.qtde, s.total
+       p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, p.fk_cod_unidade, s.qtde, s.total
 FROM (SELECT i.fk_seq_cod_produto, SUM(i.qtde) AS qtde, ROUND(SUM(i.qtde * i.unitario), 2) AS total
       FROM NOTA_FISCAL n JOIN NOTA_FISCAL_ITEM i ON i.nf = n.nf AND i.fk_cod_emp = n.fk_cod_emp
       WHERE n.fk_cod_emp = @fk_cod_emp AND IFNULL(n.status, '1') <> '3'

@@ -12,14 +12,16 @@ CREATE TABLE IF NOT EXISTS NOTA_FISCAL_ITEM (nf INT, fk_cod_emp INT, item INT, f
     vlr_ipi DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(200), dsc_cfop VARCHAR(200));
-CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_tecnico VARCHAR(200), nome_grupo VARCHAR(200));
+CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_tecnico VARCHAR(200), nome_grupo VARCHAR(200),
+    fk_cod_unidade VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CUPOM_FISCAL (cod_cupom INT, fk_cod_emp INT, item INT, fk_seq_cod_produto INT, fk_cod_unidade INT,
     qtde DECIMAL(18,4), unitario DECIMAL(18,4), cpf_cnpj_clie CHAR(14), status CHAR(1), dt_criacao DATETIME);
 SELECT * FROM (
 SELECT CAST(n.nf AS INTEGER) AS nf, n.serie_nf, NULL AS cupom, n.dt_criacao AS dt_emissao, n.fk_cod_emp, n.fk_cod_clie,
        c.nome_fant_clie, c.razao_soc_clie, c.cpf_cnpj_clie, i.cod_cfop,
        (SELECT f.dsc_cfop FROM CFOP f WHERE REPLACE(f.cod_cfop, '.', '') = REPLACE(i.cod_cfop, '.', '') LIMIT 1) AS dsc_cfop,
-       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, i.fk_cod_unidade,
+       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto,
+       COALESCE(NULLIF(i.fk_cod_unidade, ''), p.fk_cod_unidade) AS fk_cod_unidade,
        i.qtde, i.unitario, ROUND(i.qtde * i.unitario, 2) AS total_item, i.vlr_icms, i.vlr_ipi, n.total_nf,
        CASE WHEN n.status = '3' THEN 'CAN'
             WHEN substr(REPLACE(i.cod_cfop, '.', ''), 1, 1) IN ('1', '2', '3') THEN 'ENT'
@@ -40,7 +42,7 @@ SELECT CAST(n.nf AS INTEGER) AS nf, n.serie_nf, NULL AS cupom, n.dt_criacao AS d
    AND (@fk_adm_cli IS NULL OR n.fk_adm_cli = @fk_adm_cli)
 UNION ALL
 SELECT NULL, NULL, k.cod_cupom, k.dt_criacao, k.fk_cod_emp, NULL, NULL, NULL, k.cpf_cnpj_clie, NULL, NULL,
-       k.item, k.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo), k.fk_cod_unidade,
+       k.item, k.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo), k.fk_cod_unidade,
        k.qtde, k.unitario, ROUND(k.qtde * k.unitario, 2), NULL, NULL, NULL,
        CASE WHEN k.status = '2' THEN 'CAN' END, k.status, NULL, NULL
   FROM CUPOM_FISCAL k

@@ -12,7 +12,7 @@ CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
     vlr_unitario DECIMAL(18,4));
-SELECT v.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.fk_cod_unidade,
+SELECT v.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, p.fk_cod_unidade,
        v.qtde, v.vlr_venda, ROUND(v.vlr_venda / v.qtde, 4) AS vlr_unitario_medio,
        IFNULL(k.custo_medio, 0) AS vlr_custo_unitario, ROUND(v.qtde * IFNULL(k.custo_medio, 0), 2) AS vlr_custo,
        ROUND(v.vlr_venda - v.qtde * IFNULL(k.custo_medio, 0), 2) AS vlr_lucro,

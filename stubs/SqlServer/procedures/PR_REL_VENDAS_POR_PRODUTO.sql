@@ -11,7 +11,7 @@ CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200
     nome_tecnico VARCHAR(200), fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
 SELECT CAST(n.nf AS INTEGER) AS nf, n.dt_criacao AS dt_emissao, n.fk_cod_clie, c.nome_fant_clie, c.razao_soc_clie,
-       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.fk_cod_grupo,
+       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, p.fk_cod_grupo,
        COALESCE(i.fk_cod_unidade, p.fk_cod_unidade) AS fk_cod_unidade, i.qtde, i.unitario AS vlr_unitario,
        ROUND(i.qtde * i.unitario, 2) AS total, i.cod_cfop
 FROM NOTA_FISCAL n

@@ -12,8 +12,8 @@ CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200), cpf_cnpj_clie VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido VARCHAR(200), fk_cod_vendedor INT);
 CREATE TABLE IF NOT EXISTS REPRESENTANTE (cod_vendedor INT, nome_vendedor VARCHAR(200));
-SELECT s.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_grupo,
-       COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto, p.fk_cod_unidade, s.fk_cod_clie, c.nome_fant_clie,
+SELECT s.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_grupo,
+       COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto, p.fk_cod_unidade, s.fk_cod_clie, c.nome_fant_clie,
        s.qtde, s.total, ROUND(s.total / s.qtde, 4) AS vlr_medio, @fk_cod_vendedor AS fk_cod_vendedor, r.nome_vendedor
 FROM (SELECT i.fk_seq_cod_produto, CASE WHEN @agrupar_por_cliente = 'S' THEN n.fk_cod_clie END AS fk_cod_clie,
              SUM(i.qtde) AS qtde, ROUND(SUM(i.qtde * i.unitario), 2) AS total

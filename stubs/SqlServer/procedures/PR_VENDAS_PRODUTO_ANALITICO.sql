@@ -13,8 +13,8 @@ CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido VARCHAR(200
 CREATE TABLE IF NOT EXISTS REPRESENTANTE (cod_vendedor INT, nome_vendedor VARCHAR(200));
 SELECT CAST(n.nf AS INTEGER) AS nf, n.dt_criacao AS dt_emissao, n.fk_cod_clie, c.nome_fant_clie,
        COALESCE(n.cod_vendedor, pv.fk_cod_vendedor) AS fk_cod_vendedor, r.nome_vendedor,
-       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_produto,
-       COALESCE(p.nome_tecnico, p.nome_grupo) AS nome_grupo, p.fk_cod_grupo,
+       i.item, i.fk_seq_cod_produto, p.cod_produto, COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_produto,
+       COALESCE(NULLIF(p.nome_tecnico, ''), p.nome_grupo) AS nome_grupo, p.fk_cod_grupo,
        COALESCE(i.fk_cod_unidade, p.fk_cod_unidade) AS fk_cod_unidade, i.qtde, i.unitario AS vlr_unitario,
        ROUND(i.qtde * i.unitario, 2) AS total
 FROM NOTA_FISCAL n
