@@ -91,6 +91,17 @@ namespace DrasaZa.Tests
             int cli = D16.ClienteS16(D16.S16("CliImp"), D16.CnpjS16());
             D16.NotaFiscalS16(D16.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
             D16.NotaFiscalS16(D16.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
+            // NFE > Emissão saves no IPI base: an item bearing IPI counts its amount.
+            string cfopNfe = D16.CfopS16(D16.NumeroNfS16(), "Venda S16 emissao", null);
+            var p = DrasaZa.Tests.Dados.NfeProduto("RELIMP Peca", 40);
+            using (var nfe = Tela.Abrir<VendaBalcao.frmNfe>(1, null, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "S", "N", 0, "T", 2))
+            {
+                nfe.Digitar("txtCodCliente", DrasaZa.Tests.Dados.NfeCliente("RELIMP Cliente").cod_clie.ToString());
+                nfe.Digitar("txtCodPgto", "1");
+                var grade = nfe.Campo<DataGridView>("dtgItens");
+                nfe.Executar(() => grade.Rows.Add(p.seq_cod_produto, p.nome_tecnico, "UN", 2, 40, cfopNfe, "00", 18, 5));
+                nfe.Clicar("btnSalvar");
+            }
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelApuracaoImpostos>(1, "admin"))
             {
                 tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today;
@@ -102,6 +113,10 @@ namespace DrasaZa.Tests
                 Assert.Equal(1905m, ValorS16(linha, "valor_contabil"));
                 Assert.Equal(306m, ValorS16(linha, "vlr_icms"));
                 Assert.Equal(105m, ValorS16(linha, "vlr_ipi"));
+                Assert.Equal(1800m, ValorS16(linha, "base_ipi"));
+                var emitida = Assert.Single(LinhasS16(tela, "dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS"), r => r["cod_cfop"].ToString() == cfopNfe);
+                Assert.Equal(80m, ValorS16(emitida, "base_ipi"));
+                Assert.Equal(4m, ValorS16(emitida, "vlr_ipi"));
 
                 tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today.AddDays(1);
                 tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today.AddDays(1);

@@ -1,7 +1,8 @@
 -- Relatórios > Impostos > Apuração de Impostos: company @fk_cod_emp's taxes between @dt_emissao_ini and @dt_emissao_fim
 -- (by day), one row per direction and CFOP: the sales invoices issued (entrada_saida S, NOTA_FISCAL by dt_criacao) and the
 -- goods receipts entered (E, RECEBTO_MERC by dt_entrada), with their documents' count, amount (valor_contabil: items less
--- discount plus IPI), ICMS, ICMS ST, IPI, PIS and COFINS bases and amounts.
+-- discount plus IPI), ICMS, ICMS ST, IPI, PIS and COFINS bases and amounts (an invoice item's IPI base, which NFE > Emissão
+-- does not save, is its quantity × unit value when it bears IPI).
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL (nf INT, fk_cod_emp INT, fk_cod_clie INT, status CHAR, serie_nf VARCHAR(10), dt_criacao DATETIME);
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL_ITEM (nf INT, fk_cod_emp INT, item INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), cod_cfop VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), vlr_icms DECIMAL(18,2), base_icms_st DECIMAL(18,2), vlr_icms_st DECIMAL(18,2), BaseIPI DECIMAL(18,2), vlr_ipi DECIMAL(18,2), VlrPis DECIMAL(18,2), VlrCofins DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, nf VARCHAR(20), fk_cod_forn INT, fk_cod_emp INT, dt_entrada DATETIME, status CHAR);
@@ -12,7 +13,7 @@ WITH itens AS (
     SELECT 'S' AS entrada_saida, 'Saída' AS dsc_entrada_saida, 'S' || CAST(n.nf AS TEXT) AS documento, to_date(n.dt_criacao) AS dia, CAST(i.cod_cfop AS TEXT) AS cod_cfop,
            COALESCE(i.qtde, 0) * COALESCE(i.unitario, 0) - COALESCE(i.desconto, 0) AS valor_produtos,
            COALESCE(i.base_icms, 0) AS base_icms, COALESCE(i.vlr_icms, 0) AS vlr_icms, COALESCE(i.base_icms_st, 0) AS base_icms_st, COALESCE(i.vlr_icms_st, 0) AS vlr_icms_st,
-           COALESCE(i.BaseIPI, 0) AS base_ipi, COALESCE(i.vlr_ipi, 0) AS vlr_ipi, COALESCE(i.VlrPis, 0) AS vlr_pis, COALESCE(i.VlrCofins, 0) AS vlr_cofins
+           COALESCE(i.BaseIPI, CASE WHEN COALESCE(i.vlr_ipi, 0) <> 0 THEN COALESCE(i.qtde, 0) * COALESCE(i.unitario, 0) END, 0) AS base_ipi, COALESCE(i.vlr_ipi, 0) AS vlr_ipi, COALESCE(i.VlrPis, 0) AS vlr_pis, COALESCE(i.VlrCofins, 0) AS vlr_cofins
     FROM NOTA_FISCAL n JOIN NOTA_FISCAL_ITEM i ON CAST(i.nf AS TEXT) = CAST(n.nf AS TEXT) AND i.fk_cod_emp = n.fk_cod_emp
     WHERE n.fk_cod_emp = @fk_cod_emp
     UNION ALL
