@@ -160,6 +160,16 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { "E50", "S20" }, meus(tela).Select(r => r["entrada_saida"].ToString() + Convert.ToDecimal(r["qtde"])).ToArray());
             }
+            // an invoice issued (NFE > Emissão) and finalised takes its items out of the stock
+            var cliente = global::DrasaZa.Tests.Dados.NfeCliente("MOVIMENTADO Cliente");
+            int nf = NfeTests.EmitirNota(cliente, (a, 4, "5102"));
+            NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf, fk_cod_clie = cliente.cod_clie, completo = "S", alterado_por = "admin" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelMovimentacaoEstoque>(1, "admin", VendaBalcao.ConfigTelaRelMovEstoque.Movimentacao_Estoque))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                var saida = Assert.Single(meus(tela), r => r["tp_movimento"].ToString() == "NOTA FISCAL");
+                Assert.Equal("S4", saida["entrada_saida"].ToString() + Convert.ToDecimal(saida["qtde"]));
+            }
         }
 
         [Fact]
