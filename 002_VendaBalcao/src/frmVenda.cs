@@ -119,7 +119,7 @@ namespace VendaBalcao
                     return;
                 }
                 double dTotal = Math.Round(dQtde * prod.preco_venda, 2);
-                dtgItens.Rows.Add(prod.seq_cod_produto, prod.cod_produto, prod.nome_tecnico, prod.fk_cod_unidade, dQtde, prod.preco_venda, dTotal);
+                dtgItens.Rows.Add(prod.seq_cod_produto, prod.cod_produto, prod.nome_grupo, prod.fk_cod_unidade, dQtde, prod.preco_venda, dTotal);
                 txtCodProduto.Text = string.Empty;
                 txtQtde.Text = "1";
                 txtCodProduto.Focus();

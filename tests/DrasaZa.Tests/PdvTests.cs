@@ -38,6 +38,7 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnFinalizar");
                 string cupom = Assert.Single(tela.Mensagens);
                 Assert.StartsWith(naoFiscal ? "COMPROVANTE NÃO FISCAL " : "CUPOM ", cupom);
+                Assert.All(itens, i => Assert.Contains(i.produto.cod_produto + " " + i.produto.nome_grupo + " ", cupom));
                 return int.Parse(cupom.Split(' ').First(w => w.Length > 0 && char.IsDigit(w[0])));
             }
         }
@@ -46,7 +47,7 @@ namespace DrasaZa.Tests
         public void FiscalSaleSavesTheCouponAndLowersTheStockOfEachProduct()
         {
             var a = Dados.NfeProduto("PDV Caneta", 3.5);
-            var b = Dados.NfeProduto("PDV Lapis", 1.2);
+            var b = RelatoriosTests.ProdutoSemNomeTecnico("PDV Lapis", 1.2);
             var pagto = Dados.NfeFormaPagto("PDV Dinheiro");
             double saldoA = Saldo(a), saldoB = Saldo(b);
 

@@ -113,7 +113,7 @@ namespace DrasaZa.Tests
         }
 
         /// <summary>A product as Cadastros > Produto saves it when only its name is typed: the technical name empty.</summary>
-        static Produto ProdutoSemNomeTecnico(string nome, double preco)
+        internal static Produto ProdutoSemNomeTecnico(string nome, double preco)
         {
             string cod = DrasaZa.Tests.Dados.NfeUnico("P");
             ProdutoFacade.Instance.SalvarProduto(new Produto { cod_produto = cod, nome_grupo = nome + " " + cod, nome_tecnico = "", fk_cod_emp = 1,
