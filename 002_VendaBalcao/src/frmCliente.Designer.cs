@@ -396,25 +396,25 @@ namespace VendaBalcao
             // 
             this.editar.Name = "editar";
             this.editar.HeaderText = "Editar";
-            this.editar.Width = 25;
+            this.editar.Width = 50;
             // 
             // excluir
             // 
             this.excluir.Name = "excluir";
             this.excluir.HeaderText = "Excluir";
-            this.excluir.Width = 25;
+            this.excluir.Width = 50;
             // 
             // excluirProd
             // 
             this.excluirProd.Name = "excluirProd";
             this.excluirProd.HeaderText = "Excluir";
-            this.excluirProd.Width = 25;
+            this.excluirProd.Width = 50;
             // 
             // editarProd
             // 
             this.editarProd.Name = "editarProd";
             this.editarProd.HeaderText = "Editar";
-            this.editarProd.Width = 25;
+            this.editarProd.Width = 50;
             // 
             // cod_produto
             // 
@@ -457,13 +457,13 @@ namespace VendaBalcao
             // 
             this.excluir_contato.Name = "excluir_contato";
             this.excluir_contato.HeaderText = "Excluir";
-            this.excluir_contato.Width = 25;
+            this.excluir_contato.Width = 50;
             // 
             // editar_contato
             // 
             this.editar_contato.Name = "editar_contato";
             this.editar_contato.HeaderText = "Editar";
-            this.editar_contato.Width = 25;
+            this.editar_contato.Width = 50;
             // 
             // socio
             // 
@@ -502,21 +502,21 @@ namespace VendaBalcao
             // 
             this.ddd_contato.Name = "ddd_contato";
             this.ddd_contato.DataPropertyName = "ddd_contato";
-            this.ddd_contato.HeaderText = "Ddd contato";
+            this.ddd_contato.HeaderText = "DDD";
             this.ddd_contato.ReadOnly = true;
             // 
             // telefone_contato
             // 
             this.telefone_contato.Name = "telefone_contato";
             this.telefone_contato.DataPropertyName = "telefone_contato";
-            this.telefone_contato.HeaderText = "Telefone contato";
+            this.telefone_contato.HeaderText = "Telefone";
             this.telefone_contato.ReadOnly = true;
             // 
             // email_contato
             // 
             this.email_contato.Name = "email_contato";
             this.email_contato.DataPropertyName = "email_contato";
-            this.email_contato.HeaderText = "Email contato";
+            this.email_contato.HeaderText = "E-mail";
             this.email_contato.ReadOnly = true;
             // 
             // em_uso
@@ -531,21 +531,21 @@ namespace VendaBalcao
             // 
             this.cpf_cnpj_contato.Name = "cpf_cnpj_contato";
             this.cpf_cnpj_contato.DataPropertyName = "cpf_cnpj_contato";
-            this.cpf_cnpj_contato.HeaderText = "Cpf cnpj contato";
+            this.cpf_cnpj_contato.HeaderText = "CPF/CNPJ";
             this.cpf_cnpj_contato.ReadOnly = true;
             // 
             // perc_capital
             // 
             this.perc_capital.Name = "perc_capital";
             this.perc_capital.DataPropertyName = "perc_capital";
-            this.perc_capital.HeaderText = "Perc capital";
+            this.perc_capital.HeaderText = "% Capital";
             this.perc_capital.ReadOnly = true;
             // 
             // nome_banco_contato
             // 
             this.nome_banco_contato.Name = "nome_banco_contato";
             this.nome_banco_contato.DataPropertyName = "nome_banco_contato";
-            this.nome_banco_contato.HeaderText = "Nome banco contato";
+            this.nome_banco_contato.HeaderText = "Banco";
             this.nome_banco_contato.ReadOnly = true;
             // 
             // agencia_contato
@@ -566,7 +566,7 @@ namespace VendaBalcao
             // 
             this.conta_contato.Name = "conta_contato";
             this.conta_contato.DataPropertyName = "conta_contato";
-            this.conta_contato.HeaderText = "Conta contato";
+            this.conta_contato.HeaderText = "Conta";
             this.conta_contato.ReadOnly = true;
             // 
             // conta_digito_contato
@@ -580,7 +580,7 @@ namespace VendaBalcao
             // 
             this.complemento_contato.Name = "complemento_contato";
             this.complemento_contato.DataPropertyName = "complemento_contato";
-            this.complemento_contato.HeaderText = "Complemento contato";
+            this.complemento_contato.HeaderText = "Complemento";
             this.complemento_contato.ReadOnly = true;
             // 
             // cod_prospeccao_contato
@@ -595,7 +595,7 @@ namespace VendaBalcao
             // 
             this.excluir_ref_com.Name = "excluir_ref_com";
             this.excluir_ref_com.HeaderText = "Excluir";
-            this.excluir_ref_com.Width = 25;
+            this.excluir_ref_com.Width = 50;
             // 
             // nome_fant_ref_com
             // 
@@ -622,13 +622,13 @@ namespace VendaBalcao
             // 
             this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.HeaderText = "Excluir";
-            this.dataGridViewImageColumn1.Width = 25;
+            this.dataGridViewImageColumn1.Width = 50;
             // 
             // boleto_recebido_img
             // 
             this.boleto_recebido_img.Name = "boleto_recebido_img";
             this.boleto_recebido_img.HeaderText = "Boleto recebido";
-            this.boleto_recebido_img.Width = 25;
+            this.boleto_recebido_img.Width = 95;
             // 
             // data_antecipacao
             // 
@@ -1276,6 +1276,7 @@ namespace VendaBalcao
             // 
             this.lblCtaReduzida.Name = "lblCtaReduzida";
             this.lblCtaReduzida.AutoSize = false;
+            this.lblCtaReduzida.Visible = false;
             this.lblCtaReduzida.Size = new System.Drawing.Size(220, 22);
             this.lblCtaReduzida.Text = "Conta reduzida:";
             this.lblCtaReduzida.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1333,6 +1334,7 @@ namespace VendaBalcao
             // 
             this.lblCondPagto.Name = "lblCondPagto";
             this.lblCondPagto.AutoSize = false;
+            this.lblCondPagto.Visible = false;
             this.lblCondPagto.Size = new System.Drawing.Size(220, 22);
             this.lblCondPagto.Text = "Condição de pagamento:";
             this.lblCondPagto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1345,7 +1347,7 @@ namespace VendaBalcao
             cap_cboCondPgto.Text = "Condição de pagamento:";
             cap_cboCondPgto.Size = new System.Drawing.Size(150, 22);
             cap_cboCondPgto.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_demaisInfTabPage.SetFlowBreak(this.lblCondPagto, true);
+            this.flw_demaisInfTabPage.SetFlowBreak(this.txtEmailFinanceiro, true);
             this.flw_demaisInfTabPage.Controls.Add(cap_cboCondPgto);
             this.cboCondPgto.Size = new System.Drawing.Size(220, 22);
             this.cboCondPgto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1379,6 +1381,7 @@ namespace VendaBalcao
             // 
             this.lblCodOutrosSistemas.Name = "lblCodOutrosSistemas";
             this.lblCodOutrosSistemas.AutoSize = false;
+            this.lblCodOutrosSistemas.Visible = false;
             this.lblCodOutrosSistemas.Size = new System.Drawing.Size(220, 22);
             this.lblCodOutrosSistemas.Text = "Código em outros sistemas:";
             this.lblCodOutrosSistemas.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1451,6 +1454,7 @@ namespace VendaBalcao
             this.flw_demaisInfTabPage.Controls.Add(cap_txtContaDigito);
             this.txtContaDigito.Size = new System.Drawing.Size(220, 22);
             this.flw_demaisInfTabPage.Controls.Add(this.txtContaDigito);
+            this.flw_demaisInfTabPage.SetFlowBreak(this.txtContaDigito, true);
             // 
             // lblRespFaturamento
             // 
@@ -1475,14 +1479,15 @@ namespace VendaBalcao
             // btnPesqCli
             // 
             this.btnPesqCli.Name = "btnPesqCli";
-            this.btnPesqCli.Size = new System.Drawing.Size(40, 25);
-            this.btnPesqCli.Text = "...";
+            this.btnPesqCli.Size = new System.Drawing.Size(75, 25);
+            this.btnPesqCli.Text = "Pesquisar";
             this.flw_demaisInfTabPage.Controls.Add(this.btnPesqCli);
             // 
             // lblCPFCNPJRespFaturamento
             // 
             this.lblCPFCNPJRespFaturamento.Name = "lblCPFCNPJRespFaturamento";
             this.lblCPFCNPJRespFaturamento.AutoSize = false;
+            this.lblCPFCNPJRespFaturamento.Visible = false;
             this.lblCPFCNPJRespFaturamento.Size = new System.Drawing.Size(220, 22);
             this.lblCPFCNPJRespFaturamento.Text = "CPF/CNPJ do responsável:";
             this.lblCPFCNPJRespFaturamento.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1574,8 +1579,8 @@ namespace VendaBalcao
             // btnPesquisarProduto
             // 
             this.btnPesquisarProduto.Name = "btnPesquisarProduto";
-            this.btnPesquisarProduto.Size = new System.Drawing.Size(40, 25);
-            this.btnPesquisarProduto.Text = "...";
+            this.btnPesquisarProduto.Size = new System.Drawing.Size(75, 25);
+            this.btnPesquisarProduto.Text = "Pesquisar";
             this.flw_clienteProdutosTabPage.Controls.Add(this.btnPesquisarProduto);
             // 
             // txtCodProdutoClie
@@ -1895,7 +1900,7 @@ namespace VendaBalcao
             // btnImpProspeccao
             // 
             this.btnImpProspeccao.Name = "btnImpProspeccao";
-            this.btnImpProspeccao.Size = new System.Drawing.Size(110, 25);
+            this.btnImpProspeccao.Size = new System.Drawing.Size(150, 25);
             this.btnImpProspeccao.Text = "Importar da prospecção";
             this.flw_contatosTabPage.Controls.Add(this.btnImpProspeccao);
             // 
@@ -1972,6 +1977,7 @@ namespace VendaBalcao
             // 
             this.lblPeriodoConsulta.Name = "lblPeriodoConsulta";
             this.lblPeriodoConsulta.AutoSize = false;
+            this.lblPeriodoConsulta.Visible = false;
             this.lblPeriodoConsulta.Size = new System.Drawing.Size(220, 22);
             this.lblPeriodoConsulta.Text = "Período:";
             this.lblPeriodoConsulta.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

@@ -36,6 +36,17 @@ namespace VendaBalcao
             this.btnSalvar = new System.Windows.Forms.Button();
             this.btnPesquisar = new System.Windows.Forms.Button();
             this.dtgEstoque = new System.Windows.Forms.DataGridView();
+            this.colCodProduto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNomeProduto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colUnidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colLote = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSaldo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSaldoTerceiro = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colReserva = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDisponivel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colFabricacao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colValidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNfRecebida = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dtgEstoque)).BeginInit();
             this.SuspendLayout();
             // lblCodProduto
@@ -133,6 +144,53 @@ namespace VendaBalcao
             this.dtgEstoque.Size = new System.Drawing.Size(736, 358);
             this.dtgEstoque.AllowUserToAddRows = false;
             this.dtgEstoque.ReadOnly = true;
+            this.dtgEstoque.AutoGenerateColumns = false;
+            this.dtgEstoque.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colCodProduto, this.colNomeProduto, this.colUnidade, this.colLote, this.colSaldo, this.colSaldoTerceiro, this.colReserva, this.colDisponivel, this.colFabricacao, this.colValidade, this.colNfRecebida});
+            this.colCodProduto.DataPropertyName = "cod_produto";
+            this.colCodProduto.HeaderText = "Código";
+            this.colCodProduto.Name = "colCodProduto";
+            this.colCodProduto.Width = 80;
+            this.colNomeProduto.DataPropertyName = "nome_produto";
+            this.colNomeProduto.HeaderText = "Descrição";
+            this.colNomeProduto.Name = "colNomeProduto";
+            this.colNomeProduto.Width = 200;
+            this.colUnidade.DataPropertyName = "fk_cod_unidade";
+            this.colUnidade.HeaderText = "Unid.";
+            this.colUnidade.Name = "colUnidade";
+            this.colUnidade.Width = 45;
+            this.colLote.DataPropertyName = "lote";
+            this.colLote.HeaderText = "Lote";
+            this.colLote.Name = "colLote";
+            this.colLote.Width = 80;
+            this.colSaldo.DataPropertyName = "saldo";
+            this.colSaldo.HeaderText = "Saldo";
+            this.colSaldo.Name = "colSaldo";
+            this.colSaldo.Width = 70;
+            this.colSaldoTerceiro.DataPropertyName = "saldo_terceiro";
+            this.colSaldoTerceiro.HeaderText = "Saldo Terceiros";
+            this.colSaldoTerceiro.Name = "colSaldoTerceiro";
+            this.colSaldoTerceiro.Width = 70;
+            this.colReserva.DataPropertyName = "saldo_produto_reserva";
+            this.colReserva.HeaderText = "Reservado";
+            this.colReserva.Name = "colReserva";
+            this.colReserva.Width = 70;
+            this.colDisponivel.DataPropertyName = "saldo_produto_disponivel";
+            this.colDisponivel.HeaderText = "Disponível";
+            this.colDisponivel.Name = "colDisponivel";
+            this.colDisponivel.Width = 70;
+            this.colFabricacao.DataPropertyName = "fabricacao";
+            this.colFabricacao.HeaderText = "Fabricação";
+            this.colFabricacao.Name = "colFabricacao";
+            this.colFabricacao.Width = 75;
+            this.colValidade.DataPropertyName = "validade";
+            this.colValidade.HeaderText = "Validade";
+            this.colValidade.Name = "colValidade";
+            this.colValidade.Width = 75;
+            this.colNfRecebida.DataPropertyName = "nf_recebida";
+            this.colNfRecebida.HeaderText = "NF Recebida";
+            this.colNfRecebida.Name = "colNfRecebida";
+            this.colNfRecebida.Width = 75;
             this.dtgEstoque.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgEstoque.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             // frmMovimentaEstoque
@@ -159,7 +217,7 @@ namespace VendaBalcao
             this.Controls.Add(this.btnPesquisar);
             this.Controls.Add(this.dtgEstoque);
             this.Name = "frmMovimentaEstoque";
-            this.Text = "Movimentação de Estoque";
+            this.Text = "Acerto de Saldos de Produtos";
             this.Load += new System.EventHandler(this.frmMovimentaEstoque_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dtgEstoque)).EndInit();
             this.ResumeLayout(false);
@@ -187,5 +245,16 @@ namespace VendaBalcao
         private System.Windows.Forms.Button btnSalvar;
         private System.Windows.Forms.Button btnPesquisar;
         private System.Windows.Forms.DataGridView dtgEstoque;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCodProduto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNomeProduto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colUnidade;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colLote;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSaldo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSaldoTerceiro;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colReserva;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDisponivel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colFabricacao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colValidade;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNfRecebida;
     }
 }
