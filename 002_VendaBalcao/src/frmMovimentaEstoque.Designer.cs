@@ -170,7 +170,7 @@ namespace VendaBalcao
             this.colSaldoTerceiro.DataPropertyName = "saldo_terceiro";
             this.colSaldoTerceiro.HeaderText = "Saldo Terceiros";
             this.colSaldoTerceiro.Name = "colSaldoTerceiro";
-            this.colSaldoTerceiro.Width = 70;
+            this.colSaldoTerceiro.Width = 95;
             this.colReserva.DataPropertyName = "saldo_produto_reserva";
             this.colReserva.HeaderText = "Reservado";
             this.colReserva.Name = "colReserva";

@@ -398,7 +398,7 @@ namespace VendaBalcao
             this.txtData.Size = new System.Drawing.Size(110, 24);
             this.Controls.Add(this.txtData);
             this.lblEmissaoValidade.Name = "lblEmissaoValidade";
-            this.lblEmissaoValidade.Location = new System.Drawing.Point(438, 25);
+            this.lblEmissaoValidade.Location = new System.Drawing.Point(322, 10);
             this.lblEmissaoValidade.Size = new System.Drawing.Size(150, 20);
             this.lblEmissaoValidade.Text = "Emissão:";
             this.Controls.Add(this.lblEmissaoValidade);
@@ -406,6 +406,7 @@ namespace VendaBalcao
             this.label3.Location = new System.Drawing.Point(322, 10);
             this.label3.Size = new System.Drawing.Size(150, 20);
             this.label3.Text = "Data:";
+            this.label3.Visible = false;
             this.Controls.Add(this.label3);
             this.txtCnpjCpfForn.Name = "txtCnpjCpfForn";
             this.txtCnpjCpfForn.Location = new System.Drawing.Point(750, 25);
@@ -457,7 +458,7 @@ namespace VendaBalcao
             this.btnPesqCli.Name = "btnPesqCli";
             this.btnPesqCli.Location = new System.Drawing.Point(1022, 70);
             this.btnPesqCli.Size = new System.Drawing.Size(110, 24);
-            this.btnPesqCli.Text = "...";
+            this.btnPesqCli.Text = "Pesq. fornecedor";
             this.Controls.Add(this.btnPesqCli);
             this.cboStatus.Name = "cboStatus";
             this.cboStatus.Location = new System.Drawing.Point(10, 115);
@@ -477,12 +478,12 @@ namespace VendaBalcao
             this.btnIncluirCondPagto.Name = "btnIncluirCondPagto";
             this.btnIncluirCondPagto.Location = new System.Drawing.Point(398, 115);
             this.btnIncluirCondPagto.Size = new System.Drawing.Size(110, 24);
-            this.btnIncluirCondPagto.Text = "+";
+            this.btnIncluirCondPagto.Text = "Nova condição";
             this.Controls.Add(this.btnIncluirCondPagto);
             this.btnIncluirCliente.Name = "btnIncluirCliente";
             this.btnIncluirCliente.Location = new System.Drawing.Point(514, 115);
             this.btnIncluirCliente.Size = new System.Drawing.Size(110, 24);
-            this.btnIncluirCliente.Text = "+";
+            this.btnIncluirCliente.Text = "Novo fornecedor";
             this.Controls.Add(this.btnIncluirCliente);
             this.txtCodProduto.Name = "txtCodProduto";
             this.txtCodProduto.Location = new System.Drawing.Point(630, 115);
@@ -516,7 +517,7 @@ namespace VendaBalcao
             this.btnIncluirProduto.Name = "btnIncluirProduto";
             this.btnIncluirProduto.Location = new System.Drawing.Point(634, 160);
             this.btnIncluirProduto.Size = new System.Drawing.Size(110, 24);
-            this.btnIncluirProduto.Text = "+";
+            this.btnIncluirProduto.Text = "Novo produto";
             this.Controls.Add(this.btnIncluirProduto);
             this.cboCfop.Name = "cboCfop";
             this.cboCfop.Location = new System.Drawing.Point(750, 160);
@@ -541,12 +542,12 @@ namespace VendaBalcao
             this.btnPesqProduto.Name = "btnPesqProduto";
             this.btnPesqProduto.Location = new System.Drawing.Point(166, 190);
             this.btnPesqProduto.Size = new System.Drawing.Size(110, 24);
-            this.btnPesqProduto.Text = "...";
+            this.btnPesqProduto.Text = "Pesq. produto";
             this.Controls.Add(this.btnPesqProduto);
             this.lblCodigo.Name = "lblCodigo";
             this.lblCodigo.Location = new System.Drawing.Point(10, 145);
             this.lblCodigo.Size = new System.Drawing.Size(150, 20);
-            this.lblCodigo.Text = "Código:";
+            this.lblCodigo.Text = "Cód. barras:";
             this.Controls.Add(this.lblCodigo);
             this.label20.Name = "label20";
             this.label20.Location = new System.Drawing.Point(786, 100);
@@ -711,7 +712,7 @@ namespace VendaBalcao
             this.Controls.Add(this.txtPercPIS);
             this.label50.Name = "label50";
             this.label50.Location = new System.Drawing.Point(634, 340);
-            this.label50.Size = new System.Drawing.Size(150, 20);
+            this.label50.Size = new System.Drawing.Size(200, 20);
             this.label50.Text = "Situação tributária COFINS:";
             this.Controls.Add(this.label50);
             this.label51.Name = "label51";
@@ -833,6 +834,7 @@ namespace VendaBalcao
             this.btnPesqListaPreco.Location = new System.Drawing.Point(670, 535);
             this.btnPesqListaPreco.Size = new System.Drawing.Size(110, 24);
             this.btnPesqListaPreco.Text = "...";
+            this.btnPesqListaPreco.Visible = false;
             this.Controls.Add(this.btnPesqListaPreco);
             this.txtVlrICMSSt.Name = "txtVlrICMSSt";
             this.txtVlrICMSSt.Location = new System.Drawing.Point(786, 535);
@@ -1020,9 +1022,9 @@ namespace VendaBalcao
             this.pictureBox3.Size = new System.Drawing.Size(24, 24);
             this.Controls.Add(this.pictureBox3);
             this.label8.Name = "label8";
-            this.label8.Location = new System.Drawing.Point(870, 520);
+            this.label8.Location = new System.Drawing.Point(1022, 10);
             this.label8.Size = new System.Drawing.Size(150, 20);
-            this.label8.Text = "";
+            this.label8.Text = "Total (R$):";
             this.Controls.Add(this.label8);
             this.lblStatusEncerrado.Name = "lblStatusEncerrado";
             this.lblStatusEncerrado.Location = new System.Drawing.Point(1026, 760);
@@ -1063,6 +1065,7 @@ namespace VendaBalcao
             this.groupBox2.Text = "";
             this.groupBox2.Location = new System.Drawing.Point(10, 887);
             this.groupBox2.Size = new System.Drawing.Size(1160, 20);
+            this.groupBox2.Visible = false;
             this.Controls.Add(this.groupBox2);
             this.legendaGroupBox.Name = "legendaGroupBox";
             this.legendaGroupBox.Text = "Legenda";
@@ -1073,6 +1076,7 @@ namespace VendaBalcao
             this.groupBox1.Text = "";
             this.groupBox1.Location = new System.Drawing.Point(10, 935);
             this.groupBox1.Size = new System.Drawing.Size(1160, 20);
+            this.groupBox1.Visible = false;
             this.Controls.Add(this.groupBox1);
             this.tbcItens.Name = "tbcItens";
             this.tbcItens.Location = new System.Drawing.Point(10, 959);
