@@ -443,13 +443,13 @@ namespace VendaBalcao
             // label12
             this.label12.Name = "label12";
             this.label12.Location = new System.Drawing.Point(314, 302);
-            this.label12.Size = new System.Drawing.Size(40, 15);
-            this.label12.Text = "";
+            this.label12.Size = new System.Drawing.Size(110, 15);
+            this.label12.Text = "Total dos cheques:";
             // lblTotalCheques
             this.lblTotalCheques.Name = "lblTotalCheques";
-            this.lblTotalCheques.Location = new System.Drawing.Point(360, 302);
+            this.lblTotalCheques.Location = new System.Drawing.Point(430, 302);
             this.lblTotalCheques.Size = new System.Drawing.Size(103, 15);
-            this.lblTotalCheques.Text = "Total dos cheques:";
+            this.lblTotalCheques.Text = "0,00";
             // tabContasPagar
             this.tabContasPagar.Name = "tabContasPagar";
             this.tabContasPagar.Text = "Contas a Pagar";
@@ -647,6 +647,7 @@ namespace VendaBalcao
             this.groupBox3.Location = new System.Drawing.Point(542, 348);
             this.groupBox3.Size = new System.Drawing.Size(300, 60);
             this.groupBox3.Text = "";
+            this.groupBox3.Visible = false;
             // lblTotalTitulosPagar
             this.lblTotalTitulosPagar.Name = "lblTotalTitulosPagar";
             this.lblTotalTitulosPagar.Location = new System.Drawing.Point(8, 245);
@@ -820,7 +821,7 @@ namespace VendaBalcao
             this.btnPesqFornecedor.Name = "btnPesqFornecedor";
             this.btnPesqFornecedor.Location = new System.Drawing.Point(726, 245);
             this.btnPesqFornecedor.Size = new System.Drawing.Size(117, 25);
-            this.btnPesqFornecedor.Text = "...";
+            this.btnPesqFornecedor.Text = "Pesq. fornecedor";
             // label42
             this.label42.Name = "label42";
             this.label42.Location = new System.Drawing.Point(820, 414);
@@ -837,6 +838,7 @@ namespace VendaBalcao
             this.lblVctoConsulta.Location = new System.Drawing.Point(227, 276);
             this.lblVctoConsulta.Size = new System.Drawing.Size(103, 15);
             this.lblVctoConsulta.Text = "Vencimento:";
+            this.lblVctoConsulta.Visible = false;
             // txtDtVctoFiltroDe
             this.txtDtVctoFiltroDe.Name = "txtDtVctoFiltroDe";
             this.txtDtVctoFiltroDe.Location = new System.Drawing.Point(452, 276);
@@ -878,7 +880,7 @@ namespace VendaBalcao
             this.btnPesqFuncionario.Name = "btnPesqFuncionario";
             this.btnPesqFuncionario.Location = new System.Drawing.Point(8, 307);
             this.btnPesqFuncionario.Size = new System.Drawing.Size(124, 25);
-            this.btnPesqFuncionario.Text = "...";
+            this.btnPesqFuncionario.Text = "Pesq. funcionário";
             // label43
             this.label43.Name = "label43";
             this.label43.Location = new System.Drawing.Point(758, 460);
@@ -906,7 +908,7 @@ namespace VendaBalcao
             this.btnPesqTipoDocto.Name = "btnPesqTipoDocto";
             this.btnPesqTipoDocto.Location = new System.Drawing.Point(717, 307);
             this.btnPesqTipoDocto.Size = new System.Drawing.Size(117, 25);
-            this.btnPesqTipoDocto.Text = "...";
+            this.btnPesqTipoDocto.Text = "Pesq. tipo docto.";
             // txtTipoDoctoFiltro
             this.txtTipoDoctoFiltro.Name = "txtTipoDoctoFiltro";
             this.txtTipoDoctoFiltro.Location = new System.Drawing.Point(145, 338);
@@ -933,7 +935,7 @@ namespace VendaBalcao
             this.Tipo.Name = "Tipo";
             this.Tipo.Location = new System.Drawing.Point(320, 487);
             this.Tipo.Size = new System.Drawing.Size(40, 15);
-            this.Tipo.Text = "Tipo";
+            this.Tipo.Text = "Tipo:";
             // cboTipo
             this.cboTipo.Name = "cboTipo";
             this.cboTipo.Items.AddRange(new object[] { "Física", "Jurídica" });
@@ -1057,6 +1059,7 @@ namespace VendaBalcao
             this.groupBox1.Location = new System.Drawing.Point(8, 598);
             this.groupBox1.Size = new System.Drawing.Size(300, 60);
             this.groupBox1.Text = "";
+            this.groupBox1.Visible = false;
             // label14
             this.label14.Name = "label14";
             this.label14.Location = new System.Drawing.Point(314, 598);
@@ -1156,7 +1159,7 @@ namespace VendaBalcao
             this.btnPesqCliente.Name = "btnPesqCliente";
             this.btnPesqCliente.Location = new System.Drawing.Point(8, 298);
             this.btnPesqCliente.Size = new System.Drawing.Size(110, 25);
-            this.btnPesqCliente.Text = "...";
+            this.btnPesqCliente.Text = "Pesq. cliente";
             // label37
             this.label37.Name = "label37";
             this.label37.Location = new System.Drawing.Point(798, 598);
@@ -1182,6 +1185,7 @@ namespace VendaBalcao
             this.groupBox2.Location = new System.Drawing.Point(8, 664);
             this.groupBox2.Size = new System.Drawing.Size(300, 60);
             this.groupBox2.Text = "";
+            this.groupBox2.Visible = false;
             // label32
             this.label32.Name = "label32";
             this.label32.Location = new System.Drawing.Point(314, 664);
@@ -1282,8 +1286,8 @@ namespace VendaBalcao
             // checkpagamento
             this.checkpagamento.Name = "checkpagamento";
             this.checkpagamento.Location = new System.Drawing.Point(351, 369);
-            this.checkpagamento.Size = new System.Drawing.Size(128, 20);
-            this.checkpagamento.Text = "checkpagamento";
+            this.checkpagamento.Size = new System.Drawing.Size(134, 20);
+            this.checkpagamento.Text = "Quitar sem acréscimo";
             // txtNomeFuncLanctoFiltro
             this.txtNomeFuncLanctoFiltro.Name = "txtNomeFuncLanctoFiltro";
             this.txtNomeFuncLanctoFiltro.Location = new System.Drawing.Point(664, 369);
@@ -1308,8 +1312,8 @@ namespace VendaBalcao
             cap_cboTipoCheque.Text = "Tipo de cheque:";
             var cap_txtContaDigito = new System.Windows.Forms.Label();
             cap_txtContaDigito.Location = new System.Drawing.Point(709, 11);
-            cap_txtContaDigito.Size = new System.Drawing.Size(96, 15);
-            cap_txtContaDigito.Text = "Dígito:";
+            cap_txtContaDigito.Size = new System.Drawing.Size(100, 15);
+            cap_txtContaDigito.Text = "Dígito da conta:";
             var cap_txtAgencia = new System.Windows.Forms.Label();
             cap_txtAgencia.Location = new System.Drawing.Point(8, 42);
             cap_txtAgencia.Size = new System.Drawing.Size(61, 15);
@@ -1341,7 +1345,7 @@ namespace VendaBalcao
             var cap_txtAgenciaDigito = new System.Windows.Forms.Label();
             cap_txtAgenciaDigito.Location = new System.Drawing.Point(231, 463);
             cap_txtAgenciaDigito.Size = new System.Drawing.Size(110, 15);
-            cap_txtAgenciaDigito.Text = "Dígito:";
+            cap_txtAgenciaDigito.Text = "Dígito da agência:";
             var cap_txtConta = new System.Windows.Forms.Label();
             cap_txtConta.Location = new System.Drawing.Point(503, 463);
             cap_txtConta.Size = new System.Drawing.Size(47, 15);
@@ -1732,7 +1736,7 @@ namespace VendaBalcao
             // frmCheques
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Name = "frmCheques";
-            this.Text = "Cheques";
+            this.Text = "Controle de Cheques";
             this.AutoScroll = true;
             ((System.ComponentModel.ISupportInitialize)(this.dtGrdInclusaoCheques)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGrdPesqLancto)).EndInit();
