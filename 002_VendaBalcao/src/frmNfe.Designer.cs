@@ -107,7 +107,7 @@ namespace VendaBalcao
             // cboRespFrete
             this.cboRespFrete.Location = new System.Drawing.Point(550, 42);
             this.cboRespFrete.Name = "cboRespFrete";
-            this.cboRespFrete.Size = new System.Drawing.Size(65, 21);
+            this.cboRespFrete.Size = new System.Drawing.Size(150, 21);
             this.cboRespFrete.DropDownWidth = 130;
             this.cboRespFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblFrete
@@ -166,25 +166,25 @@ namespace VendaBalcao
             this.txtTotal.Size = new System.Drawing.Size(110, 20);
             this.txtTotal.ReadOnly = true;
             // btnNovo
-            this.btnNovo.Location = new System.Drawing.Point(720, 10);
+            this.btnNovo.Location = new System.Drawing.Point(820, 10);
             this.btnNovo.Name = "btnNovo";
             this.btnNovo.Size = new System.Drawing.Size(90, 25);
             this.btnNovo.Text = "Novo";
             this.btnNovo.Click += new System.EventHandler(this.btnNovo_Click);
             // btnPesquisar
-            this.btnPesquisar.Location = new System.Drawing.Point(720, 40);
+            this.btnPesquisar.Location = new System.Drawing.Point(820, 40);
             this.btnPesquisar.Name = "btnPesquisar";
             this.btnPesquisar.Size = new System.Drawing.Size(90, 25);
             this.btnPesquisar.Text = "Pesquisar";
             this.btnPesquisar.Click += new System.EventHandler(this.btnPesquisar_Click);
             // btnSalvar
-            this.btnSalvar.Location = new System.Drawing.Point(620, 10);
+            this.btnSalvar.Location = new System.Drawing.Point(720, 10);
             this.btnSalvar.Name = "btnSalvar";
             this.btnSalvar.Size = new System.Drawing.Size(90, 25);
             this.btnSalvar.Text = "Salvar";
             this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click);
             // btnFinalizar
-            this.btnFinalizar.Location = new System.Drawing.Point(620, 40);
+            this.btnFinalizar.Location = new System.Drawing.Point(720, 40);
             this.btnFinalizar.Name = "btnFinalizar";
             this.btnFinalizar.Size = new System.Drawing.Size(90, 25);
             this.btnFinalizar.Text = "Finalizar";
@@ -192,7 +192,7 @@ namespace VendaBalcao
             // dtgItens
             this.dtgItens.Location = new System.Drawing.Point(12, 135);
             this.dtgItens.Name = "dtgItens";
-            this.dtgItens.Size = new System.Drawing.Size(816, 413);
+            this.dtgItens.Size = new System.Drawing.Size(916, 413);
             this.dtgItens.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgItens.AllowUserToAddRows = true;
             this.dtgItens.ReadOnly = false;
@@ -200,7 +200,7 @@ namespace VendaBalcao
             // frmNfe
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(840, 560);
+            this.ClientSize = new System.Drawing.Size(940, 560);
             this.Controls.Add(this.lblNF);
             this.Controls.Add(this.txtNF);
             this.Controls.Add(this.lblSerie);
@@ -232,7 +232,7 @@ namespace VendaBalcao
             this.Controls.Add(this.btnFinalizar);
             this.Controls.Add(this.dtgItens);
             this.Name = "frmNfe";
-            this.Text = "Nota Fiscal Eletrônica";
+            this.Text = "Emissão";
 
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).EndInit();
             this.ResumeLayout(false);
