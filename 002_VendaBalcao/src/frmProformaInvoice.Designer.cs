@@ -52,6 +52,13 @@ namespace VendaBalcao
             this.lblAte = new System.Windows.Forms.Label();
             this.dtpDataFim = new System.Windows.Forms.DateTimePicker();
             this.dtgProformas = new System.Windows.Forms.DataGridView();
+            this.colNumrProforma = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDtEmissao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colRazaoSocClie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colRazaoSocForn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDtValidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTotalProforma = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colStatusDsc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgProformas)).BeginInit();
             this.SuspendLayout();
@@ -232,6 +239,37 @@ namespace VendaBalcao
             this.dtgProformas.Size = new System.Drawing.Size(796, 203);
             this.dtgProformas.AllowUserToAddRows = false;
             this.dtgProformas.ReadOnly = true;
+            this.dtgProformas.AutoGenerateColumns = false;
+            this.dtgProformas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colNumrProforma, this.colDtEmissao, this.colRazaoSocClie, this.colRazaoSocForn, this.colDtValidade, this.colTotalProforma, this.colStatusDsc});
+            this.colNumrProforma.DataPropertyName = "numr_proforma";
+            this.colNumrProforma.HeaderText = "Nº Proforma";
+            this.colNumrProforma.Name = "colNumrProforma";
+            this.colNumrProforma.Width = 80;
+            this.colDtEmissao.DataPropertyName = "dt_emissao";
+            this.colDtEmissao.HeaderText = "Emissão";
+            this.colDtEmissao.Name = "colDtEmissao";
+            this.colDtEmissao.Width = 75;
+            this.colRazaoSocClie.DataPropertyName = "razao_soc_clie";
+            this.colRazaoSocClie.HeaderText = "Cliente";
+            this.colRazaoSocClie.Name = "colRazaoSocClie";
+            this.colRazaoSocClie.Width = 180;
+            this.colRazaoSocForn.DataPropertyName = "razao_soc_forn";
+            this.colRazaoSocForn.HeaderText = "Fornecedor";
+            this.colRazaoSocForn.Name = "colRazaoSocForn";
+            this.colRazaoSocForn.Width = 180;
+            this.colDtValidade.DataPropertyName = "dt_validade";
+            this.colDtValidade.HeaderText = "Validade";
+            this.colDtValidade.Name = "colDtValidade";
+            this.colDtValidade.Width = 75;
+            this.colTotalProforma.DataPropertyName = "total_proforma";
+            this.colTotalProforma.HeaderText = "Total";
+            this.colTotalProforma.Name = "colTotalProforma";
+            this.colTotalProforma.Width = 80;
+            this.colStatusDsc.DataPropertyName = "status_dsc";
+            this.colStatusDsc.HeaderText = "Status";
+            this.colStatusDsc.Name = "colStatusDsc";
+            this.colStatusDsc.Width = 80;
             this.dtgProformas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgProformas.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgProformas.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgProformas_CellDoubleClick);
@@ -320,5 +358,12 @@ namespace VendaBalcao
         private System.Windows.Forms.Label lblAte;
         private System.Windows.Forms.DateTimePicker dtpDataFim;
         private System.Windows.Forms.DataGridView dtgProformas;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNumrProforma;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDtEmissao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRazaoSocClie;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRazaoSocForn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDtValidade;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTotalProforma;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colStatusDsc;
     }
 }
