@@ -1509,37 +1509,57 @@ namespace VendaBalcao
             // 
             this.lblCadastradoPor.Name = "lblCadastradoPor";
             this.lblCadastradoPor.AutoSize = false;
-            this.lblCadastradoPor.Size = new System.Drawing.Size(380, 22);
+            this.lblCadastradoPor.Size = new System.Drawing.Size(150, 22);
             this.lblCadastradoPor.Text = "";
-            this.lblCadastradoPor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblCadastradoPor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            System.Windows.Forms.Label cap_lblCadastradoPor = new System.Windows.Forms.Label();
+            cap_lblCadastradoPor.Text = "Cadastrado por:";
+            cap_lblCadastradoPor.Size = new System.Drawing.Size(150, 22);
+            cap_lblCadastradoPor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.Controls.Add(cap_lblCadastradoPor);
             this.flw_demaisInfTabPage.Controls.Add(this.lblCadastradoPor);
             // 
             // lblDataCadastro
             // 
             this.lblDataCadastro.Name = "lblDataCadastro";
             this.lblDataCadastro.AutoSize = false;
-            this.lblDataCadastro.Size = new System.Drawing.Size(380, 22);
+            this.lblDataCadastro.Size = new System.Drawing.Size(150, 22);
             this.lblDataCadastro.Text = "";
-            this.lblDataCadastro.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblDataCadastro.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            System.Windows.Forms.Label cap_lblDataCadastro = new System.Windows.Forms.Label();
+            cap_lblDataCadastro.Text = "em:";
+            cap_lblDataCadastro.Size = new System.Drawing.Size(40, 22);
+            cap_lblDataCadastro.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.Controls.Add(cap_lblDataCadastro);
             this.flw_demaisInfTabPage.Controls.Add(this.lblDataCadastro);
             // 
             // lblAlteradoPor
             // 
             this.lblAlteradoPor.Name = "lblAlteradoPor";
             this.lblAlteradoPor.AutoSize = false;
-            this.lblAlteradoPor.Size = new System.Drawing.Size(380, 22);
+            this.lblAlteradoPor.Size = new System.Drawing.Size(150, 22);
             this.lblAlteradoPor.Text = "";
-            this.lblAlteradoPor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblAlteradoPor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            System.Windows.Forms.Label cap_lblAlteradoPor = new System.Windows.Forms.Label();
+            cap_lblAlteradoPor.Text = "Alterado por:";
+            cap_lblAlteradoPor.Size = new System.Drawing.Size(150, 22);
+            cap_lblAlteradoPor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.Controls.Add(cap_lblAlteradoPor);
             this.flw_demaisInfTabPage.Controls.Add(this.lblAlteradoPor);
             // 
             // lblDataAlteracao
             // 
             this.lblDataAlteracao.Name = "lblDataAlteracao";
             this.lblDataAlteracao.AutoSize = false;
-            this.lblDataAlteracao.Size = new System.Drawing.Size(380, 22);
+            this.lblDataAlteracao.Size = new System.Drawing.Size(150, 22);
             this.lblDataAlteracao.Text = "";
-            this.lblDataAlteracao.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.flw_demaisInfTabPage.SetFlowBreak(this.lblAlteradoPor, true);
+            this.lblDataAlteracao.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            System.Windows.Forms.Label cap_lblDataAlteracao = new System.Windows.Forms.Label();
+            cap_lblDataAlteracao.Text = "em:";
+            cap_lblDataAlteracao.Size = new System.Drawing.Size(40, 22);
+            cap_lblDataAlteracao.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.flw_demaisInfTabPage.Controls.Add(cap_lblDataAlteracao);
+            this.flw_demaisInfTabPage.SetFlowBreak(this.lblDataCadastro, true);
             this.flw_demaisInfTabPage.Controls.Add(this.lblDataAlteracao);
             // 
             // dtgClienteReferenciaComercial

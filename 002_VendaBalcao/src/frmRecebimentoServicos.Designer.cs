@@ -323,7 +323,7 @@ namespace VendaBalcao
             this.colCodForn.DataPropertyName = "fk_cod_forn";
             this.colCodForn.HeaderText = "Cód. fornecedor";
             this.colCodForn.Name = "colCodForn";
-            this.colCodForn.Width = 90;
+            this.colCodForn.Width = 100;
             this.colDscServico.DataPropertyName = "dsc_servico";
             this.colDscServico.HeaderText = "Serviço";
             this.colDscServico.Name = "colDscServico";
