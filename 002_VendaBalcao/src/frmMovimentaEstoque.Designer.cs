@@ -163,7 +163,7 @@ namespace VendaBalcao
             this.colLote.HeaderText = "Lote";
             this.colLote.Name = "colLote";
             this.colLote.Width = 80;
-            this.colSaldo.DataPropertyName = "saldo";
+            this.colSaldo.DataPropertyName = "qtde";
             this.colSaldo.HeaderText = "Saldo";
             this.colSaldo.Name = "colSaldo";
             this.colSaldo.Width = 70;
