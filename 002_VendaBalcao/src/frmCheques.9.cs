@@ -934,8 +934,8 @@ namespace VendaBalcao
             // Tipo
             this.Tipo.Name = "Tipo";
             this.Tipo.Location = new System.Drawing.Point(320, 487);
-            this.Tipo.Size = new System.Drawing.Size(40, 15);
-            this.Tipo.Text = "Tipo:";
+            this.Tipo.Size = new System.Drawing.Size(46, 15);
+            this.Tipo.Text = "Pessoa:";
             // cboTipo
             this.cboTipo.Name = "cboTipo";
             this.cboTipo.Items.AddRange(new object[] { "Física", "Jurídica" });
@@ -1337,7 +1337,7 @@ namespace VendaBalcao
             var cap_txtDocumento = new System.Windows.Forms.Label();
             cap_txtDocumento.Location = new System.Drawing.Point(597, 417);
             cap_txtDocumento.Size = new System.Drawing.Size(75, 15);
-            cap_txtDocumento.Text = "Documento:";
+            cap_txtDocumento.Text = "CNPJ/CPF:";
             var cap_cboEmpresa = new System.Windows.Forms.Label();
             cap_cboEmpresa.Location = new System.Drawing.Point(8, 463);
             cap_cboEmpresa.Size = new System.Drawing.Size(61, 15);
