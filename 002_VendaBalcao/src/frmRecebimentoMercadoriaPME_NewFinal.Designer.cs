@@ -207,6 +207,7 @@ namespace VendaBalcao
             this.nome_cc.DataPropertyName = "nome_cc";
             this.nome_cc_sub.Name = "nome_cc_sub";
             this.nome_cc_sub.HeaderText = "Subcentro de custo";
+            this.nome_cc_sub.Width = 115;
             this.nome_cc_sub.DataPropertyName = "nome_cc_sub";
             this.fk_cod_unidade.Name = "fk_cod_unidade";
             this.fk_cod_unidade.HeaderText = "Unidade";
@@ -541,7 +542,7 @@ namespace VendaBalcao
             this.Controls.Add(this.lblTotalDuplicatas);
             this.label28.Name = "label28";
             this.label28.Location = new System.Drawing.Point(478, 265);
-            this.label28.Size = new System.Drawing.Size(150, 20);
+            this.label28.Size = new System.Drawing.Size(110, 20);
             this.label28.Text = "CNPJ/CPF:";
             this.Controls.Add(this.label28);
             this.txtPercICMSST.Name = "txtPercICMSST";
