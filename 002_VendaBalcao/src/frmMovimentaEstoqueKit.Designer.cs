@@ -32,6 +32,13 @@ namespace VendaBalcao
             this.btnSalvar = new System.Windows.Forms.Button();
             this.btnPesquisar = new System.Windows.Forms.Button();
             this.dtgEstoque = new System.Windows.Forms.DataGridView();
+            this.colCodKit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDscKit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSaldo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colEstMinimo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colEstSeguranca = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colLocal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSubLocal = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dtgEstoque)).BeginInit();
             this.SuspendLayout();
             // lblCodKit
@@ -107,6 +114,37 @@ namespace VendaBalcao
             this.dtgEstoque.Size = new System.Drawing.Size(736, 358);
             this.dtgEstoque.AllowUserToAddRows = false;
             this.dtgEstoque.ReadOnly = true;
+            this.dtgEstoque.AutoGenerateColumns = false;
+            this.dtgEstoque.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colCodKit, this.colDscKit, this.colSaldo, this.colEstMinimo, this.colEstSeguranca, this.colLocal, this.colSubLocal});
+            this.colCodKit.DataPropertyName = "fk_cod_kit";
+            this.colCodKit.HeaderText = "Código";
+            this.colCodKit.Name = "colCodKit";
+            this.colCodKit.Width = 80;
+            this.colDscKit.DataPropertyName = "dsc_kit";
+            this.colDscKit.HeaderText = "Descrição";
+            this.colDscKit.Name = "colDscKit";
+            this.colDscKit.Width = 220;
+            this.colSaldo.DataPropertyName = "qtde";
+            this.colSaldo.HeaderText = "Saldo";
+            this.colSaldo.Name = "colSaldo";
+            this.colSaldo.Width = 70;
+            this.colEstMinimo.DataPropertyName = "est_minimo";
+            this.colEstMinimo.HeaderText = "Estoque mínimo";
+            this.colEstMinimo.Name = "colEstMinimo";
+            this.colEstMinimo.Width = 90;
+            this.colEstSeguranca.DataPropertyName = "est_seguranca";
+            this.colEstSeguranca.HeaderText = "Estoque de segurança";
+            this.colEstSeguranca.Name = "colEstSeguranca";
+            this.colEstSeguranca.Width = 115;
+            this.colLocal.DataPropertyName = "local_estoque";
+            this.colLocal.HeaderText = "Local";
+            this.colLocal.Name = "colLocal";
+            this.colLocal.Width = 80;
+            this.colSubLocal.DataPropertyName = "sub_local_estoque";
+            this.colSubLocal.HeaderText = "Sublocal";
+            this.colSubLocal.Name = "colSubLocal";
+            this.colSubLocal.Width = 80;
             this.dtgEstoque.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgEstoque.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             // frmMovimentaEstoqueKit
@@ -129,7 +167,7 @@ namespace VendaBalcao
             this.Controls.Add(this.btnPesquisar);
             this.Controls.Add(this.dtgEstoque);
             this.Name = "frmMovimentaEstoqueKit";
-            this.Text = "Movimentação de Estoque de Kits";
+            this.Text = "Acerto de Saldos de Kits";
 
             ((System.ComponentModel.ISupportInitialize)(this.dtgEstoque)).EndInit();
             this.ResumeLayout(false);
@@ -153,5 +191,12 @@ namespace VendaBalcao
         private System.Windows.Forms.Button btnSalvar;
         private System.Windows.Forms.Button btnPesquisar;
         private System.Windows.Forms.DataGridView dtgEstoque;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCodKit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDscKit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSaldo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colEstMinimo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colEstSeguranca;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colLocal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSubLocal;
     }
 }
