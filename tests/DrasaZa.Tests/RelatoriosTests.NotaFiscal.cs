@@ -9,8 +9,8 @@ using Xunit;
 
 namespace DrasaZa.Tests
 {
-    // Relatórios > Nota Fiscal / Faturamento (the invoice reports), PDV (coupon reports), Comissão and Etiquetas: each
-    // screen as the menu opens it, its report's data source read back.
+    // Relatórios > Nota Fiscal / Faturamento (the invoice reports), PDV (coupon reports), Comissão, Etiquetas and Impostos > Apuração
+    // de Impostos: each screen as the menu opens it, its report's data source read back.
     public partial class RelatoriosTests
     {
         static IEnumerable<DataRow> Linhas(DataTable t) => t.Rows.Cast<DataRow>();
@@ -367,6 +367,51 @@ namespace DrasaZa.Tests
                 catch { }
             }
             return texto.ToString();
+        }
+
+        /// <summary>Relatórios > Impostos > Apuração de Impostos as the menu opens it, for today; its report's parameters.</summary>
+        static Dictionary<string, string> ApuracaoDeImpostos(DateTime dia, out DataTable linhas)
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelApuracaoImpostos>(1, "admin"))
+            {
+                tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = dia;
+                tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = dia;
+                tela.Clicar("btnGerarRelatorio");
+                linhas = Dados(tela, "dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS");
+                return Tela.Parametros(tela.JanelaDeRelatorio());
+            }
+        }
+
+        [Fact]
+        public void ApuracaoDeImpostosTotalsTheBilledGoodsOfTheExitsAndOfTheEntries()
+        {
+            DataTable antes, depois;
+            var p0 = ApuracaoDeImpostos(DateTime.Today, out antes);
+            var cliente = DrasaZa.Tests.Dados.NfeCliente("RELIMP3 Cliente");
+            var p = DrasaZa.Tests.Dados.NfeProduto("RELIMP3 Valvula", 40);
+            string venda = DrasaZa.Tests.Dados.CfopS16(DrasaZa.Tests.Dados.NumeroNfS16(), "Venda RELIMP3", null);
+            int codRemessa = DrasaZa.Tests.Dados.NumeroNfS16();
+            CFOPFacade.Instance.SalvarCFOP(new CFOP { cod_tipo = codRemessa, cod_cfop = codRemessa.ToString(), dsc_cfop = "Remessa RELIMP3", gera_dupl = "N", gera_icms = "N", gera_ipi = "N" });
+            NfeTests.EmitirNota(cliente, (p, 2, venda));
+            NfeTests.EmitirNota(cliente, (p, 3, "5933"));
+            NfeTests.EmitirNota(cliente, (p, 1, codRemessa.ToString()));
+            DrasaZa.Tests.Dados.RecebimentoCompras(DrasaZa.Tests.Dados.FornecedorCompras("RELIMP3 Forn"), (p.seq_cod_produto.Value, 2, 50, 10));
+            var p1 = ApuracaoDeImpostos(DateTime.Today, out depois);
+
+            // The exits' billed goods grew by the sale (80); the ISS service (x.933) and the shipment whose CFOP bills
+            // nothing did not count; the entries grew by the receipt (100 + IPI 10).
+            double Soma(Dictionary<string, string> par, string nome) => double.Parse(par[nome]);
+            Assert.Equal(80, Soma(p1, "soma_saida") - Soma(p0, "soma_saida"), 2);
+            Assert.Equal(110, Soma(p1, "soma_entrada") - Soma(p0, "soma_entrada"), 2);
+            Assert.Equal(Soma(p1, "soma_saida") - Soma(p1, "soma_entrada"), Soma(p1, "vlr_faturamento"), 2);
+            var linha = Linhas(depois).Single(r => r["cod_cfop"].ToString() == venda);
+            Assert.Equal(("S", "C", 80.0), ((string)linha["tipo"], (string)linha["cfop_servico"], Dbl(linha["base_faturamento"])));
+            Assert.Equal("S", Linhas(depois).Single(r => r["cod_cfop"].ToString() == "5933")["cfop_servico"]);
+            Assert.Equal(0, Dbl(Linhas(depois).Single(r => r["cod_cfop"].ToString() == codRemessa.ToString())["base_faturamento"]));
+
+            var p2 = ApuracaoDeImpostos(DateTime.Today.AddDays(1), out depois);
+            Assert.Empty(Linhas(depois));
+            Assert.Equal(("0", "0"), (p2["soma_saida"], p2["soma_entrada"]));
         }
     }
 }
