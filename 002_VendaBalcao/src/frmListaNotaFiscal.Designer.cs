@@ -95,6 +95,17 @@ namespace VendaBalcao
             this.dtgNotas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgNotas.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgNotas.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgNotas_CellDoubleClick);
+            // The list shows the invoice's number, series, issue date, customer, status and total (not one column per
+            // property of NotaFiscal).
+            this.dtgNotas.AutoGenerateColumns = false;
+            this.dtgNotas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colNF", DataPropertyName = "nf", HeaderText = "Nº NF", Width = 80 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colSerie", DataPropertyName = "serie_nf", HeaderText = "Série", Width = 50 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colEmissao", DataPropertyName = "dt_criacao", HeaderText = "Emissão", Width = 120 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colCliente", DataPropertyName = "fk_cod_clie", HeaderText = "Cód. cliente", Width = 90 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colStatus", DataPropertyName = "status", HeaderText = "Status", Width = 60 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colTotal", DataPropertyName = "total_nf", HeaderText = "Total", Width = 110,
+                    DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle() { Format = "N2", Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight } } });
             // lblTotal
             this.lblTotal.Location = new System.Drawing.Point(12, 475);
             this.lblTotal.Name = "lblTotal";

@@ -128,6 +128,11 @@ namespace DrasaZa.Tests
                 var notas = (List<NotaFiscal>)tela.Campo<DataGridView>("dtgNotas").DataSource;
                 Assert.Equal(new[] { (aberta, 18.0), (finalizada, 30.0) }, notas.OrderBy(n => n.nf).Select(n => (n.nf.Value, n.total_nf)).ToArray());
                 Assert.StartsWith("2 nota(s)   Total: 48,00", tela.Campo<Label>("lblTotal").Text);
+                // The list shows each invoice's number, series, issue date, customer, status and total.
+                var grade = tela.Campo<DataGridView>("dtgNotas");
+                Assert.Equal(new[] { "Nº NF", "Série", "Emissão", "Cód. cliente", "Status", "Total" },
+                    grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray());
+                Assert.Equal(new[] { aberta, finalizada }, grade.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["colNF"].Value)).OrderBy(n => n).ToArray());
 
                 tela.Escolher("cboStatus", "Impressa");
                 tela.Clicar("btnPesquisar");
