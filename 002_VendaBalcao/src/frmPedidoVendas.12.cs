@@ -576,6 +576,9 @@ namespace VendaBalcao
                 _origem_orcamento = pv.origem_orcamento;
 
                 txtCliente.Text = pv.nome_fant_clie;
+                // The order carries no razão social: it is the customer's, as PesquisarCliente shows it.
+                List<Cliente> lstCli = pv.fk_cod_clie == 0 ? new List<Cliente>() : ClienteFacade.Instance.ListCliente(new Cliente() { cod_clie = pv.fk_cod_clie });
+                txtRazao_Social.Text = lstCli.Count > 0 ? lstCli[0].razao_soc_clie : string.Empty;
                 txtCnpjCpf.Text = pv.fk_cpf_cnpj_clie;
                 txtUF_Cli.Text = pv.uf;
                 txtDdd.Text = pv.ddd;

@@ -144,6 +144,9 @@ namespace DrasaZa.Tests
             {
                 Assert.Equal("75,00", tela.Campo<Label>("lblTotalCupom").Text);
                 Assert.Equal("FAT PED 28", tela.Campo<ComboBox>("cboCondPagto").Text);
+                // the customer by its name and razão social, as choosing it shows them
+                Assert.Equal("FAT PED CLIENTE", tela.Campo<TextBox>("txtCliente").Text);
+                Assert.Equal("FAT PED CLIENTE LTDA", tela.Campo<TextBox>("txtRazao_Social").Text);
                 Assert.Equal(cli.cpf_cnpj_clie, new string(tela.Campo<MaskedTextBox>("txtCnpjCpf").Text.Where(char.IsDigit).ToArray()));
                 Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
             }
