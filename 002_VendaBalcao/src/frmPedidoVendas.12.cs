@@ -637,7 +637,7 @@ namespace VendaBalcao
                 btnCarregar.Enabled = false;
                 HabilitaCampos(_status_pedido_venda == (int)StatusVenda.Aberto);
                 btnExcluir.Visible = _status_pedido_venda == (int)StatusVenda.Aberto;
-                btnGerarNF.Visible = _Tela != ConfigTelaFrmPedidoVendas.OrcamentoVendas && pv.nota_gerada == null;
+                btnGerarNF.Visible = _Tela != ConfigTelaFrmPedidoVendas.OrcamentoVendas && (pv.nota_gerada == null || pv.nota_gerada == 0);
                 btnEfetivarPedido.Visible = true;
                 btnCopiarPedido.Visible = true;
                 btnEnviarEmail.Visible = true;

@@ -153,6 +153,47 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoDeVendasEfetivadoReabertoGeraSuaNotaFiscalUmaVez()
+        {
+            var cli = Dados.ClienteFat("FAT NF CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT NF ARRUELA", 0.5);
+            var p2 = Dados.ProdutoFat("FAT NF BUCHA", 1.25);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            int ped;
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas))
+            {
+                Preencher(tela, cli, (p1, "100"), (p2, "8"));
+                tela.Clicar("btnSalvar");
+                ped = Documento(tela);
+                // an open order is not invoiced: the procedure's reason is shown
+                tela.Clicar("btnGerarNF");
+                Assert.Contains("O Pedido de Vendas precisa estar efetivado para gerar a Nota Fiscal.", tela.Mensagens);
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+            }
+            // reopened as the order list opens it: an order without invoice (stored as 0) offers Gerar NF
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                Assert.True(tela.Campo<Button>("btnGerarNF").Visible);
+                tela.Clicar("btnGerarNF");
+                string msg = Assert.Single(tela.Mensagens, m => m.StartsWith("Nota Fiscal nº "));
+                int nf = int.Parse(msg.Split(' ')[3]);
+
+                var nota = Assert.Single(NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }));
+                Assert.Equal(cli.cod_clie, nota.fk_cod_clie);
+                Assert.Equal(60, nota.total_nf);
+                var itens = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem { fk_cod_emp = 1, nf = nf });
+                Assert.Equal(new[] { (p1.seq_cod_produto ?? 0, 100.0, "5102", ped), (p2.seq_cod_produto ?? 0, 8.0, "5102", ped) },
+                    itens.Select(i => (i.fk_seq_cod_produto, i.qtde, i.cod_cfop, i.fk_cod_pedido)));
+            }
+            // the order keeps its invoice and is closed: it is not invoiced twice
+            var pedido = Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }));
+            Assert.Equal(2, pedido.status);
+            Assert.NotEqual(0, pedido.nota_gerada ?? 0);
+            Assert.Equal("Pedido de Vendas já faturado.", PedidoVendasFacade.Instance.GerarNotaFiscal(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped, fk_cod_emp_destino = 1 }));
+        }
+
+        [Fact]
         public void OrdemDeProducaoSalvaReabreComSeusItens()
         {
             var cli = Dados.ClienteFat("FAT OP CLIENTE");
