@@ -122,6 +122,63 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void GerarNotaDaOrdemDeServicoFazOReciboDosServicosEscolhidosEDeixaSoOsQueFaltam()
+        {
+            string nome = Dados.S16("CliRec");
+            Dados.ClienteS16(nome, Dados.CnpjS16());
+            string cod1 = Dados.S16("RCA"), cod2 = Dados.S16("RCB");
+            Dados.ServicoS16(cod1, "Pintura " + cod1, 5, 120);
+            Dados.ServicoS16(cod2, "Reparo " + cod2, 5, 40);
+            var cond = Dados.CondicaoFat(Dados.S16("REC 30"), "30", "100");
+
+            using (var tela = Tela.Abrir<VendaBalcao.frmOrdemServico>(1, "admin", 2))
+            {
+                tela.AoAbrirDialogo = Dados.Selecionar;
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtCliente", nome);
+                tela.Clicar("btnPesqCli");
+                foreach (var (cod, qtde, unit) in new[] { (cod1, "2", "120"), (cod2, "3", "40") })
+                {
+                    tela.Digitar("txtCodServico", cod);
+                    tela.Clicar("btnPesqServico");
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Digitar("txtUnitario", unit);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Escolher("cboCondPagto", "Contra Apresenta");
+                tela.Clicar("btnSalvar");
+                string os = tela.Campo<TextBox>("txtNrOS").Text;
+
+                // Gerar nota lists the order's services with the quantity still to be put on a receipt; the first one is
+                // put on a receipt, and the search that follows lists only the other
+                var disponiveis = new List<List<(string, double)>>();
+                var mensagens = new List<string>();
+                tela.AoAbrirDialogo = f =>
+                {
+                    var d = Tela.De(f);
+                    List<(string, double)> Linhas() => d.Campo<DataGridView>("dtgOrdemItensServico").Rows.Cast<DataGridViewRow>()
+                        .Select(r => (System.Convert.ToString(r.Cells["cod_servico"].Value), System.Convert.ToDouble(r.Cells["qtde_disponivel"].Value))).ToList();
+                    d.Digitar("txtCodOrdServ", os);
+                    d.Clicar("btnPesquisar");
+                    disponiveis.Add(Linhas());
+                    var grade = d.Campo<DataGridView>("dtgOrdemItensServico");
+                    grade.Rows[0].Cells["gerar_pre_nota"].Value = "S";
+                    d.Chamar("dtgOrdemItensServico_CellEndEdit", null, new DataGridViewCellEventArgs(grade.Columns["gerar_pre_nota"].Index, 0));
+                    d.Campo<ComboBox>("cboServico").SelectedIndex = 1;
+                    d.Escolher("cboCondPagto", cond.nome_pgto);
+                    d.Clicar("btnGerarPreNotaServ");
+                    mensagens.AddRange(d.Mensagens);
+                    disponiveis.Add(Linhas());
+                };
+                tela.Clicar("btnGerarNota");
+                mensagens.AddRange(tela.Mensagens);
+                Assert.Equal(new[] { (cod1, 2.0), (cod2, 3.0) }, disponiveis[0]);
+                Assert.Contains(mensagens, m => m.StartsWith("Recibo de Serviço Nº"));
+                Assert.Equal(new[] { (cod2, 3.0) }, disponiveis[1]);
+            }
+        }
+
+        [Fact]
         public void NotaFiscalDeServicoSavedIsListedForSendingAndReloadsWithItsService()
         {
             string nome = Dados.S16("CliNFS");
