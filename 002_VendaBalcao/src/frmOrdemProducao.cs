@@ -88,7 +88,7 @@ namespace VendaBalcao
                 filtro.fk_cod_emp = _CodEmp;
                 filtro.numr_op = op.numr_op;
                 foreach (OrdemProducaoItens item in OrdemProducaoItensFacade.Instance.ListOrdemProducaoItens(filtro))
-                    dtgItens.Rows.Add(item.fk_seq_cod_produto, item.nome_produto, item.qtde);
+                    dtgItens.Rows.Add(item.cod_produto, item.nome_produto, item.qtde);
             }
             catch (Exception ex)
             {
@@ -121,9 +121,12 @@ namespace VendaBalcao
             foreach (DataGridViewRow row in dtgItens.Rows)
             {
                 if (row.IsNewRow) continue;
-                int iCodProd;
+                // The column takes the product's code, as the other screens do; the order keeps its sequence number.
+                string sCodProd = Convert.ToString(row.Cells["fk_seq_cod_produto"].Value).Trim();
+                Produto prod = sCodProd == string.Empty ? null : ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = _CodEmp, cod_produto = sCodProd }).Find(p => p.cod_produto == sCodProd);
+                int iCodProd = prod == null ? 0 : prod.seq_cod_produto.GetValueOrDefault();
                 double dQtde;
-                if (!int.TryParse(Convert.ToString(row.Cells["fk_seq_cod_produto"].Value), out iCodProd)
+                if (iCodProd == 0
                     || !double.TryParse(Convert.ToString(row.Cells["qtde"].Value), out dQtde) || dQtde <= 0)
                 {
                     MessageBox.Show("Informe código do produto e quantidade válidos em todos os itens.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -207,15 +207,19 @@ namespace DrasaZa.Tests
                 var grid = tela.Campo<DataGridView>("dtgItens");
                 tela.Digitar("txtCodCliente", cli.cod_clie.ToString());
                 tela.Digitar("txtLote", "FAT-L1");
-                tela.Executar(() => { grid.Rows.Add(p1.seq_cod_produto, null, 2); grid.Rows.Add(p2.seq_cod_produto, null, 8); });
+                // a code no product has is refused; the products are given by their codes, as a user knows them
+                tela.Executar(() => grid.Rows.Add("FAT-SEM-PRODUTO", null, 1));
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe código do produto e quantidade válidos em todos os itens.", tela.Mensagens);
+                tela.Executar(() => { grid.Rows.Clear(); grid.Rows.Add(p1.cod_produto, null, 2); grid.Rows.Add(p2.cod_produto, null, 8); });
                 tela.Clicar("btnSalvar");
                 string numr = tela.Campo<TextBox>("txtNumrOp").Text;
                 Assert.Contains("Ordem de Produção " + numr + " salva com sucesso", tela.Mensagens);
 
                 // reloaded: the items with their products' names, the order open and listed
                 var linhas = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                    .Select(r => (Convert.ToInt32(r.Cells["fk_seq_cod_produto"].Value), (string)r.Cells["nome_produto"].Value, Convert.ToDouble(r.Cells["qtde"].Value)));
-                Assert.Equal(new[] { (p1.seq_cod_produto ?? 0, "FAT OP ARMARIO", 2.0), (p2.seq_cod_produto ?? 0, "FAT OP GAVETA", 8.0) }, linhas);
+                    .Select(r => (Convert.ToString(r.Cells["fk_seq_cod_produto"].Value), (string)r.Cells["nome_produto"].Value, Convert.ToDouble(r.Cells["qtde"].Value)));
+                Assert.Equal(new[] { (p1.cod_produto, "FAT OP ARMARIO", 2.0), (p2.cod_produto, "FAT OP GAVETA", 8.0) }, linhas);
                 Assert.Equal("Aberto", tela.Campo<Label>("lblStatusDesc").Text);
                 var op = Assert.Single((List<OrdemProducao>)tela.Campo<DataGridView>("dtgOps").DataSource, o => o.numr_op == numr);
                 Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
