@@ -36,6 +36,12 @@ namespace VendaBalcao
             this.lblAte = new System.Windows.Forms.Label();
             this.dtpDataFim = new System.Windows.Forms.DateTimePicker();
             this.dtgOps = new System.Windows.Forms.DataGridView();
+            this.colNumrOp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDtCriacao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNomeFantClie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colLote = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colStatusDesc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colObservacao = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgOps)).BeginInit();
             this.SuspendLayout();
@@ -141,6 +147,33 @@ namespace VendaBalcao
             this.dtgOps.AllowUserToAddRows = false;
             this.dtgOps.ReadOnly = true;
             this.dtgOps.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dtgOps.AutoGenerateColumns = false;
+            this.dtgOps.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colNumrOp, this.colDtCriacao, this.colNomeFantClie, this.colLote, this.colStatusDesc, this.colObservacao});
+            this.colNumrOp.DataPropertyName = "numr_op";
+            this.colNumrOp.HeaderText = "Nº OP";
+            this.colNumrOp.Name = "colNumrOp";
+            this.colNumrOp.Width = 70;
+            this.colDtCriacao.DataPropertyName = "dt_criacao";
+            this.colDtCriacao.HeaderText = "Emissão";
+            this.colDtCriacao.Name = "colDtCriacao";
+            this.colDtCriacao.Width = 120;
+            this.colNomeFantClie.DataPropertyName = "nome_fant_clie";
+            this.colNomeFantClie.HeaderText = "Cliente";
+            this.colNomeFantClie.Name = "colNomeFantClie";
+            this.colNomeFantClie.Width = 200;
+            this.colLote.DataPropertyName = "lote";
+            this.colLote.HeaderText = "Lote";
+            this.colLote.Name = "colLote";
+            this.colLote.Width = 100;
+            this.colStatusDesc.DataPropertyName = "status_desc";
+            this.colStatusDesc.HeaderText = "Status";
+            this.colStatusDesc.Name = "colStatusDesc";
+            this.colStatusDesc.Width = 100;
+            this.colObservacao.DataPropertyName = "observacao";
+            this.colObservacao.HeaderText = "Observação";
+            this.colObservacao.Name = "colObservacao";
+            this.colObservacao.Width = 150;
             this.dtgOps.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtgOps.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgOps_CellDoubleClick);
             // frmOrdemProducao
@@ -196,5 +229,11 @@ namespace VendaBalcao
         private System.Windows.Forms.Label lblAte;
         private System.Windows.Forms.DateTimePicker dtpDataFim;
         private System.Windows.Forms.DataGridView dtgOps;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNumrOp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDtCriacao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNomeFantClie;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colLote;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colStatusDesc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colObservacao;
     }
 }

@@ -223,6 +223,9 @@ namespace DrasaZa.Tests
                 Assert.Equal("Aberto", tela.Campo<Label>("lblStatusDesc").Text);
                 var op = Assert.Single((List<OrdemProducao>)tela.Campo<DataGridView>("dtgOps").DataSource, o => o.numr_op == numr);
                 Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
+                // the list shows the order's columns in Portuguese, not one per property of OrdemProducao
+                Assert.Equal(new[] { "Nº OP", "Emissão", "Cliente", "Lote", "Status", "Observação" },
+                    tela.Campo<DataGridView>("dtgOps").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
 
                 // printed with its items
                 tela.Clicar("btnImprimir");
