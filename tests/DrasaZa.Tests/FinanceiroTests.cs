@@ -356,6 +356,15 @@ namespace DrasaZa.Tests
                 Assert.All(lista, p => Assert.Equal(numr, p.numr_dupl));
                 Assert.All(lista, p => Assert.Equal(fornecedor, p.nome_fant_forn));
                 Assert.Equal(new DateTime?[] { new DateTime(2027, 3, 10), new DateTime(2027, 4, 10) }, lista.Select(p => p.data_vencimento));
+
+                // the settlement tab lists them open, totalling both once
+                tela.Executar(() => tela.Campo<TabControl>("tbcContasPagar").SelectedTab = tela.Campo<TabPage>("tabBaixas"));
+                tela.Digitar("txtTitBx", numr);
+                tela.Clicar("btnPesquisaBx");
+                Assert.Empty(tela.Mensagens);
+                Assert.Equal(2, ((List<ContasPagar>)tela.Campo<DataGridView>("dtGrdPesqBx").DataSource).Count);
+                Assert.Equal("R$ 400,00", tela.Campo<TextBox>("txtTotalPagar").Text);
+                Assert.Equal("R$ 0,00", tela.Campo<TextBox>("txtTotalPago").Text);
             }
         }
 

@@ -242,6 +242,9 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 120.0, 180 }, linhas.Select(r => ValorFin(r["valor_receber"])));
                 Assert.Equal(new[] { "Baixado", "Aberto" }, linhas.Select(r => (string)r["dsc_status"]));
                 Assert.All(linhas, r => Assert.Equal(2, Convert.ToInt32(r["qtde_parcelas"])));
+                // the totals: to receive (both), received
+                Assert.Equal(300, linhas.Sum(r => ValorFin(r["total_valor_receber"])));
+                Assert.Equal(120, linhas.Sum(r => ValorFin(r["total_valor_baixado"])));
 
                 // the open ones only
                 tela.Executar(() => tela.Campo<CheckBox>("chkStatusAberto").Checked = true);

@@ -1,9 +1,9 @@
 -- PR_CONTAS_PAGAR_LISTA: the payable installments (ContasPagarFacade.ListContasPagar: Contas a Pagar and its history
 -- screen, the cheques' payables tab, the settlement), with what the procedure joins and computes: the supplier's and
 -- employee's names and documents, the bank's, company's, document type's and payment form's names, the status's name and
--- the listing's totals (to pay, paid, cancelled). Filters: each code, number and date sent (a code or amount of 0 filters
--- nothing), the title's number (numr_dupl exact, numr_dupl_com_like containing it), the supplier's name, the ranges
--- data_vencto_ (due), data_pagto_ (payment) and valor_pagar_ (_ini/_fim, both ends included), the document types listed
+-- each installment's share of the listing's totals (to pay, paid, cancelled: the screens add them up over the rows).
+-- Filters: each code, number and date sent (a code or amount of 0 filters nothing), the title's number (numr_dupl exact,
+-- numr_dupl_com_like containing it), the supplier's name, the ranges data_vencto_ (due), data_pagto_ (payment) and valor_pagar_ (_ini/_fim, both ends included), the document types listed
 -- in relacao_tipo_documento ('a, b'), the statuses sent (status, one or several, '|' between; 6 is open and past due),
 -- listar_vencidas 'S' with no status (open and past due only), ocultar_cancelados 'S' (no cancelled).
 CREATE TABLE IF NOT EXISTS CONTAS_PAGAR (
@@ -101,9 +101,9 @@ SELECT f.nome_fant_forn, f.cnpj_forn, e.nome_emp, b.nome_banco AS descr_banco, b
        CASE CAST(s.status AS TEXT) WHEN '1' THEN 'Aberto' WHEN '2' THEN 'Baixado' WHEN '3' THEN 'Cancelado' WHEN '4' THEN 'Baixado_Parcialmente'
             WHEN '5' THEN 'Cancelado_por_estorno' WHEN '6' THEN 'Venceu' WHEN '7' THEN 'Vinculado' WHEN '8' THEN 'Efetivado' WHEN '9' THEN 'Especial' END AS dsc_status,
        fu.nome_func, fu.cpf_cnpj_func, IFNULL(f.nome_fant_forn, fu.nome_func) AS nome_forn_doc_func, t.dsc_tipo_doc,
-       SUM(IFNULL(s.valor_pago, 0)) OVER () AS total_valor_pago,
-       SUM(CASE WHEN CAST(s.status AS TEXT) IN ('3', '5') THEN 0 ELSE IFNULL(s.valor_pagar, 0) END) OVER () AS total_valor_pagar,
-       SUM(CASE WHEN CAST(s.status AS TEXT) IN ('3', '5') THEN IFNULL(s.valor_pagar, 0) ELSE 0 END) OVER () AS total_valor_cancelado,
+       IFNULL(s.valor_pago, 0) AS total_valor_pago,
+       CASE WHEN CAST(s.status AS TEXT) IN ('3', '5') THEN 0 ELSE IFNULL(s.valor_pagar, 0) END AS total_valor_pagar,
+       CASE WHEN CAST(s.status AS TEXT) IN ('3', '5') THEN IFNULL(s.valor_pagar, 0) ELSE 0 END AS total_valor_cancelado,
        tp.descr AS dsc_forma_pagto, s.criado_por AS usuario_criacao, s.alterado_por AS usuario_alteracao, s.cancelado_por AS usuario_cancelamento,
        s.*
 FROM sel s

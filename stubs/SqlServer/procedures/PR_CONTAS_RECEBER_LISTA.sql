@@ -1,7 +1,8 @@
 -- PR_CONTAS_RECEBER_LISTA: the receivable installments (ContasReceberFacade.ListContasReceber: the receivables screens,
 -- the cheques' receivables tab, the reports that list titles), with what the procedure joins and computes: the title's
 -- number of installments (qtde_parcelas, the "1/3" the grids show), the status's name (dsc_status), the customer's name,
--- document and phone, the bank's name, the document type's description. Filters: each code, number and date sent (a code
+-- document and phone, the bank's name, the document type's description, each installment's share of the listing's totals
+-- (total_valor_receber, _baixado, _cancelado: the screens and the report add them up over the rows). Filters: each code, number and date sent (a code
 -- of 0 filters nothing), the title's number (numr_dupl exact, numr_dupl_com_like containing it), the customer's name,
 -- the ranges data_venc_, data_pagto_, data_emissao_, data_remessa_ and valor_receber_ (_ini/_fim, both ends included),
 -- the document types listed in relacao_tipo_documento ('a, b'), the installments listed in relacao_numr_dupl /
@@ -118,6 +119,9 @@ SELECT (SELECT COUNT(*) FROM CONTAS_RECEBER o WHERE o.fk_cod_emp IS cr.fk_cod_em
        c.nome_fant_clie, c.razao_soc_clie, c.cpf_cnpj_clie, c.ddd_comr AS ddd_comr_clie, c.telefone_comr AS telefone_comr_clie,
        c.contato AS contato_clie, c.email_financeiro, c.nome_fant_clie AS nome_clie_doc,
        b.nome_banco AS descr_banco, b.nome_banco, b.cod_banco, t.dsc_tipo_doc, e.nome_emp,
+       CASE WHEN CAST(cr.status AS TEXT) = '3' THEN 0 ELSE IFNULL(cr.valor_receber, 0) END AS total_valor_receber,
+       IFNULL(cr.valor_baixa, 0) AS total_valor_baixado,
+       CASE WHEN CAST(cr.status AS TEXT) = '3' THEN IFNULL(cr.valor_receber, 0) ELSE 0 END AS total_valor_cancelado,
        cr.*
 FROM CONTAS_RECEBER cr
 LEFT JOIN CLIENTE c ON c.cod_clie = cr.fk_cod_clie
