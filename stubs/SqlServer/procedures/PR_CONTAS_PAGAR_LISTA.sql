@@ -3,8 +3,9 @@
 -- employee's names and documents, the bank's, company's, document type's and payment form's names, the status's name and
 -- each installment's share of the listing's totals (to pay, paid, cancelled: the screens add them up over the rows).
 -- Filters: each code, number and date sent (a code or amount of 0 filters nothing), the title's number (numr_dupl exact,
--- numr_dupl_com_like containing it), the supplier's name, the ranges data_vencto_ (due), data_pagto_ (payment) and valor_pagar_ (_ini/_fim, both ends included), the document types listed
--- in relacao_tipo_documento ('a, b'), the statuses sent (status, one or several, '|' between; 6 is open and past due),
+-- numr_dupl_com_like containing it), the supplier's name, the ranges data_vencto_ (due), data_pagto_ (payment) and
+-- valor_pagar_ (_ini/_fim, both ends included), the document types listed in relacao_tipo_documento ('a, b'), the
+-- statuses sent (status, one or several, '|' between; 6 is open and past due),
 -- listar_vencidas 'S' with no status (open and past due only), ocultar_cancelados 'S' (no cancelled).
 CREATE TABLE IF NOT EXISTS CONTAS_PAGAR (
   numr_dupl VARCHAR(200),
