@@ -37,6 +37,7 @@ case "${1:-}" in
     dotnet stubs/NFeService/bin/Debug/NFeService.dll 8085 > data/nfeservice-standin.log 2>&1 &
     pids+=($!)
     sleep 1
-    mono 001_uninfebrcomjallemexnfe/example/bin/Debug/UninfeExample.exe ;;
+    # Its console writes UTF-8 as the installer's does (under the ungenerated pt_BR.UTF-8 Mono falls back to ASCII).
+    LANG=C.UTF-8 mono 001_uninfebrcomjallemexnfe/example/bin/Debug/UninfeExample.exe ;;
   *) echo "usage: $0 VendaBalcao|InstalacaoBasePDV|UninfeExample"; exit 2 ;;
 esac
