@@ -68,7 +68,11 @@ namespace VendaBalcao
             for (int i = 0; i < dtgItens.Rows.Count && i < _lstItens.Count; i++)
             {
                 if (Convert.ToBoolean(dtgItens["check", i].Value))
+                {
+                    // the receipt takes in qtde_em_recebimento of each item handed back: what is still to be received
+                    _lstItens[i].qtde_em_recebimento = _lstItens[i].qtde - _lstItens[i].qtde_recebida;
                     lstSelecionados.Add(_lstItens[i]);
+                }
             }
             if (lstSelecionados.Count == 0)
             {

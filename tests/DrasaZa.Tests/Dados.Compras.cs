@@ -115,16 +115,19 @@ namespace DrasaZa.Tests
 
         /// <summary>A purchase order of the supplier, saved through the facade as Compras > Pedido de Compras saves it, one
         /// item per (product, quantity, unit price); its number.</summary>
-        public static int PedidoCompras(int forn, params (int produto, double qtde, double unitario)[] itens)
+        public static int PedidoCompras(int forn, params (int produto, double qtde, double unitario)[] itens) => PedidoCompras(forn, "0", itens);
+
+        /// <summary>A purchase order of the supplier in the status given (0 open, 1 effected); its number.</summary>
+        public static int PedidoCompras(int forn, string status, params (int produto, double qtde, double unitario)[] itens)
         {
             string Lista(Func<(int produto, double qtde, double unitario), object> v) =>
                 string.Join("|", itens.Select(i => Convert.ToString(v(i), System.Globalization.CultureInfo.InvariantCulture)));
             double total = itens.Sum(i => i.qtde * i.unitario);
             return int.Parse(PedidoComprasFacade.Instance.SalvarPedidoCompras(new PedidoCompras
             {
-                fk_cod_emp = 1, fk_cod_forn = forn, status = "0", criado_por = "admin", alterado_por = "admin", calcula_imposto = "N",
+                fk_cod_emp = 1, fk_cod_forn = forn, status = status, criado_por = "admin", alterado_por = "admin", calcula_imposto = "N",
                 total_prod = total, total_pedido = total, relacao_fk_seq_cod_produto = Lista(i => i.produto), relacao_qtde = Lista(i => i.qtde),
-                relacao_unitario = Lista(i => i.unitario), relacao_status = Lista(i => "0"), relacao_fk_cod_unidade = Lista(i => "UN"),
+                relacao_unitario = Lista(i => i.unitario), relacao_status = Lista(i => status), relacao_fk_cod_unidade = Lista(i => "UN"),
                 relacao_origem = Lista(i => "0"), relacao_desconto = Lista(i => "0"),
             }));
         }
