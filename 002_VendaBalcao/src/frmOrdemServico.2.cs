@@ -32,19 +32,16 @@ namespace VendaBalcao
                     try { txtCliente.Text = lstOrdServicos[0].nome_cliente.ToString(); }
                     catch { }
 
-                    // The dots and dashes are removed and the remaining length picks the mask and
-                    // the client type, as choosing the client does (btnPesqCli_Click).
+                    // The dots and dashes are removed and the remaining length picks the mask.
                     // More than 11 characters means CNPJ and exactly 11 means CPF. Any other
                     // length keeps the previous mask. The "/" is not removed, so a formatted CNPJ
                     // still counts as longer than 11.
                     if (lstOrdServicos[0].cpf_cnpj_clie.ToString().Replace(".", "").Replace("-", "").Length > 11)
                     {
-                        cboTipoCliente.SelectedIndex = 1;
                         txtCnpjCpf.Mask = "00,000,000/0000-00";
                     }
                     else if (lstOrdServicos[0].cpf_cnpj_clie.ToString().Replace(".", "").Replace("-", "").Length == 11)
                     {
-                        cboTipoCliente.SelectedIndex = 0;
                         txtCnpjCpf.Mask = "000,000,000-00";
                     }
 

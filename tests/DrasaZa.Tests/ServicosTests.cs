@@ -112,8 +112,6 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtNrOS", numero);
                 tela.Clicar("btnCarregar");
                 Assert.Equal(nome, tela.Campo<TextBox>("txtCliente").Text);
-                // the client's type, from its CNPJ, as choosing the client shows it
-                Assert.Equal("Jurídico", tela.Campo<ComboBox>("cboTipoCliente").Text);
                 var fonte = tela.Campo<DataGridView>("dtgItens").DataSource;
                 var itens = (IEnumerable<OrdemItemServicos>)(fonte is BindingSource b ? b.DataSource : fonte);
                 Assert.Equal(new[] { cod1, cod2 }, itens.OrderBy(i => i.item).Select(i => i.cod_servico));
