@@ -576,6 +576,9 @@ namespace VendaBalcao
                 _origem_orcamento = pv.origem_orcamento;
 
                 txtCliente.Text = pv.nome_fant_clie;
+                // The order carries no razão social: it is the customer's, as PesquisarCliente shows it.
+                List<Cliente> lstCli = pv.fk_cod_clie == 0 ? new List<Cliente>() : ClienteFacade.Instance.ListCliente(new Cliente() { cod_clie = pv.fk_cod_clie });
+                txtRazao_Social.Text = lstCli.Count > 0 ? lstCli[0].razao_soc_clie : string.Empty;
                 txtCnpjCpf.Text = pv.fk_cpf_cnpj_clie;
                 txtUF_Cli.Text = pv.uf;
                 txtDdd.Text = pv.ddd;
@@ -634,7 +637,7 @@ namespace VendaBalcao
                 btnCarregar.Enabled = false;
                 HabilitaCampos(_status_pedido_venda == (int)StatusVenda.Aberto);
                 btnExcluir.Visible = _status_pedido_venda == (int)StatusVenda.Aberto;
-                btnGerarNF.Visible = _Tela != ConfigTelaFrmPedidoVendas.OrcamentoVendas && pv.nota_gerada == null;
+                btnGerarNF.Visible = _Tela != ConfigTelaFrmPedidoVendas.OrcamentoVendas && (pv.nota_gerada == null || pv.nota_gerada == 0);
                 btnEfetivarPedido.Visible = true;
                 btnCopiarPedido.Visible = true;
                 btnEnviarEmail.Visible = true;

@@ -144,9 +144,53 @@ namespace DrasaZa.Tests
             {
                 Assert.Equal("75,00", tela.Campo<Label>("lblTotalCupom").Text);
                 Assert.Equal("FAT PED 28", tela.Campo<ComboBox>("cboCondPagto").Text);
+                // the customer by its name and razão social, as choosing it shows them
+                Assert.Equal("FAT PED CLIENTE", tela.Campo<TextBox>("txtCliente").Text);
+                Assert.Equal("FAT PED CLIENTE LTDA", tela.Campo<TextBox>("txtRazao_Social").Text);
                 Assert.Equal(cli.cpf_cnpj_clie, new string(tela.Campo<MaskedTextBox>("txtCnpjCpf").Text.Where(char.IsDigit).ToArray()));
                 Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
             }
+        }
+
+        [Fact]
+        public void PedidoDeVendasEfetivadoReabertoGeraSuaNotaFiscalUmaVez()
+        {
+            var cli = Dados.ClienteFat("FAT NF CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT NF ARRUELA", 0.5);
+            var p2 = Dados.ProdutoFat("FAT NF BUCHA", 1.25);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            int ped;
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas))
+            {
+                Preencher(tela, cli, (p1, "100"), (p2, "8"));
+                tela.Clicar("btnSalvar");
+                ped = Documento(tela);
+                // an open order is not invoiced: the procedure's reason is shown
+                tela.Clicar("btnGerarNF");
+                Assert.Contains("O Pedido de Vendas precisa estar efetivado para gerar a Nota Fiscal.", tela.Mensagens);
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+            }
+            // reopened as the order list opens it: an order without invoice (stored as 0) offers Gerar NF
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                Assert.True(tela.Campo<Button>("btnGerarNF").Visible);
+                tela.Clicar("btnGerarNF");
+                string msg = Assert.Single(tela.Mensagens, m => m.StartsWith("Nota Fiscal nº "));
+                int nf = int.Parse(msg.Split(' ')[3]);
+
+                var nota = Assert.Single(NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }));
+                Assert.Equal(cli.cod_clie, nota.fk_cod_clie);
+                Assert.Equal(60, nota.total_nf);
+                var itens = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem { fk_cod_emp = 1, nf = nf });
+                Assert.Equal(new[] { (p1.seq_cod_produto ?? 0, 100.0, "5102", ped), (p2.seq_cod_produto ?? 0, 8.0, "5102", ped) },
+                    itens.Select(i => (i.fk_seq_cod_produto, i.qtde, i.cod_cfop, i.fk_cod_pedido)));
+            }
+            // the order keeps its invoice and is closed: it is not invoiced twice
+            var pedido = Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }));
+            Assert.Equal(2, pedido.status);
+            Assert.NotEqual(0, pedido.nota_gerada ?? 0);
+            Assert.Equal("Pedido de Vendas já faturado.", PedidoVendasFacade.Instance.GerarNotaFiscal(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped, fk_cod_emp_destino = 1 }));
         }
 
         [Fact]
@@ -163,18 +207,25 @@ namespace DrasaZa.Tests
                 var grid = tela.Campo<DataGridView>("dtgItens");
                 tela.Digitar("txtCodCliente", cli.cod_clie.ToString());
                 tela.Digitar("txtLote", "FAT-L1");
-                tela.Executar(() => { grid.Rows.Add(p1.seq_cod_produto, null, 2); grid.Rows.Add(p2.seq_cod_produto, null, 8); });
+                // a code no product has is refused; the products are given by their codes, as a user knows them
+                tela.Executar(() => grid.Rows.Add("FAT-SEM-PRODUTO", null, 1));
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Informe código do produto e quantidade válidos em todos os itens.", tela.Mensagens);
+                tela.Executar(() => { grid.Rows.Clear(); grid.Rows.Add(p1.cod_produto, null, 2); grid.Rows.Add(p2.cod_produto, null, 8); });
                 tela.Clicar("btnSalvar");
                 string numr = tela.Campo<TextBox>("txtNumrOp").Text;
                 Assert.Contains("Ordem de Produção " + numr + " salva com sucesso", tela.Mensagens);
 
                 // reloaded: the items with their products' names, the order open and listed
                 var linhas = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                    .Select(r => (Convert.ToInt32(r.Cells["fk_seq_cod_produto"].Value), (string)r.Cells["nome_produto"].Value, Convert.ToDouble(r.Cells["qtde"].Value)));
-                Assert.Equal(new[] { (p1.seq_cod_produto ?? 0, "FAT OP ARMARIO", 2.0), (p2.seq_cod_produto ?? 0, "FAT OP GAVETA", 8.0) }, linhas);
+                    .Select(r => (Convert.ToString(r.Cells["fk_seq_cod_produto"].Value), (string)r.Cells["nome_produto"].Value, Convert.ToDouble(r.Cells["qtde"].Value)));
+                Assert.Equal(new[] { (p1.cod_produto, "FAT OP ARMARIO", 2.0), (p2.cod_produto, "FAT OP GAVETA", 8.0) }, linhas);
                 Assert.Equal("Aberto", tela.Campo<Label>("lblStatusDesc").Text);
                 var op = Assert.Single((List<OrdemProducao>)tela.Campo<DataGridView>("dtgOps").DataSource, o => o.numr_op == numr);
                 Assert.Equal("FAT OP CLIENTE", op.nome_fant_clie);
+                // the list shows the order's columns in Portuguese, not one per property of OrdemProducao
+                Assert.Equal(new[] { "Nº OP", "Emissão", "Cliente", "Lote", "Status", "Observação" },
+                    tela.Campo<DataGridView>("dtgOps").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
 
                 // printed with its items
                 tela.Clicar("btnImprimir");
