@@ -84,6 +84,18 @@ namespace VendaBalcao
             this.dtgLancamentos.ReadOnly = true;
             this.dtgLancamentos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgLancamentos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            // The entries show their date, movement, type, debit and credit accounts, amount, origin and description (not one
+            // column per property of Contabilizacao).
+            this.dtgLancamentos.AutoGenerateColumns = false;
+            this.dtgLancamentos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colData", DataPropertyName = "data", HeaderText = "Data", Width = 75, DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle() { Format = "dd/MM/yyyy" } },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colMovimento", DataPropertyName = "movimento", HeaderText = "Movimento", Width = 70 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colTipo", DataPropertyName = "tipo", HeaderText = "Tipo", Width = 75 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colDebito", DataPropertyName = "reduzida_debito", HeaderText = "Conta débito", Width = 80 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colCredito", DataPropertyName = "reduzida_credito", HeaderText = "Conta crédito", Width = 80 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colValor", DataPropertyName = "valor", HeaderText = "Valor", Width = 85, DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle() { Format = "N2", Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight } },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colOrigem", DataPropertyName = "origem", HeaderText = "Origem", Width = 50 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colComplemento", DataPropertyName = "complemento", HeaderText = "Complemento", Width = 200 } });
             // frmContabilizacao
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -71,6 +71,15 @@ namespace VendaBalcao
             this.dtgSaldos.ReadOnly = true;
             this.dtgSaldos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgSaldos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            // Each account's line shows the account, its nature, the period's debits and credits and its balance (not one
+            // column per property of Contabilizacao).
+            this.dtgSaldos.AutoGenerateColumns = false;
+            this.dtgSaldos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colConta", DataPropertyName = "complemento", HeaderText = "Conta", Width = 300 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colNatureza", DataPropertyName = "tipo", HeaderText = "Natureza", Width = 70 },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colDebitos", DataPropertyName = "valor_debito", HeaderText = "Débitos", Width = 100, DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle() { Format = "N2", Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight } },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colCreditos", DataPropertyName = "valor_credito", HeaderText = "Créditos", Width = 100, DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle() { Format = "N2", Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight } },
+                new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "colSaldo", DataPropertyName = "valor", HeaderText = "Saldo", Width = 100, DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle() { Format = "N2", Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight } } });
             // lblTotais
             this.lblTotais.Location = new System.Drawing.Point(12, 450);
             this.lblTotais.Name = "lblTotais";

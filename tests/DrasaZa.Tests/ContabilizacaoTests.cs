@@ -33,6 +33,14 @@ namespace DrasaZa.Tests
                 tela.AoAbrirDialogo = Dados.Salvar;
                 tela.Clicar("btnGerarArquivo");
                 arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "")).FirstOrDefault(File.Exists);
+
+                // The month's entries listed with their date, movement, type, accounts, amount, origin and description.
+                tela.Clicar("btnPesquisar");
+                var grade = tela.Campo<DataGridView>("dtgLancamentos");
+                Assert.Equal(new[] { "Data", "Movimento", "Tipo", "Conta débito", "Conta crédito", "Valor", "Origem", "Complemento" },
+                    grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray());
+                Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["colDebito"].Value == cCli && (string)r.Cells["colCredito"].Value == cRec
+                    && Convert.ToDouble(r.Cells["colValor"].Value) == 200 && r.Cells["colData"].FormattedValue.ToString() == "10/03/2001");
             }
             var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
             File.Delete(arquivo);
@@ -111,6 +119,11 @@ namespace DrasaZa.Tests
                 Assert.Equal(0, saldo.valor_debito);
                 Assert.Equal(350, saldo.valor_credito);
                 Assert.Equal("Débitos: 0,00   Créditos: 350,00   Saldo: -350,00", tela.Campo<Label>("lblTotais").Text);
+                var grade = tela.Campo<DataGridView>("dtgSaldos");
+                Assert.Equal(new[] { "Conta", "Natureza", "Débitos", "Créditos", "Saldo" },
+                    grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray());
+                Assert.Equal(new[] { cRec + " - Receita S16 saldo", "0,00", "350,00", "-350,00" },
+                    new[] { "colConta", "colDebitos", "colCreditos", "colSaldo" }.Select(c => grade.Rows[0].Cells[c].FormattedValue.ToString()).ToArray());
 
                 tela.Digitar("txtContaReduzida", cCli);
                 tela.Clicar("btnPesquisar");
