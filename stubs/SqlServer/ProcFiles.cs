@@ -19,8 +19,10 @@ namespace SqlServerStandIn
         {
             string folder = Path.Combine(dir, "procedures");
             if (!Directory.Exists(folder)) return;
+            // a line "-- include: NAME.sql" stands for the text of that file of the folder (a piece shared by several files)
             foreach (var file in Directory.GetFiles(folder, "PR_*.sql"))
-                _procFiles[Path.GetFileNameWithoutExtension(file)] = File.ReadAllText(file);
+                _procFiles[Path.GetFileNameWithoutExtension(file)] = Regex.Replace(File.ReadAllText(file), @"^-- include: (\S+)\s*?$",
+                    m => File.ReadAllText(Path.Combine(folder, m.Groups[1].Value)), RegexOptions.Multiline);
         }
 
         /// <summary>SQL functions the procedure files use: to_date(x), a date sent as a DateTime or as text (yyyyMMdd,

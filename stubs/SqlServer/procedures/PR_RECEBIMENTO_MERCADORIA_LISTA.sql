@@ -14,6 +14,7 @@ CREATE TABLE IF NOT EXISTS SUB_CENTRO_CUSTO (sub_cod_cc VARCHAR(20), fk_cod_cc V
 CREATE TABLE IF NOT EXISTS MOEDA (id INT, simbolo VARCHAR(10), dsc_moeda VARCHAR(50));
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, fk_cod_emp INT, status VARCHAR(2));
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC_ITENS (fk_id_receb INT, item INT, fk_seq_cod_produto INT, qtde FLOAT, fk_cod_pedido INT, item_pedido INT);
+SELECT * FROM (
 SELECT i.seq_item_compras, i.fk_cod_emp, i.cod_pedido, i.seq_item_compras AS item_pedido, i.fk_seq_cod_produto, i.fk_cod_unidade, i.qtde,
        (SELECT IFNULL(SUM(ri.qtde), 0) FROM RECEBTO_MERC_ITENS ri JOIN RECEBTO_MERC r ON r.id = ri.fk_id_receb
          WHERE ri.fk_cod_pedido = i.cod_pedido AND ri.item_pedido = i.seq_item_compras AND r.fk_cod_emp = i.fk_cod_emp
@@ -45,7 +46,5 @@ SELECT i.seq_item_compras, i.fk_cod_emp, i.cod_pedido, i.seq_item_compras AS ite
    AND IFNULL(i.status, '0') NOT IN ('2', '3')
    AND (IFNULL(@fk_cod_ped, 0) = 0 OR i.cod_pedido = @fk_cod_ped)
    AND (IFNULL(@seq_item_compras, 0) = 0 OR i.seq_item_compras = @seq_item_compras)
-   AND i.qtde > (SELECT IFNULL(SUM(ri.qtde), 0) FROM RECEBTO_MERC_ITENS ri JOIN RECEBTO_MERC r ON r.id = ri.fk_id_receb
-         WHERE ri.fk_cod_pedido = i.cod_pedido AND ri.item_pedido = i.seq_item_compras AND r.fk_cod_emp = i.fk_cod_emp
-           AND IFNULL(r.status, '') NOT IN ('3', 'C'))
- ORDER BY i.cod_pedido, i.seq_item_compras;
+) WHERE qtde > qtde_recebida
+ ORDER BY cod_pedido, seq_item_compras;
