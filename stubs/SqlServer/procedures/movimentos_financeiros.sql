@@ -1,8 +1,8 @@
--- Stand-in for Microsoft SQL Server: the company's financial movements, shared by the cash-flow and document-type
--- procedure files that include it (-- include: movimentos_financeiros.sql): the tables they read and the common table
--- expression mov, one row per receivable and payable installment (open ones at their due date, previsto 'P'; paid ones
--- at their payment date with the amount paid, realizado 'R'; cancelled ones left out) and per current-account entry
--- (realizado at its date), with its origin, document, name, history, document type, cost centres, bank and amount in or out.
+-- Stand-in for Microsoft SQL Server: the company's financial movements, shared by the cash-flow, bank-movement and
+-- document-type procedure files that include it (-- include: movimentos_financeiros.sql): the tables they read and the
+-- common table expression mov, one row per receivable and payable installment (open ones at their due date, previsto 'P';
+-- paid ones at their payment date with the amount paid, realizado 'R'; cancelled ones left out) and per current-account
+-- entry (realizado at its date), with its origin, document, name, history, document type, cost centres, bank and amount.
 CREATE TABLE IF NOT EXISTS CONTAS_RECEBER (id_cta_receber INT, numr_dupl VARCHAR(200), cod_dupl INT, fk_cod_emp INT, fk_cod_clie INT, status VARCHAR(200), data_vencimento DATETIME, data_pagamento DATETIME, valor_receber DECIMAL(18,2), valor_baixa DECIMAL(18,2), fk_cod_tipo_doc INT, fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), seq_banco INT, obs VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CONTAS_PAGAR (id_cta_pagar INT, numr_dupl VARCHAR(200), cod_dupl INT, fk_cod_emp INT, fk_cod_forn INT, status VARCHAR(200), data_vencimento DATETIME, data_pagamento DATETIME, valor_pagar DECIMAL(18,2), valor_pago DECIMAL(18,2), fk_cod_tipo_doc INT, fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), seq_banco INT, obs VARCHAR(200));
 CREATE TABLE IF NOT EXISTS LANCAMENTOS_DIARIOS (seq_lancto INT, fk_cod_emp INT, data_entrada DATETIME, evento VARCHAR(200), valor DECIMAL(18,2), fk_cod_tipo_doc INT, dsc_lancamento VARCHAR(200), caixa VARCHAR(200), fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), fk_id_tipo_pagto INT, fk_seq_banco INT, criado_por VARCHAR(200));
