@@ -106,6 +106,8 @@ namespace VendaBalcao
                     txtDdd3.Text = DS.Tables[0].Rows[0]["Ddd3"].ToString();
                     txtDddEntr.Text = DS.Tables[0].Rows[0]["ddd_entr"].ToString();
                     txtDddFatr.Text = DS.Tables[0].Rows[0]["ddd_fatr"].ToString();
+                    // Unmasked first, so txtTelefone_TextChanged masks the stored phone by its own digits.
+                    txtTelefone.Mask = string.Empty;
                     txtTelefone.Text = DS.Tables[0].Rows[0]["telefone_comr"].ToString();
                     txtTelefone2.Text = DS.Tables[0].Rows[0]["Telefone2"].ToString();
                     txtTelefone3.Text = DS.Tables[0].Rows[0]["Telefone3"].ToString();

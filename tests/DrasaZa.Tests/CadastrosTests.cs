@@ -849,6 +849,31 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void ClientePhonesKeepTheirDigitsWhenEditedAndSaved()
+        {
+            string K = M + "T";
+            Dados.ClienteCadastro("Fixo " + K, Dados.Cnpj("33" + M + "00001"));
+            int celular = Dados.ClienteCadastro("Celular " + K, Dados.Cnpj("34" + M + "00001"), telefone: "987654321");
+            using (var tela = Tela.Abrir<frmCliente>(1, "admin", 2))
+            {
+                var grade = tela.Campo<DataGridView>("dtGrdCliente");
+                tela.Digitar("txtNomeFiltro", K);
+                tela.Clicar("btnPesquisar");
+                foreach (var (nome, telefone) in new[] { ("Fixo " + K, "33334444"), ("Celular " + K, "987654321") })
+                {
+                    var linha = grade.Rows.Cast<DataGridViewRow>().First(r => System.Convert.ToString(r.Cells[1].Value) == nome);
+                    tela.Executar(() => grade.CurrentCell = linha.Cells[3]);
+                    tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(3, linha.Index));
+                    Assert.Equal(telefone, Texto(tela, "txtTelefone").Replace("-", ""));
+                }
+                tela.Digitar("txtEmail", "celular@exemplo.com.br");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            Assert.Equal("987654321", DrasaZa.controller.ClienteFacade.Instance.ListCliente(new Cliente { fk_cod_emp = 1, cod_clie = celular }).Single().telefone_comr);
+        }
+
         // Types a text's first letter into a list as the keyboard does (a drop-down list picks the first entry it starts).
         static void Teclar(Tela tela, string lista, char letra)
         {

@@ -77,11 +77,11 @@ namespace DrasaZa.Tests
         }
 
         /// <summary>A company customer of company 1 in São Paulo, saved as Cadastros > Cliente saves it; its code.</summary>
-        public static int ClienteCadastro(string nome, string cnpj, string desativado = "N")
+        public static int ClienteCadastro(string nome, string cnpj, string desativado = "N", string telefone = "33334444")
         {
             return int.Parse(ClienteFacade.Instance.SalvarCliente(new Cliente { fk_cod_emp = 1, nome_fant_clie = nome, razao_soc_clie = nome + " Ltda",
                 cpf_cnpj_clie = cnpj, tipo_clie = "J", endereco_comr = "Rua A", numero = "1", bairro_comr = "Centro", cep_comr = "01001000",
-                fk_cod_cida_comr = "3550308", ddd_comr = "11", telefone_comr = "33334444", cod_pais = "1058", desativado = desativado,
+                fk_cod_cida_comr = "3550308", ddd_comr = "11", telefone_comr = telefone, cod_pais = "1058", desativado = desativado,
                 indIEDest = "9", flag_inclusao = "S", criado_por = "admin", alterado_por = "admin" }));
         }
 
