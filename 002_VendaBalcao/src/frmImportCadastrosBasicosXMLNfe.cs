@@ -138,6 +138,7 @@ namespace VendaBalcao
                 p.flag_inclusao = "S";
                 p.cod_produto = sCod;
                 p.nome_tecnico = Texto(prod, "n:xProd", ns);
+                p.nome_grupo = p.nome_tecnico;
                 p.fk_cod_unidade = Texto(prod, "n:uCom", ns);
                 p.ncm = Texto(prod, "n:NCM", ns);
                 p.cest = Texto(prod, "n:CEST", ns) == string.Empty ? null : Texto(prod, "n:CEST", ns);

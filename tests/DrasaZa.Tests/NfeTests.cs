@@ -194,7 +194,7 @@ namespace DrasaZa.Tests
             Assert.Single(FornecedorFacade.Instance.ListFornecedor(new Fornecedor { fk_cod_emp = 1, cnpj_forn = fornCnpj }), f => f.cnpj_forn == fornCnpj);
             Assert.Single(ClienteFacade.Instance.ListCliente(new Cliente { fk_cod_emp = 1, cpf_cnpj_clie = clieCpf }), c => c.razao_soc_clie == "IMP Cliente " + c1);
             var produto = ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c1 }).Single(p => p.cod_produto == c1);
-            Assert.Equal(("IMP Produto Um", 12.5), (produto.nome_tecnico, produto.preco_venda));
+            Assert.Equal(("IMP Produto Um", 12.5), (produto.nome_grupo, produto.preco_venda));
             Assert.Single(ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c2 }), p => p.cod_produto == c2);
         }
 
