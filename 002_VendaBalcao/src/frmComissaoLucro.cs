@@ -92,6 +92,9 @@ namespace VendaBalcao
         {
             ComissaoLucro filtro = new ComissaoLucro();
             filtro.fk_cod_emp = _CodEmp;
+            int iFiltro;
+            if (int.TryParse(txtFiltro.Text.Trim(), out iFiltro))
+                filtro.cod_comissao = iFiltro;
             dtgLista.AutoGenerateColumns = false;
             dtgLista.DataSource = ComissaoLucroFacade.Instance.ListComissaoLucro(filtro);
         }

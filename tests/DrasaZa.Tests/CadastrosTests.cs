@@ -575,7 +575,7 @@ namespace DrasaZa.Tests
                 var faixa = lista.Single(x => x.perc_lucro_ini == double.Parse("1" + M));
                 Assert.Equal(3.5, faixa.perc_comissao);
                 Assert.Contains(lista, x => x.perc_lucro_ini == double.Parse("3" + M));
-                Abrir(tela, faixa);
+                Abrir(tela, Assert.Single(Pesquisar<ComissaoLucro>(tela, faixa.cod_comissao.ToString())));
                 Assert.Equal(double.Parse("2" + M), double.Parse(Texto(tela, "txtPercLucroFim")));
                 Excluir(tela);
                 tela.Clicar("btnPesquisar");
