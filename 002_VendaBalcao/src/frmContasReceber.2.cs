@@ -64,10 +64,9 @@ namespace VendaBalcao
             // selection does not take.
             cmbEmpConsulta.SelectedValue = _CodEmp;
 
-            // Both document-type lists are loaded with the Despesa kind, even on this receivables
-            // screen.
-            Utilitario.Instance.CarregaListViewTipoDocumento(lsvDoctoLancto, DrasaZa.business.TipoDocumento.ReceitaDespesa.Despesa);
-            Utilitario.Instance.CarregaListViewTipoDocumento(lsvDoctoBaixa, DrasaZa.business.TipoDocumento.ReceitaDespesa.Despesa);
+            // Both document-type lists are loaded with the Receita kind.
+            Utilitario.Instance.CarregaListViewTipoDocumento(lsvDoctoLancto, DrasaZa.business.TipoDocumento.ReceitaDespesa.Receita);
+            Utilitario.Instance.CarregaListViewTipoDocumento(lsvDoctoBaixa, DrasaZa.business.TipoDocumento.ReceitaDespesa.Receita);
 
             IncluirColunaFormaPagto();
             CarregarTipoPagamento();

@@ -541,8 +541,8 @@ namespace VendaBalcao
                 // document type as it is.
                 if (!OrigemTipoDoctoNF())
                 {
-                    // The picker lists Despesa document types.
-                    frmConsultaTipoDocumento frmConsultaTipoDocumento = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
+                    // The picker lists Receita document types.
+                    frmConsultaTipoDocumento frmConsultaTipoDocumento = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Receita, false);
                     frmConsultaTipoDocumento.ShowDialog();
 
                     if (frmConsultaTipoDocumento._cod_tipo_doc != null)
@@ -569,10 +569,10 @@ namespace VendaBalcao
                     frmTipoDocumento frmTipoDocumento = new frmTipoDocumento(int.Parse(_CodEmp.ToString()), _Login);
                     frmTipoDocumento.ShowDialog();
 
-                    // A newly made type is used only if it is a Despesa type. Any other new type
+                    // A newly made type is used only if it is a Receita type. Any other new type
                     // is ignored.
                     if (frmTipoDocumento._ret_cod_tipo_doc != null &&
-                        frmTipoDocumento._ret_receita_despesa == ((int)TipoDocumento.ReceitaDespesa.Despesa).ToString())
+                        frmTipoDocumento._ret_receita_despesa == ((int)TipoDocumento.ReceitaDespesa.Receita).ToString())
                     {
                         _CodTipoDocLancto = frmTipoDocumento._ret_cod_tipo_doc;
                         txtDscTipoDocLancto.Text = frmTipoDocumento._ret_dsc_tipo_doc;
@@ -589,7 +589,7 @@ namespace VendaBalcao
         {
             try
             {
-                frmConsultaTipoDocumento frmConsultaTipoDocumento = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
+                frmConsultaTipoDocumento frmConsultaTipoDocumento = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Receita, false);
                 frmConsultaTipoDocumento.ShowDialog();
 
                 if (frmConsultaTipoDocumento._cod_tipo_doc != null)
@@ -640,7 +640,7 @@ namespace VendaBalcao
         {
             try
             {
-                frmConsultaTipoDocumento frmConsultaTipoDocumento = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
+                frmConsultaTipoDocumento frmConsultaTipoDocumento = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Receita, false);
                 frmConsultaTipoDocumento.ShowDialog();
 
                 if (frmConsultaTipoDocumento._cod_tipo_doc != null)

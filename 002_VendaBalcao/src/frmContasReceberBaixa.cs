@@ -177,7 +177,7 @@ namespace VendaBalcao
 
             try
             {
-                frmConsultaTipoDocumento f = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Despesa, false);
+                frmConsultaTipoDocumento f = new frmConsultaTipoDocumento(TipoDocumento.ReceitaDespesa.Receita, false);
                 f.ShowDialog();
                 if (f._cod_tipo_doc != null)
                 {
@@ -197,9 +197,9 @@ namespace VendaBalcao
             {
                 frmTipoDocumento f = new frmTipoDocumento(int.Parse(_CodEmp.ToString()), _Login);
                 f.ShowDialog();
-                // A new document type is accepted only when it is an expense type. It is compared
-                // with the numeric value of Despesa as text.
-                if (f._ret_cod_tipo_doc != null && f._ret_receita_despesa == TipoDocumento.ReceitaDespesa.Despesa.GetHashCode().ToString())
+                // A new document type is accepted only when it is an income type. It is compared
+                // with the numeric value of Receita as text.
+                if (f._ret_cod_tipo_doc != null && f._ret_receita_despesa == TipoDocumento.ReceitaDespesa.Receita.GetHashCode().ToString())
                 {
                     _fk_cod_tipo_doc = f._ret_cod_tipo_doc;
                     txtDscTipoDoc.Text = f._ret_dsc_tipo_doc;

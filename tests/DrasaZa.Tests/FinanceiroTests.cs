@@ -507,6 +507,25 @@ namespace DrasaZa.Tests
             botao.PerformClick();
         }
 
+        [Fact]
+        public void ReceivableTakesAnIncomeDocumentType()
+        {
+            int vendas = Dados.TipoDocumento(Dados.Fin("VENDAS"), "1");
+            string balcao = Dados.Fin("Balcao");
+            int tipo = Dados.TipoDocumento(balcao, "1", vendas);
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasReceber>(1, "admin", 2, "S"))
+            {
+                Assert.Contains(tela.Campo<ListView>("lsvDoctoLancto").Items.Cast<ListViewItem>(), i => i.Name == tipo.ToString());
+                tela.AoAbrirDialogo = f =>
+                {
+                    ((ListView)f.Controls.Find("lsvReceita", true).Single()).Items[tipo.ToString()].Selected = true;
+                    ((Button)f.Controls.Find("btnSelecionar", true).Single()).PerformClick();
+                };
+                tela.Clicar("btnPesqTipoDocLancto");
+                Assert.Equal(balcao, tela.Campo<Control>("txtDscTipoDocLancto").Text);
+            }
+        }
+
         static string Nome(int codTipoDoc) => TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento(codTipoDoc)).Single().dsc_tipo_doc;
 
         /// <summary>Picks a plan in the plan list the statement opens (its Selecionar cell).</summary>
