@@ -454,6 +454,11 @@ namespace SqlServerStandIn
                 values[key] = id;
                 // installments sent without their numbers are numbered by their place in the lists
                 if (!packed.ContainsKey("cod_dupl")) values["cod_dupl"] = (long)(rows.IndexOf(row) + 1);
+                // each installment is its own number of the title's (qtde_de of qtde_ate), and keeps its own payment data
+                // (the columns a settlement of its table writes) when the title sends none
+                if (values.ContainsKey("qtde_de")) values["qtde_de"] = values["cod_dupl"];
+                foreach (var col in _settle.Values.Where(r => r.Table.Equals(entity, StringComparison.OrdinalIgnoreCase)).SelectMany(r => r.Set).Select(x => x.Col))
+                    if (values.TryGetValue(col, out var v) && v == null) values.Remove(col);
                 var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [key] = id, ["cod_dupl"] = values.TryGetValue("cod_dupl", out var c) ? c : null };
                 if (Update(db, table, values, where) == 0) Insert(db, table, values);
                 kept.Add(where["cod_dupl"]);
@@ -674,11 +679,16 @@ namespace SqlServerStandIn
                         }
                         string last = rule.Keys.Last();
                         foreach (var col in rule.Set.Select(x => x.Col)) copy[col] = null;
-                        copy[last] = NextNumber(db, table, last, where.Where(w => !w.Key.Equals(last, StringComparison.OrdinalIgnoreCase)).ToDictionary(w => w.Key, w => w.Value, StringComparer.OrdinalIgnoreCase), null);
+                        var title = where.Where(w => !w.Key.Equals(last, StringComparison.OrdinalIgnoreCase)).ToDictionary(w => w.Key, w => w.Value, StringComparer.OrdinalIgnoreCase);
+                        copy[last] = NextNumber(db, table, last, title, null);
                         copy[dueCol] = Codec.ToDouble(due) - Codec.ToDouble(paid);
                         copy["status"] = open;
                         copy[balance.Split(':')[0].Trim()] = Arg(balance.Split(':')[1].Trim())?.Value;
+                        if (rule.Opt.TryGetValue("number", out var number)) copy[number] = copy[last];
                         Insert(db, table, copy);
+                        // the title counts it among its installments
+                        if (rule.Opt.TryGetValue("count", out var count))
+                            Update(db, table, new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [count] = Scalar(db, "SELECT COUNT(*) FROM " + Q(table) + Where(title, out var targs), targs) }, title);
                     }
                 }
             }

@@ -425,6 +425,29 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PayablePaidInPartKeepsEachInstallmentsNumberAndPaymentWhenSavedAgain()
+        {
+            string numr = Dados.Fin("CPN").Replace(" ", "");
+            int id = Dados.TituloPagar(numr, Dados.Fornecedor(Dados.Fin("Fornecedor Parcelas")), null, new DateTime(2027, 5, 10), 100, 100, 100);
+            // the second installment paid in part: its balance is a fourth one, due later
+            Assert.Null(ContasPagarFacade.Instance.BaixarContasPagarFixas(new ContasPagar
+            { numr_dupl = numr, cod_dupl = 2, id_cta_pagar = id, fk_cod_emp = 1, valor_pago = 40, data_pagamento = new DateTime(2027, 6, 12), novo_vencto = new DateTime(2027, 8, 10), liquidar_titulo = "N" }));
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar2>(1, "admin", 2))
+            {
+                tela.Escolher("cmbEmpresaConsulta", "EMPRESA EXEMPLO");
+                tela.Digitar("txtTituloConsulta", numr);
+                tela.Clicar("btnPesquisarConsulta");
+                tela.Chamar("dtgConsultaLancamento_CellClick", tela.Campo<DataGridView>("dtgConsultaLancamento"), new DataGridViewCellEventArgs(0, 0));
+                tela.Clicar("btnSalvaLancamento");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            var parcelas = ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, id_cta_pagar = id }).OrderBy(p => p.cod_dupl).ToList();
+            Assert.Equal(new[] { "1/4", "2/4", "3/4", "4/4" }, parcelas.Select(p => p.parcela));
+            Assert.Equal(new DateTime(2027, 6, 12), parcelas[1].data_pagamento);
+            Assert.Equal(40, parcelas[1].valor_pago);
+        }
+
+        [Fact]
         public void CurrentAccountEntriesSavedOnTheScreenAreListedOnTheirBank()
         {
             string banco = Dados.Fin("Banco Conta Corrente");
