@@ -522,6 +522,41 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void RentReceiptMakesItsReceivableOrPayable()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Inquilino Titulo"));
+            int fornecedor = Dados.Fornecedor(Dados.Fin("Locador Titulo"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmReciboAluguel>(1, "admin", 2))
+            {
+                // received from a tenant
+                tela.Digitar("txtCodClieForn", cliente.ToString());
+                tela.Digitar("txtDescricao", Dados.Fin("Aluguel loja"));
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtValor", "800,00");
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = new DateTime(2027, 9, 5));
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+
+                // paid to a landlord, its income tax withheld
+                tela.Clicar("btnNovo");
+                tela.Escolher("cboMovimentacao", "CP - ");
+                tela.Digitar("txtCodClieForn", fornecedor.ToString());
+                tela.Digitar("txtDescricao", Dados.Fin("Aluguel deposito"));
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtValor", "1000,00");
+                tela.Executar(() => tela.Campo<CheckBox>("chkReterImpostos").Checked = true);
+                tela.Digitar("txtAliqIrrf", "1,5");
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = new DateTime(2027, 9, 10));
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+            }
+            var receber = Assert.Single(ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, fk_cod_clie = cliente }));
+            Assert.Equal(new object[] { 800.0, new DateTime(2027, 9, 5), "1" }, new object[] { receber.valor_receber, receber.data_vencimento, receber.status });
+            var pagar = Assert.Single(ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, fk_cod_forn = fornecedor }));
+            Assert.Equal(new object[] { 985.0, new DateTime(2027, 9, 10), "1", "1/1" }, new object[] { pagar.valor_pagar, pagar.data_vencimento, pagar.status, pagar.parcela });
+        }
+
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
         static void Baixar(Form baixa, string data)
         {
