@@ -408,7 +408,8 @@ namespace SqlServerStandIn
 
         /// <summary>PR_…_FIXAS_SALVAR: the relacao_X parameters hold one value of X per installment ('|' between them,
         /// "--##--" for none; dates yyyyMMdd, decimals with '.'). Each installment is a row of the title's values
-        /// and its own, keyed by the title's code (numbered when new) and cod_dupl; the title's other rows go.</summary>
+        /// and its own, keyed by the title's code (numbered when new) and cod_dupl; the title's other rows go, unless fewer
+        /// installments are sent than the title counts.</summary>
         void SaveInstallments(SqliteConnection db, string proc, string entity, List<Param> ps, Outcome outcome)
         {
             // lists: the relacao_X parameters, and the plain ones installments.txt names (under the column it gives);
@@ -463,6 +464,9 @@ namespace SqlServerStandIn
                 if (Update(db, table, values, where) == 0) Insert(db, table, values);
                 kept.Add(where["cod_dupl"]);
             }
+            // an edit of fewer installments than the title counts (qtde_ate: Contas a Pagar edits one) leaves its others
+            var ate = head.FirstOrDefault(p => p.Name.Equals("qtde_ate", StringComparison.OrdinalIgnoreCase))?.Value;
+            if (ate == null || Convert.ToInt64(ate, CultureInfo.InvariantCulture) <= rows.Count)
             using (var del = db.CreateCommand())
             {
                 del.CommandText = "DELETE FROM " + Q(table) + " WHERE " + Q(key) + " = $id" + (kept.Count > 0 ? " AND IFNULL(" + Q("cod_dupl") + ", -1) NOT IN (" + string.Join(", ", kept.Select((k, i) => "$k" + i)) + ")" : "");

@@ -427,8 +427,9 @@ namespace DrasaZa.Tests
         [Fact]
         public void PayablePaidInPartKeepsEachInstallmentsNumberAndPaymentWhenSavedAgain()
         {
-            string numr = Dados.Fin("CPN").Replace(" ", "");
-            int id = Dados.TituloPagar(numr, Dados.Fornecedor(Dados.Fin("Fornecedor Parcelas")), null, new DateTime(2027, 5, 10), 100, 100, 100);
+            string numr = Dados.Fin("CPN").Replace(" ", ""), fornecedor = Dados.Fin("Fornecedor Parcelas");
+            int codForn = Dados.Fornecedor(fornecedor);
+            int id = Dados.TituloPagar(numr, codForn, null, new DateTime(2027, 5, 10), 100, 100, 100);
             // the second installment paid in part: its balance is a fourth one, due later
             Assert.Null(ContasPagarFacade.Instance.BaixarContasPagarFixas(new ContasPagar
             { numr_dupl = numr, cod_dupl = 2, id_cta_pagar = id, fk_cod_emp = 1, valor_pago = 40, data_pagamento = new DateTime(2027, 6, 12), novo_vencto = new DateTime(2027, 8, 10), liquidar_titulo = "N" }));
@@ -439,6 +440,18 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnPesquisarConsulta");
                 tela.Chamar("dtgConsultaLancamento_CellClick", tela.Campo<DataGridView>("dtgConsultaLancamento"), new DataGridViewCellEventArgs(0, 0));
                 tela.Clicar("btnSalvaLancamento");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            // Contas a Pagar edits the first installment alone (its supplier picked again, as the screen asks)
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
+            {
+                tela.Digitar("txtTitConsulta", numr);
+                tela.Clicar("btnPesquisaLancto");
+                tela.Chamar("dtGrdPesqLancto_CellDoubleClick", tela.Campo<DataGridView>("dtGrdPesqLancto"), new DataGridViewCellEventArgs(0, 0));
+                tela.AoAbrirDialogo = f => { ((VendaBalcao.frmBuscaFornecedor)f)._CodForn = codForn; ((VendaBalcao.frmBuscaFornecedor)f)._NomeFantasia = fornecedor; };
+                tela.Clicar("btnFornLancto");
+                tela.AoAbrirDialogo = null;
+                tela.Clicar("btnSalvaLancto");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
             }
             var parcelas = ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, id_cta_pagar = id }).OrderBy(p => p.cod_dupl).ToList();
