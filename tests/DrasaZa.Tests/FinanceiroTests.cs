@@ -425,6 +425,42 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PayablePaidInPartKeepsEachInstallmentsNumberAndPaymentWhenSavedAgain()
+        {
+            string numr = Dados.Fin("CPN").Replace(" ", ""), fornecedor = Dados.Fin("Fornecedor Parcelas");
+            int codForn = Dados.Fornecedor(fornecedor);
+            int id = Dados.TituloPagar(numr, codForn, null, new DateTime(2027, 5, 10), 100, 100, 100);
+            // the second installment paid in part: its balance is a fourth one, due later
+            Assert.Null(ContasPagarFacade.Instance.BaixarContasPagarFixas(new ContasPagar
+            { numr_dupl = numr, cod_dupl = 2, id_cta_pagar = id, fk_cod_emp = 1, valor_pago = 40, data_pagamento = new DateTime(2027, 6, 12), novo_vencto = new DateTime(2027, 8, 10), liquidar_titulo = "N" }));
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar2>(1, "admin", 2))
+            {
+                tela.Escolher("cmbEmpresaConsulta", "EMPRESA EXEMPLO");
+                tela.Digitar("txtTituloConsulta", numr);
+                tela.Clicar("btnPesquisarConsulta");
+                tela.Chamar("dtgConsultaLancamento_CellClick", tela.Campo<DataGridView>("dtgConsultaLancamento"), new DataGridViewCellEventArgs(0, 0));
+                tela.Clicar("btnSalvaLancamento");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            // Contas a Pagar edits the first installment alone (its supplier picked again, as the screen asks)
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
+            {
+                tela.Digitar("txtTitConsulta", numr);
+                tela.Clicar("btnPesquisaLancto");
+                tela.Chamar("dtGrdPesqLancto_CellDoubleClick", tela.Campo<DataGridView>("dtGrdPesqLancto"), new DataGridViewCellEventArgs(0, 0));
+                tela.AoAbrirDialogo = f => { ((VendaBalcao.frmBuscaFornecedor)f)._CodForn = codForn; ((VendaBalcao.frmBuscaFornecedor)f)._NomeFantasia = fornecedor; };
+                tela.Clicar("btnFornLancto");
+                tela.AoAbrirDialogo = null;
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            var parcelas = ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, id_cta_pagar = id }).OrderBy(p => p.cod_dupl).ToList();
+            Assert.Equal(new[] { "1/4", "2/4", "3/4", "4/4" }, parcelas.Select(p => p.parcela));
+            Assert.Equal(new DateTime(2027, 6, 12), parcelas[1].data_pagamento);
+            Assert.Equal(40, parcelas[1].valor_pago);
+        }
+
+        [Fact]
         public void CurrentAccountEntriesSavedOnTheScreenAreListedOnTheirBank()
         {
             string banco = Dados.Fin("Banco Conta Corrente");
@@ -497,6 +533,41 @@ namespace DrasaZa.Tests
                 Assert.Equal(nome, linha["nome_fant_clie"]);
                 Assert.Equal(985, Convert.ToDouble(linha["vlr_liq_recibo"]));
             }
+        }
+
+        [Fact]
+        public void RentReceiptMakesItsReceivableOrPayable()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Inquilino Titulo"));
+            int fornecedor = Dados.Fornecedor(Dados.Fin("Locador Titulo"));
+            using (var tela = Tela.Abrir<VendaBalcao.frmReciboAluguel>(1, "admin", 2))
+            {
+                // received from a tenant
+                tela.Digitar("txtCodClieForn", cliente.ToString());
+                tela.Digitar("txtDescricao", Dados.Fin("Aluguel loja"));
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtValor", "800,00");
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = new DateTime(2027, 9, 5));
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+
+                // paid to a landlord, its income tax withheld
+                tela.Clicar("btnNovo");
+                tela.Escolher("cboMovimentacao", "CP - ");
+                tela.Digitar("txtCodClieForn", fornecedor.ToString());
+                tela.Digitar("txtDescricao", Dados.Fin("Aluguel deposito"));
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtValor", "1000,00");
+                tela.Executar(() => tela.Campo<CheckBox>("chkReterImpostos").Checked = true);
+                tela.Digitar("txtAliqIrrf", "1,5");
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = new DateTime(2027, 9, 10));
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+            }
+            var receber = Assert.Single(ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, fk_cod_clie = cliente }));
+            Assert.Equal(new object[] { 800.0, new DateTime(2027, 9, 5), "1" }, new object[] { receber.valor_receber, receber.data_vencimento, receber.status });
+            var pagar = Assert.Single(ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, fk_cod_forn = fornecedor }));
+            Assert.Equal(new object[] { 985.0, new DateTime(2027, 9, 10), "1", "1/1" }, new object[] { pagar.valor_pagar, pagar.data_vencimento, pagar.status, pagar.parcela });
         }
 
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
