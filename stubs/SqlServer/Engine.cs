@@ -722,6 +722,17 @@ namespace SqlServerStandIn
                 if (p.Value != null && cols.Any(c => c.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase)))
                     where[p.Name] = p.Value;
             if (where.Count == 0) return;
+            // the items details.txt keeps for these header rows (matched through its key columns) go with them
+            foreach (var d in _details.Values.Where(d => d.Header.Equals(entity, StringComparison.OrdinalIgnoreCase) && d.Keys[0] != "-"))
+                if (FindTable(db, d.Table) is string items && d.Keys.All(k => cols.Any(c => c.Name.Equals(k, StringComparison.OrdinalIgnoreCase)))
+                    && d.Columns.All(c => TableColumns(db, items).Any(s => s.Name.Equals(c, StringComparison.OrdinalIgnoreCase))))
+                {
+                    using var del = db.CreateCommand();
+                    del.CommandText = "DELETE FROM " + Q(items) + " WHERE EXISTS (SELECT 1 FROM " + Q(table) + Where(where, out var dargs)
+                        + string.Concat(d.Keys.Select((k, i) => " AND " + Q(table) + "." + Q(k) + " = " + Q(items) + "." + Q(d.Columns[i]))) + ")";
+                    foreach (var a in dargs) del.Parameters.Add(a);
+                    del.ExecuteNonQuery();
+                }
             using var cmd = db.CreateCommand();
             cmd.CommandText = "DELETE FROM " + Q(table) + Where(where, out var args);
             foreach (var a in args) cmd.Parameters.Add(a);

@@ -427,5 +427,28 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { p2.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
             }
         }
+
+        [Fact]
+        public void OrcamentoExcluidoLevaSeusItensEACopiaQueTomaSeuNumeroTemSoOsDoOriginal()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT EXCL CLIENTE "));
+            var p1 = Dados.ProdutoFat("FAT EXCL PREGO", 2);
+            var p2 = Dados.ProdutoFat("FAT EXCL MARTELO", 30);
+            int orc = Dados.OrcamentoFat(cli, (p1, 5, 2));
+            int excluido = Dados.OrcamentoFat(cli, (p2, 1, 30), (p2, 2, 30));
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas, excluido))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnExcluir");
+            }
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas, orc))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnCopiarPedido");
+                // the copy is given the deleted quote's number, with the original's item only
+                Assert.Equal(excluido, Documento(tela));
+                Assert.Equal(new[] { p1.cod_produto }, Produtos(tela.Campo<DataGridView>("dtgItens")));
+            }
+        }
     }
 }
