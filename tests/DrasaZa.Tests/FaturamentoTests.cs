@@ -194,6 +194,19 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoDeVendasCanceladoFicaCancelado()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT CANC CLIENTE "));
+            int ped = Dados.PedidoFat(cli, DateTime.Today, 1, (Dados.ProdutoFat("FAT CANC LIXA", 4), 3, 4));
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+            {
+                tela.Clicar("btnCancelarPedido");
+                Assert.Equal("3 - CANCELADO", tela.Campo<Label>("lblStatus").Text);
+            }
+            Assert.Equal(3, Assert.Single(PedidoVendasFacade.Instance.ListPedidoVenda(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped })).status);
+        }
+
+        [Fact]
         public void OrdemDeProducaoSalvaReabreComSeusItens()
         {
             var cli = Dados.ClienteFat("FAT OP CLIENTE");
@@ -265,6 +278,28 @@ namespace DrasaZa.Tests
                 Assert.Equal(efetivo.ToString(), Tela.De(aberta).Campo<TextBox>("txtDocumento").Text);
                 aberta.Dispose();
             }
+        }
+
+        [Fact]
+        public void ConsultaDeOrcamentosMostraOStatusDeCadaUm()
+        {
+            int orc = Dados.OrcamentoFat(Dados.ClienteFat(Dados.CodigoFat("FAT ORCLISTA CLIENTE ")), (Dados.ProdutoFat("FAT ORCLISTA FITA", 9), 1, 9));
+            string Status()
+            {
+                using (var tela = Tela.Abrir<frmOrcamentoVendasLista>(1, false, 2, "admin"))
+                {
+                    tela.Digitar("txtCodOrcamento", orc.ToString());
+                    tela.Clicar("btnPesquisar");
+                    return (string)Assert.Single(tela.Campo<DataGridView>("dtgOrcamentoVendas").Rows.Cast<DataGridViewRow>()).Cells["desc_status"].Value;
+                }
+            }
+            Assert.Equal("EM ABERTO", Status());
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas, orc))
+            {
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+            }
+            Assert.Equal("AGUARDANDO GERAÇÃO DO PEDIDO", Status());
         }
 
         [Fact]

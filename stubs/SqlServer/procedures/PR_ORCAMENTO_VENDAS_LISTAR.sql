@@ -1,7 +1,9 @@
 -- Stand-in for SQL Server: the company's sales quotes (header) with their customer's name, tax id and state (a pre-quote's
 -- own when its customer is not registered), the
--- contact's, seller's and cost centres' names, filtered by what the quote screen, the quote list and the quote report
--- send (code, seller, status, customer name/code/tax id/state, creation period, cost centres, customer's order number).
+-- contact's, seller's and cost centres' names and the status as the quote screen names it (desc_status: EM ABERTO ...
+-- PRÉ-ORÇAMENTO, Orcamento_Vendas.StatusOrcamento), filtered by what the quote screen, the quote list and the
+-- quote report send (code, seller, status, customer name/code/tax id/state, creation period, cost centres, customer's
+-- order number).
 CREATE TABLE IF NOT EXISTS ORCAMENTO_VENDAS (fk_cod_emp INT, cod_orcamento INT, fk_cod_clie INT, dt_validade DATETIME,
     contato VARCHAR(200), email VARCHAR(200), ddd VARCHAR(200), telefone VARCHAR(200), ddd_fax VARCHAR(200), fax VARCHAR(200),
     fk_cod_pgto INT, fk_cod_vendedor INT, cod_gerente INT, perc_comissao FLOAT, tipo_frete VARCHAR(200), fk_cod_transp INT,
@@ -25,7 +27,8 @@ SELECT o.fk_cod_emp, o.cod_orcamento, COALESCE(c.cpf_cnpj_clie, o.fk_cpf_cnpj_cl
        o.calcula_imposto, cid.uf AS uf, o.tipo_comissao, o.fk_cod_contato, ct.nome_contato, o.observacao, o.fk_cod_cc,
        o.fk_sub_cod_cc, o.numr_ped_compra, cc.nome_cc, sc.nome_cc AS nome_sub_cc, o.fk_id_lista_preco, o.resp_frete,
        o.despesa_compor_bc, o.vlr_frete, o.vlr_seguro, o.outras_desp, o.peso_bruto, o.peso_liquido, o.volume,
-       v.nome_vendedor
+       v.nome_vendedor, CASE o.status WHEN 1 THEN 'EM ABERTO' WHEN 2 THEN 'ENCERRADO' WHEN 3 THEN 'CANCELADO'
+            WHEN 4 THEN 'AGUARDANDO GERAÇÃO DO PEDIDO' WHEN 5 THEN 'AGUARDANDO CONFIRMAÇÃO' WHEN 6 THEN 'PRÉ-ORÇAMENTO' END AS desc_status
 FROM ORCAMENTO_VENDAS o
 LEFT JOIN CLIENTE c ON c.cod_clie = o.fk_cod_clie
 LEFT JOIN CIDADE cid ON cid.cod_cida = c.fk_cod_cida_comr
