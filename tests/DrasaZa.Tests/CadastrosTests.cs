@@ -679,6 +679,25 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void ProdutoOffersTheCestsOfItsNcmAndServicosTheServiceListItems()
+        {
+            string ncm = "8516" + M;
+            DrasaZa.controller.NcmFacade.Instance.Salvar(new Ncm { cod_ncm = ncm, dsc_ncm = "Fornos " + M, ativo = "S", fk_cod_emp = 1, cest = "0300100",
+                relacao_uf_iva = "SP|RJ", relacao_cest = "0300200|0300100" });
+            using (var tela = Tela.Abrir<FrmProduto>(1, "N", "admin", 2))
+            {
+                tela.Digitar("txtNCM", ncm);
+                Assert.Equal(new[] { "...", "0300100", "0300200" }, tela.Campo<ComboBox>("cboCest").Items.Cast<NcmCest>().Select(c => c.cest));
+            }
+            using (var tela = Tela.Abrir<frmServico>(1, "admin"))
+            {
+                Salvar(tela, "txtCodServico=SL" + M, "txtDescricao=Calibracao " + M, "txtUnitario=90", "cboFkIdListaServico=LUBRIFICACAO, LIMPEZA");
+                Abrir(tela, Assert.Single(Pesquisar<Servicos>(tela, "Calibracao " + M)));
+                Assert.Equal("14.01", tela.Campo<ComboBox>("cboFkIdListaServico").SelectedValue);
+            }
+        }
+
         // The tax settings lines of a detail grid, as "first|second|..." of the given columns, in order.
         static string[] Linhas(DataGridView grade, params string[] colunas) => grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => string.Join("|", colunas.Select(c => r.Cells[c].Value is string t ? t : System.Convert.ToDouble(r.Cells[c].Value).ToString()))).OrderBy(x => x).ToArray();
@@ -948,7 +967,7 @@ namespace DrasaZa.Tests
                     tela.Clicar("btnExportar");
                     Assert.Contains("2 item(ns) exportado(s).", tela.Mensagens);
                     var linhas = File.ReadAllLines(csv);
-                    Assert.Equal(a + ";EXA" + M, string.Join(";", linhas[1].Split(';').Take(2)));
+                    Assert.Equal(a + ";EXA" + M + ";Preco A " + M, string.Join(";", linhas[1].Split(';').Take(3)));
                     Assert.Equal("20;22;25.5", string.Join(";", linhas[2].Split(';').Skip(3).Take(3)));
 
                     File.WriteAllLines(ruim, new[] { linhas[0], a + ";EXA;x;1" });
