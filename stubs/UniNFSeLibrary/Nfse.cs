@@ -106,7 +106,8 @@ namespace UniNFSeLibrary
     {
         /// <summary>
         /// Writes the RPS batch (EnviarLoteRpsEnvio) for the invoice nf, or for the invoices listed in
-        /// relacaoNotas ("id|id|..."), into pastaEnvio (default: the send folder). Returns the number
+        /// relacaoNotas ("id|id|..."), into pastaEnvio (default: the send folder) as "&lt;lot&gt;-env-loterps.xml",
+        /// the lot numbered as PR_GNFSE_LOTE_SALVAR records it. Returns the number
         /// of RPS in qtdeNotas and the file path in arquivo. The issuer's CNPJ and municipal
         /// registration come from the company record unless given.
         /// </summary>
@@ -129,13 +130,16 @@ namespace UniNFSeLibrary
                 DataRow n = Nfse.Nota(codEmp, id);
                 DataTable itens = Nfse.Itens(codEmp, id);
                 IEnumerable<DataRow> linhas = itens.Rows.Cast<DataRow>();
-                decimal valorServicos = Nfse.D(n, "vlr_total") > 0 ? Nfse.D(n, "vlr_total") : linhas.Sum(i => Nfse.D(i, "qtde") * Nfse.D(i, "unitario"));
+                decimal valorServicos = linhas.Sum(i => Nfse.D(i, "qtde") * Nfse.D(i, "unitario"));
                 decimal iss = linhas.Sum(i => Nfse.D(i, "vlr_iss"));
                 decimal issRetido = linhas.Sum(i => Nfse.D(i, "vlr_iss_ret"));
                 decimal aliquota = linhas.Select(i => Nfse.D(i, "perc_iss")).FirstOrDefault();
                 string discriminacao = string.Join("; ", linhas.Select(i => Nfse.T(i, "descricao")).Where(s => s.Length > 0)
                                                           .Concat(new[] { Nfse.T(n, "observacao") }.Where(s => s.Length > 0)));
-                string item = linhas.Select(i => Nfse.T(i, "cod_servico")).FirstOrDefault(s => s.Length > 0) ?? string.Empty;
+                // the item of the services list (LC 116/2003) of the first service that has one (Cadastros > Serviços)
+                string item = linhas.Where(i => Nfse.T(i, "fk_id_servico").Length > 0)
+                    .Select(i => Nfse.T(Nfse.Procedure("PR_SERVICOS_LISTA", "@id", Nfse.T(i, "fk_id_servico"), "@fk_cod_emp", codEmp).Rows.Cast<DataRow>().FirstOrDefault(), "fk_id_lista_servico"))
+                    .FirstOrDefault(s => s.Length > 0) ?? string.Empty;
                 string doc = Nfse.Dig(Nfse.T(n, "cpf_cnpj_clie"));
                 string municipioPrestacao = Nfse.T(n, "cod_municipio_local_prestacao");
 
@@ -167,14 +171,16 @@ namespace UniNFSeLibrary
                             new XElement(ns + "RazaoSocial", Nfse.T(n, "razao_soc_clie"))))));
             }
 
+            string numeroLote = Convert.ToString(Nfse.Procedure("PR_GNFSE_LOTE_SALVAR", "@numr_nf", ids[0], "@serie", serie, "@cod_emp", codEmp,
+                "@relacao_nf", string.Join("|", ids)).Rows[0][0], CultureInfo.InvariantCulture);
             var lote = new XElement(ns + "EnviarLoteRpsEnvio",
-                new XElement(ns + "LoteRps", new XAttribute("Id", "L" + ids[0]),
-                    new XElement(ns + "NumeroLote", ids[0]),
+                new XElement(ns + "LoteRps", new XAttribute("Id", "L" + numeroLote),
+                    new XElement(ns + "NumeroLote", numeroLote),
                     new XElement(ns + "Cnpj", cnpj),
                     new XElement(ns + "InscricaoMunicipal", im),
                     new XElement(ns + "QuantidadeRps", ids.Count),
                     lista));
-            arquivo = Nfse.Gravar(pastaEnvio, ids[0] + "-env-loterps.xml", lote);
+            arquivo = Nfse.Gravar(pastaEnvio, numeroLote + "-env-loterps.xml", lote);
             qtdeNotas = ids.Count;
         }
 

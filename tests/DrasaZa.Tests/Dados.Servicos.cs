@@ -23,10 +23,12 @@ namespace DrasaZa.Tests
             return int.Parse(ClienteFacade.Instance.SalvarCliente(c));
         }
 
-        /// <summary>A service of the service register (Cadastros > Serviços) with its ISS rate; its id.</summary>
-        public static int ServicoS16(string codigo, string descricao, double percIss, double unitario)
+        /// <summary>A service of the service register (Cadastros > Serviços) with its ISS rate (and its item of the list of
+        /// services); its id.</summary>
+        public static int ServicoS16(string codigo, string descricao, double percIss, double unitario, string itemLista = null)
         {
-            var s = new Servicos { fk_cod_emp = 1, cod_servico = codigo, descricao = descricao, perc_iss = percIss, unitario = unitario, criado_por = "admin", alterado_por = "admin" };
+            var s = new Servicos { fk_cod_emp = 1, cod_servico = codigo, descricao = descricao, perc_iss = percIss, unitario = unitario, criado_por = "admin", alterado_por = "admin",
+                fk_id_lista_servico = itemLista };
             return int.Parse(ServicosFacade.Instance.SalvarServicos(s));
         }
 
@@ -181,15 +183,16 @@ namespace DrasaZa.Tests
             return int.Parse(PreNotaServicosFacade.Instance.SalvarPreNotaServicos(o));
         }
 
-        /// <summary>A service invoice (Serviços > Nota Fiscal) of a customer, issued on a day, of one service item; its number.</summary>
-        public static int NotaServicoS16(int cliente, int servico, DateTime emissao, double qtde, double unitario)
+        /// <summary>A service invoice (Serviços > Nota Fiscal) of a customer, issued on a day, of one service item (less an
+        /// unconditional discount); its number.</summary>
+        public static int NotaServicoS16(int cliente, int servico, DateTime emissao, double qtde, double unitario, double desconto = 0)
         {
             Tela.Sessao();
             string n(double v) => v.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var o = new NotaServicos
             {
                 fk_cod_emp = 1, fk_cod_clie = cliente, dt_criacao = emissao, status = "1", criado_por = "admin", alterado_por = "admin", contra_apresentacao = "S",
-                vlr_total = qtde * unitario, relacao_servico = servico.ToString(), relacao_qtde = n(qtde), relacao_unitario = n(unitario),
+                vlr_total = qtde * unitario - desconto, vlr_desc_incondic = desconto, relacao_servico = servico.ToString(), relacao_qtde = n(qtde), relacao_unitario = n(unitario),
                 relacao_duplicatas = "0", relacao_valores_dupl = "0", relacao_venctos_dupl = "0", reter_impostos = "N",
             };
             return int.Parse(NotaServicosFacade.Instance.SalvarNotaServicos(o));

@@ -219,6 +219,32 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void NotaFiscalDeServicoKeepsItsDiscountAndItsLotFileCarriesTheServicesValueAndListItem()
+        {
+            int cli = Dados.ClienteS16(Dados.S16("CliDesc"), Dados.CnpjS16());
+            int servico = Dados.ServicoS16(Dados.S16("CAL"), "Calibracao", 5, 625, "14.01"), outro = Dados.ServicoS16(Dados.S16("LIM"), "Limpeza", 5, 100, "7.10");
+            int nf = Dados.NotaServicoS16(cli, servico, System.DateTime.Today, 1, 625, 25);
+            var nota = Assert.Single(NotaServicosFacade.Instance.ListNotaServicos(new NotaServicos { fk_cod_emp = 1, id = nf }));
+            Assert.Equal(new[] { 600.0, 25.0 }, new[] { nota.vlr_total, nota.vlr_desc_incondic });
+
+            // its request file (Nota Fiscal > Enviar), then a lot of it and another invoice (Nota Fiscal (Envio Lote)), as the screens
+            // have the NFS-e library write them: the lot's file is its own, named and numbered after the lot
+            int nf2 = Dados.NotaServicoS16(cli, outro, System.DateTime.Today, 1, 100), n = 0;
+            string unica = null, lote = null;
+            var gerar = new UniNFSeLibrary.GerarXmlEnvioNFServico();
+            gerar.GerarArquivosEnvioNFEServico(true, null, null, null, 1, nf, null, "UNICA", ref n, ref unica);
+            gerar.GerarArquivosEnvioNFEServico(true, null, null, null, 1, null, nf + "|" + nf2, "UNICA", ref n, ref lote);
+            System.Xml.Linq.XNamespace ns = "http://www.abrasf.org.br/nfse.xsd";
+            var xml = System.Xml.Linq.XDocument.Load(lote);
+            Assert.NotEqual(unica, lote);
+            Assert.Equal(nf.ToString(), System.Xml.Linq.XDocument.Load(unica).Descendants(ns + "Rps").Single().Descendants(ns + "Numero").First().Value);
+            Assert.Equal(System.IO.Path.GetFileName(lote), xml.Descendants(ns + "NumeroLote").Single().Value + "-env-loterps.xml");
+            var rps = xml.Descendants(ns + "Rps").First();
+            Assert.Equal(new[] { "625.00", "25.00", "14.01" },
+                new[] { "ValorServicos", "DescontoIncondicionado", "ItemListaServico" }.Select(e => rps.Descendants(ns + e).Single().Value));
+        }
+
+        [Fact]
         public void ServicoTomadoSavedIsListedInTheMonthWithItsNetAmount()
         {
             int forn = Dados.FornecedorS16(Dados.S16("FornTom"), Dados.CnpjS16());

@@ -12,7 +12,7 @@ CREATE TABLE IF NOT EXISTS NOTA_SERVICOS (id INT, fk_cod_emp INT, status CHAR(1)
     fk_sub_cod_cc VARCHAR(200), criado_por VARCHAR(200), alterado_por VARCHAR(200), observacao VARCHAR(200), fk_cod_pgto VARCHAR(200),
     vlr_total DECIMAL(18,2), contra_apresentacao CHAR(1), reter_impostos CHAR(1), dt_criacao DATETIME, vlr_deducao DECIMAL(18,2),
     vlr_produtos DECIMAL(18,2), cod_art VARCHAR(200), cod_obra VARCHAR(200), cod_municipio_local_prestacao VARCHAR(200),
-    vlr_desc_incondic DECIMAL(18,2), fk_seq_banco INT, fk_id_pre_nota_serv INT, fk_adm_cli INT);
+    desc_incondic DECIMAL(18,2), fk_seq_banco INT, fk_id_pre_nota_serv INT, fk_adm_cli INT);
 CREATE TABLE IF NOT EXISTS NOTA_ITEM_SERVICOS (fk_id_nf_serv INT, fk_cod_emp INT, item INT, qtde DECIMAL(18,3), status VARCHAR(200), fk_id_servico INT,
     cod_servico VARCHAR(200), descricao VARCHAR(200), unitario DECIMAL(18,2), dt_orcamento DATETIME, dt_garantia DATETIME,
     sit_tribut_pis VARCHAR(200), sit_tribut_cofins VARCHAR(200), perc_pis DECIMAL(18,2), vlr_pis DECIMAL(18,2), perc_cofins DECIMAL(18,2),
@@ -39,11 +39,11 @@ UPDATE NOTA_SERVICOS
        fk_sub_cod_cc = @fk_sub_cod_cc, criado_por = @criado_por, alterado_por = @alterado_por, observacao = @observacao,
        fk_cod_pgto = @fk_cod_pgto, vlr_total = @vlr_total, contra_apresentacao = @contra_apresentacao, reter_impostos = @reter_impostos,
        dt_criacao = COALESCE(to_date(@dt_criacao), dt_criacao), vlr_deducao = @vlr_deducao, vlr_produtos = @vlr_produtos, cod_art = @cod_art,
-       cod_obra = @cod_obra, cod_municipio_local_prestacao = @cod_municipio_local_prestacao, vlr_desc_incondic = @vlr_desc_incondic
+       cod_obra = @cod_obra, cod_municipio_local_prestacao = @cod_municipio_local_prestacao, desc_incondic = @vlr_desc_incondic
  WHERE id = (SELECT id FROM nota_serv_salvar);
 INSERT INTO NOTA_SERVICOS (id, fk_cod_emp, status, fk_cod_clie, fk_tomador, fk_cod_cc, fk_sub_cod_cc, criado_por, alterado_por, observacao,
     fk_cod_pgto, vlr_total, contra_apresentacao, reter_impostos, dt_criacao, vlr_deducao, vlr_produtos, cod_art, cod_obra,
-    cod_municipio_local_prestacao, vlr_desc_incondic)
+    cod_municipio_local_prestacao, desc_incondic)
 SELECT id, @fk_cod_emp, @status, @fk_cod_clie, @fk_tomador, @fk_cod_cc, @fk_sub_cod_cc, @criado_por, @alterado_por, @observacao,
        @fk_cod_pgto, @vlr_total, @contra_apresentacao, @reter_impostos,
        COALESCE(to_date(@dt_criacao), strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')), @vlr_deducao, @vlr_produtos, @cod_art, @cod_obra,
