@@ -135,6 +135,11 @@ namespace VendaBalcao
                     lista.relacao_perc_lucro_min = string.Join("|", rel["luc_min"].ToArray());
                     lista.relacao_perc_lucro_med = string.Join("|", rel["luc_med"].ToArray());
                     lista.relacao_perc_lucro_max = string.Join("|", rel["luc_max"].ToArray());
+                    // The file holds no quantities: each product keeps the one its item has on the list (none for a new item).
+                    Dictionary<string, string> qtde = new Dictionary<string, string>();
+                    foreach (System.Data.DataRow r in ListaPrecoItensFacade.Instance.ListaListaPrecoItens(new ListaPrecoItens { fk_id_lista_preco = lista.id, fk_cod_emp = _CodEmp }).Tables[0].Rows)
+                        qtde[Convert.ToString(r["fk_seq_cod_produto"])] = Convert.ToString(r["qtde_produto"], CultureInfo.InvariantCulture);
+                    lista.relacao_qtde_produto = string.Join("|", rel["produto"].ConvertAll(p => qtde.ContainsKey(p) ? qtde[p] : "").ToArray());
                     ListaPrecoFacade.Instance.SalvarListaPreco(lista);
                     MessageBox.Show(rel["produto"].Count + " item(ns) importado(s).", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

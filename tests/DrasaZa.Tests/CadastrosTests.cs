@@ -956,7 +956,7 @@ namespace DrasaZa.Tests
             int origem = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Varejo " + M, relacao_produto = a + "|" + b,
                 relacao_vlr_min = "10|20", relacao_vlr_med = "12|22", relacao_vlr_max = "15|25.5", relacao_perc_comissao_min = "1|1",
                 relacao_perc_comissao_med = "2|2", relacao_perc_comissao_max = "3|3", relacao_perc_lucro_min = "5|5", relacao_perc_lucro_med = "6|6", relacao_perc_lucro_max = "7|7" }));
-            int destino = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Atacado " + M }));
+            int destino = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Atacado " + M, relacao_produto = a.ToString(), relacao_qtde_produto = "3", relacao_vlr_min = "1" }));
             string csv = Path.Combine(Path.GetTempPath(), "precos" + M + ".csv"), ruim = Path.Combine(Path.GetTempPath(), "ruim" + M + ".csv");
             try
             {
@@ -982,6 +982,11 @@ namespace DrasaZa.Tests
                 var importados = Itens(destino);
                 Assert.Equal(new[] { a, b }, importados.Select(i => i.fk_seq_cod_produto.Value).OrderBy(x => x));
                 Assert.Equal(25.5, importados.Single(i => i.fk_seq_cod_produto == b).vlr_max);
+                // an imported price keeps its item's quantity (a new item has none)
+                var qtdes = DrasaZa.controller.ListaPrecoItensFacade.Instance.ListaListaPrecoItens(new ListaPrecoItens { fk_id_lista_preco = destino, fk_cod_emp = 1 })
+                    .Tables[0].Rows.Cast<System.Data.DataRow>().ToDictionary(r => System.Convert.ToInt32(r["fk_seq_cod_produto"]), r => r["qtde_produto"]);
+                Assert.Equal(3, System.Convert.ToDouble(qtdes[a]));
+                Assert.Equal(DBNull.Value, qtdes[b]);
                 Assert.Equal(2, Itens(origem).Count);
             }
             finally
