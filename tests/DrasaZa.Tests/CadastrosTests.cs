@@ -679,6 +679,25 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void ProdutoOffersTheCestsOfItsNcmAndServicosTheServiceListItems()
+        {
+            string ncm = "8516" + M;
+            DrasaZa.controller.NcmFacade.Instance.Salvar(new Ncm { cod_ncm = ncm, dsc_ncm = "Fornos " + M, ativo = "S", fk_cod_emp = 1, cest = "0300100",
+                relacao_uf_iva = "SP|RJ", relacao_cest = "0300200|0300100" });
+            using (var tela = Tela.Abrir<FrmProduto>(1, "N", "admin", 2))
+            {
+                tela.Digitar("txtNCM", ncm);
+                Assert.Equal(new[] { "...", "0300100", "0300200" }, tela.Campo<ComboBox>("cboCest").Items.Cast<NcmCest>().Select(c => c.cest));
+            }
+            using (var tela = Tela.Abrir<frmServico>(1, "admin"))
+            {
+                Salvar(tela, "txtCodServico=SL" + M, "txtDescricao=Calibracao " + M, "txtUnitario=90", "cboFkIdListaServico=LUBRIFICACAO, LIMPEZA");
+                Abrir(tela, Assert.Single(Pesquisar<Servicos>(tela, "Calibracao " + M)));
+                Assert.Equal("14.01", tela.Campo<ComboBox>("cboFkIdListaServico").SelectedValue);
+            }
+        }
+
         // The tax settings lines of a detail grid, as "first|second|..." of the given columns, in order.
         static string[] Linhas(DataGridView grade, params string[] colunas) => grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => string.Join("|", colunas.Select(c => r.Cells[c].Value is string t ? t : System.Convert.ToDouble(r.Cells[c].Value).ToString()))).OrderBy(x => x).ToArray();
@@ -962,7 +981,7 @@ namespace DrasaZa.Tests
             int origem = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Varejo " + M, relacao_produto = a + "|" + b,
                 relacao_vlr_min = "10|20", relacao_vlr_med = "12|22", relacao_vlr_max = "15|25.5", relacao_perc_comissao_min = "1|1",
                 relacao_perc_comissao_med = "2|2", relacao_perc_comissao_max = "3|3", relacao_perc_lucro_min = "5|5", relacao_perc_lucro_med = "6|6", relacao_perc_lucro_max = "7|7" }));
-            int destino = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Atacado " + M }));
+            int destino = int.Parse(listas.SalvarListaPreco(new ListaPreco { dsc_lista = "Atacado " + M, relacao_produto = a.ToString(), relacao_qtde_produto = "3", relacao_vlr_min = "1" }));
             string csv = Path.Combine(Path.GetTempPath(), "precos" + M + ".csv"), ruim = Path.Combine(Path.GetTempPath(), "ruim" + M + ".csv");
             try
             {
@@ -973,7 +992,7 @@ namespace DrasaZa.Tests
                     tela.Clicar("btnExportar");
                     Assert.Contains("2 item(ns) exportado(s).", tela.Mensagens);
                     var linhas = File.ReadAllLines(csv);
-                    Assert.Equal(a + ";EXA" + M, string.Join(";", linhas[1].Split(';').Take(2)));
+                    Assert.Equal(a + ";EXA" + M + ";Preco A " + M, string.Join(";", linhas[1].Split(';').Take(3)));
                     Assert.Equal("20;22;25.5", string.Join(";", linhas[2].Split(';').Skip(3).Take(3)));
 
                     File.WriteAllLines(ruim, new[] { linhas[0], a + ";EXA;x;1" });
@@ -988,6 +1007,11 @@ namespace DrasaZa.Tests
                 var importados = Itens(destino);
                 Assert.Equal(new[] { a, b }, importados.Select(i => i.fk_seq_cod_produto.Value).OrderBy(x => x));
                 Assert.Equal(25.5, importados.Single(i => i.fk_seq_cod_produto == b).vlr_max);
+                // an imported price keeps its item's quantity (a new item has none)
+                var qtdes = DrasaZa.controller.ListaPrecoItensFacade.Instance.ListaListaPrecoItens(new ListaPrecoItens { fk_id_lista_preco = destino, fk_cod_emp = 1 })
+                    .Tables[0].Rows.Cast<System.Data.DataRow>().ToDictionary(r => System.Convert.ToInt32(r["fk_seq_cod_produto"]), r => r["qtde_produto"]);
+                Assert.Equal(3, System.Convert.ToDouble(qtdes[a]));
+                Assert.Equal(DBNull.Value, qtdes[b]);
                 Assert.Equal(2, Itens(origem).Count);
             }
             finally
