@@ -44,14 +44,14 @@ namespace DrasaZa.Tests
             return int.Parse(PlanoContasFacade.Instance.SalvarPlanoContas(c));
         }
 
-        /// <summary>A sales invoice (Faturamento) of two items, issued today, as the invoice screen saves it: items with their
-        /// CFOP, quantities, prices and ICMS / IPI rates and amounts; its number.</summary>
-        public static int NotaFiscalS16(int nf, int cliente, string cfop, double total1, double total2, double percIcms, double percIpi)
+        /// <summary>A sales invoice (Faturamento) of two items, issued today (or of the status given), as the invoice screen saves
+        /// it: items with their CFOP, quantities, prices and ICMS / IPI rates and amounts; its number.</summary>
+        public static int NotaFiscalS16(int nf, int cliente, string cfop, double total1, double total2, double percIcms, double percIpi, string status = "1")
         {
             string n(double v) => v.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             var o = new NotaFiscal
             {
-                nf = nf, serie_nf = "1", fk_cod_clie = cliente, fk_cod_emp = 1, status = "1", criado_por = "admin", alterado_por = "admin",
+                nf = nf, serie_nf = "1", fk_cod_clie = cliente, fk_cod_emp = 1, status = status, criado_por = "admin", alterado_por = "admin",
                 relacao_produto = "0|0", relacao_qtde = "1|1", relacao_vlrunitario = n(total1) + "|" + n(total2), relacao_cfop = cfop + "|" + cfop,
                 relacao_percicms = n(percIcms) + "|" + n(percIcms), relacao_vlricms = n(total1 * percIcms / 100) + "|" + n(total2 * percIcms / 100),
                 relacao_base_icms = n(total1) + "|" + n(total2),

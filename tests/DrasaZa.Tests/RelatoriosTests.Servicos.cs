@@ -126,6 +126,29 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ApuracaoDeIcmsAndDeImpostosLeaveTheCancelledInvoiceOut()
+        {
+            string cfop = D16.CfopS16(D16.NumeroNfS16(), "Venda S16 cancelada", null);
+            int cli = D16.ClienteS16(D16.S16("CliCanc"), D16.CnpjS16());
+            int emitida = D16.NotaFiscalS16(D16.NumeroNfS16(), cli, cfop, 600, 300, 12, 4);
+            int cancelada = D16.NotaFiscalS16(D16.NumeroNfS16(), cli, cfop, 60, 0, 18, 10, "3");
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaApuracaoICMS>(1))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                var notas = LinhasS16(tela, "ds_REL_APURACAO_ICMS_IPI").Select(r => r["nf"].ToString()).ToList();
+                Assert.Contains(emitida.ToString(), notas);
+                Assert.DoesNotContain(cancelada.ToString(), notas);
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelApuracaoImpostos>(1, "admin"))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                var linha = Assert.Single(LinhasS16(tela, "dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS"), r => r["cod_cfop"].ToString() == cfop);
+                Assert.Equal(1L, Convert.ToInt64(linha["qtde_documentos"]));
+                Assert.Equal(new[] { 936m, 108m, 36m }, new[] { "valor_contabil", "vlr_icms", "vlr_ipi" }.Select(c => ValorS16(linha, c)));
+            }
+        }
+
+        [Fact]
         public void ServicosTomadosShowsTheTaxesWithheldOfTheSuppliersServicesOfThePeriod()
         {
             int forn = D16.FornecedorS16(D16.S16("Forn"), D16.CnpjS16());

@@ -4,6 +4,7 @@
 -- (RECEBTO_MERC / RECEBTO_MERC_ITENS by dt_entrada, entrada_saida E: tax credit), with the participant (customer or
 -- supplier), the amount (valor_contabil: items less discount plus IPI), the ICMS and IPI bases, rates and amounts.
 -- @cpf_cnpj_clie (digits or formatted) keeps the documents of that participant only.
+-- Cancelled invoices (status 3) are left out.
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL (nf INT, fk_cod_emp INT, fk_cod_clie INT, status CHAR, serie_nf VARCHAR(10), dt_criacao DATETIME);
 CREATE TABLE IF NOT EXISTS NOTA_FISCAL_ITEM (nf INT, fk_cod_emp INT, item INT, qtde DECIMAL(18,3), unitario DECIMAL(18,2), cod_cfop VARCHAR(10), desconto DECIMAL(18,2), base_icms DECIMAL(18,2), perc_icems DECIMAL(18,2), vlr_icms DECIMAL(18,2), BaseIPI DECIMAL(18,2), perc_ipi DECIMAL(18,2), vlr_ipi DECIMAL(18,2));
 CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, nf VARCHAR(20), fk_cod_forn INT, fk_cod_emp INT, dt_entrada DATETIME, emissao_nf DATETIME, status CHAR);
@@ -22,7 +23,7 @@ WITH docs AS (
     FROM NOTA_FISCAL n
     JOIN NOTA_FISCAL_ITEM i ON CAST(i.nf AS TEXT) = CAST(n.nf AS TEXT) AND i.fk_cod_emp = n.fk_cod_emp
     LEFT JOIN CLIENTE c ON c.cod_clie = n.fk_cod_clie
-    WHERE n.fk_cod_emp = @fk_cod_emp
+    WHERE n.fk_cod_emp = @fk_cod_emp AND IFNULL(n.status, '1') <> '3'
     UNION ALL
     SELECT 'E', 'Entrada', CAST(r.nf AS TEXT), NULL, to_date(r.dt_entrada),
            r.fk_cod_forn, COALESCE(f.razao_soc_forn, f.nome_fant_forn), f.cnpj_forn,

@@ -3,6 +3,7 @@
 -- goods receipts entered (E, RECEBTO_MERC by dt_entrada), with their documents' count, amount (valor_contabil: items less
 -- discount plus IPI), ICMS, ICMS ST, IPI, PIS and COFINS bases and amounts (an invoice item's IPI base, which NFE > Emissão
 -- does not save, is its quantity × unit value when it bears IPI).
+-- Cancelled invoices (status 3) are left out.
 -- The form totals base_faturamento over the rows of tipo 'S' (exits) and of tipo 'E' (entries) whose cfop_servico is 'C'
 -- (goods) into soma_saida/soma_entrada and vlr_faturamento = exits − entries: tipo is the row's direction; cfop_servico is
 -- 'S' for a service CFOP (x.30x communication, x.35x transport, x.933 ISS service) and 'C' for the others; base_faturamento
@@ -20,7 +21,7 @@ WITH itens AS (
            COALESCE(i.base_icms, 0) AS base_icms, COALESCE(i.vlr_icms, 0) AS vlr_icms, COALESCE(i.base_icms_st, 0) AS base_icms_st, COALESCE(i.vlr_icms_st, 0) AS vlr_icms_st,
            COALESCE(i.BaseIPI, CASE WHEN COALESCE(i.vlr_ipi, 0) <> 0 THEN COALESCE(i.qtde, 0) * COALESCE(i.unitario, 0) END, 0) AS base_ipi, COALESCE(i.vlr_ipi, 0) AS vlr_ipi, COALESCE(i.VlrPis, 0) AS vlr_pis, COALESCE(i.VlrCofins, 0) AS vlr_cofins
     FROM NOTA_FISCAL n JOIN NOTA_FISCAL_ITEM i ON CAST(i.nf AS TEXT) = CAST(n.nf AS TEXT) AND i.fk_cod_emp = n.fk_cod_emp
-    WHERE n.fk_cod_emp = @fk_cod_emp
+    WHERE n.fk_cod_emp = @fk_cod_emp AND IFNULL(n.status, '1') <> '3'
     UNION ALL
     SELECT 'E', 'Entrada', 'E' || r.id, to_date(r.dt_entrada), CAST(COALESCE((SELECT c.cod_cfop FROM CFOP c WHERE c.cod_tipo = COALESCE(NULLIF(i.fk_cod_tipo_entrada, 0), i.fk_cod_tipo)), NULLIF(TRIM(i.cod_cfop_entrada), ''), i.cod_cfop) AS TEXT),
            COALESCE(i.total_prod, COALESCE(i.qtde, 0) * COALESCE(i.unitario, 0)) - COALESCE(i.desconto, 0),
