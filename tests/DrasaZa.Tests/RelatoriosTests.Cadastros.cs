@@ -89,6 +89,16 @@ namespace DrasaZa.Tests
         static List<string> Coluna(DataTable t, string coluna, string marca) =>
             t.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[coluna])).Where(x => x.Contains(marca)).OrderBy(x => x).ToList();
 
+        // Ticks a report screen's period boxes (dtpPeriodoIni / dtpPeriodoFim) and sets their days.
+        static void Periodo(Tela tela, DateTime ini, DateTime fim) => tela.Executar(() =>
+        {
+            foreach (var (nome, dia) in new[] { ("dtpPeriodoIni", ini), ("dtpPeriodoFim", fim) })
+            {
+                tela.Campo<DateTimePicker>(nome).Checked = true;
+                tela.Campo<DateTimePicker>(nome).Value = dia;
+            }
+        });
+
         [Fact]
         public void CadastroDeClientes()
         {
@@ -143,6 +153,13 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtUf", "rj");
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { "Livraria " + k }, Coluna(Linhas(tela), "nome_prospeccao", k));
+                // the period keeps the prospects registered in it: none tomorrow, today's today
+                Periodo(tela, DateTime.Today.AddDays(1), DateTime.Today.AddDays(1));
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(Coluna(Linhas(tela), "nome_prospeccao", k));
+                Periodo(tela, DateTime.Today, DateTime.Today);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Livraria " + k }, Coluna(Linhas(tela), "nome_prospeccao", k));
             }
         }
 
@@ -174,6 +191,13 @@ namespace DrasaZa.Tests
             foreach (var (cod, nome, grupo) in new[] { ("RA" + C, "Parafuso " + k, "RG" + C), ("RB" + C, "Porca " + k, "RG" + C), ("RC" + C, "Arruela " + k, "RH" + C) })
                 DrasaZa.controller.ProdutoFacade.Instance.SalvarProduto(new DrasaZa.business.Produto { cod_produto = cod, nome_grupo = nome, nome_tecnico = nome,
                     fk_cod_grupo = grupo, fk_cod_emp = 1, fk_cod_unidade = "UN", preco_venda = 2.5, desativado = "N", flag_inclusao = "S", criado_por = "admin" });
+            // Porca enters stock in a cost centre's sub centre, Arruela in the centre, as Estoque > Acerto de Saldos saves them
+            D.CentroDeCusto("RCC" + C, "Almox " + k);
+            DrasaZa.controller.SubCentroCustoFacade.Instance.SalvarSubCentroCusto(new DrasaZa.business.SubCentroCusto { fk_cod_cc = "RCC" + C, sub_cod_cc = "01", nome_cc = "Prateleira " + k, flag_inclusao = "S" });
+            foreach (var (cod, sub) in new[] { ("RB" + C, "01"), ("RC" + C, null) })
+                DrasaZa.controller.EstoqueFacade.Instance.SalvarEstoqueInserir(new DrasaZa.business.Estoque { fk_cod_emp = 1, tp_movimento = "MANUAL", entrada_saida = "E", qtde = 5,
+                    fk_seq_cod_produto = DrasaZa.controller.ProdutoFacade.Instance.ListProduto(new DrasaZa.business.Produto { cod_produto = cod, fk_cod_emp = 1 }).Single().seq_cod_produto,
+                    fk_id_motivo_moviment_estoque = 1, fk_cod_centro_custo = "RCC" + C, fk_cod_sub_centro_custo = sub, criado_por = "admin" });
             using (var tela = Tela.Abrir<frmConsultaRelProduto>(1, "admin"))
             {
                 tela.Digitar("txtNomeProduto", k);
@@ -182,6 +206,14 @@ namespace DrasaZa.Tests
                 tela.Escolher("cboFamilia", "Relgrupo " + k);
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal(new[] { "Parafuso " + k, "Porca " + k }, Coluna(Linhas(tela), "nome_grupo", k));
+                // the cost centre keeps the products moved in it, its sub centre those moved in that
+                tela.Escolher("cboFamilia", "...");
+                tela.Escolher("cmbCentroCusto", "Almox " + k);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Arruela " + k, "Porca " + k }, Coluna(Linhas(tela), "nome_grupo", k));
+                tela.Escolher("cmbSubCentroCusto", "Prateleira " + k);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Porca " + k }, Coluna(Linhas(tela), "nome_grupo", k));
             }
         }
 

@@ -243,6 +243,24 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { a.cod_produto + ":2", b.cod_produto + ":5" }, linhas.Select(r => r["cod_produto"] + ":" + Convert.ToDecimal(r["qtde"])).ToArray());
                 Assert.All(linhas, r => Assert.Equal("MANUTENCAO DA PRENSA", r["titulo_requisicao"].ToString()));
                 Assert.All(linhas, r => Assert.Equal("Cadastrado", r["desc_status"].ToString()));
+
+                // Somente ativos leaves the deactivated product's item out; with no number, a product keeps its items, a
+                // period of tomorrow none
+                b.desativado = "S";
+                b.flag_inclusao = "N";
+                ProdutoFacade.Instance.SalvarProduto(b);
+                tela.Executar(() => tela.Campo<CheckBox>("chkAtivos").Checked = true);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { a.cod_produto }, LinhasEstoque(tela, "dsRelRequisicaoEstoque_PR_REL_REQUISICAO_ESTOQUE").Select(r => r["cod_produto"].ToString()));
+                tela.Executar(() => tela.Campo<CheckBox>("chkAtivos").Checked = false);
+                tela.Digitar("txtIdRequisicao", "");
+                tela.AoAbrirDialogo = f => { var busca = (VendaBalcao.frmBuscarProduto)f; busca.CodProd = a.cod_produto; busca.SeqProd = a.seq_cod_produto; busca.NomeProd = a.nome_grupo; };
+                tela.Clicar("btnPesqProd");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { 2m, 1m }, LinhasEstoque(tela, "dsRelRequisicaoEstoque_PR_REL_REQUISICAO_ESTOQUE").Select(r => Convert.ToDecimal(r["qtde"])));
+                Periodo(tela, DateTime.Today.AddDays(1), DateTime.Today.AddDays(1));
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(LinhasEstoque(tela, "dsRelRequisicaoEstoque_PR_REL_REQUISICAO_ESTOQUE"));
             }
         }
 
@@ -280,6 +298,12 @@ namespace DrasaZa.Tests
             });
             string op = Ordem((a, 10), (b, 4));
             Ordem((a, 1));
+            // an employee records 3 of the first item, as Estoque > Ordem de Produção (Kardex) Apontar does; another records none
+            string produtor = global::DrasaZa.Tests.Dados.CodigoEstoque("PRODUTOR "), ocioso = global::DrasaZa.Tests.Dados.CodigoEstoque("OCIOSO ");
+            int func = global::DrasaZa.Tests.Dados.FuncionarioEstoque(produtor);
+            global::DrasaZa.Tests.Dados.FuncionarioEstoque(ocioso);
+            ApontamentoProducaoFacade.Instance.SalvarApontamentoProducao(new ApontamentoProducao(1, op) { fk_item_op = 1, fk_seq_cod_produto = a.seq_cod_produto,
+                prod_pai = a.seq_cod_produto, qtde_produzido = 3, tp_movimento = "PRODUCAO", numr_lote_op = 1, fk_cod_func = func, criado_por = "admin" });
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelOrdemProducaoKardex>(1, "ADMINISTRADOR"))
             {
                 tela.Digitar("txtNumrOp", op);
@@ -288,6 +312,18 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { a.cod_produto + ":10", b.cod_produto + ":4" },
                     linhas.Select(r => r["cod_produto"] + ":" + Convert.ToDecimal(r["qtde_produzir"])).ToArray());
                 Assert.All(linhas, r => Assert.Equal(op, r["numr_op"].ToString()));
+
+                // an employee keeps the order he worked on with what he made; a period of tomorrow holds nothing of it
+                tela.Escolher("cboFuncionario", ocioso);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(LinhasEstoque(tela, "DataSet1"));
+                tela.Escolher("cboFuncionario", produtor);
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { a.cod_produto + ":3", b.cod_produto + ":0" },
+                    LinhasEstoque(tela, "DataSet1").Select(r => r["cod_produto"] + ":" + Convert.ToDecimal(r["qtde_produzido"])));
+                Periodo(tela, DateTime.Today.AddDays(1), DateTime.Today.AddDays(1));
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(LinhasEstoque(tela, "DataSet1"));
             }
         }
 }

@@ -211,6 +211,19 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OrdensDeProducaoListEndingTodayHoldsTodaysEffectedOrder()
+        {
+            var p = DrasaZa.Tests.Dados.ProdutoFat(DrasaZa.Tests.Dados.CodigoFat("FAT ROP HOJE "), 50);
+            string numr = OrdemProducaoFacade.Instance.SalvarOrdemProducao(new OrdemProducao(1, null) { dt_criacao = DateTime.Now, criado_por = "admin",
+                flag_inclusao = "S", relacao_fk_seq_cod_produto = p.seq_cod_produto.ToString(), relacao_qtde = "2", relacao_status_item = "1" });
+            using (var tela = Tela.Abrir<frmConsultaRelOrdemProducao>(1))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Contains(Linhas(Fonte(tela)), r => r["numr_op"].ToString() == numr && Txt(r["cod_produto"]) == p.cod_produto);
+            }
+        }
+
+        [Fact]
         public void AntecipacaoDeInsumosGivesWhatTheOpenOrdersStillNeedOfEachInput()
         {
             var cli = DrasaZa.Tests.Dados.ClienteFat(DrasaZa.Tests.Dados.CodigoFat("FAT ANT CLIENTE "));

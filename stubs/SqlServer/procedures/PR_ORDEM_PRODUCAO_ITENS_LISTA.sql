@@ -1,7 +1,7 @@
 -- Stand-in for SQL Server: the items of production orders (the rows PR_ORDEM_PRODUCAO_SALVAR's lists saved,
 -- details.txt) with their product's code and name, the order's lot, what was produced of each (its stock entries,
 -- ESTOQUE rows 'E' naming the order and item) and what is left to produce, and the sales order made from the same
--- quote item; filtered by order, item, the item's status and the order's creation period.
+-- quote item; filtered by order, item, the item's status and the order's creation period (by day, both included).
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO_ITENS (numr_op VARCHAR(200), fk_cod_emp INT, item_op INT, fk_seq_cod_produto INT,
     qtde FLOAT, status_item VARCHAR(200), fk_cod_orcamento INT, fk_item_orcamento INT);
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO (numr_op VARCHAR(200), fk_cod_emp INT, lote VARCHAR(200), dt_criacao DATETIME);
@@ -27,5 +27,5 @@ WHERE (@fk_cod_emp IS NULL OR i.fk_cod_emp = @fk_cod_emp)
   AND (IFNULL(@item_op, 0) = 0 OR i.item_op = @item_op)
   AND (IFNULL(@status_item, '') = '' OR CAST(IFNULL(i.status_item, 0) AS TEXT) = CAST(@status_item AS TEXT))
   AND (@dt_criacao_ini IS NULL OR o.dt_criacao >= to_date(@dt_criacao_ini))
-  AND (@dt_criacao_fim IS NULL OR o.dt_criacao <= to_date(@dt_criacao_fim))
+  AND (@dt_criacao_fim IS NULL OR date(o.dt_criacao) <= date(to_date(@dt_criacao_fim)))
 ORDER BY i.numr_op, i.item_op;

@@ -4,7 +4,8 @@
 -- still open) and the quantity available, and the names of their group, NCM and country of manufacture. The sales
 -- screens' stock warnings (Pré-Orçamento, Pedido/Orçamento de Vendas) read the balance from here. Filters as sent: the
 -- name and technical name match the products that contain them, a code or number of 0 filters nothing, the other
--- values (code, bar code, group, place, company, active flag, origin, NCM, CEST) match as given.
+-- values (code, bar code, group, place, company, active flag, origin, NCM, CEST) match as given; a cost centre (and sub
+-- centre) keeps the products with stock movements of it (ESTOQUE fk_cod_cc / fk_sub_cod_cc, as Acerto de Saldos saves).
 CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR(200), nome_tecnico VARCHAR(200),
     tipo_produto VARCHAR(200), fk_cod_unidade VARCHAR(200), fk_cod_grupo VARCHAR(200), data_validade DATETIME,
     est_minimo FLOAT, est_seguranca FLOAT, local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200),
@@ -17,7 +18,8 @@ CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR
     peso_bruto FLOAT, peso_liquido FLOAT, perc_red_bc FLOAT, caminho_diretorio VARCHAR(200), fk_cod_pais_fabr VARCHAR(200),
     origem_merc VARCHAR(200), desativado VARCHAR(200), desativado_motivo VARCHAR(200), cest VARCHAR(200), fk_adm_cli INT,
     fk_grupo_emp INT);
-CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200));
+CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde DECIMAL(18,4), entrada_saida VARCHAR(200),
+    fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ESTOQUE_RESERVA (fk_cod_emp INT, fk_cod_produto VARCHAR(200), quantidade VARCHAR(200), status VARCHAR(200));
 CREATE TABLE IF NOT EXISTS GRUPO_PRODUTO (cod_grupo VARCHAR(200), nome_grupo VARCHAR(200));
 CREATE TABLE IF NOT EXISTS NCM (cod_ncm VARCHAR(200), dsc_ncm VARCHAR(200));
@@ -51,5 +53,7 @@ FROM (
       AND (IFNULL(TRIM(@origem_merc), '') = '' OR p.origem_merc = @origem_merc COLLATE NOCASE)
       AND (IFNULL(TRIM(@ncm), '') = '' OR p.ncm = @ncm COLLATE NOCASE)
       AND (IFNULL(TRIM(@cest), '') = '' OR p.cest = @cest COLLATE NOCASE)
+      AND (IFNULL(@fk_cod_cc, '') = '' OR EXISTS (SELECT 1 FROM ESTOQUE e WHERE e.fk_seq_cod_produto = p.seq_cod_produto
+           AND e.fk_cod_emp = p.fk_cod_emp AND e.fk_cod_cc = @fk_cod_cc AND (IFNULL(@fk_sub_cod_cc, '') = '' OR e.fk_sub_cod_cc = @fk_sub_cod_cc)))
 ) s
 ORDER BY s.seq_cod_produto;
