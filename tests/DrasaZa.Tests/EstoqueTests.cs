@@ -322,6 +322,23 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void StockAdjustmentShowsTheProductsReservationAndTheBalanceLessIt()
+        {
+            var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("ACERTO RESERVADO "));
+            Dados.MovimentoEstoque(p, "E", 10);
+            int pedido = Dados.PedidoVendasEstoque((p, 4));
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "1",
+                fk_cod_produto = p.cod_produto, quantidade = "4", status = "1" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
+            {
+                tela.Digitar("txtCodProduto", p.cod_produto);
+                tela.Clicar("btnPesquisar");
+                var saldo = Assert.Single((List<Estoque>)tela.Campo<DataGridView>("dtgEstoque").DataSource);
+                Assert.Equal(new[] { 10.0, 4, 6 }, new[] { saldo.qtde, saldo.saldo_produto_reserva, saldo.saldo_produto_disponivel });
+            }
+        }
+
+        [Fact]
         public void ProductTracingShowsTheMovementsWithTheirReceiptAndSupplierAndItsSupplierFilterExcludesTheOthers()
         {
             var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RASTREADO "));
