@@ -111,7 +111,7 @@ namespace VendaBalcao
             filtroIva.fk_cod_ncm = obj.cod_ncm;
             filtroIva.fk_cod_emp = _CodEmp;
             foreach (NcmIva i in NcmIvaFacade.Instance.ListIva(filtroIva))
-                dtgDetalhe.Rows.Add(i.uf_iva, i.perc_iva, i.perc_icms_st, i.fk_cod_tipo, i.st_icms, i.isento_icms, i.perc_icms, i.st_ipi, i.isento_ipi, i.perc_ipi, i.st_pis, i.perc_pis, i.st_cofins, i.perc_cofins, i.perc_red_bc, i.simples, i.cnae, i.perc_carga_media, null, i.cenq_ipi, i.referencia, i.perc_red_bc_st);
+                dtgDetalhe.Rows.Add(i.uf_iva, i.perc_iva, i.perc_icms_st, i.fk_cod_tipo, i.st_icms, i.isento_icms, i.perc_icms, i.st_ipi, i.isento_ipi, i.perc_ipi, i.st_pis, i.perc_pis, i.st_cofins, i.perc_cofins, i.perc_red_bc, i.simples, i.cnae, i.perc_carga_media, i.cest, i.cenq_ipi, i.referencia, i.perc_red_bc_st);
             txtCodNcm.ReadOnly = true;
         }
 

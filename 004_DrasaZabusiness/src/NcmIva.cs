@@ -54,6 +54,7 @@ namespace DrasaZa.business
         private Double _perc_carga_media;
         private String _cenq_ipi;
         private String _referencia;
+        private String _cest;
         private String _flagListaTodos;
         private Double _perc_red_bc_st;
         private Int32? _fk_adm_cli;
@@ -208,6 +209,12 @@ namespace DrasaZa.business
         {
             set { this._referencia = value; }
             get { return _referencia; }
+        }
+
+        public String cest
+        {
+            set { this._cest = value; }
+            get { return _cest; }
         }
 
         public String flagListaTodos

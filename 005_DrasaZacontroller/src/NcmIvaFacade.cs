@@ -288,6 +288,14 @@ namespace DrasaZa.controller
 
             try
             {
+                obj.cest = UtilitarioDBNull.Instance.DBNullString(dr["cest"]);
+            }
+            catch (Exception err)
+            {
+            }
+
+            try
+            {
                 obj.perc_red_bc_st = UtilitarioDBNull.Instance.DBNullDouble(dr["perc_red_bc_st"]);
             }
             catch (Exception err)

@@ -680,6 +680,23 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void NcmPerStateRowKeepsItsCestReopenedAndSavedAgain()
+        {
+            string ncm = "8418" + M;
+            using (var tela = Tela.Abrir<frmNcm>(1, "admin"))
+            {
+                var estados = tela.Campo<DataGridView>("dtgDetalhe");
+                tela.Executar(() => estados.Rows[estados.Rows.Add("SP", "40", "18")].Cells["cest"].Value = "0101500");
+                Salvar(tela, "txtCodNcm=" + ncm, "txtDscNcm=Refrigeradores " + M);
+                Abrir(tela, Assert.Single(Pesquisar<Ncm>(tela, ncm)));
+                Assert.Equal("0101500", Convert.ToString(estados.Rows[0].Cells["cest"].Value));
+                Salvar(tela);
+                Abrir(tela, Assert.Single(Pesquisar<Ncm>(tela, ncm)));
+                Assert.Equal("0101500", Convert.ToString(estados.Rows[0].Cells["cest"].Value));
+            }
+        }
+
+        [Fact]
         public void ProdutoOffersTheCestsOfItsNcmAndServicosTheServiceListItems()
         {
             string ncm = "8516" + M;
