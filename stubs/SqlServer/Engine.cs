@@ -522,6 +522,7 @@ namespace SqlServerStandIn
             string table = FindTable(db, d.Table);
             if (table != null)
             {
+                EnsureTable(db, table, keyTypes);   // a table a procedure file made may lack the key columns
                 using var del = db.CreateCommand();
                 del.CommandText = "DELETE FROM " + Q(table) + Where(parent, out var dargs);
                 foreach (var a in dargs) del.Parameters.Add(a);

@@ -697,6 +697,22 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void NcmWithAPerStateRowSavesAfterProdutoListedTheCestsOfANewStore()
+        {
+            // a new store: Cadastros > Produto lists an NCM's CESTs before any NCM with a per-state row was saved
+            using (new Dados.BancoNovo())
+            {
+                using (var tela = Tela.Abrir<FrmProduto>(1, "N", "admin", 2))
+                    tela.Digitar("txtNCM", "9403" + M);
+                using (var tela = Tela.Abrir<frmNcm>(1, "admin"))
+                {
+                    tela.Executar(() => tela.Campo<DataGridView>("dtgDetalhe").Rows.Add("SP", "40", "18"));
+                    Salvar(tela, "txtCodNcm=9403" + M, "txtDscNcm=Moveis " + M);
+                }
+            }
+        }
+
+        [Fact]
         public void ProdutoOffersTheCestsOfItsNcmAndServicosTheServiceListItems()
         {
             string ncm = "8516" + M;

@@ -90,5 +90,34 @@ namespace DrasaZa.Tests
         {
             CentroCustoFacade.Instance.SalvarCentroCusto(new CentroCusto { cod_cc = codigo, nome_cc = nome, ativo = "S", flag_inclusao = "S" });
         }
+
+        /// <summary>A new store until disposed: a SQL Server stand-in of its own (port 14334) on a temporary store loaded
+        /// from the seed, which the program reaches through the registry's connection string, as Ajuda > Configurações > Banco de dados
+        /// keeps it (its shared connection reopened).</summary>
+        public sealed class BancoNovo : IDisposable
+        {
+            readonly System.Diagnostics.Process servidor = RepoPaths.StartStandIn("SqlServer", 14334);
+            readonly object antes = Conectar(new System.Data.SqlClient.SqlConnectionStringBuilder(
+                System.Configuration.ConfigurationManager.ConnectionStrings["getConnectionString"].ConnectionString) { DataSource = "127.0.0.1,14334" }.ConnectionString);
+
+            // Points the program at a connection string (null: its configuration's one); the one it had.
+            static object Conectar(object conexao)
+            {
+                using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\PDV"))
+                {
+                    object antes = k.GetValue("CONNECTIONSTRING");
+                    if (conexao == null) k.DeleteValue("CONNECTIONSTRING", false); else k.SetValue("CONNECTIONSTRING", conexao);
+                    DrasaZa.data.DataConexao.Instance.obterConnection().Close();
+                    return antes;
+                }
+            }
+
+            public void Dispose()
+            {
+                Conectar(antes);
+                RepoPaths.Start("kill", servidor.Id.ToString()).WaitForExit();   // SIGTERM: the stand-in removes its temporary store
+                servidor.WaitForExit(10000);
+            }
+        }
     }
 }
