@@ -45,6 +45,27 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void EstoquePorLoteLowersEachLotByItsOwnReservationsAndThoseWithoutALot()
+        {
+            string lote = global::DrasaZa.Tests.Dados.CodigoEstoque("LT"), outro = global::DrasaZa.Tests.Dados.CodigoEstoque("LT");
+            var p = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("LOTE RESERVADO "));
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(p, "E", 100, 2, lote);
+            global::DrasaZa.Tests.Dados.MovimentoEstoque(p, "E", 40, 2, outro);
+            int pedido = global::DrasaZa.Tests.Dados.PedidoVendasEstoque((p, 15), (p, 5));
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "1",
+                fk_cod_produto = p.cod_produto, quantidade = "15", lote = lote, status = "1" });
+            EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "2",
+                fk_cod_produto = p.cod_produto, quantidade = "5", status = "1" });
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueLote>(1, "admin"))
+            {
+                tela.Clicar("btnGerarRelatorio");
+                var lotes = LinhasEstoque(tela, "dsRelConsultaEstoqueLote_PR_ESTOQUE_LISTA_PME_DETALHE").Where(r => r["cod_produto"].ToString() == p.cod_produto);
+                Assert.Equal(new[] { (lote, 100m, 20m, 80m), (outro, 40m, 5m, 35m) }, lotes.Select(r => (r["lote"].ToString(), Convert.ToDecimal(r["saldo"]),
+                    Convert.ToDecimal(r["saldo_produto_reserva"]), Convert.ToDecimal(r["saldo_produto_disponivel"]))).OrderBy(x => x.Item1).ToArray());
+            }
+        }
+
+        [Fact]
         public void EstoqueDeSegurancaEMinimoListsOnlyTheProductsBelowTheirLimit()
         {
             var abaixo = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("ABAIXO "), minimo: 20, seguranca: 100);

@@ -4,7 +4,8 @@
 -- material_terceiro 'S' apart, saldo_terceiro) with the lot's manufacture/validity dates and invoice, the screens'
 -- filters applied (supplier, invoice, lot, third parties, cost centres, colour/size/category, entry/manufacture/validity);
 -- and res, each product's quantity reserved (ESTOQUE_RESERVA still open, by its code or number, as the product picker
--- PR_PRODUTO_KIT_LISTA gives it).
+-- PR_PRODUTO_KIT_LISTA gives it), from res_lote, the same per lot the reservation names ('' none); res_mov, per product
+-- and lot of mov, the reservations of that lot and those that name no lot.
 CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR(200), nome_tecnico VARCHAR(200), seq_cod_produto INT,
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), data_validade DATETIME, est_minimo DECIMAL(18,2),
     est_seguranca DECIMAL(18,2), local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
@@ -12,7 +13,7 @@ CREATE TABLE IF NOT EXISTS ESTOQUE (id INT, fk_cod_emp INT, fk_seq_cod_produto I
     dt_entrada DATETIME, dt_criacao DATETIME, lote VARCHAR(200), fk_cod_forn INT, nf_recebida VARCHAR(200), material_terceiro VARCHAR(200),
     fk_cod_cc VARCHAR(200), fk_sub_cod_cc VARCHAR(200), fabricacao DATETIME, validade DATETIME, fk_id_cor INT, fk_id_medida INT,
     fk_id_categoria INT, vlr_unitario DECIMAL(18,4));
-CREATE TABLE IF NOT EXISTS ESTOQUE_RESERVA (fk_cod_emp INT, fk_cod_produto VARCHAR(200), quantidade VARCHAR(200), status VARCHAR(200));
+CREATE TABLE IF NOT EXISTS ESTOQUE_RESERVA (fk_cod_emp INT, fk_cod_produto VARCHAR(200), quantidade VARCHAR(200), lote VARCHAR(200), status VARCHAR(200));
 
 WITH mov AS (
     SELECT e.fk_seq_cod_produto AS seq, IFNULL(e.lote, '') AS lote_mov,
@@ -38,10 +39,14 @@ WITH mov AS (
       AND (@dtValidGarantIni IS NULL OR date(e.validade) >= date(to_date(@dtValidGarantIni)))
       AND (@dtValidGarantFim IS NULL OR date(e.validade) <= date(to_date(@dtValidGarantFim)))
     GROUP BY e.fk_seq_cod_produto, IFNULL(e.lote, '')
-), res AS (
-    SELECT p.seq_cod_produto AS seq, SUM(CAST(REPLACE(r.quantidade, ',', '.') AS REAL)) AS qtde
+), res_lote AS (
+    SELECT p.seq_cod_produto AS seq, IFNULL(r.lote, '') AS lote, SUM(CAST(REPLACE(r.quantidade, ',', '.') AS REAL)) AS qtde
     FROM ESTOQUE_RESERVA r JOIN PRODUTO p ON p.fk_cod_emp = r.fk_cod_emp
          AND (r.fk_cod_produto = p.cod_produto OR r.fk_cod_produto = CAST(p.seq_cod_produto AS TEXT))
     WHERE r.fk_cod_emp = @fk_cod_emp AND IFNULL(r.status, '1') = '1'
-    GROUP BY p.seq_cod_produto
+    GROUP BY p.seq_cod_produto, IFNULL(r.lote, '')
+), res AS (
+    SELECT seq, SUM(qtde) AS qtde FROM res_lote GROUP BY seq
+), res_mov AS (
+    SELECT m.seq, m.lote_mov, SUM(l.qtde) AS qtde FROM mov m JOIN res_lote l ON l.seq = m.seq AND l.lote IN ('', m.lote_mov) GROUP BY m.seq, m.lote_mov
 )
