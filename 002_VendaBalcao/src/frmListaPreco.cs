@@ -113,8 +113,8 @@ namespace VendaBalcao
             ListaPrecoItens filtroItem = new ListaPrecoItens();
             filtroItem.fk_id_lista_preco = obj.id;
             filtroItem.fk_cod_emp = _CodEmp;
-            foreach (ListaPrecoItens i in ListaPrecoItensFacade.Instance.ListListaPrecoItens(filtroItem))
-                dtgDetalhe.Rows.Add(i.fk_seq_cod_produto, i.cod_produto, null, i.vlr_min, i.vlr_med, i.vlr_max, i.perc_comissao_min, i.perc_comissao_med, i.perc_comissao_max, i.perc_lucro_min, i.perc_lucro_med, i.perc_lucro_max);
+            foreach (System.Data.DataRow i in ListaPrecoItensFacade.Instance.ListaListaPrecoItens(filtroItem).Tables[0].Rows)
+                dtgDetalhe.Rows.Add(i["fk_seq_cod_produto"], i["cod_produto"], i["qtde_produto"], i["vlr_min"], i["vlr_med"], i["vlr_max"], i["perc_comissao_min"], i["perc_comissao_med"], i["perc_comissao_max"], i["perc_lucro_min"], i["perc_lucro_med"], i["perc_lucro_max"]);
         }
 
         private void Limpar()

@@ -151,5 +151,31 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 10.5, 12, 15 }, new[] { "vlr_min", "vlr_med", "vlr_max" }.Select(c => Convert.ToDouble(linhas[0].Cells[c].Value)));
             }
         }
+
+        [Fact]
+        public void ListaPrecoItemKeepsItsQuantityReopenedAndSavedAgain()
+        {
+            int p = Dados.ProdutoCompras("BUCHA LPR");
+            string nome = "LISTA QTDE " + Dados.UnicoCompras();
+            using (var tela = Tela.Abrir<VendaBalcao.frmListaPreco>(1, "admin", 2, "S"))
+            {
+                var det = tela.Campo<DataGridView>("dtgDetalhe");
+                Func<double> qtde = () =>
+                {
+                    tela.Digitar("txtFiltro", nome);
+                    tela.Clicar("btnPesquisar");
+                    tela.Chamar("dtgLista_CellDoubleClick", tela.Campo<DataGridView>("dtgLista"), new DataGridViewCellEventArgs(0, 0));
+                    return Convert.ToDouble(det.Rows[0].Cells["qtde"].Value);
+                };
+                tela.Clicar("btnNovo");
+                tela.Digitar("txtDscLista", nome);
+                tela.Executar(() => det.Rows.Add(p, null, "2,5", "10,5", "12", "15", "1", "2", "3", "10", "20", "30"));
+                tela.Clicar("btnSalvar");
+                Assert.Equal(2.5, qtde());
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, tela.Mensagens);
+                Assert.Equal(2.5, qtde());
+            }
+        }
     }
 }
