@@ -508,6 +508,7 @@ namespace VendaBalcao
                 txtNotaFiscalLancto.Text = lstContasPagar[0].fk_nf;
                 txtQtdeParcelas.Text = lstContasPagar[0].qtde_ate.ToString();
                 txtNomeFornLancto.Text = lstContasPagar[0].nome_fant_forn.ToString();
+                _CodFornLancto = lstContasPagar[0].fk_cod_forn > 0 ? lstContasPagar[0].fk_cod_forn : null;
                 chkDebtoConta.Checked = (lstContasPagar[0].debito_conta == "S");
                 chkBoletoRecebido.Checked = (lstContasPagar[0].boleto_recebido == "S");
                 _nf_serv = lstContasPagar[0].fk_nf_serv;

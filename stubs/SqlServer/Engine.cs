@@ -56,6 +56,7 @@ namespace SqlServerStandIn
         readonly Dictionary<string, DetailRule> _details = new Dictionary<string, DetailRule>(StringComparer.OrdinalIgnoreCase);
         sealed class SettleRule { public string Table; public string[] Keys; public List<(string Col, string Param)> Set = new List<(string, string)>(); public Dictionary<string, string> Opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, Dictionary<string, string>> _packed = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, string[]> _kept = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, SettleRule> _settle = new Dictionary<string, SettleRule>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, List<(string Param, string Value, string Condition)>> _filters = new Dictionary<string, List<(string, string, string)>>(StringComparer.OrdinalIgnoreCase);
 
@@ -106,7 +107,10 @@ namespace SqlServerStandIn
                 _settle[proc] = rule;
             }
             foreach (var (proc, parts) in DataLines(dir, "installments.txt"))
+            {
                 _packed[proc] = Pairs(parts[0]);
+                _kept[proc] = parts.Where(p => p.StartsWith("keep=")).SelectMany(p => p.Substring(5).Split(',')).Select(c => c.Trim()).ToArray();
+            }
             foreach (var (proc, parts) in DataLines(dir, "filters.txt"))
             {
                 if (parts.Length < 2) continue;
@@ -456,9 +460,10 @@ namespace SqlServerStandIn
                 // installments sent without their numbers are numbered by their place in the lists
                 if (!packed.ContainsKey("cod_dupl")) values["cod_dupl"] = (long)(rows.IndexOf(row) + 1);
                 // each installment is its own number of the title's (qtde_de of qtde_ate), and keeps its own payment data
-                // (the columns a settlement of its table writes) when the title sends none
+                // (the columns a settlement of its table writes) and the columns installments.txt's keep= names when the title sends none
                 if (values.ContainsKey("qtde_de")) values["qtde_de"] = values["cod_dupl"];
-                foreach (var col in _settle.Values.Where(r => r.Table.Equals(entity, StringComparison.OrdinalIgnoreCase)).SelectMany(r => r.Set).Select(x => x.Col))
+                foreach (var col in _settle.Values.Where(r => r.Table.Equals(entity, StringComparison.OrdinalIgnoreCase)).SelectMany(r => r.Set).Select(x => x.Col)
+                    .Concat(_kept.TryGetValue(proc, out var keep) ? keep : new string[0]))
                     if (values.TryGetValue(col, out var v) && v == null) values.Remove(col);
                 var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [key] = id, ["cod_dupl"] = values.TryGetValue("cod_dupl", out var c) ? c : null };
                 if (Update(db, table, values, where) == 0) Insert(db, table, values);

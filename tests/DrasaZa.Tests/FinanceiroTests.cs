@@ -442,15 +442,12 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnSalvaLancamento");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
             }
-            // Contas a Pagar edits the first installment alone (its supplier picked again, as the screen asks)
+            // Contas a Pagar edits the first installment alone
             using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
             {
                 tela.Digitar("txtTitConsulta", numr);
                 tela.Clicar("btnPesquisaLancto");
                 tela.Chamar("dtGrdPesqLancto_CellDoubleClick", tela.Campo<DataGridView>("dtGrdPesqLancto"), new DataGridViewCellEventArgs(0, 0));
-                tela.AoAbrirDialogo = f => { ((VendaBalcao.frmBuscaFornecedor)f)._CodForn = codForn; ((VendaBalcao.frmBuscaFornecedor)f)._NomeFantasia = fornecedor; };
-                tela.Clicar("btnFornLancto");
-                tela.AoAbrirDialogo = null;
                 tela.Clicar("btnSalvaLancto");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
             }
@@ -458,6 +455,31 @@ namespace DrasaZa.Tests
             Assert.Equal(new[] { "1/4", "2/4", "3/4", "4/4" }, parcelas.Select(p => p.parcela));
             Assert.Equal(new DateTime(2027, 6, 12), parcelas[1].data_pagamento);
             Assert.Equal(40, parcelas[1].valor_pago);
+        }
+
+        [Fact]
+        public void PayableOfARentReceiptReopenedAndSavedKeepsItsSupplierAndReceipt()
+        {
+            int fornecedor = Dados.Fornecedor(Dados.Fin("Locador Reaberto"));
+            int recibo = int.Parse(ReciboAluguelFacade.Instance.SalvarReciboAluguel(new ReciboAluguel
+            {
+                fk_cod_emp = 1, movimentacao = "CP", fk_cod_forn = fornecedor, descricao = Dados.Fin("Aluguel galpao"), fk_cod_pgto = 1, vlr_recibo = 700,
+                vlr_liq_recibo = 700, status = "1", competencia = new DateTime(2027, 10, 1), dt_criacao = DateTime.Now, criado_por = "admin", relacaoDuplicatas = "1", relacaoVenctos = "20271010"
+            }));
+            var titulo = new ContasPagar { fk_cod_emp = 1, fk_id_recibo_aluguel = recibo };
+            int? id = ContasPagarFacade.Instance.ListContasPagar(titulo).Single().id_cta_pagar;
+            // its installment opened from the Lanctos list and saved unchanged
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar>(1, "admin", 2))
+            {
+                tela.Digitar("txtTitConsulta", recibo + "/RA");
+                tela.Clicar("btnPesquisaLancto");
+                var grade = tela.Campo<DataGridView>("dtGrdPesqLancto");
+                tela.Chamar("dtGrdPesqLancto_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, ((List<ContasPagar>)grade.DataSource).FindIndex(p => p.id_cta_pagar == id)));
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            var parcela = Assert.Single(ContasPagarFacade.Instance.ListContasPagar(titulo));
+            Assert.Equal(new int?[] { id, fornecedor }, new int?[] { parcela.id_cta_pagar, parcela.fk_cod_forn });
         }
 
         [Fact]
