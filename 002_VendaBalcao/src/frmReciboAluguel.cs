@@ -213,6 +213,10 @@ namespace VendaBalcao
             chkReterImpostos.Checked = r.reter_impostos == "S";
             txtAliqIrrf.Text = r.aliq_irrf.ToString();
             if (r.competencia > DateTime.MinValue) dtpCompetencia.Value = r.competencia;
+            List<DateTime?> venctos = r.movimentacao == "CP"
+                ? ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = _CodEmp, fk_id_recibo_aluguel = r.id }).ConvertAll(c => c.data_vencimento)
+                : ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = _CodEmp, fk_id_recibo_aluguel = r.id }).ConvertAll(c => c.data_vencimento);
+            if (venctos.Count > 0 && venctos[0] > DateTime.MinValue) dtpVencimento.Value = venctos[0].Value;
             int iStatus;
             lblStatus.Text = int.TryParse(r.status, out iStatus) ? ((ReciboAluguel.StatusRecibo)iStatus).ToString() : r.status;
             Calcular();

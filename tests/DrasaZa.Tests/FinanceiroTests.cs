@@ -592,6 +592,30 @@ namespace DrasaZa.Tests
             Assert.Equal(new object[] { 985.0, new DateTime(2027, 9, 10), "1", "1/1" }, new object[] { pagar.valor_pagar, pagar.data_vencimento, pagar.status, pagar.parcela });
         }
 
+        [Fact]
+        public void RentReceiptReopenedAndSavedKeepsItsDueDate()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Inquilino Reaberto"));
+            string descricao = Dados.Fin("Aluguel casa");
+            using (var tela = Tela.Abrir<VendaBalcao.frmReciboAluguel>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodClieForn", cliente.ToString());
+                tela.Digitar("txtDescricao", descricao);
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtValor", "600,00");
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = new DateTime(2027, 11, 5));
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+                // reopened from the list and saved unchanged
+                var grade = tela.Campo<DataGridView>("dtgRecibos");
+                tela.Chamar("dtgRecibos_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, ((List<ReciboAluguel>)grade.DataSource).FindIndex(r => r.descricao == descricao)));
+                tela.Clicar("btnSalvar");
+                Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+            }
+            var receber = Assert.Single(ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, fk_cod_clie = cliente }));
+            Assert.Equal(new DateTime(2027, 11, 5), receber.data_vencimento);
+        }
+
         /// <summary>Settles in a settlement dialog (frmContasReceberBaixa / frmContasPagarBaixa) the value it shows, paid on the day given.</summary>
         static void Baixar(Form baixa, string data)
         {
