@@ -63,14 +63,14 @@ namespace DrasaZa.Tests
         }
 
         /// <summary>A current-account entry on a bank (0: cash), as frmContaCorrente sends one: evento "E" in, "S" out.</summary>
-        public static void Lancamento(int banco, DateTime data, string evento, double valor, int? tipoDoc, string descricao)
+        public static void Lancamento(int banco, DateTime data, string evento, double valor, int? tipoDoc, string descricao, int? pagto = null)
         {
             LancamentosDiariosFacade.Instance.SalvarLancamentosDiarios(new LancamentosDiarios
             {
                 fk_cod_emp = 1, criado_por = "admin", relacao_banco = banco.ToString(), relacao_caixa = banco == 0 ? "S" : "N",
                 relacao_data_entrada = data.ToString("yyyyMMdd"), relacao_evento = evento,
                 relacao_valor = valor.ToString("0.00", CultureInfo.InvariantCulture), relacao_fk_cod_tipo_doc = (tipoDoc ?? 0).ToString(),
-                relacao_dsc_lancamento = descricao, relacao_fk_cod_cc = "--##--", relacao_fk_sub_cod_cc = "--##--", relacao_fk_id_tipo_pagto = "--##--"
+                relacao_dsc_lancamento = descricao, relacao_fk_cod_cc = "--##--", relacao_fk_sub_cod_cc = "--##--", relacao_fk_id_tipo_pagto = pagto?.ToString() ?? "--##--"
             });
         }
 

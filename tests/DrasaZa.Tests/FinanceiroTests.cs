@@ -504,6 +504,33 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void CurrentAccountEntryEditedKeepsItsPaymentAndDocumentType()
+        {
+            string banco = Dados.Fin("Banco Editar"), descricao = Dados.Fin("Resgate");
+            int seqBanco = Dados.Banco(banco, "322", "655");
+            int tipo = Dados.TipoDocumento(Dados.Fin("Aplicacoes"), "1");
+            int pagto = Dados.NfeFormaPagto(Dados.Fin("Pix")).cod_tipo_pagto.Value;
+            Dados.Lancamento(seqBanco, new DateTime(2027, 7, 5), "E", 80, tipo, descricao, pagto);
+            object mostrada = null;
+            using (var tela = Tela.Abrir<VendaBalcao.frmContaCorrente>(1, "admin", 2))
+            {
+                tela.Escolher("bancoConsultaComboBox", banco);
+                tela.Digitar("periodoDeConsultaTextBox", "01/07/2027");
+                tela.Digitar("periodoAteConsultaTextBox", "31/07/2027");
+                tela.Clicar("pesquisarConsultaButton");
+                tela.AoAbrirDialogo = f =>
+                {
+                    mostrada = ((ComboBox)f.Controls.Find("cmbFormaPagamento", true).Single()).SelectedValue;
+                    ((Button)f.Controls.Find("btnSalvar", true).Single()).PerformClick();
+                };
+                tela.Chamar("consultaDataGrid_CellClick", tela.Campo<DataGridView>("consultaDataGrid"), new DataGridViewCellEventArgs(0, 0));
+            }
+            Assert.Equal(pagto, mostrada);
+            var linha = LancamentosDiariosFacade.Instance.ListaLancamentosDiarios(new LancamentosDiarios { fk_cod_emp = 1, relacao_banco = seqBanco.ToString(), dsc_lancamento = descricao }).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { pagto, tipo }, new object[] { Convert.ToInt32(linha["forma_pagamento_codigo"]), Convert.ToInt32(linha["cod_documento"]) });
+        }
+
+        [Fact]
         public void RentReceiptSavedIsListedAndPrinted()
         {
             string nome = Dados.Fin("Inquilino");
