@@ -207,6 +207,7 @@ namespace VendaBalcao
 
                 ContasReceber objFiltro = new ContasReceber();
                 objFiltro.numr_dupl = titulo.numr_dupl;
+                objFiltro.id_cta_receber = titulo.id_cta_receber;
                 objFiltro.fk_cod_emp = titulo.fk_cod_emp;
                 objFiltro.criado_por = _Login;
                 lstContasReceberParcelas = ContasReceberFacade.Instance.ListContasReceber(objFiltro);

@@ -318,6 +318,38 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ReceivableReopenedKeepsItsOwnInstallmentsAndTheirPaymentForm()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Reabre"));
+            string numr = Dados.Fin("CRR").Replace(" ", "");
+            int pagto = Dados.NfeFormaPagto(Dados.Fin("Cheque")).cod_tipo_pagto.Value;
+            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 3, 10), 100);
+            Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 3, 10), 50, 60);
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasReceber>(1, "admin", 2, "S"))
+            {
+                var parcelas = tela.Campo<DataGridView>("dtGridParcelas");
+                Action reabrir = () =>
+                {
+                    tela.Digitar("txtTitConsulta", numr);
+                    tela.Clicar("btnPesquisaLancto");
+                    var grade = tela.Campo<DataGridView>("dtGrdPesqLancto");
+                    tela.Chamar("dtGrdPesqLancto_CellContentClick", grade, new DataGridViewCellEventArgs(7, ((List<ContasReceber>)grade.DataSource).FindIndex(p => p.id_cta_receber == id)));
+                };
+                // the title of 100,00 reopened from the search shows its own installment, given a form of payment and a cheque
+                reabrir();
+                tela.Executar(() => { parcelas.Rows.Cast<DataGridViewRow>().Single().Cells["fk_id_tipo_pagto"].Value = pagto; parcelas.Rows[0].Cells["num_cheque"].Value = "778899"; });
+                tela.Clicar("btnSalvaLancto");
+                // reopened again it shows them, and is saved unchanged
+                reabrir();
+                Assert.Equal(new object[] { pagto, "778899" }, new[] { parcelas.Rows[0].Cells["fk_id_tipo_pagto"].Value, parcelas.Rows[0].Cells["num_cheque"].Value });
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
+            }
+            var titulos = ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, numr_dupl = numr }).OrderBy(p => p.id_cta_receber != id).ThenBy(p => p.cod_dupl);
+            Assert.Equal(new[] { "100 " + pagto + " 778899", "50", "60" }, titulos.Select(p => (p.valor_receber + " " + p.fk_id_tipo_pagto + " " + p.num_cheque).Trim()));
+        }
+
+        [Fact]
         public void PayableSavedOnTheScreenIsListedByItsTitle()
         {
             string fornecedor = Dados.Fin("Fornecedor Tela");
