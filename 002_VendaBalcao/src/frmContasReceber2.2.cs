@@ -58,6 +58,7 @@ namespace VendaBalcao
                 txtCnpjCliente.Text = contasReceber.cpf_cnpj_clie;
                 txtNomeCliente.Text = contasReceber.nome_fant_clie;
                 _tipoDocumentoCodigo = contasReceber.fk_cod_tipo_doc;
+                _planoCodigo = contasReceber.fk_cod_plano;
                 txtDocumento.Text = contasReceber.dsc_tipo_doc;
                 lblAlteradoPor.Text = contasReceber.alterado_por;
                 lblCadastradoPor.Text = contasReceber.criado_por;

@@ -35,6 +35,7 @@ namespace VendaBalcao
       contasReceber1.fk_cod_tipo_doc = this._tipoDocumentoCodigo;
       contasReceber1.numr_dupl = this.txtTitulo.Text;
       contasReceber1.numr_nfe = this.txtNotaFiscal.Text;
+      contasReceber1.fk_nf = this.txtNotaFiscal.Text;
       contasReceber1.data_emissao = new DateTime?(DateTime.Parse(this.txtDtEmissao.Text));
       // Index 0 of the bank and cost-centre combos is treated as no selection, so the field is
       // left unset.

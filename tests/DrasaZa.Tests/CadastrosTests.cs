@@ -893,6 +893,28 @@ namespace DrasaZa.Tests
             Assert.Equal("987654321", DrasaZa.controller.ClienteFacade.Instance.ListCliente(new Cliente { fk_cod_emp = 1, cod_clie = celular }).Single().telefone_comr);
         }
 
+        [Fact]
+        public void ClienteAntecipacaoReceivableSavedAgainKeepsItsAccountAndInvoice()
+        {
+            string numr = "ANT" + M, nf = "NF" + M;
+            var titulo = new ContasReceber
+            {
+                numr_dupl = numr, fk_nf = nf, fk_cod_emp = 1, fk_cod_clie = Dados.Cliente(Dados.Fin("Cliente Antecipa")), data_emissao = new DateTime(2027, 4, 1),
+                criado_por = "admin", flag_inclusao = "S", relacao_cod_dupl = "1|2", relacao_data_vencimento = "20270410|20270510",
+                relacao_valor_receber = "70.00|80.00", relacao_status = "1|1", relacao_fk_cod_plano = "7|7"
+            };
+            int id = int.Parse(DrasaZa.controller.ContasReceberFacade.Instance.SalvarContasReceberFixas(titulo));
+            // the receivable of an advance, opened as Antecipações' edit icon opens it, saved unchanged
+            using (var tela = Tela.Abrir<frmContasReceber2>(1, "admin", 2, id, numr))
+            {
+                Assert.Equal(nf, Texto(tela, "txtNotaFiscal"));
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
+            }
+            var parcelas = DrasaZa.controller.ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, id_cta_receber = id });
+            Assert.Equal(new[] { "1 7 " + nf, "2 7 " + nf }, parcelas.OrderBy(p => p.cod_dupl).Select(p => p.cod_dupl + " " + p.fk_cod_plano + " " + p.fk_nf));
+        }
+
         // Types a text's first letter into a list as the keyboard does (a drop-down list picks the first entry it starts).
         static void Teclar(Tela tela, string lista, char letra)
         {
