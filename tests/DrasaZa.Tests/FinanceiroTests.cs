@@ -318,6 +318,38 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ReceivableReopenedKeepsItsOwnInstallmentsAndTheirPaymentForm()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Reabre"));
+            string numr = Dados.Fin("CRR").Replace(" ", "");
+            int pagto = Dados.NfeFormaPagto(Dados.Fin("Cheque")).cod_tipo_pagto.Value;
+            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 3, 10), 100);
+            Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 3, 10), 50, 60);
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasReceber>(1, "admin", 2, "S"))
+            {
+                var parcelas = tela.Campo<DataGridView>("dtGridParcelas");
+                Action reabrir = () =>
+                {
+                    tela.Digitar("txtTitConsulta", numr);
+                    tela.Clicar("btnPesquisaLancto");
+                    var grade = tela.Campo<DataGridView>("dtGrdPesqLancto");
+                    tela.Chamar("dtGrdPesqLancto_CellContentClick", grade, new DataGridViewCellEventArgs(7, ((List<ContasReceber>)grade.DataSource).FindIndex(p => p.id_cta_receber == id)));
+                };
+                // the title of 100,00 reopened from the search shows its own installment, given a form of payment and a cheque
+                reabrir();
+                tela.Executar(() => { parcelas.Rows.Cast<DataGridViewRow>().Single().Cells["fk_id_tipo_pagto"].Value = pagto; parcelas.Rows[0].Cells["num_cheque"].Value = "778899"; });
+                tela.Clicar("btnSalvaLancto");
+                // reopened again it shows them, and is saved unchanged
+                reabrir();
+                Assert.Equal(new object[] { pagto, "778899" }, new[] { parcelas.Rows[0].Cells["fk_id_tipo_pagto"].Value, parcelas.Rows[0].Cells["num_cheque"].Value });
+                tela.Clicar("btnSalvaLancto");
+                Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
+            }
+            var titulos = ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, numr_dupl = numr }).OrderBy(p => p.id_cta_receber != id).ThenBy(p => p.cod_dupl);
+            Assert.Equal(new[] { "100 " + pagto + " 778899", "50", "60" }, titulos.Select(p => (p.valor_receber + " " + p.fk_id_tipo_pagto + " " + p.num_cheque).Trim()));
+        }
+
+        [Fact]
         public void PayableSavedOnTheScreenIsListedByItsTitle()
         {
             string fornecedor = Dados.Fin("Fornecedor Tela");
@@ -523,6 +555,33 @@ namespace DrasaZa.Tests
                 tela.Clicar("pesquisarConsultaButton");
                 Assert.Empty((List<LancamentosDiarios>)tela.Campo<DataGridView>("consultaDataGrid").DataSource);
             }
+        }
+
+        [Fact]
+        public void CurrentAccountEntryEditedKeepsItsPaymentAndDocumentType()
+        {
+            string banco = Dados.Fin("Banco Editar"), descricao = Dados.Fin("Resgate");
+            int seqBanco = Dados.Banco(banco, "322", "655");
+            int tipo = Dados.TipoDocumento(Dados.Fin("Aplicacoes"), "1");
+            int pagto = Dados.NfeFormaPagto(Dados.Fin("Pix")).cod_tipo_pagto.Value;
+            Dados.Lancamento(seqBanco, new DateTime(2027, 7, 5), "E", 80, tipo, descricao, pagto);
+            object mostrada = null;
+            using (var tela = Tela.Abrir<VendaBalcao.frmContaCorrente>(1, "admin", 2))
+            {
+                tela.Escolher("bancoConsultaComboBox", banco);
+                tela.Digitar("periodoDeConsultaTextBox", "01/07/2027");
+                tela.Digitar("periodoAteConsultaTextBox", "31/07/2027");
+                tela.Clicar("pesquisarConsultaButton");
+                tela.AoAbrirDialogo = f =>
+                {
+                    mostrada = ((ComboBox)f.Controls.Find("cmbFormaPagamento", true).Single()).SelectedValue;
+                    ((Button)f.Controls.Find("btnSalvar", true).Single()).PerformClick();
+                };
+                tela.Chamar("consultaDataGrid_CellClick", tela.Campo<DataGridView>("consultaDataGrid"), new DataGridViewCellEventArgs(0, 0));
+            }
+            Assert.Equal(pagto, mostrada);
+            var linha = LancamentosDiariosFacade.Instance.ListaLancamentosDiarios(new LancamentosDiarios { fk_cod_emp = 1, relacao_banco = seqBanco.ToString(), dsc_lancamento = descricao }).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { pagto, tipo }, new object[] { Convert.ToInt32(linha["forma_pagamento_codigo"]), Convert.ToInt32(linha["cod_documento"]) });
         }
 
         [Fact]
