@@ -564,6 +564,11 @@ namespace VendaBalcao
                         return;
                     }
                     pv = lst[0];
+                    // the list's objects leave out the substitute's IE and the third and fourth salesmen: read from the order's row
+                    DataRow drPedido = PedidoVendasFacade.Instance.ListaPedidoVendasDS(new PedidoVendas() { fk_cod_emp = _CodEmp, cod_pedido = iCodigo }).Tables[0].Rows[0];
+                    pv.IEsubtribut = Convert.ToString(drPedido["iesubtribut"]);
+                    pv.fk_cod_vendedor3 = drPedido["fk_cod_vendedor_3"] as int?;
+                    pv.fk_cod_vendedor4 = drPedido["fk_cod_vendedor_4"] as int?;
                 }
 
                 lstPV = new List<PedidoVendas>() { pv };
@@ -591,6 +596,8 @@ namespace VendaBalcao
                 txtObservacoes.Text = pv.observacao;
                 txtNumPedCompra.Text = pv.numr_ped_compra;
                 txtIESubTribut.Text = pv.IEsubtribut;
+                txtQtdeCliente.Text = pv.controle_pesagem;
+                txtQtdeFazenda.Text = pv.controle_pesagem_fazenda;
                 txtMotorista.Text = pv.motorista_transp;
                 txtPesoBruto.Text = pv.peso_bruto == null ? string.Empty : ((double)pv.peso_bruto).ToString("0.000");
                 txtPesoLiquido.Text = pv.peso_liquido == null ? string.Empty : ((double)pv.peso_liquido).ToString("0.000");

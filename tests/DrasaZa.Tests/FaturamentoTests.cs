@@ -194,6 +194,73 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoDeVendasReabertoESalvoSemMudarGuardaIEVendedoresEPesagem()
+        {
+            var cli = Dados.ClienteFat("FAT REABRE CLIENTE");
+            var p = Dados.ProdutoFat("FAT REABRE TELHA", 12);
+            var v3 = Dados.VendedorFat("FAT REABRE V3");
+            var v4 = Dados.VendedorFat("FAT REABRE V4");
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cod_emp = 1 })[0];
+            string pesagem = empresa.controle_pesagem;
+            empresa.controle_pesagem = "S";
+            EmpresaFacade.Instance.SalvarEmpresa(empresa);
+            int ped;
+            try
+            {
+                using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas))
+                {
+                    Preencher(tela, cli, (p, "10"));
+                    tela.Digitar("txtIESubTribut", "110042490114");
+                    tela.Escolher("cboVendedor3", v3.nome_vendedor);
+                    tela.Escolher("cboVendedor4", v4.nome_vendedor);
+                    tela.Digitar("txtQtdeCliente", "1000");
+                    tela.Digitar("txtQtdeFazenda", "990");
+                    tela.Clicar("btnSalvar");
+                    ped = Documento(tela);
+                }
+                // reopened as the order list opens it, and saved again without a change
+                using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas, ped))
+                    tela.Clicar("btnSalvar");
+            }
+            finally
+            {
+                empresa.controle_pesagem = pesagem;
+                EmpresaFacade.Instance.SalvarEmpresa(empresa);
+            }
+            var row = PedidoVendasFacade.Instance.ListaPedidoVendasDS(new PedidoVendas { fk_cod_emp = 1, cod_pedido = ped }).Tables[0].Rows[0];
+            Assert.Equal(new object[] { "110042490114", v3.cod_vendedor, v4.cod_vendedor, "1000", "990" },
+                new[] { "iesubtribut", "fk_cod_vendedor_3", "fk_cod_vendedor_4", "controle_pesagem", "controle_pesagem_fazenda" }.Select(c => row[c]));
+        }
+
+        [Fact]
+        public void OrcamentoDeVendasReabertoGuardaOICMSDeSeusItens()
+        {
+            var cli = Dados.ClienteFat("FAT ICMS CLIENTE");
+            var p = Dados.ProdutoFat("FAT ICMS CHAPA", 50);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            int orc;
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                Preencher(tela, cli);
+                tela.Digitar("txtCodProduto", p.cod_produto);
+                tela.Digitar("txtQtde", "2");
+                tela.Digitar("txtCFOP", "5102");
+                tela.Digitar("txtp_icms", "18");
+                tela.Clicar("btnAdicionar");
+                tela.Clicar("btnSalvar");
+                orc = Documento(tela);
+            }
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas, orc))
+            {
+                Assert.Equal(18.0, Convert.ToDouble(tela.Campo<DataGridView>("dtgItens").Rows[0].Cells["perc_icems"].Value));
+                tela.Clicar("btnSalvar");
+            }
+            var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = orc }).Tables[0];
+            Assert.Equal(18.0, Convert.ToDouble(Assert.Single(itens.Rows.Cast<DataRow>())["perc_icms"]));
+        }
+
+        [Fact]
         public void PedidoDeVendasCanceladoFicaCancelado()
         {
             var cli = Dados.ClienteFat(Dados.CodigoFat("FAT CANC CLIENTE "));

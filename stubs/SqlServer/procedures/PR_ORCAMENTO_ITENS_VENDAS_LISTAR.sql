@@ -1,11 +1,13 @@
 -- Stand-in for SQL Server: the items of sales quotes (the rows PR_ORCAMENTO_VENDAS_SALVAR's lists saved, details.txt)
--- with their product's name and prices, their CFOP (the item keeps the CFOP's cod_tipo), the line total, the quote's
+-- with their product's name and prices, their ICMS rate also as perc_icems (the quote screen's grid column, as the
+-- order items list gives it), their CFOP (the item keeps the CFOP's cod_tipo), the line total, the quote's
 -- customer and commission type, and for turning a quote into an order: the quantity already ordered from the item
 -- (order items that name it, orders not cancelled), what is left of it, the product's stock balance (ESTOQUE: in − out)
 -- and what production orders made for it produced (their items' stock entries). Filtered by quote, item, product,
 -- customer and the quote's status.
 CREATE TABLE IF NOT EXISTS ORCAMENTO_ITENS_VENDAS (fk_cod_emp INT, cod_orcamento INT, item_orcamento INT,
-    fk_seq_cod_produto INT, fk_cod_kit VARCHAR(200), qtde FLOAT, vlr_unitario FLOAT, fk_cod_cfop INT, dsc_produto VARCHAR(200));
+    fk_seq_cod_produto INT, fk_cod_kit VARCHAR(200), qtde FLOAT, vlr_unitario FLOAT, fk_cod_cfop INT, dsc_produto VARCHAR(200),
+    perc_icms FLOAT);
 CREATE TABLE IF NOT EXISTS ORCAMENTO_VENDAS (fk_cod_emp INT, cod_orcamento INT, fk_cod_clie INT, status INT, tipo_comissao VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda DECIMAL(18,2),
@@ -19,7 +21,7 @@ CREATE TABLE IF NOT EXISTS ESTOQUE (fk_cod_emp INT, fk_seq_cod_produto INT, qtde
 CREATE TABLE IF NOT EXISTS ORDEM_PRODUCAO_ITENS (fk_cod_emp INT, numr_op VARCHAR(200), item_op INT, fk_cod_orcamento INT,
     fk_item_orcamento INT);
 SELECT i.*,
-       COALESCE(NULLIF(i.dsc_produto, ''), p.nome_grupo) AS nome_produto,
+       COALESCE(NULLIF(i.dsc_produto, ''), p.nome_grupo) AS nome_produto, i.perc_icms AS perc_icems,
        p.preco_venda, p.preco_menor_venda, p.cest AS cod_cest, p.desativado_motivo,
        f.cod_tipo AS fk_cod_tipo, f.cod_cfop, f.dsc_cfop,
        i.qtde * i.vlr_unitario AS total,

@@ -12,7 +12,8 @@ CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido VARCHAR(200
     vlr_seguro DECIMAL(18,2), outras_desp DECIMAL(18,2), resp_frete VARCHAR(200), controle_pesagem VARCHAR(200),
     controle_pesagem_fazenda VARCHAR(200), contra_apresentacao VARCHAR(200), fk_seq_banco INT, calcula_imposto VARCHAR(200),
     observacao VARCHAR(200), consumidor_final VARCHAR(200), fk_id_lista_preco INT, peso_bruto DECIMAL(18,3),
-    peso_liquido DECIMAL(18,3), despesa_compor_bc VARCHAR(200), volume DECIMAL(18,2), numr_ped_compra VARCHAR(200));
+    peso_liquido DECIMAL(18,3), despesa_compor_bc VARCHAR(200), volume DECIMAL(18,2), numr_ped_compra VARCHAR(200),
+    iesubtribut VARCHAR(200), fk_cod_vendedor_3 INT, fk_cod_vendedor_4 INT);
 CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200), razao_soc_clie VARCHAR(200),
     cpf_cnpj_clie VARCHAR(200), fk_cod_cida_comr VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CIDADE (cod_cida VARCHAR(10), nome_cida VARCHAR(100), cod_municipio CHAR(7), uf CHAR(2));
