@@ -17,6 +17,8 @@ namespace VendaBalcao
         private string _Login;
         private int _CasasDecimais;
         private string _numr_op = null;
+        private DateTime? _dt_criacao;
+        private string _criado_por;
 
         public frmOrdemProducao(int iCodEmp, string sLogin, int iCasasDecimais)
         {
@@ -28,6 +30,10 @@ namespace VendaBalcao
             dtgItens.Columns.Add("fk_seq_cod_produto", "Cód. Produto");
             dtgItens.Columns.Add("nome_produto", "Produto");
             dtgItens.Columns.Add("qtde", "Quantidade");
+            // the quote item an item was made from (Orçamento de Vendas > Gerar OP), kept for the save
+            dtgItens.Columns.Add("fk_cod_orcamento", "Orçamento");
+            dtgItens.Columns.Add("fk_item_orcamento", "Item Orçamento");
+            dtgItens.Columns["fk_cod_orcamento"].Visible = dtgItens.Columns["fk_item_orcamento"].Visible = false;
             dtgItens.Columns["nome_produto"].ReadOnly = true;
             dtgItens.Columns["nome_produto"].Width = 250;
             dtpDataIni.Value = DateTime.Today.AddDays(-30);
@@ -78,6 +84,8 @@ namespace VendaBalcao
                 LimparTela();
                 OrdemProducao op = lista[0];
                 _numr_op = op.numr_op;
+                _dt_criacao = op.dt_criacao;
+                _criado_por = op.criado_por;
                 txtNumrOp.Text = op.numr_op;
                 txtCodCliente.Text = op.fk_cod_clie.ToString();
                 txtLote.Text = op.lote;
@@ -88,7 +96,7 @@ namespace VendaBalcao
                 filtro.fk_cod_emp = _CodEmp;
                 filtro.numr_op = op.numr_op;
                 foreach (OrdemProducaoItens item in OrdemProducaoItensFacade.Instance.ListOrdemProducaoItens(filtro))
-                    dtgItens.Rows.Add(item.cod_produto, item.nome_produto, item.qtde);
+                    dtgItens.Rows.Add(item.cod_produto, item.nome_produto, item.qtde, item.fk_cod_orcamento, item.fk_item_orcamento);
             }
             catch (Exception ex)
             {
@@ -117,7 +125,7 @@ namespace VendaBalcao
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
-            string sProdutos = string.Empty, sQtdes = string.Empty, sStatus = string.Empty;
+            string sProdutos = string.Empty, sQtdes = string.Empty, sStatus = string.Empty, sOrcamentos = string.Empty, sItensOrcamento = string.Empty;
             foreach (DataGridViewRow row in dtgItens.Rows)
             {
                 if (row.IsNewRow) continue;
@@ -135,6 +143,8 @@ namespace VendaBalcao
                 sProdutos += "|" + iCodProd;
                 sQtdes += "|" + dQtde.ToString(CultureInfo.InvariantCulture);
                 sStatus += "|" + OrdemProducao.StatusOP.Aberto.GetHashCode();
+                sOrcamentos += "|" + row.Cells["fk_cod_orcamento"].Value;
+                sItensOrcamento += "|" + row.Cells["fk_item_orcamento"].Value;
             }
             if (sProdutos == string.Empty)
             {
@@ -147,8 +157,8 @@ namespace VendaBalcao
                 OrdemProducao op = new OrdemProducao(_CodEmp, _numr_op);
                 if (txtCodCliente.Text.Trim() != string.Empty)
                     op.fk_cod_clie = int.Parse(txtCodCliente.Text.Trim());
-                op.dt_criacao = DateTime.Now;
-                op.criado_por = _Login;
+                op.dt_criacao = _numr_op == null ? DateTime.Now : _dt_criacao;
+                op.criado_por = _numr_op == null ? _Login : _criado_por;
                 op.alterado_por = _Login;
                 op.observacao = txtObservacao.Text.Trim();
                 op.lote = txtLote.Text.Trim() == string.Empty ? null : txtLote.Text.Trim();
@@ -157,6 +167,8 @@ namespace VendaBalcao
                 op.relacao_fk_seq_cod_produto = sProdutos.Substring(1);
                 op.relacao_qtde = sQtdes.Substring(1);
                 op.relacao_status_item = sStatus.Substring(1);
+                op.relacao_fk_cod_orcamento = sOrcamentos.Substring(1);
+                op.relacao_fk_item_orcamento = sItensOrcamento.Substring(1);
 
                 string retorno = OrdemProducaoFacade.Instance.SalvarOrdemProducao(op);
                 if (string.IsNullOrEmpty(retorno))

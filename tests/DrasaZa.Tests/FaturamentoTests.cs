@@ -315,6 +315,32 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OrdemDeProducaoDeUmOrcamentoReabertaESalvaGuardaOOrcamentoEACriacao()
+        {
+            var cli = Dados.ClienteFat("FAT OPORC CLIENTE");
+            var p = Dados.ProdutoFat("FAT OPORC ESTANTE", 200);
+            int orc = Dados.OrcamentoFat(cli, (p, 3, 200));
+            // made from the quote's item as Orçamento de Vendas > Gerar OP makes it
+            string numr = OrdemProducaoFacade.Instance.SalvarOrdemProducao(new OrdemProducao(1)
+            {
+                fk_cod_clie = cli.cod_clie, criado_por = "vendas", flag_inclusao = "S", relacao_fk_seq_cod_produto = p.seq_cod_produto.ToString(),
+                relacao_qtde = "3", relacao_status_item = "0", relacao_fk_cod_orcamento = orc.ToString(), relacao_fk_item_orcamento = "1"
+            });
+            var criada = OrdemProducaoFacade.Instance.ListOrdemProducao(new OrdemProducao(1, numr)).Single();
+            using (var tela = Tela.Abrir<frmOrdemProducao>(1, "admin", 2))
+            {
+                tela.Digitar("txtNumrOp", numr);
+                tela.Clicar("btnPesquisar");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Ordem de Produção " + numr + " salva com sucesso", tela.Mensagens);
+            }
+            var op = OrdemProducaoFacade.Instance.ListOrdemProducao(new OrdemProducao(1, numr)).Single();
+            Assert.Equal((criada.dt_criacao, "vendas"), (op.dt_criacao, op.criado_por));
+            var item = OrdemProducaoItensFacade.Instance.ListOrdemProducaoItens(new OrdemProducaoItens { fk_cod_emp = 1, numr_op = numr }).Single();
+            Assert.Equal((orc, 1), (item.fk_cod_orcamento, item.fk_item_orcamento));
+        }
+
+        [Fact]
         public void ConsultaDePedidosListaOsDoPeriodoEFiltraPorClienteEStatus()
         {
             var cliA = Dados.ClienteFat(Dados.CodigoFat("FAT CONS ALFA "));
