@@ -213,6 +213,8 @@ namespace VendaBalcao
             txtNF.Text = rs.nf.ToString();
             txtSerie.Text = rs.serie;
             if (rs.dt_emissao > DateTime.MinValue) dtpEmissao.Value = rs.dt_emissao;
+            foreach (RecebimentoServicosDupl dupl in RecebimentoServicosDuplFacade.Instance.ListRecebimentoServicosDupl(new RecebimentoServicosDupl { fk_id_recbto_serv = rs.id_recbto_serv }))
+                if (dupl.dt_vencto > DateTime.MinValue) dtpVencimento.Value = dupl.dt_vencto;
             txtCodPgto.Text = rs.fk_cod_pgto.ToString();
             txtVlrNota.Text = rs.vlr_nota.ToString();
             txtAliqIss.Text = rs.aliq_iss.ToString();

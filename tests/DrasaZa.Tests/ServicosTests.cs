@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -267,6 +268,34 @@ namespace DrasaZa.Tests
                 Assert.Equal(forn, salvo.fk_cod_forn);
                 Assert.Equal(1000, salvo.vlr_nota);
                 Assert.Equal(935, salvo.vlr_liq_nota);
+            }
+        }
+
+        [Fact]
+        public void ServicoTomadoReabertoESalvoDeNovoGuardaSeuVencimento()
+        {
+            int forn = Dados.FornecedorS16(Dados.S16("FornVenc"), Dados.CnpjS16());
+            int nf = Dados.NumeroNfS16();
+            var vencto = DateTime.Today.AddDays(45);
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoServicos>(1, "admin", 2))
+            {
+                tela.Digitar("txtCodFornecedor", forn.ToString());
+                tela.Digitar("txtDscServico", "Limpeza de fachada");
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Digitar("txtCodPgto", "1");
+                tela.Digitar("txtVlrNota", "300");
+                tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = vencto);
+                tela.Clicar("btnSalvar");
+                int id = int.Parse(tela.Campo<TextBox>("txtId").Text);
+
+                // reopened from the list and saved again without a change
+                var grade = tela.Campo<DataGridView>("dtgServicos");
+                tela.Clicar("btnNovo");
+                tela.Chamar("dtgServicos_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, ((List<RecebimentoServicos>)grade.DataSource).FindIndex(r => r.nf == nf)));
+                Assert.Equal(vencto, tela.Campo<DateTimePicker>("dtpVencimento").Value.Date);
+                tela.Clicar("btnSalvar");
+                var dupl = RecebimentoServicosDuplFacade.Instance.ListRecebimentoServicosDupl(new RecebimentoServicosDupl { fk_id_recbto_serv = id });
+                Assert.Equal(vencto, Assert.Single(dupl).dt_vencto);
             }
         }
     }
