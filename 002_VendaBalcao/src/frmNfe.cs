@@ -27,6 +27,7 @@ namespace VendaBalcao
         private string _TipoPermissaoEnvio;
         private int _CasasDecimais;
         private int? _nf = null;
+        private NotaFiscal _nota = null;
 
         public frmNfe(int iCodEmp, int? iIdEmp, string sComissaoGerente, string sLogin, string sCnpjEmp, string sNomeEmp, string sUsuarioMaster,
             string sControleLimiteCredito, int iQtdeNfPermitida, string sTipoPermissaoEnvio, int iCasasDecimais)
@@ -48,16 +49,19 @@ namespace VendaBalcao
             cboRespFrete.SelectedIndex = 3;
             txtSerie.Text = "1";
             string[,] colunas = { { "fk_seq_cod_produto", "Seq. Produto" }, { "nome_produto", "Produto" }, { "fk_cod_unidade", "Un." }, { "qtde", "Qtde" },
-                { "unitario", "Unitário" }, { "cod_cfop", "CFOP" }, { "sit_tributaria_ICMS", "CST ICMS" }, { "perc_icms", "% ICMS" }, { "perc_ipi", "% IPI" } };
+                { "unitario", "Unitário" }, { "cod_cfop", "CFOP" }, { "sit_tributaria_ICMS", "CST ICMS" }, { "perc_icms", "% ICMS" }, { "perc_ipi", "% IPI" },
+                { "desconto", "Desconto" }, { "origem", "Origem" } };
             for (int i = 0; i < colunas.GetLength(0); i++)
                 dtgItens.Columns.Add(colunas[i, 0], colunas[i, 1]);
             dtgItens.Columns["nome_produto"].Width = 220;
             dtgItens.Columns["nome_produto"].ReadOnly = true;
+            dtgItens.Columns["desconto"].Visible = dtgItens.Columns["origem"].Visible = false;
         }
 
         private void LimparTela()
         {
             _nf = null;
+            _nota = null;
             foreach (TextBox txt in new TextBox[] { txtNF, txtCodCliente, txtCodPgto, txtCodTransp, txtFrete, txtSeguro, txtOutrasDesp, txtDesconto, txtAdicionais, txtTotal })
                 txt.Text = string.Empty;
             txtSerie.Text = "1";
@@ -85,6 +89,7 @@ namespace VendaBalcao
             LimparTela();
             NotaFiscal nf = lista[0];
             _nf = nf.nf;
+            _nota = nf;
             txtNF.Text = nf.nf.ToString();
             txtSerie.Text = nf.serie_nf;
             txtCodCliente.Text = nf.fk_cod_clie.ToString();
@@ -97,13 +102,15 @@ namespace VendaBalcao
             txtAdicionais.Text = nf.adicionais;
             txtTotal.Text = nf.total_nf.ToString("N" + _CasasDecimais);
             lblStatus.Text = nf.status;
+            int iFrete = cboRespFrete.FindString(nf.resp_frete + " - ");
+            if (iFrete >= 0) cboRespFrete.SelectedIndex = iFrete;
             NotaFiscalItem filtroItem = new NotaFiscalItem();
             filtroItem.fk_cod_emp = _CodEmp;
             filtroItem.nf = nf.nf;
             filtroItem.serie_nf = nf.serie_nf;
             foreach (NotaFiscalItem item in NotaFiscalItemFacade.Instance.ListNotaFiscalItem(filtroItem))
                 dtgItens.Rows.Add(item.fk_seq_cod_produto, item.nome_produto, item.fk_cod_unidade, item.qtde, item.unitario, item.cod_cfop,
-                    item.sit_tributaria_ICMS, item.perc_icms, item.perc_ipi);
+                    item.sit_tributaria_ICMS, item.perc_icms, item.perc_ipi, item.desconto, item.origem);
         }
 
         private void btnPesquisar_Click(object sender, EventArgs e)
@@ -181,7 +188,7 @@ namespace VendaBalcao
                 prod.Add(iSeq.ToString()); qtde.Add(Inv(dQtde)); unit.Add(Inv(dUnit)); cfop.Add(Convert.ToString(row.Cells["cod_cfop"].Value).Trim());
                 un.Add(Convert.ToString(row.Cells["fk_cod_unidade"].Value)); cst.Add(Convert.ToString(row.Cells["sit_tributaria_ICMS"].Value));
                 picms.Add(Inv(dPIcms)); vicms.Add(Inv(dIcms)); bicms.Add(Inv(dPIcms > 0 ? dTotItem : 0)); pipi.Add(Inv(dPIpi)); vipi.Add(Inv(dIpi));
-                desc.Add("0"); orig.Add("0");
+                desc.Add(Inv(row.Cells["desconto"].Value)); orig.Add(Convert.ToString(row.Cells["origem"].Value ?? "0"));
             }
             if (prod.Count == 0)
             {
@@ -206,10 +213,11 @@ namespace VendaBalcao
                 nf.adicionais = txtAdicionais.Text.Trim();
                 nf.total_prod = Math.Round(dTotProd, 2);
                 nf.total_nf = Math.Round(dTotProd + dTotIpi + nf.vlr_frete + nf.vlr_seguro + nf.outras_desp - nf.desconto, 2);
-                nf.status = ((int)StatusNotaFiscal.Emitida).ToString();
-                nf.finNFE = "1";
-                nf.sdt_saida = DateTime.Now.ToString("dd/MM/yyyy");
-                nf.baixa_estoque = "S";
+                // an invoice read back keeps what the screen does not show; its stock flag, never read back, goes with a new one only
+                nf.status = _nota == null ? ((int)StatusNotaFiscal.Emitida).ToString() : _nota.status;
+                nf.finNFE = _nota == null ? "1" : _nota.finNFE;
+                nf.sdt_saida = _nota == null ? DateTime.Now.ToString("dd/MM/yyyy") : _nota.dt_saida > DateTime.MinValue ? _nota.dt_saida.ToString() : null;
+                nf.baixa_estoque = _nota == null ? "S" : null;
                 nf.criado_por = _Login;
                 nf.alterado_por = _Login;
                 nf.relacao_produto = string.Join("|", prod.ToArray());

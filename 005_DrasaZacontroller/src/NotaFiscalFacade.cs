@@ -1542,9 +1542,7 @@ namespace DrasaZa.controller
                 objSqlParameter[76].Value = objVO.relacao_dDesemb;
                 objSqlParameter[77] = new SqlParameter("@relacao_iva", SqlDbType.VarChar);
                 objSqlParameter[77].Value = objVO.relacao_iva;
-                // The name @relacao_desconto is also used by slot 36. Both are sent with different
-                // values, relacao_desconto and relacao_perc_desconto.
-                objSqlParameter[78] = new SqlParameter("@relacao_desconto", SqlDbType.VarChar);
+                objSqlParameter[78] = new SqlParameter("@relacao_perc_desconto", SqlDbType.VarChar);
                 objSqlParameter[78].Value = objVO.relacao_perc_desconto;
                 objSqlParameter[79] = new SqlParameter("@uf_embarque", SqlDbType.Char);
                 objSqlParameter[79].Value = objVO.uf_embarque;

@@ -48,7 +48,7 @@ namespace SqlServerStandIn
     {
         enum Kind { Upsert, UpdateOnly, Delete, Query }
 
-        sealed class KeyRule { public List<string> Match = new List<string>(); public string Auto; public bool None, Fixed, Quiet; }
+        sealed class KeyRule { public List<string> Match = new List<string>(); public string Auto; public bool None, Fixed, Quiet; public string[] Keep = new string[0]; }
 
         readonly Dictionary<string, string[]> _columns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, KeyRule> _keys = new Dictionary<string, KeyRule>(StringComparer.OrdinalIgnoreCase);
@@ -77,6 +77,7 @@ namespace SqlServerStandIn
                     if (part == "-") rule.None = true;
                     else if (part == "quiet") rule.Quiet = true;
                     else if (part.StartsWith("auto=")) rule.Auto = part.Substring(5).Trim();
+                    else if (part.StartsWith("keep=")) rule.Keep = part.Substring(5).Split(',').Select(c => c.Trim()).ToArray();
                     else rule.Match.AddRange(part.Split(',').Select(c => c.Trim().TrimStart('@')).Where(c => c.Length > 0));
                 }
                 _keys[proc] = rule;
@@ -338,6 +339,8 @@ namespace SqlServerStandIn
                 values[p.Name] = p.Value;
                 types[p.Name] = p.Type;
             }
+            // keys.txt keep=: a column the save sends no value for keeps the stored one
+            foreach (var c in rule.Keep) if (values.TryGetValue(c, out var k) && k == null) values.Remove(c);
             if (rule.None)
             {
                 if (kind == Kind.Upsert) outcome.Affected = Insert(db, table, values);

@@ -71,6 +71,39 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void EmissaoReopenedAndSavedUnchangedKeepsWhatTheInvoiceHeld()
+        {
+            Tela.Sessao();
+            var cliente = Dados.NfeCliente("NFE Cliente Reaberta");
+            var p = Dados.NfeProduto("NFE Disjuntor", 40);
+            // an invoice with a freight payer, purpose, departure day and item origin and discount of its own
+            int nf = int.Parse(NotaFiscalFacade.Instance.SalvarNotaFiscalSimples(new NotaFiscal
+            {
+                fk_cod_emp = 1, serie_nf = "1", fk_cod_clie = cliente.cod_clie, fk_cod_pgto = 1, resp_frete = "0", total_prod = 80, total_nf = 80,
+                status = "1", finNFE = "4", sdt_saida = "16/12/2027", baixa_estoque = "S", criado_por = "admin", alterado_por = "admin",
+                relacao_produto = p.seq_cod_produto.ToString(), relacao_qtde = "2", relacao_vlrunitario = "40", relacao_cfop = "5102",
+                relacao_unidade = "UN", relacao_desconto = "1.5", relacao_origem = "2"
+            }));
+            using (var tela = AbrirEmissao())
+            {
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Clicar("btnPesquisar");
+                Assert.Equal("0 - Emitente", tela.Campo<ComboBox>("cboRespFrete").Text);
+                // saved unchanged and finalised (which reloads it), then saved and finalised again
+                tela.Clicar("btnSalvar");
+                tela.Clicar("btnFinalizar");
+                tela.Clicar("btnSalvar");
+                tela.Clicar("btnFinalizar");
+            }
+            var nota = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single();
+            Assert.Equal(("2", "0", "4", (DateTime?)new DateTime(2027, 12, 16)), (nota.status, nota.resp_frete, nota.finNFE, nota.dt_saida));
+            var item = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem { fk_cod_emp = 1, nf = nf, serie_nf = "1" }).Single();
+            Assert.Equal((1.5, "2"), (item.desconto, item.origem));
+            // its stock-out written once
+            Assert.Equal(-2, PdvTests.Saldo(p));
+        }
+
+        [Fact]
         public void InutilizacaoRefusesAnIssuedNumberAndVoidsAFreeOne()
         {
             var cliente = Dados.NfeCliente("NFE Cliente Inutil");
