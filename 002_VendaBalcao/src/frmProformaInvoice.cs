@@ -104,7 +104,7 @@ namespace VendaBalcao
                 filtroItens.fk_cod_emp = _CodEmp;
                 filtroItens.numr_proforma = pi.numr_proforma;
                 foreach (ProformaInvoiceItens item in ProformaInvoiceItensFacade.Instance.ListProformaInvoiceItens(filtroItens))
-                    dtgItens.Rows.Add(item.fk_seq_cod_produto, item.nome_produto, item.fk_cod_unidade, item.qtde, item.unitario_moeda_orig, item.fk_cod_forn_item);
+                    dtgItens.Rows.Add(item.cod_produto, item.nome_produto, item.fk_cod_unidade, item.qtde, item.unitario_moeda_orig, item.fk_cod_forn_item);
             }
             catch (Exception ex)
             {
@@ -128,9 +128,12 @@ namespace VendaBalcao
             foreach (DataGridViewRow row in dtgItens.Rows)
             {
                 if (row.IsNewRow) continue;
-                int iCodProd;
+                // The column takes the product's code, as the other screens do; the proforma keeps its sequence number.
+                string sCodProd = Convert.ToString(row.Cells["fk_seq_cod_produto"].Value).Trim();
+                Produto prod = sCodProd == string.Empty ? null : ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = _CodEmp, cod_produto = sCodProd }).Find(p => p.cod_produto == sCodProd);
+                int iCodProd = prod == null ? 0 : prod.seq_cod_produto.GetValueOrDefault();
                 double dQtde, dUnit;
-                if (!int.TryParse(Convert.ToString(row.Cells["fk_seq_cod_produto"].Value), out iCodProd)
+                if (iCodProd == 0
                     || !double.TryParse(Convert.ToString(row.Cells["qtde"].Value), out dQtde)
                     || !double.TryParse(Convert.ToString(row.Cells["unitario_moeda_orig"].Value), out dUnit))
                 {

@@ -392,7 +392,9 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnNovo");
                 tela.Digitar("txtCodFornecedor", forn.ToString());
                 tela.Digitar("txtFrete", "10");
-                tela.Executar(() => { itens.Rows.Add(p1, null, "UN", "3", "12,5", forn); itens.Rows.Add(p2, null, "UN", "2", "100", forn); });
+                // the products by their codes, as the other screens show them
+                string c1 = Dados.ProdutoDeCompras(p1).cod_produto, c2 = Dados.ProdutoDeCompras(p2).cod_produto;
+                tela.Executar(() => { itens.Rows.Add(c1, null, "UN", "3", "12,5", forn); itens.Rows.Add(c2, null, "UN", "2", "100", forn); });
                 tela.Clicar("btnSalvar");
                 Assert.Equal(new[] { "Informe o cliente." }, tela.Mensagens);
 
@@ -409,7 +411,7 @@ namespace DrasaZa.Tests
                 Assert.Equal("Cadastrado", tela.Campo<Label>("lblStatusDesc").Text);
                 Assert.Equal("247,50", tela.Campo<TextBox>("txtTotal").Text);
                 var itens = tela.Campo<DataGridView>("dtgItens").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
-                Assert.Equal(new[] { p1.ToString(), p2.ToString() }, itens.Select(r => r.Cells["fk_seq_cod_produto"].Value.ToString()));
+                Assert.Equal(new[] { Dados.ProdutoDeCompras(p1).cod_produto, Dados.ProdutoDeCompras(p2).cod_produto }, itens.Select(r => r.Cells["fk_seq_cod_produto"].Value.ToString()));
                 Assert.StartsWith("VALVULA PRO", itens[0].Cells["nome_produto"].Value.ToString());
                 Assert.Equal(new[] { "3", "2" }, itens.Select(r => r.Cells["qtde"].Value.ToString()));
 
