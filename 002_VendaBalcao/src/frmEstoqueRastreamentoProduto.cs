@@ -32,7 +32,8 @@ namespace VendaBalcao
             Estoque estoque = new Estoque();
             estoque.fk_cod_emp = _CodEmp;
             if (!string.IsNullOrEmpty(txtCodProduto.Text.Trim()))
-                estoque.fk_seq_cod_produto = int.Parse(txtCodProduto.Text.Trim());
+                // The product's code, as the grid shows it; the movements keep its sequence number (-1, none, for an unknown code).
+                estoque.fk_seq_cod_produto = ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = _CodEmp, cod_produto = txtCodProduto.Text.Trim() }).Find(p => p.cod_produto == txtCodProduto.Text.Trim())?.seq_cod_produto ?? -1;
             if (!string.IsNullOrEmpty(txtLote.Text.Trim()))
                 estoque.lote = txtLote.Text.Trim();
             if (!string.IsNullOrEmpty(txtNF.Text.Trim()))

@@ -355,12 +355,15 @@ namespace DrasaZa.Tests
             }
             using (var tela = Tela.Abrir<VendaBalcao.frmEstoqueRastreamentoProduto>(1, "admin", 2))
             {
-                tela.Digitar("txtCodProduto", "X");
+                tela.Digitar("txtCodFornecedor", "X");
                 tela.Clicar("btnPesquisar");
                 Assert.Equal(new[] { "Informe somente números nos códigos." }, tela.Mensagens);
 
-                tela.Digitar("txtCodProduto", a.seq_cod_produto.ToString());
+                // the product by its code, as the grid shows it
+                tela.Digitar("txtCodFornecedor", "");
+                tela.Digitar("txtCodProduto", a.cod_produto);
                 tela.Clicar("btnPesquisar");
+                Assert.Empty(tela.Mensagens);
                 var linhas = ((DataTable)tela.Campo<DataGridView>("dtgRastreamento").DataSource).Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { "MANUAL:", "RECEBIMENTO:8123" }, linhas.Select(r => r["tp_movimento"] + ":" + r["nf_recebida"]).ToArray());
 
