@@ -15,6 +15,7 @@ namespace VendaBalcao
         private int _CodEmp;
         private string _Login;
         private int? _CodForn = null;
+        private int? _NumrControle = null;
 
         public frmConsultaRelResiduos(int iCodEmp, string sLogin)
         {
@@ -41,7 +42,8 @@ namespace VendaBalcao
             try
             {
                 int? iTransp = ValorSelecionado(cboTransportadora);
-                if (iTransp == null || _CodForn == null)
+                // A stored slip picked with "..." prints as it was stored; a new one needs the carrier and the supplier.
+                if ((_NumrControle == null || txtNumrControle.Text.Trim() != _NumrControle.ToString()) && (iTransp == null || _CodForn == null))
                 {
                     MessageBox.Show("Informe a transportadora e o fornecedor.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -52,8 +54,8 @@ namespace VendaBalcao
                     MessageBox.Show("Informe o número de controle.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                new frmRelResiduos(_CodEmp, _Login, iTransp.Value, iNumrControle, ValorSelecionado(cboVeiculo), txtMotorista.Text.Trim(),
-                    _CodForn.Value, dtpDestinacao.Value.Date) { MdiParent = this.MdiParent }.Show();
+                new frmRelResiduos(_CodEmp, _Login, iTransp.GetValueOrDefault(), iNumrControle, ValorSelecionado(cboVeiculo), txtMotorista.Text.Trim(),
+                    _CodForn.GetValueOrDefault(), dtpDestinacao.Value.Date) { MdiParent = this.MdiParent }.Show();
             }
             catch (Exception ex)
             {
@@ -98,7 +100,10 @@ namespace VendaBalcao
             frmConsultaRelResiduosLista frm = new frmConsultaRelResiduosLista(_CodEmp);
             frm.ShowDialog();
             if (frm._numr_controle != null)
+            {
+                _NumrControle = frm._numr_controle;
                 txtNumrControle.Text = frm._numr_controle.ToString();
+            }
         }
     }
 }

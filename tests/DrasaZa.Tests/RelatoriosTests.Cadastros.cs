@@ -81,6 +81,25 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnGerarRelatorio");
                 Assert.Equal("Reciclagem " + C, Tela.Parametros(tela.JanelaDeRelatorio())["nome_fant_forn"]);
             }
+            // on a new screen a new number still needs the carrier and the supplier; the second slip picked with "..."
+            // prints as it was stored without them
+            using (var tela = Tela.Abrir<frmConsultaRelResiduos>(1, "admin"))
+            {
+                tela.Digitar("txtNumrControle", (numero2 + 1).ToString());
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(new[] { "Informe a transportadora e o fornecedor." }, tela.Mensagens);
+                tela.AoAbrirDialogo = f =>
+                {
+                    var grade = (DataGridView)f.Controls.Find("dtgControleTransporteResiduos", true).Single();
+                    int linha = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["numr_controle"].Value) == numero2).Index;
+                    Tela.De(f).Chamar("dtgFuncionario_CellContentClick", grade, new DataGridViewCellEventArgs(grade.Columns["selecionar"].Index, linha));
+                };
+                tela.Clicar("btnPesqControle");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Empty(tela.Mensagens);
+                var p2 = Tela.Parametros(tela.JanelaDeRelatorio());
+                Assert.Equal(("Sucata " + C, "Jose " + C), (p2["nome_fant_forn"], p2["motorista_transp"]));
+            }
         }
 
         // The rows of the report window the last action opened (its one data source).
