@@ -15,6 +15,8 @@ namespace VendaBalcao
         private int _CodEmp;
         // Key of the record being changed; null means the next save creates a new one.
         private int? _seq_banco = null;
+        // The record opened from the list: a save keeps what the screen does not show (slip code, nosso número...).
+        private Banco _banco = null;
 
         public frmBanco(string sLogin, int iCodEmp)
         {
@@ -100,6 +102,7 @@ namespace VendaBalcao
             if (obj == null)
                 return;
             _seq_banco = obj.seq_banco;
+            _banco = obj;
             txtCodBanco.Text = Convert.ToString(obj.cod_banco);
             txtNomeBanco.Text = Convert.ToString(obj.nome_banco);
             txtAgencia.Text = Convert.ToString(obj.agencia);
@@ -119,6 +122,7 @@ namespace VendaBalcao
         private void Limpar()
         {
             _seq_banco = null;
+            _banco = null;
             txtCodBanco.Text = string.Empty;
             txtNomeBanco.Text = string.Empty;
             txtAgencia.Text = string.Empty;
@@ -155,7 +159,7 @@ namespace VendaBalcao
             }
             try
             {
-                Banco obj = new Banco();
+                Banco obj = _banco ?? new Banco();
                 obj.seq_banco = _seq_banco;
                 obj.cod_banco = txtCodBanco.Text.Trim();
                 obj.nome_banco = txtNomeBanco.Text.Trim();

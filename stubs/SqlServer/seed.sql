@@ -303,6 +303,8 @@ INSERT INTO "MOTIVO_REQUISICAO_ESTOQUE" ("id_motivo_req_est", "dsc_motivo_req_es
 
 -- Financeiro: a bank account of the company and one bank wallet (carteira) for it. Contas a Receber prints a title's bank
 -- slip through a wallet of the title's bank, and no screen saves wallets (BANCO_CARTEIRA, read by PR_BANCO_CARTEIRA_LISTA).
+-- The bank's manager, DDD, phone and e-mail (columns Cadastros > Banco saves) are empty; lacking them, the bank list would
+-- read the company's through fk_cod_emp.
 CREATE TABLE "BANCO" (
     "seq_banco" INT,
     "cod_banco" VARCHAR(10),
@@ -311,6 +313,10 @@ CREATE TABLE "BANCO" (
     "agencia_digito" CHAR(2),
     "conta" VARCHAR(20),
     "conta_digito" CHAR(2),
+    "gerente" VARCHAR(50),
+    "ddd" VARCHAR(4),
+    "telefone" VARCHAR(20),
+    "email" VARCHAR(100),
     "codigo_boleto" VARCHAR(20),
     "nosso_numero" VARCHAR(20),
     "juros" DECIMAL(18,2),

@@ -502,6 +502,21 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void BancoReopenedAndSavedKeepsItsSlipData()
+        {
+            string K = M + "H";
+            DrasaZa.controller.BancoFacade.Instance.SalvarBanco(new Banco { cod_banco = "237", nome_banco = "Bradesco " + K, codigo_boleto = "7654321",
+                nosso_numero = "42", fk_cod_emp = 1, flag_inclusao = "S" });
+            using (var tela = Tela.Abrir<frmBanco>("admin", 1))
+            {
+                Abrir(tela, Assert.Single(Pesquisar<Banco>(tela, K)));
+                Salvar(tela, "txtTelefone=55556666");
+                var banco = Assert.Single(Pesquisar<Banco>(tela, K));
+                Assert.Equal(("7654321", "42", "55556666"), (banco.codigo_boleto, banco.nosso_numero, banco.telefone));
+            }
+        }
+
+        [Fact]
         public void TipoDeDocumento()
         {
             string K = M + "E";
