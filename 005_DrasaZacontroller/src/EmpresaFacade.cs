@@ -167,9 +167,9 @@ namespace DrasaZa.controller
             // returns.
             objVO.fk_id_inf_complementar = UtilitarioDBNull.Instance.DBNullInt(dr["fk_inf_complementar"]);
             objVO.fk_des_inf_complementar = UtilitarioDBNull.Instance.DBNullString(dr["descricao"]);
-            // This is set to null on every row read here and is never read from the result set, so
-            // a loaded Empresa saved back unchanged sends a null @perc_credito_icms.
-            objVO.perc_credito_icms = null;
+            // Read as nullable, so an empty column stays "not informed" (null) and a saved 0 stays 0;
+            // a loaded Empresa saved back unchanged sends the stored @perc_credito_icms.
+            objVO.perc_credito_icms = UtilitarioDBNull.Instance.DBNullDouble1(dr["perc_credito_icms"]);
             objVO.versao_nfe = UtilitarioDBNull.Instance.DBNullString(dr["versao_nfe"]);
 
             // Each of the following columns is read inside its own try with an empty catch. If one

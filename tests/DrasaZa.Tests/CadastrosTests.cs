@@ -798,6 +798,7 @@ namespace DrasaZa.Tests
                         Controle<TextBox>(f, "txtResponsavel").Text = "Gerente " + cnpj;
                         Controle<ComboBox>(f, "cboUf").SelectedValue = "SP";
                         Controle<ComboBox>(f, "cboVersaoNfe").SelectedItem = "4.00";
+                        Controle<Control>(f, "txtPercCreditoIcms").Text = "3,5";
                         Controle<Button>(f, "btnSalvar").PerformClick();
                     };
                     tela.Clicar("btnNovo");
@@ -807,11 +808,11 @@ namespace DrasaZa.Tests
                 Func<List<Empresa>> listar = () => { tela.Digitar("txtNome", "Filial"); tela.Clicar("btnPesquisar"); return ((List<Empresa>)grade.DataSource).Where(x => x.nome_emp.EndsWith(M)).ToList(); };
                 var lista = listar();
                 Assert.Equal(new[] { "Filial Norte " + M, "Filial Sul " + M }, lista.Select(x => x.nome_emp).OrderBy(x => x));
-                string responsavel = null;
-                tela.AoAbrirDialogo = f => responsavel = Controle<TextBox>(f, "txtResponsavel").Text;
+                string responsavel = null, credito = null;
+                tela.AoAbrirDialogo = f => (responsavel, credito) = (Controle<TextBox>(f, "txtResponsavel").Text, Controle<Control>(f, "txtPercCreditoIcms").Text);
                 tela.Executar(() => grade.CurrentCell = grade.Rows[((IList)grade.DataSource).IndexOf(lista.First(x => x.nome_emp == "Filial Norte " + M))].Cells[1]);
                 tela.Clicar("btnAlterar");
-                Assert.Equal("Gerente 77" + M + "000101", responsavel);
+                Assert.Equal(("Gerente 77" + M + "000101", "3,5"), (responsavel, credito));
                 Assert.Empty(tela.Mensagens);
                 tela.Executar(() => grade.CurrentCell = grade.Rows[((IList)grade.DataSource).IndexOf(((List<Empresa>)grade.DataSource).First(x => x.nome_emp == "Filial Norte " + M))].Cells[1]);
                 tela.Clicar("btnExcluir");
