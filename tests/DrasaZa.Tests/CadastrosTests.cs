@@ -502,6 +502,21 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void BancoReopenedAndSavedKeepsItsSlipData()
+        {
+            string K = M + "H";
+            DrasaZa.controller.BancoFacade.Instance.SalvarBanco(new Banco { cod_banco = "237", nome_banco = "Bradesco " + K, codigo_boleto = "7654321",
+                nosso_numero = "42", fk_cod_emp = 1, flag_inclusao = "S" });
+            using (var tela = Tela.Abrir<frmBanco>("admin", 1))
+            {
+                Abrir(tela, Assert.Single(Pesquisar<Banco>(tela, K)));
+                Salvar(tela, "txtTelefone=55556666");
+                var banco = Assert.Single(Pesquisar<Banco>(tela, K));
+                Assert.Equal(("7654321", "42", "55556666"), (banco.codigo_boleto, banco.nosso_numero, banco.telefone));
+            }
+        }
+
+        [Fact]
         public void TipoDeDocumento()
         {
             string K = M + "E";
@@ -816,6 +831,7 @@ namespace DrasaZa.Tests
                         Controle<TextBox>(f, "txtResponsavel").Text = "Gerente " + cnpj;
                         Controle<ComboBox>(f, "cboUf").SelectedValue = "SP";
                         Controle<ComboBox>(f, "cboVersaoNfe").SelectedItem = "4.00";
+                        Controle<Control>(f, "txtPercCreditoIcms").Text = "3,5";
                         Controle<Button>(f, "btnSalvar").PerformClick();
                     };
                     tela.Clicar("btnNovo");
@@ -825,11 +841,11 @@ namespace DrasaZa.Tests
                 Func<List<Empresa>> listar = () => { tela.Digitar("txtNome", "Filial"); tela.Clicar("btnPesquisar"); return ((List<Empresa>)grade.DataSource).Where(x => x.nome_emp.EndsWith(M)).ToList(); };
                 var lista = listar();
                 Assert.Equal(new[] { "Filial Norte " + M, "Filial Sul " + M }, lista.Select(x => x.nome_emp).OrderBy(x => x));
-                string responsavel = null;
-                tela.AoAbrirDialogo = f => responsavel = Controle<TextBox>(f, "txtResponsavel").Text;
+                string responsavel = null, credito = null;
+                tela.AoAbrirDialogo = f => (responsavel, credito) = (Controle<TextBox>(f, "txtResponsavel").Text, Controle<Control>(f, "txtPercCreditoIcms").Text);
                 tela.Executar(() => grade.CurrentCell = grade.Rows[((IList)grade.DataSource).IndexOf(lista.First(x => x.nome_emp == "Filial Norte " + M))].Cells[1]);
                 tela.Clicar("btnAlterar");
-                Assert.Equal("Gerente 77" + M + "000101", responsavel);
+                Assert.Equal(("Gerente 77" + M + "000101", "3,5"), (responsavel, credito));
                 Assert.Empty(tela.Mensagens);
                 tela.Executar(() => grade.CurrentCell = grade.Rows[((IList)grade.DataSource).IndexOf(((List<Empresa>)grade.DataSource).First(x => x.nome_emp == "Filial Norte " + M))].Cells[1]);
                 tela.Clicar("btnExcluir");
