@@ -10,9 +10,11 @@ using DrasaZa.controller;
 namespace VendaBalcao
 {
     /// <summary>
-    /// Generates the EFD ICMS/IPI (SPED Fiscal) text file of a month: company (0000/0005),
-    /// participants (0150), invoices issued and goods received (C100 with their C190 summaries),
-    /// the month's ICMS assessment (E100/E110) and the closing counts (9900/9990/9999). The file
+    /// Generates the EFD ICMS/IPI (SPED Fiscal) text file of a month: company (0000/0005), its
+    /// accountant (0100), participants (0150), the units and items of the month's documents
+    /// (0190/0200), invoices issued and goods received (C100, the receipts with their items C170,
+    /// with their C190 summaries), the month's ICMS assessment (E100/E110), blocks B, D, G, H and K
+    /// opened without data, block 1 (1010) and the closing counts (9900/9990/9999). The file
     /// is then validated and sent with the tax authority's own program.
     /// </summary>
     public partial class frmGeraSped : Form
@@ -67,6 +69,13 @@ namespace VendaBalcao
             _linhasBloco = 0;
         }
 
+        /// <summary>A block the program holds no data for: its opening record with IND_MOV 1 and its closing record.</summary>
+        private void BlocoSemDados(string sBloco)
+        {
+            Reg(sBloco + "001", "1");
+            FecharBloco(sBloco + "990");
+        }
+
         private void btnGerar_Click(object sender, EventArgs e)
         {
             DateTime dIni = new DateTime(dtpCompetencia.Value.Year, dtpCompetencia.Value.Month, 1);
@@ -86,6 +95,26 @@ namespace VendaBalcao
                 List<RecebtoMercadoria> entradas = RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(filtroRec)
                     .FindAll(r => r.status != RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString());
 
+                // The items of the month's receipts and issued invoices, and their products
+                Dictionary<RecebtoMercadoria, List<RecebtoMercadoriaItens>> itensEntrada = new Dictionary<RecebtoMercadoria, List<RecebtoMercadoriaItens>>();
+                Dictionary<NotaFiscal, List<NotaFiscalItem>> itensSaida = new Dictionary<NotaFiscal, List<NotaFiscalItem>>();
+                Dictionary<int, Produto> produtos = new Dictionary<int, Produto>();
+                foreach (RecebtoMercadoria r in entradas)
+                {
+                    itensEntrada[r] = RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria() { id = r.id, fk_cod_emp = _CodEmp });
+                    foreach (RecebtoMercadoriaItens it in itensEntrada[r]) if (it.fk_seq_cod_produto > 0) produtos[it.fk_seq_cod_produto] = null;
+                }
+                foreach (NotaFiscal nf in saidas.FindAll(n => n.status != ((int)StatusNotaFiscal.Cancelada).ToString()))
+                {
+                    itensSaida[nf] = NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem() { fk_cod_emp = _CodEmp, nf = nf.nf, serie_nf = nf.serie_nf });
+                    foreach (NotaFiscalItem it in itensSaida[nf]) if (it.fk_seq_cod_produto > 0) produtos[it.fk_seq_cod_produto] = null;
+                }
+                foreach (int iSeq in new List<int>(produtos.Keys))
+                    produtos[iSeq] = ProdutoFacade.Instance.ListProduto(new Produto() { seq_cod_produto = iSeq, fk_cod_emp = _CodEmp }).Find(p => p.seq_cod_produto == iSeq);
+                List<string> unidades = new List<string>();
+                foreach (Produto p in produtos.Values)
+                    if (p != null && !string.IsNullOrEmpty(p.fk_cod_unidade) && !unidades.Contains(p.fk_cod_unidade)) unidades.Add(p.fk_cod_unidade);
+
                 _sb = new StringBuilder();
                 _contagem = new Dictionary<string, int>();
                 _linhasBloco = 0;
@@ -95,6 +124,8 @@ namespace VendaBalcao
                     emp.cod_municipio, emp.inscr_municip, "", cboPerfil.Text, "1");
                 Reg("0001", "0");
                 Reg("0005", emp.nome_emp, Dig(emp.cep), emp.endereco, emp.numero, "", emp.bairro, Dig(emp.telefone), "", emp.email);
+                Reg("0100", emp.nome_cont, Dig(emp.cpf_cont), emp.crc_cont, Dig(emp.cnpj_cont), Dig(emp.cep_cont), emp.end_cont, emp.num_cont, emp.compl_cont,
+                    emp.bairro_cont, Dig(emp.fone_cont), Dig(emp.fax_cont), emp.email_cont, emp.cod_municip_cont);
                 HashSet<int> clientes = new HashSet<int>(), fornecedores = new HashSet<int>();
                 foreach (NotaFiscal nf in saidas) if (nf.fk_cod_clie.HasValue) clientes.Add(nf.fk_cod_clie.Value);
                 foreach (RecebtoMercadoria r in entradas) if (r.fk_cod_forn.HasValue) fornecedores.Add(r.fk_cod_forn.Value);
@@ -114,7 +145,16 @@ namespace VendaBalcao
                     Reg("0150", "F" + iCod, f.razao_soc_forn, "1058", sDoc.Length == 14 ? sDoc : "", sDoc.Length == 11 ? sDoc : "", Dig(f.ie_forn),
                         f.cod_municipio, "", f.endereco, f.numero, f.complemento, f.bairro);
                 }
+                foreach (string u in unidades)
+                {
+                    UnidadeMedida um = UnidadeMedidaFacade.Instance.ListUnidadeMedida(new UnidadeMedida() { cod_unidade = u }).Find(x => x.cod_unidade == u);
+                    Reg("0190", u, um != null && !string.IsNullOrEmpty(um.nome_unidade) ? um.nome_unidade : u);
+                }
+                foreach (Produto p in produtos.Values)
+                    if (p != null) Reg("0200", p.cod_produto, p.nome_grupo, p.cod_barras, "", p.fk_cod_unidade, "00", Dig(p.ncm), "", "", "", "", Dig(p.cest));
                 FecharBloco("0990");
+
+                BlocoSemDados("B");
 
                 // Bloco C
                 Reg("C001", (saidas.Count + entradas.Count) > 0 ? "0" : "1");
@@ -124,9 +164,18 @@ namespace VendaBalcao
                         V(r.tot_produto), r.resp_frete, V(r.vlr_frete), V(r.vlr_seguro), V(r.outras_desp), V(r.base_icms), V(r.vlr_icms), V(r.base_icms_st),
                         V(r.vlr_icms_st), V(r.vlr_ipi), "", "", "", "");
                     Dictionary<string, double[]> analitico = new Dictionary<string, double[]>();
-                    foreach (RecebtoMercadoriaItens it in RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria() { id = r.id, fk_cod_emp = _CodEmp }))
+                    foreach (RecebtoMercadoriaItens it in itensEntrada[r])
+                    {
+                        Produto p;
+                        if (!produtos.TryGetValue(it.fk_seq_cod_produto, out p) || p == null) p = new Produto() { cod_produto = it.cod_produto, fk_cod_unidade = it.fk_cod_unidade };
+                        Reg("C170", it.item, p.cod_produto, "", it.qtde.ToString("0.#####", CultureInfo.GetCultureInfo("pt-BR")), p.fk_cod_unidade, V(it.total_prod), V(it.desconto), "0",
+                            it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS, it.cod_cfop_entrada ?? it.cod_cfop, "", V(it.base_icms), V(it.perc_icms), V(it.vlr_icms),
+                            V(it.base_icms_st), V(it.perc_icms_st), V(it.vlr_icms_st), "0", it.sit_tributaria_IPI, "", V(it.base_ipi), V(it.perc_ipi), V(it.vlr_ipi),
+                            it.sit_tributaria_PIS, V(it.base_pis), V(it.perc_pis), "", "", V(it.vlr_pis), it.sit_tributaria_Cofins, V(it.base_cofins), V(it.perc_cofins), "", "",
+                            V(it.vlr_cofins), "", "");
                         Acumular(analitico, it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS, it.cod_cfop_entrada ?? it.cod_cfop, it.perc_icms,
                             it.total_prod, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
+                    }
                     RegistrosC190(analitico);
                 }
                 foreach (NotaFiscal nf in saidas)
@@ -141,11 +190,12 @@ namespace VendaBalcao
                         V(nf.desconto), "", V(nf.total_prod), nf.resp_frete, V(nf.vlr_frete), V(nf.vlr_seguro), V(nf.outras_desp), V(nf.base_icms), V(nf.vlr_icms),
                         V(nf.base_icms_st), V(nf.vlr_icms_st), V(nf.total_ipi), V(nf.total_pis), V(nf.total_cofins), "", "");
                     Dictionary<string, double[]> analitico = new Dictionary<string, double[]>();
-                    foreach (NotaFiscalItem it in NotaFiscalItemFacade.Instance.ListNotaFiscalItem(new NotaFiscalItem() { fk_cod_emp = _CodEmp, nf = nf.nf, serie_nf = nf.serie_nf }))
+                    foreach (NotaFiscalItem it in itensSaida[nf])
                         Acumular(analitico, it.sit_tributaria_ICMS, it.cod_cfop, it.perc_icms, it.total_item, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
                     RegistrosC190(analitico);
                 }
                 FecharBloco("C990");
+                BlocoSemDados("D");
 
                 // Bloco E
                 ApuracaoICMS ap = ApuracaoICMSFacade.Instance.ListApuracaoICMS(new ApuracaoICMS() { fk_cod_emp = _CodEmp, competencia = dIni.ToString("MM/yyyy") })
@@ -157,6 +207,14 @@ namespace VendaBalcao
                     V(ap.vl_tot_aj_creditos), V(ap.vl_estornos_deb), V(ap.vl_sld_credor_ant), V(ap.vl_sld_apurado), V(ap.vl_tot_ded), V(ap.vl_icms_recolher),
                     V(ap.vl_sld_credor_transportar), V(ap.deb_esp));
                 FecharBloco("E990");
+                BlocoSemDados("G");
+                BlocoSemDados("H");
+                BlocoSemDados("K");
+
+                // Bloco 1: 1010 answers N to each of the block's obligations (the program keeps none of their data)
+                Reg("1001", "0");
+                Reg("1010", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N");
+                FecharBloco("1990");
 
                 // Bloco 9
                 Reg("9001", "0");

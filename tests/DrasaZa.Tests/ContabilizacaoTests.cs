@@ -213,5 +213,39 @@ namespace DrasaZa.Tests
             Assert.Contains(linhas, l => l.StartsWith("|C190|") && l.Contains("|" + cfop + "|18,00|"));
             Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
         }
+
+        [Fact]
+        public void SpedFiscalWritesTheMandatoryRecordsAndTheReceiptsItemsCountedInBlock9()
+        {
+            Dados.UnidadeCompras();
+            int prod = Dados.ProdutoCompras("Sped");
+            Dados.RecebimentoCompras(Dados.FornecedorCompras("FornSped"), (prod, 2, 10, 0));
+            string cod = Dados.ProdutoDeCompras(prod).cod_produto, arquivo;
+            using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
+            {
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
+                File.Delete(Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt"));
+                tela.AoAbrirDialogo = Dados.Salvar;
+                tela.Clicar("btnGerar");
+                arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "").Split('\r')[0]).FirstOrDefault(File.Exists);
+                Assert.True(arquivo != null, string.Join(" / ", tela.Mensagens));
+            }
+            var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            File.Delete(arquivo);
+            var regs = linhas.Select(l => l.Split('|')[1]).ToList();
+            // Blocks 0, B, C, D, E, G, H, K, 1 and 9 in the layout's order; those without data open with IND_MOV 1.
+            Assert.Equal("0BCDEGHK19", string.Concat(regs.Select(r => r[0]).Distinct()));
+            Assert.Equal(new[] { "|B001|1|", "|D001|1|", "|G001|1|", "|H001|1|", "|K001|1|" }, linhas.Where(l => l.EndsWith("001|1|") && !l.StartsWith("|9900|")));
+            Assert.Contains("0100", regs);
+            Assert.Contains("|0190|UN|UNIDADE|", linhas);
+            Assert.Contains(linhas, l => l.StartsWith("|0200|" + cod + "|Sped " + cod + "|") && l.Contains("|UN|00|12345678|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|"));
+            Assert.Contains("|1010|N|N|N|N|N|N|N|N|N|N|N|N|N|", linhas);
+            // Each block's closing record counts its lines, block 9 has a 9900 per record type with its count, 9999 all lines.
+            foreach (var g in regs.GroupBy(r => r[0])) Assert.Contains("|" + g.Key + "990|" + g.Count() + "|", linhas);
+            foreach (var g in regs.GroupBy(r => r)) Assert.Contains("|9900|" + g.Key + "|" + g.Count() + "|", linhas);
+            Assert.Equal(regs.Distinct().Count(), regs.Count(r => r == "9900"));
+            Assert.Equal("|9999|" + linhas.Length + "|", linhas.Last());
+        }
     }
 }
