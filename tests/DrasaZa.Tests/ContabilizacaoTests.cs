@@ -192,19 +192,7 @@ namespace DrasaZa.Tests
             int cli = Dados.ClienteS16(nome, cnpj);
             int nf1 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
             int nf2 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
-            string arquivo;
-            using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
-            {
-                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
-                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt");
-                File.Delete(nomeArquivo);
-                tela.AoAbrirDialogo = Dados.Salvar;
-                tela.Clicar("btnGerar");
-                arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "").Split('\r')[0]).FirstOrDefault(File.Exists);
-                Assert.True(arquivo != null, string.Join(" / ", tela.Mensagens));
-            }
-            var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
-            File.Delete(arquivo);
+            var linhas = SpedFiscalDoMes();
             Assert.StartsWith("|0000|", linhas[0]);
             Assert.Contains(linhas, l => l.StartsWith("|0150|C" + cli + "|" + nome + " LTDA|1058|" + cnpj + "|"));
             var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
@@ -220,18 +208,8 @@ namespace DrasaZa.Tests
             Dados.UnidadeCompras();
             int prod = Dados.ProdutoCompras("Sped");
             Dados.RecebimentoCompras(Dados.FornecedorCompras("FornSped"), (prod, 2, 10, 0));
-            string cod = Dados.ProdutoDeCompras(prod).cod_produto, arquivo;
-            using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
-            {
-                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
-                File.Delete(Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt"));
-                tela.AoAbrirDialogo = Dados.Salvar;
-                tela.Clicar("btnGerar");
-                arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "").Split('\r')[0]).FirstOrDefault(File.Exists);
-                Assert.True(arquivo != null, string.Join(" / ", tela.Mensagens));
-            }
-            var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
-            File.Delete(arquivo);
+            string cod = Dados.ProdutoDeCompras(prod).cod_produto;
+            var linhas = SpedFiscalDoMes();
             var regs = linhas.Select(l => l.Split('|')[1]).ToList();
             // Blocks 0, B, C, D, E, G, H, K, 1 and 9 in the layout's order; those without data open with IND_MOV 1.
             Assert.Equal("0BCDEGHK19", string.Concat(regs.Select(r => r[0]).Distinct()));
@@ -246,6 +224,26 @@ namespace DrasaZa.Tests
             foreach (var g in regs.GroupBy(r => r)) Assert.Contains("|9900|" + g.Key + "|" + g.Count() + "|", linhas);
             Assert.Equal(regs.Distinct().Count(), regs.Count(r => r == "9900"));
             Assert.Equal("|9999|" + linhas.Length + "|", linhas.Last());
+        }
+
+        /// <summary>Generates the SPED file of the current month on the screen (saved under the name it proposes) and
+        /// gives its lines.</summary>
+        static string[] SpedFiscalDoMes()
+        {
+            string arquivo;
+            using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
+            {
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
+                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt");
+                File.Delete(nomeArquivo);
+                tela.AoAbrirDialogo = Dados.Salvar;
+                tela.Clicar("btnGerar");
+                arquivo = tela.Mensagens.Select(m => m.Replace("Arquivo gerado: ", "").Split('\r')[0]).FirstOrDefault(File.Exists);
+                Assert.True(arquivo != null, string.Join(" / ", tela.Mensagens));
+            }
+            var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            File.Delete(arquivo);
+            return linhas;
         }
     }
 }
