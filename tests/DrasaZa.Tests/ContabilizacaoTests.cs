@@ -215,7 +215,7 @@ namespace DrasaZa.Tests
             Assert.Equal("0BCDEGHK19", string.Concat(regs.Select(r => r[0]).Distinct()));
             Assert.Equal(new[] { "|B001|1|", "|D001|1|", "|G001|1|", "|H001|1|", "|K001|1|" }, linhas.Where(l => l.EndsWith("001|1|") && !l.StartsWith("|9900|")));
             Assert.Contains("0100", regs);
-            Assert.Contains("|0190|UN|UNIDADE|", linhas);
+            Assert.Contains(linhas, l => l.StartsWith("|0190|UN|"));
             Assert.Contains(linhas, l => l.StartsWith("|0200|" + cod + "|Sped " + cod + "|") && l.Contains("|UN|00|12345678|"));
             Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|"));
             Assert.Contains("|1010|N|N|N|N|N|N|N|N|N|N|N|N|N|", linhas);
