@@ -192,6 +192,44 @@ namespace DrasaZa.Tests
             int cli = Dados.ClienteS16(nome, cnpj);
             int nf1 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 1000, 500, 18, 5);
             int nf2 = Dados.NotaFiscalS16(Dados.NumeroNfS16(), cli, cfop, 300, 0, 12, 10);
+            var linhas = SpedFiscalDoMes();
+            Assert.StartsWith("|0000|", linhas[0]);
+            Assert.Contains(linhas, l => l.StartsWith("|0150|C" + cli + "|" + nome + " LTDA|1058|" + cnpj + "|"));
+            var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
+            Assert.Equal(2, c100.Count);
+            Assert.Contains(c100, l => l.Contains("|" + nf1 + "|") && l.Contains("|1575,00|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C190|") && l.Contains("|" + cfop + "|18,00|"));
+            Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
+        }
+
+        [Fact]
+        public void SpedFiscalWritesTheMandatoryRecordsAndTheReceiptsItemsCountedInBlock9()
+        {
+            Dados.UnidadeCompras();
+            int prod = Dados.ProdutoCompras("Sped");
+            Dados.RecebimentoCompras(Dados.FornecedorCompras("FornSped"), (prod, 2, 10, 0));
+            string cod = Dados.ProdutoDeCompras(prod).cod_produto;
+            var linhas = SpedFiscalDoMes();
+            var regs = linhas.Select(l => l.Split('|')[1]).ToList();
+            // Blocks 0, B, C, D, E, G, H, K, 1 and 9 in the layout's order; those without data open with IND_MOV 1.
+            Assert.Equal("0BCDEGHK19", string.Concat(regs.Select(r => r[0]).Distinct()));
+            Assert.Equal(new[] { "|B001|1|", "|D001|1|", "|G001|1|", "|H001|1|", "|K001|1|" }, linhas.Where(l => l.EndsWith("001|1|") && !l.StartsWith("|9900|")));
+            Assert.Contains("0100", regs);
+            Assert.Contains(linhas, l => l.StartsWith("|0190|UN|"));
+            Assert.Contains(linhas, l => l.StartsWith("|0200|" + cod + "|Sped " + cod + "|") && l.Contains("|UN|00|12345678|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|"));
+            Assert.Contains("|1010|N|N|N|N|N|N|N|N|N|N|N|N|N|", linhas);
+            // Each block's closing record counts its lines, block 9 has a 9900 per record type with its count, 9999 all lines.
+            foreach (var g in regs.GroupBy(r => r[0])) Assert.Contains("|" + g.Key + "990|" + g.Count() + "|", linhas);
+            foreach (var g in regs.GroupBy(r => r)) Assert.Contains("|9900|" + g.Key + "|" + g.Count() + "|", linhas);
+            Assert.Equal(regs.Distinct().Count(), regs.Count(r => r == "9900"));
+            Assert.Equal("|9999|" + linhas.Length + "|", linhas.Last());
+        }
+
+        /// <summary>Generates the SPED file of the current month on the screen (saved under the name it proposes) and
+        /// gives its lines.</summary>
+        static string[] SpedFiscalDoMes()
+        {
             string arquivo;
             using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
             {
@@ -205,13 +243,7 @@ namespace DrasaZa.Tests
             }
             var linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
             File.Delete(arquivo);
-            Assert.StartsWith("|0000|", linhas[0]);
-            Assert.Contains(linhas, l => l.StartsWith("|0150|C" + cli + "|" + nome + " LTDA|1058|" + cnpj + "|"));
-            var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
-            Assert.Equal(2, c100.Count);
-            Assert.Contains(c100, l => l.Contains("|" + nf1 + "|") && l.Contains("|1575,00|"));
-            Assert.Contains(linhas, l => l.StartsWith("|C190|") && l.Contains("|" + cfop + "|18,00|"));
-            Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
+            return linhas;
         }
     }
 }
