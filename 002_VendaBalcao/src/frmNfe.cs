@@ -216,7 +216,7 @@ namespace VendaBalcao
                 // an invoice read back keeps what the screen does not show; its stock flag, never read back, goes with a new one only
                 nf.status = _nota == null ? ((int)StatusNotaFiscal.Emitida).ToString() : _nota.status;
                 nf.finNFE = _nota == null ? "1" : _nota.finNFE;
-                nf.sdt_saida = _nota == null ? DateTime.Now.ToString("dd/MM/yyyy") : _nota.dt_saida > DateTime.MinValue ? _nota.dt_saida.ToString() : null;
+                nf.sdt_saida = _nota == null ? DateTime.Now.ToString("dd/MM/yyyy") : _nota.dt_saida > DateTime.MinValue ? _nota.dt_saida.Value.ToString("dd/MM/yyyy") : null;
                 nf.baixa_estoque = _nota == null ? "S" : null;
                 nf.criado_por = _Login;
                 nf.alterado_por = _Login;
