@@ -57,7 +57,6 @@ namespace SqlServerStandIn
         sealed class SettleRule { public string Table; public string[] Keys; public List<(string Col, string Param)> Set = new List<(string, string)>(); public Dictionary<string, string> Opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); }
         readonly Dictionary<string, Dictionary<string, string>> _packed = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, string[]> _kept = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
-        readonly Dictionary<string, char[]> _listSplit = new Dictionary<string, char[]>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, SettleRule> _settle = new Dictionary<string, SettleRule>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, List<(string Param, string Value, string Condition)>> _filters = new Dictionary<string, List<(string, string, string)>>(StringComparer.OrdinalIgnoreCase);
 
@@ -112,7 +111,6 @@ namespace SqlServerStandIn
             {
                 _packed[proc] = Pairs(parts[0]);
                 _kept[proc] = parts.Where(p => p.StartsWith("keep=")).SelectMany(p => p.Substring(5).Split(',')).Select(c => c.Trim()).ToArray();
-                foreach (var p in parts.Where(p => p.StartsWith("split="))) _listSplit[proc] = p.Substring(6).Trim().ToCharArray();
             }
             foreach (var (proc, parts) in DataLines(dir, "filters.txt"))
             {
@@ -422,12 +420,12 @@ namespace SqlServerStandIn
         void SaveInstallments(SqliteConnection db, string proc, string entity, List<Param> ps, Outcome outcome)
         {
             // lists: the relacao_X parameters, and the plain ones installments.txt names (under the column it gives);
-            // entries are separated by '|', or by the separators its split= gives
+            // a procedure named there separates its entries by ',' as well as '|'
             _packed.TryGetValue(proc, out var lists);
             bool IsList(Param p) => p.Name.StartsWith("relacao_", StringComparison.OrdinalIgnoreCase) || (lists != null && lists.ContainsKey(p.Name));
             var head = ps.Where(p => !IsList(p)).ToList();
             var packed = ps.Where(p => p.Value != null && IsList(p))
-                .ToDictionary(p => lists != null && lists.TryGetValue(p.Name, out var col) ? col : p.Name.Substring(8), p => Codec.ToText(p.Value).Split(_listSplit.TryGetValue(proc, out var sep) ? sep : new[] { '|' }), StringComparer.OrdinalIgnoreCase);
+                .ToDictionary(p => lists != null && lists.TryGetValue(p.Name, out var col) ? col : p.Name.Substring(8), p => Codec.ToText(p.Value).Split(lists != null ? new[] { '|', ',' } : new[] { '|' }), StringComparer.OrdinalIgnoreCase);
             int count = packed.TryGetValue("cod_dupl", out var codes) ? codes.Length : packed.Values.Select(a => a.Length).DefaultIfEmpty(0).Max();
             var rows = new List<List<Param>>();
             for (int i = 0; i < count; i++)
