@@ -585,6 +585,28 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void CurrentAccountSearchShowsAndFiltersTheDocumentType()
+        {
+            string banco = Dados.Fin("Banco Documento"), vendas = Dados.Fin("Vendas"), juros = Dados.Fin("Juros");
+            int seqBanco = Dados.Banco(banco, "323", "656");
+            int tipoVendas = Dados.TipoDocumento(vendas, "1"), tipoJuros = Dados.TipoDocumento(juros, "1");
+            var pix = Dados.NfeFormaPagto(Dados.Fin("Pix")); var boleto = Dados.NfeFormaPagto(Dados.Fin("Boleto"));
+            Dados.Lancamento(seqBanco, new DateTime(2027, 8, 3), "E", 300, tipoVendas, "Venda", pix.cod_tipo_pagto);
+            Dados.Lancamento(seqBanco, new DateTime(2027, 8, 4), "E", 40, tipoJuros, "Juros", boleto.cod_tipo_pagto);
+            using (var tela = Tela.Abrir<VendaBalcao.frmContaCorrente>(1, "admin", 2))
+            {
+                tela.Escolher("bancoConsultaComboBox", banco);
+                tela.Digitar("periodoDeConsultaTextBox", "01/08/2027");
+                tela.Digitar("periodoAteConsultaTextBox", "31/08/2027");
+                tela.AoAbrirDialogo = f => f.GetType().GetField("_cod_tipo_doc").SetValue(f, (int?)tipoVendas);
+                tela.Clicar("btnPesqTipoDoc");
+                tela.Clicar("pesquisarConsultaButton");
+                var linhas = tela.Campo<DataGridView>("consultaDataGrid").Rows.Cast<DataGridViewRow>();
+                Assert.Equal(new[] { vendas + " / " + pix.descr }, linhas.Select(r => r.Cells["documentoConsulta"].Value + " / " + r.Cells["forma_pgto"].Value));
+            }
+        }
+
+        [Fact]
         public void RentReceiptSavedIsListedAndPrinted()
         {
             string nome = Dados.Fin("Inquilino");
