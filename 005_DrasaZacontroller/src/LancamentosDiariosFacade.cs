@@ -140,7 +140,6 @@ namespace DrasaZa.controller
                   objLancamentosDiarios.criado_por = UtilitarioDBNull.Instance.DBNullString(dr["criado_por"]);
             try { objLancamentosDiarios.forma_pagamento_codigo = UtilitarioDBNull.Instance.DBNullInt(dr["forma_pagamento_codigo"]); } catch {}
             try { objLancamentosDiarios.forma_pagamento_descricao = UtilitarioDBNull.Instance.DBNullString(dr["forma_pagamento_descricao"]); } catch {}
-            try { objLancamentosDiarios.forma_pagamento_codigo = UtilitarioDBNull.Instance.DBNullInt1(dr["fk_id_tipo_pagto"]) ?? objLancamentosDiarios.forma_pagamento_codigo; } catch {}
             try { objLancamentosDiarios.fk_cod_tipo_doc = UtilitarioDBNull.Instance.DBNullInt1(dr["fk_cod_tipo_doc"]); } catch {}
             return objLancamentosDiarios;
         }
