@@ -964,6 +964,36 @@ namespace DrasaZa.Tests
             Assert.Equal(new[] { "1 7 " + nf, "2 7 " + nf }, parcelas.OrderBy(p => p.cod_dupl).Select(p => p.cod_dupl + " " + p.fk_cod_plano + " " + p.fk_nf));
         }
 
+        [Fact]
+        public void ClienteAntecipacoesAddedListedAndDeleted()
+        {
+            string K = M + "V";
+            Dados.ClienteCadastro("Antecipa " + K, Dados.Cnpj("35" + M + "00001"));
+            using (var tela = Tela.Abrir<frmCliente>(1, "admin", 2))
+            {
+                var grade = tela.Campo<DataGridView>("dtGrdCliente");
+                tela.Digitar("txtNomeFiltro", K);
+                tela.Clicar("btnPesquisar");
+                tela.Executar(() => grade.CurrentCell = grade.Rows[0].Cells[3]);
+                tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(3, 0));
+                tela.Executar(() => tela.Campo<TabControl>("tabControl1").SelectedTab = tela.Campo<TabPage>("antecipacaoTabPage"));
+                foreach (var (valor, data) in new[] { ("140,00", "15/12/2026"), ("60,00", "20/12/2026") })
+                {
+                    tela.Digitar("txtValorAntecipacao", valor);
+                    tela.Digitar("txtDataAntecipacao", data);
+                    tela.Clicar("btnAdicionarAntecipacao");
+                    Assert.Equal(new[] { "Registro salvo com sucesso!" }, tela.Mensagens);
+                }
+                var lista = tela.Campo<DataGridView>("dtgItensAntecipacao");
+                Func<IEnumerable<string>> linhas = () => ((List<ClienteAntecipacao>)lista.DataSource)
+                    .Select(a => a.valor_antecipacao + " " + a.data_antecipacao.ToString("dd/MM/yyyy") + " " + (a.id_antecipacao > 0) + " " + (a.data_lancamento.Date == DateTime.Today));
+                Assert.Equal(new[] { "140 15/12/2026 True True", "60 20/12/2026 True True" }, linhas());
+                tela.Chamar("dtgItensAntecipacao_CellClick", lista, new DataGridViewCellEventArgs(0, 0));
+                Assert.Contains("Removido com sucesso!", tela.Mensagens);
+                Assert.Equal(new[] { "60 20/12/2026 True True" }, linhas());
+            }
+        }
+
         // Types a text's first letter into a list as the keyboard does (a drop-down list picks the first entry it starts).
         static void Teclar(Tela tela, string lista, char letra)
         {
