@@ -1967,6 +1967,7 @@ namespace VendaBalcao
             // txtDataAntecipacao
             // 
             this.txtDataAntecipacao.Name = "txtDataAntecipacao";
+            this.txtDataAntecipacao.Mask = "00/00/0000";
             System.Windows.Forms.Label cap_txtDataAntecipacao = new System.Windows.Forms.Label();
             cap_txtDataAntecipacao.Text = "Data da antecipação:";
             cap_txtDataAntecipacao.Size = new System.Drawing.Size(150, 22);

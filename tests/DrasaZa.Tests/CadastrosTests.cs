@@ -977,7 +977,7 @@ namespace DrasaZa.Tests
                 tela.Executar(() => grade.CurrentCell = grade.Rows[0].Cells[3]);
                 tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(3, 0));
                 tela.Executar(() => tela.Campo<TabControl>("tabControl1").SelectedTab = tela.Campo<TabPage>("antecipacaoTabPage"));
-                foreach (var (valor, data) in new[] { ("140,00", "15/12/2026"), ("60,00", "20/12/2026") })
+                foreach (var (valor, data) in new[] { ("140,00", "15122026"), ("60,00", "20/12/2026") })
                 {
                     tela.Digitar("txtValorAntecipacao", valor);
                     tela.Digitar("txtDataAntecipacao", data);
