@@ -1011,6 +1011,7 @@ namespace VendaBalcao
             // txtCNAE
             // 
             this.txtCNAE.Name = "txtCNAE";
+            this.txtCNAE.Mask = "0000-0/00";
             System.Windows.Forms.Label cap_txtCNAE = new System.Windows.Forms.Label();
             cap_txtCNAE.Text = "CNAE:";
             cap_txtCNAE.Size = new System.Drawing.Size(150, 22);
@@ -1056,6 +1057,7 @@ namespace VendaBalcao
             // txtDDD
             // 
             this.txtDDD.Name = "txtDDD";
+            this.txtDDD.Mask = "(00)";
             System.Windows.Forms.Label cap_txtDDD = new System.Windows.Forms.Label();
             cap_txtDDD.Text = "DDD:";
             cap_txtDDD.Size = new System.Drawing.Size(150, 22);
@@ -1080,6 +1082,7 @@ namespace VendaBalcao
             // txtDdd2
             // 
             this.txtDdd2.Name = "txtDdd2";
+            this.txtDdd2.Mask = "(00)";
             System.Windows.Forms.Label cap_txtDdd2 = new System.Windows.Forms.Label();
             cap_txtDdd2.Text = "DDD 2:";
             cap_txtDdd2.Size = new System.Drawing.Size(150, 22);
@@ -1091,6 +1094,7 @@ namespace VendaBalcao
             // txtTelefone2
             // 
             this.txtTelefone2.Name = "txtTelefone2";
+            this.txtTelefone2.Mask = "0000-0000";
             System.Windows.Forms.Label cap_txtTelefone2 = new System.Windows.Forms.Label();
             cap_txtTelefone2.Text = "Telefone 2:";
             cap_txtTelefone2.Size = new System.Drawing.Size(150, 22);
@@ -1102,6 +1106,7 @@ namespace VendaBalcao
             // txtDdd3
             // 
             this.txtDdd3.Name = "txtDdd3";
+            this.txtDdd3.Mask = "(00)";
             System.Windows.Forms.Label cap_txtDdd3 = new System.Windows.Forms.Label();
             cap_txtDdd3.Text = "DDD 3:";
             cap_txtDdd3.Size = new System.Drawing.Size(150, 22);
@@ -1114,6 +1119,7 @@ namespace VendaBalcao
             // txtTelefone3
             // 
             this.txtTelefone3.Name = "txtTelefone3";
+            this.txtTelefone3.Mask = "0000-0000";
             System.Windows.Forms.Label cap_txtTelefone3 = new System.Windows.Forms.Label();
             cap_txtTelefone3.Text = "Telefone 3:";
             cap_txtTelefone3.Size = new System.Drawing.Size(150, 22);
@@ -1157,6 +1163,7 @@ namespace VendaBalcao
             // txtDataNasc
             // 
             this.txtDataNasc.Name = "txtDataNasc";
+            this.txtDataNasc.Mask = "00/00/0000";
             System.Windows.Forms.Label cap_txtDataNasc = new System.Windows.Forms.Label();
             cap_txtDataNasc.Text = "Nascimento/início:";
             cap_txtDataNasc.Size = new System.Drawing.Size(150, 22);
@@ -1776,6 +1783,7 @@ namespace VendaBalcao
             // txtCpfCnpfContato
             // 
             this.txtCpfCnpfContato.Name = "txtCpfCnpfContato";
+            this.txtCpfCnpfContato.Mask = "000,000,000-00";
             System.Windows.Forms.Label cap_txtCpfCnpfContato = new System.Windows.Forms.Label();
             cap_txtCpfCnpfContato.Text = "CPF/CNPJ:";
             cap_txtCpfCnpfContato.Size = new System.Drawing.Size(150, 22);
@@ -1787,6 +1795,7 @@ namespace VendaBalcao
             // txtDddContato
             // 
             this.txtDddContato.Name = "txtDddContato";
+            this.txtDddContato.Mask = "(00)";
             System.Windows.Forms.Label cap_txtDddContato = new System.Windows.Forms.Label();
             cap_txtDddContato.Text = "DDD:";
             cap_txtDddContato.Size = new System.Drawing.Size(150, 22);
@@ -2095,6 +2104,7 @@ namespace VendaBalcao
             // txtCEP
             // 
             this.txtCEP.Name = "txtCEP";
+            this.txtCEP.Mask = "00000-000";
             System.Windows.Forms.Label cap_txtCEP = new System.Windows.Forms.Label();
             cap_txtCEP.Text = "CEP:";
             cap_txtCEP.Size = new System.Drawing.Size(150, 22);
@@ -2244,6 +2254,7 @@ namespace VendaBalcao
             // txtCepEntr
             // 
             this.txtCepEntr.Name = "txtCepEntr";
+            this.txtCepEntr.Mask = "00000-000";
             System.Windows.Forms.Label cap_txtCepEntr = new System.Windows.Forms.Label();
             cap_txtCepEntr.Text = "CEP:";
             cap_txtCepEntr.Size = new System.Drawing.Size(150, 22);
@@ -2255,6 +2266,7 @@ namespace VendaBalcao
             // txtDddEntr
             // 
             this.txtDddEntr.Name = "txtDddEntr";
+            this.txtDddEntr.Mask = "(00)";
             System.Windows.Forms.Label cap_txtDddEntr = new System.Windows.Forms.Label();
             cap_txtDddEntr.Text = "DDD:";
             cap_txtDddEntr.Size = new System.Drawing.Size(150, 22);
@@ -2266,6 +2278,7 @@ namespace VendaBalcao
             // txtTelefoneEntr
             // 
             this.txtTelefoneEntr.Name = "txtTelefoneEntr";
+            this.txtTelefoneEntr.Mask = "0000-0000";
             System.Windows.Forms.Label cap_txtTelefoneEntr = new System.Windows.Forms.Label();
             cap_txtTelefoneEntr.Text = "Telefone:";
             cap_txtTelefoneEntr.Size = new System.Drawing.Size(150, 22);
@@ -2425,6 +2438,7 @@ namespace VendaBalcao
             // txtCepFatr
             // 
             this.txtCepFatr.Name = "txtCepFatr";
+            this.txtCepFatr.Mask = "00000-000";
             System.Windows.Forms.Label cap_txtCepFatr = new System.Windows.Forms.Label();
             cap_txtCepFatr.Text = "CEP:";
             cap_txtCepFatr.Size = new System.Drawing.Size(150, 22);
@@ -2436,6 +2450,7 @@ namespace VendaBalcao
             // txtDddFatr
             // 
             this.txtDddFatr.Name = "txtDddFatr";
+            this.txtDddFatr.Mask = "(00)";
             System.Windows.Forms.Label cap_txtDddFatr = new System.Windows.Forms.Label();
             cap_txtDddFatr.Text = "DDD:";
             cap_txtDddFatr.Size = new System.Drawing.Size(150, 22);
@@ -2447,6 +2462,7 @@ namespace VendaBalcao
             // txtTelefoneFatr
             // 
             this.txtTelefoneFatr.Name = "txtTelefoneFatr";
+            this.txtTelefoneFatr.Mask = "0000-0000";
             System.Windows.Forms.Label cap_txtTelefoneFatr = new System.Windows.Forms.Label();
             cap_txtTelefoneFatr.Text = "Telefone:";
             cap_txtTelefoneFatr.Size = new System.Drawing.Size(150, 22);
