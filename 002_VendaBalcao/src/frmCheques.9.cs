@@ -919,6 +919,7 @@ namespace VendaBalcao
             this.txtTelefone.Size = new System.Drawing.Size(90, 20);
             // txtDDD
             this.txtDDD.Name = "txtDDD";
+            this.txtDDD.Mask = "(00)";
             this.txtDDD.Location = new System.Drawing.Point(224, 487);
             this.txtDDD.Size = new System.Drawing.Size(90, 20);
             // chkUsarSaldo

@@ -166,6 +166,8 @@ namespace VendaBalcao
             this.txtNovoVencimento.Name = "txtNovoVencimento";
             this.txtNovoVencimento.Location = new System.Drawing.Point(272, 166);
             this.txtNovoVencimento.Size = new System.Drawing.Size(90, 20);
+            this.txtNovoVencimento.Mask = "00/00/0000";
+            this.txtNovoVencimento.ValidatingType = typeof(System.DateTime);
             // lblObs
             this.lblObs.Name = "lblObs";
             this.lblObs.Location = new System.Drawing.Point(8, 192);

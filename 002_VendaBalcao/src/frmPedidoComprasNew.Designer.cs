@@ -394,6 +394,7 @@ namespace VendaBalcao
             this.txtDocumento.Size = new System.Drawing.Size(150, 24);
             this.Controls.Add(this.txtDocumento);
             this.txtData.Name = "txtData";
+            this.txtData.Mask = "00/00/0000";
             this.txtData.Location = new System.Drawing.Point(322, 25);
             this.txtData.Size = new System.Drawing.Size(110, 24);
             this.Controls.Add(this.txtData);
@@ -782,6 +783,7 @@ namespace VendaBalcao
             this.btnPesquisarPedido.Text = "Pesquisar";
             this.Controls.Add(this.btnPesquisarPedido);
             this.txtDtEntrega.Name = "txtDtEntrega";
+            this.txtDtEntrega.Mask = "00/00/0000";
             this.txtDtEntrega.Location = new System.Drawing.Point(594, 490);
             this.txtDtEntrega.Size = new System.Drawing.Size(110, 24);
             this.Controls.Add(this.txtDtEntrega);

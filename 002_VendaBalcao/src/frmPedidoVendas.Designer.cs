@@ -1792,6 +1792,7 @@ namespace VendaBalcao
             this.txtObsEntrega.Multiline = true;
             this.txtData.Mask = "00/00/0000";
             this.txtDtEntrega.Mask = "00/00/0000";
+            this.txtCNAE.Mask = "0000-0/00";
             this.cboDesconto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboDesconto.Items.AddRange(new object[] { "%", "R$" });
             this.cboTipoComissao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
