@@ -572,7 +572,6 @@ namespace VendaBalcao
             this.label3.Text = "CPF/CNPJ:";
             this.label3.AutoSize = true;
             this.txtCnpjCpf.Name = "txtCnpjCpf";
-            this.txtCnpjCpf.Mask = "000,000,000-00";
             this.tbcItens.Name = "tbcItens";
             this.tabDados.Name = "tabDados";
             this.tabDados.Text = "Serviços";
