@@ -652,7 +652,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void RentReceiptReopenedAndSavedKeepsItsDueDate()
+        public void RentReceiptReopenedAndSavedKeepsItsDueDateAndCreationDate()
         {
             int cliente = Dados.Cliente(Dados.Fin("Inquilino Reaberto"));
             string descricao = Dados.Fin("Aluguel casa");
@@ -665,11 +665,13 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<DateTimePicker>("dtpVencimento").Value = new DateTime(2027, 11, 5));
                 tela.Clicar("btnSalvar");
                 Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
-                // reopened from the list and saved unchanged
+                // reopened from the list and saved unchanged, it keeps its creation date
                 var grade = tela.Campo<DataGridView>("dtgRecibos");
+                var criado = ((List<ReciboAluguel>)grade.DataSource).Single(r => r.descricao == descricao).dt_criacao;
                 tela.Chamar("dtgRecibos_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, ((List<ReciboAluguel>)grade.DataSource).FindIndex(r => r.descricao == descricao)));
                 tela.Clicar("btnSalvar");
                 Assert.Contains(tela.Mensagens, m => m.EndsWith("salvo com sucesso"));
+                Assert.Equal(criado, ((List<ReciboAluguel>)grade.DataSource).Single(r => r.descricao == descricao).dt_criacao);
             }
             var receber = Assert.Single(ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, fk_cod_clie = cliente }));
             Assert.Equal(new DateTime(2027, 11, 5), receber.data_vencimento);

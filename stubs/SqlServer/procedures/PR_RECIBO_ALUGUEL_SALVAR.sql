@@ -1,6 +1,7 @@
 -- Stand-in for Microsoft SQL Server: PR_RECIBO_ALUGUEL_SALVAR (ReciboAluguelFacade.SalvarReciboAluguel: Financeiro >
--- Recibos "Salvar" and "Cancelar"). As the plain rule did: the rent receipt (RECIBO_ALUGUEL) is saved under its number
--- @id (the next number when none is sent) with the values sent, and the number is answered. Besides, its installments
+-- Recibos "Salvar" and "Cancelar"). The rent receipt (RECIBO_ALUGUEL) is saved under its number @id (the next number
+-- when none is sent) with the values sent, a stored one keeping its dt_criacao and criado_por, and the number is
+-- answered. Besides, its installments
 -- (relacaoDuplicatas, relacaoVenctos, relacaoValores: one entry per installment, '|' between, due dates yyyyMMdd; one
 -- without an amount takes the receipt's net value vlr_liq_recibo) become the receipt's title, tied to it by
 -- fk_id_recibo_aluguel: with movimentacao 'CR' CONTAS_RECEBER rows of the customer fk_cod_clie, with 'CP' CONTAS_PAGAR
@@ -36,7 +37,7 @@ FROM (SELECT COALESCE(NULLIF(@id, 0), (SELECT IFNULL(MAX(CAST(id AS INTEGER)), 0
 UPDATE RECIBO_ALUGUEL
    SET fk_cod_emp = @fk_cod_emp, fk_cod_clie = @fk_cod_clie, descricao = @descricao, fk_cod_pgto = @fk_cod_pgto, vlr_recibo = @vlr_recibo,
        vlr_liq_recibo = @vlr_liq_recibo, reter_impostos = @reter_impostos, aliq_irrf = @aliq_irrf, vlr_irrf = @vlr_irrf, status = @status,
-       dt_criacao = @dt_criacao, criado_por = @criado_por, dt_alteracao = @dt_alteracao, alterado_por = @alterado_por,
+       dt_alteracao = @dt_alteracao, alterado_por = @alterado_por,
        competencia = @competencia, movimentacao = @movimentacao, fk_cod_forn = @fk_cod_forn, fk_cod_func = @fk_cod_func,
        fk_cod_cc = @fk_cod_cc, fk_sub_cod_cc = @fk_sub_cod_cc
  WHERE id = (SELECT id FROM recibo_salvar);
