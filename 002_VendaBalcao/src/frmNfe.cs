@@ -298,6 +298,7 @@ namespace VendaBalcao
                 nf.nf = _nf;
                 nf.fk_cod_clie = int.Parse(txtCodCliente.Text.Trim());
                 nf.completo = "S";
+                nf.alterado_por = _Login;
                 string retorno = NotaFiscalFacade.Instance.FinalizarNotaFiscal(nf);
                 MessageBox.Show("Nota fiscal " + _nf + " finalizada; o serviço de NF-e fará o envio." + (string.IsNullOrEmpty(retorno) ? "" : " (" + retorno + ")"),
                     "", MessageBoxButtons.OK, MessageBoxIcon.Information);

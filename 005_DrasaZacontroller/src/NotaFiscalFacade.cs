@@ -2067,8 +2067,7 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.fk_cod_emp;
                 objSqlParameter[2] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
-                // @alterado_por receives fk_cod_clie.
-                objSqlParameter[2].Value = objVO.fk_cod_clie;
+                objSqlParameter[2].Value = objVO.alterado_por;
                 objSqlParameter[3] = new SqlParameter("@completo", SqlDbType.Char);
                 objSqlParameter[3].Value = objVO.completo;
                 objSqlParameter[4] = new SqlParameter("@chave_acesso", SqlDbType.VarChar);
@@ -2107,7 +2106,7 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.fk_cod_emp;
                 objSqlParameter[2] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
-                objSqlParameter[2].Value = objVO.fk_cod_clie;
+                objSqlParameter[2].Value = objVO.alterado_por;
                 objSqlParameter[3] = new SqlParameter("@completo", SqlDbType.Char);
                 objSqlParameter[3].Value = objVO.completo;
                 objSqlParameter[4] = new SqlParameter("@chave_acesso", SqlDbType.VarChar);

@@ -37,7 +37,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void EmissaoSavesTheInvoiceWithItsItemsAndFinalizarChangesItsStatus()
+        public void EmissaoSavesTheInvoiceWithItsItemsAndFinalizarChangesItsStatusUnderTheLogin()
         {
             var cliente = Dados.NfeCliente("NFE Cliente Emissao");
             var a = Dados.NfeProduto("NFE Parafuso", 2.5);
@@ -66,7 +66,11 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnFinalizar");
                 Assert.Contains(tela.Mensagens, m => m.Contains("finalizada"));
                 Assert.Equal(((int)StatusNotaFiscal.Impressa).ToString(), tela.Campo<Label>("lblStatus").Text);
-                Assert.Equal("2", NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single().status);
+                var finalizada = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single();
+                Assert.Equal(("2", "admin"), (finalizada.status, finalizada.alterado_por));
+                // its stock-out written by the login too
+                var saida = EstoqueFacade.Instance.ListaRastreamentoProduto(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }).Tables[0].Rows[0];
+                Assert.Equal(("S", "admin"), (saida["entrada_saida"].ToString(), saida["criado_por"].ToString()));
             }
         }
 
