@@ -45,7 +45,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void EstoquePorLoteLowersEachLotByItsOwnReservationsAndThoseWithoutALot()
+        public void EstoquePorLoteAndAcertoDeSaldosLowerEachLotByItsOwnReservationsAndThoseWithoutALot()
         {
             string lote = global::DrasaZa.Tests.Dados.CodigoEstoque("LT"), outro = global::DrasaZa.Tests.Dados.CodigoEstoque("LT");
             var p = global::DrasaZa.Tests.Dados.ProdutoEstoque(global::DrasaZa.Tests.Dados.CodigoEstoque("LOTE RESERVADO "));
@@ -56,12 +56,21 @@ namespace DrasaZa.Tests
                 fk_cod_produto = p.cod_produto, quantidade = "15", lote = lote, status = "1" });
             EstoqueReservaFacade.Instance.SalvarEstoqueReserva(new EstoqueReserva { fk_cod_emp = 1, fk_cod_pedido = pedido, fk_item_pedido = "2",
                 fk_cod_produto = p.cod_produto, quantidade = "5", status = "1" });
+            var esperado = new[] { (lote, 100m, 20m, 80m), (outro, 40m, 5m, 35m) };
             using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueLote>(1, "admin"))
             {
                 tela.Clicar("btnGerarRelatorio");
                 var lotes = LinhasEstoque(tela, "dsRelConsultaEstoqueLote_PR_ESTOQUE_LISTA_PME_DETALHE").Where(r => r["cod_produto"].ToString() == p.cod_produto);
-                Assert.Equal(new[] { (lote, 100m, 20m, 80m), (outro, 40m, 5m, 35m) }, lotes.Select(r => (r["lote"].ToString(), Convert.ToDecimal(r["saldo"]),
+                Assert.Equal(esperado, lotes.Select(r => (r["lote"].ToString(), Convert.ToDecimal(r["saldo"]),
                     Convert.ToDecimal(r["saldo_produto_reserva"]), Convert.ToDecimal(r["saldo_produto_disponivel"]))).OrderBy(x => x.Item1).ToArray());
+            }
+            // Estoque > Acerto de Saldos de Produtos shows the product's lots alike
+            using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
+            {
+                tela.Digitar("txtCodProduto", p.cod_produto);
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(esperado, ((List<Estoque>)tela.Campo<DataGridView>("dtgEstoque").DataSource).Select(e => (e.lote, (decimal)e.qtde,
+                    (decimal)e.saldo_produto_reserva, (decimal)e.saldo_produto_disponivel)).OrderBy(x => x.Item1).ToArray());
             }
         }
 

@@ -1,14 +1,15 @@
 -- Stand-in for Microsoft SQL Server: PR_ESTOQUE_LISTA (EstoqueFacade.ListEstoque, the grid of Estoque > Acerto de Saldos
 -- de Produtos): the company's stock per product and lot, from the stock movements (ESTOQUE: qtde of the 'E' rows minus
--- the 'S' rows; saldo_terceiro = rows of a receipt marked material_terceiro 'S'), the product's reserved quantity and the
--- balance less it (available), with the product's data; filters: product, name, group, lot.
+-- the 'S' rows; saldo_terceiro = rows of a receipt marked material_terceiro 'S'), the lot's reserved quantity (res_mov:
+-- its own reservations and the product's without a lot, as Consulta de Estoque por Lote gives them) and the balance less
+-- it (available), with the product's data; filters: product, name, group, lot.
 -- include: movimentos_estoque.sql
 SELECT p.seq_cod_produto, p.cod_produto, p.nome_grupo AS nome_produto, p.nome_tecnico, p.fk_cod_unidade, p.fk_cod_grupo, p.data_validade,
        p.est_minimo, p.est_seguranca, p.local_estoque, p.sub_local_estoque,
        m.saldo, m.saldo_terceiro, IFNULL(r.qtde, 0) AS saldo_produto_reserva, m.saldo - IFNULL(r.qtde, 0) AS saldo_produto_disponivel, 0 AS saldo_produto_sugestao,
        NULLIF(m.lote_mov, '') AS lote, NULL AS categoria, NULL AS cor, NULL AS tamanho, NULL AS proprietario_material,
        m.fabricacao, m.validade, m.id, m.nf_recebida
-FROM mov m JOIN PRODUTO p ON p.seq_cod_produto = m.seq AND p.fk_cod_emp = @fk_cod_emp LEFT JOIN res r ON r.seq = m.seq
+FROM mov m JOIN PRODUTO p ON p.seq_cod_produto = m.seq AND p.fk_cod_emp = @fk_cod_emp LEFT JOIN res_mov r ON r.seq = m.seq AND r.lote_mov = m.lote_mov
 WHERE (IFNULL(@fk_seq_cod_produto, 0) = 0 OR p.seq_cod_produto = @fk_seq_cod_produto)
   AND (IFNULL(@cod_produto, '') = '' OR p.cod_produto = @cod_produto)
   AND (IFNULL(@nome_produto, '') = '' OR p.nome_grupo LIKE '%' || @nome_produto || '%')

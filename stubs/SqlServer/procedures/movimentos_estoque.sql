@@ -3,9 +3,9 @@
 -- company's stock movements (ESTOQUE) summed per product and lot ('E' rows less 'S' rows; those of a receipt marked
 -- material_terceiro 'S' apart, saldo_terceiro) with the lot's manufacture/validity dates and invoice, the screens'
 -- filters applied (supplier, invoice, lot, third parties, cost centres, colour/size/category, entry/manufacture/validity);
--- and res, each product's quantity reserved (ESTOQUE_RESERVA still open, by its code or number, as the product picker
--- PR_PRODUTO_KIT_LISTA gives it), from res_lote, the same per lot the reservation names ('' none); res_mov, per product
--- and lot of mov, the reservations of that lot and those that name no lot.
+-- and res_lote, each product's quantity reserved (ESTOQUE_RESERVA still open, by its code or number, as the product picker
+-- PR_PRODUTO_KIT_LISTA gives it) per lot the reservation names ('' none); res_mov, per product and lot of mov, the
+-- reservations of that lot and those that name no lot.
 CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR(200), nome_tecnico VARCHAR(200), seq_cod_produto INT,
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), data_validade DATETIME, est_minimo DECIMAL(18,2),
     est_seguranca DECIMAL(18,2), local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
@@ -45,8 +45,6 @@ WITH mov AS (
          AND (r.fk_cod_produto = p.cod_produto OR r.fk_cod_produto = CAST(p.seq_cod_produto AS TEXT))
     WHERE r.fk_cod_emp = @fk_cod_emp AND IFNULL(r.status, '1') = '1'
     GROUP BY p.seq_cod_produto, IFNULL(r.lote, '')
-), res AS (
-    SELECT seq, SUM(qtde) AS qtde FROM res_lote GROUP BY seq
 ), res_mov AS (
     SELECT m.seq, m.lote_mov, SUM(l.qtde) AS qtde FROM mov m JOIN res_lote l ON l.seq = m.seq AND l.lote IN ('', m.lote_mov) GROUP BY m.seq, m.lote_mov
 )
