@@ -123,7 +123,7 @@ namespace VendaBalcao
                 Reg("0000", txtVersao.Text.Trim(), cboFinalidade.Text.Substring(0, 1), D(dIni), D(dFim), emp.nome_emp, Dig(emp.cnpj_emp), "", emp.uf, Dig(emp.IE),
                     emp.cod_municipio, emp.inscr_municip, "", cboPerfil.Text, "1");
                 Reg("0001", "0");
-                Reg("0005", emp.nome_emp, Dig(emp.cep), emp.endereco, emp.numero, "", emp.bairro, Dig(emp.telefone), "", emp.email);
+                Reg("0005", emp.nome_emp, Dig(emp.cep), emp.endereco, emp.numero, "", emp.bairro, Dig(emp.ddd + emp.telefone), "", emp.email);
                 Reg("0100", emp.nome_cont, Dig(emp.cpf_cont), emp.crc_cont, Dig(emp.cnpj_cont), Dig(emp.cep_cont), emp.end_cont, emp.num_cont, emp.compl_cont,
                     emp.bairro_cont, Dig(emp.fone_cont), Dig(emp.fax_cont), emp.email_cont, emp.cod_municip_cont);
                 HashSet<int> clientes = new HashSet<int>(), fornecedores = new HashSet<int>();

@@ -214,6 +214,7 @@ namespace DrasaZa.Tests
             // Blocks 0, B, C, D, E, G, H, K, 1 and 9 in the layout's order; those without data open with IND_MOV 1.
             Assert.Equal("0BCDEGHK19", string.Concat(regs.Select(r => r[0]).Distinct()));
             Assert.Equal(new[] { "|B001|1|", "|D001|1|", "|G001|1|", "|H001|1|", "|K001|1|" }, linhas.Where(l => l.EndsWith("001|1|") && !l.StartsWith("|9900|")));
+            Assert.Contains(linhas, l => l.StartsWith("|0005|EMPRESA EXEMPLO LTDA|01001000|") && l.Contains("|1133334444|"));
             Assert.Contains("0100", regs);
             Assert.Contains(linhas, l => l.StartsWith("|0190|UN|"));
             Assert.Contains(linhas, l => l.StartsWith("|0200|" + cod + "|Sped " + cod + "|") && l.Contains("|UN|00|12345678|"));
