@@ -90,10 +90,8 @@ namespace VendaBalcao
                 List<NotaFiscal> saidas = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal() { fk_cod_emp = _CodEmp, dt_emissao_ini = dIni, dt_emissao_fim = dFim.AddDays(1).AddSeconds(-1) });
                 RecebtoMercadoria filtroRec = new RecebtoMercadoria();
                 filtroRec.fk_cod_emp = _CodEmp;
-                filtroRec.dtEmissaoIni = dIni;
-                filtroRec.dtEmissaoFim = dFim.AddDays(1).AddSeconds(-1);
                 List<RecebtoMercadoria> entradas = RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(filtroRec)
-                    .FindAll(r => r.status != RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString());
+                    .FindAll(r => r.status != RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString() && r.dt_entrada >= dIni && r.dt_entrada < dFim.AddDays(1));
 
                 // The items of the month's receipts and issued invoices, and their products
                 Dictionary<RecebtoMercadoria, List<RecebtoMercadoriaItens>> itensEntrada = new Dictionary<RecebtoMercadoria, List<RecebtoMercadoriaItens>>();

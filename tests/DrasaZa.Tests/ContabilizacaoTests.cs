@@ -206,9 +206,11 @@ namespace DrasaZa.Tests
         public void SpedFiscalWritesTheMandatoryRecordsAndTheReceiptsItemsCountedInBlock9()
         {
             Dados.UnidadeCompras();
-            int prod = Dados.ProdutoCompras("Sped");
-            Dados.RecebimentoCompras(Dados.FornecedorCompras("FornSped"), (prod, 2, 10, 0));
+            int prod = Dados.ProdutoCompras("Sped"), forn = Dados.FornecedorCompras("FornSped");
+            // An invoice of last month keyed this month belongs to this month's file only.
+            Dados.RecebimentoCompras(forn, DateTime.Today.AddMonths(-1), null, null, (prod, 2, 10, 0));
             string cod = Dados.ProdutoDeCompras(prod).cod_produto;
+            Assert.DoesNotContain(SpedFiscalDoMes(DateTime.Today.AddMonths(-1)), l => l.StartsWith("|C100|0|1|F" + forn + "|"));
             var linhas = SpedFiscalDoMes();
             var regs = linhas.Select(l => l.Split('|')[1]).ToList();
             // Blocks 0, B, C, D, E, G, H, K, 1 and 9 in the layout's order; those without data open with IND_MOV 1.
@@ -227,15 +229,16 @@ namespace DrasaZa.Tests
             Assert.Equal("|9999|" + linhas.Length + "|", linhas.Last());
         }
 
-        /// <summary>Generates the SPED file of the current month on the screen (saved under the name it proposes) and
+        /// <summary>Generates the SPED file of the month (else the current one) on the screen (saved under the name it proposes) and
         /// gives its lines.</summary>
-        static string[] SpedFiscalDoMes()
+        static string[] SpedFiscalDoMes(DateTime? mes = null)
         {
+            DateTime competencia = mes ?? DateTime.Today;
             string arquivo;
             using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
             {
-                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
-                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt");
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = competencia;
+                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + competencia.ToString("yyyyMM") + ".txt");
                 File.Delete(nomeArquivo);
                 tela.AoAbrirDialogo = Dados.Salvar;
                 tela.Clicar("btnGerar");

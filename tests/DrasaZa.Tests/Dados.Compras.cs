@@ -85,19 +85,23 @@ namespace DrasaZa.Tests
 
         /// <summary>A goods receipt (Estoque > Recebimento de Mercadorias) of the supplier, saved through its facade with one
         /// item per (product, quantity, unit price, IPI value); its id. The receipt's entry day is the day it is saved.</summary>
-        public static int RecebimentoCompras(int forn, params (int produto, double qtde, double unitario, double ipi)[] itens)
+        public static int RecebimentoCompras(int forn, params (int produto, double qtde, double unitario, double ipi)[] itens) =>
+            RecebimentoCompras(forn, DateTime.Today, null, null, itens);
+
+        /// <summary>The same with the invoice's date and, as '|' lists, its items' origins and ICMS CSTs (null: none).</summary>
+        public static int RecebimentoCompras(int forn, DateTime emissao, string origens, string csts, params (int produto, double qtde, double unitario, double ipi)[] itens)
         {
             string Lista(Func<(int produto, double qtde, double unitario, double ipi), object> v) =>
                 string.Join("|", itens.Select(i => Convert.ToString(v(i), System.Globalization.CultureInfo.InvariantCulture)));
             return int.Parse(RecebtoMercadoriaFacade.Instance.SalvarRecebtoMercadoria(new RecebtoMercadoria
             {
-                fk_cod_emp = 1, fk_cod_forn = forn, nf = (int)(DateTime.Now.Ticks % 1000000), emissao_nf = DateTime.Today, status = "2",
+                fk_cod_emp = 1, fk_cod_forn = forn, nf = (int)(DateTime.Now.Ticks % 1000000), emissao_nf = emissao, status = "2",
                 resp_frete = "0", despesa_compor_bc = "N",
                 tot_produto = itens.Sum(i => i.qtde * i.unitario), vlr_ipi = itens.Sum(i => i.ipi), vlr_tot_nf = itens.Sum(i => i.qtde * i.unitario + i.ipi),
                 relacaoProduto = Lista(i => i.produto), relacaoQtde = Lista(i => i.qtde), relacaoVlrUnitario = Lista(i => i.unitario),
                 relacaoVlrIPI = Lista(i => i.ipi), relacaoTotalProd = Lista(i => i.qtde * i.unitario), relacaoCFOP = Lista(i => "1102"),
                 relacaoICMSST = Lista(i => 0), relacaoValorFreteItem = Lista(i => 0), relacaoValorSeguroItem = Lista(i => 0),
-                relacaoOutrasDespItem = Lista(i => 0), relacaoDescontoItem = Lista(i => 0),
+                relacaoOutrasDespItem = Lista(i => 0), relacaoDescontoItem = Lista(i => 0), relacaoOrigemMerc = origens, relacaoSitTributICMSEntrada = csts,
             }));
         }
 
