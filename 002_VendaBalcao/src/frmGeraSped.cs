@@ -167,11 +167,11 @@ namespace VendaBalcao
                         Produto p;
                         if (!produtos.TryGetValue(it.fk_seq_cod_produto, out p) || p == null) p = new Produto() { cod_produto = it.cod_produto, fk_cod_unidade = it.fk_cod_unidade };
                         Reg("C170", it.item, p.cod_produto, "", it.qtde.ToString("0.#####", CultureInfo.GetCultureInfo("pt-BR")), p.fk_cod_unidade, V(it.total_prod), V(it.desconto), "0",
-                            it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS, it.cod_cfop_entrada ?? it.cod_cfop, "", V(it.base_icms), V(it.perc_icms), V(it.vlr_icms),
+                            it.origem_merc + (it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS), it.cod_cfop_entrada ?? it.cod_cfop, "", V(it.base_icms), V(it.perc_icms), V(it.vlr_icms),
                             V(it.base_icms_st), V(it.perc_icms_st), V(it.vlr_icms_st), "0", it.sit_tributaria_IPI, "", V(it.base_ipi), V(it.perc_ipi), V(it.vlr_ipi),
                             it.sit_tributaria_PIS, V(it.base_pis), V(it.perc_pis), "", "", V(it.vlr_pis), it.sit_tributaria_Cofins, V(it.base_cofins), V(it.perc_cofins), "", "",
                             V(it.vlr_cofins), "", "");
-                        Acumular(analitico, it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS, it.cod_cfop_entrada ?? it.cod_cfop, it.perc_icms,
+                        Acumular(analitico, it.origem_merc + (it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS), it.cod_cfop_entrada ?? it.cod_cfop, it.perc_icms,
                             it.total_prod, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
                     }
                     RegistrosC190(analitico);

@@ -208,7 +208,7 @@ namespace DrasaZa.Tests
             Dados.UnidadeCompras();
             int prod = Dados.ProdutoCompras("Sped"), forn = Dados.FornecedorCompras("FornSped");
             // An invoice of last month keyed this month belongs to this month's file only.
-            Dados.RecebimentoCompras(forn, DateTime.Today.AddMonths(-1), null, null, (prod, 2, 10, 0));
+            Dados.RecebimentoCompras(forn, DateTime.Today.AddMonths(-1), "2|0", "00|20", (prod, 2, 10, 0), (prod, 1, 5, 0));
             string cod = Dados.ProdutoDeCompras(prod).cod_produto;
             Assert.DoesNotContain(SpedFiscalDoMes(DateTime.Today.AddMonths(-1)), l => l.StartsWith("|C100|0|1|F" + forn + "|"));
             var linhas = SpedFiscalDoMes();
@@ -220,7 +220,9 @@ namespace DrasaZa.Tests
             Assert.Contains("0100", regs);
             Assert.Contains(linhas, l => l.StartsWith("|0190|UN|"));
             Assert.Contains(linhas, l => l.StartsWith("|0200|" + cod + "|Sped " + cod + "|") && l.Contains("|UN|00|12345678|"));
-            Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|"));
+            // CST_ICMS: the item's origin, then its CST.
+            Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|200|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C190|020|"));
             Assert.Contains("|1010|N|N|N|N|N|N|N|N|N|N|N|N|N|", linhas);
             // Each block's closing record counts its lines, block 9 has a 9900 per record type with its count, 9999 all lines.
             foreach (var g in regs.GroupBy(r => r[0])) Assert.Contains("|" + g.Key + "990|" + g.Count() + "|", linhas);
