@@ -189,7 +189,7 @@ namespace VendaBalcao
                         V(nf.base_icms_st), V(nf.vlr_icms_st), V(nf.total_ipi), V(nf.total_pis), V(nf.total_cofins), "", "");
                     Dictionary<string, double[]> analitico = new Dictionary<string, double[]>();
                     foreach (NotaFiscalItem it in itensSaida[nf])
-                        Acumular(analitico, it.sit_tributaria_ICMS, it.cod_cfop, it.perc_icms, it.total_item, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
+                        Acumular(analitico, it.origem + it.sit_tributaria_ICMS, it.cod_cfop, it.perc_icms, it.total_item, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
                     RegistrosC190(analitico);
                 }
                 FecharBloco("C990");

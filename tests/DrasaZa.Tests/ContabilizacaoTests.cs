@@ -198,7 +198,7 @@ namespace DrasaZa.Tests
             var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
             Assert.Equal(2, c100.Count);
             Assert.Contains(c100, l => l.Contains("|" + nf1 + "|") && l.Contains("|1575,00|"));
-            Assert.Contains(linhas, l => l.StartsWith("|C190|") && l.Contains("|" + cfop + "|18,00|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C190|100|" + cfop + "|18,00|"));
             Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
         }
 

@@ -58,7 +58,7 @@ namespace DrasaZa.Tests
                 relacao_percicms = n(percIcms) + "|" + n(percIcms), relacao_vlricms = n(total1 * percIcms / 100) + "|" + n(total2 * percIcms / 100),
                 relacao_base_icms = n(total1) + "|" + n(total2),
                 relacao_percipi = n(percIpi) + "|" + n(percIpi), relacao_vlripi = n(total1 * percIpi / 100) + "|" + n(total2 * percIpi / 100),
-                relacao_BaseIPI = n(total1) + "|" + n(total2),
+                relacao_BaseIPI = n(total1) + "|" + n(total2), relacao_sit_tributaria_ICMS = "00|00", relacao_origem = "1|1",
                 total_nf = total1 + total2 + (total1 + total2) * percIpi / 100, total_prod = total1 + total2,
             };
             NotaFiscalFacade.Instance.SalvarNotaFiscalSimples(o);
