@@ -90,10 +90,8 @@ namespace VendaBalcao
                 List<NotaFiscal> saidas = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal() { fk_cod_emp = _CodEmp, dt_emissao_ini = dIni, dt_emissao_fim = dFim.AddDays(1).AddSeconds(-1) });
                 RecebtoMercadoria filtroRec = new RecebtoMercadoria();
                 filtroRec.fk_cod_emp = _CodEmp;
-                filtroRec.dtEmissaoIni = dIni;
-                filtroRec.dtEmissaoFim = dFim.AddDays(1).AddSeconds(-1);
                 List<RecebtoMercadoria> entradas = RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(filtroRec)
-                    .FindAll(r => r.status != RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString());
+                    .FindAll(r => r.status != RecebtoMercadoria.status_recebto_merc.C.GetHashCode().ToString() && r.dt_entrada >= dIni && r.dt_entrada < dFim.AddDays(1));
 
                 // The items of the month's receipts and issued invoices, and their products
                 Dictionary<RecebtoMercadoria, List<RecebtoMercadoriaItens>> itensEntrada = new Dictionary<RecebtoMercadoria, List<RecebtoMercadoriaItens>>();
@@ -123,7 +121,7 @@ namespace VendaBalcao
                 Reg("0000", txtVersao.Text.Trim(), cboFinalidade.Text.Substring(0, 1), D(dIni), D(dFim), emp.nome_emp, Dig(emp.cnpj_emp), "", emp.uf, Dig(emp.IE),
                     emp.cod_municipio, emp.inscr_municip, "", cboPerfil.Text, "1");
                 Reg("0001", "0");
-                Reg("0005", emp.nome_emp, Dig(emp.cep), emp.endereco, emp.numero, "", emp.bairro, Dig(emp.telefone), "", emp.email);
+                Reg("0005", emp.nome_emp, Dig(emp.cep), emp.endereco, emp.numero, "", emp.bairro, Dig(emp.ddd + emp.telefone), "", emp.email);
                 Reg("0100", emp.nome_cont, Dig(emp.cpf_cont), emp.crc_cont, Dig(emp.cnpj_cont), Dig(emp.cep_cont), emp.end_cont, emp.num_cont, emp.compl_cont,
                     emp.bairro_cont, Dig(emp.fone_cont), Dig(emp.fax_cont), emp.email_cont, emp.cod_municip_cont);
                 HashSet<int> clientes = new HashSet<int>(), fornecedores = new HashSet<int>();
@@ -169,11 +167,11 @@ namespace VendaBalcao
                         Produto p;
                         if (!produtos.TryGetValue(it.fk_seq_cod_produto, out p) || p == null) p = new Produto() { cod_produto = it.cod_produto, fk_cod_unidade = it.fk_cod_unidade };
                         Reg("C170", it.item, p.cod_produto, "", it.qtde.ToString("0.#####", CultureInfo.GetCultureInfo("pt-BR")), p.fk_cod_unidade, V(it.total_prod), V(it.desconto), "0",
-                            it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS, it.cod_cfop_entrada ?? it.cod_cfop, "", V(it.base_icms), V(it.perc_icms), V(it.vlr_icms),
+                            it.origem_merc + (it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS), it.cod_cfop_entrada ?? it.cod_cfop, "", V(it.base_icms), V(it.perc_icms), V(it.vlr_icms),
                             V(it.base_icms_st), V(it.perc_icms_st), V(it.vlr_icms_st), "0", it.sit_tributaria_IPI, "", V(it.base_ipi), V(it.perc_ipi), V(it.vlr_ipi),
                             it.sit_tributaria_PIS, V(it.base_pis), V(it.perc_pis), "", "", V(it.vlr_pis), it.sit_tributaria_Cofins, V(it.base_cofins), V(it.perc_cofins), "", "",
                             V(it.vlr_cofins), "", "");
-                        Acumular(analitico, it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS, it.cod_cfop_entrada ?? it.cod_cfop, it.perc_icms,
+                        Acumular(analitico, it.origem_merc + (it.sit_tributaria_ICMS_entrada ?? it.sit_tributaria_ICMS), it.cod_cfop_entrada ?? it.cod_cfop, it.perc_icms,
                             it.total_prod, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
                     }
                     RegistrosC190(analitico);
@@ -191,7 +189,7 @@ namespace VendaBalcao
                         V(nf.base_icms_st), V(nf.vlr_icms_st), V(nf.total_ipi), V(nf.total_pis), V(nf.total_cofins), "", "");
                     Dictionary<string, double[]> analitico = new Dictionary<string, double[]>();
                     foreach (NotaFiscalItem it in itensSaida[nf])
-                        Acumular(analitico, it.sit_tributaria_ICMS, it.cod_cfop, it.perc_icms, it.total_item, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
+                        Acumular(analitico, it.origem + it.sit_tributaria_ICMS, it.cod_cfop, it.perc_icms, it.total_item, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
                     RegistrosC190(analitico);
                 }
                 FecharBloco("C990");

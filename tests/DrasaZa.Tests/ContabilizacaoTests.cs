@@ -198,7 +198,7 @@ namespace DrasaZa.Tests
             var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
             Assert.Equal(2, c100.Count);
             Assert.Contains(c100, l => l.Contains("|" + nf1 + "|") && l.Contains("|1575,00|"));
-            Assert.Contains(linhas, l => l.StartsWith("|C190|") && l.Contains("|" + cfop + "|18,00|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C190|100|" + cfop + "|18,00|"));
             Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
         }
 
@@ -206,18 +206,23 @@ namespace DrasaZa.Tests
         public void SpedFiscalWritesTheMandatoryRecordsAndTheReceiptsItemsCountedInBlock9()
         {
             Dados.UnidadeCompras();
-            int prod = Dados.ProdutoCompras("Sped");
-            Dados.RecebimentoCompras(Dados.FornecedorCompras("FornSped"), (prod, 2, 10, 0));
+            int prod = Dados.ProdutoCompras("Sped"), forn = Dados.FornecedorCompras("FornSped");
+            // An invoice of last month keyed this month belongs to this month's file only.
+            Dados.RecebimentoCompras(forn, DateTime.Today.AddMonths(-1), "2|0", "00|20", (prod, 2, 10, 0), (prod, 1, 5, 0));
             string cod = Dados.ProdutoDeCompras(prod).cod_produto;
+            Assert.DoesNotContain(SpedFiscalDoMes(DateTime.Today.AddMonths(-1)), l => l.StartsWith("|C100|0|1|F" + forn + "|"));
             var linhas = SpedFiscalDoMes();
             var regs = linhas.Select(l => l.Split('|')[1]).ToList();
             // Blocks 0, B, C, D, E, G, H, K, 1 and 9 in the layout's order; those without data open with IND_MOV 1.
             Assert.Equal("0BCDEGHK19", string.Concat(regs.Select(r => r[0]).Distinct()));
             Assert.Equal(new[] { "|B001|1|", "|D001|1|", "|G001|1|", "|H001|1|", "|K001|1|" }, linhas.Where(l => l.EndsWith("001|1|") && !l.StartsWith("|9900|")));
+            Assert.Contains(linhas, l => l.StartsWith("|0005|EMPRESA EXEMPLO LTDA|01001000|") && l.Contains("|1133334444|"));
             Assert.Contains("0100", regs);
             Assert.Contains(linhas, l => l.StartsWith("|0190|UN|"));
             Assert.Contains(linhas, l => l.StartsWith("|0200|" + cod + "|Sped " + cod + "|") && l.Contains("|UN|00|12345678|"));
-            Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|"));
+            // CST_ICMS: the item's origin, then its CST.
+            Assert.Contains(linhas, l => l.StartsWith("|C170|1|" + cod + "||2|UN|20,00|0,00|0|200|"));
+            Assert.Contains(linhas, l => l.StartsWith("|C190|020|"));
             Assert.Contains("|1010|N|N|N|N|N|N|N|N|N|N|N|N|N|", linhas);
             // Each block's closing record counts its lines, block 9 has a 9900 per record type with its count, 9999 all lines.
             foreach (var g in regs.GroupBy(r => r[0])) Assert.Contains("|" + g.Key + "990|" + g.Count() + "|", linhas);
@@ -226,15 +231,16 @@ namespace DrasaZa.Tests
             Assert.Equal("|9999|" + linhas.Length + "|", linhas.Last());
         }
 
-        /// <summary>Generates the SPED file of the current month on the screen (saved under the name it proposes) and
+        /// <summary>Generates the SPED file of the month (else the current one) on the screen (saved under the name it proposes) and
         /// gives its lines.</summary>
-        static string[] SpedFiscalDoMes()
+        static string[] SpedFiscalDoMes(DateTime? mes = null)
         {
+            DateTime competencia = mes ?? DateTime.Today;
             string arquivo;
             using (var tela = Tela.Abrir<VendaBalcao.frmGeraSped>(1))
             {
-                tela.Campo<DateTimePicker>("dtpCompetencia").Value = DateTime.Today;
-                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + DateTime.Today.ToString("yyyyMM") + ".txt");
+                tela.Campo<DateTimePicker>("dtpCompetencia").Value = competencia;
+                string nomeArquivo = Path.Combine(Environment.CurrentDirectory, "SPED_11222333000181_" + competencia.ToString("yyyyMM") + ".txt");
                 File.Delete(nomeArquivo);
                 tela.AoAbrirDialogo = Dados.Salvar;
                 tela.Clicar("btnGerar");
