@@ -1042,7 +1042,7 @@ namespace VendaBalcao
     /// <summary>
     /// Keeps a ticked or cleared check box cell at its column's TrueValue / FalseValue ("S" / "N"), the values the
     /// screens read: Mono's check box cell stores the tick as true / false (as the text "True" / "False" in a bound
-    /// text column) instead.
+    /// text column) instead. A cell holding TrueValue shows ticked and a click clears it, as on Windows.
     /// </summary>
     public void ManterValoresCheckBox(DataGridView dtg)
     {
@@ -1053,6 +1053,16 @@ namespace VendaBalcao
             string valor = Convert.ToString(dtg[e.ColumnIndex, e.RowIndex].Value);
             if (col != null && col.TrueValue != null && (valor == "True" || valor == "False"))
                 dtg[e.ColumnIndex, e.RowIndex].Value = valor == "True" ? col.TrueValue : col.FalseValue;
+        };
+        // Mono's cell draws the tick, and a click toggles it, from its value only when that is a bool, else from its
+        // edited value once that is marked changed: a cell holding TrueValue gets true there before it is drawn. Its
+        // formatted value is the text it holds (on Windows a bool, so nothing is done there).
+        dtg.CellPainting += (sender, e) =>
+        {
+            DataGridViewCheckBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : dtg[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell;
+            if (cell == null || cell.IsInEditMode || !(e.FormattedValue is string)) return;
+            cell.EditingCellValueChanged = cell.TrueValue != null && Equals(e.Value, cell.TrueValue);
+            cell.EditingCellFormattedValue = cell.EditingCellValueChanged;
         };
     }
 

@@ -97,6 +97,7 @@ namespace VendaBalcao
 			catch {}
 
             InitializeComponent();
+            Utilitario.Instance.ManterValoresCheckBox(dtgOrcamentoItensVendas);
 
             if (_CodOrcamento.HasValue)
             {

@@ -116,6 +116,37 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OrcamentoIntegralGeraOpDoItemMarcadoEPedidoSemOItemDesmarcado()
+        {
+            var cli = Dados.ClienteFat("FAT GERAOP CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT GERAOP BANCO", 40);
+            var p2 = Dados.ProdutoFat("FAT GERAOP BALCAO", 90);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                Preencher(tela, cli, (p1, "2"), (p2, "1"));
+                tela.Clicar("btnSalvar");
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+                var dialogo = new List<string>();
+                tela.AoAbrirDialogo = f =>
+                {
+                    // the whole quote: the first item's Gerar OP ticked by a click makes its production order; the second
+                    // item, shown ticked for the order, cleared by a click stays out of the order
+                    var d = Tela.De(f);
+                    dialogo.AddRange(d.EditarCelula("dtgOrcamentoItensVendas", "gerar_op", 0).Clicar("btnGerarOp").Mensagens);
+                    dialogo.AddRange(d.EditarCelula("dtgOrcamentoItensVendas", "gerar_pedido", 1).Clicar("btnGerarPedidoVendas").Mensagens);
+                };
+                tela.Clicar("btnCancelarPedido");
+                var mensagens = dialogo.Concat(tela.Mensagens).ToList();
+                string op = Assert.Single(mensagens, m => m.StartsWith("Ordem de Produção Nº")).Split(' ')[4];
+                int ped = int.Parse(Assert.Single(mensagens, m => m.StartsWith("Pedido de Vendas Nº")).Split(' ')[4]);
+                Assert.Equal(new[] { (p1.cod_produto, 2.0) }, OrdemProducaoItensFacade.Instance.ListOrdemProducaoItens(new OrdemProducaoItens { fk_cod_emp = 1, numr_op = op }).Select(i => (i.cod_produto, i.qtde ?? 0)));
+                Assert.Equal(new[] { p1.cod_produto }, PedidoItensVendasFacade.Instance.ListaItensPedido(new PedidoItensVendas { fk_cod_emp = 1, cod_pedido = ped }).Select(i => i.cod_produto));
+            }
+        }
+
+        [Fact]
         public void PedidoDeVendasEfetivadoFicaUmSoEReabreComTotaisECondicao()
         {
             var cli = Dados.ClienteFat("FAT PED CLIENTE");

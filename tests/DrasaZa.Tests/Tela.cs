@@ -157,6 +157,30 @@ namespace DrasaZa.Tests
             return Executar(() => c.SelectedIndex = i);
         }
 
+        /// <summary>Edits a grid's cell as a user does, through the grid's own editing (as Mono's grid does it): a check box
+        /// cell, once drawn, is clicked (it ticks or clears itself); a combo box cell gets the entry of the given text picked
+        /// in its list. The edit then ends as leaving the cell ends it.</summary>
+        public Tela EditarCelula(string grade, string coluna, int linha, string texto = null)
+        {
+            var g = Campo<DataGridView>(grade);
+            return Executar(() =>
+            {
+                g.CurrentCell = g[coluna, linha];
+                if (g.CurrentCell is DataGridViewCheckBoxCell)
+                {
+                    g.Refresh();
+                    typeof(DataGridView).GetMethod("OnCellContentClick", Todos).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, linha) });
+                }
+                else
+                {
+                    g.BeginEdit(true);
+                    var lista = (ComboBox)g.EditingControl;
+                    lista.SelectedIndex = lista.FindStringExact(texto);
+                }
+                g.EndEdit();
+            });
+        }
+
         /// <summary>The rows of each data source of the report a window shows (its ReportViewer), by data source name.</summary>
         public static Dictionary<string, DataTable> Relatorio(Form janela)
         {
