@@ -1067,6 +1067,49 @@ namespace VendaBalcao
     }
 
     /// <summary>
+    /// A combo box column's cell that holds the picked item's ValueMember value and shows its DisplayMember text, as
+    /// Windows' cell does: Mono's cell holds the text shown (a column bound to a number refuses it, so the cell cannot
+    /// be left), shows the value itself, and opens its list on the item picked last. On Windows it is Windows' cell.
+    /// </summary>
+    public class CelulaComboBoxValor : DataGridViewComboBoxCell
+    {
+        static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+
+        // The member para of the list's item whose member de is valor; senao when no item has it.
+        object Membro(object valor, string de, string para, object senao)
+        {
+            foreach (object item in (System.Collections.IEnumerable)DataSource ?? new object[0])
+            {
+                System.ComponentModel.PropertyDescriptorCollection props = System.ComponentModel.TypeDescriptor.GetProperties(item);
+                if (Equals(props[de].GetValue(item), valor)) return props[para].GetValue(item);
+            }
+            return senao;
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            object valor = Mono ? Membro(formattedValue, DisplayMember, ValueMember, this) : this;
+            return valor != this ? valor : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+            DataGridViewDataErrorContexts context)
+        {
+            return base.GetFormattedValue(Mono ? Membro(value, ValueMember, DisplayMember, value) : value, rowIndex, ref cellStyle,
+                valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox lista = DataGridView.EditingControl as ComboBox;
+            if (Mono && lista != null) lista.SelectedIndex = lista.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
+    }
+
+    /// <summary>
     /// Retorna o index de uma coluna em função do nome
     /// </summary>
     /// <param name="dtg"></param>

@@ -24,6 +24,8 @@ namespace VendaBalcao
         public frmContaCorrente(int codEmp, string sLogin, int iCasasDecimais)
         {
             InitializeComponent();
+            // here, not at Load: the grid's row for a new entry, made again as the screen is first shown, takes it then
+            forma_pagamento.CellTemplate = new Utilitario.CelulaComboBoxValor();
             _codEmp = codEmp;
             _Login = sLogin;
             _CasasDecimais = iCasasDecimais;

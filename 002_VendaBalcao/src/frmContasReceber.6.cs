@@ -236,6 +236,7 @@ namespace VendaBalcao
                 if (!dtGridParcelas.Columns.Contains("fk_id_tipo_pagto"))
                 {
                     DataGridViewComboBoxColumn _tipoPagamento = new DataGridViewComboBoxColumn();
+                    _tipoPagamento.CellTemplate = new Utilitario.CelulaComboBoxValor();
 
                     List<TipoPagamento> lstTipoPagamento = TipoPagamentoFacade.Instance.ListTipoPagamento(new TipoPagamento());
                     _tipoPagamento.DataSource = lstTipoPagamento;

@@ -322,7 +322,8 @@ namespace DrasaZa.Tests
         {
             int cliente = Dados.Cliente(Dados.Fin("Cliente Reabre"));
             string numr = Dados.Fin("CRR").Replace(" ", "");
-            int pagto = Dados.NfeFormaPagto(Dados.Fin("Cheque")).cod_tipo_pagto.Value;
+            var forma = Dados.NfeFormaPagto(Dados.Fin("Cheque"));
+            int pagto = forma.cod_tipo_pagto.Value;
             int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 3, 10), 100);
             Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 3, 10), 50, 60);
             using (var tela = Tela.Abrir<VendaBalcao.frmContasReceber>(1, "admin", 2, "S"))
@@ -335,9 +336,11 @@ namespace DrasaZa.Tests
                     var grade = tela.Campo<DataGridView>("dtGrdPesqLancto");
                     tela.Chamar("dtGrdPesqLancto_CellContentClick", grade, new DataGridViewCellEventArgs(7, ((List<ContasReceber>)grade.DataSource).FindIndex(p => p.id_cta_receber == id)));
                 };
-                // the title of 100,00 reopened from the search shows its own installment, given a form of payment and a cheque
+                // the title of 100,00 reopened from the search shows its own installment, given a form of payment picked in its cell and a cheque
                 reabrir();
-                tela.Executar(() => { parcelas.Rows.Cast<DataGridViewRow>().Single().Cells["fk_id_tipo_pagto"].Value = pagto; parcelas.Rows[0].Cells["num_cheque"].Value = "778899"; });
+                Assert.Single(parcelas.Rows);
+                tela.EditarCelula("dtGridParcelas", "fk_id_tipo_pagto", 0, forma.descr);
+                tela.Executar(() => parcelas.Rows[0].Cells["num_cheque"].Value = "778899");
                 tela.Clicar("btnSalvaLancto");
                 // reopened again it shows them, and is saved unchanged
                 reabrir();
@@ -521,6 +524,7 @@ namespace DrasaZa.Tests
             int seqBanco = Dados.Banco(banco, "321", "654");
             int receita = Dados.TipoDocumento(Dados.Fin("Rendimentos"), "1");
             int despesa = Dados.TipoDocumento(Dados.Fin("Tarifas"), "2");
+            var pix = Dados.NfeFormaPagto(Dados.Fin("Pix"));
             using (var tela = Tela.Abrir<VendaBalcao.frmContaCorrente>(1, "admin", 2))
             {
                 var abas = tela.Campo<TabControl>("contaCorrenteTabPage");
@@ -538,6 +542,8 @@ namespace DrasaZa.Tests
                     grade.Rows.Add(null, "05/06/2027", "Entrada", 250.0, "x", null, "Aplicacao", null, null, null, null, null, receita.ToString());
                     grade.Rows.Add(null, "07/06/2027", "Saída", 12.5, "x", null, "Tarifa", null, null, null, null, null, despesa.ToString());
                 });
+                // the first one paid by the form picked in its Forma Pagamento cell
+                tela.EditarCelula("lancamentoDataGrid", "forma_pagamento", 0, pix.descr);
                 tela.Clicar("salvarLancamentoButton");
                 Assert.Contains("Salvo com sucesso!", tela.Mensagens);
 
@@ -548,6 +554,7 @@ namespace DrasaZa.Tests
                 tela.Clicar("pesquisarConsultaButton");
                 var lista = (List<LancamentosDiarios>)tela.Campo<DataGridView>("consultaDataGrid").DataSource;
                 Assert.Equal(new[] { "E 250", "S 12.5" }, lista.Select(l => l.evento + " " + Convert.ToDouble(l.valor).ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                Assert.Equal(pix.cod_tipo_pagto, lista[0].forma_pagamento_codigo);
                 Assert.All(lista, l => Assert.Equal(seqBanco, l.fk_seq_banco));
 
                 // a period without them lists none of them
