@@ -1042,7 +1042,7 @@ namespace VendaBalcao
     /// <summary>
     /// Keeps a ticked or cleared check box cell at its column's TrueValue / FalseValue ("S" / "N"), the values the
     /// screens read: Mono's check box cell stores the tick as true / false (as the text "True" / "False" in a bound
-    /// text column) instead.
+    /// text column) instead. A cell holding TrueValue shows ticked and a click clears it, as on Windows.
     /// </summary>
     public void ManterValoresCheckBox(DataGridView dtg)
     {
@@ -1054,6 +1054,59 @@ namespace VendaBalcao
             if (col != null && col.TrueValue != null && (valor == "True" || valor == "False"))
                 dtg[e.ColumnIndex, e.RowIndex].Value = valor == "True" ? col.TrueValue : col.FalseValue;
         };
+        // Mono's cell draws the tick, and a click toggles it, from its value only when that is a bool, else from its
+        // edited value once that is marked changed: a cell holding TrueValue gets true there before it is drawn. Its
+        // formatted value is the text it holds (on Windows a bool, so nothing is done there).
+        dtg.CellPainting += (sender, e) =>
+        {
+            DataGridViewCheckBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : dtg[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell;
+            if (cell == null || cell.IsInEditMode || !(e.FormattedValue is string)) return;
+            cell.EditingCellValueChanged = cell.TrueValue != null && Equals(e.Value, cell.TrueValue);
+            cell.EditingCellFormattedValue = cell.EditingCellValueChanged;
+        };
+    }
+
+    /// <summary>
+    /// A combo box column's cell that holds the picked item's ValueMember value and shows its DisplayMember text, as
+    /// Windows' cell does: Mono's cell holds the text shown (a column bound to a number refuses it, so the cell cannot
+    /// be left), shows the value itself, and opens its list on the item picked last. On Windows it is Windows' cell.
+    /// </summary>
+    public class CelulaComboBoxValor : DataGridViewComboBoxCell
+    {
+        static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+
+        // The member para of the list's item whose member de is valor; senao when no item has it.
+        object Membro(object valor, string de, string para, object senao)
+        {
+            foreach (object item in (System.Collections.IEnumerable)DataSource ?? new object[0])
+            {
+                System.ComponentModel.PropertyDescriptorCollection props = System.ComponentModel.TypeDescriptor.GetProperties(item);
+                if (Equals(props[de].GetValue(item), valor)) return props[para].GetValue(item);
+            }
+            return senao;
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            object valor = Mono ? Membro(formattedValue, DisplayMember, ValueMember, this) : this;
+            return valor != this ? valor : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+            DataGridViewDataErrorContexts context)
+        {
+            return base.GetFormattedValue(Mono ? Membro(value, ValueMember, DisplayMember, value) : value, rowIndex, ref cellStyle,
+                valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox lista = DataGridView.EditingControl as ComboBox;
+            if (Mono && lista != null) lista.SelectedIndex = lista.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
     }
 
     /// <summary>
