@@ -150,8 +150,9 @@ namespace DrasaZa.Tests
 
         static int _nf = 700000 + (int)(DateTime.Now.Ticks % 90000) * 3;
 
-        /// <summary>An invoice number unique in this run.</summary>
-        public static int NumeroNfS16() => ++_nf;
+        /// <summary>An invoice number unique in this run. It counts down: the numbers the store gives a new invoice or CFOP
+        /// (its largest + 1) lie above those already taken, so counting up met them and overwrote their rows.</summary>
+        public static int NumeroNfS16() => --_nf;
 
         /// <summary>A service order (Serviços > Ordem de Serviços) of a customer, open, issued on a day, of one service item;
         /// its number.</summary>
