@@ -602,21 +602,18 @@ namespace VendaBalcao
             this.nome_fant_ref_com.Name = "nome_fant_ref_com";
             this.nome_fant_ref_com.DataPropertyName = "nome_fant_ref_com";
             this.nome_fant_ref_com.HeaderText = "Empresa";
-            this.nome_fant_ref_com.ReadOnly = true;
             // 
             // telefone_ref_com
             // 
             this.telefone_ref_com.Name = "telefone_ref_com";
             this.telefone_ref_com.DataPropertyName = "telefone_ref_com";
             this.telefone_ref_com.HeaderText = "Telefone";
-            this.telefone_ref_com.ReadOnly = true;
             // 
             // nome_contato_ref_com
             // 
             this.nome_contato_ref_com.Name = "nome_contato_ref_com";
             this.nome_contato_ref_com.DataPropertyName = "nome_contato_ref_com";
             this.nome_contato_ref_com.HeaderText = "Contato";
-            this.nome_contato_ref_com.ReadOnly = true;
             // 
             // dataGridViewImageColumn1
             // 
@@ -1572,7 +1569,6 @@ namespace VendaBalcao
             // dtgClienteReferenciaComercial
             // 
             this.dtgClienteReferenciaComercial.Name = "dtgClienteReferenciaComercial";
-            this.dtgClienteReferenciaComercial.AllowUserToAddRows = false;
             this.dtgClienteReferenciaComercial.AllowUserToDeleteRows = false;
             this.dtgClienteReferenciaComercial.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dtgClienteReferenciaComercial.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

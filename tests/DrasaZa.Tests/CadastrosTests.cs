@@ -943,6 +943,71 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ClienteContactsProductCodesAndReferencesComeBackWhenReopened()
+        {
+            string K = M + "M";
+            Dados.ClienteCadastro("Ferragens " + K, Dados.Cnpj("36" + M + "00001"));
+            int parafuso = Dados.ProdutoCadastro("PAR" + K, "Parafuso " + K, "00"), porca = Dados.ProdutoCadastro("POR" + K, "Porca " + K, "00");
+            using (var tela = Tela.Abrir<frmCliente>(1, "admin", 2))
+            {
+                var grade = tela.Campo<DataGridView>("dtGrdCliente");
+                var contatos = tela.Campo<DataGridView>("dtgClienteContatos");
+                var referencias = tela.Campo<DataGridView>("dtgClienteReferenciaComercial");
+                Action abrir = () =>
+                {
+                    tela.Digitar("txtNomeFiltro", K);
+                    tela.Clicar("btnPesquisar");
+                    tela.Executar(() => grade.CurrentCell = grade.Rows[0].Cells[3]);
+                    tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(3, 0));
+                };
+                Action<string> aba = nome => tela.Executar(() => tela.Campo<TabControl>("tabControl1").SelectedTab = tela.Campo<TabPage>(nome));
+                Func<DataGridView, string[], List<string>> linhas = (g, colunas) => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => string.Join(" ", colunas.Select(c => System.Convert.ToString(r.Cells[c].Value)))).ToList();
+                abrir();
+                aba("contatosTabPage");
+                foreach (var nome in new[] { "CARLA", "DANIEL" })
+                {
+                    tela.Digitar("txtNomeContato", nome);
+                    tela.Clicar("btnNovoContato");
+                }
+                aba("clienteProdutosTabPage");
+                foreach (var (produto, codigo) in new[] { (parafuso, "CLIPAR01"), (porca, "CLIPOR02") })
+                {
+                    tela.AoAbrirDialogo = f => Dados.EscolherProdutoCompras(f, produto);
+                    tela.Clicar("btnPesquisarProduto");
+                    tela.Digitar("txtCodProdutoClie", codigo);
+                    tela.Clicar("btnAdicionar");
+                }
+                // a commercial reference typed into the new row of its grid (tab Demais informações), as a user types it
+                aba("demaisInfTabPage");
+                tela.Executar(() =>
+                {
+                    foreach (var (coluna, texto) in new[] { ("nome_fant_ref_com", "Aco Forte " + K), ("telefone_ref_com", "1144556677"), ("nome_contato_ref_com", "Joao") })
+                    {
+                        referencias.CurrentCell = referencias[coluna, 0];
+                        referencias.BeginEdit(true);
+                        referencias.EditingControl.Text = texto;
+                        referencias.EndEdit();
+                    }
+                });
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+
+                abrir();
+                Assert.Equal(new[] { "PAR" + K + " CLIPAR01", "POR" + K + " CLIPOR02" }, linhas(tela.Campo<DataGridView>("dtgClienteProdutos"), new[] { "cod_produto", "cod_produto_clie" }));
+                Assert.Equal(new[] { "Aco Forte " + K + " 1144556677 Joao" }, linhas(referencias, new[] { "nome_fant_ref_com", "telefone_ref_com", "nome_contato_ref_com" }));
+                var antes = linhas(contatos, new[] { "nome_contato", "cod_contato" });
+                Assert.Equal(new[] { "CARLA", "DANIEL" }, antes.Select(x => x.Split(' ')[0]));
+                // DANIEL removed (its delete icon, confirmed) and saved again: CARLA keeps her code
+                tela.Chamar("dtgClienteContatos_CellContentClick", contatos, new DataGridViewCellEventArgs(0, 1));
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+                abrir();
+                Assert.Equal(new[] { antes[0] }, linhas(contatos, new[] { "nome_contato", "cod_contato" }));
+            }
+        }
+
+        [Fact]
         public void ClienteAntecipacaoReceivableSavedAgainKeepsItsAccountAndInvoice()
         {
             string numr = "ANT" + M, nf = "NF" + M;
