@@ -44,6 +44,7 @@ namespace VendaBalcao
             Utilitario.Instance.CarregaComboBoxBanco(cmbBancoLancamento, _CodEmp);
             Utilitario.Instance.CarregaComboBoxCentroCusto(cmbCentroDeCusto);
 
+            fk_id_tipo_pagto.CellTemplate = new Utilitario.CelulaComboBoxValor();
             fk_id_tipo_pagto.ValueMember = "cod_tipo_pagto";
             fk_id_tipo_pagto.DisplayMember = "descr";
             fk_id_tipo_pagto.DataSource = TipoPagamentoFacade.Instance.ListTipoPagamento(new TipoPagamento());

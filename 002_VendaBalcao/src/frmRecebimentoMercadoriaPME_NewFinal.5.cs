@@ -193,6 +193,7 @@ namespace VendaBalcao
             lstMedida = MedidaFacade.Instance.ListMedida(new Medida());
 
             DataGridViewComboBoxColumn comboMedida = new DataGridViewComboBoxColumn();
+            comboMedida.CellTemplate = new Utilitario.CelulaComboBoxValor();
             comboMedida.DataSource = lstMedida;
             comboMedida.ValueMember = "id";
             comboMedida.DisplayMember = "tamanho";
@@ -212,6 +213,7 @@ namespace VendaBalcao
             lstCor = CoresFacade.Instance.ListCores(new Cores());
 
             DataGridViewComboBoxColumn comboCor = new DataGridViewComboBoxColumn();
+            comboCor.CellTemplate = new Utilitario.CelulaComboBoxValor();
             comboCor.DataSource = lstCor;
             comboCor.ValueMember = "id";
             comboCor.DisplayMember = "cor";
@@ -229,6 +231,7 @@ namespace VendaBalcao
             lstCategoria = CategoriaFacade.Instance.ListCategoria(new Categoria());
 
             DataGridViewComboBoxColumn comboCategoria = new DataGridViewComboBoxColumn();
+            comboCategoria.CellTemplate = new Utilitario.CelulaComboBoxValor();
             comboCategoria.DataSource = lstCategoria;
             comboCategoria.ValueMember = "id";
             comboCategoria.DisplayMember = "categoria";

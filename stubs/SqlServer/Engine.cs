@@ -464,10 +464,11 @@ namespace SqlServerStandIn
                 if (!packed.ContainsKey("cod_dupl")) values["cod_dupl"] = (long)(rows.IndexOf(row) + 1);
                 // each installment is its own number of the title's (qtde_de of qtde_ate), and keeps its own payment data
                 // (the columns a settlement of its table writes) and the columns installments.txt's keep= names when the title sends none
+                // (nor a listed code 0: Contas a Pagar sends each installment's payment method as 0)
                 if (values.ContainsKey("qtde_de")) values["qtde_de"] = values["cod_dupl"];
                 foreach (var col in _settle.Values.Where(r => r.Table.Equals(entity, StringComparison.OrdinalIgnoreCase)).SelectMany(r => r.Set).Select(x => x.Col)
                     .Concat(_kept.TryGetValue(proc, out var keep) ? keep : new string[0]))
-                    if (values.TryGetValue(col, out var v) && v == null) values.Remove(col);
+                    if (values.TryGetValue(col, out var v) && (v == null || Equals(v, 0L))) values.Remove(col);
                 var where = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [key] = id, ["cod_dupl"] = values.TryGetValue("cod_dupl", out var c) ? c : null };
                 if (Update(db, table, values, where) == 0) Insert(db, table, values);
                 kept.Add(where["cod_dupl"]);

@@ -953,15 +953,18 @@ namespace DrasaZa.Tests
                 relacao_valor_receber = "70.00|80.00", relacao_status = "1|1", relacao_fk_cod_plano = "7|7"
             };
             int id = int.Parse(DrasaZa.controller.ContasReceberFacade.Instance.SalvarContasReceberFixas(titulo));
-            // the receivable of an advance, opened as Antecipações' edit icon opens it, saved unchanged
+            var pix = Dados.NfeFormaPagto(Dados.Fin("Pix"));
+            // the receivable of an advance, opened as Antecipações' edit icon opens it, saved with a form of payment picked in its second installment's cell
             using (var tela = Tela.Abrir<frmContasReceber2>(1, "admin", 2, id, numr))
             {
                 Assert.Equal(nf, Texto(tela, "txtNotaFiscal"));
+                tela.EditarCelula("dtgParcelas", "fk_id_tipo_pagto", 1, pix.descr);
                 tela.Clicar("btnSalvaLancto");
                 Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
             }
             var parcelas = DrasaZa.controller.ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, id_cta_receber = id });
             Assert.Equal(new[] { "1 7 " + nf, "2 7 " + nf }, parcelas.OrderBy(p => p.cod_dupl).Select(p => p.cod_dupl + " " + p.fk_cod_plano + " " + p.fk_nf));
+            Assert.Equal(pix.cod_tipo_pagto, parcelas.Single(p => p.cod_dupl == 2).fk_id_tipo_pagto);
         }
 
         [Fact]

@@ -192,6 +192,28 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void GoodsReceiptLotKeepsTheSizeColourAndCategoryPickedInItsCells()
+        {
+            string k = Dados.CodigoEstoque(" LOTE");
+            MedidaFacade.Instance.SalvarMedida(new Medida { tamanho = "G" + k });
+            CoresFacade.Instance.SalvarCor(new Cores { cor = "VERMELHO" + k });
+            CategoriaFacade.Instance.SalvarCategoria(new Categoria { categoria = "ADULTO" + k });
+            var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("LOTE "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN LOTE "));
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                // the item's lot, its size, colour and category picked in their cells, then the item added
+                tela.Executar(() => tela.Campo<DataGridView>("dgvLote").Rows.Add(null, "L" + k, null, null, "30"));
+                tela.EditarCelula("dgvLote", "fk_id_medida", 0, "G" + k).EditarCelula("dgvLote", "fk_id_cor", 0, "VERMELHO" + k).EditarCelula("dgvLote", "fk_id_categoria", 0, "ADULTO" + k);
+                LancarRecebimento(tela, fornecedor, "4712", (p, "30", "2,00"));
+                // the item's lots, which the save sends, hold their codes
+                var lote = Assert.Single(tela.Campo<List<RecebtoMercadoriaItensLote>>("lstRecebtoLote"));
+                Assert.Equal(MedidaFacade.Instance.ListMedida(new Medida()).Single(m => m.tamanho == "G" + k).id + " " + CoresFacade.Instance.ListCores(new Cores()).Single(c => c.cor == "VERMELHO" + k).id
+                    + " " + CategoriaFacade.Instance.ListCategoria(new Categoria()).Single(c => c.categoria == "ADULTO" + k).id, lote.fk_id_medida + " " + lote.fk_id_cor + " " + lote.fk_id_categoria);
+            }
+        }
+
+        [Fact]
         public void StockRequisitionPutIntoEffectTakesItsItemsOutOfStockAndRefusesMoreThanTheBalance()
         {
             var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO A "));

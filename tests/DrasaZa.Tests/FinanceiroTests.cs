@@ -409,6 +409,7 @@ namespace DrasaZa.Tests
             string fornecedor = Dados.Fin("Fornecedor Historico");
             int codForn = Dados.Fornecedor(fornecedor);
             string numr = Dados.Fin("CPH").Replace(" ", "");
+            var pix = Dados.NfeFormaPagto(Dados.Fin("Pix")); var boleto = Dados.NfeFormaPagto(Dados.Fin("Boleto"));
             using (var tela = Tela.Abrir<VendaBalcao.frmContasPagar2>(1, "admin", 2))
             {
                 var abas = tela.Campo<TabControl>("tbcContasPagar");
@@ -421,6 +422,9 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtDtPrimeiroVencto", "10/05/2027");
                 tela.Digitar("txtQtdeParcelas", "2");
                 tela.Clicar("btnGeraParcelas");
+                // each installment paid by the form picked in its Tipo de pagamento cell
+                tela.EditarCelula("dtgParcelas", "fk_id_tipo_pagto", 0, pix.descr);
+                tela.EditarCelula("dtgParcelas", "fk_id_tipo_pagto", 1, boleto.descr);
                 tela.Clicar("btnSalvaLancamento");
                 Assert.Contains("Deve ser informado o fornecedor e/ou documento, ou o funcionário e/ou documento!", tela.Mensagens);
                 tela.AoAbrirDialogo = f =>
@@ -435,14 +439,14 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnSalvaLancamento");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
 
-                // the title reopened from the search, its first installment raised to 120
+                // the title reopened from the search shows their forms, its first installment raised to 120
                 tela.Executar(() => abas.SelectedTab = tela.Campo<TabPage>("tabConsulta"));
                 tela.Escolher("cmbEmpresaConsulta", "EMPRESA EXEMPLO");
                 tela.Digitar("txtTituloConsulta", numr);
                 tela.Clicar("btnPesquisarConsulta");
                 tela.Chamar("dtgConsultaLancamento_CellClick", tela.Campo<DataGridView>("dtgConsultaLancamento"), new DataGridViewCellEventArgs(0, 0));
                 var parcelas = tela.Campo<DataGridView>("dtgParcelas");
-                Assert.Equal(2, parcelas.Rows.Count);
+                Assert.Equal(new[] { pix.descr, boleto.descr }, parcelas.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["fk_id_tipo_pagto"].FormattedValue));
                 tela.Executar(() => parcelas.Rows[0].Cells["valor_pagar_bx"].Value = 120.0);
                 tela.Clicar("btnSalvaLancamento");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
