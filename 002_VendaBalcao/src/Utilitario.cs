@@ -1055,13 +1055,22 @@ namespace VendaBalcao
                 dtg[e.ColumnIndex, e.RowIndex].Value = valor == "True" ? col.TrueValue : col.FalseValue;
         };
         // Mono's cell draws the tick, and a click toggles it, from its value only when that is a bool, else from its
-        // edited value once that is marked changed: a cell holding TrueValue gets true there before it is drawn. Its
-        // formatted value is the text it holds (on Windows a bool, so nothing is done there).
+        // edited value once that is marked changed: a cell holding TrueValue gets true there before it is drawn, and
+        // again when its edit begins (a second click on it ends the first click's edit, whose stored value unmarks the
+        // edited one, and begins another with no paint in between). Its formatted value is the text it holds (on
+        // Windows a bool, so nothing is done there).
         dtg.CellPainting += (sender, e) =>
         {
             DataGridViewCheckBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : dtg[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell;
             if (cell == null || cell.IsInEditMode || !(e.FormattedValue is string)) return;
             cell.EditingCellValueChanged = cell.TrueValue != null && Equals(e.Value, cell.TrueValue);
+            cell.EditingCellFormattedValue = cell.EditingCellValueChanged;
+        };
+        dtg.CellBeginEdit += (sender, e) =>
+        {
+            DataGridViewCheckBoxCell cell = dtg[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell;
+            if (cell == null || !(cell.FormattedValue is string)) return;
+            cell.EditingCellValueChanged = cell.TrueValue != null && Equals(cell.Value, cell.TrueValue);
             cell.EditingCellFormattedValue = cell.EditingCellValueChanged;
         };
     }

@@ -131,9 +131,11 @@ namespace DrasaZa.Tests
                 var dialogo = new List<string>();
                 tela.AoAbrirDialogo = f =>
                 {
-                    // the whole quote: the first item's Gerar OP ticked by a click makes its production order; the second
-                    // item, shown ticked for the order, cleared by a click stays out of the order
+                    // the whole quote: the first item's Gerar OP ticked by a click makes its production order, the second
+                    // item's, clicked twice, is clear and stays out of it; the second item, shown ticked for the order,
+                    // cleared by a click stays out of the order
                     var d = Tela.De(f);
+                    d.EditarCelula("dtgOrcamentoItensVendas", "gerar_op", 1, cliques: 2);
                     dialogo.AddRange(d.EditarCelula("dtgOrcamentoItensVendas", "gerar_op", 0).Clicar("btnGerarOp").Mensagens);
                     dialogo.AddRange(d.EditarCelula("dtgOrcamentoItensVendas", "gerar_pedido", 1).Clicar("btnGerarPedidoVendas").Mensagens);
                 };

@@ -158,9 +158,10 @@ namespace DrasaZa.Tests
         }
 
         /// <summary>Edits a grid's cell as a user does, through the grid's own editing (as Mono's grid does it): a check box
-        /// cell, once drawn, is clicked (it ticks or clears itself); a combo box cell gets the entry of the given text picked
-        /// in its list. The edit then ends as leaving the cell ends it.</summary>
-        public Tela EditarCelula(string grade, string coluna, int linha, string texto = null)
+        /// cell, once drawn, is clicked in its middle as the mouse does it, as often as cliques (each click ticks or clears
+        /// it); a combo box cell gets the entry of the given text picked in its list. The edit then ends as leaving the cell
+        /// ends it.</summary>
+        public Tela EditarCelula(string grade, string coluna, int linha, string texto = null, int cliques = 1)
         {
             var g = Campo<DataGridView>(grade);
             return Executar(() =>
@@ -169,7 +170,11 @@ namespace DrasaZa.Tests
                 if (g.CurrentCell is DataGridViewCheckBoxCell)
                 {
                     g.Refresh();
-                    typeof(DataGridView).GetMethod("OnCellContentClick", Todos).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, linha) });
+                    var r = g.GetCellDisplayRectangle(g.CurrentCell.ColumnIndex, linha, false);
+                    var clique = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+                    for (int i = 0; i < cliques; i++)
+                        foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                            typeof(DataGridView).GetMethod(evento, Todos).Invoke(g, new object[] { clique });
                 }
                 else
                 {
