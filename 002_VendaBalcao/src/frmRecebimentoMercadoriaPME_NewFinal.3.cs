@@ -280,6 +280,11 @@ namespace VendaBalcao
             CalcularDuplicatas();
 
             this.dtgItens.AutoGenerateColumns = false;
+            // The list's binding position may still name the removed row (a List tells nothing of a removal). Windows'
+            // grid leaves a position past its rows alone when rebound; Mono's moves its current cell there and throws, so
+            // under Mono the position is brought back within the list first.
+            if (Type.GetType("Mono.Runtime") != null)
+                ((CurrencyManager)this.dtgItens.BindingContext[this.lstItemRecebto]).Refresh();
             this.dtgItens.DataSource = this.lstItemRecebto;
         }
 

@@ -191,6 +191,64 @@ namespace DrasaZa.Tests
             Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
 
+        /// <summary>Types a lot and its quantity into the lot grid's new row, cell by cell through the grid's editing.</summary>
+        static void DigitarLote(Tela tela, string lote, string qtde)
+        {
+            var g = tela.Campo<DataGridView>("dgvLote");
+            int linha = g.NewRowIndex;
+            foreach (var (coluna, texto) in new[] { ("lote", lote), ("qtde_lote", qtde) })
+                tela.Executar(() =>
+                {
+                    // entering a bound grid's new row, Mono's grid adds the row and moves on to the next new row: back to the cell
+                    g.CurrentCell = g[coluna, linha];
+                    if (g.CurrentCell.RowIndex != linha) g.CurrentCell = g[coluna, linha];
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = texto;
+                    g.NotifyCurrentCellDirty(true);
+                    g.EndEdit();
+                });
+        }
+
+        [Fact]
+        public void GoodsReceiptReopenedEditsItsLastItemWithThatItemsOwnLots()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REABERTO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("REABERTO B "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN REABERTO "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            int id;
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                tela.Clicar("btnCadastrarNf");
+                DigitarLote(tela, "LA-" + a.cod_produto, "30");
+                LancarRecebimento(tela, fornecedor, "4712", (a, "30", "2,00"));
+                DigitarLote(tela, "LB-" + b.cod_produto, "5");
+                LancarRecebimento(tela, fornecedor, "4712", (b, "5", "10,00"));
+                tela.Escolher("cboCondPagto", condicao);
+                tela.Clicar("btnSalvar");
+                id = (int)(int?)tela.Form.GetType().GetField("_IdRecebto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela.Form);
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmRecebimentoMercadoriaPMELista lista) lista._fk_id_receb = id; };
+                tela.Clicar("btnPesqRecebto");
+                // Editar on the last item, whose row the click makes the current one
+                var itens = tela.Campo<DataGridView>("dtgItens");
+                tela.Executar(() => itens.CurrentCell = itens[0, 1]);
+                tela.Chamar("dtgItens_CellContentClick", itens, new DataGridViewCellEventArgs(0, 1));
+                Assert.Empty(tela.Mensagens);
+                var lotes = tela.Campo<DataGridView>("dgvLote").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).Where(v => v != null);
+                Assert.Equal(new object[] { "LB-" + b.cod_produto }, lotes.ToArray());
+
+                tela.Digitar("txtQtde", "7");
+                tela.Clicar("btnIncluir");
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            Assert.Equal(new[] { a.cod_produto + ":30", b.cod_produto + ":7" },
+                RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id }).Select(i => i.cod_produto + ":" + i.qtde).ToArray());
+        }
+
         [Fact]
         public void StockRequisitionPutIntoEffectTakesItsItemsOutOfStockAndRefusesMoreThanTheBalance()
         {
