@@ -1078,7 +1078,8 @@ namespace VendaBalcao
     /// <summary>
     /// A combo box column's cell that holds the picked item's ValueMember value and shows its DisplayMember text, as
     /// Windows' cell does: Mono's cell holds the text shown (a column bound to a number refuses it, so the cell cannot
-    /// be left), shows the value itself, and opens its list on the item picked last. On Windows it is Windows' cell.
+    /// be left), shows the value itself (Windows shows a value no item has empty), and opens its list on the item picked
+    /// last. On Windows it is Windows' cell.
     /// </summary>
     public class CelulaComboBoxValor : DataGridViewComboBoxCell
     {
@@ -1106,7 +1107,7 @@ namespace VendaBalcao
             System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
             DataGridViewDataErrorContexts context)
         {
-            return base.GetFormattedValue(Mono ? Membro(value, ValueMember, DisplayMember, value) : value, rowIndex, ref cellStyle,
+            return base.GetFormattedValue(Mono ? Membro(value, ValueMember, DisplayMember, null) : value, rowIndex, ref cellStyle,
                 valueTypeConverter, formattedValueTypeConverter, context);
         }
 

@@ -237,8 +237,11 @@ namespace DrasaZa.Tests
                 tela.Executar(() => itens.CurrentCell = itens[0, 1]);
                 tela.Chamar("dtgItens_CellContentClick", itens, new DataGridViewCellEventArgs(0, 1));
                 Assert.Empty(tela.Mensagens);
-                var lotes = tela.Campo<DataGridView>("dgvLote").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).Where(v => v != null);
+                var grade = tela.Campo<DataGridView>("dgvLote");
+                var lotes = grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).Where(v => v != null);
                 Assert.Equal(new object[] { "LB-" + b.cod_produto }, lotes.ToArray());
+                // the blank rows offered for new lots show no size, as on Windows (their code 0 names none)
+                Assert.Equal("", grade[5, 1].FormattedValue);
 
                 tela.Digitar("txtQtde", "7");
                 tela.Clicar("btnIncluir");
