@@ -1076,6 +1076,40 @@ namespace VendaBalcao
     }
 
     /// <summary>
+    /// Removes the grid's row of that index as Windows' Rows.RemoveAt does: a row bound to a table's row deletes that row,
+    /// which takes the grid's row with it. Mono's RemoveAt drops only the grid's row; the table's row stays and the grid
+    /// then shows the table's first rows, so the last row vanished instead of the chosen one.
+    /// </summary>
+    public void RemoverLinha(DataGridView dtg, int linha)
+    {
+        DataRowView item = Type.GetType("Mono.Runtime") != null ? dtg.Rows[linha].DataBoundItem as DataRowView : null;
+        if (item != null) item.Delete();
+        else dtg.Rows.RemoveAt(linha);
+    }
+
+    /// <summary>
+    /// Shows the table's rows in the grid, bound to it as on Windows. Under Mono the grid holds them as its own rows
+    /// (each cell the value of its column's DataPropertyName): Mono's grid bound to a table turns a row typed into its
+    /// new row into blank rows and can throw when the new row is left, while the screens read the grid's cells alone.
+    /// </summary>
+    public void CarregarGrid(DataGridView dtg, DataTable tabela)
+    {
+        if (Type.GetType("Mono.Runtime") == null)
+        {
+            dtg.DataSource = tabela;
+            return;
+        }
+        dtg.DataSource = null;
+        dtg.Rows.Clear();
+        foreach (DataRow r in tabela.Rows)
+        {
+            DataGridViewRow linha = dtg.Rows[dtg.Rows.Add()];
+            foreach (DataGridViewColumn col in dtg.Columns)
+                if (tabela.Columns.Contains(col.DataPropertyName)) linha.Cells[col.Index].Value = r[col.DataPropertyName];
+        }
+    }
+
+    /// <summary>
     /// A combo box column's cell that holds the picked item's ValueMember value and shows its DisplayMember text, as
     /// Windows' cell does: Mono's cell holds the text shown (a column bound to a number refuses it, so the cell cannot
     /// be left), shows the value itself (Windows shows a value no item has empty), and opens its list on the item picked

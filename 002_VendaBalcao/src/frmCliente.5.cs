@@ -630,16 +630,7 @@ namespace VendaBalcao
                 }
 
                 dtgClienteReferenciaComercial.AutoGenerateColumns = false;
-                // Mono's grid bound to a table adds a blank row for a row typed into its new row (and another once it is
-                // left), which the save would send: under Mono the grid keeps the rows itself, as for a new customer.
-                if (Type.GetType("Mono.Runtime") == null)
-                    dtgClienteReferenciaComercial.DataSource = tabela;
-                else
-                {
-                    dtgClienteReferenciaComercial.Rows.Clear();
-                    foreach (DataRow r in tabela.Rows)
-                        dtgClienteReferenciaComercial.Rows.Add(null, r["nome_fant_ref_com"], r["telefone_ref_com"], r["nome_contato_ref_com"]);
-                }
+                Utilitario.Instance.CarregarGrid(dtgClienteReferenciaComercial, tabela);
             }
             catch (Exception exc)
             {
