@@ -672,7 +672,7 @@ namespace VendaBalcao
                 if (MessageBox.Show("Confirma a exclusão do Produto?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
 
-                dtgClienteProdutos.Rows.Remove(dtgClienteProdutos.Rows[linhaGrid]);
+                Utilitario.Instance.RemoverLinha(dtgClienteProdutos, linhaGrid);
             }
             catch (Exception erro)
             {
@@ -703,7 +703,7 @@ namespace VendaBalcao
                 {
 
                 }
-                dtgClienteProdutos.Rows.Remove(dtgClienteProdutos.Rows[linhaGrid]);
+                Utilitario.Instance.RemoverLinha(dtgClienteProdutos, linhaGrid);
                 txtCodProdutoClie.Focus();
             }
             catch (Exception erro)

@@ -167,7 +167,7 @@ namespace VendaBalcao
 
         /// <summary>
         /// Records the row's contact code as pending deletion, then removes the row. The code must
-        /// be read before RemoveAt, or it would come from the wrong row.
+        /// be read before the row is removed, or it would come from the wrong row.
         /// </summary>
         private void ExcluirClienteContatos(int linhaGrid)
         {
@@ -178,7 +178,7 @@ namespace VendaBalcao
                 if (_cod_contatos_excluir != string.Empty) _cod_contatos_excluir += "|";
                 _cod_contatos_excluir += dtgClienteContatos["cod_contato", linhaGrid].Value.ToString();
                 
-                dtgClienteContatos.Rows.RemoveAt(linhaGrid);
+                Utilitario.Instance.RemoverLinha(dtgClienteContatos, linhaGrid);
                 
             }
             catch (Exception ex)
@@ -281,7 +281,7 @@ namespace VendaBalcao
                 catch { }               
 
                 // The row is removed only after every field has been read from it.
-                dtgClienteContatos.Rows.RemoveAt(linhaGrid);
+                Utilitario.Instance.RemoverLinha(dtgClienteContatos, linhaGrid);
                 txtNomeContato.Focus();
             }
             catch (Exception ex)

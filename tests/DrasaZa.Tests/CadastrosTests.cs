@@ -994,16 +994,28 @@ namespace DrasaZa.Tests
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
 
                 abrir();
-                Assert.Equal(new[] { "PAR" + K + " CLIPAR01", "POR" + K + " CLIPOR02" }, linhas(tela.Campo<DataGridView>("dtgClienteProdutos"), new[] { "cod_produto", "cod_produto_clie" }));
+                var produtos = tela.Campo<DataGridView>("dtgClienteProdutos");
+                Assert.Equal(new[] { "PAR" + K + " CLIPAR01", "POR" + K + " CLIPOR02" }, linhas(produtos, new[] { "cod_produto", "cod_produto_clie" }));
                 Assert.Equal(new[] { "Aco Forte " + K + " 1144556677 Joao" }, linhas(referencias, new[] { "nome_fant_ref_com", "telefone_ref_com", "nome_contato_ref_com" }));
                 var antes = linhas(contatos, new[] { "nome_contato", "cod_contato" });
                 Assert.Equal(new[] { "CARLA", "DANIEL" }, antes.Select(x => x.Split(' ')[0]));
-                // DANIEL removed (its delete icon, confirmed) and saved again: CARLA keeps her code
-                tela.Chamar("dtgClienteContatos_CellContentClick", contatos, new DataGridViewCellEventArgs(0, 1));
+                aba("contatosTabPage");
+                // the first contact and the first product code edited (edit icons) and added again, then the first row of each
+                // (DANIEL, POR) removed (delete icons, confirmed) and saved again: the renamed contact keeps CARLA's code
+                tela.Chamar("dtgClienteContatos_CellContentClick", contatos, new DataGridViewCellEventArgs(1, 0));
+                tela.Digitar("txtNomeContato", "CAROLINA");
+                tela.Clicar("btnNovoContato");
+                tela.Chamar("dtgClienteContatos_CellContentClick", contatos, new DataGridViewCellEventArgs(0, 0));
+                aba("clienteProdutosTabPage");
+                tela.Chamar("dtgClienteProdutos_CellClick", produtos, new DataGridViewCellEventArgs(1, 0));
+                tela.Digitar("txtCodProdutoClie", "CLIPAR09");
+                tela.Clicar("btnAdicionar");
+                tela.Chamar("dtgClienteProdutos_CellClick", produtos, new DataGridViewCellEventArgs(0, 0));
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
                 abrir();
-                Assert.Equal(new[] { antes[0] }, linhas(contatos, new[] { "nome_contato", "cod_contato" }));
+                Assert.Equal(new[] { antes[0].Replace("CARLA", "CAROLINA") }, linhas(contatos, new[] { "nome_contato", "cod_contato" }));
+                Assert.Equal(new[] { "PAR" + K + " CLIPAR09" }, linhas(produtos, new[] { "cod_produto", "cod_produto_clie" }));
             }
         }
 
