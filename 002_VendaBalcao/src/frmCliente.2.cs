@@ -486,6 +486,7 @@ namespace VendaBalcao
 
             Utilitario.Instance.FormatarControleParaValor(_CasasDecimais, this.dgvNFsEmitidas, new string[] { "total_nf" });
             Utilitario.Instance.FormatarControleParaValor(_CasasDecimais, this.dgvNFSeEmitidas, new string[] { "vlr_total" });
+            Utilitario.Instance.ManterValoresCheckBox(dtgClienteContatos);
 
             // The document type is worked out from the digit count: 11 digits after removing the
             // separators means a person (Física), 14 means a company (Jurídica). Any other length

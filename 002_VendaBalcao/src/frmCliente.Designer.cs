@@ -1839,6 +1839,7 @@ namespace VendaBalcao
             this.chkAtivo.Name = "chkAtivo";
             this.chkAtivo.AutoSize = true;
             this.chkAtivo.Text = "Ativo";
+            this.chkAtivo.Checked = true;
             this.flw_contatosTabPage.Controls.Add(this.chkAtivo);
             // 
             // chkSocio

@@ -875,10 +875,13 @@ namespace DrasaZa.Tests
             string a = Dados.Cnpj("31" + M + "00001"), b = Dados.Cnpj("32" + M + "00001");
             using (var tela = Tela.Abrir<frmCliente>(1, "admin", 2))
             {
-                tela.Clicar("btnNovo");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Informar o Endereço!", tela.Mensagens);
                 PreencherCliente(tela, "Mercado " + K, a, "33334444");
+                // a contact added on the freshly opened screen (no Novo pressed), its Ativo box as it starts
+                tela.Executar(() => tela.Campo<TabControl>("tabControl1").SelectedTab = tela.Campo<TabPage>("contatosTabPage"));
+                tela.Digitar("txtNomeContato", "ELISA");
+                tela.Clicar("btnNovoContato");
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
                 tela.Clicar("btnNovo");
@@ -911,6 +914,19 @@ namespace DrasaZa.Tests
                 pesquisar();
                 clicar("Mercado " + K, 3);
                 Assert.Equal("77778888", Texto(tela, "txtTelefone").Replace("-", ""));
+                // the contact is stored active and its Ativo cell drawn ticked: its box has more dark pixels than Sócio's ('N')
+                var contatos = tela.Campo<DataGridView>("dtgClienteContatos");
+                Assert.Equal("ELISA S", contatos["nome_contato", 0].Value + " " + contatos["ativo", 0].Value);
+                Func<string, int> escuros = coluna =>
+                {
+                    var r = contatos.GetCellDisplayRectangle(contatos.Columns[coluna].Index, 0, false);
+                    using (var b = new System.Drawing.Bitmap(contatos.Width, contatos.Height))
+                    {
+                        tela.Executar(() => contatos.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height)));
+                        return Enumerable.Range(r.Left, r.Width).Sum(x => Enumerable.Range(r.Top, r.Height).Count(y => b.GetPixel(x, y).GetBrightness() < 0.3));
+                    }
+                };
+                Assert.True(escuros("ativo") > escuros("socio"));
 
                 clicar("Acougue " + K, 4);
                 Assert.Equal(new[] { "Mercado " + K }, pesquisar());
