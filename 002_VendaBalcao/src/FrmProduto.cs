@@ -264,7 +264,9 @@ namespace VendaBalcao
 
                 List<UnidadeMedida> lstCombo = new List<UnidadeMedida>();
                 List<UnidadeMedida> lstCombo2 = new List<UnidadeMedida>();
-                UnidadeMedida item = new UnidadeMedida();
+                // An empty name, not none: Mono's list shows an item whose DisplayMember value is null as its type name
+                // (Windows shows it empty).
+                UnidadeMedida item = new UnidadeMedida() { nome_unidade = string.Empty };
 
                 // The same blank instance is placed at the head of both lists; both combos start
                 // with the empty choice.

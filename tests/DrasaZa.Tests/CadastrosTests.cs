@@ -1115,6 +1115,8 @@ namespace DrasaZa.Tests
                     Assert.All(tela.Campo<DataGridView>(lista).Columns.Cast<DataGridViewColumn>(), c => Assert.NotEqual(c.DataPropertyName, c.HeaderText));
                 var familia = tela.Campo<ComboBox>("cboFamiliaProd");
                 var unidade = tela.Campo<ComboBox>("cboUddMedida");
+                // the unit lists' blank first entry reads empty, as on Windows, not the unit entity's type name
+                Assert.All(new[] { unidade, tela.Campo<ComboBox>("cboUddMedidaTributaria") }, c => Assert.Equal("", c.GetItemText(c.Items[0])));
                 Preencher(tela, "txtCodProd=PA" + K, "txtNomeProd=Tinta branca " + K, "txtNCM=" + ncm);
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Seleciona a Família do produto!", tela.Mensagens);
