@@ -644,26 +644,27 @@ namespace VendaBalcao
                     tb.Value = itemLote.qtde;
                     row2.Cells.Add(tb);
 
-                    dgvLote.Rows.Add(row2);
+                    int linha = dgvLote.Rows.Add(row2);
 
                     try
                     {
-                        // Count - 2 targets the row just added, which sits before the grid's
-                        // trailing new-row entry. The last three columns are set after adding so
-                        // their column cell types apply. Failures leave them empty.
-                        dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[5].Value = itemLote.fk_id_medida;
+                        // linha is the row just added (Count - 2 counted on a trailing new row,
+                        // which the grid does not always hold, and then named the row before).
+                        // The last three columns are set after adding so their column cell types
+                        // apply. Failures leave them empty.
+                        dgvLote.Rows[linha].Cells[5].Value = itemLote.fk_id_medida;
                     }
                     catch { }
 
                     try
                     {
-                        dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[6].Value = itemLote.fk_id_cor;
+                        dgvLote.Rows[linha].Cells[6].Value = itemLote.fk_id_cor;
                     }
                     catch { }
 
                     try
                     {
-                        dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[7].Value = itemLote.fk_id_categoria;
+                        dgvLote.Rows[linha].Cells[7].Value = itemLote.fk_id_categoria;
                     }
                     catch { }
                 }

@@ -267,6 +267,9 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<DataGridView>("dgvLote").Rows.Add(null, "L" + k, null, null, "30"));
                 tela.EditarCelula("dgvLote", "fk_id_medida", 0, "G" + k).EditarCelula("dgvLote", "fk_id_cor", 0, "VERMELHO" + k).EditarCelula("dgvLote", "fk_id_categoria", 0, "ADULTO" + k);
                 LancarRecebimento(tela, fornecedor, "4712", (p, "30", "2,00"));
+                // Editar shows the lot again and Incluir takes it back
+                tela.Chamar("dtgItens_CellContentClick", tela.Campo<DataGridView>("dtgItens"), new DataGridViewCellEventArgs(0, 0));
+                tela.Clicar("btnIncluir");
                 // the item's lots, which the save sends, hold their codes
                 var lote = Assert.Single(tela.Campo<List<RecebtoMercadoriaItensLote>>("lstRecebtoLote"));
                 Assert.Equal(MedidaFacade.Instance.ListMedida(new Medida()).Single(m => m.tamanho == "G" + k).id + " " + CoresFacade.Instance.ListCores(new Cores()).Single(c => c.cor == "VERMELHO" + k).id
