@@ -676,21 +676,28 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Removes a lot from the editing list by index and rebinds the lot grid through bindSrc.
-        /// This is the same binding source the items grid is bound to in IncluirItensPedido.
+        /// Removes a lot from the editing list by index and rebinds the lot grid through bindSrcLote,
+        /// as LimparGridLote binds it (bindSrc is the items grid's source).
         /// </summary>
         private void ExcluirItemLote(int iPos)
         {
+            // Under Mono the grid holds the lots as its own rows (LimparGridLote): the row itself is removed.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dgvLote.Rows.RemoveAt(iPos);
+                return;
+            }
+
             //Removendo o item
             lstAuxRecebtoLote.RemoveAt(iPos);
 
             this.dgvLote.AutoGenerateColumns = false;
             // An empty list is set first so the grid rebinds to the changed list instance.
             this.dgvLote.DataSource = new List<RecebtoMercadoriaItensLote>();
-            this.bindSrc.DataSource = this.lstAuxRecebtoLote;
-            this.bindSrc.ResetBindings(false);
+            this.bindSrcLote.DataSource = this.lstAuxRecebtoLote;
+            this.bindSrcLote.ResetBindings(false);
             this.dgvLote.AutoGenerateColumns = false;
-            this.dgvLote.DataSource = this.bindSrc;
+            this.dgvLote.DataSource = this.bindSrcLote;
         }
     }
 }

@@ -246,6 +246,15 @@ namespace VendaBalcao
         private void LimparGridLote()
         {
             lstAuxRecebtoLote = new List<RecebtoMercadoriaItensLote>();
+            // Mono's grid bound to a list drops a lot typed into its new row (its AddNew replaces the row being typed)
+            // and throws when Tab leaves the cell. Under Mono the grid stays unbound and holds the typed lots as its own
+            // rows, as before the first item; IncluirItensLote reads the cells alike and ExcluirItemLote removes such a
+            // row itself.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dgvLote.Rows.Clear();
+                return;
+            }
             dgvLote.AutoGenerateColumns = false;
             dgvLote.DataSource = new List<RecebtoMercadoriaItensLote>();
 

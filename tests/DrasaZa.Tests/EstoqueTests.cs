@@ -191,22 +191,26 @@ namespace DrasaZa.Tests
             Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
 
-        /// <summary>Types a lot and its quantity into the lot grid's new row, cell by cell through the grid's editing.</summary>
+        /// <summary>Types a lot and its quantity into the lot grid's new row as a user does: its lot cell clicked, each text
+        /// typed through the grid's editing and Tab pressed to the next cell (the dates left empty).</summary>
         static void DigitarLote(Tela tela, string lote, string qtde)
         {
             var g = tela.Campo<DataGridView>("dgvLote");
-            int linha = g.NewRowIndex;
-            foreach (var (coluna, texto) in new[] { ("lote", lote), ("qtde_lote", qtde) })
-                tela.Executar(() =>
+            var tecla = typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            tela.Executar(() =>
+            {
+                g.CurrentCell = g["lote", g.NewRowIndex];
+                foreach (var texto in new[] { lote, null, null, qtde })
                 {
-                    // entering a bound grid's new row, Mono's grid adds the row and moves on to the next new row: back to the cell
-                    g.CurrentCell = g[coluna, linha];
-                    if (g.CurrentCell.RowIndex != linha) g.CurrentCell = g[coluna, linha];
-                    g.BeginEdit(true);
-                    g.EditingControl.Text = texto;
-                    g.NotifyCurrentCellDirty(true);
-                    g.EndEdit();
-                });
+                    if (texto != null)
+                    {
+                        g.BeginEdit(true);
+                        g.EditingControl.Text = texto;
+                        g.NotifyCurrentCellDirty(true);
+                    }
+                    tecla.Invoke(g, new object[] { Keys.Tab });
+                }
+            });
         }
 
         [Fact]
@@ -222,7 +226,10 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnCadastrarNf");
                 DigitarLote(tela, "LA-" + a.cod_produto, "30");
                 LancarRecebimento(tela, fornecedor, "4712", (a, "30", "2,00"));
+                // typed after an item is in (Tab between cells), two lots, the first deleted (its Excluir cell)
+                DigitarLote(tela, "LX-" + b.cod_produto, "1");
                 DigitarLote(tela, "LB-" + b.cod_produto, "5");
+                tela.Chamar("dgvLote_CellContentClick", tela.Campo<DataGridView>("dgvLote"), new DataGridViewCellEventArgs(0, 0));
                 LancarRecebimento(tela, fornecedor, "4712", (b, "5", "10,00"));
                 tela.Escolher("cboCondPagto", condicao);
                 tela.Clicar("btnSalvar");
