@@ -472,7 +472,12 @@ namespace VendaBalcao
             {
                 if (MessageBox.Show("Confirma exclusão do item?", "Exclusão item", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
+                    // The item's lots go with it, and the later items and their lots move down one number, as
+                    // EditarItemGrid renumbers them, so each lot stays with its item.
+                    int iItem = lstItemRecebto[e.RowIndex].item;
+                    lstRecebtoLote.RemoveAll(delegate(RecebtoMercadoriaItensLote lrm) { return lrm.item == iItem; });
                     ExcluirItemGrid(e.RowIndex);
+                    ReordenarListasItensLotes(iItem);
                 }
             }
         }

@@ -214,7 +214,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void GoodsReceiptReopenedEditsItsLastItemWithThatItemsOwnLots()
+        public void GoodsReceiptReopenedEditsItsLastItemWithThatItemsOwnLotsAndKeepsThemWhenItsFirstIsDeleted()
         {
             var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REABERTO A "));
             var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("REABERTO B "));
@@ -252,11 +252,17 @@ namespace DrasaZa.Tests
 
                 tela.Digitar("txtQtde", "7");
                 tela.Clicar("btnIncluir");
+                Assert.Equal(2, itens.Rows.Count);
+                // Excluir on the first item: the last keeps its own lot
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Chamar("dtgItens_CellContentClick", itens, new DataGridViewCellEventArgs(1, 0));
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
             }
-            Assert.Equal(new[] { a.cod_produto + ":30", b.cod_produto + ":7" },
-                RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id }).Select(i => i.cod_produto + ":" + i.qtde).ToArray());
+            var salvos = RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id });
+            Assert.Equal(new[] { b.cod_produto + ":7" }, salvos.Select(i => i.cod_produto + ":" + i.qtde).ToArray());
+            Assert.Equal(new[] { b.cod_produto + ":LB-" + b.cod_produto }, RecebtoMercadoriaItensLoteFacade.Instance.ListRecebtoMercadoriaItensLote(
+                new RecebtoMercadoriaItensLote { fk_id_receb = id }).Select(l => salvos.Single(i => i.item == l.item).cod_produto + ":" + l.lote).ToArray());
         }
 
         [Fact]
