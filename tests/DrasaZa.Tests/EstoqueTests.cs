@@ -191,26 +191,30 @@ namespace DrasaZa.Tests
             Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
 
-        /// <summary>Types a lot and its quantity into the lot grid's new row, cell by cell through the grid's editing.</summary>
+        /// <summary>Types a lot and its quantity into the lot grid's new row as a user does: its lot cell clicked, each text
+        /// typed through the grid's editing and Tab pressed to the next cell (the dates left empty).</summary>
         static void DigitarLote(Tela tela, string lote, string qtde)
         {
             var g = tela.Campo<DataGridView>("dgvLote");
-            int linha = g.NewRowIndex;
-            foreach (var (coluna, texto) in new[] { ("lote", lote), ("qtde_lote", qtde) })
-                tela.Executar(() =>
+            var tecla = typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            tela.Executar(() =>
+            {
+                g.CurrentCell = g["lote", g.NewRowIndex];
+                foreach (var texto in new[] { lote, null, null, qtde })
                 {
-                    // entering a bound grid's new row, Mono's grid adds the row and moves on to the next new row: back to the cell
-                    g.CurrentCell = g[coluna, linha];
-                    if (g.CurrentCell.RowIndex != linha) g.CurrentCell = g[coluna, linha];
-                    g.BeginEdit(true);
-                    g.EditingControl.Text = texto;
-                    g.NotifyCurrentCellDirty(true);
-                    g.EndEdit();
-                });
+                    if (texto != null)
+                    {
+                        g.BeginEdit(true);
+                        g.EditingControl.Text = texto;
+                        g.NotifyCurrentCellDirty(true);
+                    }
+                    tecla.Invoke(g, new object[] { Keys.Tab });
+                }
+            });
         }
 
         [Fact]
-        public void GoodsReceiptReopenedEditsItsLastItemWithThatItemsOwnLots()
+        public void GoodsReceiptReopenedEditsItsLastItemWithThatItemsOwnLotsAndKeepsThemWhenItsFirstIsDeleted()
         {
             var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REABERTO A "));
             var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("REABERTO B "));
@@ -222,7 +226,10 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnCadastrarNf");
                 DigitarLote(tela, "LA-" + a.cod_produto, "30");
                 LancarRecebimento(tela, fornecedor, "4712", (a, "30", "2,00"));
+                // typed after an item is in (Tab between cells), two lots, the first deleted (its Excluir cell)
+                DigitarLote(tela, "LX-" + b.cod_produto, "1");
                 DigitarLote(tela, "LB-" + b.cod_produto, "5");
+                tela.Chamar("dgvLote_CellContentClick", tela.Campo<DataGridView>("dgvLote"), new DataGridViewCellEventArgs(0, 0));
                 LancarRecebimento(tela, fornecedor, "4712", (b, "5", "10,00"));
                 tela.Escolher("cboCondPagto", condicao);
                 tela.Clicar("btnSalvar");
@@ -245,11 +252,17 @@ namespace DrasaZa.Tests
 
                 tela.Digitar("txtQtde", "7");
                 tela.Clicar("btnIncluir");
+                Assert.Equal(2, itens.Rows.Count);
+                // Excluir on the first item: the last keeps its own lot
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Chamar("dtgItens_CellContentClick", itens, new DataGridViewCellEventArgs(1, 0));
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
             }
-            Assert.Equal(new[] { a.cod_produto + ":30", b.cod_produto + ":7" },
-                RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id }).Select(i => i.cod_produto + ":" + i.qtde).ToArray());
+            var salvos = RecebtoMercadoriaItensFacade.Instance.ListRecebtoMercadoriaItens(new RecebtoMercadoria { id = id });
+            Assert.Equal(new[] { b.cod_produto + ":7" }, salvos.Select(i => i.cod_produto + ":" + i.qtde).ToArray());
+            Assert.Equal(new[] { b.cod_produto + ":LB-" + b.cod_produto }, RecebtoMercadoriaItensLoteFacade.Instance.ListRecebtoMercadoriaItensLote(
+                new RecebtoMercadoriaItensLote { fk_id_receb = id }).Select(l => salvos.Single(i => i.item == l.item).cod_produto + ":" + l.lote).ToArray());
         }
 
         [Fact]
@@ -267,6 +280,9 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<DataGridView>("dgvLote").Rows.Add(null, "L" + k, null, null, "30"));
                 tela.EditarCelula("dgvLote", "fk_id_medida", 0, "G" + k).EditarCelula("dgvLote", "fk_id_cor", 0, "VERMELHO" + k).EditarCelula("dgvLote", "fk_id_categoria", 0, "ADULTO" + k);
                 LancarRecebimento(tela, fornecedor, "4712", (p, "30", "2,00"));
+                // Editar shows the lot again and Incluir takes it back
+                tela.Chamar("dtgItens_CellContentClick", tela.Campo<DataGridView>("dtgItens"), new DataGridViewCellEventArgs(0, 0));
+                tela.Clicar("btnIncluir");
                 // the item's lots, which the save sends, hold their codes
                 var lote = Assert.Single(tela.Campo<List<RecebtoMercadoriaItensLote>>("lstRecebtoLote"));
                 Assert.Equal(MedidaFacade.Instance.ListMedida(new Medida()).Single(m => m.tamanho == "G" + k).id + " " + CoresFacade.Instance.ListCores(new Cores()).Single(c => c.cor == "VERMELHO" + k).id
