@@ -519,6 +519,7 @@ namespace DrasaZa.Tests
             var p1 = Dados.ProdutoFat("FAT PRE LAMPADA", 15);
             var p2 = Dados.ProdutoFat("FAT PRE SOQUETE", 4);
             Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            int pre;
             using (var tela = Tela.Abrir<frmPreOrcamento>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", null, "S", Efetivar, 2))
             {
                 tela.Clicar("btnCadastrarPV");
@@ -545,7 +546,7 @@ namespace DrasaZa.Tests
                 }
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo sucesso!", tela.Mensagens);
-                int pre = int.Parse(tela.Campo<TextBox>("txtDocumento").Text);
+                pre = int.Parse(tela.Campo<TextBox>("txtDocumento").Text);
 
                 // reloaded from what was saved: a pre-quote of the customer with both items
                 var grid = tela.Campo<DataGridView>("dtgItens");
@@ -555,6 +556,22 @@ namespace DrasaZa.Tests
                 var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Tables[0];
                 Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, itens.Rows.Cast<DataRow>().Select(r => r["cod_produto"].ToString()));
             }
+            // reopened from Pesquisar > Selecionar with its items, and saved again: still a pre-quote of both
+            using (var tela = Tela.Abrir<frmPreOrcamento>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", null, "S", Efetivar, 2))
+            {
+                tela.AoAbrirDialogo = f =>
+                {
+                    var lista = Tela.De(f).Digitar("txtCodOrcamento", pre.ToString()).Clicar("btnPesquisar");
+                    lista.Chamar("dtgOrcamentoVendas_CellClick", lista.Campo<DataGridView>("dtgOrcamentoVendas"), new DataGridViewCellEventArgs(8, 0));
+                };
+                tela.Clicar("btnPesquisarPedido");
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(grid));
+                tela.Clicar("btnSalvar");
+            }
+            var guardados = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Tables[0];
+            Assert.Equal(new[] { (p1.cod_produto, 6.0), (p2.cod_produto, 6.0) }, guardados.Rows.Cast<DataRow>().Select(r => (r["cod_produto"].ToString(), Convert.ToDouble(r["qtde"]))));
+            Assert.Equal((int)Orcamento_Vendas.StatusOrcamento.PreOrcamento, Orcamento_Vendas_Facade.Instance.ListOrcamento_Vendas(new Orcamento_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Single().status);
         }
 
         [Fact]

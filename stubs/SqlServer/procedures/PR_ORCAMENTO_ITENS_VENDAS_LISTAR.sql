@@ -1,10 +1,10 @@
 -- Stand-in for SQL Server: the items of sales quotes (the rows PR_ORCAMENTO_VENDAS_SALVAR's lists saved, details.txt)
 -- with their product's name and prices, their ICMS rate also as perc_icems (the quote screen's grid column, as the
--- order items list gives it), their CFOP (the item keeps the CFOP's cod_tipo), the line total, the quote's
--- customer and commission type, and for turning a quote into an order: the quantity already ordered from the item
--- (order items that name it, orders not cancelled), what is left of it, the product's stock balance (ESTOQUE: in − out)
--- and what production orders made for it produced (their items' stock entries). Filtered by quote, item, product,
--- customer and the quote's status.
+-- order items list gives it), their CFOP (the item keeps the CFOP's cod_tipo), the line total, a kit item's kit name
+-- (dsc_kit), no lot (no save keeps a quote item's lot), the quote's customer and commission type, and for turning a
+-- quote into an order: the quantity already ordered from the item (order items that name it, orders not cancelled),
+-- what is left of it, the product's stock balance (ESTOQUE: in − out) and what production orders made for it produced
+-- (their items' stock entries). Filtered by quote, item, product, customer and the quote's status.
 CREATE TABLE IF NOT EXISTS ORCAMENTO_ITENS_VENDAS (fk_cod_emp INT, cod_orcamento INT, item_orcamento INT,
     fk_seq_cod_produto INT, fk_cod_kit VARCHAR(200), qtde FLOAT, vlr_unitario FLOAT, fk_cod_cfop INT, dsc_produto VARCHAR(200),
     perc_icms FLOAT);
@@ -13,6 +13,7 @@ CREATE TABLE IF NOT EXISTS CLIENTE (cod_clie INT, nome_fant_clie VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PRODUTO (seq_cod_produto INT, cod_produto VARCHAR(200), nome_grupo VARCHAR(200), preco_venda DECIMAL(18,2),
     preco_menor_venda DECIMAL(18,2), cest VARCHAR(200), desativado VARCHAR(200), desativado_motivo VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CFOP (cod_tipo INT, cod_cfop VARCHAR(200), dsc_cfop VARCHAR(200));
+CREATE TABLE IF NOT EXISTS COMPOSICAO_PRODUTO (cod_kit VARCHAR(200), dsc_kit VARCHAR(200));
 CREATE TABLE IF NOT EXISTS PEDIDO_VENDAS (fk_cod_emp INT, cod_pedido INT, status INT);
 CREATE TABLE IF NOT EXISTS PEDIDO_ITENS_VENDAS (fk_cod_emp INT, cod_pedido INT, item_pedido INT, qtde FLOAT,
     fk_cod_orcamento INT, fk_item_orcamento INT);
@@ -25,6 +26,7 @@ SELECT i.*,
        p.preco_venda, p.preco_menor_venda, p.cest AS cod_cest, p.desativado_motivo,
        f.cod_tipo AS fk_cod_tipo, f.cod_cfop, f.dsc_cfop,
        i.qtde * i.vlr_unitario AS total,
+       (SELECT k.dsc_kit FROM COMPOSICAO_PRODUTO k WHERE k.cod_kit = i.fk_cod_kit LIMIT 1) AS dsc_kit, NULL AS lote,
        o.fk_cod_clie, c.nome_fant_clie, o.tipo_comissao,
        IFNULL(pe.qtde_pedido, 0) AS qtde_pedido,
        i.qtde - IFNULL(pe.qtde_pedido, 0) AS qtde_disponivel,
