@@ -1254,7 +1254,7 @@ namespace VendaBalcao
             else if (sColuna == "excluir" && !bSomenteConsulta)
             {
                 if (MessageBox.Show("Confirma a exclusão do item?", "Exclusão", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
-                dtgItens.Rows.RemoveAt(e.RowIndex);
+                Utilitario.Instance.RemoverLinha(dtgItens, e.RowIndex);
                 ReCalcularItensGrid();
                 CalcularPesoLiquido_e_PesoBruto();
             }

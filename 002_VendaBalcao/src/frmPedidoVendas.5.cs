@@ -851,7 +851,7 @@ namespace VendaBalcao
                     // When editing, the row is removed from the grid so adding it back does not
                     // duplicate it. A view-only load keeps the row.
                     if (bSomenteConsulta == false)
-                        dtgItens.Rows.Remove(dtgItens.Rows[line]);
+                        Utilitario.Instance.RemoverLinha(dtgItens, line);
 
                     txtQtde.Focus();
                     txtQtde.SelectAll();

@@ -369,7 +369,7 @@ namespace VendaBalcao
                 {
                     if (MessageBox.Show("Deseja realmente excluir este item?", "Cancelar", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
-                        dtgItens.Rows.RemoveAt(e.RowIndex);
+                        Utilitario.Instance.RemoverLinha(dtgItens, e.RowIndex);
                         double total_produtos = 0;
                         CalcularItensGrid(ref total_produtos);
                     }
@@ -2284,7 +2284,7 @@ namespace VendaBalcao
 
                 }
                 if(!bSomenteConsulta)
-                    dtgItens.Rows.Remove(dtgItens.Rows[line]);
+                    Utilitario.Instance.RemoverLinha(dtgItens, line);
                 txtQtde.Focus();
                 txtQtde.SelectAll();
             }

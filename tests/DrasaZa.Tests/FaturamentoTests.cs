@@ -186,6 +186,29 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoDeVendasGuardaSemOItemExcluidoEComAQuantidadeEditada()
+        {
+            var cli = Dados.ClienteFat(Dados.CodigoFat("FAT EDIT CLIENTE "));
+            var p1 = Dados.ProdutoFat("FAT EDIT CANO", 8);
+            var p2 = Dados.ProdutoFat("FAT EDIT JOELHO", 3);
+            var p3 = Dados.ProdutoFat("FAT EDIT LUVA", 2);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.PedidoVendas))
+            {
+                Preencher(tela, cli, (p1, "2"), (p2, "4"), (p3, "5"));
+                var grid = tela.Campo<DataGridView>("dtgItens");
+                // Excluir on the first item, then Editar on the next (quantity 4 → 7) and Adicionar
+                tela.Chamar("dtgItens_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["excluir"].Index, 0));
+                tela.Chamar("dtgItens_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["editar"].Index, 0));
+                tela.Digitar("txtQtde", "7");
+                tela.Clicar("btnAdicionar");
+                tela.Clicar("btnSalvar");
+                var itens = PedidoItensVendasFacade.Instance.ListaItensPedido(new PedidoItensVendas { fk_cod_emp = 1, cod_pedido = Documento(tela) });
+                Assert.Equal(new[] { (p3.cod_produto, 5.0), (p2.cod_produto, 7.0) }, itens.Select(i => (i.cod_produto, i.qtde)));
+            }
+        }
+
+        [Fact]
         public void PedidoDeVendasEfetivadoReabertoGeraSuaNotaFiscalUmaVez()
         {
             var cli = Dados.ClienteFat("FAT NF CLIENTE");
@@ -556,7 +579,8 @@ namespace DrasaZa.Tests
                 var itens = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Tables[0];
                 Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, itens.Rows.Cast<DataRow>().Select(r => r["cod_produto"].ToString()));
             }
-            // reopened from Pesquisar > Selecionar with its items, and saved again: still a pre-quote of both
+            // reopened from Pesquisar > Selecionar with its items; Editar on the first (quantity 6 → 9), Adicionar, Excluir on the
+            // other and saved again: a pre-quote of the edited item
             using (var tela = Tela.Abrir<frmPreOrcamento>(1, "N", "admin", "11222333000181", "EMPRESA EXEMPLO LTDA", "N", null, "S", Efetivar, 2))
             {
                 tela.AoAbrirDialogo = f =>
@@ -567,10 +591,16 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnPesquisarPedido");
                 var grid = tela.Campo<DataGridView>("dtgItens");
                 Assert.Equal(new[] { p1.cod_produto, p2.cod_produto }, Produtos(grid));
+                tela.Chamar("dtgItens_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                tela.Digitar("txtQtde", "9");
+                tela.Clicar("btnAdicionar");
+                Assert.Equal(new[] { p2.cod_produto, p1.cod_produto }, Produtos(grid));
+                tela.Chamar("dtgItens_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
                 tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { p1.cod_produto }, Produtos(grid));
             }
             var guardados = Orcamento_Itens_Vendas_Facade.Instance.ObterDSItens(new Orcamento_Itens_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Tables[0];
-            Assert.Equal(new[] { (p1.cod_produto, 6.0), (p2.cod_produto, 6.0) }, guardados.Rows.Cast<DataRow>().Select(r => (r["cod_produto"].ToString(), Convert.ToDouble(r["qtde"]))));
+            Assert.Equal(new[] { (p1.cod_produto, 9.0) }, guardados.Rows.Cast<DataRow>().Select(r => (r["cod_produto"].ToString(), Convert.ToDouble(r["qtde"]))));
             Assert.Equal((int)Orcamento_Vendas.StatusOrcamento.PreOrcamento, Orcamento_Vendas_Facade.Instance.ListOrcamento_Vendas(new Orcamento_Vendas { fk_cod_emp = 1, cod_orcamento = pre }).Single().status);
         }
 
