@@ -395,9 +395,9 @@ namespace VendaBalcao
 
                 // Atualizar grid com os dados encontrados...........
                 dtgDuplicatas.AutoGenerateColumns = false;
-                // The grid becomes bound to the table here; LimparGridDuplicatas detaches it
-                // before removing rows.
-                dtgDuplicatas.DataSource = ds.Tables[0];
+                // The grid shows the table's rows here (bound on Windows; under Mono its own rows, as Mono's bound grid
+                // turned a typed installment into blank rows); LimparGridDuplicatas detaches it before removing rows.
+                Utilitario.Instance.CarregarGrid(dtgDuplicatas, ds.Tables[0]);
 
                 FormatarGridDuplicatas();
                 // This reassigns the current index of the payment condition combo to itself.

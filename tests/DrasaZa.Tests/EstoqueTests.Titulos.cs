@@ -9,12 +9,56 @@ using Xunit;
 
 namespace DrasaZa.Tests
 {
-    // Estoque > Recebimento de Mercadorias: the payables a finalised goods receipt makes from its installments.
+    // Estoque > Recebimento de Mercadorias: a goods receipt's installments and the payables a finalised one makes from them.
     public partial class EstoqueTests
     {
         /// <summary>The payables Financeiro > Contas a Pagar lists for an invoice number (its list call, by company and invoice).</summary>
         static List<ContasPagar> ContasPagarDaNota(string nf) =>
             ContasPagarFacade.Instance.ListContasPagar(new ContasPagar { fk_cod_emp = 1, fk_nf = nf });
+
+        [Fact]
+        public void GoodsReceiptReopenedSavesTheInstallmentsLeftAfterExcluirAndOneTypedIntoItsGrid()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("PARCELA A "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN PARC "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
+            var inv = System.Globalization.CultureInfo.InvariantCulture;
+            int id;
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                LancarRecebimento(tela, fornecedor, "4714", (a, "10", "3,00"));
+                tela.Escolher("cboCondPagto", condicao);
+                tela.Clicar("btnSalvar");
+                id = (int)(int?)tela.Form.GetType().GetField("_IdRecebto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela.Form);
+            }
+            List<string> parcelas() => RecebtoMercadoriasDuplicFacade.Instance.ListaRecebtoDuplicata(new RecebtoMercadoriasDuplic { fk_cod_emp = 1, fk_id_receb = id }).Tables[0]
+                .Rows.Cast<DataRow>().Select(r => r["numr_dupl"] + " " + ((DateTime)r["dt_vencimento"]).ToString("dd/MM/yyyy", inv) + " " + Convert.ToDecimal(r["valor_pagar"]).ToString("0.00", inv)).ToList();
+            var antes = parcelas();
+            Assert.Equal(2, antes.Count);
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmRecebimentoMercadoriaPMELista lista) lista._fk_id_receb = id; };
+                tela.Clicar("btnPesqRecebto");
+                // Excluir on the first installment, then a third typed into the grid's new row
+                var g = tela.Campo<DataGridView>("dtgDuplicatas");
+                tela.Chamar("dtgDuplicatas_CellContentClick", g, new DataGridViewCellEventArgs(0, 0));
+                int linha = g.NewRowIndex;
+                tela.Executar(() =>
+                {
+                    foreach (var (coluna, texto) in new[] { ("numr_dupl", "4714"), ("dt_vencimento", "15/03/2030"), ("valor_pagar", "7,50") })
+                    {
+                        g.CurrentCell = g[coluna, linha];
+                        g.BeginEdit(true);
+                        g.EditingControl.Text = texto;
+                        g.NotifyCurrentCellDirty(true);
+                        g.EndEdit();
+                    }
+                });
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
+            }
+            Assert.Equal(new[] { antes[1], "4714 15/03/2030 7.50" }, parcelas());
+        }
 
         [Fact]
         public void GoodsReceiptFinalisedMakesItsInstallmentsPayablesOnceAndItsReversalTakesThemAway()
