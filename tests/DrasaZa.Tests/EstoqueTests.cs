@@ -170,6 +170,9 @@ namespace DrasaZa.Tests
             string condicao = Dados.CondicaoPagamentoEstoque();
             using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
             {
+                // a comes in under two lots (the first with its validity), b under none
+                tela.Executar(() => tela.Campo<DataGridView>("dgvLote").Rows.Add(null, "L1-" + a.cod_produto, null, "31/12/2030", "20"));
+                tela.Executar(() => tela.Campo<DataGridView>("dgvLote").Rows.Add(null, "L2-" + a.cod_produto, null, null, "10"));
                 LancarRecebimento(tela, fornecedor, "4711", (a, "30", "2,00"), (b, "5", "10,00"));
                 Assert.Equal(2, tela.Campo<DataGridView>("dtgItens").Rows.Count);
                 tela.Escolher("cboCondPagto", condicao);
@@ -187,6 +190,11 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnFinalizarRecebto");
                 Assert.Equal(new[] { "Confirma a finalização do recebimento?", "Registro salvo com sucesso" }, tela.Mensagens);
             }
+            // Acerto de Saldos lists a's stock under each lot with its quantity (the first with its validity), b's under none
+            var lotes = EstoqueFacade.Instance.ListEstoque(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto });
+            Assert.Equal(new[] { "L1-" + a.cod_produto + " 20", "L2-" + a.cod_produto + " 10" }, lotes.Select(e => e.lote + " " + e.qtde));
+            Assert.Equal(new System.DateTime(2030, 12, 31), lotes[0].validade);
+            Assert.Empty(Assert.Single(EstoqueFacade.Instance.ListEstoque(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).lote);
             Assert.Equal(30, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
             Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }

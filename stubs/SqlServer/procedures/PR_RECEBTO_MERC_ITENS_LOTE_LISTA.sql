@@ -1,38 +1,17 @@
 -- Stand-in for Microsoft SQL Server: PR_RECEBTO_MERC_ITENS_LOTE_LISTA (RecebtoMercadoriaItensLoteFacade, the lots of a goods
 -- receipt's items as the receipt screen reloads them): the lots its last PR_RECEBTO_MERC_SALVAR handed over in relacaoLote,
--- which the save keeps on the receipt's row (RECEBTO_MERC): one entry per lot, '|' between, each
--- item#lote#fabricacao#validade#qtde#medida#cor#categoria (dates yyyyMMdd, '0' for none; ids '0' for none), with the
--- names of the size (MEDIDA), colour (CORES) and category (CATEGORIA). @fk_id_receb: the receipt.
-CREATE TABLE IF NOT EXISTS RECEBTO_MERC (id INT, fk_cod_emp INT, relacaoLote VARCHAR(4000));
+-- which the save keeps on the receipt's row (lotes, lotes_recebimento.sql), with the names of the size (MEDIDA), colour
+-- (CORES) and category (CATEGORIA). @fk_id_receb: the receipt.
 CREATE TABLE IF NOT EXISTS MEDIDA (id INT, tamanho VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CORES (id INT, cor VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CATEGORIA (id INT, categoria VARCHAR(200));
 
-WITH RECURSIVE entradas(fk_id_receb, fk_cod_emp, n, e, resto) AS (
-    SELECT id, fk_cod_emp, 0, NULL, relacaoLote || '|' FROM RECEBTO_MERC WHERE id = @fk_id_receb AND IFNULL(relacaoLote, '') <> ''
-    UNION ALL
-    SELECT fk_id_receb, fk_cod_emp, n + 1, substr(resto, 1, instr(resto, '|') - 1), substr(resto, instr(resto, '|') + 1)
-    FROM entradas WHERE resto <> ''),
-partes(fk_id_receb, fk_cod_emp, n, k, p, resto) AS (
-    SELECT fk_id_receb, fk_cod_emp, n, 0, NULL, e || '#' FROM entradas WHERE n > 0 AND e <> ''
-    UNION ALL
-    SELECT fk_id_receb, fk_cod_emp, n, k + 1, substr(resto, 1, instr(resto, '#') - 1), substr(resto, instr(resto, '#') + 1)
-    FROM partes WHERE resto <> ''),
-lotes AS (
-    SELECT fk_id_receb, fk_cod_emp, n,
-           CAST(MAX(CASE k WHEN 1 THEN p END) AS INTEGER) AS item,
-           MAX(CASE k WHEN 2 THEN p END) AS lote,
-           to_date(NULLIF(MAX(CASE k WHEN 3 THEN p END), '0')) AS fabricacao,
-           to_date(NULLIF(MAX(CASE k WHEN 4 THEN p END), '0')) AS validade,
-           CAST(MAX(CASE k WHEN 5 THEN p END) AS REAL) AS qtde,
-           CAST(MAX(CASE k WHEN 6 THEN p END) AS INTEGER) AS fk_id_medida,
-           CAST(MAX(CASE k WHEN 7 THEN p END) AS INTEGER) AS fk_id_cor,
-           CAST(MAX(CASE k WHEN 8 THEN p END) AS INTEGER) AS fk_id_categoria
-    FROM partes WHERE k > 0 GROUP BY fk_id_receb, fk_cod_emp, n)
+-- include: lotes_recebimento.sql
 SELECT l.fk_id_receb, l.item, l.fk_cod_emp, l.lote, l.qtde, l.fabricacao, l.validade, l.fk_id_medida, l.fk_id_cor, l.fk_id_categoria,
        c.cor, m.tamanho, g.categoria
 FROM lotes l
     LEFT JOIN MEDIDA m ON m.id = l.fk_id_medida
     LEFT JOIN CORES c ON c.id = l.fk_id_cor
     LEFT JOIN CATEGORIA g ON g.id = l.fk_id_categoria
+WHERE l.fk_id_receb = @fk_id_receb
 ORDER BY l.item, l.n;
