@@ -39,6 +39,7 @@ namespace DrasaZa.Tests
             {
                 tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmRecebimentoMercadoriaPMELista lista) lista._fk_id_receb = id; };
                 tela.Clicar("btnPesqRecebto");
+                Assert.Equal("30,00", tela.Campo<Label>("lblTotalDuplicatas").Text);
                 // Excluir on the first installment, then a third typed into the grid's new row
                 var g = tela.Campo<DataGridView>("dtgDuplicatas");
                 tela.Chamar("dtgDuplicatas_CellContentClick", g, new DataGridViewCellEventArgs(0, 0));
