@@ -1103,9 +1103,12 @@ namespace VendaBalcao
         dtg.Rows.Clear();
         foreach (DataRow r in tabela.Rows)
         {
-            DataGridViewRow linha = dtg.Rows[dtg.Rows.Add()];
+            // The cells are filled before the row is added, so the grid's RowsAdded sees them, as a bound row's.
+            DataGridViewRow linha = (DataGridViewRow)dtg.RowTemplate.Clone();
+            linha.CreateCells(dtg);
             foreach (DataGridViewColumn col in dtg.Columns)
                 if (tabela.Columns.Contains(col.DataPropertyName)) linha.Cells[col.Index].Value = r[col.DataPropertyName];
+            dtg.Rows.Add(linha);
         }
     }
 

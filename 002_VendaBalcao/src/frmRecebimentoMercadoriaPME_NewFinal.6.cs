@@ -400,8 +400,6 @@ namespace VendaBalcao
                 Utilitario.Instance.CarregarGrid(dtgDuplicatas, ds.Tables[0]);
 
                 FormatarGridDuplicatas();
-                // Under Mono no DataBindingComplete comes, and RowsAdded ran before each row's cells were set.
-                CalcularTotalDuplicatas();
                 // This reassigns the current index of the payment condition combo to itself.
                 cboCondPagto.SelectedIndex = cboCondPagto.SelectedIndex;
             }
