@@ -32,7 +32,7 @@ namespace VendaBalcao
             {//Excluir
                 if (_status_pedido == DrasaZa.business.PedidoCompras.StatusCompra.Aberto.GetHashCode()) //0 Aberto
                 {
-                    dtgItens.Rows.Remove(dtgItens.Rows[e.RowIndex]);
+                    Utilitario.Instance.RemoverLinha(dtgItens, e.RowIndex);
 
                     double _valor_compra = 0, _valor_venda = 0, _PercMargemMedia = 0;
 

@@ -445,7 +445,7 @@ namespace VendaBalcao
                     // In consult mode the row stays in the grid. Otherwise it is taken out while
                     // its values sit in the edit fields.
                     if (!bSomenteConsulta)
-                        dtgItens.Rows.Remove(dtgItens.Rows[line]);
+                        Utilitario.Instance.RemoverLinha(dtgItens, line);
                     // Focus goes to the quantity field with its text selected, so typing replaces
                     // the quantity straight away.
                     txtQtde.Focus();

@@ -381,6 +381,37 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoReopenedSavesTheItemsLeftByExcluirAndEditar()
+        {
+            int p1 = Dados.ProdutoCompras("PREGO EXC"), p2 = Dados.ProdutoCompras("MARTELO EXC"), p3 = Dados.ProdutoCompras("ALICATE EXC");
+            int forn = Dados.FornecedorCompras("FERRAMENTAS EXC");
+            string cond = Dados.CondicaoPagamentoCompras("30 DIAS EXC");
+            Dados.UnidadeCompras();
+            string cod = Dados.PedidoCompras(forn, (p1, 100, 0.1), (p2, 2, 35), (p3, 1, 28)).ToString();
+            using (var tela = AbrirPedido())
+            {
+                tela.AoAbrirDialogo = f => Dados.EscolherNaListaCompras(f, "dtgPedidos", "cod_pedido", cod, "dtgCotacao_CellContentClick", 6);
+                tela.Clicar("btnPesquisarPedido");
+                tela.AoAbrirDialogo = null;
+                var combo = tela.Campo<ComboBox>("cboCondPagto");
+                tela.Executar(() => combo.SelectedValue = cond);
+                // Excluir on the first item: the grid keeps the other two
+                tela.Chamar("dtgItens_CellClick", tela.Campo<DataGridView>("dtgItens"), new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(new[] { p2.ToString(), p3.ToString() }, Linhas(tela.Campo<DataGridView>("dtgItens")).Select(r => r["fk_seq_cod_produto"].ToString()));
+                // Editar on the first of them takes it out while its fields are edited, and Adicionar puts it back
+                tela.Chamar("dtgItens_CellClick", tela.Campo<DataGridView>("dtgItens"), new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { p3.ToString() }, Linhas(tela.Campo<DataGridView>("dtgItens")).Select(r => r["fk_seq_cod_produto"].ToString()));
+                tela.Digitar("txtQtde", "5");
+                tela.Clicar("btnAdicionar");
+                Assert.Empty(tela.Mensagens);
+                tela.Clicar("btnSalvar");
+                Assert.Equal(new[] { "Pedido de Compras cadastrado com sucesso!" }, tela.Mensagens);
+            }
+            var itens = PedidoItensComprasFacade.Instance.ListPedidoItensCompras(new PedidoItensCompras { fk_cod_emp = 1, cod_pedido = int.Parse(cod) });
+            Assert.Equal(new (int?, double)[] { (p3, 1), (p2, 5) }, itens.Select(i => (i.fk_seq_cod_produto, i.qtde)));
+        }
+
+        [Fact]
         public void ProformaSavedReloadsWithItsItemsAndPrints()
         {
             int p1 = Dados.ProdutoCompras("VALVULA PRO"), p2 = Dados.ProdutoCompras("BOMBA PRO");
