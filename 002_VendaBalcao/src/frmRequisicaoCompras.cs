@@ -525,7 +525,7 @@ namespace VendaBalcao
                 // Only designer columns with a DataPropertyName are bound. The excluir and
                 // pesq_produto images are set by FormatarTela instead.
                 dtgItens.AutoGenerateColumns = false;
-                dtgItens.DataSource = dt.Tables[0];
+                Utilitario.Instance.CarregarGrid(dtgItens, dt.Tables[0]);
 
                 FormatarTela();
 
@@ -549,8 +549,12 @@ namespace VendaBalcao
 
                 dtgItens.AllowUserToDeleteRows = true;
                 dtgItens.AutoGenerateColumns = false;
-                // Unbinding empties the grid of loaded rows before the status is reset.
+                // Unbinding empties the grid of loaded rows before the status is reset. Under Mono the grid holds them
+                // itself (CarregarGrid), which unbinding leaves: clearing them also takes the current cell out of the
+                // new row before FormatarTela turns the new row off (Mono's grid, left entering a new row it no longer
+                // had, took the last item loaded next for its new row, which Salvar left out).
                 dtgItens.DataSource = null;
+                if (Type.GetType("Mono.Runtime") != null) dtgItens.Rows.Clear();
 
                 _status = string.Empty;
 

@@ -32,6 +32,22 @@ namespace DrasaZa.Tests
             }
         }
 
+        /// <summary>The column's text in each row the grid shows (the new row left out).</summary>
+        static string[] Celulas(DataGridView grade, string coluna) =>
+            grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => System.Convert.ToString(r.Cells[coluna].Value)).ToArray();
+
+        /// <summary>Picks the product for the grid's new row and types its quantity there, as a user does: the new row's
+        /// product cell clicked, the product chosen in the picker, the quantity typed and left.</summary>
+        static void ItemNaLinhaNova(Tela tela, string grade, string handler, int produto, string qtde)
+        {
+            var g = tela.Campo<DataGridView>(grade);
+            int nova = g.NewRowIndex;
+            tela.Executar(() => g.CurrentCell = g["pesq_produto", nova]);
+            tela.AoAbrirDialogo = f => Dados.EscolherProdutoCompras(f, produto);
+            tela.Chamar(handler, g, new DataGridViewCellEventArgs(4, nova));
+            tela.Executar(() => { g.CurrentCell = g["qtde", nova]; g.BeginEdit(true); g.EditingControl.Text = qtde; g.EndEdit(); });
+        }
+
         [Fact]
         public void RequisicaoSavedReloadsWithItsItems()
         {
@@ -39,14 +55,21 @@ namespace DrasaZa.Tests
             string cod;
             using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoCompras>(1, "admin", "S"))
             {
-                NovaRequisicao(tela, (p1, "5"), (p2, ""));
+                NovaRequisicao(tela, (p1, "5"));
                 tela.Clicar("btnSalvar");
-                Assert.Equal("Ocorreu o seguinte erro...Qtde não informada", Assert.Single(tela.Mensagens));
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                cod = tela.Campo<TextBox>("txtCodRequisicao").Text;
+
+                // the saved requisition, loaded again, gets a second item typed into its new row
+                ItemNaLinhaNova(tela, "dtgItens", "dtgItens_CellClick", p2, "0");
+                tela.Clicar("btnSalvar");
+                Assert.Equal("Ocorreu o seguinte erro...Qtde menor ou igual a zero", Assert.Single(tela.Mensagens));
 
                 tela.Campo<DataGridView>("dtgItens")["qtde", 1].Value = "2,5";
                 tela.Clicar("btnSalvar");
                 Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
-                cod = tela.Campo<TextBox>("txtCodRequisicao").Text;
+                Assert.Equal(cod, tela.Campo<TextBox>("txtCodRequisicao").Text);
+                Assert.Equal(new[] { "10", "20" }, Celulas(tela.Campo<DataGridView>("dtgItens"), "cod_item_requisicao"));
             }
             using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoCompras>(1, "admin", "S"))
             {
@@ -54,10 +77,10 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnPesquisar");
                 Assert.Equal(cod, tela.Campo<TextBox>("txtCodRequisicao").Text);
                 Assert.Equal("Status: Aberto", tela.Campo<Label>("lblStatus").Text);
-                var itens = Linhas(tela.Campo<DataGridView>("dtgItens"));
-                Assert.Equal(new[] { Dados.ProdutoDeCompras(p1).cod_produto, Dados.ProdutoDeCompras(p2).cod_produto }, itens.Select(r => r["cod_produto"].ToString()));
-                Assert.Equal(new[] { 5.0, 2.5 }, itens.Select(r => System.Convert.ToDouble(r["qtde"])));
-                Assert.StartsWith("PARAFUSO REQ", itens[0]["nome_produto"].ToString());
+                var grade = tela.Campo<DataGridView>("dtgItens");
+                Assert.Equal(new[] { Dados.ProdutoDeCompras(p1).cod_produto, Dados.ProdutoDeCompras(p2).cod_produto }, Celulas(grade, "cod_produto"));
+                Assert.Equal(new[] { 5.0, 2.5 }, Celulas(grade, "qtde").Select(double.Parse));
+                Assert.StartsWith("PARAFUSO REQ", Celulas(grade, "nome_produto")[0]);
             }
         }
 
@@ -80,7 +103,7 @@ namespace DrasaZa.Tests
                 // only the first item is approved: the requisition still awaits the approval of the other
                 grade["check_aprov", 0].Value = "S";
                 tela.Clicar("btnAprovarItens");
-                Assert.Equal(new[] { "3", "2" }, Linhas(grade).Select(r => r["status_item"].ToString()));
+                Assert.Equal(new[] { "3", "2" }, Celulas(grade, "status_item"));
                 Assert.Equal("Status: Aguardando Aprovação", tela.Campo<Label>("lblStatus").Text);
 
                 // Gerar Cotação offers the approved item; the quotation made of it comes from the requisition
@@ -95,7 +118,7 @@ namespace DrasaZa.Tests
                 };
                 tela.Clicar("btnGerarCotacaoCompras");
                 cotacao = tela.Mensagens.Single(m => m.StartsWith("Cotação de compras gerada")).Split(' ').Last();
-                Assert.Equal(new[] { "4", "2" }, Linhas(grade).Select(r => r["status_item"].ToString()));
+                Assert.Equal(new[] { "4", "2" }, Celulas(grade, "status_item"));
 
                 var cab = Assert.Single(CotacaoComprasFacade.Instance.ListCotacaoCompras(new CotacaoCompras { fk_cod_emp = 1, cod_cotacao = int.Parse(cotacao) }));
                 Assert.Equal("S", cab.origem_requisicao);
