@@ -572,7 +572,7 @@ namespace VendaBalcao
                 dtgCotacaoItens.AllowUserToAddRows = false;
                 dtgCotacaoItens.AllowUserToDeleteRows = false;
                 dtgCotacaoItens.AutoGenerateColumns = false;
-                dtgCotacaoItens.DataSource = ds.Tables[0];
+                Utilitario.Instance.CarregarGrid(dtgCotacaoItens, ds.Tables[0]);
             }
             catch (Exception ex)
             {
@@ -707,6 +707,11 @@ namespace VendaBalcao
                 {
                     dtgCotacaoItens.AutoGenerateColumns = false;
                     dtgCotacaoItens.DataSource = null;
+                    // Under Mono the grid holds the loaded rows itself (CarregarGrid), which unbinding leaves: clearing
+                    // them also takes the current cell out of the new row before Pesquisar turns the new row off (Mono's
+                    // grid, left entering a new row it no longer had, took the last item loaded next for its new row:
+                    // a reopened quotation showed no items, and a product picked there overwrote the item).
+                    if (Type.GetType("Mono.Runtime") != null) dtgCotacaoItens.Rows.Clear();
                 }
                 catch { }
             }

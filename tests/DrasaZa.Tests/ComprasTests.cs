@@ -197,6 +197,42 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void CotacaoReopenedShowsItsItemsAndTakesOneTypedIntoTheNewRow()
+        {
+            int p1 = Dados.ProdutoCompras("CABO REA"), p2 = Dados.ProdutoCompras("FIO REA");
+            int f1 = Dados.FornecedorCompras("ELETRICA REA");
+            int cod;
+            using (var tela = Tela.Abrir<VendaBalcao.frmCotacaoCompras>(1, "admin", "S"))
+            {
+                NovaCotacao(tela, new[] { f1 }, (p1, "10", new[] { "2,50" }));
+                tela.Clicar("btnSalvaLancto");
+                cod = int.Parse(tela.Campo<TextBox>("txtCodCotacao").Text);
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmCotacaoCompras>(1, "admin", "S"))
+            {
+                var grade = tela.Campo<DataGridView>("dtgCotacaoItens");
+                // a new quotation begun (its new row entered), then the saved one reopened from the search
+                tela.Clicar("btnCadastrar");
+                tela.Executar(() => grade.CurrentCell = grade["qtde", grade.NewRowIndex]);
+                tela.AoAbrirDialogo = f => Dados.EscolherNaListaCompras(f, "dtgCotacao", "cod_cotacao", cod.ToString(), "dtgCotacao_CellDoubleClick", 0);
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(new[] { p1.ToString() }, Celulas(grade, "fk_seq_cod_produto"));
+
+                ItemNaLinhaNova(tela, "dtgCotacaoItens", "dtgCotacaoItens_CellClick", p2, "0");
+                grade["vlr_unit0", 1].Value = "3,00";
+                tela.Clicar("btnSalvaLancto");
+                Assert.Equal("Ocorreu o seguinte erro...Qtde inválida", Assert.Single(tela.Mensagens));
+                grade["qtde", 1].Value = "4";
+                tela.Clicar("btnSalvaLancto");
+                Assert.Equal(new[] { "Registro salvo com sucesso" }, tela.Mensagens);
+                Assert.Equal(new[] { p1.ToString(), p2.ToString() }, Celulas(grade, "fk_seq_cod_produto"));
+                Assert.Equal(new[] { "2,5000", "3,0000" }, Celulas(grade, "vlr_unit0"));
+            }
+            var itens = CotacaoItensComprasFacade.Instance.ListItensCotacao(new CotacaoItensCompras { fk_cod_emp = 1, cod_cotacao = cod });
+            Assert.Equal(new (int?, double)[] { (p1, 10), (p2, 4) }, itens.Select(i => (i.fk_seq_cod_produto, (double)i.qtde)));
+        }
+
+        [Fact]
         public void CotacaoSuggestsTheBestSuppliersOfTheProduct()
         {
             int p1 = Dados.ProdutoCompras("PERFIL MEL");
