@@ -1077,14 +1077,18 @@ namespace VendaBalcao
 
     /// <summary>
     /// Removes the grid's row of that index as Windows' Rows.RemoveAt does: a row bound to a table's row deletes that row,
-    /// which takes the grid's row with it. Mono's RemoveAt drops only the grid's row; the table's row stays and the grid
-    /// then shows the table's first rows, so the last row vanished instead of the chosen one.
+    /// which takes the grid's row with it, and the current cell keeps its place. Mono's RemoveAt drops only the grid's
+    /// row; the table's row stays and the grid then shows the table's first rows, so the last row vanished instead of
+    /// the chosen one. Mono's grid also moves the current cell off a removed row but keeps its old address, from which
+    /// Tab moved (past the last row, it threw): under Mono the current cell is set again, which renews it.
     /// </summary>
     public void RemoverLinha(DataGridView dtg, int linha)
     {
-        DataRowView item = Type.GetType("Mono.Runtime") != null ? dtg.Rows[linha].DataBoundItem as DataRowView : null;
+        bool mono = Type.GetType("Mono.Runtime") != null;
+        DataRowView item = mono ? dtg.Rows[linha].DataBoundItem as DataRowView : null;
         if (item != null) item.Delete();
         else dtg.Rows.RemoveAt(linha);
+        if (mono && dtg.CurrentCell != null) dtg.CurrentCell = dtg.CurrentCell;
     }
 
     /// <summary>

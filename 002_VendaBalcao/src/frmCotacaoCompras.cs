@@ -1060,7 +1060,7 @@ namespace VendaBalcao
                 if (MessageBox.Show("Confirma exclusão do item?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                     return;
                 
-                dtgCotacaoItens.Rows.RemoveAt(iRowIndex);
+                Utilitario.Instance.RemoverLinha(dtgCotacaoItens, iRowIndex);
                 FormatarTela();
             }
             catch (Exception ex)

@@ -301,7 +301,7 @@ namespace VendaBalcao
                     
                     // Removing a row raises no DataBindingComplete, so the total label below is
                     // refreshed only on later edits or additions.
-                    dtgDuplicatas.Rows.RemoveAt(e.RowIndex);
+                    Utilitario.Instance.RemoverLinha(dtgDuplicatas, e.RowIndex);
                 }
                 catch (Exception ex)
                 {

@@ -684,7 +684,7 @@ namespace VendaBalcao
             // Under Mono the grid holds the lots as its own rows (LimparGridLote): the row itself is removed.
             if (Type.GetType("Mono.Runtime") != null)
             {
-                dgvLote.Rows.RemoveAt(iPos);
+                Utilitario.Instance.RemoverLinha(dgvLote, iPos);
                 return;
             }
 

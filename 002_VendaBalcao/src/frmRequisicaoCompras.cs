@@ -606,7 +606,7 @@ namespace VendaBalcao
 
                 // The row is only removed from the grid. The change is sent to the facade on the
                 // next save.
-                dtgItens.Rows.RemoveAt(iRowIndex);
+                Utilitario.Instance.RemoverLinha(dtgItens, iRowIndex);
 
                 FormatarTela();
 

@@ -234,10 +234,13 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnCadastrarNf");
                 DigitarLote(tela, "LA-" + a.cod_produto, "30");
                 LancarRecebimento(tela, fornecedor, "4712", (a, "30", "2,00"));
-                // typed after an item is in (Tab between cells), two lots, the first deleted (its Excluir cell)
-                DigitarLote(tela, "LX-" + b.cod_produto, "1");
+                // typed after an item is in (Tab between cells), two lots, the last deleted (its Excluir cell clicked), then Tab
                 DigitarLote(tela, "LB-" + b.cod_produto, "5");
-                tela.Chamar("dgvLote_CellContentClick", tela.Campo<DataGridView>("dgvLote"), new DataGridViewCellEventArgs(0, 0));
+                DigitarLote(tela, "LX-" + b.cod_produto, "1");
+                var lote = tela.Campo<DataGridView>("dgvLote");
+                tela.Executar(() => lote.CurrentCell = lote[0, 1]);
+                tela.Chamar("dgvLote_CellContentClick", lote, new DataGridViewCellEventArgs(0, 1));
+                tela.Executar(() => typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lote, new object[] { Keys.Tab }));
                 LancarRecebimento(tela, fornecedor, "4712", (b, "5", "10,00"));
                 tela.Escolher("cboCondPagto", condicao);
                 tela.Clicar("btnSalvar");
