@@ -199,12 +199,15 @@ namespace DrasaZa.Tests
             Assert.Equal(5, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
 
+        /// <summary>Tab pressed in the grid, as the keyboard reaches it (its ProcessDialogKey).</summary>
+        static void Tab(DataGridView g) =>
+            typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { Keys.Tab });
+
         /// <summary>Types a lot and its quantity into the lot grid's new row as a user does: its lot cell clicked, each text
         /// typed through the grid's editing and Tab pressed to the next cell (the dates left empty).</summary>
         static void DigitarLote(Tela tela, string lote, string qtde)
         {
             var g = tela.Campo<DataGridView>("dgvLote");
-            var tecla = typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             tela.Executar(() =>
             {
                 g.CurrentCell = g["lote", g.NewRowIndex];
@@ -216,7 +219,7 @@ namespace DrasaZa.Tests
                         g.EditingControl.Text = texto;
                         g.NotifyCurrentCellDirty(true);
                     }
-                    tecla.Invoke(g, new object[] { Keys.Tab });
+                    Tab(g);
                 }
             });
         }
@@ -240,7 +243,7 @@ namespace DrasaZa.Tests
                 var lote = tela.Campo<DataGridView>("dgvLote");
                 tela.Executar(() => lote.CurrentCell = lote[0, 1]);
                 tela.Chamar("dgvLote_CellContentClick", lote, new DataGridViewCellEventArgs(0, 1));
-                tela.Executar(() => typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lote, new object[] { Keys.Tab }));
+                tela.Executar(() => Tab(lote));
                 LancarRecebimento(tela, fornecedor, "4712", (b, "5", "10,00"));
                 tela.Escolher("cboCondPagto", condicao);
                 tela.Clicar("btnSalvar");
