@@ -172,7 +172,11 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnSalvaLancto");
                 Assert.Equal("Nenhum fornecedor informado", Assert.Single(tela.Mensagens));
 
+                // the suppliers added with the current cell in the new row, where Enter after an item's quantity moves it
+                // (the grid's drawing then ended the program)
+                tela.Executar(() => grade.CurrentCell = grade["qtde", grade.NewRowIndex]);
                 Fornecedores(tela, f1, f2);
+                Assert.False(tela.Form.IsDisposed);
                 grade["vlr_unit0", 0].Value = "12,50"; grade["vlr_unit1", 0].Value = "11,90";
                 ItemDaCotacao(tela, 1, p2, "4", "3,00", "3,20");
                 tela.Clicar("btnSalvaLancto");
