@@ -664,6 +664,7 @@ namespace VendaBalcao
                             if (!row.IsNewRow)
                                 if (MessageBox.Show("Deseja realmente excluir a Referência Comercial?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     dtgClienteReferenciaComercial.Rows.Remove(row);
+                            break;
                         }
                     }
                 }

@@ -994,17 +994,18 @@ namespace DrasaZa.Tests
                     tela.Digitar("txtCodProdutoClie", codigo);
                     tela.Clicar("btnAdicionar");
                 }
-                // a commercial reference typed into the new row of its grid (tab Demais informações), as a user types it
+                // two commercial references typed into the new row of their grid (tab Demais informações), as a user types them
                 aba("demaisInfTabPage");
                 tela.Executar(() =>
                 {
-                    foreach (var (coluna, texto) in new[] { ("nome_fant_ref_com", "Aco Forte " + K), ("telefone_ref_com", "1144556677"), ("nome_contato_ref_com", "Joao") })
-                    {
-                        referencias.CurrentCell = referencias[coluna, 0];
-                        referencias.BeginEdit(true);
-                        referencias.EditingControl.Text = texto;
-                        referencias.EndEdit();
-                    }
+                    foreach (var (linha, nome) in new[] { (0, "Aco Forte " + K), (1, "Brasa Ferro " + K) })
+                        foreach (var (coluna, texto) in new[] { ("nome_fant_ref_com", nome), ("telefone_ref_com", "1144556677"), ("nome_contato_ref_com", "Joao") })
+                        {
+                            referencias.CurrentCell = referencias[coluna, linha];
+                            referencias.BeginEdit(true);
+                            referencias.EditingControl.Text = texto;
+                            referencias.EndEdit();
+                        }
                 });
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
@@ -1012,7 +1013,7 @@ namespace DrasaZa.Tests
                 abrir();
                 var produtos = tela.Campo<DataGridView>("dtgClienteProdutos");
                 Assert.Equal(new[] { "PAR" + K + " CLIPAR01", "POR" + K + " CLIPOR02" }, linhas(produtos, new[] { "cod_produto", "cod_produto_clie" }));
-                Assert.Equal(new[] { "Aco Forte " + K + " 1144556677 Joao" }, linhas(referencias, new[] { "nome_fant_ref_com", "telefone_ref_com", "nome_contato_ref_com" }));
+                Assert.Equal(new[] { "Aco Forte " + K + " 1144556677 Joao", "Brasa Ferro " + K + " 1144556677 Joao" }, linhas(referencias, new[] { "nome_fant_ref_com", "telefone_ref_com", "nome_contato_ref_com" }));
                 var antes = linhas(contatos, new[] { "nome_contato", "cod_contato" });
                 Assert.Equal(new[] { "CARLA", "DANIEL" }, antes.Select(x => x.Split(' ')[0]));
                 aba("contatosTabPage");
@@ -1027,11 +1028,15 @@ namespace DrasaZa.Tests
                 tela.Digitar("txtCodProdutoClie", "CLIPAR09");
                 tela.Clicar("btnAdicionar");
                 tela.Chamar("dtgClienteProdutos_CellClick", produtos, new DataGridViewCellEventArgs(0, 0));
+                // the first reference removed (delete icon, confirmed): asked once, no error
+                tela.Chamar("dtgClienteReferenciaComercial_CellContentClick", referencias, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { "Deseja realmente excluir a Referência Comercial?" }, tela.Mensagens);
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
                 abrir();
                 Assert.Equal(new[] { antes[0].Replace("CARLA", "CAROLINA") }, linhas(contatos, new[] { "nome_contato", "cod_contato" }));
                 Assert.Equal(new[] { "PAR" + K + " CLIPAR09" }, linhas(produtos, new[] { "cod_produto", "cod_produto_clie" }));
+                Assert.Equal(new[] { "Brasa Ferro " + K }, linhas(referencias, new[] { "nome_fant_ref_com" }));
             }
         }
 
