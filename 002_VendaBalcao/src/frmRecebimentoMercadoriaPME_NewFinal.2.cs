@@ -299,9 +299,9 @@ namespace VendaBalcao
                     // clicks on it are ignored.
                     if (dtgDuplicatas.Rows[e.RowIndex].IsNewRow) return;
                     
-                    // Removing a row raises no DataBindingComplete, so the total label below is
-                    // refreshed only on later edits or additions.
+                    // Removing a row raises no DataBindingComplete, so the total is refreshed here.
                     Utilitario.Instance.RemoverLinha(dtgDuplicatas, e.RowIndex);
+                    CalcularTotalDuplicatas();
                 }
                 catch (Exception ex)
                 {

@@ -43,6 +43,7 @@ namespace DrasaZa.Tests
                 // Excluir on the first installment, then a third typed into the grid's new row
                 var g = tela.Campo<DataGridView>("dtgDuplicatas");
                 tela.Chamar("dtgDuplicatas_CellContentClick", g, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("15,00", tela.Campo<Label>("lblTotalDuplicatas").Text);
                 int linha = g.NewRowIndex;
                 tela.Executar(() =>
                 {
