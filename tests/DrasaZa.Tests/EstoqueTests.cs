@@ -280,7 +280,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void GoodsReceiptLotKeepsTheSizeColourAndCategoryPickedInItsCells()
+        public void GoodsReceiptLotKeepsTheSizeColourAndCategoryPickedInItsCellsAndTheLotReportNamesThem()
         {
             string k = Dados.CodigoEstoque(" LOTE");
             MedidaFacade.Instance.SalvarMedida(new Medida { tamanho = "G" + k });
@@ -288,6 +288,7 @@ namespace DrasaZa.Tests
             CategoriaFacade.Instance.SalvarCategoria(new Categoria { categoria = "ADULTO" + k });
             var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("LOTE "));
             int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN LOTE "));
+            string condicao = Dados.CondicaoPagamentoEstoque();
             using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
             {
                 // the item's lot, its size, colour and category picked in their cells, then the item added
@@ -301,6 +302,18 @@ namespace DrasaZa.Tests
                 var lote = Assert.Single(tela.Campo<List<RecebtoMercadoriaItensLote>>("lstRecebtoLote"));
                 Assert.Equal(MedidaFacade.Instance.ListMedida(new Medida()).Single(m => m.tamanho == "G" + k).id + " " + CoresFacade.Instance.ListCores(new Cores()).Single(c => c.cor == "VERMELHO" + k).id
                     + " " + CategoriaFacade.Instance.ListCategoria(new Categoria()).Single(c => c.categoria == "ADULTO" + k).id, lote.fk_id_medida + " " + lote.fk_id_cor + " " + lote.fk_id_categoria);
+                tela.Escolher("cboCondPagto", condicao);
+                tela.Clicar("btnSalvar");
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnFinalizarRecebto");
+            }
+            // once finalised, Relatórios > Estoque > Consulta de Estoque por Lote names them on the lot's line
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaRelEstoqueLote>(1, "admin"))
+            {
+                tela.Digitar("txtLote", "L" + k);
+                tela.Clicar("btnGerarRelatorio");
+                var linha = Assert.Single(Tela.Relatorio(tela.JanelaDeRelatorio())["dsRelConsultaEstoqueLote_PR_ESTOQUE_LISTA_PME_DETALHE"].Rows.Cast<DataRow>());
+                Assert.Equal("G" + k + " VERMELHO" + k + " ADULTO" + k, linha["tamanho"] + " " + linha["cor"] + " " + linha["categoria"]);
             }
         }
 

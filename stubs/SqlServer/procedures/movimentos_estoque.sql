@@ -1,11 +1,11 @@
 -- Stand-in for Microsoft SQL Server: the stock balances per product and lot, shared by the stock-list procedure files
 -- that include it (-- include: movimentos_estoque.sql): the tables they read and the common table expression mov, the
 -- company's stock movements (ESTOQUE) summed per product and lot ('E' rows less 'S' rows; those of a receipt marked
--- material_terceiro 'S' apart, saldo_terceiro) with the lot's manufacture/validity dates and invoice, the screens'
--- filters applied (supplier, invoice, lot, third parties, cost centres, colour/size/category, entry/manufacture/validity);
--- and res_lote, each product's quantity reserved (ESTOQUE_RESERVA still open, by its code or number, as the product picker
--- PR_PRODUTO_KIT_LISTA gives it) per lot the reservation names ('' none); res_mov, per product and lot of mov, the
--- reservations of that lot and those that name no lot.
+-- material_terceiro 'S' apart, saldo_terceiro) with the lot's manufacture/validity dates, invoice and
+-- size/colour/category ids, the screens' filters applied (supplier, invoice, lot, third parties, cost centres,
+-- colour/size/category, entry/manufacture/validity); and res_lote, each product's quantity reserved (ESTOQUE_RESERVA
+-- still open, by its code or number, as the product picker PR_PRODUTO_KIT_LISTA gives it) per lot the reservation names
+-- ('' none); res_mov, per product and lot of mov, the reservations of that lot and those that name no lot.
 CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR(200), nome_tecnico VARCHAR(200), seq_cod_produto INT,
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), data_validade DATETIME, est_minimo DECIMAL(18,2),
     est_seguranca DECIMAL(18,2), local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
@@ -20,7 +20,8 @@ WITH mov AS (
            SUM(CASE WHEN IFNULL(e.material_terceiro, 'N') = 'S' THEN 0 WHEN e.entrada_saida = 'E' THEN e.qtde WHEN e.entrada_saida = 'S' THEN -e.qtde ELSE 0 END) AS saldo,
            SUM(CASE WHEN IFNULL(e.material_terceiro, 'N') <> 'S' THEN 0 WHEN e.entrada_saida = 'E' THEN e.qtde WHEN e.entrada_saida = 'S' THEN -e.qtde ELSE 0 END) AS saldo_terceiro,
            MAX(CASE WHEN e.entrada_saida = 'E' THEN e.fabricacao END) AS fabricacao, MAX(CASE WHEN e.entrada_saida = 'E' THEN e.validade END) AS validade,
-           MAX(CASE WHEN e.entrada_saida = 'E' THEN e.nf_recebida END) AS nf_recebida, MIN(e.id) AS id
+           MAX(CASE WHEN e.entrada_saida = 'E' THEN e.nf_recebida END) AS nf_recebida, MIN(e.id) AS id,
+           MAX(e.fk_id_medida) AS fk_id_medida, MAX(e.fk_id_cor) AS fk_id_cor, MAX(e.fk_id_categoria) AS fk_id_categoria
     FROM ESTOQUE e
     WHERE e.fk_cod_emp = @fk_cod_emp
       AND (IFNULL(@fk_cod_forn, 0) = 0 OR e.fk_cod_forn = @fk_cod_forn)
