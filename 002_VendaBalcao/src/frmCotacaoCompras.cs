@@ -392,9 +392,8 @@ namespace VendaBalcao
             icms.DefaultCellStyle.Format = "N2";
             dtgCotacaoItens.Columns.Add(icms);
 
-            // Mono's grid gives a column added while the current cell is in the new row a cell in every row but that one
-            // (it keeps the row being entered as it was), and drawing the grid then threw: the new row gets its four cells,
-            // as on Windows.
+            // Under Mono a column added while the current cell is in the new row gets a cell in every row but that one,
+            // and drawing the grid then throws: the new row gets the missing cells, as Windows' grid gives them.
             if (Type.GetType("Mono.Runtime") != null && dtgCotacaoItens.NewRowIndex >= 0)
                 for (DataGridViewRow linha = dtgCotacaoItens.Rows[dtgCotacaoItens.NewRowIndex]; linha.Cells.Count < dtgCotacaoItens.Columns.Count; )
                     linha.Cells.Add((DataGridViewCell)dtgCotacaoItens.Columns[linha.Cells.Count].CellTemplate.Clone());
