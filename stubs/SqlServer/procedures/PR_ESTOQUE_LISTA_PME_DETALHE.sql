@@ -1,10 +1,10 @@
 -- Stand-in for Microsoft SQL Server: PR_ESTOQUE_LISTA_PME_DETALHE (EstoqueFacade.ListEstoquePMEDetalhe /
--- ListaEstoquePMEDetalhe, Relatórios > Estoque > Consulta de Estoque por Lote): the company's stock per product and
--- lot, from the stock movements (ESTOQUE: qtde of the 'E' rows minus the 'S' rows), with the lot's manufacture and
--- expiry dates and invoice, the names of its size (MEDIDA), colour (CORES) and category (CATEGORIA), the lot's reserved
--- quantity (res_mov: its own reservations and the product's without a lot) and the balance less it (available); the
--- movement filters (entry/manufacture/expiry dates, supplier, invoice, lot, cost centre, third parties) pick the
--- movements counted, the product filters the products.
+-- ListaEstoquePMEDetalhe, Relatórios > Estoque > Consulta de Estoque por Lote): the company's stock per product and lot,
+-- from the stock movements (ESTOQUE: qtde of the 'E' rows minus the 'S' rows), with the lot's manufacture and expiry
+-- dates and invoice, the lot's reserved quantity (res_mov: its own reservations and the product's without a lot) and the
+-- balance less it (available); the movement filters (entry/manufacture/expiry dates, supplier, invoice, lot, cost
+-- centre, third parties) pick the movements counted, the product filters the products.
+-- Each lot's size, colour and category are named from MEDIDA, CORES and CATEGORIA.
 CREATE TABLE IF NOT EXISTS MEDIDA (id INT, tamanho VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CORES (id INT, cor VARCHAR(200));
 CREATE TABLE IF NOT EXISTS CATEGORIA (id INT, categoria VARCHAR(200));

@@ -1,11 +1,12 @@
 -- Stand-in for Microsoft SQL Server: the stock balances per product and lot, shared by the stock-list procedure files
 -- that include it (-- include: movimentos_estoque.sql): the tables they read and the common table expression mov, the
 -- company's stock movements (ESTOQUE) summed per product and lot ('E' rows less 'S' rows; those of a receipt marked
--- material_terceiro 'S' apart, saldo_terceiro) with the lot's manufacture/validity dates, invoice and
--- size/colour/category ids, the screens' filters applied (supplier, invoice, lot, third parties, cost centres,
--- colour/size/category, entry/manufacture/validity); and res_lote, each product's quantity reserved (ESTOQUE_RESERVA
--- still open, by its code or number, as the product picker PR_PRODUTO_KIT_LISTA gives it) per lot the reservation names
--- ('' none); res_mov, per product and lot of mov, the reservations of that lot and those that name no lot.
+-- material_terceiro 'S' apart, saldo_terceiro) with the lot's manufacture/validity dates and invoice, the screens'
+-- filters applied (supplier, invoice, lot, third parties, cost centres, colour/size/category, entry/manufacture/validity);
+-- and res_lote, each product's quantity reserved (ESTOQUE_RESERVA still open, by its code or number, as the product picker
+-- PR_PRODUTO_KIT_LISTA gives it) per lot the reservation names ('' none); res_mov, per product and lot of mov, the
+-- reservations of that lot and those that name no lot.
+-- mov also carries each lot's size, colour and category ids (fk_id_medida, fk_id_cor, fk_id_categoria).
 CREATE TABLE IF NOT EXISTS PRODUTO (cod_produto VARCHAR(200), nome_grupo VARCHAR(200), nome_tecnico VARCHAR(200), seq_cod_produto INT,
     fk_cod_emp INT, fk_cod_grupo VARCHAR(200), fk_cod_unidade VARCHAR(200), data_validade DATETIME, est_minimo DECIMAL(18,2),
     est_seguranca DECIMAL(18,2), local_estoque VARCHAR(200), sub_local_estoque VARCHAR(200), desativado VARCHAR(200));
