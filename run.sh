@@ -14,8 +14,8 @@ mkdir -p data
 # Relatórios > Etiquetas > Gerar Etiquetas writes c:\temp\Etiquetas.pdf; under Mono (MONO_IOMAP) that path reaches the
 # folder c:/temp below the working directory: provide it.
 mkdir -p "c:/temp"
-# Windows always has the user's Desktop folder: the program's file dialogs open in it (and Gerar Etiquetas writes
-# codes.pdf there), and Mono's dialogs refuse to save or open while it is missing: provide it.
+# Windows always has the user's Desktop folder: Mono's file dialogs open in it once picked or when the folder they
+# remember is gone (Gerar Etiquetas writes codes.pdf there), and refuse to save or open while it is missing: provide it.
 mkdir -p "$HOME/Desktop"
 dotnet stubs/SqlServer/bin/Debug/SqlServer.dll 1433 data/drasaza.db > data/sqlserver-standin.log 2>&1 &
 pids=($!)
