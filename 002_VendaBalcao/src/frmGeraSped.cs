@@ -184,12 +184,15 @@ namespace VendaBalcao
                         Reg("C100", "1", "0", "", "55", "02", nf.serie_nf, nf.nf, nf.chave_acesso, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
                         continue;
                     }
-                    Reg("C100", "1", "0", "C" + nf.fk_cod_clie, "55", "00", nf.serie_nf, nf.nf, nf.chave_acesso, D(nf.dt_criacao), D(nf.dt_criacao), V(nf.total_nf), "1",
-                        V(nf.desconto), "", V(nf.total_prod), nf.resp_frete, V(nf.vlr_frete), V(nf.vlr_seguro), V(nf.outras_desp), V(nf.base_icms), V(nf.vlr_icms),
-                        V(nf.base_icms_st), V(nf.vlr_icms_st), V(nf.total_ipi), V(nf.total_pis), V(nf.total_cofins), "", "");
                     Dictionary<string, double[]> analitico = new Dictionary<string, double[]>();
                     foreach (NotaFiscalItem it in itensSaida[nf])
                         Acumular(analitico, it.origem + it.sit_tributaria_ICMS, it.cod_cfop, it.perc_icms, it.total_item, it.base_icms, it.vlr_icms, it.base_icms_st, it.vlr_icms_st, it.vlr_ipi);
+                    // C100's ICMS, ICMS-ST and IPI are the sums of its C190 lines, from its items: the file also lists invoices not yet finalised
+                    double[] t = new double[6];
+                    foreach (double[] v in analitico.Values) for (int i = 0; i < t.Length; i++) t[i] += v[i];
+                    Reg("C100", "1", "0", "C" + nf.fk_cod_clie, "55", "00", nf.serie_nf, nf.nf, nf.chave_acesso, D(nf.dt_criacao), D(nf.dt_criacao), V(nf.total_nf), "1",
+                        V(nf.desconto), "", V(nf.total_prod), nf.resp_frete, V(nf.vlr_frete), V(nf.vlr_seguro), V(nf.outras_desp), V(t[1]), V(t[2]),
+                        V(t[3]), V(t[4]), V(t[5]), V(nf.total_pis), V(nf.total_cofins), "", "");
                     RegistrosC190(analitico);
                 }
                 FecharBloco("C990");

@@ -198,6 +198,8 @@ namespace DrasaZa.Tests
             var c100 = linhas.Where(l => l.StartsWith("|C100|1|0|C" + cli + "|")).ToList();
             Assert.Equal(2, c100.Count);
             Assert.Contains(c100, l => l.Contains("|" + nf1 + "|") && l.Contains("|1575,00|"));
+            // Its ICMS base and value, ICMS-ST base and value and IPI: its items' (1000 + 500 at 18 % ICMS and 5 % IPI), as in its C190
+            Assert.Equal(new[] { "1500,00", "270,00", "0,00", "0,00", "75,00" }, c100.Single(l => l.Contains("|" + nf1 + "|")).Split('|').Skip(21).Take(5));
             Assert.Contains(linhas, l => l.StartsWith("|C190|100|" + cfop + "|18,00|"));
             Assert.StartsWith("|9999|" + linhas.Length + "|", linhas.Last());
         }
