@@ -46,6 +46,8 @@ namespace VendaBalcao
             this.btnPesquisar = new System.Windows.Forms.Button();
             this.btnSalvar = new System.Windows.Forms.Button();
             this.btnFinalizar = new System.Windows.Forms.Button();
+            this.btnCancelarNfe = new System.Windows.Forms.Button();
+            this.btnCartaCorrecao = new System.Windows.Forms.Button();
             this.dtgItens = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
             this.SuspendLayout();
@@ -189,6 +191,18 @@ namespace VendaBalcao
             this.btnFinalizar.Size = new System.Drawing.Size(90, 25);
             this.btnFinalizar.Text = "Finalizar";
             this.btnFinalizar.Click += new System.EventHandler(this.btnFinalizar_Click);
+            // btnCancelarNfe
+            this.btnCancelarNfe.Location = new System.Drawing.Point(820, 70);
+            this.btnCancelarNfe.Name = "btnCancelarNfe";
+            this.btnCancelarNfe.Size = new System.Drawing.Size(90, 25);
+            this.btnCancelarNfe.Text = "Cancelar NF-e";
+            this.btnCancelarNfe.Click += new System.EventHandler(this.btnCancelarNfe_Click);
+            // btnCartaCorrecao
+            this.btnCartaCorrecao.Location = new System.Drawing.Point(820, 100);
+            this.btnCartaCorrecao.Name = "btnCartaCorrecao";
+            this.btnCartaCorrecao.Size = new System.Drawing.Size(90, 25);
+            this.btnCartaCorrecao.Text = "Carta Correção";
+            this.btnCartaCorrecao.Click += new System.EventHandler(this.btnCartaCorrecao_Click);
             // dtgItens
             this.dtgItens.Location = new System.Drawing.Point(12, 135);
             this.dtgItens.Name = "dtgItens";
@@ -230,6 +244,8 @@ namespace VendaBalcao
             this.Controls.Add(this.btnPesquisar);
             this.Controls.Add(this.btnSalvar);
             this.Controls.Add(this.btnFinalizar);
+            this.Controls.Add(this.btnCancelarNfe);
+            this.Controls.Add(this.btnCartaCorrecao);
             this.Controls.Add(this.dtgItens);
             this.Name = "frmNfe";
             this.Text = "Emissão";
@@ -270,6 +286,8 @@ namespace VendaBalcao
         private System.Windows.Forms.Button btnPesquisar;
         private System.Windows.Forms.Button btnSalvar;
         private System.Windows.Forms.Button btnFinalizar;
+        private System.Windows.Forms.Button btnCancelarNfe;
+        private System.Windows.Forms.Button btnCartaCorrecao;
         private System.Windows.Forms.DataGridView dtgItens;
     }
 }

@@ -11,7 +11,8 @@ namespace VendaBalcao
     /// Invoice (NF-e) issuing: customer, payment, freight and items (product, quantity, unit value,
     /// CFOP, ICMS/IPI). Saving records the invoice; "Finalizar" closes it so that the invoice
     /// service program can send it to the tax authority (that sending is the service's part).
-    /// The user needs the "frmNfe_EnvioSefaz" permission to finish invoices.
+    /// The user needs the "frmNfe_EnvioSefaz" permission to finish invoices. "Cancelar NF-e" and "Carta Correção" open
+    /// the cancelling and correction-letter screens for the invoice open in it.
     /// </summary>
     public partial class frmNfe : Form
     {
@@ -308,6 +309,36 @@ namespace VendaBalcao
             {
                 MessageBox.Show("Erro ao finalizar nota fiscal..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void btnCancelarNfe_Click(object sender, EventArgs e)
+        {
+            if (_nf == null)
+            {
+                MessageBox.Show("Salve a nota antes de cancelar.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            frmCancelarNfe frm = new frmCancelarNfe(_CodEmp, _nf.Value, _cnpj_emp, txtSerie.Text.Trim());
+            frm.ShowDialog();
+            frm.Dispose();
+            // the screen keeps the status it shows and saves: read it again
+            Carregar(_nf.Value);
+        }
+
+        private void btnCartaCorrecao_Click(object sender, EventArgs e)
+        {
+            if (_nf == null)
+            {
+                MessageBox.Show("Salve a nota antes da carta de correção.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            // the protocol and access key the invoice service program recorded for the authorised invoice
+            List<GNFE_NF_Control> lstControle = GNFE_NF_ControlFacade.Instance.ListGNFE_NF_Control(new GNFE_NF_Control() { cod_empresa = _CodEmp, numr_nf = _nf, numr_serie = txtSerie.Text.Trim(), item = 1 });
+            List<Cliente> lstCliente = ClienteFacade.Instance.ListCliente(new Cliente() { cod_clie = int.Parse(txtCodCliente.Text.Trim()) });
+            frmNfe_Carta_Correcao frm = new frmNfe_Carta_Correcao(_nf.Value, _CodEmp, lstCliente.Count > 0 ? lstCliente[0].razao_soc_clie : string.Empty,
+                lstControle.Count > 0 ? lstControle[0].numr_protocolo : null, lstControle.Count > 0 ? lstControle[0].chave_acesso : null, _cnpj_emp, txtSerie.Text.Trim(), string.Empty);
+            frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }
