@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using DrasaZa.business;
 using DrasaZa.controller;
 
@@ -97,6 +99,30 @@ namespace DrasaZa.Tests
                 relacao_unidade = string.Join("|", itens.Select(i => "UN"))
             };
             return int.Parse(NotaFiscalFacade.Instance.SalvarNotaFiscalSimples(nf));
+        }
+
+        /// <summary>The company's digital certificate (subject with its CNPJ, private key, valid now), installed as the NF-e host
+        /// has it: in the current user's personal store. Nothing when one is already there.</summary>
+        public static void NfeCertificado(string cnpj)
+        {
+            using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                if (store.Certificates.Cast<X509Certificate2>().Any(c => c.HasPrivateKey && c.NotBefore <= DateTime.Now && c.NotAfter > DateTime.Now && c.Subject.Contains(cnpj)))
+                    return;
+                var rsa = new RSACryptoServiceProvider(2048);
+                var cert = new Mono.Security.X509.X509Certificate(new Mono.Security.X509.X509CertificateBuilder(3)
+                {
+                    SerialNumber = new byte[] { 1 }, IssuerName = "CN=EMPRESA:" + cnpj, SubjectName = "CN=EMPRESA:" + cnpj,
+                    NotBefore = DateTime.Now.AddDays(-1), NotAfter = DateTime.Now.AddYears(1), SubjectPublicKey = rsa, Hash = "SHA256"
+                }.Sign(rsa));
+                // Mono's store gives a certificate the key pair kept under the hex of its hash (of the signed part, not the thumbprint),
+                // saved there when PersistKeyInCsp is set after the import
+                var chave = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = Mono.Security.Cryptography.CryptoConvert.ToHex(cert.Hash) });
+                chave.ImportParameters(rsa.ExportParameters(true));
+                chave.PersistKeyInCsp = true;
+                store.Add(new X509Certificate2(cert.RawData));
+            }
         }
     }
 }
