@@ -311,6 +311,8 @@ namespace VendaBalcao
                     // "C:\NFE\XML\X\Envio\Validado\abc.xml". The email step attaches this same
                     // path.
                     _Caminho_e_NomeArqGerado = "C:\\NFE\\XML\\" + _cnpj_emp + "\\Envio\\Validado\\" + cArqGeradoXml.Split('\\')[cArqGeradoXml.Split('\\').Length - 1].ToString();
+                    // The folder is named with Windows separators; outside Windows they name no folder.
+                    _Caminho_e_NomeArqGerado = _Caminho_e_NomeArqGerado.Replace('\\', Path.DirectorySeparatorChar);
                     objNFe.vXmlNfeDadosMsg = _Caminho_e_NomeArqGerado;
                     if (File.Exists(objNFe.vXmlNfeDadosMsg))
                     {

@@ -24,14 +24,14 @@ namespace UniNFeLibrary
             var erros = new StringBuilder();
             try
             {
-                if (string.IsNullOrEmpty(arquivo) || !File.Exists(arquivo))
+                if (string.IsNullOrEmpty(arquivo) || !File.Exists(Local(arquivo)))
                 {
                     msgErro = "Arquivo não encontrado: " + arquivo;
                     return false;
                 }
 
                 var doc = new XmlDocument { PreserveWhitespace = false };
-                doc.Load(arquivo);
+                doc.Load(Local(arquivo));
                 var nsm = new XmlNamespaceManager(doc.NameTable);
                 nsm.AddNamespace("n", ConfiguracaoApp.nsURI);
 
@@ -69,12 +69,12 @@ namespace UniNFeLibrary
                 foreach (XmlElement inf in eventos)
                     Assinar(doc, inf, cert);
 
-                string pastaValidado = Path.Combine(string.IsNullOrEmpty(ConfiguracaoApp.PastaValidar) ? Path.GetDirectoryName(arquivo) : ConfiguracaoApp.PastaValidar, "Validado");
+                string pastaValidado = Path.Combine(Local(string.IsNullOrEmpty(ConfiguracaoApp.PastaValidar) ? Path.GetDirectoryName(Local(arquivo)) : ConfiguracaoApp.PastaValidar), "Validado");
                 Directory.CreateDirectory(pastaValidado);
                 string destino = Path.Combine(pastaValidado, NomeArquivo(arquivo));
                 doc.Save(destino);
-                if (!string.Equals(Path.GetFullPath(destino), Path.GetFullPath(arquivo), StringComparison.OrdinalIgnoreCase))
-                    File.Delete(arquivo);
+                if (!string.Equals(Path.GetFullPath(destino), Path.GetFullPath(Local(arquivo)), StringComparison.OrdinalIgnoreCase))
+                    File.Delete(Local(arquivo));
                 return true;
             }
             catch (Exception e)
@@ -82,6 +82,16 @@ namespace UniNFeLibrary
                 msgErro = "Erro ao validar/assinar " + arquivo + ": " + e.Message;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// A path the callers build for Windows (C:\NFE\XML\...) as this machine reaches it: as it is on Windows; under
+        /// Mono with '/' for '\' (C:/NFE/XML/... below the working directory, where Mono's IO map opens such a path, while
+        /// its Directory.CreateDirectory, File.Exists and File.Delete take each '\' as part of a name).
+        /// </summary>
+        internal static string Local(string caminho)
+        {
+            return Path.DirectorySeparatorChar == '\\' || caminho == null ? caminho : caminho.Replace('\\', '/');
         }
 
         /// <summary>File name after the last backslash or slash (the callers build Windows paths).</summary>

@@ -39,9 +39,10 @@ namespace UniNFeLibrary
                             new XElement(ns + "verEvento", versao),
                             new XElement(ns + "detEvento", new XAttribute("versao", versao), detalhe.Select(d => new XElement(ns + d.Name.LocalName, d.Value)))))));
             if (string.IsNullOrEmpty(pasta)) pasta = ConfiguracaoApp.vPastaXMLEnvio;
-            Directory.CreateDirectory(pasta);
-            string arquivo = Path.Combine(pasta, nomeArquivo);
-            doc.Save(arquivo);
+            // the path in the callers' form (they take the name after its last '\'), the file where this machine reaches it
+            string arquivo = pasta.Contains("\\") ? pasta.TrimEnd('\\') + "\\" + nomeArquivo : Path.Combine(pasta, nomeArquivo);
+            Directory.CreateDirectory(Auxiliar.Local(pasta));
+            doc.Save(Auxiliar.Local(arquivo));
             return arquivo;
         }
     }
@@ -78,7 +79,8 @@ namespace UniNFeLibrary
         /// <summary>
         /// Writes the correction letter event (110110) for the invoice from the correction saved in
         /// the correction-letter table (PR_GNFE_NF_CARTA_CORRECAO_LISTAR: the latest row of the
-        /// invoice without an authorisation protocol), and returns its path in arquivoGerado.
+        /// invoice without an authorisation protocol, its event sequence seq_evento when stored), and
+        /// returns its path in arquivoGerado.
         /// </summary>
         public void GerarArquivoEnvioCCe(int nf, int codEmp, string serie, int seqEvento, ref string arquivoGerado, string chaveAcesso)
         {
@@ -93,9 +95,11 @@ namespace UniNFeLibrary
                 Banco.P("@listar_autoriz", SqlDbType.Char, null),
                 Banco.P("@fk_adm_cli", SqlDbType.Int, null));
 
+            // the latest: the highest event sequence, then the latest created (as a date, not as the culture's text)
             DataRow r = t.Rows.Cast<DataRow>()
                 .Where(x => string.IsNullOrEmpty(Banco.Texto(x, "protocolo_evento")))
-                .OrderByDescending(x => Banco.Texto(x, "dt_criacao") ?? string.Empty)
+                .OrderByDescending(x => t.Columns.Contains("seq_evento") && x["seq_evento"] != DBNull.Value ? Convert.ToInt32(x["seq_evento"]) : 0)
+                .ThenByDescending(x => t.Columns.Contains("dt_criacao") && x["dt_criacao"] is DateTime d ? d : DateTime.MinValue)
                 .FirstOrDefault();
             if (r == null) throw new Exception("Nenhuma carta de correção pendente para a nota " + nf);
 

@@ -52,6 +52,9 @@ namespace uninfe
 
         internal static XmlDocument RespostaDoServico(string requisicao)
         {
+            // the callers' Windows path as this machine reaches it (under Mono: '/' for '\', C:/NFE/XML/... below the
+            // working directory, where Mono's IO map opens it; its File.Exists takes each '\' as part of a name)
+            if (requisicao != null && Path.DirectorySeparatorChar != '\\') requisicao = requisicao.Replace('\\', '/');
             if (string.IsNullOrEmpty(requisicao) || !File.Exists(requisicao))
                 throw new Exception("Arquivo para envio não encontrado: " + requisicao);
 

@@ -274,5 +274,81 @@ namespace DrasaZa.Tests
             }
             Assert.Contains("<NFe>" + autorizada + "</NFe>", System.IO.File.ReadAllText(System.IO.Path.Combine(destino, chave + "-procNFe.xml")));
         }
+
+        [Fact]
+        public void CartaCorrecaoStoresEachLetterAsTheInvoicesNextEventAndWritesItsSignedRequest()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente CCe");
+            int nf = EmitirNota(cliente, (Dados.NfeProduto("NFE Cabo", 3), 2, "5102"));
+            // the screen's folder C:\NFE\XML\<CNPJ>\ (under Mono, below the working directory)
+            string chave = Chave(nf), pasta = "C:/NFE/XML/" + Cnpj + "/";
+            // the invoice service program's part: the authorised invoice's control record, the company's certificate and
+            // its answers to the requests of the invoice's events 01 and 02
+            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = nf, numr_serie = "1", item = 1, cod_acao = "100", numr_protocolo = "1352" + nf.ToString("00000000000"), chave_acesso = chave, data_process = DateTime.Now });
+            Dados.NfeCertificado(Cnpj);
+            System.IO.Directory.CreateDirectory(pasta + "Retorno");
+            foreach (string antigo in System.IO.Directory.GetFiles(pasta, chave + "*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(antigo);
+            foreach (string seq in new[] { "01", "02" })
+                System.IO.File.WriteAllText(pasta + "Retorno/" + chave + "_" + seq + "-cce-nfe-ret.xml", "<retEnvEvento><retEvento><infEvento><chNFe>" + chave + "</chNFe><cStat>135</cStat><xMotivo>Evento registrado e vinculado a NF-e</xMotivo></infEvento></retEvento></retEnvEvento>");
+            string[] correcoes = { "Peso bruto correto: 12,5 kg", "Peso liquido correto: 11,0 kg" };
+            using (var tela = AbrirEmissao())
+            {
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Clicar("btnPesquisar");
+                tela.Clicar("btnFinalizar");
+                tela.AoAbrirDialogo = f =>
+                {
+                    var d = Tela.De(f);
+                    d.Digitar("txtMotivo", "Peso errado");
+                    d.Clicar("btnEnviarNFE");
+                    d.Digitar("txtMotivo", correcoes[0]);
+                    d.Clicar("btnEnviarNFE");
+                };
+                tela.Clicar("btnCartaCorrecao");
+                Assert.Equal(new[] { "Descrição da correção a ser realizada deve conter no mínimo 15 caracteres informados!", "Correção efetuada com sucesso!" }, tela.Mensagens);
+                tela.AoAbrirDialogo = f => Tela.De(f).Digitar("txtMotivo", correcoes[1]).Clicar("btnEnviarNFE");
+                tela.Clicar("btnCartaCorrecao");
+                Assert.Equal(new[] { "Correção efetuada com sucesso!" }, tela.Mensagens);
+            }
+            // the letters as Carta de Correção's printing lists them, and their signed requests
+            var cartas = GNFE_NF_Carta_CorrecaoFacade.Instance.ListGNFE_NF_Carta_Correcao(new GNFE_NF_Carta_Correcao { cod_empresa = 1, numr_nf = nf, numr_serie = "1", listar_autoriz = "S" });
+            Assert.Equal(new[] { (1, correcoes[0], "110110", chave), (2, correcoes[1], "110110", chave) },
+                cartas.Select(c => (c.seq_evento.Value, c.dsc_correcao, c.tp_evento, c.chave_acesso)).OrderBy(c => c.Item1));
+            for (int i = 0; i < 2; i++)
+            {
+                string assinado = System.IO.File.ReadAllText(pasta + "Envio/Validado/" + chave + "_0" + (i + 1) + "-cce-nfe.xml");
+                Assert.Contains("<xCorrecao>" + correcoes[i] + "</xCorrecao>", assinado);
+                Assert.Contains("<Signature", assinado);
+            }
+        }
+
+        [Fact]
+        public void CancelarNfeCancelsTheAuthorisedInvoiceAndPutsItsStockBack()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente Cancelar");
+            var p = Dados.NfeProduto("NFE Cabo", 7);
+            int nf = EmitirNota(cliente, (p, 3, "5102"));
+            NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf, fk_cod_clie = cliente.cod_clie, completo = "S" });
+            string chave = Chave(nf);
+            // what the invoice service program leaves: the authorised invoice's control record, the company's certificate
+            // and its answer to the cancellation request, in Retorno beside Envio (C:\NFE\XML\<cnpj>\, which Mono opens as C:/NFE/...)
+            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = nf, numr_serie = "1", item = 1, cod_acao = "100", numr_protocolo = "135" + nf.ToString("000000000000"), chave_acesso = chave, data_process = DateTime.Now });
+            Dados.NfeCertificado(Cnpj);
+            string retorno = System.IO.Directory.CreateDirectory("C:/NFE/XML/" + Cnpj + "/Retorno").FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(retorno, chave + "_01-ped-can-ret.xml"), "<retEnvEvento xmlns=\"http://www.portalfiscal.inf.br/nfe\"><retEvento><infEvento><chNFe>" + chave
+                + "</chNFe><cStat>135</cStat><xMotivo>Evento registrado e vinculado a NF-e</xMotivo></infEvento></retEvento></retEnvEvento>");
+            using (var tela = AbrirEmissao())
+            {
+                tela.Digitar("txtNF", nf.ToString());
+                tela.Clicar("btnPesquisar");
+                Assert.Equal(-3, PdvTests.Saldo(p));
+                tela.AoAbrirDialogo = f => Tela.De(f).Escolher("cboJustificativa", "Recusa do cliente").Clicar("btnCancelarNf");
+                tela.Clicar("btnCancelarNfe");
+                Assert.Contains("Nota Fiscal " + nf + " cancelada!", tela.Mensagens);
+                Assert.Equal(((int)StatusNotaFiscal.Cancelada).ToString(), tela.Campo<Label>("lblStatus").Text);
+            }
+            Assert.Equal("3", NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single().status);
+            Assert.Equal(0, PdvTests.Saldo(p));
+        }
     }
 }
