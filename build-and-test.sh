@@ -8,6 +8,9 @@ export MONO_IOMAP=all
 # remember is gone (Gerar Etiquetas writes codes.pdf there), and refuse to save or open while it is missing: provide it.
 mkdir -p "$HOME/Desktop"
 dotnet build DrasaZa.sln -nologo -v q -clp:ErrorsOnly
+# The tests run in their output folder: there too C: is c: (Windows' drive letters have no case; see run.sh).
+mkdir -p "tests/DrasaZa.Tests/bin/Debug/c:"
+[ -e "tests/DrasaZa.Tests/bin/Debug/C:" ] || ln -s "c:" "tests/DrasaZa.Tests/bin/Debug/C:"
 
 PORT=14333
 DB=$(mktemp -d)/test.db

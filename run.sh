@@ -14,6 +14,9 @@ mkdir -p data
 # Relatórios > Etiquetas > Gerar Etiquetas writes c:\temp\Etiquetas.pdf; under Mono (MONO_IOMAP) that path reaches the
 # folder c:/temp below the working directory: provide it.
 mkdir -p "c:/temp"
+# Windows' drive letters have no case: the NF-e screens write below C:\NFE\, the labels below c:\temp\. While C: and c:
+# were two folders here, Mono's IO map reached neither (it picks one of the two names): C: is c:.
+[ -e "C:" ] || ln -s "c:" "C:"
 # Windows always has the user's Desktop folder: Mono's file dialogs open in it once picked or when the folder they
 # remember is gone (Gerar Etiquetas writes codes.pdf there), and refuse to save or open while it is missing: provide it.
 mkdir -p "$HOME/Desktop"
