@@ -235,6 +235,20 @@ namespace DrasaZa.Tests
             Assert.Single(ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c2 }), p => p.cod_produto == c2);
         }
 
+        /// <summary>What the invoice service program leaves once it has the invoice authorised: its control record (item 1,
+        /// protocol, access key) and the company's certificate; and its answers (cStat 135) to the invoice's event requests
+        /// named (after the key), in Retorno beside Envio of the screens' folder C:\NFE\XML\<CNPJ>\ (under Mono, below the
+        /// working directory).</summary>
+        static void ServicoAutorizou(int nf, params string[] pedidos)
+        {
+            string chave = Chave(nf), retorno = System.IO.Directory.CreateDirectory("C:/NFE/XML/" + Cnpj + "/Retorno").FullName;
+            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = nf, numr_serie = "1", item = 1, cod_acao = "100", numr_protocolo = "135" + nf.ToString("000000000000"), chave_acesso = chave, data_process = DateTime.Now });
+            Dados.NfeCertificado(Cnpj);
+            foreach (string pedido in pedidos)
+                System.IO.File.WriteAllText(System.IO.Path.Combine(retorno, chave + pedido + "-ret.xml"), "<retEnvEvento xmlns=\"http://www.portalfiscal.inf.br/nfe\"><retEvento><infEvento><chNFe>" + chave
+                    + "</chNFe><cStat>135</cStat><xMotivo>Evento registrado e vinculado a NF-e</xMotivo></infEvento></retEvento></retEnvEvento>");
+        }
+
         /// <summary>An NF-e access key (44 digits, check digit) of the company's invoice: SP, this month, model 55, series 1.</summary>
         static string Chave(int nf)
         {
@@ -280,35 +294,31 @@ namespace DrasaZa.Tests
         {
             var cliente = Dados.NfeCliente("NFE Cliente CCe");
             int nf = EmitirNota(cliente, (Dados.NfeProduto("NFE Cabo", 3), 2, "5102"));
-            // the screen's folder C:\NFE\XML\<CNPJ>\ (under Mono, below the working directory)
-            string chave = Chave(nf), pasta = "C:/NFE/XML/" + Cnpj + "/";
-            // the invoice service program's part: the authorised invoice's control record, the company's certificate and
-            // its answers to the requests of the invoice's events 01 and 02
-            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = nf, numr_serie = "1", item = 1, cod_acao = "100", numr_protocolo = "1352" + nf.ToString("00000000000"), chave_acesso = chave, data_process = DateTime.Now });
-            Dados.NfeCertificado(Cnpj);
-            System.IO.Directory.CreateDirectory(pasta + "Retorno");
+            // the screen's folder C:\NFE\XML\<CNPJ>\ (under Mono, below the working directory), without an earlier run's files of the key
+            string chave = Chave(nf), pasta = System.IO.Directory.CreateDirectory("C:/NFE/XML/" + Cnpj).FullName + "/";
             foreach (string antigo in System.IO.Directory.GetFiles(pasta, chave + "*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(antigo);
-            foreach (string seq in new[] { "01", "02" })
-                System.IO.File.WriteAllText(pasta + "Retorno/" + chave + "_" + seq + "-cce-nfe-ret.xml", "<retEnvEvento><retEvento><infEvento><chNFe>" + chave + "</chNFe><cStat>135</cStat><xMotivo>Evento registrado e vinculado a NF-e</xMotivo></infEvento></retEvento></retEnvEvento>");
+            ServicoAutorizou(nf, "_01-cce-nfe", "_02-cce-nfe");
             string[] correcoes = { "Peso bruto correto: 12,5 kg", "Peso liquido correto: 11,0 kg" };
             using (var tela = AbrirEmissao())
             {
                 tela.Digitar("txtNF", nf.ToString());
                 tela.Clicar("btnPesquisar");
                 tela.Clicar("btnFinalizar");
+                // the dialog's message boxes are answered by whichever watch sees them first (the dialog's or the screen's)
+                var dialogo = new List<string>();
                 tela.AoAbrirDialogo = f =>
                 {
                     var d = Tela.De(f);
-                    d.Digitar("txtMotivo", "Peso errado");
-                    d.Clicar("btnEnviarNFE");
-                    d.Digitar("txtMotivo", correcoes[0]);
-                    d.Clicar("btnEnviarNFE");
+                    dialogo.AddRange(d.Digitar("txtMotivo", "Peso errado").Clicar("btnEnviarNFE").Mensagens);
+                    dialogo.AddRange(d.Digitar("txtMotivo", correcoes[0]).Clicar("btnEnviarNFE").Mensagens);
                 };
                 tela.Clicar("btnCartaCorrecao");
-                Assert.Equal(new[] { "Descrição da correção a ser realizada deve conter no mínimo 15 caracteres informados!", "Correção efetuada com sucesso!" }, tela.Mensagens);
-                tela.AoAbrirDialogo = f => Tela.De(f).Digitar("txtMotivo", correcoes[1]).Clicar("btnEnviarNFE");
+                Assert.Equal(new[] { "Correção efetuada com sucesso!", "Descrição da correção a ser realizada deve conter no mínimo 15 caracteres informados!" },
+                    dialogo.Concat(tela.Mensagens).OrderBy(m => m));
+                dialogo.Clear();
+                tela.AoAbrirDialogo = f => dialogo.AddRange(Tela.De(f).Digitar("txtMotivo", correcoes[1]).Clicar("btnEnviarNFE").Mensagens);
                 tela.Clicar("btnCartaCorrecao");
-                Assert.Equal(new[] { "Correção efetuada com sucesso!" }, tela.Mensagens);
+                Assert.Equal(new[] { "Correção efetuada com sucesso!" }, dialogo.Concat(tela.Mensagens));
             }
             // the letters as Carta de Correção's printing lists them, and their signed requests
             var cartas = GNFE_NF_Carta_CorrecaoFacade.Instance.ListGNFE_NF_Carta_Correcao(new GNFE_NF_Carta_Correcao { cod_empresa = 1, numr_nf = nf, numr_serie = "1", listar_autoriz = "S" });
@@ -329,22 +339,17 @@ namespace DrasaZa.Tests
             var p = Dados.NfeProduto("NFE Cabo", 7);
             int nf = EmitirNota(cliente, (p, 3, "5102"));
             NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf, fk_cod_clie = cliente.cod_clie, completo = "S" });
-            string chave = Chave(nf);
-            // what the invoice service program leaves: the authorised invoice's control record, the company's certificate
-            // and its answer to the cancellation request, in Retorno beside Envio (C:\NFE\XML\<cnpj>\, which Mono opens as C:/NFE/...)
-            GNFE_NF_ControlFacade.Instance.SalvarGNFE_NF_Control(new GNFE_NF_Control { cod_empresa = 1, numr_nf = nf, numr_serie = "1", item = 1, cod_acao = "100", numr_protocolo = "135" + nf.ToString("000000000000"), chave_acesso = chave, data_process = DateTime.Now });
-            Dados.NfeCertificado(Cnpj);
-            string retorno = System.IO.Directory.CreateDirectory("C:/NFE/XML/" + Cnpj + "/Retorno").FullName;
-            System.IO.File.WriteAllText(System.IO.Path.Combine(retorno, chave + "_01-ped-can-ret.xml"), "<retEnvEvento xmlns=\"http://www.portalfiscal.inf.br/nfe\"><retEvento><infEvento><chNFe>" + chave
-                + "</chNFe><cStat>135</cStat><xMotivo>Evento registrado e vinculado a NF-e</xMotivo></infEvento></retEvento></retEnvEvento>");
+            ServicoAutorizou(nf, "_01-ped-can");
             using (var tela = AbrirEmissao())
             {
                 tela.Digitar("txtNF", nf.ToString());
                 tela.Clicar("btnPesquisar");
                 Assert.Equal(-3, PdvTests.Saldo(p));
-                tela.AoAbrirDialogo = f => Tela.De(f).Escolher("cboJustificativa", "Recusa do cliente").Clicar("btnCancelarNf");
+                // the dialog's message box is answered by whichever watch sees it first (the dialog's or the screen's)
+                var dialogo = new List<string>();
+                tela.AoAbrirDialogo = f => dialogo.AddRange(Tela.De(f).Escolher("cboJustificativa", "Recusa do cliente").Clicar("btnCancelarNf").Mensagens);
                 tela.Clicar("btnCancelarNfe");
-                Assert.Contains("Nota Fiscal " + nf + " cancelada!", tela.Mensagens);
+                Assert.Contains("Nota Fiscal " + nf + " cancelada!", dialogo.Concat(tela.Mensagens));
                 Assert.Equal(((int)StatusNotaFiscal.Cancelada).ToString(), tela.Campo<Label>("lblStatus").Text);
             }
             Assert.Equal("3", NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single().status);
