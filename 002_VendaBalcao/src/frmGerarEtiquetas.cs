@@ -257,6 +257,7 @@ namespace VendaBalcao
             // reset, a second run would build c:\temp\Etiquetas.pdfEtiquetas.pdf.
             _Caminho_Nome_Arq = @"c:\temp\";
 
+            FileStream fs = null;
             try
             {
                 if (!Directory.Exists(_Caminho_Nome_Arq))
@@ -264,7 +265,7 @@ namespace VendaBalcao
                     Directory.CreateDirectory(_Caminho_Nome_Arq);
                 }
                 _Caminho_Nome_Arq += "Etiquetas.pdf";
-                PdfWriter wri = PdfWriter.GetInstance(PDFDoc, new FileStream(_Caminho_Nome_Arq, FileMode.Create));
+                PdfWriter wri = PdfWriter.GetInstance(PDFDoc, fs = new FileStream(_Caminho_Nome_Arq, FileMode.Create));
                 PDFDoc.Open();
                 // The planned cell count is compared with the number of products returned, before
                 // copies are counted. For example, 4 columns × 30 rows = 120 cells. With 200
@@ -400,6 +401,10 @@ namespace VendaBalcao
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString());
+            }
+            finally
+            {
+                fs?.Close();
             }
         }
 

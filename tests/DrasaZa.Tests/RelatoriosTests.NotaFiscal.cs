@@ -317,6 +317,7 @@ namespace DrasaZa.Tests
             string pdf = "c:/temp/Etiquetas.pdf";
             System.IO.File.Delete(pdf);
             var p = DrasaZa.Tests.Dados.NfeProduto("RELGEN Martelo", 45.9);
+            string primeiro;
             using (var tela = Tela.Abrir<VendaBalcao.frmGerarEtiquetas>(1, "EMPRESA EXEMPLO LTDA", "11222333000181"))
             {
                 tela.Campo<RadioButton>("rdbEtqPDF").Checked = true;
@@ -331,10 +332,16 @@ namespace DrasaZa.Tests
                 tela.Campo<CheckBox>("chkValor").Checked = true;
                 tela.Clicar("btnPesquisar");
                 Assert.DoesNotContain(tela.Mensagens, m => m.Contains("Exception"));
+                primeiro = TextoDoPdf(pdf);
+                // a second Gerar in the same screen writes the file again, complete
+                tela.Clicar("btnPesquisar");
+                Assert.DoesNotContain(tela.Mensagens, m => m.Contains("Exception"));
             }
-            string texto = TextoDoPdf(pdf);
-            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(texto, System.Text.RegularExpressions.Regex.Escape(p.nome_grupo)).Count);
-            Assert.Contains("R$ 45,90", texto);
+            foreach (string texto in new[] { primeiro, TextoDoPdf(pdf) })
+            {
+                Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(texto, System.Text.RegularExpressions.Regex.Escape(p.nome_grupo)).Count);
+                Assert.Contains("R$ 45,90", texto);
+            }
         }
 
         [Fact]
