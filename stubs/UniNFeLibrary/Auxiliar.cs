@@ -72,6 +72,7 @@ namespace UniNFeLibrary
                 string pastaValidado = Path.Combine(Local(string.IsNullOrEmpty(ConfiguracaoApp.PastaValidar) ? Path.GetDirectoryName(Local(arquivo)) : ConfiguracaoApp.PastaValidar), "Validado");
                 Directory.CreateDirectory(pastaValidado);
                 string destino = Path.Combine(pastaValidado, NomeArquivo(arquivo));
+                doc.PreserveWhitespace = true;
                 doc.Save(destino);
                 if (!string.Equals(Path.GetFullPath(destino), Path.GetFullPath(Local(arquivo)), StringComparison.OrdinalIgnoreCase))
                     File.Delete(Local(arquivo));
@@ -138,7 +139,8 @@ namespace UniNFeLibrary
         internal static void Assinar(XmlDocument doc, XmlElement elemento, X509Certificate2 cert)
         {
             var signed = new SignedXml(doc) { SigningKey = cert.PrivateKey };
-            var reference = new Reference("#" + elemento.GetAttribute("Id"));
+            signed.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
+            var reference = new Reference("#" + elemento.GetAttribute("Id")) { DigestMethod = SignedXml.XmlDsigSHA1Url };
             reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
             reference.AddTransform(new XmlDsigC14NTransform());
             signed.AddReference(reference);
