@@ -300,6 +300,15 @@ namespace VendaBalcao
                 nf.fk_cod_clie = int.Parse(txtCodCliente.Text.Trim());
                 nf.completo = "S";
                 nf.alterado_por = _Login;
+                // the invoice's access key (normal issue): company's UF and CNPJ, month of issue, series and number
+                NotaFiscal nota = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal() { fk_cod_emp = _CodEmp, nf = _nf })[0];
+                GNFE_NF_Header header = new GNFE_NF_Header();
+                header.cod_municio_uf = EmpresaFacade.Instance.ListEmpresa(new Empresa() { cod_emp = _CodEmp })[0].cod_municipio;
+                header.data_emissao = nota.dt_criacao.Value;
+                header.cnpj_emitente = _cnpj_emp;
+                header.numr_serie = nota.serie_nf;
+                header.numr_nf = _nf;
+                nf.chave_acesso = FuncoesGerais.Instance.GerarChaveAcessoNFE(header, FuncoesGerais.TipoEmissaoNFE.Normal);
                 string retorno = NotaFiscalFacade.Instance.FinalizarNotaFiscal(nf);
                 MessageBox.Show("Nota fiscal " + _nf + " finalizada; o serviço de NF-e fará o envio." + (string.IsNullOrEmpty(retorno) ? "" : " (" + retorno + ")"),
                     "", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -68,6 +68,10 @@ namespace DrasaZa.Tests
                 Assert.Equal(((int)StatusNotaFiscal.Impressa).ToString(), tela.Campo<Label>("lblStatus").Text);
                 var finalizada = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single();
                 Assert.Equal(("2", "admin"), (finalizada.status, finalizada.alterado_por));
+                // its access key: 44 digits, the company's UF (SP) and CNPJ, model 55, its series and number in their places
+                string chave = finalizada.chave_acesso ?? "";
+                Assert.Matches("^[0-9]{44}$", chave);
+                Assert.Equal(("35", Cnpj, "55", "001", nf.ToString("000000000")), (chave.Substring(0, 2), chave.Substring(6, 14), chave.Substring(20, 2), chave.Substring(22, 3), chave.Substring(25, 9)));
                 // its stock-out written by the login too
                 var saida = EstoqueFacade.Instance.ListaRastreamentoProduto(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto }).Tables[0].Rows[0];
                 Assert.Equal(("S", "admin"), (saida["entrada_saida"].ToString(), saida["criado_por"].ToString()));
