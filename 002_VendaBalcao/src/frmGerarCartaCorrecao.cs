@@ -92,6 +92,7 @@ namespace VendaBalcao
                     // name is appended directly.
                     if (_diretorioDefault)
                         _Caminho_Nome_Arq = _Caminho_Nome_Arq + @"\" + listaEmpresa[0].cnpj_emp + @"\";
+                    _Caminho_Nome_Arq = _Caminho_Nome_Arq.Replace('\\', Path.DirectorySeparatorChar);
 
                     DirectoryInfo di = new DirectoryInfo(_Caminho_Nome_Arq);
                     if (!di.Exists)

@@ -359,5 +359,50 @@ namespace DrasaZa.Tests
             Assert.Equal("3", NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single().status);
             Assert.Equal(0, PdvTests.Saldo(p));
         }
+
+        [Fact]
+        public void CartaCorrecaoWithTheCompanysEmailAccountWritesTheLettersPdf()
+        {
+            var cliente = Dados.NfeCliente("NFE Cliente CCe Pdf");
+            int nf = EmitirNota(cliente, (Dados.NfeProduto("NFE Chave", 4), 1, "5102"));
+            string chave = Chave(nf), pdf = "C:/NFE PDF/CCe/" + Cnpj + "/" + chave + "-CCe.pdf";
+            NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf, fk_cod_clie = cliente.cod_clie, completo = "S", chave_acesso = chave });
+            ServicoAutorizou(nf, "_01-cce-nfe");
+            System.IO.File.Delete(pdf);
+            // the company's e-mail account, as Cadastros > Empresa saves it (a mail server that is not there)
+            var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cod_emp = 1 })[0];
+            var (conta, smtp) = (empresa.conta_email, empresa.smtp_envio_email);
+            empresa.conta_email = "nfe@empresaexemplo.com.br";
+            empresa.smtp_envio_email = "127.0.0.1";
+            EmpresaFacade.Instance.SalvarEmpresa(empresa);
+            try
+            {
+                using (var tela = AbrirEmissao())
+                {
+                    tela.Digitar("txtNF", nf.ToString());
+                    tela.Clicar("btnPesquisar");
+                    var dialogo = new List<string>();
+                    // the letter's dialog (the letter's printing opens inside it)
+                    tela.AoAbrirDialogo = f =>
+                    {
+                        if (f is VendaBalcao.frmNfe_Carta_Correcao)
+                            dialogo.AddRange(Tela.De(f).Digitar("txtMotivo", "Peso bruto correto: 12,5 kg").Clicar("btnEnviarNFE").Mensagens);
+                    };
+                    tela.Clicar("btnCartaCorrecao");
+                    Assert.Contains("Correção efetuada com sucesso!", dialogo.Concat(tela.Mensagens));
+                }
+            }
+            finally
+            {
+                (empresa.conta_email, empresa.smtp_envio_email) = (conta, smtp);
+                EmpresaFacade.Instance.SalvarEmpresa(empresa);
+            }
+            // the PDF's text lines (wrapped at spaces), joined
+            string texto = string.Join(" ", System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(pdf, System.Text.Encoding.GetEncoding("ISO-8859-1")), @"\((.*)\) Tj")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains("Peso bruto correto: 12,5 kg", texto);
+            Assert.Contains("chave_acesso: " + chave, texto);
+            Assert.Contains("nome_razao_destinatario: " + cliente.razao_soc_clie, texto);
+        }
     }
 }
