@@ -69,13 +69,13 @@ namespace DrasaZa.Tests
             return int.Parse(FuncionarioFacade.Instance.SalvarFuncionario(new Funcionario { nome_func = nome, fk_cod_emp = 1, ativo = "S", criado_por = "admin" }));
         }
 
-        /// <summary>A sales order of the given products (the sales order screen's save); returns its number.</summary>
+        /// <summary>A sales order of the given products for a customer of its own (the sales order screen's save); returns its number.</summary>
         public static int PedidoVendasEstoque(params (Produto produto, double qtde)[] itens)
         {
             var inv = System.Globalization.CultureInfo.InvariantCulture;
             return int.Parse(PedidoVendasFacade.Instance.SalvarPedidoVendas(new PedidoVendas
             {
-                fk_cod_emp = 1, fk_cod_clie = 1, status = 1, criado_por = "admin", dt_emissao = DateTime.Today,
+                fk_cod_emp = 1, fk_cod_clie = ClienteCompras(CodigoEstoque("EST CLIENTE ")), status = 1, criado_por = "admin", dt_emissao = DateTime.Today,
                 relacao_produto = string.Join("|", itens.Select(i => i.produto.seq_cod_produto.ToString())),
                 relacao_qtde = string.Join("|", itens.Select(i => i.qtde.ToString(inv))),
                 relacao_vlrunitario = string.Join("|", itens.Select(i => i.produto.preco_venda.ToString(inv)))
