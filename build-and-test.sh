@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 # Windows always has the user's Desktop folder: Mono's file dialogs open in it once picked or when the folder they
-# remember is gone (Gerar Etiquetas writes codes.pdf there), and refuse to save or open while it is missing: provide it.
+# remember is gone, and refuse to save or open while it is missing: provide it.
 mkdir -p "$HOME/Desktop"
 dotnet build DrasaZa.sln -nologo -v q -clp:ErrorsOnly
 # The tests run in their output folder: there too C: is c: (Windows' drive letters have no case; see run.sh).

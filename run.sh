@@ -18,7 +18,7 @@ mkdir -p "c:/temp"
 # were two folders here, Mono's IO map reached neither (it picks one of the two names): C: is c:.
 [ -e "C:" ] || ln -s "c:" "C:"
 # Windows always has the user's Desktop folder: Mono's file dialogs open in it once picked or when the folder they
-# remember is gone (Gerar Etiquetas writes codes.pdf there), and refuse to save or open while it is missing: provide it.
+# remember is gone, and refuse to save or open while it is missing: provide it.
 mkdir -p "$HOME/Desktop"
 dotnet stubs/SqlServer/bin/Debug/SqlServer.dll 1433 data/drasaza.db > data/sqlserver-standin.log 2>&1 &
 pids=($!)
