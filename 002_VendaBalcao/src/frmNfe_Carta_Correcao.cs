@@ -380,20 +380,21 @@ namespace VendaBalcao
                     {
                         try
                         {
-                            if (!Directory.Exists(@"C:\NFE PDF\Email"))
-                                Directory.CreateDirectory(@"C:\NFE PDF\Email");
+                            string strPastaEmail = @"C:\NFE PDF\Email\".Replace('\\', Path.DirectorySeparatorChar);
+                            if (!Directory.Exists(strPastaEmail))
+                                Directory.CreateDirectory(strPastaEmail);
 
                             //Copia arquivo para o Email, evitando problemas por abrir o arquivo na proxima vez e já ter em anexo impedindo o envio nesta seção.
                             try
                             {
-                                string strNomeArqFinal = frmXML._Caminho_Nome_Arq.Split('\\')[frmXML._Caminho_Nome_Arq.Split('\\').Length - 1];
+                                string strNomeArqFinal = Path.GetFileName(frmXML._Caminho_Nome_Arq);
                                 // File.Copy without overwrite throws if the target exists, so any
                                 // earlier copy is deleted first.
-                                if (File.Exists(@"C:\NFE PDF\Email\" + strNomeArqFinal))
-                                    File.Delete(@"C:\NFE PDF\Email\" + strNomeArqFinal);
+                                if (File.Exists(strPastaEmail + strNomeArqFinal))
+                                    File.Delete(strPastaEmail + strNomeArqFinal);
 
-                                File.Copy(frmXML._Caminho_Nome_Arq, @"C:\NFE PDF\Email\" + strNomeArqFinal);
-                                Attachment newAttachment = new Attachment(@"C:\NFE PDF\Email\" + strNomeArqFinal);
+                                File.Copy(frmXML._Caminho_Nome_Arq, strPastaEmail + strNomeArqFinal);
+                                Attachment newAttachment = new Attachment(strPastaEmail + strNomeArqFinal);
                                 Email.Attachments.Add(newAttachment);
                             }
                             catch

@@ -365,10 +365,11 @@ namespace DrasaZa.Tests
         {
             var cliente = Dados.NfeCliente("NFE Cliente CCe Pdf");
             int nf = EmitirNota(cliente, (Dados.NfeProduto("NFE Chave", 4), 1, "5102"));
-            string chave = Chave(nf), pdf = "C:/NFE PDF/CCe/" + Cnpj + "/" + chave + "-CCe.pdf";
+            string chave = Chave(nf), pdf = "C:/NFE PDF/CCe/" + Cnpj + "/" + chave + "-CCe.pdf", copia = "C:/NFE PDF/Email/" + chave + "-CCe.pdf";
             NotaFiscalFacade.Instance.FinalizarNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf, fk_cod_clie = cliente.cod_clie, completo = "S", chave_acesso = chave });
             ServicoAutorizou(nf, "_01-cce-nfe");
             System.IO.File.Delete(pdf);
+            System.IO.File.Delete(copia);
             // the company's e-mail account, as Cadastros > Empresa saves it (a mail server that is not there)
             var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cod_emp = 1 })[0];
             var (conta, smtp) = (empresa.conta_email, empresa.smtp_envio_email);
@@ -403,6 +404,8 @@ namespace DrasaZa.Tests
             Assert.Contains("Peso bruto correto: 12,5 kg", texto);
             Assert.Contains("chave_acesso: " + chave, texto);
             Assert.Contains("nome_razao_destinatario: " + cliente.razao_soc_clie, texto);
+            // the copy that the customer's e-mail carries
+            Assert.Equal(System.IO.File.ReadAllBytes(pdf), System.IO.File.ReadAllBytes(copia));
         }
     }
 }
