@@ -111,9 +111,9 @@ namespace DrasaZa.Tests
                 if (store.Certificates.Cast<X509Certificate2>().Any(c => c.HasPrivateKey && c.NotBefore <= DateTime.Now && c.NotAfter > DateTime.Now && c.Subject.Contains(cnpj)))
                     return;
                 var rsa = new RSACryptoServiceProvider(2048);
-                // Mono's store hands the key to BoringSSL with the leading zero byte a part may have (about 1 key in 50), which
+                // Mono's store hands the key to BoringSSL with the leading zero byte a part may have (about 1 key in 60), which
                 // BoringSSL refuses ("Assigning private key failed"), and the certificate is then listed without its key: take another
-                while (new[] { rsa.ExportParameters(true) }.SelectMany(k => new[] { k.D, k.DP, k.DQ, k.InverseQ }).Any(b => b[0] == 0))
+                for (var k = rsa.ExportParameters(true); new[] { k.D, k.DP, k.DQ, k.InverseQ }.Any(b => b[0] == 0); k = rsa.ExportParameters(true))
                     rsa = new RSACryptoServiceProvider(2048);
                 var cert = new Mono.Security.X509.X509Certificate(new Mono.Security.X509.X509CertificateBuilder(3)
                 {
