@@ -207,8 +207,9 @@ namespace VendaBalcao
                         }
 
                         // The mailed XML path is derived by replacing every "-nfe" in the
-                        // validated path. If no such file exists, the XML attachment is skipped.
-                        EnvioCCeCliente(_Caminho_e_NomeArqGerado.Replace("-nfe", "-nfe-ProcCCe"));
+                        // validated path, reached under Mono as the PDF's e-mail folder is. If no
+                        // such file exists, the XML attachment is skipped.
+                        EnvioCCeCliente(_Caminho_e_NomeArqGerado.Replace("-nfe", "-nfe-ProcCCe").Replace('\\', Path.DirectorySeparatorChar));
 
                         MessageBox.Show("Correção efetuada com sucesso!");
                         // Closing happens inside the try, so the finally below still hides the

@@ -361,7 +361,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void CartaCorrecaoWithTheCompanysEmailAccountWritesTheLettersPdf()
+        public void CartaCorrecaoMailsTheCustomerTheLettersPdfAndTheEventsXml()
         {
             var cliente = Dados.NfeCliente("NFE Cliente CCe Pdf");
             int nf = EmitirNota(cliente, (Dados.NfeProduto("NFE Chave", 4), 1, "5102"));
@@ -370,11 +370,18 @@ namespace DrasaZa.Tests
             ServicoAutorizou(nf, "_01-cce-nfe");
             System.IO.File.Delete(pdf);
             System.IO.File.Delete(copia);
-            // the company's e-mail account, as Cadastros > Empresa saves it (a mail server that is not there)
+            // the event's XML, as the NF-e service program leaves it once the letter is registered
+            string validado = System.IO.Directory.CreateDirectory("C:/NFE/XML/" + Cnpj + "/Envio/Validado").FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(validado, chave + "_01-cce-nfe-ProcCCe.xml"), "<procEventoNFe/>");
+            // the company's e-mail account, as Cadastros > Empresa saves it, and a mail server that keeps the one mail
+            var servidor = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            servidor.Start();
+            var email = System.Threading.Tasks.Task.Run(() => Receber(servidor));
             var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cod_emp = 1 })[0];
-            var (conta, smtp) = (empresa.conta_email, empresa.smtp_envio_email);
+            var (conta, smtp, porta) = (empresa.conta_email, empresa.smtp_envio_email, empresa.porta_smpt);
             empresa.conta_email = "nfe@empresaexemplo.com.br";
             empresa.smtp_envio_email = "127.0.0.1";
+            empresa.porta_smpt = ((System.Net.IPEndPoint)servidor.LocalEndpoint).Port;
             EmpresaFacade.Instance.SalvarEmpresa(empresa);
             try
             {
@@ -395,8 +402,9 @@ namespace DrasaZa.Tests
             }
             finally
             {
-                (empresa.conta_email, empresa.smtp_envio_email) = (conta, smtp);
+                (empresa.conta_email, empresa.smtp_envio_email, empresa.porta_smpt) = (conta, smtp, porta);
                 EmpresaFacade.Instance.SalvarEmpresa(empresa);
+                servidor.Stop();
             }
             // the PDF's text lines (wrapped at spaces), joined
             string texto = string.Join(" ", System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(pdf, System.Text.Encoding.GetEncoding("ISO-8859-1")), @"\((.*)\) Tj")
@@ -406,6 +414,33 @@ namespace DrasaZa.Tests
             Assert.Contains("nome_razao_destinatario: " + cliente.razao_soc_clie, texto);
             // the copy that the customer's e-mail carries
             Assert.Equal(System.IO.File.ReadAllBytes(pdf), System.IO.File.ReadAllBytes(copia));
+            Assert.True(email.Wait(5000));
+            Assert.Contains("name=" + chave + "_01-cce-nfe-ProcCCe.xml", email.Result);
+            Assert.Contains("name=" + chave + "-CCe.pdf", email.Result);
+        }
+
+        /// <summary>The one mail an SMTP client sends to the listener, as it is sent.</summary>
+        static string Receber(System.Net.Sockets.TcpListener servidor)
+        {
+            using (var cliente = servidor.AcceptTcpClient())
+            using (var leitor = new System.IO.StreamReader(cliente.GetStream()))
+            using (var escritor = new System.IO.StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                var email = new System.Text.StringBuilder();
+                escritor.WriteLine("220 localhost");
+                for (string linha; (linha = leitor.ReadLine()) != null && !linha.StartsWith("QUIT");)
+                    if (linha.StartsWith("DATA"))
+                    {
+                        escritor.WriteLine("354 fim com .");
+                        while ((linha = leitor.ReadLine()) != ".")
+                            email.AppendLine(linha);
+                        escritor.WriteLine("250 ok");
+                    }
+                    else
+                        escritor.WriteLine("250 ok");
+                escritor.WriteLine("221 ok");
+                return email.ToString();
+            }
         }
     }
 }
