@@ -432,7 +432,7 @@ namespace DrasaZa.Tests
                     if (linha.StartsWith("DATA"))
                     {
                         escritor.WriteLine("354 fim com .");
-                        while ((linha = leitor.ReadLine()) != ".")
+                        while ((linha = leitor.ReadLine()) != null && linha != ".")
                             email.AppendLine(linha);
                         escritor.WriteLine("250 ok");
                     }
