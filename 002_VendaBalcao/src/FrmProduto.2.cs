@@ -147,7 +147,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    txtPercLucroMed.Text = lstProduto[0].perc_lucro_med.ToString("0.00");
+                    txtPercLucroMed.Text = objProduto.perc_lucro_med.ToString("0.00");
                 }
                 catch (Exception ex)
                 {
@@ -155,7 +155,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    txtPercLucroMax.Text = lstProduto[0].perc_lucro_max.ToString("0.00");
+                    txtPercLucroMax.Text = objProduto.perc_lucro_max.ToString("0.00");
                 }
                 catch (Exception ex)
                 {}
@@ -363,11 +363,11 @@ namespace VendaBalcao
 
                 try
                 {
-                    // Underscores are removed only for this positive check, which treats an empty
+                    // Underscores are removed before parsing, and the positive check treats an empty
                     // or zero box as "no IVA" and leaves iva unset.
                     if (Double.Parse("0" + txtIVA.Text.Replace("_", "").Trim()) > 0)
                     {
-                        objProduto.iva = Double.Parse(txtIVA.Text.Trim());
+                        objProduto.iva = Double.Parse("0" + txtIVA.Text.Replace("_", "").Trim());
                     }
                 }
                 catch
