@@ -73,9 +73,18 @@ namespace VendaBalcao
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        Thread.Sleep(500);
+                        return new JsonResponse
+                        {
+                            ErrorCode = -1,
+                            Success = false,
+                            Messages = new List<string>
+                            {
+                                "Não foi possível enviar a nota",
+                                ex.Message
+                            }
+                        };
                     }
                 }
             }
