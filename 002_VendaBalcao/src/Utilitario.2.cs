@@ -695,9 +695,9 @@ namespace VendaBalcao
             }
             else
             {
-                // In this branch sTipoPermissao is null, so the lookup for the form's name always
-                // runs.
-                if (!(sTipoPermissao != null && (iCodEmp == 0 || iCodEmp == null || sLogin == null)))
+                // In this branch sTipoPermissao is null, so the lookup for the form's name runs
+                // whenever a company and a login are given.
+                if (!(iCodEmp == 0 || iCodEmp == null || sLogin == null))
                 {
                     sPmssAcesso = PermissaoAcessoGetTipoPermissao(int.Parse(iCodEmp.ToString()), sLogin, frm.Name);
                 }
