@@ -115,9 +115,10 @@ namespace VendaBalcao
 
             string dirBoletos = Directory.GetCurrentDirectory() + "\\Boletos\\";
 
-            // The output name is built from the customer name with spaces turned into "_" and the
+            // The output name is built from the customer name with spaces and characters not allowed
+            // in file names turned into "_" and the
             // invoice number with "/" turned into "_". Both fields must be non-null.
-            _arquivo = dirBoletos + objCR.nome_fant_clie.Replace(" ", "_") + "_" + objCR.numr_dupl.Replace("/", "_") + ".html";
+            _arquivo = dirBoletos + string.Concat(objCR.nome_fant_clie.Replace(" ", "_").Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c)) + "_" + objCR.numr_dupl.Replace("/", "_") + ".html";
 
             //Exclui os arquivos gerados de impressão caso a função chame o compo de visualização...
             if (exibirTelaImpressao)
@@ -942,8 +943,7 @@ namespace VendaBalcao
                 }
 
                 // The decimal step reads all 2 or 3 decimal digits. Porcentagem appends "porcento"
-                // here only when the decimals are greater than 1; when they are exactly 1 it
-                // appends "centavo".
+                // here whenever the decimals are non-zero.
                 if (i == 15)
                     if (Convert.ToInt32(strValor.Substring(16, intLenVlrDecimais)) == 1)
                     {
@@ -953,7 +953,7 @@ namespace VendaBalcao
                                 valor_por_extenso += " centavo";
                                 break;
                             case TipoValorExtenso.Porcentagem:
-                                valor_por_extenso += " centavo";
+                                valor_por_extenso += " porcento";
                                 break;
                             case TipoValorExtenso.Decimal:
                                 break;
