@@ -695,8 +695,8 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Being async void, the caller cannot await this method, and the exceptions it rethrows
-        /// are not delivered to the caller.
+        /// Being async void, the caller cannot await this method, and the exceptions it meets
+        /// are written to the debug output and not delivered to the caller.
         /// </summary>
         private async void EnviarEventoFaturamento(int iCodEmp, Guid clienteId, string clienteCnpj, string clienteRazaoSocial)
         {
@@ -749,7 +749,7 @@ namespace VendaBalcao
             }
             catch (Exception ex)
             {
-                throw ex;
+                Debug.WriteLine(ex.ToString());
             }
         }
     }
