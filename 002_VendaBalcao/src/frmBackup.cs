@@ -255,7 +255,7 @@ namespace VendaBalcao
                                 "Atenção...",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Exclamation);
-                Close();
+                this.Load += delegate { Close(); };
             }
         }
 
