@@ -166,10 +166,10 @@ namespace VendaBalcao
 
         private void btnCancelarNf_Click(object sender, EventArgs e)
         {
-            CancelarNota();
-            // Both steps run and the form closes whatever CancelarNota returns. Each step reports
-            // its own errors by message box.
-            EstornarLancKit(null);
+            // Kit entries are reversed only when CancelarNota succeeds, and the form closes either
+            // way. Each step reports its own errors by message box.
+            if (CancelarNota())
+                EstornarLancKit(null);
             this.Close();
         }
 
@@ -609,7 +609,7 @@ namespace VendaBalcao
                     ProdutoComposicao novoKitAut = new ProdutoComposicao();
                     novoKitAut.fk_cod_emp = _CodEmp;
                     novoKitAut.tp_movimento = "E";
-                    novoKitAut.fk_nf = int.Parse(txtNota.Text.ToString());
+                    novoKitAut.fk_nf = _Nota;
                     string sMsgRetorno = ProdutoComposicaoFacade.Instance.SalvarKitProdutoAut(novoKitAut);
                 }
             }
