@@ -144,6 +144,7 @@ namespace VendaBalcao
             // unfiltered.
             txtCpfFuncFiltro.Text = string.Empty;
             txtFuncionarioFiltro.Text = string.Empty;
+            _CodFunc = 0;
             frmConsultaFuncionario frmCfun = new frmConsultaFuncionario(Convert.ToInt32(_CodEmp), txtCpfFuncFiltro.Text, txtFuncionarioFiltro.Text);
             frmCfun.ShowDialog();
             // A null code means the dialog closed without a choice, and the previous employee
@@ -181,7 +182,7 @@ namespace VendaBalcao
         {
             // Swaps the dot for a comma so the value parses under a comma-decimal culture. This
             // assumes the dot is never typed as a thousands separator.
-            if (!string.IsNullOrEmpty(txtValor.Text))
+            if (!string.IsNullOrEmpty(txtValor.Text) && !txtValor.Text.Contains(","))
                 txtValor.Text = txtValor.Text.Replace(".", ",");
         }
 
@@ -674,7 +675,8 @@ namespace VendaBalcao
 
         private void txtTipoDoctoFiltro_Leave(object sender, EventArgs e)
         {
-            txtDocumento.Text = string.Empty;
+            if (string.IsNullOrEmpty(txtTipoDoctoFiltro.Text))
+                _TipoDocto = 0;
         }
 
         private void btnPesqCliente_Click(object sender, EventArgs e)
