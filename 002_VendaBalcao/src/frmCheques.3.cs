@@ -53,7 +53,7 @@ namespace VendaBalcao
                         if ((dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Baixado).ToString()
                             || dtGrdContasReceber.Rows[row.Index].Cells["status"].Value.ToString() == ((int)ContasReceber.StatusDuplicata.Outros).ToString())
                             && lstChequeNovo.Count > 0 && lstChequeNovo.Where(cn => cn.fk_cheque_grupo != 0).Count() == 0)
-                            depositosBaixados = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString()) == 0;
+                            depositosBaixados = int.Parse(dtGrdContasReceber.Rows[row.Index].Cells["fk_cheque_grupo"].Value.ToString()) == 0;
                         #endregion
 
                         //Não dá baixar pois existe cheque de devolução sem depositar
