@@ -228,7 +228,7 @@ namespace VendaBalcao
                         // 300, the balance becomes 500 and the used value rises by 300. If the
                         // balance is short, the whole balance is used and the rest of the title
                         // stays unpaid.
-                        if (lstCGAtual[0].saldoChequeGrupo >= dvalorTit && dvalorTit != 0)
+                        if (lstCGAtual[0].saldoChequeGrupo >= dvalorTit)
                         {
                             chequeGrupo.saldoChequeGrupo = Math.Round(Convert.ToDouble(lstCGAtual[0].saldoChequeGrupo - dvalorTit), 2);
                             chequeGrupo.valorChequeGrupo = Math.Round(Convert.ToDouble(lstCGAtual[0].valorChequeGrupo + dvalorTit), 2);
@@ -259,22 +259,28 @@ namespace VendaBalcao
                     // Balances are used smallest first, so small leftover balances are emptied
                     // before larger ones are touched. This order decides which groups end at zero.
                     lstCGSaldo = lstCGSaldo.OrderBy(o => o.saldoChequeGrupo).ToList();
+                    double dRestEstorno = dvalorTit;
 
                     foreach (ChequeGrupo item in lstCGSaldo)
                     {
-                        // The returned-cheque amount left on the group's title is cut by the full
-                        // title value before any group balance is spread. It is only written back
-                        // to the list when the save returns no message.
+                        // The returned-cheque amount left on the group's title is cut by the part
+                        // of the title value not yet taken from earlier returned amounts, before
+                        // any group balance is spread. It is only written back to the list when
+                        // the save returns no message.
                         if (lstCGSaldo[i].valorEstornoTit > 0)
                         {
+                            double dAbaterEstorno = Math.Min(lstCGSaldo[i].valorEstornoTit, dRestEstorno);
                             chequeGrupoTit = new ChequeGrupoTitulo();
                             chequeGrupoTit.id = lstCGSaldo[i].fk_cheque_grupo_tit;
                             chequeGrupoTit.fk_cod_emp = lstCGSaldo[i].fk_cod_emp;
                             chequeGrupoTit.fk_cheque_grupo_orig = _idChequeGrupo;
-                            chequeGrupoTit.valorEstorno = Math.Round(Convert.ToDouble(lstCGSaldo[i].valorEstornoTit - dvalorTit), 2);
+                            chequeGrupoTit.valorEstorno = Math.Round(Convert.ToDouble(lstCGSaldo[i].valorEstornoTit - dAbaterEstorno), 2);
                             sMsgRetornoCTit = ChequeGrupoTituloFacade.Instance.SalvarBanco(chequeGrupoTit);
                             if (sMsgRetornoCTit == null || sMsgRetornoCTit == string.Empty)
+                            {
                                 lstCGSaldo[i].valorEstornoTit = chequeGrupoTit.valorEstorno;
+                                dRestEstorno = Math.Round(dRestEstorno - dAbaterEstorno, 2);
+                            }
                         }
 
                         // Spreads the title value across the groups. With a group balance of 500
@@ -283,7 +289,7 @@ namespace VendaBalcao
                         // all 500, its balance becomes 0 and 200 passes on to the next group.
                         if (item.saldoChequeGrupo > 0)
                         {
-                            if (item.saldoChequeGrupo >= dvalorTit && dvalorTit != 0)
+                            if (item.saldoChequeGrupo >= dvalorTit)
                             {
                                 item.saldoChequeGrupo = Math.Round(Convert.ToDouble(item.saldoChequeGrupo - dvalorTit), 2);
                                 item.valorChequeGrupo = Math.Round(Convert.ToDouble(item.valorChequeGrupo + dvalorTit), 2);
