@@ -60,13 +60,14 @@ namespace VendaBalcao
 					valor_jurostotalF = 0;
 				}
 				
-				// Sums stored payments only, without this row, so the status below reflects
-				// payments made before this call and needs exact equality with the group value.
+				// Sums stored payments plus this row's payment, so the status below reflects
+				// payments including this call and needs exact equality with the group value.
 				decimal valorTotalPago = (decimal) 0.0;
 				foreach (Cheque cn in listChequeAtualGrupo)
 				{
 					valorTotalPago = valorTotalPago + (decimal) cn.valor_pago;
 				}
+				valorTotalPago = valorTotalPago + valor_pago;
 								
 				Cheque objChequeAtualizar = new Cheque();
 				objChequeAtualizar.id      = int.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["id_cheque"].Value.ToString());
