@@ -67,7 +67,7 @@ namespace VendaBalcao
                                 ret2 = DrasaZa.controller.ChequeGrupoTituloFacade.Instance.SalvarBanco(objBusiness);
 
                                 returnbanco = DrasaZa.controller.ChequeGrupoTituloFacade.Instance.EstornarCheque(objBusiness);
-                                if (!(ret != null && ret != string.Empty && ret2 != null && ret2 != string.Empty && returnbanco != null && returnbanco != string.Empty))
+                                if (string.IsNullOrEmpty(ret) && (ret2 == null || !ret2.Trim().Equals("ERRO")) && (returnbanco == null || !returnbanco.Trim().Equals("ERRO")))
                                 { bSucesso = true; }
                                 else
                                 {
@@ -110,7 +110,7 @@ namespace VendaBalcao
                                 ret2 = DrasaZa.controller.ChequeGrupoTituloFacade.Instance.SalvarBanco(objBusiness);
                                 returnbanco = DrasaZa.controller.ChequeGrupoTituloFacade.Instance.EstornarCheque(objBusiness);
 
-                                if (!(ret != null && ret != string.Empty && ret2 != null && ret2 != string.Empty && returnbanco != null && returnbanco != string.Empty))
+                                if (string.IsNullOrEmpty(ret) && (ret2 == null || !ret2.Trim().Equals("ERRO")) && (returnbanco == null || !returnbanco.Trim().Equals("ERRO")))
                                 { bSucesso = true; }
                                 else
                                 {
