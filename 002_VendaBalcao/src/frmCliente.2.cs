@@ -142,6 +142,7 @@ namespace VendaBalcao
                     // A null country falls back to 1058, the same code that turns on the document
                     // masks above.
                     cboPais.SelectedValue = lstCli.cod_pais ?? "1058";
+                    _paisCarregado = true;
                     try
                     {
                         // The city list is filled from the state, so the state must be chosen
@@ -401,9 +402,8 @@ namespace VendaBalcao
 
                     #region Informações Adicionais
                     // Bare CR characters become the platform line break so the multiline box shows
-                    // separate lines. A null value throws here, and the outer catch then stops the
-                    // rest of the load.
-                    txtInfAdicionais.Text = lstCli.inf_adicionais.Replace("\r", Environment.NewLine);
+                    // separate lines. A null value shows as an empty box.
+                    txtInfAdicionais.Text = (lstCli.inf_adicionais ?? string.Empty).Replace("\r", Environment.NewLine);
                     #endregion
 
                     try
@@ -461,6 +461,11 @@ namespace VendaBalcao
         #endregion
 
         #region Métodos privados
+
+        /// <summary>
+        /// Indica se o país do cliente foi carregado no construtor.
+        /// </summary>
+        private bool _paisCarregado;
 
         /// <summary>
         /// Carrega eventos ao abrir o form de cadastro de cliente.
@@ -546,9 +551,10 @@ namespace VendaBalcao
                 CarregarPais(cboPaisFatr);
             }
 
-            // Load always ends with country 1058 selected on the main address, replacing any
-            // country a loaded customer had.
-            cboPais.SelectedValue = "1058";
+            // Load selects country 1058 on the main address unless a loaded customer already set
+            // its country.
+            if (!_paisCarregado)
+                cboPais.SelectedValue = "1058";
 
             Utilitario.Instance.CarregaComboBoxArea(cboArea);
             Utilitario.Instance.CarregaComboBoxSubArea(cboSubArea, cboArea.SelectedValue);
