@@ -151,7 +151,7 @@ namespace VendaBalcao
                     catch
                     {
                         cboUF.SelectedIndex = 0;
-                        cboCidade.Items.Clear();
+                        cboCidade.DataSource = new List<Cidade>();
                     }
                     try
                     {
@@ -165,7 +165,7 @@ namespace VendaBalcao
                     catch
                     {
                         cboUfEntr.SelectedIndex = 0;
-                        cboCidadeEntr.Items.Clear();
+                        cboCidadeEntr.DataSource = new List<Cidade>();
                     }
                     try
                     {
@@ -179,7 +179,7 @@ namespace VendaBalcao
                     catch
                     {
                         cboUfFatr.SelectedIndex = 0;
-                        cboCidadeFatr.Items.Clear();
+                        cboCidadeFatr.DataSource = new List<Cidade>();
                     }
                     txtEmail.Text = DS.Tables[0].Rows[0]["email"].ToString();
                     // Seller, manager, price list and chart-of-accounts code are parsed as int. An
@@ -212,7 +212,7 @@ namespace VendaBalcao
                     catch { txtMaiorCompra.Text = string.Empty; }
                     try { txtMenorCompra.Text = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(DS.Tables[0].Rows[0]["menor_compra"].ToString())); }
                     catch { txtMenorCompra.Text = string.Empty; }
-                    try { txtMenorServico.Text = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(DS.Tables[0].Rows[0][" vlr_nfse_menor_compra"].ToString())); }
+                    try { txtMenorServico.Text = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(DS.Tables[0].Rows[0]["vlr_nfse_menor_compra"].ToString())); }
                     catch { txtMenorServico.Text = string.Empty; }
                     try { txtMaiorServico.Text = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(DS.Tables[0].Rows[0]["vlr_nfse_maior_compra"].ToString())); }
                     catch { txtMaiorServico.Text = string.Empty; }
