@@ -456,7 +456,7 @@ namespace VendaBalcao
                         _Cod_Clie = Convert.ToInt32(codigosRetorno[0]);
                         if (codigosRetorno.Count() > 1) _cod_contato = Convert.ToInt32(codigosRetorno[1]);
                     }
-                    else
+                    else if (!msg.Equals(String.Empty))
                         _Cod_Clie = Convert.ToInt32(msg);
 
                     // Reloads the grid filtered by the code just saved. When exactly one row comes
