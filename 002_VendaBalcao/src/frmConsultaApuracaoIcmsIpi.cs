@@ -87,7 +87,7 @@ namespace VendaBalcao
             if (txtCPFCNPJ.Text.ToString().Replace("_", "").Replace("-", "").Replace(".", "").Replace(",", "").Replace("/", "").Trim() != string.Empty)
             {
                 cliente.cod_clie = null;
-                cliente.cpf_cnpj_clie = txtCPFCNPJ.Text.ToString().Replace("_", "").Replace("-", "").Replace(".", "").Replace(",", "").Trim();
+                cliente.cpf_cnpj_clie = txtCPFCNPJ.Text.ToString().Replace("_", "").Replace("-", "").Replace(".", "").Replace(",", "").Replace("/", "").Trim();
             }
 
             List<Cliente> lstCliente = ClienteFacade.Instance.ListCliente(cliente);
