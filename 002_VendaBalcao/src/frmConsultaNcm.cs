@@ -219,8 +219,8 @@ namespace VendaBalcao
                 TreeListNode nodePai = new TreeListNode();
                 CarregarItensTree(dsNcm.Tables[0].Rows[0], nodePai);
 
-                // iRowCount is 1-based, hence the -1 when indexing. It advances by the number of
-                // direct children rather than by one, so this relies on the result rows being
+                // iRowCount is 1-based, hence the -1 when indexing. It advances past the row and
+                // the children gathered under it, so this relies on the result rows being
                 // ordered with children right after their parent.
                 while (iRowCount <= dsNcm.Tables[0].Rows.Count)
                 {
@@ -231,7 +231,7 @@ namespace VendaBalcao
                     tlvNCM.Nodes.Add(nodePai);
 
                     if (nodePai.Nodes.Count > 0)
-                        iRowCount = iRowCount + nodePai.Nodes.Count;
+                        iRowCount = iRowCount + nodePai.Nodes.Count + 1;
                     else
                         iRowCount = iRowCount + 1;
                 }
