@@ -170,11 +170,11 @@ namespace VendaBalcao
 
                 try
                 {
-                    // Tax and commission values are read from the DataTable by the grid's row
-                    // index, which only matches while the grid shows rows in table order. On a
+                    // Tax and commission values are read from the DataTable row bound to the
+                    // grid row, so they match whatever order the grid shows. On a
                     // missing column or a parse failure the catch leaves the field with its
                     // earlier value.
-                    _isento_icms = dsProdutoKit.Tables[0].Rows[e.RowIndex]["isento"].ToString();
+                    _isento_icms = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["isento"].ToString();
                 }
                 catch
                 {
@@ -182,22 +182,14 @@ namespace VendaBalcao
 
                 try
                 {
-                    _isento_ipi = dsProdutoKit.Tables[0].Rows[e.RowIndex]["isento_ipi"].ToString();
+                    _isento_ipi = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["isento_ipi"].ToString();
                 }
                 catch
                 {
                 }
                 try
                 {
-                    _sit_tributaria_ICMS = dsProdutoKit.Tables[0].Rows[e.RowIndex]["sit_tributaria_ICMS"].ToString();
-                }
-                catch
-                {
-                }
-
-                try
-                {
-                    _sit_tributaria_IPI = dsProdutoKit.Tables[0].Rows[e.RowIndex]["sit_tributaria_IPI"].ToString();
+                    _sit_tributaria_ICMS = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["sit_tributaria_ICMS"].ToString();
                 }
                 catch
                 {
@@ -205,7 +197,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    _iva = Double.Parse(dsProdutoKit.Tables[0].Rows[e.RowIndex]["iva"].ToString());
+                    _sit_tributaria_IPI = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["sit_tributaria_IPI"].ToString();
                 }
                 catch
                 {
@@ -213,7 +205,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    _percent_comissao = Double.Parse(dsProdutoKit.Tables[0].Rows[e.RowIndex]["percent_comissao"].ToString());
+                    _iva = Double.Parse(((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["iva"].ToString());
                 }
                 catch
                 {
@@ -221,7 +213,15 @@ namespace VendaBalcao
 
                 try
                 {
-                    _perc_comissao_gerente = Double.Parse(dsProdutoKit.Tables[0].Rows[e.RowIndex]["perc_comissao_gerente"].ToString());
+                    _percent_comissao = Double.Parse(((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["percent_comissao"].ToString());
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    _perc_comissao_gerente = Double.Parse(((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["perc_comissao_gerente"].ToString());
                 }
                 catch
                 {
@@ -418,6 +418,7 @@ namespace VendaBalcao
                 if (!fAprovacaoMaster._liberado)
                 {
                     MessageBox.Show("Não foi possível selecionar o produto!");
+                    bPermiteProdInativo = false;
                     return;
                 }
             }
