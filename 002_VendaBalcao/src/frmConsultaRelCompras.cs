@@ -259,6 +259,8 @@ namespace VendaBalcao
             this.dtpEmissaoFim.Value = System.DateTime.Now;
             this.dtpEmissaoIni.Checked = false;
             this.dtpEmissaoFim.Checked = false;
+            this.dtpEntradaIni.Checked = false;
+            this.dtpEntradaFim.Checked = false;
         }
 
         /// <summary>
