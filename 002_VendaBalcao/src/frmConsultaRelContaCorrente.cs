@@ -23,6 +23,7 @@ namespace VendaBalcao
 
         private int? _codigoEmpresa = null;
         private Modelo _modelo;
+        private Modelo _modeloInicial;
 
         #endregion
 
@@ -33,6 +34,7 @@ namespace VendaBalcao
             InitializeComponent();
             _codigoEmpresa = pCodEmp;
             _modelo = pModelo;
+            _modeloInicial = pModelo;
 
             if (_modelo == Modelo.Modelo_2)
             {
@@ -243,8 +245,7 @@ namespace VendaBalcao
                 chkSemBanco.Enabled = false;
 
                 // Consolidated mode is carried by _modelo; the report button turns Modelo_3 into
-                // consolida_emp "S". Unchecking resets to Modelo_1, whatever the constructor
-                // received.
+                // consolida_emp "S". Unchecking restores the model the constructor received.
                 _modelo = Modelo.Modelo_3;
             }
             else
@@ -265,7 +266,7 @@ namespace VendaBalcao
                 Utilitario.Instance.CarregarListViewBanco(lsvBanco, int.Parse(empresaComboBox.SelectedValue.ToString()));
                 lsvBanco.Enabled = true;
 
-                _modelo = Modelo.Modelo_1;
+                _modelo = _modeloInicial;
             }
         }
 
