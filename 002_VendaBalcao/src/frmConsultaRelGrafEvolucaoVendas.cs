@@ -66,7 +66,8 @@ namespace VendaBalcao
         }
         private void clienteTextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            pesquisarClienteButton_Click(null, null);
+            if (e.KeyCode == Keys.Return)
+                pesquisarClienteButton_Click(null, null);
         }
         private void pesquisarClienteButton_Click(object sender, EventArgs e)
         {
