@@ -29,12 +29,12 @@ namespace VendaBalcao
         try
         {
           // Steps back to the first of the picked month: day 17 subtracts 16. The end is that
-          // month's last day, so March 1 to March 31, keeping the picker's time.
+          // month's last day, so March 1 00:00:00 to March 31 23:59:59.
           nDiaMes = double.Parse(dptDtEmissao.Value.Day.ToString()) - 1;
         }
         catch { }
-        DateTime dtIni = dptDtEmissao.Value.AddDays(-nDiaMes);
-        DateTime dtFim = dtIni.AddMonths(1).AddDays(-1);
+        DateTime dtIni = dptDtEmissao.Value.Date.AddDays(-nDiaMes);
+        DateTime dtFim = dtIni.AddMonths(1).AddSeconds(-1);
 
         int? nCod_Banco = null;
         // Index 0 gives no bank filter (null).
