@@ -59,8 +59,8 @@ namespace VendaBalcao
                 }
 
                 // This is set only by the product search and cleared only by choosing Modelo 07.
-                // Typing in the product boxes does not change it.
-                movEstoque.fk_seq_cod_produto = _SeqCodProduto;
+                // It is sent only while both product boxes hold text.
+                movEstoque.fk_seq_cod_produto = (string.IsNullOrEmpty(this.txtCodProduto.Text) || string.IsNullOrEmpty(this.txtProduto.Text)) ? null : _SeqCodProduto;
 
                 //data ini e fim
                 if (dtpPeriodoIni.Checked)
