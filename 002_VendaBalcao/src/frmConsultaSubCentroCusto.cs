@@ -88,7 +88,7 @@ namespace VendaBalcao
         {
             // Index 4 is btnSelecionar, the fifth column added in the designer, so reordering
             // columns breaks this check.
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 this._fk_cod_cc = dtgSubCentroCusto["fk_cod_cc", e.RowIndex].Value.ToString();
                 this._centro_custo = dtgSubCentroCusto["centro_custo", e.RowIndex].Value.ToString();
