@@ -57,9 +57,9 @@ namespace VendaBalcao
 
         private void lsvReceita_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Count is never negative, so any selection change here clears the expense list. This
+            // A selection in the income list clears the expense list. This
             // keeps at most one list holding a selection when Selecionar runs.
-            if (lsvDespesa.SelectedIndices.Count >= 0)
+            if (lsvReceita.SelectedIndices.Count > 0)
                 lsvDespesa.SelectedIndices.Clear();
         }
 
@@ -70,8 +70,8 @@ namespace VendaBalcao
 
         private void lsvDespesa_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Count is never negative, so any selection change here clears the income list.
-            if (lsvReceita.SelectedIndices.Count >= 0)
+            // A selection in the expense list clears the income list.
+            if (lsvDespesa.SelectedIndices.Count > 0)
                 lsvReceita.SelectedIndices.Clear();
         }
 
