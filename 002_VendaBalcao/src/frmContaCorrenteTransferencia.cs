@@ -49,9 +49,11 @@ namespace VendaBalcao
 
 			//Banco inicial e final
 			Utilitario.Instance.CarregaComboBoxBancoComCaixa(cboBancoIni, _CodEmp);
-			// Both bank lists are loaded once for _CodEmp. No handler reloads them when a company
-			// combo changes.
+			// Both bank lists are loaded once for _CodEmp and reloaded when the user changes the
+			// matching company combo.
 			Utilitario.Instance.CarregaComboBoxBancoComCaixa(cboBancoFim, _CodEmp);
+			cboEmpresaIni.SelectionChangeCommitted += (s, ev) => { if (cboEmpresaIni.SelectedIndex > 0) Utilitario.Instance.CarregaComboBoxBancoComCaixa(cboBancoIni, Int32.Parse(cboEmpresaIni.SelectedValue.ToString())); };
+			cboEmpresaFim.SelectionChangeCommitted += (s, ev) => { if (cboEmpresaFim.SelectedIndex > 0) Utilitario.Instance.CarregaComboBoxBancoComCaixa(cboBancoFim, Int32.Parse(cboEmpresaFim.SelectedValue.ToString())); };
 
 			//Centro de custo inicial e final
 			Utilitario.Instance.CarregaComboBoxCentroCusto(cboCentroCustoIni);
@@ -266,9 +268,9 @@ namespace VendaBalcao
 			}
 
 			TipoDocumento.ReceitaDespesa oReceitaDespesa;
-			// "Entrada" looks up Despesa document types and anything else looks up Receita. The
-			// "..." placeholder starts with ".", so it also gets Receita.
-			oReceitaDespesa = cboEventoIni.SelectedItem.ToString().Substring(0, 1) == "E" ? TipoDocumento.ReceitaDespesa.Despesa : TipoDocumento.ReceitaDespesa.Receita;
+			// "Entrada" looks up Receita document types and anything else looks up Despesa. The
+			// "..." placeholder starts with ".", so it also gets Despesa.
+			oReceitaDespesa = cboEventoIni.SelectedItem.ToString().Substring(0, 1) == "E" ? TipoDocumento.ReceitaDespesa.Receita : TipoDocumento.ReceitaDespesa.Despesa;
 
 			PesquisaTipoDocumento(oReceitaDespesa, ref _CodTipoDocIni, ref _DescTipoDocIni);
 
@@ -285,7 +287,7 @@ namespace VendaBalcao
 			}
 
 			TipoDocumento.ReceitaDespesa oReceitaDespesa;
-			oReceitaDespesa = cboEventoFim.SelectedItem.ToString().Substring(0, 1) == "E" ? TipoDocumento.ReceitaDespesa.Despesa : TipoDocumento.ReceitaDespesa.Receita;
+			oReceitaDespesa = cboEventoFim.SelectedItem.ToString().Substring(0, 1) == "E" ? TipoDocumento.ReceitaDespesa.Receita : TipoDocumento.ReceitaDespesa.Despesa;
 
 			PesquisaTipoDocumento(oReceitaDespesa, ref _CodTipoDocFim, ref _DescTipoDocFim);
 
