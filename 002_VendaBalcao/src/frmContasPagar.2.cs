@@ -543,9 +543,11 @@ namespace VendaBalcao
                 {
                     MessageBox.Show("Erro ao carregar banco..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                // data_emissao is assumed to be present. A null value makes the parse throw out of
-                // this method, since there is no local catch.
-                txtDtEmisLancto.Text = DateTime.Parse(lstContasPagar[0].data_emissao.ToString()).ToString("dd/MM/yyyy");
+                // data_emissao may be empty, in which case the emission date box is left blank.
+                if (!string.IsNullOrEmpty(Convert.ToString(lstContasPagar[0].data_emissao)))
+                    txtDtEmisLancto.Text = DateTime.Parse(lstContasPagar[0].data_emissao.ToString()).ToString("dd/MM/yyyy");
+                else
+                    txtDtEmisLancto.Text = string.Empty;
                 try
                 {
                     // 14 digits are formatted as a CNPJ (00.000.000/0000-00). Any other length is
