@@ -235,9 +235,9 @@ namespace VendaBalcao
                     }
                     catch
                     {
-                        // Each row that fails shows its own message and the loop goes on to the
-                        // next row.
+                        // A row that fails shows a message and the instalments are rejected.
                         MessageBox.Show("Dados inválidos nas parcelas!");
+                        return false;
                     }
                 }
 
