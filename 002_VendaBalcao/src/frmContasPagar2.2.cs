@@ -93,7 +93,10 @@ namespace VendaBalcao
                         if ( frmSenhaGerente._TemPermissao )
                             objPagar.autorizado_por = frmSenhaGerente._autorizado_por;
                         else
-                            throw new Exception( " O pagamento não foi autorizado. " );
+                        {
+                            MessageBox.Show( " O pagamento não foi autorizado. ", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                            return;
+                        }
                     
                 }//END IF
 
