@@ -523,10 +523,14 @@ namespace VendaBalcao
                     }
                 }
                 // Reversal is checked outside the open-status test, so it applies to installments
-                // in any status, and for open ones without "T" permission the return above stops
-                // it first.
+                // in any status, and requires "T" permission in every status.
                 if (e.ColumnIndex == 6)
                 {
+                    if (_tipoPermissao != "T")
+                    {
+                        MessageBox.Show("Sem permissão para estornar parcelas", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     // A cheque group other than "0" means the payment was made with cheques; such
                     // installments are reversed in cheque control, not here.
                     if (!dtgParcelas.Rows[e.RowIndex].Cells["fk_cheque_grupo_bx"].Value.ToString().Equals("0"))
