@@ -601,7 +601,7 @@ namespace VendaBalcao
                 ContasReceber iContasReceber;
                 List<ContasReceber> lstcontasReceber = new List<ContasReceber>();
 
-                int codBanco = int.Parse(cboBancoRem.SelectedValue.ToString());
+                int codBanco = int.Parse(_SeqBancoRem.ToString());
                 int? modalidade = null;
 
                 try
