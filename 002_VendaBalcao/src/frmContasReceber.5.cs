@@ -168,13 +168,13 @@ namespace VendaBalcao
                     {
                         try
                         {
-                            // This lookup uses the form's _CodEmp, not the company picked in
-                            // cboEmpresaRet. Every later lookup uses the picked company.
+                            // This lookup uses the company picked in cboEmpresaRet, like every
+                            // later lookup.
                             lstCR = ContasReceberFacade.Instance.ListContasReceber(
                                 new ContasReceber
                                 {
                                     nosso_numero = (int.Parse(detalhe.NumeroDocumento)).ToString(),
-                                    fk_cod_emp = _CodEmp
+                                    fk_cod_emp = int.Parse(cboEmpresaRet.SelectedValue.ToString())
                                 }
                             );
                         }
@@ -273,14 +273,14 @@ namespace VendaBalcao
                                 );
                             }
 
-                            // When no lookup finds the bill, the settle controls are hidden and
-                            // the entry is skipped. A later entry can show them again, because
+                            // When no lookup finds the bill, the settle controls follow the earlier
+                            // entries and the entry is skipped. A later entry can show them again, because
                             // line 403 sets them from mostraBotao, which only ever turns true.
                             if (lstCR.Count <= 0)
                             {
-                                btnBaixarRet.Visible = false;
-                                lblFormaPagamento.Visible = false;
-                                cboFormaPagamento.Visible = false;
+                                btnBaixarRet.Visible = mostraBotao;
+                                lblFormaPagamento.Visible = mostraBotao;
+                                cboFormaPagamento.Visible = mostraBotao;
                                 MessageBox.Show("Título não encontrado. NumrDocumento: " + detalhe.NumeroDocumento);
                                 continue;
                             }
