@@ -330,7 +330,9 @@ namespace VendaBalcao
 
             foreach (DataGridViewRow dr in BaixaDataGrid.Rows)
             {
-                if (dr.Cells["Selecionar"].Value != null && dr.Cells["Selecionar"].Value.ToString() == "S")
+                // The check box cell keeps the bool true for a ticked row, whether ticked by hand or
+                // by Marcar Todos.
+                if (dr.Cells["Selecionar"].Value != null && (dr.Cells["Selecionar"].Value.ToString() == "S" || dr.Cells["Selecionar"].Value.Equals(true)))
                 {
                     // Only titles still open are cancelled. Other selected rows are skipped
                     // without notice.
