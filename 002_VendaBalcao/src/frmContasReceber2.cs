@@ -228,9 +228,9 @@ namespace VendaBalcao
             this.dtgParcelas.AutoGenerateColumns = false;
             this.dtgParcelas.DataSource = (object)source2;
             this.dtgParcelas.Visible = true;
-            // The count box is set to the grid total, kept plus new. Pressing generate again with
-            // that number adds the kept count once more.
-            this.txtQtdeParcelas.Text = num2.ToString();
+            // The count box keeps the requested number of new instalments, so pressing generate
+            // again gives the same result.
+            this.txtQtdeParcelas.Text = quantidade.ToString();
         }
         catch (Exception ex)
         {
