@@ -80,11 +80,11 @@ namespace VendaBalcao
                 double valMulta = double.Parse("0" + txtMulta.Text);
                 double valJuros = double.Parse("0" + txtJuros.Text);
 
-                // The partial-payment fields appear when paid - discount + fine + interest is
+                // The partial-payment fields appear when paid + discount - fine - interest is
                 // below the instalment value. Example: 80 paid on a value of 100 with no extras
                 // shows them. The "0" prefix in the parses above lets an empty field parse as
                 // zero.
-                if (valorPago - valDesconto + valMulta + valJuros < Double.Parse(txtValorReceber.Text))
+                if (valorPago + valDesconto - valMulta - valJuros < Double.Parse(txtValorReceber.Text))
                 {
 
                     lblDataNovoVencimento.Visible = true;
