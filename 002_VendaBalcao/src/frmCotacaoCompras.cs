@@ -56,13 +56,14 @@ namespace VendaBalcao
                 {
                     //limpar as linhas do grid
                     dtgCotacaoItens.AllowUserToAddRows = true;
-                    for (int i = 0; i <= dtgCotacaoItens.Rows.Count; i++)
+                    for (int i = dtgCotacaoItens.Rows.Count - 1; i >= 0; i--)
                     {
-                        dtgCotacaoItens.Rows.RemoveAt(i);
+                        if (!dtgCotacaoItens.Rows[i].IsNewRow)
+                            dtgCotacaoItens.Rows.RemoveAt(i);
                     }
 
-                    //cria 1 linha padrão nova no grid de itens do produto
-                    dtgCotacaoItens.Rows.Add(new DataGridViewRow());
+                    // No blank row is added: picking a product in the grid's new row adds the
+                    // item's row, so a blank row added here would be left empty among the items.
                 }
                 catch { }
 
