@@ -727,9 +727,9 @@ namespace VendaBalcao
 
                 if (lstPlanningVO.Count > 0)
                 {
-                    // Planning months are ordered by their text form, and the first and last after
+                    // Planning months are ordered by date, and the first and last after
                     // sorting are taken as the plan's extent.
-                    lstPlanningVO.Sort(delegate(PlanejamentoFinanceiroMesAMes c1, PlanejamentoFinanceiroMesAMes c2) { return c1.periodo.ToString().CompareTo(c2.periodo.ToString()); });
+                    lstPlanningVO.Sort(delegate(PlanejamentoFinanceiroMesAMes c1, PlanejamentoFinanceiroMesAMes c2) { return DateTime.Parse(c1.periodo.ToString()).CompareTo(DateTime.Parse(c2.periodo.ToString())); });
 
                     // The extent is widened to whole years: from January of the first plan year to
                     // 31 December of the last.
@@ -754,7 +754,7 @@ namespace VendaBalcao
 
                 if (lstDiarioVO.Count > 0)
                 {
-                    lstDiarioVO.Sort(delegate(LancamentosDiarios c1, LancamentosDiarios c2) { return c1.data_entrada.ToString().CompareTo(c2.data_entrada.ToString()); });
+                    lstDiarioVO.Sort(delegate(LancamentosDiarios c1, LancamentosDiarios c2) { return Nullable.Compare<DateTime>(c1.data_entrada, c2.data_entrada); });
 
                     // Data Lançamentos Inicial
                     if (DateTime.Parse(lstDiarioVO[0].data_entrada.ToString()) < dataIni)
