@@ -24,6 +24,12 @@ namespace VendaBalcao
             _CodEmp = iCodEmp;
         }
 
+        private static string Campo(string valor, int tamanho)
+        {
+            string v = (valor ?? "").Trim();
+            return (v.Length > tamanho ? v.Substring(0, tamanho) : v).PadRight(tamanho, ' ');
+        }
+
         private void frmExportacaoClienteFornecedor_Load(object sender, EventArgs e)
         {
             // Setting the index raises SelectedIndexChanged, which shows both groups; the designer
@@ -76,17 +82,15 @@ namespace VendaBalcao
                         {
                             foreach (Cliente clie in lstClie)
                             {
-                                // Field order fixes the column positions. When every field that is
-                                // only padded fits its width, the line is
+                                // Field order fixes the column positions. The line is
                                 // 4+6+60+30+1+10+30+5+15+30+30+2+8+4+15+14+20+15+11+15+1+5+5+3+1+4+1+1+1+1+8+1+1
                                 // = 358 characters, with the C/F flag at column 101.
                                 linha = "9991";         // Identificação do Cliente
                                 linha += new string(' ', 6);  // Código do Cliente
-                                // PadRight never shortens, so a name over 60 characters makes the
-                                // line longer and moves every later column. The same holds for the
-                                // other fields that are padded but not cut.
-                                linha += clie.razao_soc_clie.Trim().PadRight(60, ' '); //nome cliente
-                                linha += clie.nome_fant_clie.Trim().PadRight(30, ' '); //apelido do cliente
+                                // Padded fields are also cut to their width, so every later
+                                // column keeps its position.
+                                linha += Campo(clie.razao_soc_clie, 60); //nome cliente
+                                linha += Campo(clie.nome_fant_clie, 30); //apelido do cliente
                                 linha += "C"; // indicador Cliente(C) ou Fornecedor (F)
                                 linha += new string(' ', 10);    //data do cadastro da tab.8
                                 linha += string.IsNullOrEmpty(clie.endereco_comr) ? new string(' ', 30) : clie.endereco_comr.Trim().Length > 30 ? clie.endereco_comr.Trim().Substring(0, 30).PadRight(30, ' ') : clie.endereco_comr.Trim().PadRight(30, ' ');//endereco cliente tamanho 30
@@ -95,20 +99,20 @@ namespace VendaBalcao
                                 // 5 spaces, not zeros.
                                 linha += string.IsNullOrEmpty(clie.numero) ? new string(' ', 5) : clie.numero.Trim().Length > 5 ? clie.numero.Trim().Substring(0, 5).PadLeft(5, '0') : clie.numero.Trim().PadLeft(5, '0'); //numero endereco
                                 linha += string.IsNullOrEmpty(clie.complemento) ? new string(' ', 15) : clie.complemento.Trim().Length > 15 ? clie.complemento.Trim().Substring(0, 15).PadRight(15, ' ') : clie.complemento.Trim().PadRight(15, ' '); //complemento endereco
-                                linha += clie.bairro_comr.Trim().PadRight(30, ' ');    //bairro
+                                linha += Campo(clie.bairro_comr, 30);    //bairro
                                 linha += string.IsNullOrEmpty(clie.nome_cida) ? new string(' ', 30) : clie.nome_cida.Trim().Length > 30 ? clie.nome_cida.Trim().Substring(0, 30).PadRight(30, ' ') : clie.nome_cida.Trim().PadRight(30, ' ');   //nome da cidade
-                                linha += clie.uf_com.Trim().PadRight(2, ' '); //Estado
+                                linha += Campo(clie.uf_com, 2); //Estado
                                 linha += string.IsNullOrEmpty(clie.cep_comr) ? new string(' ', 8) : clie.cep_comr.Trim().Length > 8 ? clie.cep_comr.Trim().Substring(0, 8).PadLeft(8, '0') : clie.cep_comr.Trim().PadLeft(8, '0');    //cep da cidade
-                                linha += string.IsNullOrEmpty(clie.ddd_comr) ? new string(' ', 4) : clie.ddd_comr.Trim().PadLeft(4, '0'); //ddd do fone1 do cliente
-                                linha += string.IsNullOrEmpty(clie.telefone_comr) ? new string(' ', 15) : clie.telefone_comr.Trim().PadRight(15, ' ');    //fone1 do cliente
+                                linha += string.IsNullOrEmpty(clie.ddd_comr) ? new string(' ', 4) : clie.ddd_comr.Trim().Length > 4 ? clie.ddd_comr.Trim().Substring(0, 4) : clie.ddd_comr.Trim().PadLeft(4, '0'); //ddd do fone1 do cliente
+                                linha += string.IsNullOrEmpty(clie.telefone_comr) ? new string(' ', 15) : Campo(clie.telefone_comr, 15);    //fone1 do cliente
                                 // The same cpf_cnpj_clie value feeds both the 14-wide CNPJ column
                                 // here and the 11-wide CPF column below, and only its trimmed
                                 // length picks one. Any other length, such as a formatted
                                 // "12.345.678/0001-90" (18 characters), leaves both blank.
-                                linha += clie.cpf_cnpj_clie.Trim().Length == 14 ? clie.cpf_cnpj_clie.Trim() : new string(' ', 14); //cnpj do cliente tamanho 14
-                                linha += clie.rg_ie_clie.Trim().PadRight(20, ' '); //Inscricao estadual do cliente
+                                linha += (clie.cpf_cnpj_clie ?? "").Trim().Length == 14 ? clie.cpf_cnpj_clie.Trim() : new string(' ', 14); //cnpj do cliente tamanho 14
+                                linha += Campo(clie.rg_ie_clie, 20); //Inscricao estadual do cliente
                                 linha += string.IsNullOrEmpty(clie.inscr_municipal) ? new string(' ', 15) : clie.inscr_municipal.Trim().Length > 15 ? clie.inscr_municipal.Trim().Substring(0, 15).PadRight(15, ' ') : clie.inscr_municipal.Trim().PadRight(15, ' '); //IE do município
-                                linha += clie.cpf_cnpj_clie.Trim().Length == 11 ? clie.cpf_cnpj_clie.Trim() : new string(' ', 11); //cpf do cliente
+                                linha += (clie.cpf_cnpj_clie ?? "").Trim().Length == 11 ? clie.cpf_cnpj_clie.Trim() : new string(' ', 11); //cpf do cliente
                                 linha += new string(' ', 15);
                                 linha += new string(' ', 1);  //indicador de Produtor Rural
                                 // A customer's reduced account goes in the revenue column and the
@@ -149,26 +153,26 @@ namespace VendaBalcao
                                 // the field sources and which account column is filled differ.
                                 linha = "9991";         // Identificação do Cliente
                                 linha += new string(' ', 6);  // Código do Cliente
-                                linha += forn.razao_soc_forn.Trim().PadRight(60, ' '); //nome fornecedor
-                                linha += forn.nome_fant_forn.Trim().PadRight(30, ' '); //apelido do fornecedor
+                                linha += Campo(forn.razao_soc_forn, 60); //nome fornecedor
+                                linha += Campo(forn.nome_fant_forn, 30); //apelido do fornecedor
                                 linha += "F"; // indicador Cliente(C) ou Fornecedor (F)
                                 linha += new string(' ', 10);    //data do cadastro da tab.8
                                 linha += string.IsNullOrEmpty(forn.endereco) ? new string(' ', 30) : forn.endereco.Trim().Length > 30 ? forn.endereco.Trim().Substring(0, 30).PadRight(30, ' ') : forn.endereco.Trim().PadRight(30, ' ');//endereco fornecedor tamanho 30
                                 linha += string.IsNullOrEmpty(forn.numero) ? new string(' ', 5) : forn.numero.Trim().Length > 5 ? forn.numero.Trim().Substring(0, 5).PadLeft(5, '0') : forn.numero.Trim().PadLeft(5, '0'); //numero endereco
                                 linha += string.IsNullOrEmpty(forn.complemento) ? new string(' ', 15) : forn.complemento.Trim().Length > 15 ? forn.complemento.Trim().Substring(0, 15).PadRight(15, ' ') : forn.complemento.Trim().PadRight(15, ' '); //complemento endereco
-                                linha += forn.bairro.Trim().PadRight(30, ' ');    //bairro
+                                linha += Campo(forn.bairro, 30);    //bairro
                                 linha += string.IsNullOrEmpty(forn.nome_cida) ? new string(' ', 30) : forn.nome_cida.Trim().Length > 30 ? forn.nome_cida.Trim().Substring(0, 30).PadRight(30, ' ') : forn.nome_cida.Trim().PadRight(30, ' ');   //nome da cidade
-                                linha += forn.uf.Trim().PadRight(2, ' '); //Estado
+                                linha += Campo(forn.uf, 2); //Estado
                                 linha += string.IsNullOrEmpty(forn.cep) ? new string(' ', 8) : forn.cep.Trim().Length > 8 ? forn.cep.Trim().Substring(0, 8).PadLeft(8, '0') : forn.cep.Trim().PadLeft(8, '0');    //cep da cidade
-                                linha += string.IsNullOrEmpty(forn.ddd) ? new string(' ', 4) : forn.ddd.Trim().PadLeft(4, '0'); //ddd do fone1 do fornecedor
-                                linha += string.IsNullOrEmpty(forn.telefone) ? new string(' ', 15) : forn.telefone.Trim().PadRight(15, ' ');    //fone1 do fornecedor
-                                linha += forn.cnpj_forn.Trim().Length == 14 ? forn.cnpj_forn.Trim() : new string(' ', 14); //cnpj do fornecedor tamanho 14
-                                linha += forn.ie_forn.Trim().PadRight(20, ' '); //Inscricao estadual do fornecedor
+                                linha += string.IsNullOrEmpty(forn.ddd) ? new string(' ', 4) : forn.ddd.Trim().Length > 4 ? forn.ddd.Trim().Substring(0, 4) : forn.ddd.Trim().PadLeft(4, '0'); //ddd do fone1 do fornecedor
+                                linha += string.IsNullOrEmpty(forn.telefone) ? new string(' ', 15) : Campo(forn.telefone, 15);    //fone1 do fornecedor
+                                linha += (forn.cnpj_forn ?? "").Trim().Length == 14 ? forn.cnpj_forn.Trim() : new string(' ', 14); //cnpj do fornecedor tamanho 14
+                                linha += Campo(forn.ie_forn, 20); //Inscricao estadual do fornecedor
                                 // The municipal registration is always blank for suppliers.
                                 linha += new string(' ', 15); //IE do municipio (tabela 13)
                                 // cnpj_forn also fills this CPF column when its trimmed length is
                                 // 11, which blanks the CNPJ column above.
-                                linha += forn.cnpj_forn.Trim().Length == 11 ? forn.cnpj_forn.Trim() : new string(' ', 11); //cpf do fornecedor
+                                linha += (forn.cnpj_forn ?? "").Trim().Length == 11 ? forn.cnpj_forn.Trim() : new string(' ', 11); //cpf do fornecedor
                                 linha += new string(' ', 15);
                                 linha += new string(' ', 1);  //indicador de Produtor Rural
                                 linha += new string(' ', 5);  //conta receita
