@@ -139,7 +139,7 @@ namespace VendaBalcao
                 }
 
                 #region PARAMETROS CARTA DE CORRECAO
-                paramss.Add(new ReportParameter("numr_serie", "1"));
+                paramss.Add(new ReportParameter("numr_serie", _serie_nf));
                 paramss.Add(new ReportParameter("nome_razao_emitente", dsNotaFiscalHeader.Tables[0].Rows[0]["nome_razao_emitente"].ToString()));
                 paramss.Add(new ReportParameter("logradouro_emitente", dsNotaFiscalHeader.Tables[0].Rows[0]["logradouro_emitente"].ToString()));
                 paramss.Add(new ReportParameter("numero_emitente", dsNotaFiscalHeader.Tables[0].Rows[0]["numero_emitente"].ToString()));
