@@ -242,10 +242,11 @@ namespace VendaBalcao
             DataSet dsDados = CarregarProdutos();
             iTextSharp.text.Table TablePDF;
             iTextSharp.text.Document PDFDoc = new iTextSharp.text.Document(_Papel, 0.9f, 0.2f, 1.2f, 0.5f);
-            // Columns and rows are the paper size divided by the label size, rounded to the
-            // nearest whole number with halves to even. On A4, 21 / 5 = 4.2 gives 4 columns and
-            // 29.7 / 3 = 9.9 gives 10 rows.
-            _nrColunasPrevista = Convert.ToInt32(_largPapel / Double.Parse(txtLarg.Text));
+            // Columns are the paper width divided by the label width, rounded down, and rows are
+            // the paper height divided by the label height, rounded to the nearest whole number
+            // with halves to even. On A4, 21 / 5 = 4.2 gives 4 columns and 29.7 / 3 = 9.9 gives
+            // 10 rows.
+            _nrColunasPrevista = Convert.ToInt32(Math.Floor(_largPapel / Double.Parse(txtLarg.Text)));
             _nrLinhasPrevista = Convert.ToInt32(_altPapel / Double.Parse(txtAlt.Text));
             // Rows are multiplied by the copy count, where an empty box means 1, so 10 rows with 3
             // copies plan 30 rows.
@@ -486,7 +487,8 @@ namespace VendaBalcao
                                 Arq.WriteLine("P1");
                                 Arq.Close();
 
-                                // The batch runs only after the second label of each pair.
+                                // The batch runs after the second label of each pair, or after
+                                // a lone last label below.
                                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                                 System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(@"ImprimeEtiqueta.bat");
                                 process.StartInfo = startInfo;
@@ -498,6 +500,17 @@ namespace VendaBalcao
                         }
                     }
                 } //-- Principal (FOR)
+                if (p == true)
+                {
+                    Arq = new StreamWriter(@"EtiquetaZebra.txt", true);
+                    Arq.WriteLine("P1");
+                    Arq.Close();
+
+                    System.Diagnostics.Process process = new System.Diagnostics.Process();
+                    process.StartInfo = new System.Diagnostics.ProcessStartInfo(@"ImprimeEtiqueta.bat");
+                    process.Start();
+                    process.WaitForExit();
+                }
             }
             catch (Exception ex)
             {
