@@ -85,7 +85,7 @@ namespace VendaBalcao
                     double valorServico = 0.00;
                     foreach (DataRow item in notas.Value)
                     {
-                        valorServico += Double.Parse(item["valor_servico"].ToString());
+                        valorServico = Double.Parse(item["valor_servico"].ToString());
                         // Item descriptions are joined with " *** " into one text.
                         if (string.IsNullOrEmpty(notaServicos.dsc_servicos))
                             notaServicos.dsc_servicos = item["descricao"].ToString();
@@ -106,7 +106,7 @@ namespace VendaBalcao
                         notaServicos.relacao_sit_tribut_cofins += (string.IsNullOrEmpty(notaServicos.relacao_sit_tribut_cofins) ? item["sit_tribut_cofins"].ToString() : "|" + item["sit_tribut_cofins"].ToString());
 
                         // PIS - Recolhido
-                        Double percPis = Double.Parse(item["perc_pis"].ToString()) > 0 ? (1 + Double.Parse(item["perc_pis"].ToString()) / 100) * valorServico : 0;
+                        Double percPis = Double.Parse(item["perc_pis"].ToString()) > 0 ? (Double.Parse(item["perc_pis"].ToString()) / 100) * valorServico : 0;
                         // ToString uses the current culture, which can write a comma as the
                         // decimal separator. The comma is swapped for a dot so every stored list
                         // uses a dot, for example 2,5 becomes 2.5.
@@ -114,43 +114,43 @@ namespace VendaBalcao
                         notaServicos.relacao_vlr_pis += (string.IsNullOrEmpty(notaServicos.relacao_vlr_pis) ? percPis.ToString().Replace(",", ".") : "|" + percPis.ToString().Replace(",", "."));
 
                         // COFINS - Recolhido
-                        Double percCofins = Double.Parse(item["perc_cofins"].ToString()) > 0 ? (1 + Double.Parse(item["perc_cofins"].ToString()) / 100) * valorServico : 0;
+                        Double percCofins = Double.Parse(item["perc_cofins"].ToString()) > 0 ? (Double.Parse(item["perc_cofins"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_cofins += (string.IsNullOrEmpty(notaServicos.relacao_perc_cofins) ? item["perc_cofins"].ToString().Replace(",", ".") : "|" + item["perc_cofins"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_cofins += (string.IsNullOrEmpty(notaServicos.relacao_vlr_cofins) ? percCofins.ToString().Replace(",", ".") : "|" + percCofins.ToString().Replace(",", "."));
 
                         // ISS - Recolhido
-                        Double percIss = Double.Parse(item["perc_iss"].ToString()) > 0 ? (1 + Double.Parse(item["perc_iss"].ToString()) / 100) * valorServico : 0;
+                        Double percIss = Double.Parse(item["perc_iss"].ToString()) > 0 ? (Double.Parse(item["perc_iss"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_iss += (string.IsNullOrEmpty(notaServicos.relacao_perc_iss) ? item["perc_iss"].ToString().Replace(",", ".") : "|" + item["perc_iss"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_iss += (string.IsNullOrEmpty(notaServicos.relacao_vlr_iss) ? percIss.ToString().Replace(",", ".") : "|" + percIss.ToString().Replace(",", "."));
 
                         // PIS - Retido
-                        Double percPisRetido = Double.Parse(item["perc_pis_ret"].ToString()) > 0 ? (1 + Double.Parse(item["perc_pis_ret"].ToString()) / 100) * valorServico : 0;
+                        Double percPisRetido = Double.Parse(item["perc_pis_ret"].ToString()) > 0 ? (Double.Parse(item["perc_pis_ret"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_ret_pis += (string.IsNullOrEmpty(notaServicos.relacao_perc_ret_pis) ? item["perc_pis_ret"].ToString().Replace(",", ".") : "|" + item["perc_pis_ret"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_ret_pis += (string.IsNullOrEmpty(notaServicos.relacao_vlr_ret_pis) ? percPisRetido.ToString().Replace(",", ".") : "|" + percPisRetido.ToString().Replace(",", "."));
 
                         // COFINS - Retido
-                        Double percCofinsRetido = Double.Parse(item["perc_cofins_ret"].ToString()) > 0 ? (1 + Double.Parse(item["perc_cofins_ret"].ToString()) / 100) * valorServico : 0;
+                        Double percCofinsRetido = Double.Parse(item["perc_cofins_ret"].ToString()) > 0 ? (Double.Parse(item["perc_cofins_ret"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_ret_cofins += (string.IsNullOrEmpty(notaServicos.relacao_perc_ret_cofins) ? item["perc_cofins_ret"].ToString().Replace(",", ".") : "|" + item["perc_cofins_ret"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_ret_cofins += (string.IsNullOrEmpty(notaServicos.relacao_vlr_ret_cofins) ? percCofinsRetido.ToString().Replace(",", ".") : "|" + percCofinsRetido.ToString().Replace(",", "."));
 
                         // CSLL - Retido
-                        Double percCsllRetido = Double.Parse(item["perc_csll_ret"].ToString()) > 0 ? (1 + Double.Parse(item["perc_csll_ret"].ToString()) / 100) * valorServico : 0;
+                        Double percCsllRetido = Double.Parse(item["perc_csll_ret"].ToString()) > 0 ? (Double.Parse(item["perc_csll_ret"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_ret_csll += (string.IsNullOrEmpty(notaServicos.relacao_perc_ret_csll) ? item["perc_csll_ret"].ToString().Replace(",", ".") : "|" + item["perc_csll_ret"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_ret_csll += (string.IsNullOrEmpty(notaServicos.relacao_vlr_ret_csll) ? percCsllRetido.ToString().Replace(",", ".") : "|" + percCsllRetido.ToString().Replace(",", "."));
 
                         // IRPJ - Retido
-                        Double percIrpjRetido = Double.Parse(item["perc_irpj_ret"].ToString()) > 0 ? (1 + Double.Parse(item["perc_irpj_ret"].ToString()) / 100) * valorServico : 0;
+                        Double percIrpjRetido = Double.Parse(item["perc_irpj_ret"].ToString()) > 0 ? (Double.Parse(item["perc_irpj_ret"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_ret_irpj += (string.IsNullOrEmpty(notaServicos.relacao_perc_ret_irpj) ? item["perc_irpj_ret"].ToString().Replace(",", ".") : "|" + item["perc_irpj_ret"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_ret_irpj += (string.IsNullOrEmpty(notaServicos.relacao_vlr_ret_irpj) ? percIrpjRetido.ToString().Replace(",", ".") : "|" + percIrpjRetido.ToString().Replace(",", "."));
 
                         // ISS - Retido
-                        Double percIssRetido = Double.Parse(item["perc_iss_ret"].ToString()) > 0 ? (1 + Double.Parse(item["perc_iss_ret"].ToString()) / 100) * valorServico : 0;
+                        Double percIssRetido = Double.Parse(item["perc_iss_ret"].ToString()) > 0 ? (Double.Parse(item["perc_iss_ret"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_ret_iss += (string.IsNullOrEmpty(notaServicos.relacao_perc_ret_iss) ? item["perc_iss_ret"].ToString().Replace(",", ".") : "|" + item["perc_iss_ret"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_ret_iss += (string.IsNullOrEmpty(notaServicos.relacao_vlr_ret_iss) ? percIssRetido.ToString().Replace(",", ".") : "|" + percIssRetido.ToString().Replace(",", "."));
 
 
                         // INSS - Retido
-                        Double percInssRetido = Double.Parse(item["perc_inss_ret"].ToString()) > 0 ? (1 + Double.Parse(item["perc_inss_ret"].ToString()) / 100) * valorServico : 0;
+                        Double percInssRetido = Double.Parse(item["perc_inss_ret"].ToString()) > 0 ? (Double.Parse(item["perc_inss_ret"].ToString()) / 100) * valorServico : 0;
                         notaServicos.relacao_perc_ret_inss += (string.IsNullOrEmpty(notaServicos.relacao_perc_ret_inss) ? item["perc_inss_ret"].ToString().Replace(",", ".") : "|" + item["perc_inss_ret"].ToString().Replace(",", "."));
                         notaServicos.relacao_vlr_ret_inss += (string.IsNullOrEmpty(notaServicos.relacao_vlr_ret_inss) ? percInssRetido.ToString().Replace(",", ".") : "|" + percInssRetido.ToString().Replace(",", "."));
                     }
@@ -517,10 +517,6 @@ namespace VendaBalcao
             if (_produtoLista == null)
                 _produtoLista = new List<GerenciadorContratoProduto>();
 
-            // The grid is bound straight to the list, and a List does not notify the grid of
-            // changes, so it is unbound here and rebound after the item is added.
-            dtgProdutos.DataSource = null;
-
             try
             {
                 produto.quantidade = Double.Parse(txtQtdeProduto.Text);
@@ -535,6 +531,7 @@ namespace VendaBalcao
             catch
             {
                 MessageBox.Show("Quantidade do produto inválida", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
             try
@@ -548,8 +545,12 @@ namespace VendaBalcao
             catch
             {
                 MessageBox.Show("Valor do produto inválido", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
+            // The grid is bound straight to the list, and a List does not notify the grid of
+            // changes, so it is unbound here and rebound after the item is added.
+            dtgProdutos.DataSource = null;
             _produtoLista.Add(produto);
             dtgProdutos.AutoGenerateColumns = false;
             dtgProdutos.DataSource = _produtoLista;
@@ -727,7 +728,7 @@ namespace VendaBalcao
 
         private void dtgHistoricoPagamentoProdutos_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 3)
+            if (e.ColumnIndex == 3 && e.RowIndex > -1)
             {
                 // The row index is used as the index into the List<ContasReceber> that the grid is
                 // bound to.
