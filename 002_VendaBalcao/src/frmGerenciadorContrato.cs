@@ -218,6 +218,12 @@ namespace VendaBalcao
             contrato = PrepararServicos(contrato);
             contrato = PrepararProdutos(contrato);
 
+            if (!_clienteSelecionado.HasValue && (_servicoList.Sum(x => x.unitario) > 0 || (_produtoLista != null && _produtoLista.Sum(x => (x.quantidade - x.quantidade_devolvida) * x.valor_unitario) > 0)))
+            {
+                MessageBox.Show("Informe o cliente para gerar o Contas a Receber.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             try
             {
                 // Receivables are generated only after the contract save succeeds.
@@ -470,8 +476,8 @@ namespace VendaBalcao
 
             var listaContasReceberDtgProduto = dtgHistoricoPagamentoProdutos.DataSource as List<ContasReceber>;
 
-            // This needs a selected client. A null _clienteSelecionado throws here, and that
-            // exception is caught by the try block in Salvar.
+            // This needs a selected client; Salvar refuses an amount without a client before
+            // calling this.
             var listaContasReceberServico = CarregarContasReceber(_clienteSelecionado.Value, txtContrato.Text, "S");
 
             var listaContasReceberProduto = CarregarContasReceber(_clienteSelecionado.Value, txtContrato.Text, "P");
@@ -541,10 +547,18 @@ namespace VendaBalcao
                         novaData = data_correta.Value;
                 }
 
-                // With no receivable for this month a new one is created as installment 1. Unlike
-                // the update branch, the result of this insert is not checked.
+                // With no receivable for this month a new one is created as installment 1. As in
+                // the update branch, a failed insert stops the loop.
                 if (listaContasR.Count == 0)
-                    GerarContasReceber(true, null, 1, novaData, valor, new ContasReceber(), complemento);
+                {
+                    retono = GerarContasReceber(true, null, 1, novaData, valor, new ContasReceber(), complemento);
+
+                    if (!retono)
+                    {
+                        MessageBox.Show("Erro ao salvar o Contas a Receber", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    }
+                }
                 else
                 {
                     var modelContasReceberOld = listaContasR[0];
