@@ -109,7 +109,7 @@ namespace VendaBalcao
                 frm.ShowDialog();
                 // The list is reloaded after the dialog closes, so a newly added term can be
                 // chosen.
-                Utilitario.Instance.CarregaComboBoxCondPagto(cboCondPagto);
+                Utilitario.Instance.CarregaComboBoxCondPagtoeContraApresentacao(cboCondPagto);
             }
             catch (Exception)
             {
