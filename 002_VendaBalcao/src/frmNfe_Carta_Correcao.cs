@@ -288,7 +288,7 @@ namespace VendaBalcao
                 cce.dt_evento = DateTime.Now;
 
                 // A numeric return means the save succeeded. Any other text is shown to the user,
-                // but the method still returns true and the send goes ahead.
+                // and the method returns false so the send does not go ahead.
                 string mens = GNFE_NF_Carta_CorrecaoFacade.Instance.SalvarGNFE_NF_Carta_Correcao(cce);
                 try
                 {
@@ -297,6 +297,7 @@ namespace VendaBalcao
                 catch
                 {
                     MessageBox.Show(mens);
+                    return false;
                 }
                 return true;
             }
