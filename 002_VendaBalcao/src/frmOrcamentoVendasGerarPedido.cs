@@ -313,11 +313,10 @@ namespace VendaBalcao
 						double vRelacaoQtdeEstoque = double.Parse(Linha.Cells["qtde_estoque_sendo_usado"].Value.ToString());
 
 						if (objOrcVendasGerarPedido.relacao_qtde != null) objOrcVendasGerarPedido.relacao_qtde += "|";
-						// Rewrites the culture-formatted number so the decimal mark is a point,
-						// e.g. 12,5 becomes 12.5. This holds when the current culture uses a comma
-						// as decimal mark. double.ToString() adds no group separators, so the
-						// first Replace normally finds nothing.
-						objOrcVendasGerarPedido.relacao_qtde += vRelacaoQtdeEstoque.ToString().Replace(".", "").Replace(",", ".");
+						// Writes the number with the invariant culture so the decimal mark is a
+						// point, e.g. 12.5, whatever the current culture. double.ToString() adds
+						// no group separators.
+						objOrcVendasGerarPedido.relacao_qtde += vRelacaoQtdeEstoque.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 						if (objOrcVendasGerarPedido.relacao_fk_id_estoque != null) objOrcVendasGerarPedido.relacao_fk_id_estoque += "|";
 						// Stock entries carry id 0, while lot entries carry the id taken from
@@ -369,7 +368,7 @@ namespace VendaBalcao
                         double vRelacaoQtdeEstoque = double.Parse(TotalizarRelacao[i]);
 
 						if (objOrcVendasGerarPedido.relacao_qtde != null) objOrcVendasGerarPedido.relacao_qtde += "|";
-						objOrcVendasGerarPedido.relacao_qtde += vRelacaoQtdeEstoque.ToString().Replace(".", "").Replace(",", ".");
+						objOrcVendasGerarPedido.relacao_qtde += vRelacaoQtdeEstoque.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 						if (objOrcVendasGerarPedido.relacao_fk_id_estoque != null) objOrcVendasGerarPedido.relacao_fk_id_estoque += "|";
 						objOrcVendasGerarPedido.relacao_fk_id_estoque += item;
@@ -786,6 +785,11 @@ namespace VendaBalcao
                     cellCheckBoxOP.FalseValue = @"N";
                     cellCheckBoxOP.TrueValue = @"S";
                     cellCheckBoxOP.IndeterminateValue = @"N";
+                    cellCheckBoxOP.Value = (
+                        item.Cells["gerar_op"].Value == null ? "N" :
+                        item.Cells["gerar_op"].Value.ToString() == "" ? "N" :
+                        item.Cells["gerar_op"].Value.ToString()
+                    );
 
 					// For an industrial company, the quantity for the order (stock used plus lots
 					// used) decides the row state. Example: 10 quoted, 6 in stock, 3 produced.
