@@ -61,6 +61,7 @@ namespace VendaBalcao
         private void frmOrcamentoVendasGerarPedidoListaProduzidos_Load(object sender, EventArgs e)
         {
             Pesquisar();
+            CalcularTotal();
 
             txtQtdeEstoqueSendoUsado.Focus();
             txtQtdeEstoqueSendoUsado.SelectAll();
