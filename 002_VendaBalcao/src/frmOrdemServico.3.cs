@@ -51,6 +51,7 @@ namespace VendaBalcao
                                           ref string strRelacaoVlrRetInss,
                                           ref string strRelacaoVlrDeducao)
         {
+            bool bPrimeiroDsc = true;
             foreach (OrdemItemServicos item in lstItemServicos)
             {
                 try
@@ -272,7 +273,8 @@ namespace VendaBalcao
                 }
                 try
                 {
-                    strRelacao_dsc_servicos += strRelacao_dsc_servicos == string.Empty ? item.desc_servico == null ? "|" : item.desc_servico : "|" + item.desc_servico;
+                    strRelacao_dsc_servicos += bPrimeiroDsc ? item.desc_servico : "|" + item.desc_servico;
+                    bPrimeiroDsc = false;
                 }
                 catch
                 {
