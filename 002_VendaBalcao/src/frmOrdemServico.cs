@@ -821,9 +821,9 @@ namespace VendaBalcao
         {
             try
             {
-                // Only orders whose loaded status is "A" are deleted; this needs a prior load,
+                // Only orders whose loaded status is open (StatusOS.Aberto) are deleted; this needs a prior load,
                 // otherwise indexing the list throws and the catch ignores it silently.
-                if (lstOrdServicos[0].status == "A")
+                if (lstOrdServicos[0].status == StatusOS.Aberto.GetHashCode().ToString())
                 {
                     if (OrdemServicosFacade.Instance.ExcluirOrdemServicos(lstOrdServicos[0]))
                     {
