@@ -125,18 +125,33 @@ namespace VendaBalcao
 			}
 			catch { }
 
-			if (!string.IsNullOrEmpty(txtPercCSLLRet.Text.Trim())){
-				txtVlrCSLLRet.Text = ((Total * double.Parse("0" + txtPercCSLLRet.Text.Trim())) / 100).ToString("0.00");
+			try {
+				if (!string.IsNullOrEmpty(txtPercCSLLRet.Text.Trim())){
+					txtVlrCSLLRet.Text = ((Total * double.Parse("0" + txtPercCSLLRet.Text.Trim())) / 100).ToString("0.00");
+				}
 			}
-			if (!string.IsNullOrEmpty(txtPercINSSRet.Text.Trim())){
-				txtVlrINSSRet.Text = ((Total * double.Parse("0" + txtPercINSSRet.Text.Trim())) / 100).ToString("0.00");
+			catch { }
+
+			try {
+				if (!string.IsNullOrEmpty(txtPercINSSRet.Text.Trim())){
+					txtVlrINSSRet.Text = ((Total * double.Parse("0" + txtPercINSSRet.Text.Trim())) / 100).ToString("0.00");
+				}
 			}
-			if (!string.IsNullOrEmpty(txtPercISSRet.Text.Trim())){
-				txtVlrISSRet.Text = ((Total * double.Parse("0" + txtPercISSRet.Text.Trim())) / 100).ToString("0.00");
+			catch { }
+
+			try {
+				if (!string.IsNullOrEmpty(txtPercISSRet.Text.Trim())){
+					txtVlrISSRet.Text = ((Total * double.Parse("0" + txtPercISSRet.Text.Trim())) / 100).ToString("0.00");
+				}
 			}
-			if (!string.IsNullOrEmpty(txtPercIRPJRet.Text.Trim())){
-				txtVlrIRPJRet.Text = ((Total * double.Parse("0" + txtPercIRPJRet.Text.Trim())) / 100).ToString("0.00");
+			catch { }
+
+			try {
+				if (!string.IsNullOrEmpty(txtPercIRPJRet.Text.Trim())){
+					txtVlrIRPJRet.Text = ((Total * double.Parse("0" + txtPercIRPJRet.Text.Trim())) / 100).ToString("0.00");
+				}
 			}
+			catch { }
 		}
 
 		/// <summary>
