@@ -745,10 +745,9 @@ namespace VendaBalcao
                 string relacaoNrDupl = string.Empty;
                 string relacaoVlrParcela = string.Empty;
                 string relacaoDtVencto = string.Empty;
-                // Installments are split from total, the service value only; parts are not
-                // included. A false result means an error was already shown, or no term was
-                // chosen.
-                if (!PrepararDuplicatas(total, ref relacaoNrDupl, ref relacaoVlrParcela, ref relacaoDtVencto))
+                // Installments are split from the receipt value, services plus parts. A false
+                // result means an error was already shown, or no term was chosen.
+                if (!PrepararDuplicatas(total + vlrProdutos, ref relacaoNrDupl, ref relacaoVlrParcela, ref relacaoDtVencto))
                     return;
                 
                 // A payment term with no items yields empty lists, which are stored as "0".
