@@ -135,12 +135,16 @@ namespace VendaBalcao
             {
                 return;
             }
+            Dictionary<DataGridViewRow, object> statusAntes = new Dictionary<DataGridViewRow, object>();
+            string efetivadoPorAntes = this._efetivado_por;
+            DateTime? dtEfetivacaoAntes = this._dt_efetivacao;
             try
             {
                 // Only items with no status or with Aberto become Efetivado. Cancelled, closed or
                 // partly received items keep their status.
                 foreach (DataGridViewRow row in dtgItens.Rows)
                 {
+                    statusAntes[row] = row.Cells["status"].Value;
                     if (row.Cells["status"].Value == null)
                         row.Cells["status"].Value = ((int)PedidoCompras.StatusCompra.Efetivado).GetHashCode().ToString();
                     else
@@ -154,6 +158,10 @@ namespace VendaBalcao
             }
             catch (Exception ex)
             {
+                foreach (KeyValuePair<DataGridViewRow, object> item in statusAntes)
+                    item.Key.Cells["status"].Value = item.Value;
+                this._efetivado_por = efetivadoPorAntes;
+                this._dt_efetivacao = dtEfetivacaoAntes;
                 MessageBox.Show("Erro ao efetivar pedido..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -554,7 +562,7 @@ namespace VendaBalcao
         /// <summary>
         /// Builds the whole order from the header and the grid and sends it in one call. Validation
         /// and save errors are thrown with the prefix added at the end. A refused approval or a
-        /// failed user check ends it without throwing.
+        /// failed user check is thrown the same way.
         /// </summary>
         private void Salvar()
         {
@@ -1013,11 +1021,9 @@ namespace VendaBalcao
                 }
                 catch (Exception exeption)
                 {
-                    // Any failure in this block shows a message and ends Salvar without throwing.
-                    // This includes a refused approval and an empty user list. Callers then see no
-                    // exception, and nothing is saved.
-                    MessageBox.Show("Erro ao tentar validar autorização do usuário! Detalhe: " + exeption.Message);
-                    return;
+                    // Any failure in this block ends Salvar with an exception, so nothing is saved.
+                    // This includes a refused approval and an empty user list.
+                    throw new Exception("Erro ao tentar validar autorização do usuário! Detalhe: " + exeption.Message);
                 }
                 #endregion
 
