@@ -189,7 +189,10 @@ namespace VendaBalcao
                 FormatarGrid();
             }
 
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao carregar os itens do pedido: " + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void CarregarPedidoCompras()
