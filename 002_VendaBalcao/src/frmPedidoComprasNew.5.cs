@@ -54,10 +54,13 @@ namespace VendaBalcao
                             // Line total is qtde times unitario. double.ToString uses the current
                             // culture, so a decimal comma is turned into a dot before storing. For
                             // example, 2 × 1,25 gives "2,5", stored as "2.5". When the values
-                            // can't be parsed, this row adds nothing to the list.
+                            // can't be parsed, "0" takes this row's place in the list.
                             strTotal_produtos += (double.Parse(R.Cells["qtde"].Value.ToString()) * double.Parse(R.Cells["unitario"].Value.ToString())).ToString().Replace(",", ".");
                         }
-                        catch { }
+                        catch
+                        {
+                            strTotal_produtos += "0";
+                        }
                         try
                         {
                             //strTotal_icms
@@ -116,6 +119,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
+                            strCfop += "0";
                         }
                         try
                         {
@@ -144,6 +148,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
+                            strUnitario += "0";
                         }
                         try
                         {
@@ -171,6 +176,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
+                            strCod_Produto += "0";
                         }
                         try
                         {
@@ -185,6 +191,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
+                            strDesconto += "0";
                         }
                         try
                         {
@@ -199,6 +206,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
+                            strBaseICMSST += "0";
                         }
                         try
                         {
@@ -211,6 +219,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
+                            strVlrICMSST += "0";
                         }
                         try
                         {
