@@ -533,6 +533,12 @@ namespace VendaBalcao
                         }
                         catch
                         { }
+                        try
+                        {
+                            dw7["qtde_recebida"] = this.dtgItens.Rows[i].Cells["qtde_recebida"].Value.ToString();
+                        }
+                        catch
+                        { }
 
                         dt.Rows.Add(dw7);
                     }
