@@ -319,12 +319,29 @@ namespace VendaBalcao
                     }
 
 
-                    // These three reads are outside any try. If one of the cells is missing or
-                    // null, the exception leaves this method before the product lookup and before
-                    // the row is removed.
-                    txtvlrICMS.Text = dtgItens.Rows[line].Cells["vlr_icms"].Value.ToString();
-                    txtBaseICMS.Text = dtgItens.Rows[line].Cells["base_icms"].Value.ToString();
-                    txtVlrIPI.Text = dtgItens.Rows[line].Cells["vlr_ipi"].Value.ToString();
+                    // These three reads show the raw cell text. A missing or null cell leaves
+                    // that field as it was.
+                    try
+                    {
+                        txtvlrICMS.Text = dtgItens.Rows[line].Cells["vlr_icms"].Value.ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+                    try
+                    {
+                        txtBaseICMS.Text = dtgItens.Rows[line].Cells["base_icms"].Value.ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+                    try
+                    {
+                        txtVlrIPI.Text = dtgItens.Rows[line].Cells["vlr_ipi"].Value.ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                    }
 
                     try
                     {
