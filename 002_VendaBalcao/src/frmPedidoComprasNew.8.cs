@@ -539,10 +539,11 @@ namespace VendaBalcao
                 else if (cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_tributaria_com_aliquota_zero_01 || cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_isenta_02 || (cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_nao_tributada_03 || cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_imune_04) || cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_com_suspensao_05)
                 {
                     // Zero-rate (01) and non-taxed (03) force the IPI rate to zero. Codes 02, 04
-                    // and 05 keep the rate that was typed, but no value is calculated for them.
+                    // and 05 keep the rate that was typed, and the value is set to zero for all.
                     if (cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_tributaria_com_aliquota_zero_01 || cboSitTributIPI.SelectedValue.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_nao_tributada_03)
                         txtp_ipi.Text = "0";
                     txtBaseIPI.Text = (double.Parse("0" + txtQtde.Text.Trim()) * double.Parse("0" + txtUnitario.Text.Trim())).ToString("0.00");
+                    txtVlrIPI.Text = "0.00";
                 }
                 else
                 {
