@@ -61,7 +61,7 @@ namespace VendaBalcao
                         if (row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_tributaria_com_aliquota_zero_01 || row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_isenta_02 || row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_nao_tributada_03 || row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_imune_04 || row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_com_suspensao_05)
                     {
                         // Only situations 01 and 03 force the rate to zero. Situations 02, 04 and
-                        // 05 keep their percentage, and vlr_ipi is not recalculated in this
+                        // 05 keep their percentage, and vlr_ipi is set to zero in this
                         // branch.
                         if (row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_tributaria_com_aliquota_zero_01 || row.Cells["sit_tributaria_ipi"].Value.ToString() == SituacaoTribut_IPI.ST_IPI.Instance.Entrada_nao_tributada_03)
                         {
@@ -71,6 +71,7 @@ namespace VendaBalcao
                         // This base uses a fixed "0.00" format rather than _strFormatCasasDecimais
                         // and takes no share of the charges.
                         row.Cells["base_ipi"].Value = (Double.Parse("0" + row.Cells["qtde"].Value) * Double.Parse("0" + row.Cells["unitario"].Value)).ToString("0.00");
+                        row.Cells["vlr_ipi"].Value = "0";
                     }
                     else
                     {
@@ -92,16 +93,16 @@ namespace VendaBalcao
         {
             try
             {
-                // These three are cleared first so that a branch that never sets them leaves them
-                // empty. txtvlrICMS is not cleared, so a situation matching no branch keeps its
-                // previous value.
+                // These four are cleared first so that a branch that never sets them leaves them
+                // empty.
                 txtBaseICMS.Text = string.Empty;
+                txtvlrICMS.Text = string.Empty;
                 txtBaseICMSST.Text = string.Empty;
                 txtVlrICMSSt.Text = string.Empty;
 
                 double _Base = 0;
 
-                // With no selected situation nothing is computed, and the three cleared fields
+                // With no selected situation nothing is computed, and the cleared fields
                 // stay empty.
                 if (cboSitTributICMS.SelectedValue != null)
                 {
@@ -355,6 +356,7 @@ namespace VendaBalcao
                                             catch { }
                                         }
 
+                                        if (cboRespFrete.SelectedIndex == 0 || cboRespFrete.SelectedIndex == 4)
                                         try
                                         {
                                             if (Double.Parse("0" + txtOutrasDesp.Text.Trim()) > 0)
@@ -410,8 +412,8 @@ namespace VendaBalcao
                         }
                         else
                         {
-                            _Base = (Double.Parse("0" + txtQtde.Text.Trim()) * Double.Parse("0" + txtUnitario.Text.Trim()) - Double.Parse("0" + txtDescontoItem.Text.Trim()));
-                            row.Cells["base_icms"].Value = (((100 - Double.Parse("0" + txtRedICMS.Text.Trim())) / 100) * _Base).ToString(_strFormatCasasDecimais);
+                            _Base = (Double.Parse("0" + row.Cells["qtde"].Value.ToString()) * Double.Parse("0" + row.Cells["unitario"].Value.ToString()) - Double.Parse("0" + row.Cells["desconto"].Value.ToString()));
+                            row.Cells["base_icms"].Value = (((100 - Double.Parse("0" + row.Cells["perc_red_bc"].Value.ToString())) / 100) * _Base).ToString(_strFormatCasasDecimais);
                         }
                         row.Cells["vlr_icms"].Value = (Double.Parse("0" + row.Cells["base_icms"].Value.ToString()) * Double.Parse("0" + row.Cells["perc_icems"].Value.ToString()) / 100).ToString(_strFormatCasasDecimais);
                     }
@@ -478,7 +480,7 @@ namespace VendaBalcao
                             {
                                 if (!EmpresaSimples())
                                 {
-                                    if (Double.Parse("0" + txtp_ipi.Text.Trim()) > 0)
+                                    if (Double.Parse("0" + row.Cells["perc_ipi"].Value.ToString()) > 0)
                                     {
                                         _Base += _Base * Double.Parse(row.Cells["perc_ipi"].Value.ToString()) / 100;
                                     }
