@@ -38,12 +38,11 @@ namespace VendaBalcao
         private void dtgProdutos_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             // Column 9 is ultima_compra, the first read-only column after qtde_comprar. Pressing
-            // Enter in the quantity cell tabs into it, which selects the marked products and
-            // closes the form.
+            // Enter in the quantity cell tabs into it, which selects the marked products. The
+            // form closes only when the selection passes its checks.
             if (e.ColumnIndex.Equals(9))
             {
                 SelecionarProdutos();
-                this.Close();
             }
         }
         private void dtgProdutos_KeyDown(object sender, KeyEventArgs e)
