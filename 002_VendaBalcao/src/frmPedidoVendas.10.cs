@@ -251,6 +251,7 @@ namespace VendaBalcao
                 dtgDuplicatas.EndEdit();
                 foreach (DataGridViewRow row in dtgDuplicatas.Rows)
                 {
+                    if (row.IsNewRow) continue;
                     ContasReceber contas = new ContasReceber();
                     contas.fk_cod_emp = _CodEmp;
                     contas.fk_cod_pedido = lstPV[0].cod_pedido;
