@@ -113,6 +113,7 @@ namespace VendaBalcao
                         {
                             // This return skips the final CarregarStatus call as well as the
                             // invoice.
+                            btnGerarNF.Visible = true;
                             return;
                         }
                     }
@@ -149,7 +150,14 @@ namespace VendaBalcao
                         // Se foi digitado o pedido numa empresa e gerado a NF em outra empresa, o pedido é recarregado
                         if (pv.fk_cod_emp != pv.fk_cod_emp_destino)
                         {
-                            CarregarPedidoVendas();
+                            try
+                            {
+                                CarregarPedidoVendas();
+                            }
+                            catch (Exception exRecarregar)
+                            {
+                                MessageBox.Show(exRecarregar.Message);
+                            }
                         }
                     }
                     catch
@@ -196,6 +204,9 @@ namespace VendaBalcao
                     if (MessageBox.Show("Confirma a efetivação do Orçamento de Vendas?", "Efetivar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return;
 
+                    var statusAnterior = _status_pedido_venda;
+                    List<object> statusLinhas = new List<object>();
+                    bool salvou = false;
                     try
                     {
                         // The status is set on every grid row and on the document before saving,
@@ -203,6 +214,7 @@ namespace VendaBalcao
                         // together.
                         foreach (DataGridViewRow linha in dtgItens.Rows)
                         {
+                            statusLinhas.Add(linha.Cells["status"].Value);
                             linha.Cells["status"].Value = (int) Orcamento_Vendas.StatusOrcamento.Efetivado;
                         }
 
@@ -212,6 +224,7 @@ namespace VendaBalcao
                         // Saving, reloading and rebinding must run in this order so the screen
                         // shows what was stored, not the edited values still in memory.
                         SalvarPedidoVendas();
+                        salvou = true;
 
                         CarregarPedidoVendas();
 
@@ -219,6 +232,12 @@ namespace VendaBalcao
                     }
                     catch (Exception ie) 
                     { 
+                        if (!salvou)
+                        {
+                            _status_pedido_venda = statusAnterior;
+                            for (int i = 0; i < statusLinhas.Count && i < dtgItens.Rows.Count; i++)
+                                dtgItens.Rows[i].Cells["status"].Value = statusLinhas[i];
+                        }
                         MessageBox.Show("Erro ao efetivar Orçamento de Vendas..." + ie.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Stop); 
                     }
                 }
