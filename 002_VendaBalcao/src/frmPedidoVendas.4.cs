@@ -476,13 +476,13 @@ namespace VendaBalcao
                             {
                                 strItem_escala_relevante = strItem_escala_relevante + "|";
                             }
-                            // If reading this cell fails, nothing is appended after the separator.
-                            // This differs from the "0" fallback used by the tax fields.
+                            // If reading this cell fails, "0" is appended after the separator.
+                            // This matches the "0" fallback used by the tax fields.
                             strItem_escala_relevante = strItem_escala_relevante + (var.Cells["item_escala_relevante"].Value != System.DBNull.Value && var.Cells["item_escala_relevante"].Value.ToString() != string.Empty ? var.Cells["item_escala_relevante"].Value.ToString() : "0");
                         }
                         catch
                         {
-                            strItem_escala_relevante = strItem_escala_relevante + string.Empty;
+                            strItem_escala_relevante = strItem_escala_relevante + "0";
                         }
 
                         try
