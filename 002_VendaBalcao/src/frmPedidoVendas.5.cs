@@ -111,8 +111,8 @@ namespace VendaBalcao
                     txtCnpjCpf.Text.Replace(",", ".");
                     txtCliente.Text = lista[0].nome_fant_clie.ToString();
                     txtCnpjCpf.Text = lista[0].cpf_cnpj_clie.ToString();
-                    _email_cliente = (!(!(lista[0].email.Trim() == string.Empty) && lista[0].email != null) ? "" : lista[0].email) + "," +
-                            (!(!(lista[0].email1.Trim() == string.Empty) && lista[0].email1 != null) ? "" : lista[0].email1);
+                    _email_cliente = (!(lista[0].email != null && !(lista[0].email.Trim() == string.Empty)) ? "" : lista[0].email) + "," +
+                            (!(lista[0].email1 != null && !(lista[0].email1.Trim() == string.Empty)) ? "" : lista[0].email1);
                     txtRazao_Social.Text = lista[0].razao_soc_clie;
 
                     txtUF_Cli.Text = lista[0].uf_com;
