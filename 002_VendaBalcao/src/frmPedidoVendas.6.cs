@@ -654,7 +654,7 @@ namespace VendaBalcao
                 {
                     double icms = 0;
                     if (_excluir_icms_base_pis_cofins)
-                        icms = double.Parse(row.Cells["vlr_icms"].Value.ToString());
+                        icms = double.Parse("0" + row.Cells["vlr_icms"].Value);
 
                     // Each row picks its branch from its own PIS status, not from the combo box.
                     if (row.Cells["sit_tributaria_pis"].Value.ToString() != SituacaoTribut_Pis.ST_PIS.Instance.Oper_Tribut_Alíq_Unid_Med_Prod)
