@@ -199,9 +199,10 @@ namespace VendaBalcao
                             txtp_ipi.Text = "0";
                         }
 
-                        // The base is recorded as gross quantity × price. The IPI value is not
-                        // recalculated in this branch.
+                        // The base is recorded as gross quantity × price. The IPI value is zero
+                        // in this branch.
                         txtBaseIPI.Text = (double.Parse("0" + txtQtde.Text.Trim()) * double.Parse("0" + txtUnitario.Text.Trim())).ToString("0.00");
+                        txtVlrIPI.Text = "0.00";
                     }
                     else
                     {
@@ -288,6 +289,7 @@ namespace VendaBalcao
                             item.Cells["perc_ipi"].Value = "0";
 
                         item.Cells["base_ipi"].Value = (double.Parse("0" + item.Cells["qtde"].Value) * double.Parse("0" + item.Cells["unitario"].Value)).ToString("0.00");
+                        item.Cells["vlr_ipi"].Value = "0";
                     }
                     else
                     {
