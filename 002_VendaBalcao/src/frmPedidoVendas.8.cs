@@ -260,11 +260,11 @@ namespace VendaBalcao
                                 if (double.Parse("0" + txtPercCargaMedia.Text.Trim()) > 0 && double.Parse("0" + txtICMSST.Text.Trim()) > 0)
                                 {
                                     // The average-load base is (gross value × load % + own tax) /
-                                    // substitution rate. The discount is added back so the load
-                                    // applies to the gross value. For example, (100 × 10 % + 100 ×
+                                    // substitution rate. The base is still gross of the discount,
+                                    // so the load applies to the gross value. For example, (100 × 10 % + 100 ×
                                     // 18 %) / 18 % gives about 155.56.
-                                    valor_base_icms = ((((valor_base_icms + double.Parse("0" + txtDescontoItem.Text.Trim())) * double.Parse("0" + txtPercCargaMedia.Text.Trim()) / 100) + (valor_base_icms_aux * double.Parse("0" + txtp_icms.Text.Trim()) / 100)) / (double.Parse("0" + txtICMSST.Text.Trim()) / 100));
-                                    valor_base_icms_aux2 = ((((valor_base_icms_aux2 + double.Parse("0" + txtDescontoItem.Text.Trim())) * double.Parse("0" + txtPercCargaMedia.Text.Trim()) / 100) + (valor_base_icms_aux * double.Parse("0" + txtp_icms.Text.Trim()) / 100)) / (double.Parse("0" + txtICMSST.Text.Trim()) / 100));
+                                    valor_base_icms = ((((valor_base_icms) * double.Parse("0" + txtPercCargaMedia.Text.Trim()) / 100) + (valor_base_icms_aux * double.Parse("0" + txtp_icms.Text.Trim()) / 100)) / (double.Parse("0" + txtICMSST.Text.Trim()) / 100));
+                                    valor_base_icms_aux2 = ((((valor_base_icms_aux2) * double.Parse("0" + txtPercCargaMedia.Text.Trim()) / 100) + (valor_base_icms_aux * double.Parse("0" + txtp_icms.Text.Trim()) / 100)) / (double.Parse("0" + txtICMSST.Text.Trim()) / 100));
                                 }
                             }
                             catch
@@ -534,8 +534,8 @@ namespace VendaBalcao
                                 CFOPImposto cfop = new CFOPImposto();
                                 cfop.cod_cfop = this.txtCFOP.Text.Trim();
                                 cfop.uf_destino = _uf_cliente;
-                                // The query result is stored in dsCFOP, but the rate on the next
-                                // line is read from dsCFOPImposto. The catch hides any failure of
+                                // The query result is stored in dsCFOP, and the rate on the next
+                                // line is read from it. The catch hides any failure of
                                 // that read, and on failure the discount stays as the user entered
                                 // it.
                                 dsCFOP = CFOPImpostoFacade.Instance.ObterDS(cfop);
@@ -543,7 +543,7 @@ namespace VendaBalcao
                                 // The discount is gross value × rate. For example, 2 × 50 at 7 %
                                 // gives 7.00, formatted with a fixed two decimals rather than
                                 // _strFormatCasasDecimais.
-                                this.txtDescontoItem.Text = (double.Parse("0" + this.txtQtde.Text.Trim()) * double.Parse("0" + this.txtUnitario.Text.Trim()) * double.Parse(dsCFOPImposto.Tables[0].Rows[0]["vlr_icms"].ToString()) / 100).ToString("0.00");
+                                this.txtDescontoItem.Text = (double.Parse("0" + this.txtQtde.Text.Trim()) * double.Parse("0" + this.txtUnitario.Text.Trim()) * double.Parse(dsCFOP.Tables[0].Rows[0]["vlr_icms"].ToString()) / 100).ToString("0.00");
                             }
                             catch
                             {
