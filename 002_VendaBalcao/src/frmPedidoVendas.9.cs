@@ -662,8 +662,10 @@ namespace VendaBalcao
         {
             int _CodEmp = this._CodEmp;
             int _CasasDecimais = this._CasasDecimais;
-            // Throws when there is no order number yet, since the event has no handler around it.
-            int? _CodPedido = int.Parse(txtDocumento.Text.Trim());
+            // Does nothing when there is no order number yet.
+            int iCodPedido;
+            if (!int.TryParse(txtDocumento.Text.Trim(), out iCodPedido)) return;
+            int? _CodPedido = iCodPedido;
             int? fk_cod_tabela = null;
             DateTime? dt_emissao_ini = null;
             DateTime? dt_emissao_fin = null;
@@ -691,7 +693,9 @@ namespace VendaBalcao
         {
             int _CodEmp = this._CodEmp;
             int _CasasDecimais = this._CasasDecimais;
-            int? _CodPedido = int.Parse(txtDocumento.Text.Trim());
+            int iCodPedido;
+            if (!int.TryParse(txtDocumento.Text.Trim(), out iCodPedido)) return;
+            int? _CodPedido = iCodPedido;
             int? fk_cod_tabela = null;
             DateTime? dt_emissao_ini = null;
             DateTime? dt_emissao_fin = null;
