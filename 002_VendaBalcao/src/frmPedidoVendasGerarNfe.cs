@@ -85,6 +85,8 @@ namespace VendaBalcao
 
                 dtgPedidoItens.AutoGenerateColumns = false;
                 dtgPedidoItens.DataSource = lstItens;
+                foreach (DataGridViewRow dr in dtgPedidoItens.Rows)
+                    dr.Cells["qtde_original"].Value = dr.Cells["qtde"].Value;
             }
             catch (Exception ex) {
                 MessageBox.Show("Erro ao pesquisar..." + ex.Message);
@@ -126,8 +128,8 @@ namespace VendaBalcao
                     MessageBox.Show("Qtde informada não pode ser inferior a zero");
                     return;
                 }
-                // qtde_original is bound to the same "qtde" property as the editable qtde column,
-                // so it keeps the ordered quantity while the user changes qtde. For example, with
+                // qtde_original is unbound and is filled with the ordered quantity when the order is
+                // loaded, so it keeps the ordered quantity while the user changes qtde. For example, with
                 // 5 ordered, typing 7 is rejected and typing 3 is accepted.
                 if (_qtde > int.Parse(dtgPedidoItens["qtde_original", iRowIndex].Value.ToString())) {
                     MessageBox.Show("Qtde informada não pode ser superior a qtde produto");
@@ -372,7 +374,7 @@ namespace VendaBalcao
             // 
             // qtde_original
             // 
-            this.qtde_original.DataPropertyName = "qtde";
+            this.qtde_original.DataPropertyName = "";
             this.qtde_original.HeaderText = "qtde_original";
             this.qtde_original.Name = "qtde_original";
             this.qtde_original.Visible = false;
