@@ -91,6 +91,7 @@ namespace VendaBalcao
                         {
                             MessageBox.Show("Erro ao excluir planejamento financeiro..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        _cod_plan_fin = null;
                         break;
                 }
             }
