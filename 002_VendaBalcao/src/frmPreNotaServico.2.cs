@@ -225,10 +225,10 @@ namespace VendaBalcao {
                 try { txtVlrINSSRet.Text = lstItemServicos[iPos].vlr_inss_ret.ToString("0.00"); } catch { }
                 try { txtPercISSRet.Text = lstItemServicos[iPos].perc_iss_ret.ToString("0.00"); } catch { }
                 try { txtVlrISSRet.Text = lstItemServicos[iPos].vlr_iss_ret.ToString("0.00"); } catch { }
-                // A null text field throws on ToString and the empty catch leaves the box as it
-                // was, so text from a line shown earlier can stay on screen.
-                try { txtDefeitoEncontrado.Text = lstItemServicos[iPos].defeito_encontrado.ToString(); } catch { }
-                try { txtServicoExecutado.Text = lstItemServicos[iPos].servico_executado.ToString(); } catch { }
+                // A null text field empties the box, so text from a line shown earlier does not
+                // stay on screen.
+                try { txtDefeitoEncontrado.Text = Convert.ToString(lstItemServicos[iPos].defeito_encontrado); } catch { }
+                try { txtServicoExecutado.Text = Convert.ToString(lstItemServicos[iPos].servico_executado); } catch { }
                 try { txtVlrProdutos.Text = lstItemServicos[iPos].vlr_produtos.ToString("0.00"); } catch { }
                 btnAdicionarItem.Enabled = true;
                 // Removing the line now is what lets a later add stand in for an update, without
