@@ -31,6 +31,7 @@ namespace VendaBalcao
             // Each ref string is a parallel list: entry i of every string describes item i, joined
             // by "|". The consumer has to split all of them by the same index, so every field must
             // add exactly one entry per item, even when the item has no value.
+            int iItemDesc = 0;
             foreach (PreNotaItensServicos item in lstItemServicos)
             {
                 // Each field sits in its own try so that a failure on one property leaves the
@@ -48,10 +49,10 @@ namespace VendaBalcao
 
                 try
                 {
-                    // When the first description is null, a lone "|" is written, and that itself
-                    // acts as a separator, so later entries still line up. A description that
+                    // When the first description is null, an empty entry is written, and every
+                    // later item adds a separator, so later entries still line up. A description that
                     // contains "|" would add extra entries and shift every index after it.
-                    strRelacaoDescServicos += strRelacaoDescServicos == string.Empty ? (item.desc_servico == null ? "|" : item.desc_servico) : "|" + item.desc_servico;
+                    strRelacaoDescServicos += (iItemDesc++ == 0 && strRelacaoDescServicos == string.Empty) ? (item.desc_servico ?? string.Empty) : "|" + item.desc_servico;
                 }
                 catch { }
 
@@ -798,9 +799,11 @@ namespace VendaBalcao
                         fkOs.status = ((int)StatusOS.Cancelado).ToString();
 
                         sMensagem = OrdemServicosFacade.Instance.SalvarOrdemServicos(fkOs);
-                        // An empty message stops the loop, so any orders after this one are not
-                        // updated.
-                        if (string.IsNullOrEmpty(sMensagem))
+                        // The facade answers the order number on success; any other text is an
+                        // error message, which stops the loop, so any orders after this one are
+                        // not updated.
+                        int iNrOS;
+                        if (!string.IsNullOrEmpty(sMensagem) && !int.TryParse(sMensagem, out iNrOS))
                         {
                             MessageBox.Show("Erro ao salvar a Ordem de Serviços: " + sMensagem, "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
