@@ -180,6 +180,9 @@ namespace VendaBalcao
                 double dTotalDupl = 0;
                 foreach (DataGridViewRow dr in dtgDuplicatas.Rows)
                 {
+                    if (dr.IsNewRow)
+                        continue;
+
                     // Any empty or non-numeric instalment value aborts the sum, shows the warning
                     // and leaves the label unchanged.
                     dTotalDupl += double.Parse(dr.Cells["vlr_parcela"].Value.ToString());
@@ -355,7 +358,7 @@ namespace VendaBalcao
                         // culture's group separator.
                         txtCnpjCpf.Mask = "00,000,000/0000-00";
                     }
-                    else if (frm._ret_cpf_cnpj_clie.ToString().Trim().Length == 11)
+                    else if (frm._ret_cpf_cnpj_clie.ToString().Trim().Replace(".", "").Replace("-", "").Length == 11)
                     {
                         cboTipoCliente.SelectedIndex = 0;
                         txtCnpjCpf.Mask = "000,000,000-00";
