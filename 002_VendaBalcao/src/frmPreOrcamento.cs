@@ -356,7 +356,7 @@ namespace VendaBalcao
         {
             // Column 0 is the edit image and column 1 the delete image, following the order in
             // which the designer adds the columns.
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex != -1)
             {
                 // Editing takes the row out of the grid. It comes back only when Adicionar is
                 // pressed again.
@@ -430,7 +430,7 @@ namespace VendaBalcao
 
         private void frmPedidoVendas_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar.Equals('\r') || e.KeyChar.Equals('\t'))
+            if (e.KeyChar.Equals('\t'))
             {
                 e.Handled = true;
                 SendKeys.Send("{TAB}");
@@ -1850,14 +1850,7 @@ namespace VendaBalcao
                         }
                         try
                         {
-                            if (_preco_kit != 0)
-                            {
-                                dtr["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, _preco_kit);
-                            }
-                            else
-                            {
-                                dtr["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(dtgItens.Rows[i].Cells["total"].Value.ToString()));
-                            }
+                            dtr["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(dtgItens.Rows[i].Cells["total"].Value.ToString()));
                         }
                         catch
                         {
@@ -2155,7 +2148,7 @@ namespace VendaBalcao
                     txtCliente.Text = lstCli[0].nome_fant_clie.ToString();
                     txtCnpjCpf.Text = lstCli[0].cpf_cnpj_clie.ToString();
                     // Both addresses are joined by a comma, as in CarregarPedidoVendas.
-                    _email_cliente = (lstCli[0].email.Trim() == string.Empty || lstCli[0].email == null ? "" : lstCli[0].email) + "," + (lstCli[0].email1.Trim() == string.Empty || lstCli[0].email1 == null ? "" : lstCli[0].email1);
+                    _email_cliente = (lstCli[0].email == null || lstCli[0].email.Trim() == string.Empty ? "" : lstCli[0].email) + "," + (lstCli[0].email1 == null || lstCli[0].email1.Trim() == string.Empty ? "" : lstCli[0].email1);
                     txtRazao_Social.Text = lstCli[0].razao_soc_clie;
                     txtUF_Cli.Text = lstCli[0].uf_com;
 
