@@ -676,10 +676,10 @@ namespace VendaBalcao
                     }
                     catch 
                     {
-                        // Returning here stops at the first bad row. Batches from earlier rows are
-                        // already in lstRecebtoLote, and the batch grid is not cleared.
+                        // A bad row is skipped here. The other rows are still added, and the batch
+                        // grid is cleared below.
                         MessageBox.Show("Valores inválidos impedem a inclusão!");
-                        return;
+                        continue;
                     }
 
                     try
@@ -699,7 +699,7 @@ namespace VendaBalcao
                     catch
                     {
                         MessageBox.Show("Valores inválidos impedem a inclusão!");
-                        return;
+                        continue;
                     }
 
                     try
@@ -751,8 +751,8 @@ namespace VendaBalcao
                 // not duplicated.
                 lstRecebtoLote.RemoveAll(n => n.item == iItem);
 
-                dgvLote.Rows.Clear();
                 dgvLote.DataSource = null;
+                dgvLote.Rows.Clear();
 
                 foreach (RecebtoMercadoriaItensLote mvl in lstAuxRecebtoLote)
                 {
@@ -804,14 +804,8 @@ namespace VendaBalcao
             // including the blank padding rows.
             lstAuxRecebtoLote.RemoveAt(iPos);
             
-            dgvLote.AutoGenerateColumns = false;
-            dgvLote.DataSource = new List<RecebtoMercadoriaItensLote>();
-            // Reuses the same bindSrc that IncluirItemGrid uses for dtgItens, so bindSrc ends up
-            // pointing at the batch list.
-            bindSrc.DataSource = lstAuxRecebtoLote;
-            bindSrc.ResetBindings(false);
-            dgvLote.AutoGenerateColumns = false;
-            dgvLote.DataSource = bindSrc;
+            // The row is removed from the grid directly, so values typed into other rows stay.
+            Utilitario.Instance.RemoverLinha(dgvLote, iPos);
         }
 
         #endregion
