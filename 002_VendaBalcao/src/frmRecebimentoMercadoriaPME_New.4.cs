@@ -258,8 +258,6 @@ namespace VendaBalcao
                 {
                     if (cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_Base_de_Calculo_20 ||
                         cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN103 ||
-                        cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 ||
-                        cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202 ||
                         cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN203 ||
                         cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN300 ||
                         cboSitTributICMS.SelectedValue.ToString() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN400 ||
