@@ -150,6 +150,8 @@ namespace VendaBalcao
             }
             catch (Exception ee)
             {
+                lblAviso.Text = String.Empty;
+                this.btnEnviarEmail.Visible = true;
                 MessageBox.Show("Ocorreu o seguinte erro..." + ee.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
