@@ -117,11 +117,13 @@ namespace VendaBalcao
                 var ds = ClienteFacade.Instance.ListaCliente(cliente);
 
                 // DateTime.MinValue is treated like null. The date range is applied in memory
-                // after the query, inclusive at both ends, and the end date is cut to its day.
+                // after the query, inclusive at both ends, and the end date, when given, is cut
+                // to its day.
                 if (_data_criacao_ini != null && _data_criacao_ini != DateTime.MinValue)
                 {
-                    var _filtro = "dt_criacao >= '" + _data_criacao_ini.Value.ToString("dd/MM/yyyy")
-                        + "' and dt_criacao <= '" + _data_criacao_fim.Value.Date.ToString("dd/MM/yyyy") + "'";
+                    var _filtro = "dt_criacao >= '" + _data_criacao_ini.Value.ToString("dd/MM/yyyy") + "'";
+                    if (_data_criacao_fim != null && _data_criacao_fim != DateTime.MinValue)
+                        _filtro += " and dt_criacao <= '" + _data_criacao_fim.Value.Date.ToString("dd/MM/yyyy") + "'";
 
                     var _view = ds.Tables[0].DefaultView;
                     _view.RowFilter = _filtro;
