@@ -60,8 +60,8 @@ namespace VendaBalcao
                 // Reached when the company lookup yields no usable row.
                 parameters.Add(new ReportParameter("caminho_imagem", String.Empty));
             }
-            parameters.Add(new ReportParameter("nome_emp", lstEmp[0].nome_emp));
-            parameters.Add(new ReportParameter("cnpj_emp", lstEmp[0].cnpj_emp_formatado));
+            parameters.Add(new ReportParameter("nome_emp", lstEmp.Count > 0 ? lstEmp[0].nome_emp : String.Empty));
+            parameters.Add(new ReportParameter("cnpj_emp", lstEmp.Count > 0 ? lstEmp[0].cnpj_emp_formatado : String.Empty));
 
             // Required for the report to load the logo from a local file path.
             reportViewer1.LocalReport.EnableExternalImages = true;
