@@ -48,6 +48,12 @@ namespace VendaBalcao
 
         private void frmRelCupomFiscalAnalitico_Load(object sender, EventArgs e)
         {
+            if (codCupom == null)
+            {
+                MessageBox.Show("Código do cupom inválido!");
+                this.Close();
+                return;
+            }
             CarregarRelatorio();
             this.reportViewer1.RefreshReport();
         }
