@@ -97,7 +97,7 @@ namespace VendaBalcao
                 Microsoft.Reporting.WinForms.ReportDataSource dsEstoque;
                 // The data source name must match the dataset declared in the .rdlc chosen in the
                 // switch above.
-                if (!_obj.exibir_agrupamento_estoque)
+                if (_tipoRel != TpRelatorio.Analitico || !_obj.exibir_agrupamento_estoque)
                 {
                     dsEstoque = new Microsoft.Reporting.WinForms.ReportDataSource("dsRelLivroInventario_PR_REL_LIVRO_INVENTARIO", dataSet.Tables[0]);
                 }
