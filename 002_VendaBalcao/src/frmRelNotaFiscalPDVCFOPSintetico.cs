@@ -67,9 +67,9 @@ namespace VendaBalcao {
       if (!String.IsNullOrEmpty(fk_sub_cod_cc))
         notaFiscal.fk_sub_cod_cc = fk_sub_cod_cc;
 
-      // The CFOP breakdown screen sends "S" only for ANALITICO. This summary always asks for
-      // cancelled invoices.
-      notaFiscal.canceladas = "S";
+      // The CFOP breakdown screen sends "S" only for ANALITICO. This summary leaves out
+      // cancelled invoices, like the breakdown's summary mode.
+      notaFiscal.canceladas = "N";
 
       // This is the same query as the CFOP breakdown, so the rows share its shape. Only the first
       // table is bound.
