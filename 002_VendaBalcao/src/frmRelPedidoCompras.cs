@@ -272,6 +272,7 @@ namespace VendaBalcao {
 
                     //Salvar o arquivo pdf na pasta temporária
                     FileStream fs = null;
+                    bool arquivoGravado = false;
                     try {
                         // The folder is created on demand, so a missing c:\temp does not stop the
                         // export.
@@ -283,19 +284,21 @@ namespace VendaBalcao {
                         // "c:\temp\\PedidoCompras_000042.pdf".
                         this._Caminho_Nome_Arq = this._Caminho_Nome_Arq + @"\PedidoCompras_" + int.Parse(this._CodPedido.ToString()).ToString("000000") + ".pdf";
 
-                        fs = new FileStream(this._Caminho_Nome_Arq, FileMode.OpenOrCreate);
+                        fs = new FileStream(this._Caminho_Nome_Arq, FileMode.Create);
                         for (int i = 0; i < data.Length; i++)
                             fs.WriteByte(data[i]);
                         fs.Close();
+                        arquivoGravado = true;
                     }
                     catch {
-                        // A write failure is not reported here. The File.Exists check below is the
-                        // only signal.
+                        // A write failure is not reported here. The check below also requires a
+                        // completed write, and a partial or older file is removed.
                         if (fs != null) fs.Close();
+                        try { File.Delete(this._Caminho_Nome_Arq); } catch { }
                     }
 
                     //Verifica se o arquivo foi criado na pasta temporária
-                    if (File.Exists(this._Caminho_Nome_Arq)) {
+                    if (arquivoGravado && File.Exists(this._Caminho_Nome_Arq)) {
                         //Faz um Close do relatório... Para não criar um processo no Servidor...
                         this.Close();
                     }
