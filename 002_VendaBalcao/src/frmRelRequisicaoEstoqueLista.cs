@@ -114,11 +114,12 @@ namespace VendaBalcao
                 }
                 try
                 {
-                    // Parentheses are stripped from ddd and it is wrapped again. Only the first
-                    // eight characters of telefone are read, split four and four. For example, ddd
-                    // "(11)" and telefone "32345678" give "(11) 3234-5678". Fewer than eight
-                    // characters throws, and the phone is left empty.
-                    reportInfoList.Add(new ReportParameter("telefone_empresa", "(" + listaEmpresa[0].ddd.Replace("(", "").Replace(")", "") + ") " + listaEmpresa[0].telefone.Substring(0, 4).Replace("-","").Replace(" ","") + "-" + listaEmpresa[0].telefone.Substring(4, 4).Replace("-", "").Replace(" ", "")));
+                    // Parentheses are stripped from ddd and it is wrapped again. Dashes and spaces
+                    // are removed from telefone, and its last four digits follow a dash. For example, ddd
+                    // "(11)" and telefone "32345678" give "(11) 3234-5678". Fewer than four
+                    // digits throws, and the phone is left empty.
+                    var telefone = listaEmpresa[0].telefone.Replace("-", "").Replace(" ", "");
+                    reportInfoList.Add(new ReportParameter("telefone_empresa", "(" + listaEmpresa[0].ddd.Replace("(", "").Replace(")", "") + ") " + telefone.Substring(0, telefone.Length - 4) + "-" + telefone.Substring(telefone.Length - 4)));
                 }
                 catch
                 {
