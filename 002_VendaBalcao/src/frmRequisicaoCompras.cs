@@ -504,6 +504,7 @@ namespace VendaBalcao
                 txtObservacao.Text = oRequisicaoCompras[0].observacao.ToString();
 
                 _status = oRequisicaoCompras[0].status;
+                _flag_incusao = "0";
                 lblStatus.Text = "Status: " + oRequisicaoCompras[0].status_desc;
 
                 try
