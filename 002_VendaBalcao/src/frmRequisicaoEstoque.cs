@@ -861,13 +861,18 @@ namespace VendaBalcao
         {
             try
             {
+                Dictionary<int, double> totaisPorProduto = new Dictionary<int, double>();
                 foreach (DataRow row in dtRequisicaoEstoque.Rows)
                 {
                     int seq_cod_produto = Convert.ToInt32(row["fk_seq_cod_produto"]);
                     string nome_produto = row["nome_produto"].ToString();
                     double qtd = 0;
                     double.TryParse(row["qtde_req"].ToString(), out qtd);
-                    if (!VerificarSeProdutoTemEstoque(seq_cod_produto, qtd))
+                    double total;
+                    totaisPorProduto.TryGetValue(seq_cod_produto, out total);
+                    total += qtd;
+                    totaisPorProduto[seq_cod_produto] = total;
+                    if (!VerificarSeProdutoTemEstoque(seq_cod_produto, total))
                     {
                         MessageBox.Show($"Produto {nome_produto} com estoque insuficiente para essa baixa!",
                                         "Atenção...",
