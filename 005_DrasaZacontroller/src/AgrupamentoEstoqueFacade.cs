@@ -7,8 +7,8 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
 	/// <summary>
-	/// Data access for stock groupings. There is one shared instance, so the parameter array and
-	/// reader fields below are shared by every caller.
+	/// Data access for stock groupings. There is one shared instance; the parameter array and
+	/// reader fields below are kept per thread, so callers on different threads do not share them.
 	/// </summary>
 	public class AgrupamentoEstoqueFacade
 	{
@@ -42,11 +42,11 @@ namespace DrasaZa.controller
 		}
 
         /// <summary>
-        /// Instance fields on a singleton. Two concurrent calls overwrite each other's parameters
+        /// Per-thread static fields. Concurrent calls on different threads keep their own parameters
         /// and reader.
         /// </summary>
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
+        [ThreadStatic] private static SqlParameter[] objSqlParameter;
+        [ThreadStatic] private static NullableDataReader dr;
 
         /// <summary>
         /// Lists groupings filtered by id and client. The reader is drained fully before it is
