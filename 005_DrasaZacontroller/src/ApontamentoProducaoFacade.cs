@@ -43,6 +43,7 @@ namespace DrasaZa.controller
         public string SalvarApontamentoProducao(ApontamentoProducao objVO)
         {
             Object obj;
+            SqlParameter[] objSqlParameter;
 
             try
             {
@@ -108,6 +109,8 @@ namespace DrasaZa.controller
         public List<ApontamentoProducao> ListApontamentoProducao(ApontamentoProducao objVO)
         {
             List<ApontamentoProducao> it = new List<ApontamentoProducao>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -139,8 +142,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return it;
@@ -190,10 +196,12 @@ namespace DrasaZa.controller
         }
         /// <summary>
         /// Returns the highest batch number already recorded for the company, order and item. Any
-        /// failure returns 0, so callers cannot tell "no batches yet" from an error.
+        /// failure is passed on to the caller.
         /// </summary>
         public int ObterUltimoNumeroLoteProducao(int cod_emp, string numr_op, int item_op)
         {
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 // Plain SQL against a fixed database and table name. The values still go in as
@@ -227,14 +235,17 @@ namespace DrasaZa.controller
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
             finally
             {
                 // This runs after the return value is computed. If ExecuteReader threw, dr may be
-                // a stale reader or null.
-                dr.Close();
-                dr.Dispose();
+                // null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
         }
     }
