@@ -94,6 +94,7 @@ namespace DrasaZa.controller
         public List<ApontamentoProducaoPerdas> ListApontamentoProducao(ApontamentoProducaoPerdas objVO)
         {
             List<ApontamentoProducaoPerdas> it = new List<ApontamentoProducaoPerdas>();
+            NullableDataReader dr = null;
 
             try
             {
@@ -124,8 +125,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return it;
