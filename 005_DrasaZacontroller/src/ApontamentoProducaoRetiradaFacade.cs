@@ -89,6 +89,8 @@ namespace DrasaZa.controller
         public List<ApontamentoProducaoRetirada> ListApontamentoProducao(ApontamentoProducaoRetirada objVO)
         {
             List<ApontamentoProducaoRetirada> it = new List<ApontamentoProducaoRetirada>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -119,9 +121,12 @@ namespace DrasaZa.controller
             finally
             {
                 // Close and Dispose run even when reading fails. If the procedure call itself
-                // failed, dr is left from an earlier call or is null.
-                dr.Close();
-                dr.Dispose();
+                // failed, dr is null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return it;
