@@ -10,7 +10,7 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Facade over the ICMS assessment stored procedures. One shared instance serves every caller,
-    /// so the parameter array and reader fields below are shared state.
+    /// so each call keeps its parameter array and reader in locals.
     /// </summary>
     public class ApuracaoICMSFacade
     {
@@ -33,8 +33,8 @@ namespace DrasaZa.controller
         #endregion
 
         /// <summary>
-        /// These fields are rewritten on every call. Two calls running at once on the shared
-        /// instance can overwrite each other's parameters or reader.
+        /// These fields are not used by the methods below. Each call works on its own local
+        /// parameters and reader, so calls running at once do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -48,10 +48,11 @@ namespace DrasaZa.controller
         public List<ApuracaoICMS> ListApuracaoICMS(ApuracaoICMS objVO)
         {
             List<ApuracaoICMS> lstRetorno = new List<ApuracaoICMS>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -60,9 +61,8 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@competencia", SqlDbType.Char);
                 objSqlParameter[1].Value = objVO.competencia;
 
-                // The reader is stored in the field so the finally block can close it. If this
-                // call throws before assigning it, dr keeps the previous call's reader, or null on
-                // the first call.
+                // The reader is stored in a local declared before the try so the finally block can
+                // close it. If this call throws before assigning it, dr stays null.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_APURACAO_ICMS_LISTA", objSqlParameter);
                 while (dr.Read())
                     lstRetorno.Add(PopulateObjectReader(dr));
@@ -77,8 +77,11 @@ namespace DrasaZa.controller
             {
                 // Runs on success and failure alike, so the reader is released even if mapping a
                 // row throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstRetorno;
         }
@@ -174,7 +177,7 @@ namespace DrasaZa.controller
             {
                 // The size must equal the number of slots filled below. A slot left empty would
                 // put a null entry in the array passed to the executor.
-                objSqlParameter = new SqlParameter[31];
+                SqlParameter[] objSqlParameter = new SqlParameter[31];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
