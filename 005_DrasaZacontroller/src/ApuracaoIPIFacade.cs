@@ -10,8 +10,7 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Facade over the IPI assessment stored procedures, built on the same shared-instance pattern
-    /// as the ICMS facade. It shares the same concurrency limits on its parameter and reader
-    /// fields.
+    /// as the ICMS facade. Each call keeps its own parameters and reader in local variables.
     /// </summary>
     public class ApuracaoIPIFacade
     {
@@ -41,24 +40,19 @@ namespace DrasaZa.controller
         public List<ApuracaoIPI> ListApuracaoIPI(ApuracaoIPI objVO)
         {
             List<ApuracaoIPI> lstRetorno = new List<ApuracaoIPI>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
                 objSqlParameter[1] = new SqlParameter("@competencia", SqlDbType.Char);
                 objSqlParameter[1].Value = objVO.competencia;
 
-                // A second parameter carries the same name and value as slot 1, so the command
-                // receives @competencia twice. The procedure's parameter list decides whether that
-                // call is accepted.
-                objSqlParameter[2] = new SqlParameter("@competencia", SqlDbType.Char);
-                objSqlParameter[2].Value = objVO.competencia;
-
-                // If this throws before assigning the reader, the finally block closes whatever dr
-                // held before, or fails on null during the first call.
+                // If this throws before assigning the reader, dr stays null and finally skips it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_APURACAO_IPI_LISTA", objSqlParameter);
                 while (dr.Read())
                     lstRetorno.Add(PopulateObjectReader(dr));
@@ -69,8 +63,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstRetorno;
         }
@@ -123,7 +120,7 @@ namespace DrasaZa.controller
             try
             {
                 // Must match the thirteen slots filled below, from fk_cod_emp through vl_sd_ipi.
-                objSqlParameter = new SqlParameter[13];
+                SqlParameter[] objSqlParameter = new SqlParameter[13];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
