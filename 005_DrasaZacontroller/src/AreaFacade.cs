@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     public class AreaFacade
     {
         /// <summary>
-        /// The single shared instance keeps objSqlParameter and dr as fields, so concurrent
-        /// requests reuse the same members.
+        /// The single shared instance is used by concurrent requests, so each method keeps its
+        /// parameters and reader in locals.
         /// </summary>
         private static readonly AreaFacade objAreaFacade = new AreaFacade();
         private SqlParameter[] objSqlParameter;
@@ -37,10 +37,11 @@ namespace DrasaZa.controller
         public List<Area> ListArea(Area objVO)
         {
             List<Area> arrRetorno = new List<Area>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@seq_area", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_area;
@@ -52,8 +53,7 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[2].Value = objVO.fk_adm_cli;
 
-                // The reader is closed in finally, so a failure before this assignment reaches
-                // Close on whatever dr holds.
+                // The reader is closed in finally once this assignment has been reached.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_AREA_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -67,8 +67,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return arrRetorno;
@@ -99,7 +102,7 @@ namespace DrasaZa.controller
             try
             {
                 // Only id and name are sent; fk_adm_cli is not passed on save.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@seq_area", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_area;
                 objSqlParameter[1] = new SqlParameter("@nome_area", SqlDbType.VarChar);
@@ -128,7 +131,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@seq_area", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_area;
 
