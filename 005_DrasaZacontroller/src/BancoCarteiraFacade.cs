@@ -31,10 +31,11 @@ namespace DrasaZa.controller
         public List<BancoCarteira> ListBancoCarteira(BancoCarteira objVO)
         {
             List<BancoCarteira> arrRetorno = new List<BancoCarteira>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_seq_banco", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_seq_banco;
                 objSqlParameter[1] = new SqlParameter("@carteira", SqlDbType.VarChar);
@@ -59,8 +60,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return arrRetorno;
@@ -101,7 +105,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
                 objSqlParameter[0] = new SqlParameter("@fk_seq_banco", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_seq_banco;
                 objSqlParameter[1] = new SqlParameter("@relacao_carteira", SqlDbType.VarChar);
@@ -146,7 +150,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@fk_seq_banco", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_seq_banco;
                 DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_BANCO_CARTEIRA_EXCLUIR", objSqlParameter);
