@@ -18,8 +18,8 @@ namespace DrasaZa.controller
     public class BancoFacade 
     {
         /// <summary>
-        /// One instance serves every caller, and its fields objSqlParameter and dr are rewritten on
-        /// each call. Two calls running at once can therefore overwrite each other's parameters or
+        /// One instance serves every caller. Each call keeps its parameters and reader in local
+        /// variables, so two calls running at once do not overwrite each other's parameters or
         /// reader.
         /// </summary>
         private static readonly BancoFacade objBancoFacade = new BancoFacade();
@@ -52,11 +52,12 @@ namespace DrasaZa.controller
             // The list is created before the query runs. A filter that matches no rows returns an
             // empty list, not null.
             List<DrasaZa.business.Banco> lista = new List<DrasaZa.business.Banco>();
+            NullableDataReader dr = null;
             try
             {
                 // The array length must equal the number of slots filled below. A slot left empty
                 // would hand a null element to the reader helper.
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
 				
                 objSqlParameter[0] = new SqlParameter("@cod_banco", SqlDbType.VarChar);
 			    objSqlParameter[0].Value = objVO.cod_banco;
@@ -96,9 +97,12 @@ namespace DrasaZa.controller
             finally
             {
                 // This block runs even when the query itself threw. If that happens before dr is
-                // assigned, dr is null or still holds the reader from an earlier call.
-                dr.Close();
-                dr.Dispose();
+                // assigned, dr is still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             // The list is returned only after the reader has been closed, so every row has already
             // been copied into it.
@@ -180,7 +184,7 @@ namespace DrasaZa.controller
             {
                 // Thirty-six parameters are sent. Adding a column means growing this array and
                 // adding the slot at the next index.
-                objSqlParameter = new SqlParameter[36];
+                SqlParameter[] objSqlParameter = new SqlParameter[36];
 				
                 objSqlParameter[0] = new SqlParameter("@cod_banco", SqlDbType.VarChar);
 			    objSqlParameter[0].Value = objVO.cod_banco;
@@ -314,7 +318,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@seq_banco", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_banco;
 
