@@ -33,9 +33,10 @@ namespace DrasaZa.controller
         public List<CFOPConfigEntrada> ListCFOPConfigEntrada(CFOPConfigEntrada objVO)
         {
             List<CFOPConfigEntrada> listObjCFOPConfigEntrada = new List<CFOPConfigEntrada>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[ 4];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 4];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_tipo", SqlDbType.Int);
@@ -59,8 +60,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is released after success or failure.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
 
