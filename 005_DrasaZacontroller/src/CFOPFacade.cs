@@ -16,9 +16,8 @@ namespace DrasaZa.controller
         private static readonly CFOPFacade objCFOPFacade = new CFOPFacade();
 
         /// <summary>
-        /// These two fields are shared by every caller of the single instance, so concurrent
-        /// requests can overwrite each other's parameter array or reader between the call and its
-        /// use.
+        /// Each method declares its own locals with these names, so concurrent requests do not
+        /// share a parameter array or reader through these fields.
         /// </summary>
         private SqlParameter[] objSqlParameter = null;
         private NullableDataReader dr = null;
@@ -43,6 +42,8 @@ namespace DrasaZa.controller
         public List<CFOP> ListCFOP(CFOP objVO)
         {
             List<CFOP> lstCFOP = new List<CFOP>();
+            SqlParameter[] objSqlParameter = null;
+            NullableDataReader dr = null;
             try
             {
                 // The array size must match the number of parameters filled below; a slot left
@@ -70,7 +71,7 @@ namespace DrasaZa.controller
                 objSqlParameter[8].Value = objVO.referencia;
                 objSqlParameter[9] = new SqlParameter("@ufs_destino", System.Data.SqlDbType.Char);
                 objSqlParameter[9].Value = objVO.ufs_destino;
-                // The reader is stored in the shared field so the finally block can close it.
+                // The reader is stored in a local so the finally block can close it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure,
                 "PR_CFOP_LISTA", objSqlParameter);
                 while (dr.Read())
@@ -84,11 +85,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws before assigning, dr still holds the previous call's
-                // reader or null, and Close here then runs on that object or throws
-                // NullReferenceException, replacing the original exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws before assigning, dr is still null and nothing is closed.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstCFOP;
         }
@@ -162,6 +164,7 @@ namespace DrasaZa.controller
         /// </summary>
         public string SalvarCFOP(CFOP objVO)
         {
+            SqlParameter[] objSqlParameter = null;
             try
             {
                 // Seventeen parameters in this order; adding one means raising the array size as
@@ -227,6 +230,7 @@ namespace DrasaZa.controller
         /// </summary>
         public bool ExcluirCFOP(CFOP objVO)
         {
+            SqlParameter[] objSqlParameter = null;
             try
             {
                 objSqlParameter = new SqlParameter[2];
