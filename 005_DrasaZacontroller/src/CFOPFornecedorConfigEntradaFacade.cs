@@ -9,8 +9,8 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Single shared instance with shared parameter and reader fields, so overlapping calls through
-    /// Instance interfere.
+    /// Single shared instance; each call keeps its parameters and reader in locals, so overlapping
+    /// calls through Instance do not share them.
     /// </summary>
     public class CFOPFornecedorConfigEntradaFacade
     {
@@ -37,11 +37,12 @@ namespace DrasaZa.controller
         public List<CFOPFornecedorConfigEntrada> ListCFOPConfigEntrada(CFOPFornecedorConfigEntrada objVO)
         {
             List<CFOPFornecedorConfigEntrada> objCFOPConfigEntrada = new List<CFOPFornecedorConfigEntrada>();
+            NullableDataReader dr = null;
             try
             {
                 // Filters by company, supplier, type, state and fk_adm_cli; the DataSet variant
                 // below calls the same procedure with cod_cfop in place of fk_cod_tipo.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -71,9 +72,12 @@ namespace DrasaZa.controller
             finally
             {
                 // Closing happens in finally so the reader is released when mapping a row throws;
-                // a failed ExecuteReader leaves dr from an earlier call.
-                dr.Close();
-                dr.Dispose();
+                // a failed ExecuteReader leaves dr null and nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objCFOPConfigEntrada;
@@ -143,7 +147,7 @@ namespace DrasaZa.controller
             DataSet ds = new DataSet();
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -184,7 +188,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[18];
+                SqlParameter[] objSqlParameter = new SqlParameter[18];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_forn", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_forn;
@@ -268,7 +272,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_forn", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_forn;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
