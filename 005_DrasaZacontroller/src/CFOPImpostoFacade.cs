@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     {
         private static readonly CFOPImpostoFacade objCFOPImpostoFacade = new CFOPImpostoFacade();
         /// <summary>
-        /// Shared across all callers of the single instance, like the fields in CFOPFacade, so
-        /// concurrent calls can interfere.
+        /// Shared across all callers of the single instance, like the fields in CFOPFacade; the
+        /// methods below use their own locals so concurrent calls do not interfere.
         /// </summary>
         private SqlParameter[] objSqlParameter = null;
         private NullableDataReader dr = null;
@@ -39,9 +39,10 @@ namespace DrasaZa.controller
         public List<CFOPImposto> ListCFOPImposto(CFOPImposto objVO)
         {
             List<CFOPImposto> lstCFOPImposto = new List<CFOPImposto>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@seq_imposto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_imposto;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_tipo", SqlDbType.Int);
@@ -67,10 +68,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw, dr may be null or a reader from an earlier call, and
-                // closing it here can mask the original exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw, dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstCFOPImposto;
         }
@@ -101,7 +104,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
                 objSqlParameter[0] = new SqlParameter("@seq_imposto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_imposto;
                 objSqlParameter[1] = new SqlParameter("@uf_destino", SqlDbType.VarChar);
