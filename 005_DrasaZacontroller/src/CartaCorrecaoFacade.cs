@@ -18,8 +18,8 @@ namespace DrasaZa.controller
     public class CartaCorrecaoFacade 
     {
         /// <summary>
-        /// One instance is shared by every caller. The fields objSqlParameter and dr are
-        /// overwritten on each call, so calls running at the same time interfere with each other.
+        /// One instance is shared by every caller. Each call keeps its parameters and reader in
+        /// local variables, so calls running at the same time do not interfere with each other.
         /// </summary>
         private static readonly CartaCorrecaoFacade objCartaCorrecaoFacade = new CartaCorrecaoFacade();
 
@@ -42,11 +42,12 @@ namespace DrasaZa.controller
         public List<DrasaZa.business.CartaCorrecao> ListCartaCorrecao(CartaCorrecao objVO)
         {
             List<DrasaZa.business.CartaCorrecao> lista = new List<DrasaZa.business.CartaCorrecao>();
+            NullableDataReader dr = null;
             try
             {
                 // The four filters sent here match those in ListaCartaCorrecaoDS, which calls the
                 // same procedure.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 				
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
 			    objSqlParameter[0].Value = objVO.fk_cod_emp;
@@ -62,8 +63,8 @@ namespace DrasaZa.controller
                 objSqlParameter[3].Value = objVO.fk_cod_ocor;
 			
 
-                // If this call throws before dr is assigned, the finally block below works with a
-                // null or stale reader.
+                // If this call throws, dr stays null and the finally block below skips closing
+                // it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CARTA_CORRECAO_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -78,8 +79,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lista;
         }
@@ -117,7 +121,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
 				
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
 			    objSqlParameter[0].Value = objVO.fk_cod_emp;
@@ -173,7 +177,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
