@@ -19,8 +19,8 @@ namespace DrasaZa.controller
         /// </summary>
         static readonly CategoriaFacade objCategoriaFacade = new CategoriaFacade();
         /// <summary>
-        /// Fields rather than locals, so every call on the shared instance writes to the same
-        /// parameter array and reader.
+        /// Not used by the methods below; each call keeps its own parameter array and reader in
+        /// locals.
         /// </summary>
         SqlParameter[] objSqlParameter;
         NullableDataReader dr;
@@ -42,9 +42,10 @@ namespace DrasaZa.controller
         public List<Categoria> ListCategoria(Categoria objVO)
         {
             List<Categoria> listObjCategoria = new List<Categoria>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[ 3];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 // Each value goes to the procedure as given. Whether a null filter means "any
                 // value" depends on PR_CATEGORIA_LISTAR.
@@ -68,8 +69,11 @@ namespace DrasaZa.controller
             finally
             {
                 // Runs after success and after failure, so the reader is released either way.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
 
@@ -93,7 +97,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[ 3];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@categoria", SqlDbType.VarChar);
@@ -124,7 +128,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[ 2];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 2];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
