@@ -36,9 +36,10 @@ namespace DrasaZa.controller
         public List<CentroCusto> ListCentroCusto(CentroCusto objVO)
         {
             List<CentroCusto> listObjCentroCusto = new List<CentroCusto>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[ 3];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 3];
                 objSqlParameter[0] = new SqlParameter("@cod_cc", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_cc;
                 objSqlParameter[1] = new SqlParameter("@nome_cc", SqlDbType.VarChar);
@@ -62,8 +63,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The finally block closes the reader whether the loop ends normally or throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
 
@@ -91,7 +95,7 @@ namespace DrasaZa.controller
             {
                 // The array size must equal the number of parameters filled below. A slot left
                 // null would fail when the command is built.
-                objSqlParameter = new SqlParameter[ 22];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 22];
                 objSqlParameter[0] = new SqlParameter("@cod_cc", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_cc;
                 objSqlParameter[1] = new SqlParameter("@nome_cc", SqlDbType.VarChar);
@@ -160,7 +164,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[ 2];
+                SqlParameter[] objSqlParameter = new SqlParameter[ 2];
                 objSqlParameter[0] = new SqlParameter("@cod_cc", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_cc;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
