@@ -19,8 +19,8 @@ namespace DrasaZa.controller {
 
 
         /// <summary>
-        /// One shared object for the whole process. The parameter array and reader fields below are
-        /// overwritten on every call.
+        /// One shared object for the whole process. Each call keeps its parameter array and reader
+        /// in locals, not in the fields below.
         /// </summary>
         static readonly ChequeFacade objChequeFacade = new ChequeFacade();
 
@@ -53,13 +53,14 @@ namespace DrasaZa.controller {
         public List<Cheque> ListCheque(Cheque objVO)
         {
             List<Cheque> retorno = new List<Cheque>();
+            NullableDataReader dr = null;
 
             try
             {
 
                 // The array size has to match the number of entries filled below. A slot left
                 // unfilled would pass null to the command.
-                objSqlParameter = new SqlParameter[24];
+                SqlParameter[] objSqlParameter = new SqlParameter[24];
                 objSqlParameter[0] = new SqlParameter("@tipoCheque", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.tipoCheque;
                 objSqlParameter[1] = new SqlParameter("@num_cheque", SqlDbType.VarChar);
@@ -119,7 +120,7 @@ namespace DrasaZa.controller {
                 objSqlParameter[23].Value = objVO.status;
 
 
-                // Kept in a field so the finally block can release it.
+                // Declared before the try so the finally block can release it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CHEQUE_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -136,8 +137,11 @@ namespace DrasaZa.controller {
             {
                 // Runs on success and on failure alike, so the reader is always closed after a
                 // query that produced one.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
 
             }
 
@@ -301,7 +305,7 @@ namespace DrasaZa.controller {
             try
             {
                 // The array size has to match the number of slots filled below.
-                objSqlParameter = new SqlParameter[31];
+                SqlParameter[] objSqlParameter = new SqlParameter[31];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@tipoCheque", SqlDbType.Int);
@@ -400,7 +404,7 @@ namespace DrasaZa.controller {
 
 
 
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@usuario_exclusao", SqlDbType.VarChar);
@@ -429,7 +433,7 @@ namespace DrasaZa.controller {
         {
             try
             {
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
@@ -466,7 +470,7 @@ namespace DrasaZa.controller {
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@id_cta_pagar", SqlDbType.Int);
@@ -489,7 +493,7 @@ namespace DrasaZa.controller {
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@id_cta_receber", SqlDbType.Int);
@@ -512,7 +516,7 @@ namespace DrasaZa.controller {
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
