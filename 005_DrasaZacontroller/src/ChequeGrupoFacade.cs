@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly ChequeGrupoFacade objChequeGrupoFacade = new ChequeGrupoFacade();
 
         /// <summary>
-        /// These are instance fields, so every caller of the shared instance uses the same
-        /// parameter array and reader. Each method replaces the array before it is used.
+        /// These are instance fields shared by every caller of the shared instance, so the
+        /// methods below keep their parameter array and reader in locals instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -51,11 +51,12 @@ namespace DrasaZa.controller
         public List<ChequeGrupo> ListCheque(ChequeGrupo objVO)
         {
             List<ChequeGrupo> objLista = new List<ChequeGrupo>();
+            NullableDataReader dr = null;
             try
             {
                 // The array size must equal the number of parameters filled below. Adding a filter
                 // means growing this array and the procedure's signature together.
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -105,8 +106,11 @@ namespace DrasaZa.controller
             {
                 // The reader is closed and disposed on both success and failure, so the connection
                 // behind it is released either way.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objLista;
         }
@@ -152,7 +156,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -188,7 +192,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
