@@ -15,8 +15,8 @@ namespace DrasaZa.controller
     public class ChequeGrupoTituloFacade
     {
         /// <summary>
-        /// The single instance is created eagerly. The parameter array and reader below are fields
-        /// shared by every caller of this instance.
+        /// The single instance is created eagerly. Its methods keep their parameter array and reader
+        /// in locals, not in the fields below.
         /// </summary>
         private static readonly ChequeGrupoTituloFacade objChequeGrupoTituloFacade = new ChequeGrupoTituloFacade();
 
@@ -43,11 +43,12 @@ namespace DrasaZa.controller
         public List<ChequeGrupoTitulo> ListCheque(ChequeGrupoTitulo objVO)
         {
             List<ChequeGrupoTitulo> objLista = new List<ChequeGrupoTitulo>();
+            NullableDataReader dr = null;
             try
             {
                 // The array size must equal the number of parameters filled below. A new filter
                 // needs a new slot and a matching procedure parameter.
-                objSqlParameter = new SqlParameter[17];
+                SqlParameter[] objSqlParameter = new SqlParameter[17];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -118,8 +119,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is released on both success and failure.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objLista;
         }
@@ -167,7 +171,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -222,7 +226,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -258,7 +262,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
