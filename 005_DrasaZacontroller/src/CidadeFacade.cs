@@ -11,19 +11,21 @@ namespace DrasaZa.controller
     {
         /// <summary>
         /// The single instance is created when the type is first used and shared by every caller,
-        /// so the mutable fields below are shared by all requests as well.
+        /// while the mutable fields below are kept per thread and not shared between requests.
         /// </summary>
         private static readonly CidadeFacade objCidadeFacade = new CidadeFacade();
         /// <summary>
-        /// This array is replaced on every call and is not local, so two threads calling at once
-        /// can overwrite each other's parameters before the procedure runs.
+        /// This array is replaced on every call and is kept per thread, so two threads calling at once
+        /// do not overwrite each other's parameters before the procedure runs.
         /// </summary>
-        private SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
         /// <summary>
-        /// The reader is kept as a field and not a local, so a concurrent call can swap it before
+        /// The reader is kept as a per-thread field, so a concurrent call cannot swap it before
         /// the finally block closes it.
         /// </summary>
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static NullableDataReader dr;
 
         private CidadeFacade()
         { }
