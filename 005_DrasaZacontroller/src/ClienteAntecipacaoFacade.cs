@@ -8,8 +8,8 @@ using System.Data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Facade over the customer advance-payment procedures. It is a single shared instance with
-    /// shared parameter and reader fields.
+    /// Facade over the customer advance-payment procedures. It is a single shared instance; each
+    /// call keeps its parameters and reader in locals.
     /// </summary>
     public class ClienteAntecipacaoFacade
     {
@@ -35,9 +35,10 @@ namespace DrasaZa.controller
         public List<ClienteAntecipacao> ListClienteAntecipacao(int codCliente)
         {
             List<ClienteAntecipacao> lstRetorno = new List<ClienteAntecipacao>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                 objSqlParameter[0].Value = codCliente;
                 objSqlParameter[1] = new SqlParameter("@data_filtro_inicial", SqlDbType.DateTime);
@@ -56,8 +57,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                dr?.Close();
+                dr?.Dispose();
             }
             return lstRetorno;
         }
@@ -82,7 +83,7 @@ namespace DrasaZa.controller
                         {
                             da.SelectCommand = cmd;
 
-                            objSqlParameter = new SqlParameter[3];
+                            SqlParameter[] objSqlParameter = new SqlParameter[3];
                             objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                             objSqlParameter[0].Value = objFiltro.fk_cod_clie;
                             objSqlParameter[1] = new SqlParameter("@data_filtro_inicial", SqlDbType.DateTime);
@@ -147,7 +148,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_clie;
                 // Typed as Date, so only the date part of data_antecipacao reaches the procedure.
@@ -178,7 +179,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@id_antecipacao", SqlDbType.Int)
                 {
                     Value = objVO.id_antecipacao
