@@ -10,12 +10,14 @@ namespace DrasaZa.controller
     public class ClienteContatosFacade
     {
         /// <summary>
-        /// The single shared instance means the parameter array and reader fields are shared by all
-        /// threads, as in CidadeFacade.
+        /// The single shared instance keeps the parameter array and reader fields per thread, so
+        /// calls on different threads do not share them.
         /// </summary>
         private static readonly ClienteContatosFacade objClienteContatosFacade = new ClienteContatosFacade();
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr;
 
         private ClienteContatosFacade()
         { }
