@@ -18,13 +18,12 @@ namespace DrasaZa.controller
         #region Declaração de Atributos
         private static readonly ClienteFacade objClienteFacade;
         /// <summary>
-        /// This is an instance field, so the parameter array is shared by every call made through
-        /// Instance. Each public method rebuilds it from scratch before using it.
+        /// Not used by the methods, which each declare their own local parameter array.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         /// <summary>
-        /// This reader is also an instance field shared through Instance. Only ListCliente assigns
-        /// it, and that method closes and disposes it in its finally block.
+        /// Not used either: ListCliente keeps its reader in a local, which it closes and disposes
+        /// in its finally block.
         /// </summary>
         private NullableDataReader dr;
         #endregion
@@ -62,12 +61,13 @@ namespace DrasaZa.controller
 	public List<DrasaZa.business.Cliente> ListCliente(DrasaZa.business.Cliente objVO)
         {
                 List<DrasaZa.business.Cliente> objHashtableCol = new List<DrasaZa.business.Cliente>();
+                NullableDataReader dr = null;
                 try
                 {
                         // The array size must equal the number of slots filled below (indexes 0 to
                         // 14). If a parameter is added, both the size and the new index must
                         // change together.
-                        objSqlParameter = new SqlParameter[15];
+                        SqlParameter[] objSqlParameter = new SqlParameter[15];
 
                         // These values are assigned as they are, with no conversion to DBNull,
                         // unlike ListaCliente and ObterDS, which convert null to DBNull.Value
@@ -119,7 +119,7 @@ namespace DrasaZa.controller
 
                         // The reader stays open over the whole loop. The finally block below is
                         // what closes it, on success and on error alike.
-                        this.dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CLIENTE_LISTA", objSqlParameter);
+                        dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CLIENTE_LISTA", objSqlParameter);
 
                         // When flag_NFE is null, the procedure is expected to return full customer
                         // rows. Any value, even an empty string, selects the short NFE shape,
@@ -150,10 +150,13 @@ namespace DrasaZa.controller
                 }
                 finally
                 {
-                        // Close comes before Dispose. Both always run, so the reader's connection
-                        // is released even when mapping a row throws.
-                        dr.Close();
-                        dr.Dispose();
+                        // Close comes before Dispose. Both run whenever a reader was opened, so the
+                        // reader's connection is released even when mapping a row throws.
+                        if (dr != null)
+                        {
+                                dr.Close();
+                                dr.Dispose();
+                        }
                 }
                 return objHashtableCol;
         }
@@ -758,7 +761,7 @@ namespace DrasaZa.controller
             {
                 // There are 112 slots, indexes 0 to 111, and all of them are filled below. Adding
                 // a parameter means raising this size and using the next free index.
-                objSqlParameter = new SqlParameter[112];
+                SqlParameter[] objSqlParameter = new SqlParameter[112];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -1135,7 +1138,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cpf_cnpj_clie", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cpf_cnpj_clie;
 
