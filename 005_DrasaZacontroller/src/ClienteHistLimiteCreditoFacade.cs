@@ -8,9 +8,8 @@ namespace DrasaZa.controller
     using DrasaZa.business;
 
     /// <summary>
-    /// Singleton facade over the credit-limit history procedure. The instance fields
-    /// objSqlParameter and dr are shared by every caller of Instance, so overlapping calls can
-    /// overwrite each other's parameters and reader.
+    /// Singleton facade over the credit-limit history procedure. Each call keeps its own
+    /// parameters and reader in locals, so overlapping calls through Instance do not share them.
     /// </summary>
     public class ClienteHistLimiteCreditoFacade
     {
@@ -45,6 +44,8 @@ namespace DrasaZa.controller
         public List<ClienteHistLimiteCredito> ListClienteHistLimiteCredito(ClienteHistLimiteCredito objVO)
         {
             List<ClienteHistLimiteCredito> listClienteHistLimiteCredito = new List<ClienteHistLimiteCredito>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 objSqlParameter = new SqlParameter[3];
@@ -70,10 +71,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws, dr still holds the reader from an earlier call, or null
-                // on the first call, and that reader is the one closed here.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws, dr is still null and there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return listClienteHistLimiteCredito;
         }
