@@ -22,6 +22,7 @@ namespace DrasaZa.controller
         private static readonly ClienteNotasFacade objClienteNotasFacade = new ClienteNotasFacade();
 
         private SqlParameter[] objSqlParameter;
+        private static readonly object syncRoot = new object();
         /// <summary>
         /// Replaced by the result of obterConnection on each call and disposed by fecharConexao
         /// once the call ends.
@@ -51,6 +52,7 @@ namespace DrasaZa.controller
         /// </summary>
         public List<ClienteNotas> ListClienteNotas(ClienteNotas objVO)
         {
+            lock (syncRoot)
             try
             {
                 List<ClienteNotas> objList = new List<ClienteNotas>();
@@ -73,6 +75,7 @@ namespace DrasaZa.controller
                 conn = this.obterConnection();
                 SqlCommand command = new SqlCommand();
                 command.CommandText = "PR_CLIENTE_NOTAS_LISTA";
+                command.Parameters.AddRange(objSqlParameter);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Connection = this.conn;
                 // The rows are read while the connection is open. The finally block closes the
@@ -104,6 +107,7 @@ namespace DrasaZa.controller
         /// </summary>
         public List<ClienteNotas> ListClienteNotasAgrupadoMes(ClienteNotas objVO)
         {
+            lock (syncRoot)
             try
             {
                 List<ClienteNotas> objList = new List<ClienteNotas>();
@@ -116,6 +120,7 @@ namespace DrasaZa.controller
                 conn = this.obterConnection();
                 SqlCommand command = new SqlCommand();
                 command.CommandText = "PR_CLIENTE_NOTAS_LISTA_AGRUPADO_MES";
+                command.Parameters.AddRange(objSqlParameter);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Connection = this.conn;
                 dr = new NullableDataReader(command.ExecuteReader());
@@ -174,6 +179,7 @@ namespace DrasaZa.controller
         /// </summary>
         public DataSet ListaClienteNotas(ClienteNotas objVO)
         {
+            lock (syncRoot)
             try
             {
                 DataSet ds = new DataSet();
@@ -255,6 +261,7 @@ namespace DrasaZa.controller
         /// </summary>
         public String SalvarClienteNotas(ClienteNotas objVO)
         {
+            lock (syncRoot)
             try
             {
                 SqlCommand cmd = new SqlCommand();
