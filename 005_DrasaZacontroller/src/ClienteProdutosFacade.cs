@@ -8,8 +8,8 @@ namespace DrasaZa.controller
     using DrasaZa.business;
 
     /// <summary>
-    /// Singleton facade for the customer's own product codes. As in the other facades, the shared
-    /// objSqlParameter and dr fields are not isolated per call.
+    /// Singleton facade for the customer's own product codes. Each call uses its own local
+    /// parameters and reader rather than the shared objSqlParameter and dr fields.
     /// </summary>
     public class ClienteProdutosFacade
     {
@@ -41,9 +41,10 @@ namespace DrasaZa.controller
         public List<ClienteProdutos> ListClienteProdutos(ClienteProdutos objVO)
         {
             List<ClienteProdutos> listClienteProdutos = new List<ClienteProdutos>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_clie;
                 objSqlParameter[1] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.Int);
@@ -68,10 +69,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // dr is closed even when the read fails. If ExecuteReader itself threw, a stale or
-                // null reader is the one reached here.
-                dr.Close();
-                dr.Dispose();
+                // dr is closed even when the read fails. If ExecuteReader itself threw, dr is
+                // still null here and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return listClienteProdutos;
         }
@@ -185,7 +189,7 @@ namespace DrasaZa.controller
             // afterwards depends on DataExecuteScalar.
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_clie;
                 objSqlParameter[1] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.Int);
@@ -221,7 +225,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.fk_cod_clie;
                 objSqlParameter[1] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.VarChar);
