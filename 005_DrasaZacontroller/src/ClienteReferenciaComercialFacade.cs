@@ -40,9 +40,10 @@ namespace DrasaZa.controller
         public List<ClienteReferenciaComercial> ListClienteReferenciaComercial(ClienteReferenciaComercial objVO)
         {
             List<ClienteReferenciaComercial> listClienteReferenciaComercial = new List<ClienteReferenciaComercial>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_clie;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
@@ -62,9 +63,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader failed, dr may be null or a reader from an earlier call.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader failed, dr is null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return listClienteReferenciaComercial;
         }
@@ -148,7 +152,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_clie", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_clie;
                 objSqlParameter[1] = new SqlParameter("@nome_fant_ref_com", SqlDbType.VarChar);
@@ -189,7 +193,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_clie", SqlDbType.VarChar);
