@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly ComissaoFaixaFacade objComissaoFaixaFacade = new ComissaoFaixaFacade();
 
         /// <summary>
-        /// Every method call replaces these fields, so the shared instance holds the parameters and
-        /// reader of the most recent call.
+        /// The save and delete calls replace objSqlParameter, so the shared instance holds the
+        /// parameters of the most recent such call. The list call uses locals of its own.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -48,10 +48,11 @@ namespace DrasaZa.controller
         public List<ComissaoFaixa> ListComissaoFaixa(ComissaoFaixa objVO)
         {
             List<ComissaoFaixa> retorno = new List<ComissaoFaixa>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@id_comissao", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_comissao;
                 objSqlParameter[1] = new SqlParameter("@dsc_comissao", SqlDbType.VarChar);
@@ -61,7 +62,8 @@ namespace DrasaZa.controller
                 objSqlParameter[3] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[3].Value = objVO.fk_adm_cli;
 
-                // The reader is kept in a field so the finally block can close and dispose it.
+                // The reader is kept in a local declared before the try so the finally block can
+                // close and dispose it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_COMISSAO_FAIXA_LISTAR", objSqlParameter);
 
                 while (dr.Read())
@@ -79,9 +81,12 @@ namespace DrasaZa.controller
             finally
             {
                 // Close and Dispose run whether the loop finished or threw, so the reader is
-                // released on both paths.
-                dr.Close();
-                dr.Dispose();
+                // released on both paths. If ExecuteReader threw, dr is still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return retorno;
         }
