@@ -53,8 +53,7 @@ namespace DrasaZa.controller
         #region Atributos Específicos
 
         /// <summary>
-        /// These fields belong to the single shared instance, so each call made through Instance
-        /// overwrites the same parameter array and reader.
+        /// Not used by the methods, which each declare their own local parameter array and reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -140,10 +139,11 @@ namespace DrasaZa.controller
         public List<ComissaoLucro> ListComissaoLucro(ComissaoLucro objVO)
         {
             List<ComissaoLucro> lstComissaoLucro = new List<ComissaoLucro>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 // Values are assigned as they stand. In ADO.NET a parameter whose Value is null is
@@ -175,8 +175,11 @@ namespace DrasaZa.controller
             {
                 // Runs in finally, so the reader is released even when reading or mapping a row
                 // throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lstComissaoLucro;
@@ -220,7 +223,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
@@ -262,7 +265,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
