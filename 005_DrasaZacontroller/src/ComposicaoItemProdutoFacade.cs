@@ -40,7 +40,7 @@ namespace DrasaZa.controller
         #region Atributos Específicos
 
         /// <summary>
-        /// Shared by every call on the single instance; each call replaces these before using them.
+        /// Not used by the methods, which each declare their own local parameter array and reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -56,10 +56,11 @@ namespace DrasaZa.controller
         public List<ComposicaoItemProduto> ListComposicaoItemProduto(ComposicaoItemProduto objVO)
         {
             List<ComposicaoItemProduto> lstComposicaoItemProduto = new List<ComposicaoItemProduto>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@cod_item_kit", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_item_kit;
@@ -86,8 +87,11 @@ namespace DrasaZa.controller
             finally
             {
                 // Runs in finally, so the reader is released even when a row fails to map.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lstComposicaoItemProduto;
@@ -133,7 +137,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_item_kit", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_item_kit;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_kit", SqlDbType.VarChar);
