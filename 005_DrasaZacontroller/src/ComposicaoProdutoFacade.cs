@@ -39,7 +39,7 @@ namespace DrasaZa.controller
         #region Atributos Específicos
 
         /// <summary>
-        /// Shared by every call on the single instance and overwritten on each call.
+        /// Not used by the methods, which each declare their own local parameter array and reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -55,10 +55,11 @@ namespace DrasaZa.controller
         public List<ComposicaoProduto> ListComposicaoProduto(ComposicaoProduto objVO)
         {
             List<ComposicaoProduto> lstComposicaoProduto = new List<ComposicaoProduto>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@cod_kit", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_kit;
@@ -83,8 +84,11 @@ namespace DrasaZa.controller
             finally
             {
                 // Runs in finally, so the reader is released even when a row fails to map.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lstComposicaoProduto;
@@ -125,7 +129,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[14];
+                SqlParameter[] objSqlParameter = new SqlParameter[14];
 
                 objSqlParameter[0] = new SqlParameter("@cod_kit", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_kit;
@@ -185,7 +189,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@cod_kit", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_kit;
 
