@@ -39,7 +39,8 @@ namespace DrasaZa.controller
         #region Atributos Específicos
 
         /// <summary>
-        /// Shared by every call on the single instance and overwritten on each call.
+        /// objSqlParameter is shared by the save call on the single instance and overwritten on each
+        /// such call; the list call keeps its parameters and reader in locals.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -58,7 +59,8 @@ namespace DrasaZa.controller
 
             // An empty array, not null, is handed to the reader, because the procedure takes no
             // parameters.
-            objSqlParameter = new SqlParameter[0];
+            SqlParameter[] objSqlParameter = new SqlParameter[0];
+            NullableDataReader dr = null;
 
 
             try
@@ -78,8 +80,11 @@ namespace DrasaZa.controller
             finally
             {
                 // Runs in finally, so the reader is released even when a row fails to map.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lstCompromissoEnvio;
