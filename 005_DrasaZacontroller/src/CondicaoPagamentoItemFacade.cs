@@ -18,6 +18,7 @@ namespace DrasaZa.controller
 
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr = null;
+        private readonly object objSyncRoot = new object();
 
         public static CondicaoPagamentoItemFacade Instance
         {
@@ -40,6 +41,7 @@ namespace DrasaZa.controller
         {
             List<CondicaoPagamentoItem> objArrayList = new List<CondicaoPagamentoItem>();
 
+            lock (this.objSyncRoot)
             try
             {
                 this.objSqlParameter = new SqlParameter[3];
@@ -94,6 +96,7 @@ namespace DrasaZa.controller
         /// </summary>
         public bool SalvarCondicaoPagamentoItem(CondicaoPagamentoItem objVO)
         {
+            lock (this.objSyncRoot)
             try
             {
                 this.objSqlParameter = new SqlParameter[4];
@@ -127,6 +130,7 @@ namespace DrasaZa.controller
         /// </summary>
         public string ExcluirCondicaoPagamentoItem(CondicaoPagamentoItem objVO)
         {
+            lock (this.objSyncRoot)
             try
             {
                 this.objSqlParameter = new SqlParameter[2];
