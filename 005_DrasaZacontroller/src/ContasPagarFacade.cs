@@ -4,12 +4,13 @@ using DrasaZa.business;
 using DrasaZa.data;
 using System.Data;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Single shared instance. The fields objSqlParameter, dr and dr2 belong to that instance, so
-    /// every caller of Instance uses the same ones.
+    /// Single shared instance. Its methods keep their parameter arrays and readers in locals, so
+    /// the fields objSqlParameter, dr and dr2 are not shared between callers of Instance.
     /// </summary>
     public class ContasPagarFacade
     {
@@ -46,12 +47,13 @@ namespace DrasaZa.controller
         public List<ContasPagar> ListContasPagar(ContasPagar objVO)
         {
             List<ContasPagar> lstContasPagar = new List<ContasPagar>();
+            NullableDataReader dr = null;
 
             try
             {
                 // These 35 parameters must match the procedure's parameters by name. The order
                 // here only affects the array slot.
-                objSqlParameter = new SqlParameter[35];
+                SqlParameter[] objSqlParameter = new SqlParameter[35];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -159,7 +161,7 @@ namespace DrasaZa.controller
                 objSqlParameter[34] = new SqlParameter("@fk_id_cheque", SqlDbType.Int);
                 objSqlParameter[34].Value = objVO.fk_id_cheque;
 
-                // The reader is kept in the shared field dr, so the finally block below closes
+                // The reader is kept in the local dr, so the finally block below closes
                 // this call's reader.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CONTAS_PAGAR_LISTA", objSqlParameter);
 
@@ -174,10 +176,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws, dr is not replaced by this call, and Close acts on
-                // whatever dr held before.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws, dr stays null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lstContasPagar;
@@ -204,7 +208,7 @@ namespace DrasaZa.controller
 
                         // These parameters only carry a name and a value. The SqlDbType given to
                         // each one is not copied to the command below.
-                        objSqlParameter = new SqlParameter[29];
+                        SqlParameter[] objSqlParameter = new SqlParameter[29];
                         objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                         objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -782,7 +786,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[33];
+                SqlParameter[] objSqlParameter = new SqlParameter[33];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -814,10 +818,9 @@ namespace DrasaZa.controller
                 objSqlParameter[9].Value = objVO.data_vencimento;
 
                 objSqlParameter[10] = new SqlParameter("@data_pagamento", SqlDbType.DateTime);
-                // The date is sent as dd/MM/yyyy text into a DateTime parameter, so its conversion
-                // depends on the culture of the running process.
+                // The date is sent as a DateTime value, or as DBNull when absent.
                 if (objVO.data_pagamento != null)
-                    objSqlParameter[10].Value = DateTime.Parse(objVO.data_pagamento.ToString()).ToString("dd/MM/yyyy");
+                    objSqlParameter[10].Value = DateTime.Parse(objVO.data_pagamento.ToString());
                 else objSqlParameter[10].Value = DBNull.Value;
 
                 objSqlParameter[11] = new SqlParameter("@valor_pagar", SqlDbType.Decimal);
@@ -914,7 +917,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -979,7 +982,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[41];
+                SqlParameter[] objSqlParameter = new SqlParameter[41];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -1132,7 +1135,7 @@ namespace DrasaZa.controller
         {
             try
             {   
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -1174,7 +1177,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
 
 
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
@@ -1215,7 +1218,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[20];
+                SqlParameter[] objSqlParameter = new SqlParameter[20];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.numr_dupl;
 
@@ -1308,6 +1311,7 @@ namespace DrasaZa.controller
         /// </summary>
         public bool AtualizarVenctoProximosTitulos(ContasPagar objContasPagar)
         {
+            NullableDataReader dr = null;
             try
             {
                 // Only installments with status 1 or 6 and a cod_dupl greater than the one passed
@@ -1315,7 +1319,7 @@ namespace DrasaZa.controller
                 // their dates. The order by cod_dupl makes the rows come back in installment
                 // order.
                 String query = "select * from [DrasaZa].[dbo].[contas_pagar] where numr_dupl = @numr_dupl and id_cta_pagar = @id_cta_pagar and fk_cod_emp = @fk_cod_emp and (status = 1 or status = 6)  and cod_dupl > @cod_dupl order by cod_dupl ";
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objContasPagar.numr_dupl;
 
@@ -1340,10 +1344,10 @@ namespace DrasaZa.controller
                 ContasPagar objVO;
                 while (dr.Read())
                 {
-                    // The date comes back as text and is then cut by position. This assumes a
-                    // day-first form such as "15/03/2024 00:00:00", where Substring(2, 8) is
+                    // The date is written as day-first text with the invariant culture and is then
+                    // cut by position, for example "15/03/2024 00:00:00", where Substring(2, 8) is
                     // "/03/2024".
-                    String dataParcela = UtilitarioDBNull.Instance.DBNullString(dr["data_vencimento"]);
+                    String dataParcela = Convert.ToDateTime(dr["data_vencimento"]).ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                     // The new day is glued to the month and year of this installment. For example
                     // "31" + "/03/2024" gives "31/03/2024".
                     String dataFormatada = mesDia + dataParcela.Substring(2, 8);
@@ -1351,9 +1355,9 @@ namespace DrasaZa.controller
                     DateTime result;
                     // Steps the day back one at a time until the date exists. For example
                     // "31/02/2024" fails, then 30 fails, then 29 parses, so the installment is set
-                    // to 29 February. TryParse uses the current culture, so the string is read day
-                    // first only under a day-first culture.
-                    while ( !DateTime.TryParse(dataFormatada, out result) )
+                    // to 29 February. The string is always read day first, with the invariant
+                    // culture.
+                    while ( !DateTime.TryParseExact(dataFormatada, "d/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out result) )
                     {
                         variaDia += 1;
                         // After the first step the day is rebuilt with int.Parse and is no longer
@@ -1406,9 +1410,12 @@ namespace DrasaZa.controller
             finally
             {
                 // The finally block closes whatever dr holds last. If the selection itself failed,
-                // dr may still hold a reader from an earlier call on this shared instance.
-                dr.Close();
-                dr.Dispose();
+                // dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
         }
 
