@@ -40,7 +40,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
 
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[1] = new SqlParameter("@cod_emp", SqlDbType.Int);
@@ -87,9 +87,10 @@ namespace DrasaZa.controller
         public List<ContasPagarHistorico> ListContasPagarHistorico(ContasPagarHistorico objVO)
         {
             List<ContasPagarHistorico> objList = new List<ContasPagarHistorico>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[1] = new SqlParameter("@cod_emp", SqlDbType.Int);
                 objSqlParameter[2] = new SqlParameter("@id_cta_pagar", SqlDbType.Int);
@@ -111,8 +112,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objList;
         }
