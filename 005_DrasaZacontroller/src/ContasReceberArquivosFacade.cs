@@ -76,6 +76,7 @@ namespace DrasaZa.controller
         public List<ContasReceberArquivo> ListContasReceberArquivos(ContasReceberArquivo objVO)
         {
             List<ContasReceberArquivo> objList = new List<ContasReceberArquivo>();
+            NullableDataReader dr = null;
             try
             {
                 SqlParameter[] objSqlParameter = new SqlParameter[4];
@@ -102,8 +103,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objList;
         }
