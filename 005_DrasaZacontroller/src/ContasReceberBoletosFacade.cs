@@ -18,8 +18,8 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly ContasReceberBoletosFacade objContasReceberBoletosFacade = new ContasReceberBoletosFacade();
         /// <summary>
-        /// These fields belong to the single shared instance, so every call reassigns the same
-        /// objSqlParameter and dr.
+        /// These fields belong to the single shared instance; the methods below work on locals
+        /// of the same names instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -49,7 +49,7 @@ namespace DrasaZa.controller
                 // The array size must equal the number of parameters assigned below (18). A slot
                 // left unfilled stays null inside the array handed to the executor. Names and
                 // types must match those declared by PR_CONTAS_RECEBER_BOLETOS_SALVAR.
-                objSqlParameter = new SqlParameter[18];
+                SqlParameter[] objSqlParameter = new SqlParameter[18];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -125,13 +125,14 @@ namespace DrasaZa.controller
         public List<ContasReceberBoletos> ListContasReceberBoletos(ContasReceberBoletos objVO)
         {
             List<ContasReceberBoletos> listVO = new List<ContasReceberBoletos>();
+            NullableDataReader dr = null;
 
             try
             {
                 // The filter sends 13 parameters. criado_por, qtde, emails, modalidade and
                 // seq_arquivo are not sent, so those properties on objVO have no effect on the
                 // listing.
-                objSqlParameter = new SqlParameter[13];
+                SqlParameter[] objSqlParameter = new SqlParameter[13];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -188,8 +189,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is closed and disposed whether or not the loop completes.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return listVO;
         }
