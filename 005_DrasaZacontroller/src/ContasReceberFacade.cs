@@ -16,8 +16,10 @@ namespace DrasaZa.controller
         /// the class, which also triggers the index maintenance in the private constructor.
         /// </summary>
         private static readonly ContasReceberFacade objContasReceberFacade = new ContasReceberFacade();
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr;
 
         /// <summary>
         /// An explicit static constructor, even an empty one, makes type initialization happen on
@@ -183,7 +185,7 @@ namespace DrasaZa.controller
                 objSqlParameter[47].Value = objVO.fk_id_cheque;
 
 
-                // The reader is kept in an instance field, and the finally block below closes that
+                // The reader is kept in a per-thread field, and the finally block below closes that
                 // field.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CONTAS_RECEBER_LISTA", objSqlParameter);
                 while (dr.Read())
