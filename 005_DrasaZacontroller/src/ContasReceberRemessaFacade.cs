@@ -8,8 +8,8 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Single shared instance; the parameter array and reader live in fields, so concurrent calls
-    /// on this instance overwrite each other's state.
+    /// Single shared instance; each call keeps its own parameter array and reader in locals, so
+    /// concurrent calls on this instance do not share that state.
     /// </summary>
     public class ContasReceberRemessaFacade
     {
@@ -38,9 +38,10 @@ namespace DrasaZa.controller
 			// Starts at 1, but the value read from the first row replaces it whenever the reader
 			// yields that row.
 			int numr_documento = 1;
+			NullableDataReader dr = null;
 			try
 			{
-				objSqlParameter = new SqlParameter[1];
+				SqlParameter[] objSqlParameter = new SqlParameter[1];
 				objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
 				// The company code is fixed at 3 here, so the number returned is always for that
 				// company regardless of caller.
@@ -59,10 +60,13 @@ namespace DrasaZa.controller
 			}
 			finally
 			{
-				// Runs even when ExecuteReader threw, in which case dr still holds the previous
-				// call's reader or null.
-				dr.Close();
-				dr.Dispose();
+				// Runs even when ExecuteReader threw, in which case dr is still null and there is
+				// nothing to close.
+				if (dr != null)
+				{
+					dr.Close();
+					dr.Dispose();
+				}
 			}
 
 			return numr_documento;
@@ -75,7 +79,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
 
                 objSqlParameter[0] = new SqlParameter("@relacao_numr_dupl", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.relacao_numr_dupl;
