@@ -17,8 +17,7 @@ namespace DrasaZa.controller
         // instancia em memória da fachada
         private static readonly ContratoFacade objContratoFacade = new ContratoFacade();
         /// <summary>
-        /// This field is replaced on every call rather than being created per call, so it belongs
-        /// to the single shared instance.
+        /// Not used by the methods, which each declare their own local parameter array and reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -43,13 +42,14 @@ namespace DrasaZa.controller
         public List<Contrato> ListContrato(Contrato objVO)
         {
             List<Contrato> lista = new List<Contrato>();
+            NullableDataReader dr = null;
 
             try
             {
                 // Six filters, sent in the order the array is filled. If a filter is added, the
                 // array size must grow with it or the new assignment throws
                 // IndexOutOfRangeException.
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
                 objSqlParameter[0] = new SqlParameter("@id_contrato", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_contrato;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int);
@@ -84,8 +84,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
@@ -130,7 +133,7 @@ namespace DrasaZa.controller
             {
                 // There are seventeen parameters; the array size and the indexes below must stay
                 // in step.
-                objSqlParameter = new SqlParameter[17];
+                SqlParameter[] objSqlParameter = new SqlParameter[17];
                 objSqlParameter[0] = new SqlParameter("@id_contrato", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_contrato;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int);
