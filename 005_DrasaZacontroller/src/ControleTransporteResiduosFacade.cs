@@ -9,8 +9,8 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Single shared instance; objSqlParameter and dr are per-instance fields shared by every
-    /// caller of Instance.
+    /// Single shared instance; its methods keep their parameter arrays and reader in locals, not
+    /// in the objSqlParameter and dr fields.
     /// </summary>
     public class ControleTransporteResiduosFacade
     {
@@ -39,10 +39,11 @@ namespace DrasaZa.controller
             // Created before the query so a procedure that returns no rows yields an empty list
             // rather than null.
             List<ControleTransporteResiduos> objControleTransporteResiduos = new List<ControleTransporteResiduos>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@numr_controle", SqlDbType.Int);
@@ -64,9 +65,12 @@ namespace DrasaZa.controller
             finally
             {
                 // Closes the reader even after a failed read loop; if ExecuteReader itself threw,
-                // dr is whatever the last call left there.
-                dr.Close();
-                dr.Dispose();
+                // there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objControleTransporteResiduos;
@@ -121,7 +125,7 @@ namespace DrasaZa.controller
 				// Only nine fields are saved; supplier and carrier address, tax and licence
 				// details come from their own records and are read back through the list
 				// procedure.
-				objSqlParameter = new SqlParameter[9];
+				SqlParameter[] objSqlParameter = new SqlParameter[9];
 
 				objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
 				objSqlParameter[0].Value = objVO.fk_cod_emp;
