@@ -38,6 +38,8 @@ namespace DrasaZa.controller
         {
 
             List<Cores> lista = new List<Cores>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 #region PARAMETROS
@@ -71,10 +73,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws before dr is assigned, dr is either null or a leftover
-                // reader from another call.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws before dr is assigned, dr is still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
@@ -107,7 +111,7 @@ namespace DrasaZa.controller
 
                 #region PARAMETROS
 
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
 
@@ -154,7 +158,7 @@ namespace DrasaZa.controller
 
                 #region PARAMETROS
 
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
 
