@@ -20,14 +20,13 @@ namespace DrasaZa.controller
         private static readonly CotacaoItensComprasFacade objCotacaoItensComprasFacade = new CotacaoItensComprasFacade();
 
         /// <summary>
-        /// Every call on the single instance shares this field, and each method replaces it before
-        /// using it.
+        /// Not used by the methods, which each declare their own local parameter array.
         /// </summary>
         SqlParameter[] objSqlParameter;
 
         /// <summary>
-        /// Kept as a field so the finally block of the listing method can close the reader it
-        /// opened.
+        /// Not used by the listing method, which keeps its reader in a local so its finally block
+        /// can close the reader it opened.
         /// </summary>
         NullableDataReader dr;
 
@@ -128,6 +127,8 @@ namespace DrasaZa.controller
         public List<CotacaoItensCompras> ListItensCotacao(CotacaoItensCompras objVO)
         {
             List<CotacaoItensCompras> retorno = new List<CotacaoItensCompras>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -168,8 +169,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return retorno;
         }
@@ -217,7 +221,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[20];
+                SqlParameter[] objSqlParameter = new SqlParameter[20];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -302,7 +306,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cod_item_compras", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_item_compras;
 
@@ -330,7 +334,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cod_item_compras", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_item_compras;
 
@@ -358,7 +362,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@cod_item_compras", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_item_compras;
 
