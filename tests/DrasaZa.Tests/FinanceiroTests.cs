@@ -353,6 +353,32 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void CancelMarkedCancelsTheInstallmentsTickedByMarkAllAndByHand()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Cancela"));
+            string numr = Dados.Fin("CRC").Replace(" ", "");
+            int id = Dados.TituloReceber(numr, cliente, null, new DateTime(2027, 5, 10), 40, 60, 80);
+            int? mantida;
+            using (var tela = Tela.Abrir<VendaBalcao.frmContasReceber>(1, "admin", 2, "S"))
+            {
+                tela.Digitar("TituloFiltroBaixaTextBox", numr);
+                tela.Chamar("PesquisarBaixa");
+                // the button's first press clears every tick (its caption becomes Marcar Todos), the second ticks them all;
+                // the first row's tick is then cleared by hand
+                tela.Chamar("btnSelecionar_Click", null, EventArgs.Empty);
+                tela.Chamar("btnSelecionar_Click", null, EventArgs.Empty);
+                tela.EditarCelula("BaixaDataGrid", "Selecionar", 0);
+                mantida = ((List<ContasReceber>)tela.Campo<DataGridView>("BaixaDataGrid").DataSource)[0].cod_dupl;
+                tela.Chamar("btnCancelarMarcados_Click", null, EventArgs.Empty);
+                Assert.Contains("Cancelamento realizado com sucesso", tela.Mensagens);
+            }
+            var parcelas = ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, id_cta_receber = id });
+            Assert.Equal(new[] { 1, 2, 3 }, parcelas.Select(p => p.cod_dupl ?? 0).OrderBy(c => c));
+            foreach (var p in parcelas)
+                Assert.Equal(((int)(p.cod_dupl == mantida ? ContasReceber.StatusDuplicata.Aberto : ContasReceber.StatusDuplicata.Cancelado)).ToString(), p.status);
+        }
+
+        [Fact]
         public void PayableSavedOnTheScreenIsListedByItsTitle()
         {
             string fornecedor = Dados.Fin("Fornecedor Tela");
