@@ -64,8 +64,12 @@ namespace VendaBalcao
                 if (lstContas[0].fk_cod_plano != null && lstContas[0].fk_cod_plano > 0)
                     CarregarPlanoContas(lstContas[0].fk_cod_plano);
                 txtNotaFiscal.Text = lstContas[0].fk_nf;
-                txtDtEmissao.Text =
-                    DateTime.Parse(lstContas[0].data_emissao.ToString()).ToString("dd/MM/yyyy");
+                // data_emissao may be empty, in which case the emission date box is left blank.
+                if (!string.IsNullOrEmpty(Convert.ToString(lstContas[0].data_emissao)))
+                    txtDtEmissao.Text =
+                        DateTime.Parse(lstContas[0].data_emissao.ToString()).ToString("dd/MM/yyyy");
+                else
+                    txtDtEmissao.Text = string.Empty;
                 cmbCentroDeCusto.SelectedValue = lstContas[0].fk_cod_cc;
                 // The sub-centre combo depends on the selected cost centre, so it is repopulated
                 // before its value is set.
