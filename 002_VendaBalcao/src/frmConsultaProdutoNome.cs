@@ -490,7 +490,7 @@ namespace VendaBalcao
 
             try
             {
-                _isento_icms = dsProdutoKit.Tables[0].Rows[RowIndex]["isento"].ToString();
+                _isento_icms = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["isento"].ToString();
             }
             catch
             {
@@ -498,22 +498,14 @@ namespace VendaBalcao
 
             try
             {
-                _isento_ipi = dsProdutoKit.Tables[0].Rows[RowIndex]["isento_ipi"].ToString();
+                _isento_ipi = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["isento_ipi"].ToString();
             }
             catch
             {
             }
             try
             {
-                _sit_tributaria_ICMS = dsProdutoKit.Tables[0].Rows[RowIndex]["sit_tributaria_ICMS"].ToString();
-            }
-            catch
-            {
-            }
-
-            try
-            {
-                _sit_tributaria_IPI = dsProdutoKit.Tables[0].Rows[RowIndex]["sit_tributaria_IPI"].ToString();
+                _sit_tributaria_ICMS = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["sit_tributaria_ICMS"].ToString();
             }
             catch
             {
@@ -521,7 +513,7 @@ namespace VendaBalcao
 
             try
             {
-                _iva = Double.Parse(dsProdutoKit.Tables[0].Rows[RowIndex]["iva"].ToString());
+                _sit_tributaria_IPI = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["sit_tributaria_IPI"].ToString();
             }
             catch
             {
@@ -529,7 +521,7 @@ namespace VendaBalcao
 
             try
             {
-                _percent_comissao = Double.Parse(dsProdutoKit.Tables[0].Rows[RowIndex]["percent_comissao"].ToString());
+                _iva = Double.Parse(((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["iva"].ToString());
             }
             catch
             {
@@ -537,7 +529,15 @@ namespace VendaBalcao
 
             try
             {
-                _perc_comissao_gerente = Double.Parse(dsProdutoKit.Tables[0].Rows[RowIndex]["perc_comissao_gerente"].ToString());
+                _percent_comissao = Double.Parse(((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["percent_comissao"].ToString());
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                _perc_comissao_gerente = Double.Parse(((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["perc_comissao_gerente"].ToString());
             }
             catch
             {
