@@ -166,7 +166,7 @@ namespace VendaBalcao
                     catch
                     {
                         cboUF.SelectedIndex = 0;
-                        cboCidade.Items.Clear();
+                        cboCidade.DataSource = new List<Cidade>();
                     }
 
                     try
@@ -181,7 +181,7 @@ namespace VendaBalcao
                     catch
                     {
                         cboUfEntr.SelectedIndex = 0;
-                        cboCidadeEntr.Items.Clear();
+                        cboCidadeEntr.DataSource = new List<Cidade>();
                     }
 
                     try
@@ -196,7 +196,7 @@ namespace VendaBalcao
                     catch
                     {
                         cboUfFatr.SelectedIndex = 0;
-                        cboCidadeFatr.Items.Clear();
+                        cboCidadeFatr.DataSource = new List<Cidade>();
                     }
 
                     txtEmail.Text = lstCli.email;
