@@ -144,7 +144,7 @@ namespace VendaBalcao {
                 //envia dados do email da empresa para o relatório
                 try { listaParametros.Add(new ReportParameter("email_empresa", listEmp[0].conta_email)); } catch { listaParametros.Add(new ReportParameter("email_empresa", string.Empty)); }
                 //envia dados do telefone da empresa para o relatório
-                try { listaParametros.Add(new ReportParameter("telefone_empresa", "(" + listEmp[0].ddd.Replace("(", "").Replace(")", "") + ") " + listEmp[0].telefone.Substring(0, 4).Replace("-", "").Replace(" ", "") + "-" + listEmp[0].telefone.Substring(4, 4).Replace("-", "").Replace(" ", ""))); }
+                try { var telefone = listEmp[0].telefone.Replace("-", "").Replace(" ", ""); listaParametros.Add(new ReportParameter("telefone_empresa", "(" + listEmp[0].ddd.Replace("(", "").Replace(")", "") + ") " + telefone.Substring(0, telefone.Length - 4) + "-" + telefone.Substring(telefone.Length - 4))); }
                 catch { listaParametros.Add(new ReportParameter("telefone_empresa", string.Empty)); }
                 //envia dados do cnpj da empresa para o relatório
                 try {
