@@ -125,6 +125,12 @@ namespace DrasaZa.Tests
                 Assert.Equal(50m, Convert.ToDecimal(LinhaDoProduto(linhas, b)["vlr_total"]));
                 Assert.DoesNotContain(linhas, r => r["cod_produto"].ToString() == zerado.cod_produto);
 
+                // the summary, chosen after the grouping was ticked, still lists them
+                tela.Executar(() => tela.Campo<CheckBox>("chkExibirAgrup").Checked = true);
+                tela.Clicar("sinteticoRadioButton");
+                tela.Clicar("btnGerarRelatorio");
+                Assert.Equal(50m, Convert.ToDecimal(LinhaDoProduto(LinhasEstoque(tela, "dsRelLivroInventario_PR_REL_LIVRO_INVENTARIO"), b)["vlr_total"]));
+
                 // a period that ended before the movements holds none of them
                 tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoFim").Value = DateTime.Today.AddDays(-1));
                 tela.Executar(() => tela.Campo<DateTimePicker>("dtpPeriodoIni").Value = DateTime.Today.AddMonths(-1));
