@@ -135,6 +135,15 @@ namespace DrasaZa.Tests
                 tela.Executar(() => tela.Campo<CheckBox>("chkAtivo").Checked = true);
                 tela.Clicar("gerarRelatorioButton");
                 Assert.Equal(new[] { "Bazar " + k }, Coluna(Linhas(tela), "nome_fant_clie", k));
+
+                // created since yesterday, with no end date ticked
+                tela.Executar(() =>
+                {
+                    tela.Campo<DateTimePicker>("dtpInclusaoIni").Checked = true;
+                    tela.Campo<DateTimePicker>("dtpInclusaoIni").Value = DateTime.Today.AddDays(-1);
+                });
+                tela.Clicar("gerarRelatorioButton");
+                Assert.Equal(new[] { "Bazar " + k }, Coluna(Linhas(tela), "nome_fant_clie", k));
             }
         }
 
