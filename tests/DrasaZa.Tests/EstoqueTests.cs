@@ -42,6 +42,18 @@ namespace DrasaZa.Tests
                 Assert.Equal(nome + " BETA", picker._ret_descricao);
                 Assert.Equal(3.5, picker._ret_preco_venda);
             }
+
+            // with the grid sorted by description, the row chosen hands over its own product's tax situation
+            string gama = Dados.CodigoEstoque("GAMA");
+            Dados.ProdutoCadastro(gama, nome + " GAMA", "500");
+            using (var tela = Tela.Abrir<VendaBalcao.frmConsultaProdutoNome>(nome, 1, true))
+            {
+                var grade = tela.Campo<DataGridView>("dtgProdutos");
+                tela.Executar(() => ((DataTable)grade.DataSource).DefaultView.Sort = "descricao DESC");
+                int linha = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["codigo"].Value.ToString() == gama).Index;
+                tela.Chamar("dtgProdutos_CellClick", grade, new DataGridViewCellEventArgs(10, linha));
+                Assert.Equal("500", ((VendaBalcao.frmConsultaProdutoNome)tela.Form)._sit_tributaria_ICMS);
+            }
         }
     
         [Fact]
