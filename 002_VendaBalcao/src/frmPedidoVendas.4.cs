@@ -497,7 +497,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
-                            strItem_cnpj_fabricante = strItem_cnpj_fabricante + string.Empty;
+                            strItem_cnpj_fabricante = strItem_cnpj_fabricante + "0";
                         }
 
                         try
@@ -510,7 +510,7 @@ namespace VendaBalcao
                         }
                         catch
                         {
-                            strItem_codigo_beneficio_fiscal = strItem_codigo_beneficio_fiscal + string.Empty;
+                            strItem_codigo_beneficio_fiscal = strItem_codigo_beneficio_fiscal + "0";
                         }
 
                         try
