@@ -23,7 +23,7 @@ namespace VendaBalcao
                     // When ICMS is excluded from the PIS/COFINS base, the line's ICMS value is
                     // subtracted below. Otherwise it stays 0 and has no effect.
                     if (_excluir_icms_base_pis_cofins)
-                        dblVlrBaseCalcICMS = double.Parse(item.Cells["vlr_icms"].Value.ToString());
+                        dblVlrBaseCalcICMS = double.Parse("0" + item.Cells["vlr_icms"].Value);
 
                     // The unit-rate status is handled in the else branch, by quantity rather than
                     // by percentage.
