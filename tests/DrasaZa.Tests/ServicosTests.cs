@@ -121,6 +121,47 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OrdemDeServicoAbertaExcluidaDeixaDeExistirEReciboCanceladoCancelaSuasOrdens()
+        {
+            int cli = Dados.ClienteS16(Dados.S16("CliExc"), Dados.CnpjS16());
+            int servico = Dados.ServicoS16(Dados.S16("EXC"), "Vistoria", 5, 80);
+
+            // an open order, loaded and deleted with Excluir (its status "1" never matched "A": it stayed, and an empty box came up)
+            int os = Dados.OrdemServicoS16(cli, servico, DateTime.Today, 1, 80);
+            using (var tela = Tela.Abrir<VendaBalcao.frmOrdemServico>(1, "admin", 2))
+            {
+                tela.Clicar("btnCadastrarPV");
+                tela.Digitar("txtNrOS", os.ToString());
+                tela.Clicar("btnCarregar");
+                Assert.Equal(os, Assert.Single((List<OrdemServicos>)typeof(VendaBalcao.frmOrdemServico).GetField("lstOrdServicos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela.Form)).id);
+                tela.Clicar("btnExcluir");
+                Assert.Empty(tela.Mensagens);
+            }
+            Assert.Empty(OrdemServicosFacade.Instance.ListOrdemServicos(new OrdemServicos { fk_cod_emp = 1, id = os }));
+
+            // a receipt of two orders whose orders are cancelled with it (Cancelar's second question): both orders end up cancelled
+            int os1 = Dados.OrdemServicoS16(cli, servico, DateTime.Today, 1, 80), os2 = Dados.OrdemServicoS16(cli, servico, DateTime.Today, 2, 80);
+            Tela.Sessao();
+            string recibo = PreNotaServicosFacade.Instance.SalvarPreNotaServicos(new PreNotaServicos
+            {
+                fk_cod_emp = 1, fk_cod_clie = cli, dt_criacao = DateTime.Today, status = "1", criado_por = "admin", alterado_por = "admin", contra_apresentacao = "S",
+                vlr_total = 240, qtde = 1, unitario = 240, fk_id_servico = servico, relacao_fk_id_servico = servico + "|" + servico, relacao_qtde = "1|2",
+                relacao_unitario = "80|80", relacao_fk_id_ord_serv = os1 + "|" + os2, relacao_fk_item_ord_serv = "1|1",
+                relacao_duplicatas = "0", relacao_valores_dupl = "0", relacao_venctos_dupl = "0",
+            });
+            using (var tela = Tela.Abrir<VendaBalcao.frmPreNotaServico>(1, "admin", 2))
+            {
+                tela.Clicar("btnCadastrarPreNota");
+                tela.Digitar("txtNrPreNota", recibo);
+                tela.Clicar("btnCarregar");
+                tela.Chamar("CancelarOS");
+                Assert.Equal(new[] { "Ordem de Serviços cancelada com sucesso!" }, tela.Mensagens);
+            }
+            Assert.All(new[] { os1, os2 }, id => Assert.Equal(((int)StatusOS.Cancelado).ToString(),
+                Assert.Single(OrdemServicosFacade.Instance.ListOrdemServicos(new OrdemServicos { fk_cod_emp = 1, id = id })).status));
+        }
+
+        [Fact]
         public void GerarNotaDaOrdemDeServicoFazOReciboDosServicosEscolhidosEDeixaSoOsQueFaltam()
         {
             string nome = Dados.S16("CliRec");
