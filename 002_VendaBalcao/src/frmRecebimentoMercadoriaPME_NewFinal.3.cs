@@ -543,9 +543,9 @@ namespace VendaBalcao
                     catch
                     {
                         MessageBox.Show("Valores inválidos impedem a inclusão!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        // A lot that cannot be read stops the whole copy. Rows already added stay
-                        // in lstRecebtoLote, and the grid is not cleared.
-                        return;
+                        // A lot that cannot be read is skipped. The other rows are still added,
+                        // and the grid is cleared below.
+                        continue;
                     }
                     // Dates, size, colour and category are optional. Values that do not parse keep
                     // the object's defaults.
@@ -558,8 +558,8 @@ namespace VendaBalcao
                     {
                         MessageBox.Show("Valores inválidos impedem a inclusão!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // Quantity is required, just like the lot. An empty or non-numeric
-                        // quantity aborts the same way.
-                        return;
+                        // quantity skips the row the same way.
+                        continue;
                     }
                     try { objRecItensLote.fk_id_medida = int.Parse(dgvr.Cells[5].Value.ToString()); }
                     catch { }
