@@ -456,9 +456,8 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Picks the ICMS rule from the ICMS code. The branches are tested in order, so the codes
-        /// that also appear in the first group (ICMSSN201, ICMSSN202) always take the reduced-base
-        /// branch and never reach the substitution branch.
+        /// Picks the ICMS rule from the ICMS code. The branches are tested in order; ICMSSN201 and
+        /// ICMSSN202 take the substitution branch.
         /// </summary>
         private void CalcularICMS()
         {
@@ -471,8 +470,6 @@ namespace VendaBalcao
                     if (
                         txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.ST_ICMS.Instance.Com_Reducao_de_Base_de_Calculo_20 || //Com Redução de Base de Cáiculo 20
                         txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN103 ||  //  	Isenção do ICMS no Simples Nacional para faixa de receita bruta
-                        txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN201 || //ICMS com cobrança de ST
-                        txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN202 || //ICMS com cobrança de ST
                         txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN203 || //ICMS com cobrança de ST
                         txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN300 || //Imunes
                         txtSitTributICMS.Text.Trim() == SituacaoTribut_ICMS.CSOSN_ICMS.Instance.ICMSSN400 || //Operação Sem incidencia ICMS
