@@ -372,6 +372,34 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void StockRequisitionRefusesTwoItemsOfOneProductThatTogetherAskMoreThanTheBalance()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO DUAS VEZES "));
+            Dados.MovimentoEstoque(a, "E", 10);
+            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("ALMOXARIFE "));
+            using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoEstoque>(1, "admin", "S"))
+            {
+                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+                tela.Clicar("btnPesqFuncSolicitou");
+                tela.Digitar("txtTituloRequisicao", "DUAS RETIRADAS");
+                // each item alone is within the balance of 10, both together (6 + 5) are not
+                foreach (var qtde in new[] { "6", "5" })
+                {
+                    tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+                    tela.Clicar("btnPesqFuncEntregou");
+                    tela.AoAbrirDialogo = f => EscolherProduto(f, a);
+                    tela.Clicar("btnPesqProduto");
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Clicar("btnAdicionar");
+                }
+                tela.Clicar("btnSalvar");
+                tela.Clicar("btnEfetivar");
+                Assert.Contains(tela.Mensagens, m => m.Contains("com estoque insuficiente"));
+            }
+            Assert.Equal(10, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = a.seq_cod_produto })).qtde);
+        }
+
+        [Fact]
         public void KitLaunchOfASalesOrderTakesTheComponentsOutAndPutsTheKitsIn()
         {
             var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("COMPONENTE A "));
