@@ -366,6 +366,37 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoItemsOfReducedIcmsBaseKeepTheirOwnBaseWhenTheFreightRecalculatesTheGrid()
+        {
+            int p1 = Dados.ProdutoCompras("PREGO ICM"), p2 = Dados.ProdutoCompras("PARAFUSO ICM");
+            int forn = Dados.FornecedorCompras("FIXADORES ICM");
+            Dados.UnidadeCompras();
+            using (var tela = AbrirPedido())
+            {
+                tela.Clicar("btnIncluir");
+                tela.AoAbrirDialogo = f => Dados.EscolherFornecedorCompras(f, forn);
+                tela.Clicar("btnPesqCli");
+                foreach (var (seq, qtde, unit, reducao) in new[] { (p1, "10", "10,00", "0"), (p2, "2", "50,00", "40") })
+                {
+                    tela.AoAbrirDialogo = f => Dados.EscolherProdutoCompras(f, seq);
+                    tela.Clicar("btnPesqProduto");
+                    tela.Digitar("txtQtde", qtde);
+                    tela.Digitar("txtUnitario", unit);
+                    tela.Escolher("cboOrigem", "Nacional");
+                    tela.Escolher("cboSitTributICMS", "20 - ");
+                    tela.Digitar("txtp_icms", "18");
+                    tela.Digitar("txtRedICMS", reducao);
+                    tela.Clicar("btnAdicionar");
+                }
+                // the freight left recalculates every row from its own quantity, price and reduction
+                tela.Digitar("txtValorFrete", "0");
+                var itens = tela.Campo<DataGridView>("dtgItens").Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { 100.0, 60.0 }, itens.Select(r => double.Parse(r.Cells["base_icms"].Value.ToString())));
+                Assert.Equal(new[] { 18.0, 10.8 }, itens.Select(r => double.Parse(r.Cells["vlr_icms"].Value.ToString())));
+            }
+        }
+
+        [Fact]
         public void PedidoSuggestionBringsTheSuppliersProductsMissingInStockAtItsLastPrice()
         {
             int falta = Dados.ProdutoCompras("LIXA SUG", 10, 10), sobra = Dados.ProdutoCompras("TRENA SUG", 10, 1);
