@@ -334,9 +334,9 @@ namespace VendaBalcao
             {
                 frmCondicaoPagamento frmCondPagto = new frmCondicaoPagamento(_CodEmp, _CodUsuario);
                 frmCondPagto.ShowDialog();
-                // The combo is reloaded with the payment-term-only loader, not the one used at
-                // startup that also adds the "CP" option.
-                Utilitario.Instance.CarregaComboBoxCondPagto(cboCondPagto);
+                // The combo is reloaded with the loader used at startup, which also adds the "CP"
+                // option.
+                Utilitario.Instance.CarregaComboBoxCondPagtoeContraApresentacao(cboCondPagto);
             }
             catch (Exception)
             {
