@@ -411,7 +411,7 @@ namespace VendaBalcao
                 frmCondicaoPagamento frm = new frmCondicaoPagamento(_CodEmp, _CodUsuario);
                 frm.ShowDialog();
                 // Reloaded after the dialog so newly created payment terms can be chosen.
-                Utilitario.Instance.CarregaComboBoxCondPagto(cboCondPagto);
+                Utilitario.Instance.CarregaComboBoxCondPagtoeContraApresentacao(cboCondPagto);
             }
             catch (Exception)
             {
