@@ -2747,10 +2747,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int dsc_tipo_doc_N3 {
+            public string dsc_tipo_doc_N3 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.dsc_tipo_doc_N3Column]));
+                        return ((string)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.dsc_tipo_doc_N3Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'dsc_tipo_doc_N3\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -2811,10 +2811,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_01 {
+            public decimal valor_realizado_N3_01 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_01Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_01Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_01\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -2843,10 +2843,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_02 {
+            public decimal valor_realizado_N3_02 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_02Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_02Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_02\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -2875,10 +2875,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_03 {
+            public decimal valor_realizado_N3_03 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_03Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_03Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_03\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -2907,10 +2907,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_04 {
+            public decimal valor_realizado_N3_04 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_04Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_04Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_04\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -2939,10 +2939,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_05 {
+            public decimal valor_realizado_N3_05 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_05Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_05Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_05\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -2971,10 +2971,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_06 {
+            public decimal valor_realizado_N3_06 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_06Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_06Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_06\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -3003,10 +3003,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_07 {
+            public decimal valor_realizado_N3_07 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_07Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_07Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_07\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -3035,10 +3035,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_08 {
+            public decimal valor_realizado_N3_08 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_08Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_08Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_08\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -3067,10 +3067,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_09 {
+            public decimal valor_realizado_N3_09 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_09Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_09Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_09\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -3099,10 +3099,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_10 {
+            public decimal valor_realizado_N3_10 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_10Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_10Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_10\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -3131,10 +3131,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_11 {
+            public decimal valor_realizado_N3_11 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_11Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_11Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_11\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
@@ -3163,10 +3163,10 @@ namespace VendaBalcao {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int valor_realizado_N3_12 {
+            public decimal valor_realizado_N3_12 {
                 get {
                     try {
-                        return ((int)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_12Column]));
+                        return ((decimal)(this[this.tablePR_DEMONSTRATIVO_FINANCEIRO_LISTA.valor_realizado_N3_12Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'valor_realizado_N3_12\' in table \'PR_DEMONSTRATIVO_FINANCEIRO_LISTA\' is DBNull.", e);
