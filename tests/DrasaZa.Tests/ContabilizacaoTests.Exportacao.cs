@@ -49,6 +49,10 @@ namespace DrasaZa.Tests
             string ativo = Dados.S16("ExpAtivo"), inativo = Dados.S16("ExpInativo"), forn = Dados.S16("ExpForn");
             string cnpjA = Dados.Cnpj("41" + Dados.Marca + "00001"), cnpjF = Dados.Cnpj("42" + Dados.Marca + "00001");
             ClienteCadastrado(ativo, cnpjA, "Bela Vista");
+            // a company name longer than its 60 columns and a trade name longer than its 30, as typed on the screen
+            string longo = Dados.S16("ExpLongo") + " Comercio de Materiais de Construcao e Ferragens";
+            string cnpjL = Dados.Cnpj("44" + Dados.Marca + "00001");
+            ClienteCadastrado(longo, cnpjL, "Centro");
             Dados.ClienteCadastro(inativo, Dados.Cnpj("43" + Dados.Marca + "00001"), "S");
             Dados.FornecedorComEndereco(forn, cnpjF, "Av. Brasil", "300", "Jardins");
 
@@ -74,39 +78,20 @@ namespace DrasaZa.Tests
             Assert.Equal(cnpjA, cliente.Substring(250, 14));
             Assert.DoesNotContain(linhas, l => l.Contains(inativo));
 
+            // the long names are cut to their columns, so the later columns stay in place
+            string cortado = linhas.Single(l => l.Contains(cnpjL));
+            Assert.Equal(358, cortado.Length);
+            Assert.Equal((longo + " Ltda").Substring(0, 60), cortado.Substring(10, 60));
+            Assert.Equal(longo.Substring(0, 30), cortado.Substring(70, 30));
+            Assert.Equal("C", cortado.Substring(100, 1));
+            Assert.Equal("Centro", cortado.Substring(161, 30).Trim());
+            Assert.Equal(cnpjL, cortado.Substring(250, 14));
+
             string fornecedor = linhas.Single(l => l.Substring(70, 30).Trim() == forn);
             Assert.Equal("F", fornecedor.Substring(100, 1));
             Assert.Equal("Jardins", fornecedor.Substring(161, 30).Trim());
             Assert.Equal("SP", fornecedor.Substring(221, 2));
             Assert.Equal(cnpjF, fornecedor.Substring(250, 14));
-        }
-
-        [Fact]
-        public void ExportacaoClienteFornecedorModulosCutsANameLongerThanItsColumns()
-        {
-            // a company name longer than its 60 columns and a trade name longer than its 30, as typed on the screen
-            string longo = Dados.S16("ExpLongo") + " Comercio de Materiais de Construcao e Ferragens";
-            string cnpjL = Dados.Cnpj("44" + Dados.Marca + "00001");
-            ClienteCadastrado(longo, cnpjL, "Centro");
-
-            string arquivo = Path.Combine(Path.GetTempPath(), Dados.S16("CLIE_FORN_") + ".txt");
-            using (var tela = Tela.Abrir<VendaBalcao.frmExportacaoClienteFornecedor>(1))
-            {
-                tela.Executar(() => tela.Campo<CheckBox>("chkClieAtivo").Checked = true);
-                tela.AoAbrirDialogo = SalvarEm(arquivo);
-                tela.Clicar("btnGerarArquivo");
-                Assert.Contains("Arquivo gerado com sucesso!", tela.Mensagens);
-            }
-            var linhas = File.ReadAllLines(arquivo);
-            File.Delete(arquivo);
-
-            string cliente = linhas.Single(l => l.Contains(cnpjL));
-            Assert.Equal(358, cliente.Length);
-            Assert.Equal((longo + " Ltda").Substring(0, 60), cliente.Substring(10, 60));
-            Assert.Equal(longo.Substring(0, 30), cliente.Substring(70, 30));
-            Assert.Equal("C", cliente.Substring(100, 1));
-            Assert.Equal("Centro", cliente.Substring(161, 30).Trim());
-            Assert.Equal(cnpjL, cliente.Substring(250, 14));
         }
     }
 }

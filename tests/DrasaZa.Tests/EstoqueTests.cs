@@ -336,21 +336,9 @@ namespace DrasaZa.Tests
             var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO B "));
             Dados.MovimentoEstoque(a, "E", 50);
             Dados.MovimentoEstoque(b, "E", 10);
-            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("ALMOXARIFE "));
             using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoEstoque>(1, "admin", "S"))
             {
-                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
-                tela.Clicar("btnPesqFuncSolicitou");
-                tela.Digitar("txtTituloRequisicao", "CONSUMO DA OFICINA");
-                foreach (var item in new[] { (a, "20"), (b, "11") })
-                {
-                    tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
-                    tela.Clicar("btnPesqFuncEntregou");
-                    tela.AoAbrirDialogo = f => EscolherProduto(f, item.Item1);
-                    tela.Clicar("btnPesqProduto");
-                    tela.Digitar("txtQtde", item.Item2);
-                    tela.Clicar("btnAdicionar");
-                }
+                Requisicao(tela, "CONSUMO DA OFICINA", (a, "20"), (b, "11"));
                 tela.Clicar("btnSalvar");
                 Assert.Contains("Todos os registros foram salvos com sucesso", tela.Mensagens);
                 tela.Clicar("btnEfetivar");
@@ -371,27 +359,34 @@ namespace DrasaZa.Tests
             Assert.Equal(6, Assert.Single(EstoqueFacade.Instance.ListEstoquePME(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = b.seq_cod_produto })).qtde);
         }
 
+        /// <summary>Fills a new stock requisition: the storekeeper asks and hands over each product with its quantity.</summary>
+        static void Requisicao(Tela tela, string titulo, params (Produto produto, string qtde)[] itens)
+        {
+            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("ALMOXARIFE "));
+            System.Action<Form> almoxarife = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
+            tela.AoAbrirDialogo = almoxarife;
+            tela.Clicar("btnPesqFuncSolicitou");
+            tela.Digitar("txtTituloRequisicao", titulo);
+            foreach (var item in itens)
+            {
+                tela.AoAbrirDialogo = almoxarife;
+                tela.Clicar("btnPesqFuncEntregou");
+                tela.AoAbrirDialogo = f => EscolherProduto(f, item.produto);
+                tela.Clicar("btnPesqProduto");
+                tela.Digitar("txtQtde", item.qtde);
+                tela.Clicar("btnAdicionar");
+            }
+        }
+
         [Fact]
         public void StockRequisitionRefusesTwoItemsOfOneProductThatTogetherAskMoreThanTheBalance()
         {
             var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("REQUISITADO DUAS VEZES "));
             Dados.MovimentoEstoque(a, "E", 10);
-            int func = Dados.FuncionarioEstoque(Dados.CodigoEstoque("ALMOXARIFE "));
             using (var tela = Tela.Abrir<VendaBalcao.frmRequisicaoEstoque>(1, "admin", "S"))
             {
-                tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
-                tela.Clicar("btnPesqFuncSolicitou");
-                tela.Digitar("txtTituloRequisicao", "DUAS RETIRADAS");
                 // each item alone is within the balance of 10, both together (6 + 5) are not
-                foreach (var qtde in new[] { "6", "5" })
-                {
-                    tela.AoAbrirDialogo = f => { if (f is VendaBalcao.frmConsultaFuncionario c) { c._cod_func = func; c._nome_func = "ALMOXARIFE"; } };
-                    tela.Clicar("btnPesqFuncEntregou");
-                    tela.AoAbrirDialogo = f => EscolherProduto(f, a);
-                    tela.Clicar("btnPesqProduto");
-                    tela.Digitar("txtQtde", qtde);
-                    tela.Clicar("btnAdicionar");
-                }
+                Requisicao(tela, "DUAS RETIRADAS", (a, "6"), (a, "5"));
                 tela.Clicar("btnSalvar");
                 tela.Clicar("btnEfetivar");
                 Assert.Contains(tela.Mensagens, m => m.Contains("com estoque insuficiente"));
