@@ -44,10 +44,12 @@ namespace DrasaZa.controller
         {
             List<CotacaoItensFornecedorCompras> retorno = new List<CotacaoItensFornecedorCompras>();
 
+            NullableDataReader dr = null;
+
             try
             {
 
-                objSqlParameter = new SqlParameter[12];
+                SqlParameter[] objSqlParameter = new SqlParameter[12];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -99,8 +101,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return retorno;
         }
@@ -158,9 +163,11 @@ namespace DrasaZa.controller
         {
             List<CotacaoItensFornecedorCompras> retorno = new List<CotacaoItensFornecedorCompras>();
 
+            NullableDataReader dr = null;
+
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 // The procedure names the product parameter @seq_cod_produto, without the fk_
                 // prefix used on the object.
                 objSqlParameter[0] = new SqlParameter("@seq_cod_produto", SqlDbType.Int);
@@ -182,8 +189,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return retorno;
         }
