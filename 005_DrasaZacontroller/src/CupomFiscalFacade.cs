@@ -10,8 +10,8 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Singleton facade for receipt data access. The one instance is created in the static
-    /// constructor and reached through Instance, so every caller shares the same objSqlParameter
-    /// and dr fields below.
+    /// constructor and reached through Instance. Each method keeps its parameters and reader in
+    /// locals, so callers do not share them.
     /// </summary>
     public class CupomFiscalFacade
     {
@@ -24,8 +24,8 @@ namespace DrasaZa.controller
         // Parametros
         private SqlParameter[] objSqlParameter;
         /// <summary>
-        /// Holds the reader opened by ListCupomFiscal. It is closed and disposed in that method's
-        /// finally block and not reused outside it.
+        /// Not used by the methods below. ListCupomFiscal keeps its reader in a local that is
+        /// closed and disposed in that method's finally block.
         /// </summary>
         private NullableDataReader dr;
 
@@ -58,11 +58,12 @@ namespace DrasaZa.controller
         public List<CupomFiscal> ListCupomFiscal(CupomFiscal objVO)
         {
             List<CupomFiscal> lstCupomFiscal = new List<CupomFiscal>();
+            NullableDataReader dr = null;
             try
             {
                 // The array size must match the number of slots filled below. A slot left unfilled
                 // stays null in the array passed to the executor.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_cupom", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_cupom;
 
@@ -92,8 +93,11 @@ namespace DrasaZa.controller
             {
                 // Closing and disposing here releases the reader both after a normal read and when
                 // the loop throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lstCupomFiscal;
@@ -151,7 +155,7 @@ namespace DrasaZa.controller
             {
                 // There are 35 parameters, and every index from 0 to 34 is filled below. If you
                 // add a parameter, change the size and the next free index together.
-                objSqlParameter = new SqlParameter[35];
+                SqlParameter[] objSqlParameter = new SqlParameter[35];
                 objSqlParameter[0] = new SqlParameter("@cod_cupom", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_cupom;
 
@@ -290,7 +294,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cod_cupom", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_cupom;
 
@@ -324,7 +328,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cod_cupom", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_cupom;
 
@@ -451,11 +455,10 @@ namespace DrasaZa.controller
             }
             catch (Exception)
             {
-
+                throw;
             }
-            // Any failure inside the try block is caught with nothing done, so this method returns
-            // the DataSet as it stood, which is empty when the failure came before Fill. The other
-            // report methods rethrow instead.
+            // Any failure inside the try block is rethrown to the caller, as in the other report
+            // methods.
             return dTable;
         }
 
@@ -736,7 +739,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_cupom", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_cupom;
 
