@@ -49,18 +49,19 @@ namespace DrasaZa.controller
         public List<CupomFiscalPagamento> ListCupomFiscalPagamento(CupomFiscalPagamento objVO)
         {
             List<CupomFiscalPagamento> listCupomFiscalPagamento = new List<CupomFiscalPagamento>();
+            NullableDataReader dr = null;
             #region sp_listcupom
             try
             {
                 // The parameter names and SqlDbType values must match the ones
                 // PR_CUPOM_FISCAL_PAGTO_LISTAR declares. The two filters are the cupom and the
                 // empresa.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_cupom", SqlDbType.Int); objSqlParameter[0].Value = objVO.fk_cod_cupom;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int); objSqlParameter[1].Value = objVO.fk_cod_emp;
 
-                // The reader is kept in the field so that the finally block can close and dispose
-                // it after the loop.
+                // The reader is kept in a local variable so that the finally block can close and
+                // dispose it after the loop.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CUPOM_FISCAL_PAGTO_LISTAR", objSqlParameter);
 
                 while (dr.Read())
@@ -77,8 +78,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             #endregion
 
@@ -113,7 +117,7 @@ namespace DrasaZa.controller
             #region sp_SalvarCupomFiscalPagamento
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_cupom", SqlDbType.Int); objSqlParameter[0].Value = objVO.fk_cod_cupom;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int); objSqlParameter[1].Value = objVO.fk_cod_emp;
                 objSqlParameter[2] = new SqlParameter("@tipo_pagto", SqlDbType.Int); objSqlParameter[2].Value = objVO.tipo_pagto;
