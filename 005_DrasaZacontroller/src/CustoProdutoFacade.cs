@@ -14,7 +14,7 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data access for product costs. It is a singleton like the other facades, so the parameter
-    /// array and the reader fields are shared by all callers.
+    /// array field is shared by all callers; ListCustoProduto keeps its own, and its reader, in locals.
     /// </summary>
     public class CustoProdutoFacade
     {
@@ -44,6 +44,8 @@ namespace DrasaZa.controller
         public List<CustoProduto> ListCustoProduto(CustoProduto objVO)
         {
             List<CustoProduto> listCustoProduto = new List<CustoProduto>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             #region sp_listlistacustoproduto
             try
             {
@@ -60,8 +62,8 @@ namespace DrasaZa.controller
                 objSqlParameter[6] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.Int); objSqlParameter[6].Value = objVO.fk_seq_cod_produto;
                 objSqlParameter[7] = new SqlParameter("@fk_adm_cli", SqlDbType.Int); objSqlParameter[7].Value = objVO.fk_adm_cli;
 
-                // The reader is kept in the field so that the finally block can close and dispose
-                // it.
+                // The reader is kept in a local variable so that the finally block can close and
+                // dispose it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CUSTO_PRODUTO_LISTAR", objSqlParameter);
 
                 while (dr.Read())
@@ -78,8 +80,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             #endregion
 
