@@ -178,6 +178,8 @@ namespace DrasaZa.controller
         /// <param name="hrq"></param>
         public void Redirect(Exception ex, HttpResponse hrs, HttpRequest hrq)
         {
+            lock (objCustomExceptionFacade)
+            {
             // VerificaErro must run first, because it fills every field that the URL is built
             // from.
             VerificaErro(ex);
@@ -209,6 +211,7 @@ namespace DrasaZa.controller
             // Passing false stops Redirect from calling Response.End. No ThreadAbortException is
             // raised, and the caller's code after this call still runs.
             hrs.Redirect(url, false);
+            }
         }
 
         //***********************************************
@@ -239,6 +242,13 @@ namespace DrasaZa.controller
                 _LineNumber = ((SqlException)ex).LineNumber;
                 _Number = ((SqlException)ex).Number;
                 _Procedure = ((SqlException)ex).Procedure;
+            }
+            else
+            {
+                _ErrorCode = 0;
+                _LineNumber = 0;
+                _Number = 0;
+                _Procedure = string.Empty;
             }
             // Known SQL Server error numbers are turned into a readable message. Any number not
             // listed, including 0, gets the generic text.
