@@ -10,8 +10,8 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade over the financial statement procedure. Its instance fields are shared by
-    /// every caller, so concurrent calls can overwrite each other's parameter array and reader.
+    /// Singleton facade over the financial statement procedure. Each call keeps its parameter
+    /// array and reader in locals, so concurrent calls do not share them.
     /// </summary>
     public class DemonstrativoFinanceiroFacade
     {
@@ -23,13 +23,11 @@ namespace DrasaZa.controller
         private DemonstrativoFinanceiroFacade() { }
 
         /// <summary>
-        /// Kept as a field rather than a local, so a second call replaces the array while a first
-        /// call may still be using it.
+        /// Not used by ListDemonstrativoFinanceiro, which builds its parameter array in a local.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         /// <summary>
-        /// Shared reader field; the finally block of ListDemonstrativoFinanceiro closes whichever
-        /// reader was assigned last.
+        /// Shared reader field; ListDemonstrativoFinanceiro reads and closes its own local reader.
         /// </summary>
         private NullableDataReader dr;
 
@@ -160,13 +158,14 @@ namespace DrasaZa.controller
         {
             // Stays empty when the procedure returns no rows.
             var listDemonstrativoFinanceiro = new List<DemonstrativoFinanceiro>();
+            NullableDataReader dr = null;
 
             try
             {
                 #region Parameters
                 // Eight parameters in the same names as ListaDemonstrativoFinanceiro, but with
                 // explicit SQL types instead of inferred ones.
-                objSqlParameter = new SqlParameter[8];
+                var objSqlParameter = new SqlParameter[8];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
@@ -190,7 +189,7 @@ namespace DrasaZa.controller
 
                 #endregion
 
-                // The reader is stored in the shared field so the finally block can reach it.
+                // The reader is held in a local declared before try so the finally block can reach it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_DEMONSTRATIVO_FINANCEIRO_LISTA", objSqlParameter);
 
                 // One DemonstrativoFinanceiro per row; every row must expose all columns read by
@@ -206,10 +205,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws before assignment, dr is still null on a first call, and
-                // Close throws here, hiding the original exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws before assignment, dr is still null and nothing is closed.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             // Rows are fully materialised before return, so the caller never holds an open reader.
