@@ -18,8 +18,8 @@ namespace DrasaZa.controller
         private DepartamentoFacade() { }
 
         /// <summary>
-        /// Shared fields, as in the other facade: concurrent calls on the single instance can
-        /// overwrite each other's parameters and reader.
+        /// Shared fields, as in the other facade; the methods below use locals of the same names,
+        /// so concurrent calls on the single instance do not share parameters or reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -41,6 +41,7 @@ namespace DrasaZa.controller
         public List<Departamento> ListDepartamento(Departamento objVO)
         {
             var listDepartamento = new List<Departamento>();
+            NullableDataReader dr = null;
 
             try
             {
@@ -48,7 +49,7 @@ namespace DrasaZa.controller
 
                 // Three filters are passed to the listing procedure; a null member leaves that
                 // parameter without a value.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@lote", SqlDbType.VarChar);
@@ -72,10 +73,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Null on a first call if ExecuteReader failed, so Close would throw over the
+                // Null if ExecuteReader failed; skipped so Close does not throw over the
                 // original error.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return listDepartamento;
@@ -103,7 +107,7 @@ namespace DrasaZa.controller
             try
             {
                 #region Parameters
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@lote", SqlDbType.VarChar);
@@ -142,7 +146,7 @@ namespace DrasaZa.controller
             try
             {
                 #region Parameters
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 // This name has no "@" prefix, like descricao in ListDepartamento.
                 objSqlParameter[0] = new SqlParameter("id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
