@@ -41,10 +41,11 @@ namespace DrasaZa.controller
         public List<DistribuicaoProdutosFiliais> ListDistribuicaoProdutoFilial(DistribuicaoProdutosFiliais objVO)
         {
             List<DistribuicaoProdutosFiliais> list = new List<DistribuicaoProdutosFiliais>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_cotacao", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_cotacao;
 
@@ -81,8 +82,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return list;
         }
