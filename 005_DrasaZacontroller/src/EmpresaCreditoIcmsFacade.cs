@@ -18,7 +18,7 @@ namespace DrasaZa.controller
         private static readonly EmpresaCreditoIcmsFacade objEmpresaCreditoIcmsFacade = new EmpresaCreditoIcmsFacade();
 
         /// <summary>
-        /// The reader lives in a field of the shared instance and is replaced on every call.
+        /// Not used by the list method, which keeps its reader in a local variable per call.
         /// </summary>
         private NullableDataReader _dr;
 
@@ -39,6 +39,7 @@ namespace DrasaZa.controller
         public List<EmpresaCreditoIcms> ListEmpresaCreditoIcms(EmpresaCreditoIcms objVO)
         {
             List<EmpresaCreditoIcms> objList = new List<EmpresaCreditoIcms>();
+            NullableDataReader _dr = null;
 
             try
             {
@@ -62,8 +63,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                _dr.Close();
-                _dr.Dispose();
+                if (_dr != null)
+                {
+                    _dr.Close();
+                    _dr.Dispose();
+                }
             }
             return objList;
         }
