@@ -9,8 +9,8 @@ namespace DrasaZa.controller
     public class EmpresaFacade
     {
         /// <summary>
-        /// The single shared instance also holds the parameter array and the reader fields, so
-        /// every caller of Instance uses the same objSqlParameter and dr.
+        /// The single shared instance is used by every caller of Instance. Each method keeps its
+        /// parameter array and reader in locals, so callers do not share them.
         /// </summary>
         private static readonly EmpresaFacade objEmpresaFacade = new EmpresaFacade();
 
@@ -40,12 +40,13 @@ namespace DrasaZa.controller
         public List<DrasaZa.business.Empresa> ListEmpresa(DrasaZa.business.Empresa objVO)
         {
             List<DrasaZa.business.Empresa> arrayListEmpresa = new List<DrasaZa.business.Empresa>();
+            NullableDataReader dr = null;
             try
             {
                 // The array length must equal the number of slots filled below. Every index from 0
                 // to 19 is assigned exactly once, and a parameter added later needs both a larger
                 // array and a new index.
-                objSqlParameter = new SqlParameter[20];
+                SqlParameter[] objSqlParameter = new SqlParameter[20];
                 objSqlParameter[0] = new SqlParameter("@cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_emp;
                 objSqlParameter[1] = new SqlParameter("@nome_emp", SqlDbType.VarChar);
@@ -106,8 +107,11 @@ namespace DrasaZa.controller
             {
                 // The reader is closed in finally so that the connection behind it is released
                 // whether the loop ends normally or with an exception.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return arrayListEmpresa;
         }
@@ -674,7 +678,7 @@ namespace DrasaZa.controller
                 // indexes and the parameter names must all match the PR_EMPRESA_SALVAR signature.
                 // Some names differ from their properties, such as @altera_imp_simples for
                 // altera_imposto_simples and @fk_inf_complementar for fk_id_inf_complementar.
-                objSqlParameter = new SqlParameter[108];
+                SqlParameter[] objSqlParameter = new SqlParameter[108];
                 objSqlParameter[0] = new SqlParameter("@nome_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.nome_emp;
                 objSqlParameter[1] = new SqlParameter("@cnpj_emp", SqlDbType.VarChar);
@@ -928,7 +932,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@cnpj_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cnpj_emp;
 
