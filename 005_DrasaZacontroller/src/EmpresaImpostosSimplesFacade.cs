@@ -10,7 +10,7 @@ namespace DrasaZa.controller
     public class EmpresaImpostosSimplesFacade
     {
         /// <summary>
-        /// Single shared instance; concurrent calls share objSqlParameter and dr.
+        /// Single shared instance; each list call keeps its own parameters and reader.
         /// </summary>
         private static readonly EmpresaImpostosSimplesFacade objEmpresaImpostosSimplesFacade = new EmpresaImpostosSimplesFacade();
         private SqlParameter[] objSqlParameter;
@@ -33,11 +33,12 @@ namespace DrasaZa.controller
         {
 
             List<EmpresaImpostosSimples> lista = new List<EmpresaImpostosSimples>();
+            NullableDataReader dr = null;
 
             try
             {
 
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", System.Data.SqlDbType.Int);
@@ -59,10 +60,13 @@ namespace DrasaZa.controller
             finally
             {
                 //Fechar o DataReader
-                dr.Close();
-                // Throws a NullReferenceException if ExecuteReader failed before dr was ever
-                // assigned, masking the first error.
-                dr.Dispose();
+                // Skipped if ExecuteReader failed before dr was assigned, so the first error is
+                // not masked.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
