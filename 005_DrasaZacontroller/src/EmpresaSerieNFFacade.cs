@@ -33,6 +33,8 @@ namespace DrasaZa.controller
         {
 
             List<EmpresaSerieNF> lista = new List<EmpresaSerieNF>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -58,9 +60,12 @@ namespace DrasaZa.controller
             finally
             {
                 //Fechar o DataReader
-                dr.Close();
-                // Close throws if dr was never assigned, replacing the original exception.
-                dr.Dispose();
+                // Skipped if dr was never assigned, so the original exception is kept.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
