@@ -36,11 +36,12 @@ namespace DrasaZa.controller
         public List<EnquadramentoIPI> ListaEnqIPI(EnquadramentoIPI obj)
         {
             List<EnquadramentoIPI> objlist = new List<EnquadramentoIPI>();
+            NullableDataReader dr = null;
             try
             {
                 // The array has 11 slots but only the first is filled. The other ten stay null and
                 // are passed to ExecuteReader as they are.
-                objSqlParameter = new SqlParameter[11];
+                SqlParameter[] objSqlParameter = new SqlParameter[11];
                 objSqlParameter[0] = new SqlParameter("@st_ipi", SqlDbType.Char);
                 objSqlParameter[0].Value = obj.st_ipi;
 
@@ -55,7 +56,7 @@ namespace DrasaZa.controller
 
             }
             catch (Exception e) { throw e; }
-            finally { dr.Close(); dr.Dispose(); }
+            finally { if (dr != null) { dr.Close(); dr.Dispose(); } }
 
             return objlist;
         }
