@@ -14,9 +14,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Process-wide singleton reached through Instance. The parameter array and the reader are
-    /// instance fields, so every caller of Instance shares them between the moment they are set and
-    /// the moment they are used.
+    /// Process-wide singleton reached through Instance. Each method builds its own parameter array
+    /// and reader in local variables, so callers of Instance do not share them.
     /// </summary>
     public class EstoqueKitFacade
     {
@@ -54,6 +53,8 @@ namespace DrasaZa.controller
         public List<EstoqueKit> ListEstoque(EstoqueKit objVO)
         {
             List<EstoqueKit> lista = new List<EstoqueKit>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 // The names, types and count of these parameters must match the signature of
@@ -79,17 +80,22 @@ namespace DrasaZa.controller
             catch (Exception ex)
             {
                 // The finally block closes and disposes the reader again after this. If
-                // ExecuteReader itself threw, dr still holds the reader from the previous call, or
-                // null on the first call.
-                dr.Close();
-                dr.Dispose();
+                // ExecuteReader itself threw, dr is still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lista;
         }
@@ -136,7 +142,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[13];
+                SqlParameter[] objSqlParameter = new SqlParameter[13];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -212,7 +218,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[13];
+                SqlParameter[] objSqlParameter = new SqlParameter[13];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
