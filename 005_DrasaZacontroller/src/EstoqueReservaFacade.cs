@@ -13,8 +13,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton over the stock-reservation procedures. It shares the same parameter and reader
-    /// fields across every caller of Instance.
+    /// Singleton over the stock-reservation procedures. It shares the same reader field across
+    /// every caller of Instance.
     /// </summary>
     public class EstoqueReservaFacade
     {
@@ -49,7 +49,7 @@ namespace DrasaZa.controller
             DataSet ds = new DataSet();
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -173,7 +173,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -211,7 +211,7 @@ namespace DrasaZa.controller
             }
             catch (Exception ex)
             {
-                return ex.Message;
+                throw;
             }
         }
 
@@ -224,7 +224,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
