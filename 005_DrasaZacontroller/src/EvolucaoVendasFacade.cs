@@ -47,12 +47,13 @@ namespace DrasaZa.controller
         public List<EvolucaoVendas> ListEvolucaoVendas(EvolucaoVendas objVO)
         {
             List<EvolucaoVendas> arr = new List<EvolucaoVendas>();
+            NullableDataReader dr = null;
 
             try
             {
                 // The three parameters are passed to the procedure as given. Unlike ObterDS, a
                 // zero company code is not turned into NULL here.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
@@ -75,8 +76,11 @@ namespace DrasaZa.controller
             {
                 // The reader is closed and disposed in finally, so the connection behind it is
                 // released even when reading a row throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return arr;
@@ -173,12 +177,13 @@ namespace DrasaZa.controller
         public List<EvolucaoVendas> ListMaioresClientes(EvolucaoVendas objVO)
         {
             List<EvolucaoVendas> arr = new List<EvolucaoVendas>();
+            NullableDataReader dr = null;
 
             try
             {
                 // Here the third parameter is the company group, not the reference date used by
                 // the monthly totals procedure.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
@@ -199,8 +204,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return arr;
