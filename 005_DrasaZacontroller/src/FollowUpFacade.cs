@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly FollowUpFacade objPedidoVendasHistoricoFacade = new FollowUpFacade();
 
         /// <summary>
-        /// These fields belong to the shared instance. Each method overwrites them before use and
-        /// does not reset them afterwards.
+        /// These fields belong to the shared instance. Each method declares locals of the same
+        /// names instead, so concurrent calls do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter; 
         private DrasaZa.data.NullableDataReader dr;
@@ -46,12 +46,13 @@ namespace DrasaZa.controller
         public List<DrasaZa.business.FollowUp> ListFollowUp(DrasaZa.business.FollowUp objVO)
         {
             List<DrasaZa.business.FollowUp> list = new List<DrasaZa.business.FollowUp>();
+            DrasaZa.data.NullableDataReader dr = null;
 
             try
             {
                 // The parameters are bound by name, so their names must match PR_FOLLOW_UP_LISTA
                 // exactly. Their order in the array does not matter.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_pedido", SqlDbType.Int);
@@ -78,8 +79,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return list;
@@ -195,7 +199,7 @@ namespace DrasaZa.controller
             try {
                 // Sixteen parameters bound by name. Adding or renaming a procedure parameter means
                 // changing both the array size and the names here.
-                objSqlParameter = new SqlParameter[16];
+                SqlParameter[] objSqlParameter = new SqlParameter[16];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_pedido", SqlDbType.Int);
