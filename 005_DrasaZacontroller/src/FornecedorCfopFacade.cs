@@ -52,10 +52,11 @@ namespace DrasaZa.controller
         {
 
             List<FornecedorCfop> lista = new List<FornecedorCfop>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_forn", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_forn;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_cfop_saida", SqlDbType.Int);
@@ -67,8 +68,7 @@ namespace DrasaZa.controller
                 objSqlParameter[4] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[4].Value = objVO.fk_adm_cli;
 
-                // If ExecuteReader throws, the finally block below uses whatever dr held from
-                // before: the previous reader, or null.
+                // If ExecuteReader throws, dr stays null and the finally block below skips it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_FORNECEDOR_CFOP_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -83,8 +83,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
