@@ -52,10 +52,11 @@ namespace DrasaZa.controller
         {
 
             List<FornecedorContatos> lista = new List<FornecedorContatos>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_forn", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_forn;
                 objSqlParameter[1] = new SqlParameter("@cod_contato", SqlDbType.Int);
@@ -81,8 +82,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
