@@ -10,8 +10,8 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Holds a single shared instance through Instance. The parameter array and the reader are
-    /// instance fields, so every call reuses the same two fields.
+    /// Holds a single shared instance through Instance. Each call declares its own parameter
+    /// array and reader as locals, so concurrent calls do not share them.
     /// </summary>
     public class FornecedorFacade
     {
@@ -46,13 +46,14 @@ namespace DrasaZa.controller
         public List<Fornecedor> ListFornecedor(Fornecedor objVO)
         {
             List<Fornecedor> objListaFornecedorVO = new List<Fornecedor>();
+            NullableDataReader dr = null;
 
             try
             {
                 // The array length must equal the number of filled slots. Indexes 0 to 11 are all
                 // assigned below, and an unassigned slot would leave a null element in the array
                 // passed to the procedure.
-                objSqlParameter = new SqlParameter[12];
+                SqlParameter[] objSqlParameter = new SqlParameter[12];
 
                 objSqlParameter[0] = new SqlParameter("@cod_forn", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_forn;
@@ -115,8 +116,11 @@ namespace DrasaZa.controller
             {
                 // This runs on both the success path and the error path, so the reader is closed
                 // before the list is returned or the exception propagates.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             // When the procedure returns no rows, the result is an empty list, not null.
             return objListaFornecedorVO;
@@ -404,7 +408,7 @@ namespace DrasaZa.controller
             {
                 // The array length must equal the number of filled slots, indexes 0 to 56. Adding
                 // a parameter means growing this size and giving it the next free index.
-                objSqlParameter = new SqlParameter[57];
+                SqlParameter[] objSqlParameter = new SqlParameter[57];
                 objSqlParameter[0] = new SqlParameter("@nome_fant_forn", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.nome_fant_forn;
                 objSqlParameter[1] = new SqlParameter("@razao_soc_forn", SqlDbType.VarChar);
@@ -568,7 +572,7 @@ namespace DrasaZa.controller
             try
             {
                 // Only cod_forn is sent. The rest of objVO is ignored by the delete.
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@cod_forn", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_forn;
 
