@@ -12,8 +12,7 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data access for supplier product codes mapped to the company's products. One shared instance
-    /// is used by every caller, and it keeps the parameter array and reader in fields, so two
-    /// requests running at once can overwrite each other's state.
+    /// is used by every caller, so each call keeps its parameter array and reader in locals.
     /// </summary>
     public class FornecedorProdutosFacade
     {
@@ -25,8 +24,8 @@ namespace DrasaZa.controller
 
         private SqlParameter[] objSqlParameter;
         /// <summary>
-        /// Holds the reader from the last list call. This class never closes or disposes it, so
-        /// closing is left to the data layer or the garbage collector.
+        /// Not used by the list call, which keeps its reader in a local and disposes it when the
+        /// rows have been read.
         /// </summary>
         private NullableDataReader dr;
 
@@ -90,7 +89,7 @@ namespace DrasaZa.controller
             {
                 // The parameter names and order must match the procedure signature. Any parameter
                 // added to the procedure also has to be added here and in the two DataSet methods.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_forn", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_forn;
                 objSqlParameter[1] = new SqlParameter("@fk_seq_cod_produto", System.Data.SqlDbType.Int);
@@ -101,12 +100,14 @@ namespace DrasaZa.controller
                 objSqlParameter[3].Value = objVO.fk_adm_cli;
                 
                
-                // Assigned to the shared field, so a concurrent call on the singleton can replace
-                // this reader while the loop below is still reading it.
-                dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_FORNECEDOR_PRODUTOS_LISTAR", objSqlParameter);
-                while (dr.Read())
+                // Kept in a local and disposed after the loop, so a concurrent call on the
+                // singleton cannot replace this reader while it is being read.
+                using (NullableDataReader dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_FORNECEDOR_PRODUTOS_LISTAR", objSqlParameter))
                 {
-                    objVOList.Add(PopulateObjectReader(dr));
+                    while (dr.Read())
+                    {
+                        objVOList.Add(PopulateObjectReader(dr));
+                    }
                 }
                 return objVOList;
             }
@@ -201,7 +202,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@flag_inclusao", System.Data.SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.flag_inclusao;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_forn", System.Data.SqlDbType.Int);
