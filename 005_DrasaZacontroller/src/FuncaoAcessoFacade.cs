@@ -12,15 +12,17 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data access for access functions, per-user permissions and permission types. This is a
-    /// singleton that keeps the parameter array and reader in instance fields, so it shares state
-    /// across concurrent calls.
+    /// singleton that keeps the parameter array and reader in per-thread static fields, so
+    /// concurrent calls on different threads do not share them.
     /// </summary>
     public class FuncaoAcessoFacade
     {
         private static readonly FuncaoAcessoFacade objFuncaoAcessoFacade;
 
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr;
 
         static FuncaoAcessoFacade()
         {
