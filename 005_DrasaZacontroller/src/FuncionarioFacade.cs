@@ -16,8 +16,8 @@ namespace DrasaZa.controller
 		/// </summary>
 		private static readonly FuncionarioFacade objFuncionarioFacade = new FuncionarioFacade();
 		/// <summary>
-		/// Each public method replaces this array before it calls a procedure, so it only holds the
-		/// parameters of the latest call.
+		/// Not used by the public methods; each one builds its own local parameter array before it
+		/// calls a procedure.
 		/// </summary>
 		private SqlParameter[] objSqlParameter;
 		private NullableDataReader dr;
@@ -36,11 +36,12 @@ namespace DrasaZa.controller
 		public List<Funcionario> ListFuncionario(Funcionario objVO)
 		{
 			List<Funcionario> retorno = new List<Funcionario>();
+			NullableDataReader dr = null;
 			try
 			{
 				// The array size must equal the number of parameters filled below. Each name must
 				// match a parameter of the stored procedure.
-				objSqlParameter = new SqlParameter[8];
+				SqlParameter[] objSqlParameter = new SqlParameter[8];
 
 				objSqlParameter[0] = new SqlParameter("@cod_func", SqlDbType.Int);
 				objSqlParameter[0].Value = objVO.cod_func;
@@ -78,8 +79,11 @@ namespace DrasaZa.controller
 				throw ex;
 			}
 			finally{
-				dr.Close();
-				dr.Dispose();
+				if (dr != null)
+				{
+					dr.Close();
+					dr.Dispose();
+				}
 			}
 
 			return retorno;
@@ -155,7 +159,7 @@ namespace DrasaZa.controller
 		{
 			try {
 				
-				objSqlParameter = new SqlParameter[37];
+				SqlParameter[] objSqlParameter = new SqlParameter[37];
 
   				objSqlParameter[0] = new SqlParameter("@cod_func", SqlDbType.Int);
 				objSqlParameter[0].Value = objVO.cod_func;
@@ -291,7 +295,7 @@ namespace DrasaZa.controller
 		{
 			try {
 				
-				objSqlParameter = new SqlParameter[3];
+				SqlParameter[] objSqlParameter = new SqlParameter[3];
 
 				objSqlParameter[0] = new SqlParameter("@cod_func", SqlDbType.Int);
 				objSqlParameter[0].Value = objVO.cod_func;
