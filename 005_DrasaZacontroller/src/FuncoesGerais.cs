@@ -387,9 +387,9 @@ namespace DrasaZa.controller
             }
             else
             {
-                // The loop runs over the trimmed length but indexes the untrimmed string. With
-                // leading spaces, trailing characters are never examined.
-                for (nPos = 1; nPos <= pInscr.Trim().Length; nPos++)
+                // The loop runs over the whole string; spaces are dropped like any other
+                // character that is not kept.
+                for (nPos = 1; nPos <= pInscr.Length; nPos++)
                 {
                     // 'P' is kept because São Paulo producer registrations begin with it; the
                     // comparison ignores case, so a lowercase 'p' is kept too.
@@ -704,10 +704,9 @@ namespace DrasaZa.controller
                             }
                             else
                             {
-                                // Unlike the other mod-11 lines in this case, a remainder of 1 is
-                                // not mapped to 0 here, so the result 10 becomes the two-character
-                                // string "10" and never matches a single digit.
-                                cNumero = (nTotal % 11 == 0) ? "0" : (11 - nTotal % 11).ToString();
+                                // As in the other mod-11 lines in this case, remainders 0 and 1
+                                // are mapped to 0.
+                                cNumero = (nTotal % 11 == 0 || nTotal % 11 == 1) ? "0" : (11 - nTotal % 11).ToString();
                             }
 
                             // VERIFICA O PRIMEIRO DÍGITO
@@ -828,6 +827,10 @@ namespace DrasaZa.controller
                                 nTotal = nTotal + nSubtotal;
                             }
 
+                        }
+                        else
+                        {
+                            return false;
                         }
 
                         nDig = nTotal % 11;
@@ -1706,16 +1709,15 @@ namespace DrasaZa.controller
                     }
                     else
                     {
-                        // For producer numbers the 'P' at index 0 is skipped, but the weights are
-                        // read from index 1 as well, so the first weight 1 is never used and the
-                        // digit read at index 8 has no weight paired with it.
+                        // For producer numbers the 'P' at index 0 is skipped, and the digits at
+                        // indexes 1 to 8 are paired with the eight weights in order.
                         multiplicador3 = new string[] { "1", "3", "4", "5", "6", "7", "8", "10" };
                         nTotal = 0;
 
                         for (nPos = 1; nPos < 9; nPos++)
                         {
                             nSubtotal = Int32.Parse(cValor1.Substring(nPos, 1));
-                            nSubtotal = nSubtotal * Int32.Parse(multiplicador3[nPos]);
+                            nSubtotal = nSubtotal * Int32.Parse(multiplicador3[nPos - 1]);
                             nTotal = nTotal + nSubtotal;
                         }
 
@@ -1850,10 +1852,11 @@ namespace DrasaZa.controller
                     // Create the compressed file.
                     using (System.IO.FileStream outFile = System.IO.File.Create(fi.FullName + ".zip"))
                     {
-                        // The GZip stream is created but no data is copied into it. The ".zip"
-                        // file holds only an empty gzip stream, not the source content.
+                        // The source content is copied into a gzip stream; the ".zip" name
+                        // does not mean a zip archive.
                         using (System.IO.Compression.GZipStream Compress = new System.IO.Compression.GZipStream(outFile, System.IO.Compression.CompressionMode.Compress))
                         {
+                            inFile.CopyTo(Compress);
                         }
                     }
                 }
@@ -1902,9 +1905,9 @@ namespace DrasaZa.controller
 
                     oRow = oTable.NewRow();
 
-                    // Only the signature algorithm is stored and the Item column is left empty, so
-                    // rows cannot be told apart by subject.
-                    oRow["Certificado"] = certificado.SignatureAlgorithm.ToString();
+                    // The row holds the certificate's position in the collection and its subject.
+                    oRow["Item"] = oTable.Rows.Count;
+                    oRow["Certificado"] = certificado.Subject;
 
                     oTable.Rows.Add(oRow);
                 }
