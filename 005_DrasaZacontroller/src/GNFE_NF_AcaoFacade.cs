@@ -51,12 +51,13 @@ namespace DrasaZa.controller
         {
             // Instancia classe do objeto.
             List<GNFE_NF_Acao> objLista = new List<GNFE_NF_Acao>();
+            NullableDataReader dr = null;
 
             try
             {
 
                 // Define os parametros que serao passado para a procedure.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 // The parameter names must match the procedure's parameter names exactly, because
                 // SqlClient binds stored procedure parameters by name.
                 objSqlParameter[0] = new SqlParameter("@cod_acao", SqlDbType.VarChar);
@@ -83,8 +84,11 @@ namespace DrasaZa.controller
             {
                 // The reader is closed in finally so the connection it holds is released whether
                 // reading succeeded or threw.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objLista;
 
