@@ -47,6 +47,7 @@ namespace DrasaZa.controller
         {
             // Instancia classe do objeto.
             List<GNFE_NF_Carta_Correcao> objLista = new List<GNFE_NF_Carta_Correcao>();
+            NullableDataReader dr = null;
 
             try
             {
@@ -92,8 +93,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objLista;
 
