@@ -45,12 +45,13 @@ namespace DrasaZa.controller
         {
             // Instancia classe do objeto.
             List<GNFE_NF_Cofins> objLista = new List<GNFE_NF_Cofins>();
+            NullableDataReader dr = null;
 
             try
             {
 
                 // Define os parametros que serao passado para a procedure.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
@@ -82,8 +83,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objLista;
 
