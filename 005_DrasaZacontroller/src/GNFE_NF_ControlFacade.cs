@@ -47,12 +47,13 @@ namespace DrasaZa.controller
         {
             // Instancia classe do objeto.
             List<GNFE_NF_Control> objLista = new List<GNFE_NF_Control>();
+            NullableDataReader dr = null;
 
             try
             {
 
                 // Define os parametros que serao passado para a procedure.
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
@@ -87,8 +88,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objLista;
 
@@ -174,7 +178,7 @@ namespace DrasaZa.controller
             try
             {
                 // Define os parametros que serao passados para a procedure.
-                objSqlParameter = new SqlParameter[20];
+                SqlParameter[] objSqlParameter = new SqlParameter[20];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
@@ -259,7 +263,7 @@ namespace DrasaZa.controller
             {
                 // The procedure receives only these three parameters, so any other record details
                 // come from the database side.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@cod_acao", SqlDbType.VarChar);
