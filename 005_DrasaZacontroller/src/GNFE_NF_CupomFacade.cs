@@ -15,8 +15,8 @@ namespace DrasaZa.controller
     {
         private static readonly GNFE_NF_CupomFacade objGNFE_NF_CupomFacade = new GNFE_NF_CupomFacade();
         /// <summary>
-        /// These fields live on the shared instance, so concurrent calls overwrite each other's
-        /// parameters and reader.
+        /// These fields are not used by ListGNFE_NF_Cupom, which keeps its parameters and reader
+        /// in locals so concurrent calls stay separate.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -38,10 +38,11 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Cupom> ListGNFE_NF_Cupom(GNFE_NF_Cupom objVO)
         {
             List<GNFE_NF_Cupom> retorno = new List<GNFE_NF_Cupom>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
@@ -67,10 +68,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw, dr still holds the previous call's reader (or null on
-                // the first call), so this closes that one or throws here.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw, dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return retorno;
