@@ -16,15 +16,15 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data access for the installment and card payment lines of one invoice. A single shared
-    /// instance is used, so the parameter and reader fields below are shared by every caller.
+    /// instance is used; the list call keeps its parameters and reader in locals.
     /// </summary>
     public class GNFE_NF_DuplicatasFacade
     {
         private static readonly GNFE_NF_DuplicatasFacade objGNFE_NF_DuplicatasFacade = new GNFE_NF_DuplicatasFacade();
 
         /// <summary>
-        /// Held as instance fields on the shared singleton, so two calls running at the same time
-        /// overwrite each other's parameters and reader.
+        /// Held as instance fields on the shared singleton. The list call keeps its own parameters
+        /// and reader in local variables, so calls running at the same time do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -42,6 +42,8 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Duplicatas> ListGNFE_NF_Lines(GNFE_NF_Duplicatas objVO)
         {
             List<GNFE_NF_Duplicatas> objList = new List<GNFE_NF_Duplicatas>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 //Parâmetros
@@ -77,11 +79,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // The finally block runs even when ExecuteReader throws. In that case dr still
-                // holds the previous call's reader, or null on the very first call, which raises a
-                // NullReferenceException that hides the original error.
-                dr.Close();
-                dr.Dispose();
+                // The finally block runs even when ExecuteReader throws. In that case dr is still
+                // null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objList;
