@@ -15,16 +15,16 @@ using System.Collections.Generic;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Data access for invoice headers. Like the installment facade, it exposes one shared instance
-    /// whose parameter and reader fields are reused across calls.
+    /// Data access for invoice headers. Like the installment facade, it exposes one shared instance;
+    /// each list call keeps its own parameters and reader.
     /// </summary>
     public class GNFE_NF_HeaderFacade
     {
         private static readonly GNFE_NF_HeaderFacade objGNFE_NF_HeaderFacade = new GNFE_NF_HeaderFacade();
 
         /// <summary>
-        /// These fields are shared by all callers of the singleton, so concurrent calls to
-        /// ListGNFE_NF_Header can overwrite each other's parameters and reader.
+        /// ListGNFE_NF_Header keeps its parameters and reader in locals, so concurrent calls
+        /// to it do not share these fields.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -46,6 +46,8 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Header> ListGNFE_NF_Header(GNFE_NF_Header objVO) 
         { 
             List<GNFE_NF_Header> objList = new List<GNFE_NF_Header>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 //Parâmetros
@@ -107,10 +109,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader fails, dr is either null or a stale reader from an earlier
-                // call, and this Close can replace the real exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader fails, dr is null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
               return objList; 
         }
