@@ -11,8 +11,8 @@ namespace DrasaZa.controller
     {
         #region Properties/Atributos
         /// <summary>
-        /// One shared instance serves every caller, and the parameter array and reader below are
-        /// fields of it, so two lists loaded at the same time would write over each other's state.
+        /// One shared instance serves every caller; each list call keeps its own parameter array
+        /// and reader in locals, so calls at the same time do not write over each other's state.
         /// </summary>
         private static readonly GNFE_NF_IcmsFacade objGNFE_NF_IcmsFacade = new GNFE_NF_IcmsFacade();
         SqlParameter[] objSqlParameter;
@@ -47,11 +47,12 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Icms> ListGNFE_NF_Icms(GNFE_NF_Icms objVO)
         {
             List<GNFE_NF_Icms> listaImpostos = new List<GNFE_NF_Icms>();
+            NullableDataReader dr = null;
             try
             {
                 // numr_serie is sent as Int here but read back as a string, so the filter value
                 // must hold a whole number.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
@@ -62,9 +63,8 @@ namespace DrasaZa.controller
                 objSqlParameter[3].Value = objVO.item;
                 objSqlParameter[4] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[4].Value = objVO.fk_adm_cli;
-                // If ExecuteReader throws before it returns, dr still holds the reader from the
-                // call before, or null on the first call, and the finally block closes that one
-                // instead.
+                // If ExecuteReader throws before it returns, dr is still null when the finally
+                // block runs.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure,
                                                                       "PR_GNFE_ICMS_LISTA",
                                                                       objSqlParameter);
@@ -83,7 +83,7 @@ namespace DrasaZa.controller
             {
                 // The reader is closed even when reading a row fails, so a bad row does not leave
                 // the connection open.
-                dr.Close(); dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return listaImpostos;
          }
