@@ -12,8 +12,8 @@ namespace DrasaZa.controller
     {
         #region Properties/Atributos
         /// <summary>
-        /// This is the shared single instance, and its parameter and reader fields are shared by
-        /// all callers in the same way as in the ICMS facade.
+        /// This is the shared single instance; as in the ICMS facade, the list call keeps its
+        /// parameter array and reader in locals.
         /// </summary>
         private static readonly GNFE_NF_IpiFacade objGNFE_NF_IpiFacade = new GNFE_NF_IpiFacade();
         SqlParameter[] objSqlParameter;
@@ -45,11 +45,12 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Ipi> ListGNFE_NF_Ipi(GNFE_NF_Ipi objVO)
         {
             List<GNFE_NF_Ipi> listaImpostos = new List<GNFE_NF_Ipi>();
+            NullableDataReader dr = null;
             try
             {
                 // The five parameters are passed by name, so their order in the array does not
                 // matter, but each name must match the procedure's parameter name.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
@@ -75,9 +76,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader fails, dr is a stale reader or null, so this line may close the
-                // wrong reader or throw a NullReferenceException that hides the first error.
-                dr.Close(); dr.Dispose();
+                // If ExecuteReader fails, dr is null and there is no reader to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return listaImpostos;
