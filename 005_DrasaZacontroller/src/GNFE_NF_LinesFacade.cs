@@ -40,6 +40,8 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Lines> ListGNFE_NF_Lines(GNFE_NF_Lines objVO)
         {
             List<GNFE_NF_Lines> listaLines = new List<GNFE_NF_Lines>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 // The array holds four parameters because item is not sent.
@@ -67,9 +69,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw, dr refers to an earlier reader or is null when this line
-                // runs.
-                dr.Close(); dr.Dispose();
+                // If ExecuteReader threw, dr is still null and there is nothing to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return listaLines;
         }
