@@ -12,8 +12,8 @@ namespace DrasaZa.controller
     {
         #region Properties/Atributos
         /// <summary>
-        /// The single shared instance keeps its parameter array and reader in fields that every
-        /// caller shares.
+        /// The single shared instance; the listing method keeps its parameter array and reader in
+        /// locals of each call.
         /// </summary>
         private static readonly GNFE_NF_PisFacade objGNFE_NF_PisFacade = new GNFE_NF_PisFacade();
         SqlParameter[] objSqlParameter;
@@ -45,9 +45,10 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Pis> ListGNFE_NF_Pis(GNFE_NF_Pis objVO)
         {
             List<GNFE_NF_Pis> listaImpostos = new List<GNFE_NF_Pis>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
@@ -73,9 +74,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If the reader was never assigned in this call, this line closes an earlier
-                // reader or throws on null.
-                dr.Close(); dr.Dispose();
+                // If the reader was never assigned in this call, there is nothing to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return listaImpostos;
