@@ -12,7 +12,7 @@ namespace DrasaZa.controller
 
         #region Properties/Atributos
         /// <summary>
-        /// The shared instance uses the same shared fields as the other facades.
+        /// The shared instance; the list call keeps its parameters and reader in locals.
         /// </summary>
         private static readonly GNFE_NF_Tipo_ServicoFacade objGNFE_Tipo_ServicoFacade = new GNFE_NF_Tipo_ServicoFacade();
         SqlParameter[] objSqlParameter;
@@ -44,6 +44,8 @@ namespace DrasaZa.controller
         public List<GNFE_NF_Tipo_Servico> ListTipoServico(GNFE_NF_Tipo_Servico objVO)
         {
             List<GNFE_NF_Tipo_Servico> listaTipoServico = new List<GNFE_NF_Tipo_Servico>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 objSqlParameter = new SqlParameter[1];
@@ -64,8 +66,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // When ExecuteReader fails, dr may be null or an earlier reader.
-                dr.Close(); dr.Dispose();
+                // When ExecuteReader fails, dr is null and there is nothing to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             
             return listaTipoServico;
