@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly GNFSE_ControlFacade objGNFSE_ControlFacade = new GNFSE_ControlFacade();
 
         /// <summary>
-        /// These fields are set again on every call, so they only hold the values of the most
-        /// recent call.
+        /// These fields are not used by the methods below; each call keeps its own parameters
+        /// and reader in local variables.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -50,11 +50,12 @@ namespace DrasaZa.controller
         {
             //Instýncia da lista objVO     
             List<GNFSE_Control> objDados = new List<GNFSE_Control>();
+            NullableDataReader dr = null;
             try
             {
                 // The four parameters are passed by name to PR_GNFSE_CONTROL_LISTA, so each name
                 // must match the procedure's parameter list exactly.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@numr_nf", SqlDbType.Int); objSqlParameter[0].Value = objVO.numr_nf;
                 objSqlParameter[1] = new SqlParameter("@serie", SqlDbType.Char); objSqlParameter[1].Value = objVO.serie;
                 objSqlParameter[2] = new SqlParameter("@cod_emp", SqlDbType.Int); objSqlParameter[2].Value = objVO.cod_emp;
@@ -82,8 +83,11 @@ namespace DrasaZa.controller
             {
                 // Closing here frees the reader and its connection on both the success path and
                 // the error path.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objDados;
@@ -165,7 +169,7 @@ namespace DrasaZa.controller
             {
                 // PR_GNFSE_CONTROL_SALVAR receives all sixteen fields, including relacao_nf and
                 // situacao_rps, which the list method never reads back.
-                objSqlParameter = new SqlParameter[16];
+                SqlParameter[] objSqlParameter = new SqlParameter[16];
                 objSqlParameter[0] = new SqlParameter("@numr_nf", SqlDbType.Int); objSqlParameter[0].Value = objVO.numr_nf;
                 objSqlParameter[1] = new SqlParameter("@serie", SqlDbType.Char); objSqlParameter[1].Value = objVO.serie;
                 objSqlParameter[2] = new SqlParameter("@cod_emp", SqlDbType.Int); objSqlParameter[2].Value = objVO.cod_emp;
