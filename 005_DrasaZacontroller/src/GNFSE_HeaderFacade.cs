@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly GNFSE_HeaderFacade objGNFSE_HeaderFacade = new GNFSE_HeaderFacade();
 
         /// <summary>
-        /// These fields are set again on every call, so they only hold the values of the most
-        /// recent call.
+        /// These fields are not used by the list method, which keeps its own parameters and
+        /// reader for each call.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -50,6 +50,8 @@ namespace DrasaZa.controller
         {
             //Instýncia da lista objVO     
             List<GNFSE_Header> objDados = new List<GNFSE_Header>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 // The four filters go to PR_GNFSE_HEADER_LISTA by name. relacao_nf is sent as
@@ -81,8 +83,11 @@ namespace DrasaZa.controller
             {
                 // Closing here frees the reader and its connection whether the loop finished or
                 // threw.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objDados;
