@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly GNFSE_LoteFacade objGNFSE_LoteFacade = new GNFSE_LoteFacade();
 
         /// <summary>
-        /// These fields are set again on every call, so they only hold the values of the most
-        /// recent call.
+        /// These fields are not used by the methods, which keep their parameters and reader in
+        /// locals.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -50,9 +50,10 @@ namespace DrasaZa.controller
         {
             //Instýncia da lista objVO     
             List<GNFSE_Lote> objDados = new List<GNFSE_Lote>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@numr_nf", SqlDbType.Int); objSqlParameter[0].Value = objVO.numr_nf;
                 objSqlParameter[1] = new SqlParameter("@serie", SqlDbType.Char); objSqlParameter[1].Value = objVO.serie;
                 objSqlParameter[2] = new SqlParameter("@cod_emp", SqlDbType.Int); objSqlParameter[2].Value = objVO.cod_emp;
@@ -75,8 +76,11 @@ namespace DrasaZa.controller
             {
                 // Closing here frees the reader and its connection on both the success path and
                 // the error path.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objDados;
@@ -108,7 +112,7 @@ namespace DrasaZa.controller
             {
                 // Both overloads send the same four parameters to PR_GNFSE_LOTE_SALVAR and differ
                 // only in which object supplies the values.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@numr_nf", SqlDbType.Int); objSqlParameter[0].Value = objVO.numr_nf;
                 objSqlParameter[1] = new SqlParameter("@serie", SqlDbType.Char); objSqlParameter[1].Value = objVO.serie;
                 objSqlParameter[2] = new SqlParameter("@cod_emp", SqlDbType.Int); objSqlParameter[2].Value = objVO.cod_emp;
@@ -138,7 +142,7 @@ namespace DrasaZa.controller
             {
                 // This overload takes the key and relacao_nf straight from a header, so a lot can
                 // be saved without building a GNFSE_Lote first.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@numr_nf", SqlDbType.Int); objSqlParameter[0].Value = objVO.numr_nf;
                 objSqlParameter[1] = new SqlParameter("@serie", SqlDbType.Char); objSqlParameter[1].Value = objVO.serie;
                 objSqlParameter[2] = new SqlParameter("@cod_emp", SqlDbType.Int); objSqlParameter[2].Value = objVO.cod_emp;
