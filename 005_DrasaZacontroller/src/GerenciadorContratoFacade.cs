@@ -14,8 +14,8 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly GerenciadorContratoFacade objGerenciadorContratoFacade = new GerenciadorContratoFacade();
         /// <summary>
-        /// Each save method assigns a new array here before filling it and then passes it to the
-        /// procedure call; no array is kept or reused from one call to the next.
+        /// Each save method declares its own local array of this name, which hides this field, and
+        /// passes it to the procedure call; no array is kept or reused from one call to the next.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         /// <summary>
@@ -425,7 +425,7 @@ namespace DrasaZa.controller
                 // The array size must match the number of parameters filled below. Adding a
                 // parameter without growing the array throws IndexOutOfRangeException, and growing
                 // it without filling the new slot leaves a null entry in the array.
-                objSqlParameter = new SqlParameter[23];
+                SqlParameter[] objSqlParameter = new SqlParameter[23];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -505,7 +505,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -634,7 +634,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[8];
+                SqlParameter[] objSqlParameter = new SqlParameter[8];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -724,7 +724,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = fk_cod_emp;
@@ -757,7 +757,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = fk_cod_emp;
