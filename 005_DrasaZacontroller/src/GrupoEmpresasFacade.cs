@@ -15,8 +15,8 @@ namespace DrasaZa.controller
     {
         private static readonly GrupoEmpresasFacade objGrupoEmpresasFacade = new GrupoEmpresasFacade();
         /// <summary>
-        /// Instance state shared by all callers; concurrent requests share and overwrite these
-        /// fields.
+        /// Instance fields kept for compatibility; each method uses its own local parameters and
+        /// reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -38,10 +38,11 @@ namespace DrasaZa.controller
         public List<GrupoEmpresas> ListGrupoEmpresas(GrupoEmpresas objVO)
         {
             List<GrupoEmpresas> retorno = new List<GrupoEmpresas>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@descricao", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.descricao;
@@ -65,9 +66,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Runs even when ExecuteReader failed, in which case dr is a stale reader or null.
-                dr.Close();
-                dr.Dispose();
+                // Runs even when ExecuteReader failed, in which case dr is null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return retorno;
@@ -100,7 +104,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
 
                 objSqlParameter[0] = new SqlParameter("@descricao", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.descricao;
@@ -140,7 +144,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 // @id is declared VarChar here but Int in the list and save calls, so the integer
                 // is sent as text.
