@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly GrupoProdutoFacade objGrupoProdutoFacade = new GrupoProdutoFacade();
 
         /// <summary>
-        /// These fields are set again on every call, so they only hold the values of the most
-        /// recent call.
+        /// Each method keeps its parameters and reader in locals of its own, so these fields are
+        /// not used by the calls.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -50,11 +50,12 @@ namespace DrasaZa.controller
         {
             //Instýncia da lista objVO     
             List<GrupoProduto> objDados = new List<GrupoProduto>();
+            NullableDataReader dr = null;
             try
             {
                 // The same four filters are also built in ObterDS, so any change to the
                 // procedure's parameters must be made in both places.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@cod_grupo", SqlDbType.VarChar); objSqlParameter[0].Value = objVO.cod_grupo;
                 objSqlParameter[1] = new SqlParameter("@nome_grupo", SqlDbType.VarChar); objSqlParameter[1].Value = objVO.nome_grupo;
                 objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int); objSqlParameter[2].Value = objVO.fk_adm_cli;
@@ -78,8 +79,11 @@ namespace DrasaZa.controller
             {
                 // Closing here frees the reader and its connection whether the loop finished or
                 // threw.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objDados;
@@ -118,7 +122,7 @@ namespace DrasaZa.controller
             try
             {
                 // flag_inclusao is sent only on save. It is never read back by the mapper.
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
                 objSqlParameter[0] = new SqlParameter("@cod_grupo", SqlDbType.VarChar); objSqlParameter[0].Value = objVO.cod_grupo;
                 objSqlParameter[1] = new SqlParameter("@nome_grupo", SqlDbType.VarChar); objSqlParameter[1].Value = objVO.nome_grupo;
                 objSqlParameter[2] = new SqlParameter("@criado_por", SqlDbType.VarChar); objSqlParameter[2].Value = objVO.criado_por;
@@ -158,7 +162,7 @@ namespace DrasaZa.controller
             {
                 // The group code, fk_adm_cli and fk_grupo_emp together identify the row that the
                 // procedure removes.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@cod_grupo", SqlDbType.VarChar); objSqlParameter[0].Value = objVO.cod_grupo;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int); objSqlParameter[1].Value = objVO.fk_adm_cli;
                 objSqlParameter[2] = new SqlParameter("@fk_grupo_emp", SqlDbType.Int); objSqlParameter[2].Value = objVO.fk_grupo_emp;
