@@ -15,8 +15,8 @@ namespace DrasaZa.controller
     {
         private static readonly HistoricoImpProdutoFacade objHistoricoImpProdutoFacade = new HistoricoImpProdutoFacade();
         /// <summary>
-        /// Shared across callers of Instance, so overlapping calls can replace each other's
-        /// parameters and reader.
+        /// Not used by the methods below, which keep their parameters and reader in locals
+        /// so overlapping calls through Instance do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -38,10 +38,11 @@ namespace DrasaZa.controller
         public List<HistoricoImpProduto> ListHistoricoImpProduto(HistoricoImpProduto objVO)
         {
             List<HistoricoImpProduto> retorno = new List<HistoricoImpProduto>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@cod_produto", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_produto;
@@ -63,10 +64,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If the procedure call failed, dr still refers to an earlier reader or is null,
-                // so cleanup can throw here.
-                dr.Close();
-                dr.Dispose();
+                // If the procedure call failed, dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return retorno;
@@ -93,7 +96,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@cod_produto", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_produto;
