@@ -43,6 +43,7 @@ namespace DrasaZa.controller
         public bool SalvarHistorico_Acesso(Historico_Acesso objVO)
         {
 
+            lock (this)
             try
             {
                 SqlCommand cm = new SqlCommand();
@@ -127,6 +128,7 @@ namespace DrasaZa.controller
         {
             List<Historico_Acesso> retorno = new List<Historico_Acesso>();
 
+            lock (this)
             try
             {
                 objSqlParameter = new SqlParameter[1];
@@ -142,10 +144,10 @@ namespace DrasaZa.controller
 
                 cm.CommandText = "PR_HISTORICO_ACESSO_LISTA";
                 cm.CommandType = CommandType.StoredProcedure;
+                cm.Parameters.AddRange(objSqlParameter);
                 cm.Connection = conn;
 
-                // The command has no parameters attached, so the dt_inclusao filter built above is
-                // not sent.
+                // The dt_inclusao filter built above is attached to the command.
                 dr = new NullableDataReader(cm.ExecuteReader());
 
                 while (dr.Read())
