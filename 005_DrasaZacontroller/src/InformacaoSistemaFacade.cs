@@ -39,6 +39,8 @@ namespace DrasaZa.controller
         public List<InformacaoSistema> ListInformacaoSistema(InformacaoSistema objVO)
         {
             List<InformacaoSistema> arrRetorno = new List<InformacaoSistema>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -52,8 +54,7 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@fk_adm_cli",SqlDbType.Int);
                 objSqlParameter[2].Value = objVO.fk_adm_cli;
 
-                // The finally block closes this reader, so it must be assigned before any
-                // exception can leave the try.
+                // The finally block closes this reader when ExecuteReader returned one.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_INFO_SISTEMA_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -68,8 +69,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return arrRetorno;
@@ -84,14 +88,14 @@ namespace DrasaZa.controller
             InformacaoSistema objVO = new InformacaoSistema();
             objVO.nf_emitidas = UtilitarioDBNull.Instance.DBNullInt(dr["nf_emitidas"]);
             objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["nf_canceladas"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["nf_total"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["nf_emitidas_data"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["nf_canceladas_data"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["nf_total_data"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["clientes_ativos"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["total_clientes"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["produtos_ativos"]);
-            objVO.nf_canceladas = UtilitarioDBNull.Instance.DBNullInt(dr["total_produtos"]);
+            objVO.nf_total = UtilitarioDBNull.Instance.DBNullInt(dr["nf_total"]);
+            objVO.nf_emitidas_data = UtilitarioDBNull.Instance.DBNullInt(dr["nf_emitidas_data"]);
+            objVO.nf_canceladas_data = UtilitarioDBNull.Instance.DBNullInt(dr["nf_canceladas_data"]);
+            objVO.nf_total_data = UtilitarioDBNull.Instance.DBNullInt(dr["nf_total_data"]);
+            objVO.clientes_ativos = UtilitarioDBNull.Instance.DBNullInt(dr["clientes_ativos"]);
+            objVO.total_clientes = UtilitarioDBNull.Instance.DBNullInt(dr["total_clientes"]);
+            objVO.produtos_ativos = UtilitarioDBNull.Instance.DBNullInt(dr["produtos_ativos"]);
+            objVO.total_produtos = UtilitarioDBNull.Instance.DBNullInt(dr["total_produtos"]);
 
             return objVO;
         }
