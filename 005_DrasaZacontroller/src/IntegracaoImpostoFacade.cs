@@ -31,10 +31,11 @@ namespace DrasaZa.controller
         public List<IntegracaoImposto> ListIntegracaoImposto(IntegracaoImposto objVO)
         {
             List<IntegracaoImposto> lista = new List<IntegracaoImposto>();
+            NullableDataReader dr = null;
             try
             {
                 // The list is filtered by record id and by company.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@id_integ_imposto", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_integ_imposto;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int);
@@ -49,7 +50,7 @@ namespace DrasaZa.controller
             { throw ex; }
             finally
             {
-                dr.Close(); dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return lista;
         }
@@ -124,7 +125,7 @@ namespace DrasaZa.controller
             {
                 // There are thirty-two parameters, and their indexes run in the same order as the
                 // fields are read back.
-                objSqlParameter = new SqlParameter[32];
+                SqlParameter[] objSqlParameter = new SqlParameter[32];
                 objSqlParameter[0] = new SqlParameter("@id_integ_imposto", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_integ_imposto;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int);
