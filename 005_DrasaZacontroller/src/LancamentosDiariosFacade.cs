@@ -23,8 +23,10 @@ namespace DrasaZa.controller
         // Garante que somente um objeto será criado e toda aplicação compartilha
         // do mesmo objeto
         private static readonly LancamentosDiariosFacade objLancamentosDiariosFacade = new LancamentosDiariosFacade();
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr;
         #endregion
 
         #region CONSTRUTOR
