@@ -24,8 +24,8 @@ namespace DrasaZa.controller
         static readonly ListaCustoFacade objListaCustoFacade 
                             = new ListaCustoFacade();
         /// <summary>
-        /// These two are instance fields of the single shared instance, so each call overwrites the
-        /// parameter array and reader left by the previous call.
+        /// These two are instance fields of the single shared instance. The methods declare locals
+        /// of the same names, so each call keeps its own parameter array and reader.
         /// </summary>
         SqlParameter[] objSqlParameter;
         NullableDataReader dr;
@@ -60,12 +60,13 @@ namespace DrasaZa.controller
         {
 
             List<ListaCusto> listListaCusto = new List<ListaCusto>();
+            NullableDataReader dr = null;
             try
             {
                 // The parameter names must match the procedure's parameter names. A property left
                 // null is assigned as a C# null, not DBNull.Value, and ADO.NET then sends no value
                 // for that parameter.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@cod_lista_custo", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_lista_custo;
@@ -76,7 +77,7 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[2].Value = objVO.fk_adm_cli;
 
-                // The reader is held in the shared dr field so the finally block can close it.
+                // The reader is held in the dr local so the finally block can close it.
                 dr = DataExecuteNullableReader.Instance
                             .ExecuteReader(CommandType.StoredProcedure,
                                         "PR_LISTA_CUSTO_LISTAR",
@@ -97,7 +98,7 @@ namespace DrasaZa.controller
             {
                 // Closes and disposes the reader whether the loop finished or threw, so the
                 // connection behind it is released.
-                dr.Close(); dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return listListaCusto;
@@ -159,7 +160,7 @@ namespace DrasaZa.controller
                 // Eleven parameters. The two relacao_* strings carry the item rows, expense names
                 // and percentages, which are saved together with the header in the same procedure
                 // call.
-                objSqlParameter = new SqlParameter[11];
+                SqlParameter[] objSqlParameter = new SqlParameter[11];
 
                 objSqlParameter[0] = new SqlParameter("@cod_lista_custo", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_lista_custo;
@@ -228,7 +229,7 @@ namespace DrasaZa.controller
             try
             {
 
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_lista_custo", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_lista_custo;
 
