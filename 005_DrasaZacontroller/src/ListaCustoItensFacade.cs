@@ -104,11 +104,12 @@ namespace DrasaZa.controller
         {
 
             List<ListaCustoItens> listListaCustoItens = new List<ListaCustoItens>();
+            NullableDataReader dr = null;
             try
             {
                 // A null property here goes out as a C# null, not DBNull.Value, unlike the DataSet
                 // version above.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_lista_custo", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_lista_custo;
@@ -135,7 +136,7 @@ namespace DrasaZa.controller
             finally
             {
                 // Always closes the reader, even after an exception in the loop.
-                dr.Close(); dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return listListaCustoItens;
