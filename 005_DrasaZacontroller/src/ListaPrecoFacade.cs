@@ -10,8 +10,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Facade for price lists. It is a single shared instance, and every call overwrites the shared
-    /// parameter array and reader fields.
+    /// Facade for price lists. It is a single shared instance, and every call uses its own local
+    /// parameter array and reader.
     /// </summary>
     public class ListaPrecoFacade
     {
@@ -49,11 +49,12 @@ namespace DrasaZa.controller
         {
 
             List<ListaPreco> listListaPreco = new List<ListaPreco>();
+            NullableDataReader dr = null;
             try
             {
                 // Four parameters, in the same names the procedure declares. Null properties are
                 // assigned as C# null, not DBNull.Value.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -86,7 +87,7 @@ namespace DrasaZa.controller
             {
                 // Releases the reader and its connection on both the normal and the exception
                 // path.
-                dr.Close(); dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return listListaPreco;
@@ -129,7 +130,7 @@ namespace DrasaZa.controller
             {
                 // Sixteen parameters. The header fields come first, then the item data packed into
                 // relacao_* VarChar strings, then the client account.
-                objSqlParameter = new SqlParameter[16];
+                SqlParameter[] objSqlParameter = new SqlParameter[16];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -215,7 +216,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
                 
