@@ -49,11 +49,12 @@ namespace DrasaZa.controller
         {
 
             List<ListaPrecoItens> listListaPrecoItens = new List<ListaPrecoItens>();
+            NullableDataReader dr = null;
             try
             {
                 // Five parameters. fk_grupo_emp is last in the array, after fk_adm_cli, and is
                 // bound by name.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
 
                 objSqlParameter[0] = new SqlParameter("@fk_id_lista_preco", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_lista_preco;
@@ -88,7 +89,7 @@ namespace DrasaZa.controller
             finally
             {
                 // Closes and disposes the reader in every case.
-                dr.Close(); dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return listListaPrecoItens;
