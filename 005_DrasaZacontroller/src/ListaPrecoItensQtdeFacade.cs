@@ -24,8 +24,8 @@ namespace DrasaZa.controller
         #endregion
 
         /// <summary>
-        /// Instance fields on a shared singleton, so concurrent calls overwrite each other's
-        /// parameters and reader.
+        /// Instance fields on a shared singleton; the listing keeps its parameters and reader in
+        /// locals so concurrent calls do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -44,11 +44,12 @@ namespace DrasaZa.controller
         public List<ListaPrecoItensQtde> ListListaPrecoItensQtde(ListaPrecoItensQtde objVO)
         {
             List<ListaPrecoItensQtde> colListVO = new List<ListaPrecoItensQtde>();
+            NullableDataReader dr = null;
 
             try
             {
 
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@fk_id_lista_preco", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_lista_preco;
                 objSqlParameter[1] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.Int);
@@ -58,7 +59,7 @@ namespace DrasaZa.controller
                 objSqlParameter[3] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[3].Value = objVO.fk_adm_cli;
 
-                // The reader is stored in the shared field so the finally block can close it.
+                // The reader is held in a local so the finally block can close it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_LISTA_PRECO_ITENS_QTDE_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -74,10 +75,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw, dr is still null or the reader of an earlier call, and
-                // Close raises a new exception here.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw, dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return colListVO;
 
