@@ -34,6 +34,8 @@ namespace DrasaZa.controller
         public List<ListaServico> ListListaServico(ListaServico objVO)
         {
             List<ListaServico> colListVO = new List<ListaServico>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -62,8 +64,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return colListVO;
 
@@ -86,7 +91,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
@@ -114,7 +119,7 @@ namespace DrasaZa.controller
             try
             {
                 // Deletion is keyed on id and descricao; fk_cod_emp is not sent.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.id;
                 objSqlParameter[1] = new SqlParameter("@descricao", SqlDbType.VarChar);
