@@ -41,6 +41,8 @@ namespace DrasaZa.controller
         public List<Medida> ListMedida(Medida objVO)
         {
             List<Medida> colListVO = new List<Medida>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -67,10 +69,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Throws NullReferenceException if the reader was never opened, hiding the first
-                // error.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return colListVO;
 
