@@ -37,6 +37,8 @@ namespace DrasaZa.controller
         public List<Moeda> ListMoeda(Moeda objVO)
         {
             List<Moeda> colListVO = new List<Moeda>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -63,9 +65,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Also runs when the query failed; a null dr makes the close itself throw.
-                dr.Close();
-                dr.Dispose();
+                // Also runs when the query failed; a null dr is skipped.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return colListVO;
 
