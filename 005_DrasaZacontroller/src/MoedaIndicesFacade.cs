@@ -38,6 +38,8 @@ namespace DrasaZa.controller
         public List<MoedaIndices> ListMoeda(MoedaIndices objVO)
         {
             List<MoedaIndices> colListVO = new List<MoedaIndices>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -66,10 +68,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Runs even after a failed query; a null reader turns the original error into a
-                // NullReferenceException.
-                dr.Close();
-                dr.Dispose();
+                // Runs even after a failed query; a null reader is skipped so the original error
+                // is kept.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return colListVO;
 
