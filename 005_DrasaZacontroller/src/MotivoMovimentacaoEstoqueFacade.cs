@@ -9,8 +9,7 @@ namespace DrasaZa.controller
     public class MotivoMovimentacaoEstoqueFacade
     {
         /// <summary>
-        /// Single shared instance; the parameter array and reader fields are shared by every
-        /// caller.
+        /// Single shared instance; each call uses its own local parameter array and reader.
         /// </summary>
         private static readonly MotivoMovimentacaoEstoqueFacade objMotivoMovimentacaoEstoqueFacade = new MotivoMovimentacaoEstoqueFacade();
         private SqlParameter[] objSqlParameter;
@@ -32,9 +31,10 @@ namespace DrasaZa.controller
         public List<MotivoMovimentacaoEstoque> ListMotivoRequisicaoEstoque(MotivoMovimentacaoEstoque objVO)
         {
             List<MotivoMovimentacaoEstoque> lista = new List<MotivoMovimentacaoEstoque>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@id", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -58,10 +58,12 @@ namespace DrasaZa.controller
             finally
             {
                 //Fechar o DataReader
-                dr.Close();
-                // If ExecuteReader threw, dr may be null or a reader left from an earlier call;
-                // Close then throws and hides the original exception.
-                dr.Dispose();
+                // If ExecuteReader threw, dr is null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
 
@@ -103,7 +105,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@id", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
