@@ -9,8 +9,8 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data access for drivers through the PR_MOTORISTA_* stored procedures. A single shared
-    /// instance is used, and the parameter array and reader are instance fields, so concurrent
-    /// calls on Instance overwrite each other's state.
+    /// instance is used, and the parameter array is an instance field, so concurrent calls on
+    /// Instance overwrite each other's parameters; the list reader is a local.
     /// </summary>
     public class MotoristaFacade
     {
@@ -44,6 +44,7 @@ namespace DrasaZa.controller
         public List<Motorista> ListMotorista(Motorista objVO)
         {
             List<Motorista> objlist = new List<Motorista>();
+            NullableDataReader dr = null;
 
             try
             {
@@ -57,7 +58,7 @@ namespace DrasaZa.controller
 
                 
 
-                // The reader is kept in the shared field so the finally block can close it.
+                // The reader is kept in a local so the finally block can close it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_MOTORISTA_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -69,14 +70,13 @@ namespace DrasaZa.controller
 
             }
             catch (Exception e) { throw e; }
-            finally { dr.Close(); dr.Dispose(); }
+            finally { if (dr != null) { dr.Close(); dr.Dispose(); } }
 
             return objlist;
         }
 
         /// <summary>
-        /// Maps the current reader row to a Motorista. It reads from the field dr, not from the
-        /// parameter dt, which only works because both refer to the same reader here.
+        /// Maps the current reader row to a Motorista. It reads from the parameter dt.
         /// </summary>
         private Motorista PopulateObjectReader(NullableDataReader dt)
         {
@@ -87,9 +87,9 @@ namespace DrasaZa.controller
             try
             {
                 // The DBNull helpers turn database NULLs into the property types of Motorista.
-                objTainf.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_emp"]);
-                objTainf.cod_motorista = UtilitarioDBNull.Instance.DBNullInt(dr["cod_motorista"]);
-                objTainf.nome_motorista = UtilitarioDBNull.Instance.DBNullString(dr["nome_motorista"]);
+                objTainf.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dt["fk_cod_emp"]);
+                objTainf.cod_motorista = UtilitarioDBNull.Instance.DBNullInt(dt["cod_motorista"]);
+                objTainf.nome_motorista = UtilitarioDBNull.Instance.DBNullString(dt["nome_motorista"]);
     
 
                 return objTainf;
