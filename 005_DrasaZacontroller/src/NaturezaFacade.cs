@@ -14,8 +14,8 @@ namespace DrasaZa.controller
       #region Singleton
       private static readonly NaturezaFacade objNaturezaFacade = new NaturezaFacade();
       /// <summary>
-      /// These fields live on the shared instance, so every caller uses the same parameter array
-      /// and reader.
+      /// These fields live on the shared instance; ListNatureza keeps its parameter array and
+      /// reader in locals instead.
       /// </summary>
       private SqlParameter[] objSqlParameter;
       private data.NullableDataReader dr;
@@ -34,19 +34,20 @@ namespace DrasaZa.controller
       public List<business.Natureza> ListNatureza(business.Natureza objVO)
       {
           List<business.Natureza> ReturnValue = new List<business.Natureza>();
+          data.NullableDataReader dr = null;
 
           try
           {
-              objSqlParameter = new SqlParameter[2];
+              SqlParameter[] objSqlParameter = new SqlParameter[2];
               objSqlParameter[0] = new SqlParameter("@cod_natureza", SqlDbType.Char);
               objSqlParameter[0].Value = objVO.cod_natureza;
               objSqlParameter[1] = new SqlParameter("@desc_natureza", SqlDbType.VarChar);
               objSqlParameter[1].Value = objVO.desc_natureza;
-              this.dr = data.DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_NATUREZA_LISTA", objSqlParameter);
+              dr = data.DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_NATUREZA_LISTA", objSqlParameter);
 
-              while (this.dr.Read())
+              while (dr.Read())
               {
-                  ReturnValue.Add(this.PopulateObjectReader(this.dr));
+                  ReturnValue.Add(this.PopulateObjectReader(dr));
               }
 
               return ReturnValue;
@@ -60,8 +61,11 @@ namespace DrasaZa.controller
           {
               // Runs on success and on failure alike, so the reader is closed even when Read or
               // mapping throws.
-              this.dr.Close();
-              this.dr.Dispose();
+              if (dr != null)
+              {
+                  dr.Close();
+                  dr.Dispose();
+              }
           }
       }
 
