@@ -9,7 +9,7 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Lists and refreshes NCM/CEST codes through the PR_NCM_CEST_* procedures, with one shared
-    /// instance and shared parameter and reader fields.
+    /// instance; ListNcmCest keeps its parameters and reader in locals.
     /// </summary>
     public class NcmCestFacade
     {
@@ -35,9 +35,10 @@ namespace DrasaZa.controller
         public List<NcmCest> ListNcmCest(NcmCest objVO)
         {
             List<NcmCest> objlist = new List<NcmCest>();
+            NullableDataReader dr = null;
             try
             {
-               objSqlParameter = new SqlParameter[3];
+               SqlParameter[] objSqlParameter = new SqlParameter[3];
                objSqlParameter[0] = new SqlParameter("@ncm", SqlDbType.Char);
                objSqlParameter[0].Value = objVO.ncm;
                objSqlParameter[1] = new SqlParameter("@cest", SqlDbType.Char);
@@ -56,7 +57,7 @@ namespace DrasaZa.controller
 
             }
             catch (Exception e) { throw e; }
-            finally { dr.Close(); dr.Dispose(); }
+            finally { if (dr != null) { dr.Close(); dr.Dispose(); } }
 
             return objlist;
         }
