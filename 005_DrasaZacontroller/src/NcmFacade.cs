@@ -14,8 +14,7 @@ namespace DrasaZa.controller
         #region Singleton
         private static readonly NcmFacade objNcmFacade = new NcmFacade();
         /// <summary>
-        /// Held on the single shared instance, so every call to Salvar and to the refresh methods
-        /// replaces it.
+        /// Held on the single shared instance; the methods build their own local arrays instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -129,7 +128,7 @@ namespace DrasaZa.controller
             try
             {
                 // Order in the array does not matter, because parameters are matched by name.
-                objSqlParameter = new SqlParameter[31];
+                SqlParameter[] objSqlParameter = new SqlParameter[31];
                 objSqlParameter[0] = new SqlParameter("@cod_ncm", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.cod_ncm;
                 objSqlParameter[1] = new SqlParameter("@dsc_ncm", SqlDbType.VarChar);
@@ -227,7 +226,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[0];
+                SqlParameter[] objSqlParameter = new SqlParameter[0];
                 object dr = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_NCM_ALIQUOTAS_ATUALIZA", objSqlParameter);
 
             }
@@ -245,7 +244,7 @@ namespace DrasaZa.controller
         { 
             try 
             { 
-                objSqlParameter = new SqlParameter[0]; 
+                SqlParameter[] objSqlParameter = new SqlParameter[0]; 
                 object dr = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_NCM_TABELA_MDIC_ATUALIZA", objSqlParameter);            
             } 
             catch (Exception ex) 
@@ -259,7 +258,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_ncm", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_ncm;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
