@@ -8,9 +8,9 @@ using System.Data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade over the tax-rule stored procedure. The parameter array and reader live in
-    /// instance fields of the one shared instance, so two concurrent calls can overwrite each
-    /// other's parameters or reader.
+    /// Singleton facade over the tax-rule stored procedure. The parameter array lives in an
+    /// instance field of the one shared instance, so two concurrent calls can overwrite each
+    /// other's parameters; ListIva keeps its reader in a local.
     /// </summary>
     public class NcmIvaFacade
     {
@@ -39,6 +39,7 @@ namespace DrasaZa.controller
         {
 
             List<NcmIva> lista = new List<NcmIva>();
+            NullableDataReader dr = null;
             try
             {
                 #region PARAMETROS
@@ -81,8 +82,8 @@ namespace DrasaZa.controller
 
                 #endregion
 
-                // The reader is kept in the shared field, so the finally block closes whichever
-                // reader the field holds when it runs.
+                // The reader is kept in a local variable, so the finally block closes only the
+                // reader opened by this call.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(
                         CommandType.StoredProcedure,
                         "PR_NCM_IVA_LISTAR",
@@ -101,11 +102,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws before assigning dr, dr is either null or a reader left
-                // over from an earlier call. The Close here then throws or closes that older
-                // reader, and that hides the original exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws before assigning dr, dr is still null and there is
+                // nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
