@@ -37,7 +37,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
