@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using DrasaZa.data;
 using DrasaZa.business;
 
@@ -24,12 +25,14 @@ namespace DrasaZa.controller
         /// Each call that uses this field replaces the whole array before it runs its procedure.
         /// Parameters from one call are not reused by the next.
         /// </summary>
-        private SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
         /// <summary>
         /// The list and critique methods set this reader and close it in their finally blocks. It
         /// is never left open after those methods return.
         /// </summary>
-        private NullableDataReader dr = null;
+        [ThreadStatic]
+        private static NullableDataReader dr = null;
 
         /// <summary>
         /// Private so that callers must go through Instance.
@@ -1244,14 +1247,14 @@ namespace DrasaZa.controller
                     objSqlParameter[18].Value = objVO.fk_cod_pgto;
                     objSqlParameter[19] = new SqlParameter("@fk_cod_transp", SqlDbType.Int);
                     objSqlParameter[19].Value = objVO.fk_cod_transp;
-                    objSqlParameter[20] = new SqlParameter("@uf_placa", SqlDbType.Int);
+                    objSqlParameter[20] = new SqlParameter("@uf_placa", SqlDbType.VarChar);
                     objSqlParameter[20].Value = objVO.uf_placa;
-                    objSqlParameter[21] = new SqlParameter("@placa", SqlDbType.Int);
+                    objSqlParameter[21] = new SqlParameter("@placa", SqlDbType.VarChar);
                     // The plate is normalised before saving: dashes are removed and letters are
                     // upper-cased. For example, "abc-1234" becomes "ABC1234". A null plate stays
                     // null.
                     objSqlParameter[21].Value = objVO.placa != null ? objVO.placa.ToString().Replace("-", "").ToUpper() : null;
-                    objSqlParameter[22] = new SqlParameter("@adicionais", SqlDbType.Int);
+                    objSqlParameter[22] = new SqlParameter("@adicionais", SqlDbType.VarChar);
                     objSqlParameter[22].Value = objVO.adicionais;
                     objSqlParameter[23] = new SqlParameter("@resp_frete", SqlDbType.Char);
                     objSqlParameter[23].Value = objVO.resp_frete;
@@ -1332,11 +1335,11 @@ namespace DrasaZa.controller
                 objSqlParameter[18].Value = objVO.fk_cod_pgto;
                 objSqlParameter[19] = new SqlParameter("@fk_cod_transp", SqlDbType.Int);
                 objSqlParameter[19].Value = objVO.fk_cod_transp;
-                objSqlParameter[20] = new SqlParameter("@uf_placa", SqlDbType.Int);
+                objSqlParameter[20] = new SqlParameter("@uf_placa", SqlDbType.VarChar);
                 objSqlParameter[20].Value = objVO.uf_placa;
-                objSqlParameter[21] = new SqlParameter("@placa", SqlDbType.Int);
+                objSqlParameter[21] = new SqlParameter("@placa", SqlDbType.VarChar);
                 objSqlParameter[21].Value = objVO.placa != null ? objVO.placa.ToString().Replace("-", "").ToUpper() : null;
-                objSqlParameter[22] = new SqlParameter("@adicionais", SqlDbType.Int);
+                objSqlParameter[22] = new SqlParameter("@adicionais", SqlDbType.VarChar);
                 objSqlParameter[22].Value = objVO.adicionais;
                 objSqlParameter[23] = new SqlParameter("@resp_frete", SqlDbType.Char);
                 objSqlParameter[23].Value = objVO.resp_frete;
@@ -1382,12 +1385,12 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[2].Value = objVO.fk_cod_emp;
                 objSqlParameter[3] = new SqlParameter("@peso_bruto", SqlDbType.Decimal);
-                // The weight is sent as text with three decimals and a dot separator, whatever the
-                // thread culture. For example, 12.5 under a comma culture gives "12,500", which
-                // becomes "12.500". A null weight is sent as "0".
-                objSqlParameter[3].Value = objVO.peso_bruto != null ? double.Parse(objVO.peso_bruto.ToString()).ToString("0.000").Replace(",", ".") : "0";
+                // The weight is rounded to three decimals with a dot separator and parsed as
+                // invariant, whatever the thread culture. For example, 12.5 under a comma culture
+                // gives "12,500", which becomes "12.500" and is sent as 12.5. A null weight is sent as "0".
+                objSqlParameter[3].Value = objVO.peso_bruto != null ? (object)decimal.Parse(double.Parse(objVO.peso_bruto.ToString()).ToString("0.000").Replace(",", "."), CultureInfo.InvariantCulture) : "0";
                 objSqlParameter[4] = new SqlParameter("@peso_liquido", SqlDbType.Decimal);
-                objSqlParameter[4].Value = objVO.peso_liquido != null ? double.Parse(objVO.peso_liquido.ToString()).ToString("0.000").Replace(",", ".") : "0";
+                objSqlParameter[4].Value = objVO.peso_liquido != null ? (object)decimal.Parse(double.Parse(objVO.peso_liquido.ToString()).ToString("0.000").Replace(",", "."), CultureInfo.InvariantCulture) : "0";
                 objSqlParameter[5] = new SqlParameter("@criado_por", SqlDbType.VarChar);
                 objSqlParameter[5].Value = objVO.criado_por;
                 objSqlParameter[6] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
@@ -1414,9 +1417,9 @@ namespace DrasaZa.controller
                 objSqlParameter[16].Value = objVO.fk_cod_pgto;
                 objSqlParameter[17] = new SqlParameter("@fk_cod_transp", SqlDbType.Int);
                 objSqlParameter[17].Value = objVO.fk_cod_transp;
-                objSqlParameter[18] = new SqlParameter("@uf_placa", SqlDbType.Int);
+                objSqlParameter[18] = new SqlParameter("@uf_placa", SqlDbType.VarChar);
                 objSqlParameter[18].Value = objVO.uf_placa;
-                objSqlParameter[19] = new SqlParameter("@placa", SqlDbType.Int);
+                objSqlParameter[19] = new SqlParameter("@placa", SqlDbType.VarChar);
                 objSqlParameter[19].Value = objVO.placa != null ? objVO.placa.ToString().Replace("-", "").ToUpper() : null;
                 objSqlParameter[20] = new SqlParameter("@resp_frete", SqlDbType.Char);
                 objSqlParameter[20].Value = objVO.resp_frete;
@@ -1947,9 +1950,9 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[2].Value = objVO.fk_cod_emp;
                 objSqlParameter[3] = new SqlParameter("@peso_bruto", SqlDbType.Decimal);
-                objSqlParameter[3].Value = objVO.peso_bruto != null ? double.Parse(objVO.peso_bruto.ToString()).ToString("0.000").Replace(",", ".") : "0";
+                objSqlParameter[3].Value = objVO.peso_bruto != null ? (object)decimal.Parse(double.Parse(objVO.peso_bruto.ToString()).ToString("0.000").Replace(",", "."), CultureInfo.InvariantCulture) : "0";
                 objSqlParameter[4] = new SqlParameter("@peso_liquido", SqlDbType.Decimal);
-                objSqlParameter[4].Value = objVO.peso_liquido != null ? double.Parse(objVO.peso_liquido.ToString()).ToString("0.000").Replace(",", ".") : "0";
+                objSqlParameter[4].Value = objVO.peso_liquido != null ? (object)decimal.Parse(double.Parse(objVO.peso_liquido.ToString()).ToString("0.000").Replace(",", "."), CultureInfo.InvariantCulture) : "0";
                 objSqlParameter[5] = new SqlParameter("@criado_por", SqlDbType.VarChar);
                 objSqlParameter[5].Value = objVO.criado_por;
                 objSqlParameter[6] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
@@ -1976,9 +1979,9 @@ namespace DrasaZa.controller
                 objSqlParameter[16].Value = objVO.fk_cod_pgto;
                 objSqlParameter[17] = new SqlParameter("@fk_cod_transp", SqlDbType.Int);
                 objSqlParameter[17].Value = objVO.fk_cod_transp;
-                objSqlParameter[18] = new SqlParameter("@uf_placa", SqlDbType.Int);
+                objSqlParameter[18] = new SqlParameter("@uf_placa", SqlDbType.VarChar);
                 objSqlParameter[18].Value = objVO.uf_placa;
-                objSqlParameter[19] = new SqlParameter("@placa", SqlDbType.Int);
+                objSqlParameter[19] = new SqlParameter("@placa", SqlDbType.VarChar);
                 objSqlParameter[19].Value = objVO.placa != null ? objVO.placa.ToString().Replace("-", "").ToUpper() : null;
                 objSqlParameter[20] = new SqlParameter("@resp_frete", SqlDbType.Char);
                 objSqlParameter[20].Value = objVO.resp_frete;
