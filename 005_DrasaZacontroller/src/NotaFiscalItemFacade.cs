@@ -19,14 +19,14 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly NotaFiscalItemFacade objNotaFiscalItemFacade = new NotaFiscalItemFacade();
         /// <summary>
-        /// Instance field on the singleton. Each call to ListNotaFiscalItem, ExcluirNotaFiscalItem
-        /// or IncluirNotaFiscalItem replaces it with a fresh array.
+        /// Instance field on the singleton. ListNotaFiscalItem, ExcluirNotaFiscalItem and
+        /// IncluirNotaFiscalItem each use their own local array instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
 
         /// <summary>
-        /// Reader used by ListNotaFiscalItem. It is shared through the singleton and closed in that
-        /// method's finally block.
+        /// Instance field on the singleton. ListNotaFiscalItem uses its own local reader and closes
+        /// it in that method's finally block.
         /// </summary>
         NullableDataReader dr;
 
@@ -52,11 +52,12 @@ namespace DrasaZa.controller
         public List<NotaFiscalItem> ListNotaFiscalItem(NotaFiscalItem objVO)
         {
             List<NotaFiscalItem> retorno = new List<NotaFiscalItem>();
+            NullableDataReader dr = null;
             try
             {
                 // All nine filters are always sent, in the same order and with the same names the
                 // procedure declares.
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
 
                 objSqlParameter[0] = new SqlParameter("@nf", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.nf;
@@ -100,8 +101,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is closed and disposed whether mapping succeeds or throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return retorno;
         }
@@ -792,7 +796,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 // The invoice number goes out as VarChar here, while the listing sends it as Int.
                 objSqlParameter[0] = new SqlParameter("@nf", SqlDbType.VarChar);
@@ -828,7 +832,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 objSqlParameter[0] = new SqlParameter("@nf", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.nf;
