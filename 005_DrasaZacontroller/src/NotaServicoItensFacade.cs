@@ -16,8 +16,7 @@ namespace DrasaZa.controller
     {
         /// <summary>
         /// Single shared instance; the private constructor keeps callers on Instance. The parameter
-        /// array and reader are instance fields, so every caller of Instance works on the same
-        /// fields.
+        /// array and reader fields are not used by the methods, which keep their own in locals.
         /// </summary>
         private static readonly NotaServicoItensFacade objNotaServicoItensFacade = new NotaServicoItensFacade();
         SqlParameter[] objSqlParameter;
@@ -43,6 +42,8 @@ namespace DrasaZa.controller
         public List<NotaServicoItens> ListNotaServicoItens(NotaServicoItens objVO)
         {
             List<NotaServicoItens> objList = new List<NotaServicoItens>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 // Lista os itens de uma nota de serviço
@@ -77,8 +78,11 @@ namespace DrasaZa.controller
             {
                 // Closing here releases the reader and its connection whether the loop finishes or
                 // an exception leaves the try block.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objList;
 
