@@ -10,16 +10,18 @@ namespace DrasaZa.controller
     {
         /// <summary>
         /// This is the only instance, built when the type is first used. The parameter array and
-        /// the reader below are fields of this one object, so each call overwrites what the
-        /// previous call left in them.
+        /// the reader below are held per thread, so calls running on different threads each use
+        /// their own.
         /// </summary>
         private static readonly NotaServicosFacade objNotaServicosFacade = new NotaServicosFacade();
-        private SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
         /// <summary>
-        /// This holds the reader of the latest ListNotaServicos call. It is closed in that method's
-        /// finally block, not when the facade is disposed.
+        /// This holds the reader of the latest ListNotaServicos call on the current thread. It is
+        /// closed in that method's finally block, not when the facade is disposed.
         /// </summary>
-        private data.NullableDataReader dr = null;
+        [ThreadStatic]
+        private static data.NullableDataReader dr = null;
 
         private NotaServicosFacade()
         {
@@ -440,9 +442,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // The reader is closed and disposed whether the loop finished or threw.
-                dr.Close();
-                dr.Dispose();
+                // The reader is closed and disposed whether the loop finished or threw; it is null
+                // when no reader was opened yet on this thread.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lista;
         }
