@@ -34,6 +34,8 @@ namespace DrasaZa.controller
         {
 
             List<Ocorrencias> objListOcorrencias = new List<Ocorrencias>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -58,8 +60,11 @@ namespace DrasaZa.controller
             {
                 // Runs whether reading succeeds or throws, so the reader is always released before
                 // the method ends.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objListOcorrencias;
