@@ -36,10 +36,11 @@ namespace DrasaZa.controller
         public List<Operadora> ListOperadora(Operadora objVO)
         {
             List<Operadora> objListOperadora = new List<Operadora>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[0];
+                SqlParameter[] objSqlParameter = new SqlParameter[0];
                
                 dr = DataExecuteNullableReader.Instance
                          .ExecuteReader(CommandType.StoredProcedure, "PR_OPERADORAS_LISTA", objSqlParameter);
@@ -54,8 +55,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objListOperadora;
