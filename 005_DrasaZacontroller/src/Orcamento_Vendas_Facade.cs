@@ -18,8 +18,8 @@ namespace DrasaZa.controller
     public class Orcamento_Vendas_Facade
     {
         /// <summary>
-        /// The constructor is private, so this field is the only instance. All callers share it,
-        /// along with the objSqlParameter and dr fields declared below.
+        /// The constructor is private, so this field is the only instance. All callers share it;
+        /// each method keeps its own parameters and reader in locals.
         /// </summary>
         private static readonly Orcamento_Vendas_Facade objOrcamento_Vendas_Facade = new Orcamento_Vendas_Facade();
 
@@ -36,8 +36,7 @@ namespace DrasaZa.controller
         }
 
         /// <summary>
-        /// This field is replaced at the start of each method that uses it. It is not meant to
-        /// carry values from one call to the next.
+        /// Not used by the methods, which declare their own local parameter array and reader.
         /// </summary>
         private SqlParameter[] objSqlParameter = null;
 
@@ -51,12 +50,13 @@ namespace DrasaZa.controller
         public List<Orcamento_Vendas> ListOrcamento_Vendas(Orcamento_Vendas objVO)
         {
             List<Orcamento_Vendas> list = new List<Orcamento_Vendas>();
+            NullableDataReader dr = null;
             try
             {
                 // The size 15 must equal the highest index used plus one. Each slot is filled
                 // below, and parameters bind by name, so filling index 1 before index 0 has no
                 // effect.
-                objSqlParameter = new SqlParameter[15];
+                SqlParameter[] objSqlParameter = new SqlParameter[15];
 
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.fk_cod_emp;
@@ -122,8 +122,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return list;
@@ -469,7 +472,7 @@ namespace DrasaZa.controller
                 // The size 94 must equal the highest index plus one, 93 + 1. When you add a
                 // parameter, grow this number and use the next free index. An unfilled slot would
                 // leave a null entry in the array passed to the executor.
-                objSqlParameter = new SqlParameter[94];
+                SqlParameter[] objSqlParameter = new SqlParameter[94];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -804,7 +807,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[8];
+                SqlParameter[] objSqlParameter = new SqlParameter[8];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -862,7 +865,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -895,7 +898,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_orcamento", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_orcamento;
 
@@ -933,7 +936,7 @@ namespace DrasaZa.controller
                 DataSet ds = new DataSet();
                 string connectionString = DataConexao.Instance.StrConnectionString;
                 // The company code is passed as a parameter, not joined into the SQL text.
-                string sql = "select * from orcamento_vendas where cod_orcamento = (select max(cod_orcamento) from orcamento_vendas) and fk_cod_emp = @fk_cod_emp";
+                string sql = "select * from orcamento_vendas where cod_orcamento = (select max(cod_orcamento) from orcamento_vendas where fk_cod_emp = @fk_cod_emp) and fk_cod_emp = @fk_cod_emp";
                 SqlCommand cmdSelect = new SqlCommand(sql);
                 cmdSelect.Parameters.AddWithValue("@fk_cod_emp", fk_cod_emp);
                 cmdSelect.Connection = new SqlConnection(connectionString);
