@@ -10,8 +10,8 @@ namespace DrasaZa.controller
     public class OrdemItemServicosFacade
     {
         /// <summary>
-        /// Every caller gets this one instance, so the parameter array and reader fields below are
-        /// reused by every call made through Instance.
+        /// Every caller gets this one instance, so any field below is shared by every call made
+        /// through Instance.
         /// </summary>
         private static readonly OrdemItemServicosFacade objOrdemItemServicosFacade = new OrdemItemServicosFacade();
         private SqlParameter[] objSqlParameter;
@@ -31,11 +31,12 @@ namespace DrasaZa.controller
         public List<OrdemItemServicos> ListOrdemItemServicos(OrdemItemServicos objVO)
         {
             List<OrdemItemServicos> ListOrdemItemServicos = new List<OrdemItemServicos>();
+            NullableDataReader dr = null;
             try
             {
                 // Each parameter name must match a parameter declared by the stored procedure. The
                 // SqlDbType given here decides how each value from objVO is sent.
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_id_ord_serv", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_ord_serv;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
@@ -69,7 +70,7 @@ namespace DrasaZa.controller
             {
                 throw ex;
             }
-            finally { dr.Close(); dr.Dispose(); }
+            finally { if (dr != null) { dr.Close(); dr.Dispose(); } }
             return ListOrdemItemServicos;
         }
 
@@ -148,7 +149,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_id_ord_serv", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_ord_serv;
                 
