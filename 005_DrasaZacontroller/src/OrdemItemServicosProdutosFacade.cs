@@ -9,8 +9,8 @@ using System.Data.SqlTypes;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade for product items on a service order. Like the other facades, it shares the
-    /// parameter and reader fields across all callers.
+    /// Singleton facade for product items on a service order. Like the other facades, a single
+    /// instance is shared across all callers.
     /// </summary>
     public class OrdemItemServicosProdutosFacade
     {
@@ -44,6 +44,8 @@ namespace DrasaZa.controller
         public List<OrdemItemServicosProdutos> ListOrdemItemServicosProdutos(OrdemItemServicosProdutos objVO)
         {
             List<OrdemItemServicosProdutos> lista = new List<OrdemItemServicosProdutos>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 #region PARAMETROS
@@ -60,7 +62,7 @@ namespace DrasaZa.controller
 
                 #endregion
 
-                // The reader lands in the shared field that the finally block closes.
+                // The reader lands in the local variable that the finally block closes.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(
                         CommandType.StoredProcedure,
                         "PR_ORDEM_ITEM_SERVICO_PRODUTOS_LISTA",
@@ -76,10 +78,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws before dr is assigned, dr is either null or left over
-                // from an earlier call, and closing it can mask the real exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws before dr is assigned, dr is null and is skipped.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
