@@ -19,13 +19,16 @@ namespace DrasaZa.controller
     {
         /// <summary>
         /// This is the single shared instance. The parameter array and both reader fields are
-        /// instance fields, so every caller going through Instance works on the same
+        /// thread-static, so each thread going through Instance works on its own
         /// objSqlParameter and dr.
         /// </summary>
         private static readonly OrdemProducaoFacade objOrdemProducaoFacade = new OrdemProducaoFacade();
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
-        private NullableDataReader dr2;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr;
+        [ThreadStatic]
+        private static NullableDataReader dr2;
 
         private OrdemProducaoFacade()
         {
@@ -107,10 +110,9 @@ namespace DrasaZa.controller
                             }
                             if (objVO.dt_criacao_fim != null)
                             {
-                                // In this method both bounds are cut to 00:00:00, so the end bound
-                                // is midnight at the start of its day. ListOrdemProducao instead
-                                // extends the end bound to 23:59:59.
-                                da.SelectCommand.Parameters.AddWithValue("@dt_criacao_fim", DateTime.Parse(DateTime.Parse(objVO.dt_criacao_fim.ToString()).ToString("dd/MM/yyyy 00:00:00")));
+                                // The end bound is extended to 23:59:59, the same rule
+                                // ListOrdemProducao uses.
+                                da.SelectCommand.Parameters.AddWithValue("@dt_criacao_fim", DateTime.Parse(DateTime.Parse(objVO.dt_criacao_fim.ToString()).ToString("dd/MM/yyyy 23:59:59")));
                             }
                             else
                             {
