@@ -12,9 +12,8 @@ namespace DrasaZa.controller
     public class OrdemProducaoItensFacade
     {
         /// <summary>
-        /// Single shared instance, yet objSqlParameter and dr are instance fields. Every call
-        /// overwrites them, so two calls running at the same time on this instance can swap
-        /// parameters or readers.
+        /// objSqlParameter and dr are instance fields, so Instance hands out a new object on
+        /// each access and calls running at the same time do not share them.
         /// </summary>
         private static readonly OrdemProducaoItensFacade objOrdemProducaoItensFacade = new OrdemProducaoItensFacade();
         private SqlParameter[] objSqlParameter;
@@ -25,7 +24,7 @@ namespace DrasaZa.controller
         {
             get
             {
-                return objOrdemProducaoItensFacade;
+                return new OrdemProducaoItensFacade();
             }
         }
         public List<OrdemProducaoItens> ListOrdemProducaoItens(OrdemProducaoItens objVO) 
@@ -54,11 +53,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws, dr still holds whatever reader an earlier call left
-                // there, or null on the first call. Closing it here can then raise a second
-                // exception that hides the first.
-                this.dr.Close();
-                this.dr.Dispose();
+                // If ExecuteReader throws, dr is still null and there is nothing to close.
+                if (this.dr != null)
+                {
+                    this.dr.Close();
+                    this.dr.Dispose();
+                }
             }
 
             return list;
@@ -91,8 +91,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                this.dr.Close();
-                this.dr.Dispose();
+                if (this.dr != null)
+                {
+                    this.dr.Close();
+                    this.dr.Dispose();
+                }
             }
 
             return list;
@@ -156,15 +159,12 @@ namespace DrasaZa.controller
                             if (objVO.item_op.HasValue) { da.SelectCommand.Parameters.AddWithValue("@item_op", objVO.item_op); } else { da.SelectCommand.Parameters.AddWithValue("@item_op", DBNull.Value); }
                             if (objVO.status_item != null) { da.SelectCommand.Parameters.AddWithValue("@status_item", objVO.status_item); } else { da.SelectCommand.Parameters.AddWithValue("@status_item", DBNull.Value); }
                            
-                            // The date is printed as "dd/MM/yyyy 00:00:00" and parsed back with
-                            // the current culture to drop the time of day, so the parse depends on
-                            // the thread culture reading day before month. Under a month-first
-                            // culture, 03/04 comes back as March 4 instead of April 3, and a day
-                            // above 12 throws a FormatException.
-                            if (objVO.dt_criacao_ini.HasValue) { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_ini", DateTime.Parse(DateTime.Parse(objVO.dt_criacao_ini.ToString()).ToString("dd/MM/yyyy 00:00:00"))); } else { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_ini", DBNull.Value); }
+                            // The start date is cut to midnight by taking its Date part, which
+                            // drops the time of day.
+                            if (objVO.dt_criacao_ini.HasValue) { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_ini", objVO.dt_criacao_ini.Value.Date); } else { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_ini", DBNull.Value); }
                             // The end date is also cut to midnight, so the procedure gets the
                             // start of the final day, not its end.
-                            if (objVO.dt_criacao_fim.HasValue) { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_fim", DateTime.Parse(DateTime.Parse(objVO.dt_criacao_fim.ToString()).ToString("dd/MM/yyyy 00:00:00"))); } else { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_fim", DBNull.Value); }
+                            if (objVO.dt_criacao_fim.HasValue) { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_fim", objVO.dt_criacao_fim.Value.Date); } else { da.SelectCommand.Parameters.AddWithValue("@dt_criacao_fim", DBNull.Value); }
 
                             da.Fill(ds);
                         }
