@@ -35,11 +35,12 @@ namespace DrasaZa.controller
         public List<OrdemServicos> ListOrdemServicos(OrdemServicos objVO)
         {
             List<OrdemServicos> listOrdemServicos = new List<OrdemServicos>();
+            NullableDataReader dr = null;
             try
             {
                 // The array length must equal the number of slots filled below, indices 0 to 10. A
                 // slot left null would fail when the command is built.
-                objSqlParameter = new SqlParameter[11];
+                SqlParameter[] objSqlParameter = new SqlParameter[11];
                 // @id is declared as Char here but as Int in the save, delete and status methods.
                 // Whatever the procedure expects for this parameter must accept the text form.
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Char);
@@ -96,8 +97,11 @@ namespace DrasaZa.controller
             {
                 // The reader is closed in finally so that its connection is released even when
                 // mapping a row throws.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return listOrdemServicos;
@@ -264,7 +268,7 @@ namespace DrasaZa.controller
             {
                 // There are 46 slots, indices 0 to 45. Adding a field means raising this size,
                 // using the next free index and adding the matching parameter to the procedure.
-                objSqlParameter = new SqlParameter[46];
+                SqlParameter[] objSqlParameter = new SqlParameter[46];
                 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -450,7 +454,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
@@ -485,7 +489,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -517,7 +521,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -551,7 +555,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
