@@ -10,8 +10,8 @@ namespace DrasaZa.controller
     public class PaisFacade
     {
         /// <summary>
-        /// Single shared instance, yet objSqlParameter and dr are instance fields, so concurrent
-        /// calls to ListPais share and overwrite the same reader and parameter array.
+        /// Single shared instance; ListPais keeps its reader and parameter array in locals, so
+        /// concurrent calls do not share or overwrite them.
         /// </summary>
         private static readonly PaisFacade objPaisFacade = new PaisFacade();
         private SqlParameter[] objSqlParameter;
@@ -29,6 +29,8 @@ namespace DrasaZa.controller
         public List<Pais> ListPais(Pais objVO)
         {
             List<Pais> colPais = new List<Pais>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 objSqlParameter = new SqlParameter[2];
@@ -54,7 +56,7 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is only closed if ExecuteReader returned one; an exception before
-                // that leaves dr as whatever the previous call left.
+                // that leaves dr null.
                 if (dr != null)
                 {
                     dr.Close();
