@@ -33,11 +33,12 @@ namespace DrasaZa.controller
         public List<ParametrosSistema> ListParametrosSistema(ParametrosSistema objVO)
         {
             List<ParametrosSistema> lista = new List<ParametrosSistema>();
+            NullableDataReader dr = null;
             try
             {
                 // The list filters by description only. ListParametrosSistemaDS sends @valor as
                 // well, to the same procedure.
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@descricao", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.descricao;
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_PARAMETROS_LISTA", objSqlParameter);
@@ -50,7 +51,7 @@ namespace DrasaZa.controller
             catch (Exception ex)
             { throw ex; }
             finally
-            { dr.Close(); dr.Dispose(); }
+            { if (dr != null) { dr.Close(); dr.Dispose(); } }
         }
 
         /// <summary>
@@ -117,7 +118,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@descricao", System.Data.SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.descricao;
                 objSqlParameter[1] = new SqlParameter("@valor", System.Data.SqlDbType.VarChar);
