@@ -20,7 +20,7 @@ namespace DrasaZa.controller
         private static readonly PedidoComprasFacade objPedidoComprasFacade = new PedidoComprasFacade();
         /// <summary>
         /// The parameter array and reader are instance fields of the shared instance. Each call
-        /// replaces them before use.
+        /// uses its own local parameter array and reader instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -43,12 +43,13 @@ namespace DrasaZa.controller
         {
 
             List<PedidoCompras> objVODisciplina = new List<PedidoCompras>();
+            NullableDataReader dr = null;
             try
             {
 
                 // Seven filters, in the order and with the names the procedure declares. Values
                 // are assigned as they are, without turning null into DBNull.
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
 				
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.fk_cod_emp; 
@@ -89,8 +90,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 			
             return objVODisciplina;
@@ -355,7 +359,7 @@ namespace DrasaZa.controller
 				// The array size must equal the number of slots filled below (0 to 66). Adding a
 				// parameter to the stored procedure means growing this size and using the next
 				// free index. An unfilled slot would be passed to the procedure as null.
-				objSqlParameter = new SqlParameter[67];
+				SqlParameter[] objSqlParameter = new SqlParameter[67];
 				
 				objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.VarChar);
 				objSqlParameter[0].Value = objVO.fk_cod_emp; 
@@ -611,7 +615,7 @@ namespace DrasaZa.controller
             {
                 // Two key parameters only. Both must identify an existing order for the procedure
                 // to act on it.
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 			
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.fk_cod_emp; 
