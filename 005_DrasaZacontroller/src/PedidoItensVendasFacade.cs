@@ -22,8 +22,8 @@ namespace DrasaZa.controller
 
 
         /// <summary>
-        /// These are instance fields of that single instance. Every call overwrites them, so all
-        /// callers share the same parameter array and reader.
+        /// These are instance fields of that single instance. Each method declares its own local
+        /// parameter array and reader, which hide these fields.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -47,9 +47,10 @@ namespace DrasaZa.controller
         public List<PedidoItensVendas> ListaItensPedido(PedidoItensVendas objVO) 
         {
             List<PedidoItensVendas> lista = new List<PedidoItensVendas>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_pedido", SqlDbType.Int);
@@ -77,10 +78,13 @@ namespace DrasaZa.controller
             catch (Exception ex) { throw ex; }
             finally
             {
-                // Close and Dispose run whether or not reading succeeded. The reader must have
-                // been assigned for this to work.
-                dr.Close();
-                dr.Dispose();
+                // Close and Dispose run whether or not reading succeeded, when the reader was
+                // assigned.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lista;
         }
@@ -93,7 +97,7 @@ namespace DrasaZa.controller
             List<PedidoItensVendas> lista = new List<PedidoItensVendas>();
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_pedido", SqlDbType.Int);
@@ -133,9 +137,10 @@ namespace DrasaZa.controller
         public List<PedidoItensVendas> ListPedidosFaturamento(PedidoItensVendas objVO)
         {
             List<PedidoItensVendas> lista = new List<PedidoItensVendas>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_clie", SqlDbType.Int);
@@ -153,8 +158,11 @@ namespace DrasaZa.controller
             catch (Exception ex) { throw ex; }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lista;
         }
@@ -530,9 +538,10 @@ namespace DrasaZa.controller
         public List<PedidoItensVendas> ListComissao(PedidoItensVendas objVO)
         {
             List<PedidoItensVendas> lista = new List<PedidoItensVendas>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@data_entrada_ini", SqlDbType.DateTime);
                 objSqlParameter[0].Value = objVO.data_entrada_ini;
                 objSqlParameter[1] = new SqlParameter("@data_entrada_fim", SqlDbType.DateTime);
@@ -554,8 +563,11 @@ namespace DrasaZa.controller
             catch (Exception ex) { throw ex; }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lista;
         } 
@@ -585,7 +597,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_pedido", SqlDbType.Int);
@@ -614,7 +626,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@relacao_pedido", SqlDbType.VarChar);
