@@ -11,7 +11,7 @@ namespace DrasaZa.controller
         /// <summary>
         /// Singleton facade over the sales-order stored procedures. The one shared instance is
         /// built by the static constructor and handed out through Instance. The instance fields
-        /// objSqlParameter and dr are reassigned on every call rather than created per call.
+        /// objSqlParameter and dr are shadowed by locals, so each call has its own parameters and reader.
         /// </summary>
         public class PedidoVendasFacade
         {
@@ -51,12 +51,13 @@ namespace DrasaZa.controller
         public List<PedidoVendas> ListPedidoVenda(PedidoVendas objVO)
         {
             List<PedidoVendas> _list = new List<PedidoVendas>();
+            data.NullableDataReader dr = null;
 
             try
             {
                 // The array size must match the number of slots filled below. A new slot needs the
                 // size raised too, or the assignment throws IndexOutOfRangeException.
-                objSqlParameter = new SqlParameter[12];
+                SqlParameter[] objSqlParameter = new SqlParameter[12];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_pedido", SqlDbType.Int);
@@ -107,8 +108,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
         }
 
@@ -527,7 +531,7 @@ namespace DrasaZa.controller
                 // There are 107 slots, indexed 0 to 106. Adding a parameter means raising this
                 // size and using the next free index. Reusing an index silently replaces the
                 // earlier parameter.
-                objSqlParameter = new SqlParameter[107];
+                SqlParameter[] objSqlParameter = new SqlParameter[107];
                 // cod_pedido is sent as VarChar here, while the listing, delete and cancel calls
                 // send it as Int.
                 objSqlParameter[0] = new SqlParameter("@cod_pedido", SqlDbType.VarChar);
@@ -805,7 +809,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_pedido", SqlDbType.Int);
@@ -836,7 +840,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@cod_pedido", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_pedido;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
@@ -869,7 +873,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_pedido", SqlDbType.Int);
@@ -899,7 +903,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@cod_pedido", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_pedido;
@@ -1062,7 +1066,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@cod_pedido", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_pedido;
