@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly PlanejamentoFinanceiroFacade objPlanejamentoFinanceiroFacade = new PlanejamentoFinanceiroFacade();
 
         /// <summary>
-        /// These fields are shared by every call on the single instance. Each method overwrites
-        /// them before use.
+        /// These fields are shared by every call on the single instance. Each method declares its
+        /// own local variables of the same names instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private DrasaZa.data.NullableDataReader dr;
@@ -42,12 +42,13 @@ namespace DrasaZa.controller
         public List<DrasaZa.business.PlanejamentoFinanceiro> ListPlanejamentoFinanceiro(DrasaZa.business.PlanejamentoFinanceiro objVO)
         {
             List<DrasaZa.business.PlanejamentoFinanceiro> list = new List<DrasaZa.business.PlanejamentoFinanceiro>();
+            DrasaZa.data.NullableDataReader dr = null;
 
             try
             {
                 // The parameter names must match PR_PLANEJAMENTO_FINANCEIRO_LISTA. The values pass
                 // through without a null check.
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
@@ -66,8 +67,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return list;
         }
@@ -103,7 +107,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
@@ -138,7 +142,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_plan_fin;
 
