@@ -41,12 +41,13 @@ namespace DrasaZa.controller
         public List<DrasaZa.business.PlanejamentoFinanceiroItensCentroCusto> ListPlanejamentoFinanceiroItensCC(DrasaZa.business.PlanejamentoFinanceiroItensCentroCusto objVO)
         {
             List<DrasaZa.business.PlanejamentoFinanceiroItensCentroCusto> list = new List<DrasaZa.business.PlanejamentoFinanceiroItensCentroCusto>();
+            DrasaZa.data.NullableDataReader dr = null;
 
             try
             {
                 // Only slots 0 to 2 are filled below. Every filled parameter is bound by name to
                 // PR_PLANEJAMENTO_FINANCEIRO_ITENS_CC_LISTA.
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
@@ -65,8 +66,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return list;
         }
