@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         private static readonly PlanejamentoFinanceiroItensFacade objPlanejamentoFinanceiroItensFacade = new PlanejamentoFinanceiroItensFacade();
 
         /// <summary>
-        /// These fields are shared by all calls on the single instance. Each method overwrites them
-        /// before use.
+        /// These fields are not used by the methods below. Each method declares its own locals with
+        /// the same names, so concurrent calls do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private DrasaZa.data.NullableDataReader dr;
@@ -42,10 +42,11 @@ namespace DrasaZa.controller
         public List<DrasaZa.business.PlanejamentoFinanceiroItens> ListPlanejamentoFinanceiroItens(DrasaZa.business.PlanejamentoFinanceiroItens objVO)
         {
             List<DrasaZa.business.PlanejamentoFinanceiroItens> list = new List<DrasaZa.business.PlanejamentoFinanceiroItens>();
+            DrasaZa.data.NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
@@ -76,8 +77,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return list;
         }
@@ -124,7 +128,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[13];
+                SqlParameter[] objSqlParameter = new SqlParameter[13];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cod_plan_fin", SqlDbType.Int);
