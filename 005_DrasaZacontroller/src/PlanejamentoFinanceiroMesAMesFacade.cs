@@ -8,9 +8,9 @@ using System.Data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Façade over the month-by-month financial plan procedures. It is a single shared instance,
-    /// and it keeps the parameter array and reader in fields, so concurrent calls on it share that
-    /// state.
+    /// Façade over the month-by-month financial plan procedures. It is a single shared instance;
+    /// the list methods keep their parameter array and reader in locals, while the copy method
+    /// keeps its parameter array in a field, so concurrent copy calls share that state.
     /// </summary>
     public class PlanejamentoFinanceiroMesAMesFacade
     {
@@ -32,6 +32,8 @@ namespace DrasaZa.controller
         public List<PlanejamentoFinanceiroMesAMes> ListPlanejamentoFinanceiroMesAMes(PlanejamentoFinanceiroMesAMes objVO)
         {
             List<PlanejamentoFinanceiroMesAMes> lstVO = new List<PlanejamentoFinanceiroMesAMes>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -68,10 +70,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws, dr still holds the reader from an earlier call or is
-                // null. Close then acts on that reader or throws, hiding the first error.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws, dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstVO;
         }
@@ -82,6 +86,8 @@ namespace DrasaZa.controller
         public List<PlanejamentoFinanceiroMesAMes> ListResumoAnual(PlanejamentoFinanceiroMesAMes objVO)
         {
             List<PlanejamentoFinanceiroMesAMes> lstVO = new List<PlanejamentoFinanceiroMesAMes>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -116,8 +122,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstVO;
         }
