@@ -8,9 +8,8 @@ using System.Data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Façade over the chart-of-accounts procedures. It is a single shared instance that holds its
-    /// parameters and reader in fields, so calls running at the same moment can overwrite each
-    /// other's state.
+    /// Façade over the chart-of-accounts procedures. It is a single shared instance, and each call
+    /// builds its own parameters and reader so that calls running at the same moment stay apart.
     /// </summary>
     public class PlanoContasFacade
     {
@@ -32,11 +31,12 @@ namespace DrasaZa.controller
         public List<PlanoContas> ListPlanoContas(PlanoContas objVO)
         {
             List<PlanoContas> lstVO = new List<PlanoContas>();
+            NullableDataReader dr = null;
 
             try
             {
                 // Gerar um Array com o Tamanho de parametros que vai passar
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
                 objSqlParameter[0] = new SqlParameter("@cod_seq_plano", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_seq_plano;
                 objSqlParameter[1] = new SqlParameter("@cod_plano", SqlDbType.Int);
@@ -77,10 +77,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If the reader was never opened in this call, dr is null or a stale reader from a
-                // previous call. The finally block then throws and masks the real error.
-                dr.Close();
-                dr.Dispose();
+                // If the reader was never opened in this call, dr is null and there is nothing to
+                // close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstVO;
         }
@@ -118,7 +121,7 @@ namespace DrasaZa.controller
             try
             {
                 // Gerar um Array com o Tamanho de parametros que vai passar
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
                 objSqlParameter[0] = new SqlParameter("@cod_seq_plano", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_seq_plano;
                 objSqlParameter[1] = new SqlParameter("@cod_plano", SqlDbType.Int);
@@ -165,7 +168,7 @@ namespace DrasaZa.controller
             try
             {
                 // Gerar um Array com o Tamanho de parametros que vai passar
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@cod_seq_plano", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_seq_plano;
 
