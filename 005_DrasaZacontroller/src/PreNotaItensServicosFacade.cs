@@ -8,8 +8,8 @@ using System.Data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Façade over pre-invoice service items. It is a single shared instance, so the parameter and
-    /// reader fields are shared between callers.
+    /// Façade over pre-invoice service items. It is a single shared instance; the methods keep
+    /// their parameter array and reader in locals, not in the fields.
     /// </summary>
     public class PreNotaItensServicosFacade
     {
@@ -31,6 +31,8 @@ namespace DrasaZa.controller
         public List<PreNotaItensServicos> ListPreNotaItensServicos(PreNotaItensServicos objVO)
         {
             List<PreNotaItensServicos> lstVO = new List<PreNotaItensServicos>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -61,10 +63,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // A failure before ExecuteReader returns leaves dr null or stale, so this cleanup
-                // can throw and hide the first exception.
-                dr.Close();
-                dr.Dispose();
+                // A failure before ExecuteReader returns leaves dr null, which is skipped.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstVO;
         }
