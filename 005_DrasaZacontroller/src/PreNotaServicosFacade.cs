@@ -19,8 +19,8 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly PreNotaServicosFacade objPreNotaServicosFacade = new PreNotaServicosFacade();
         /// <summary>
-        /// These two fields belong to the single instance, so every call on any thread replaces the
-        /// same array and reader.
+        /// These two fields belong to the single instance; each method below declares its own
+        /// array and reader so concurrent calls do not share them.
         /// </summary>
         SqlParameter[] objSqlParameter;
         NullableDataReader dr;
@@ -50,12 +50,13 @@ namespace DrasaZa.controller
         public List<PreNotaServicos> ListPreNotaServicos(PreNotaServicos objVO)
         {
             List<PreNotaServicos> oLogPreNotaServicos = new List<PreNotaServicos>();
+            NullableDataReader dr = null;
             try
             {
 
                 // The array length must match the number of parameters filled below; an unfilled
                 // slot would be a null entry in the array handed to the executor.
-                objSqlParameter = new SqlParameter[11];
+                SqlParameter[] objSqlParameter = new SqlParameter[11];
 
                 // The id filter is sent as Char even though the save, generate and cancel calls
                 // send the same id as Int.
@@ -109,8 +110,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return oLogPreNotaServicos;
@@ -209,7 +213,7 @@ namespace DrasaZa.controller
             {
                 // Fifty-five slots, indexed 0 to 54; adding a parameter means enlarging this array
                 // as well as filling the new index.
-                objSqlParameter = new SqlParameter[55];
+                SqlParameter[] objSqlParameter = new SqlParameter[55];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
 
@@ -413,7 +417,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
 
@@ -450,7 +454,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@id", SqlDbType.Int);
