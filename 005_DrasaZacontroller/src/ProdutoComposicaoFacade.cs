@@ -10,8 +10,8 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// This facade serves the composition queries and commands, one stored procedure per operation.
-    /// Its one instance is reached through Instance and keeps the parameter array and the reader in
-    /// fields.
+    /// Its one instance is reached through Instance; each call keeps its parameter array and reader
+    /// in locals.
     /// </summary>
     public class ProdutoComposicaoFacade
     {
@@ -42,13 +42,14 @@ namespace DrasaZa.controller
         {
 
             List<ProdutoComposicao> objLista = new List<ProdutoComposicao>();
+            NullableDataReader dr = null;
 
             try
             {
 
                 // The array size must equal the number of parameters filled below. An unfilled
                 // slot stays null and is passed on with the rest.
-                objSqlParameter = new SqlParameter[10];
+                SqlParameter[] objSqlParameter = new SqlParameter[10];
 
                 objSqlParameter[0] = new SqlParameter("@prod_pai", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.prod_pai;
@@ -100,8 +101,11 @@ namespace DrasaZa.controller
             {
                 // All rows are already copied into objLista before the reader is closed, so the
                 // returned list does not depend on the reader.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
         }
@@ -264,7 +268,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
 
                 objSqlParameter[0] = new SqlParameter("@prod_pai", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.prod_pai;
@@ -311,7 +315,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@prod_pai", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.prod_pai;
@@ -353,7 +357,7 @@ namespace DrasaZa.controller
             {
 
 
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
