@@ -26,11 +26,13 @@ namespace DrasaZa.controller
 			}
 		}
 		/// <summary>
-		/// These are instance fields on the single shared instance, so every method call replaces
-		/// the parameter array and the reader set by the previous call.
+		/// These fields are kept per thread, so every method call replaces the parameter array and
+		/// the reader set by the previous call on the same thread.
 		/// </summary>
-		SqlParameter[] objSqlParameter;
-		NullableDataReader dr;
+		[ThreadStatic]
+		static SqlParameter[] objSqlParameter;
+		[ThreadStatic]
+		static NullableDataReader dr;
 		/// <summary>
 		/// Returns one Produto per row of PR_PRODUTO_LISTA. The array holds exactly 20 parameters,
 		/// and each slot must be filled because the array is passed as it is.
