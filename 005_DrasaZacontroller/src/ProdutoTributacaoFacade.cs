@@ -9,8 +9,7 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data access for product tax settings (ICMS, IPI, PIS, COFINS) through the
-    /// PR_PRODUTO_TRIBUTACAO_* procedures. The shared instance holds the parameter array and reader
-    /// in fields, so calls must not overlap.
+    /// PR_PRODUTO_TRIBUTACAO_* procedures. Each call keeps its parameter array and reader in locals.
     /// </summary>
     public class ProdutoTributacaoFacade
     {
@@ -37,6 +36,8 @@ namespace DrasaZa.controller
         public List<ProdutoTributacao> List(ProdutoTributacao objVO)
         {
             List<ProdutoTributacao> objlist = new List<ProdutoTributacao>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -53,7 +54,7 @@ namespace DrasaZa.controller
                 objSqlParameter[4] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 objSqlParameter[4].Value = objVO.fk_adm_cli;
                 
-                // The reader stays in the field so the finally block can close it after the loop.
+                // The reader is declared outside the try so the finally block can close it after the loop.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_PRODUTO_TRIBUTACAO_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -65,7 +66,7 @@ namespace DrasaZa.controller
 
             }
             catch (Exception e) { throw e; }
-            finally { dr.Close(); dr.Dispose(); }
+            finally { if (dr != null) { dr.Close(); dr.Dispose(); } }
 
             return objlist;
         }
@@ -92,6 +93,7 @@ namespace DrasaZa.controller
                 sit_tributaria_ICMS = UtilitarioDBNull.Instance.DBNullString(dr["sit_tributaria_ICMS"]),
                 sit_tributaria_IPI = UtilitarioDBNull.Instance.DBNullString(dr["sit_tributaria_IPI"]),
                 sit_tributaria_Cofins = UtilitarioDBNull.Instance.DBNullString(dr["sit_tributaria_cofins"]),
+                sit_tributaria_PIS = UtilitarioDBNull.Instance.DBNullString(dr["sit_tributaria_PIS"]),
                 percent_pis = UtilitarioDBNull.Instance.DBNullDouble(dr["percent_pis"]),
                 percent_cofins = UtilitarioDBNull.Instance.DBNullDouble(dr["percent_cofins"]),
                 perc_red_bc = UtilitarioDBNull.Instance.DBNullDouble(dr["perc_red_bc"]),
@@ -119,7 +121,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[16];
+                SqlParameter[] objSqlParameter = new SqlParameter[16];
 
                 objSqlParameter[0] = new SqlParameter("@cod_produto", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cod_produto;
@@ -189,7 +191,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@seq_cod_produto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.seq_cod_produto;
