@@ -21,14 +21,13 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly ProformaInvoiceFacade objProformaInvoiceFacade;
         /// <summary>
-        /// Instance field, not a local: each call replaces this array, so two overlapping calls on
-        /// the shared instance can see each other's parameters.
+        /// Not used by the methods below, which each build their parameter array in a local.
         /// </summary>
         private SqlParameter[] objSqlParameter;
 
         /// <summary>
-        /// Shared reader field; the finally block in ListProformaInvoice closes whatever this holds
-        /// when it runs.
+        /// Not used by ListProformaInvoice, which keeps its reader in a local and closes it in its
+        /// finally block.
         /// </summary>
         private NullableDataReader dr;
 
@@ -63,13 +62,14 @@ namespace DrasaZa.controller
         public List<ProformaInvoice> ListProformaInvoice(ProformaInvoice objVO)
         {
             List<ProformaInvoice> listProformaInvoice = new List<ProformaInvoice>();
+            NullableDataReader dr = null;
             try
             {
 
                 // The names and types here must match PR_PROFORMA_INVOICE_LISTA. Values are set by
                 // index below, so adding or reordering a parameter means shifting every index that
                 // follows it.
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                 new SqlParameter("@numr_proforma", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int),
                 new SqlParameter("@status", System.Data.SqlDbType.VarChar),
@@ -100,10 +100,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // This runs even when ExecuteReader threw, and dr then still holds whatever an
-                // earlier call left there.
-                dr.Close();
-                dr.Dispose();
+                // This runs even when ExecuteReader threw, and dr is then still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return listProformaInvoice;
@@ -210,7 +212,7 @@ namespace DrasaZa.controller
             {
                 // The first three flags tell the procedure what kind of save this is. Their values
                 // are interpreted in the database, not here.
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                 new SqlParameter("@flag_inclusao", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@flag_cancelamento", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@flag_efetivacao", System.Data.SqlDbType.VarChar),
