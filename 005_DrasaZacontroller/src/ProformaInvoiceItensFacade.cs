@@ -16,8 +16,8 @@ namespace DrasaZa.controller
         #region Propriedades
 
         /// <summary>
-        /// A single shared instance, so the objSqlParameter and dr fields below are shared across
-        /// concurrent requests.
+        /// A single shared instance; the objSqlParameter and dr fields below are not used by the
+        /// methods, which keep their own in locals.
         /// </summary>
         private static readonly ProformaInvoiceItensFacade objProformaInvoiceItensFacade;
         private SqlParameter[] objSqlParameter;
@@ -117,12 +117,13 @@ namespace DrasaZa.controller
         public List<ProformaInvoiceItens> ListProformaInvoiceItens(ProformaInvoiceItens objVO)
         {
             List<ProformaInvoiceItens> listProformaInvoiceItens = new List<ProformaInvoiceItens>();
+            NullableDataReader dr = null;
             try
             {
 
                 // The names must match the ones the report variant passes to
                 // PR_PROFORMA_INVOICE_ITENS_LISTA.
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                 new SqlParameter("@numr_proforma", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@fk_cod_emp", System.Data.SqlDbType.Int),
                 };
@@ -143,10 +144,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Runs even when ExecuteReader fails; dr then still holds the previous call's
-                // reader.
-                dr.Close();
-                dr.Dispose();
+                // Runs even when ExecuteReader fails; dr is then still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return listProformaInvoiceItens;
