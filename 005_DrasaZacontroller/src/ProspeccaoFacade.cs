@@ -21,8 +21,8 @@ namespace DrasaZa.controller
         private static readonly ProspeccaoFacade objProspeccaoFacade = new ProspeccaoFacade();
 
         /// <summary>
-        /// This parameter array and the reader below are instance fields on a shared singleton, so
-        /// every call on the instance overwrites the same two fields.
+        /// This parameter array and the reader below are instance fields on a shared singleton; the
+        /// methods declare locals of the same names so that concurrent calls do not share them.
         /// </summary>
         private SqlParameter[] _objSqlParameter;
 
@@ -51,11 +51,12 @@ namespace DrasaZa.controller
          public List<Prospeccao> ListProspeccao(Prospeccao objVo)
         {
             List<Prospeccao> objList = new List<Prospeccao>();
+            NullableDataReader _dr = null;
 
             try
             {
                 // indica o tamanho da Coleção de Parametro de acordo com o tamanho da colunas do objeto de parametros da procedure
-                _objSqlParameter = new SqlParameter[14];
+                SqlParameter[] _objSqlParameter = new SqlParameter[14];
 
                 // Each value is assigned as it stands, with no DBNull substitution here; the data
                 // layer sends a null property as NULL.
@@ -300,7 +301,7 @@ namespace DrasaZa.controller
                         try
                         {
                             // indica o tamanho da Coleção de Parametro de acordo com o tamanho da colunas do objeto de parametros da procedure
-                            _objSqlParameter = new SqlParameter[44];
+                            SqlParameter[] _objSqlParameter = new SqlParameter[44];
                
                             _objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.VarChar) { Value = objVo.FkCodEmp };
                             _objSqlParameter[1] = new SqlParameter("@cod_prospeccao", SqlDbType.Int) { Value = objVo.CodProspeccao };   
@@ -383,7 +384,7 @@ namespace DrasaZa.controller
             try
             {
                 // indica o tamanho da Coleção de Parametro de acordo com o tamanho da colunas do objeto de parametros da procedure
-                _objSqlParameter = new SqlParameter[1];
+                SqlParameter[] _objSqlParameter = new SqlParameter[1];
 
                 // Only the code is used; the other fields of the object are ignored.
                 _objSqlParameter[0] = new SqlParameter("@cod_prospeccao", SqlDbType.Int) { Value = objVo.CodProspeccao };
