@@ -53,10 +53,11 @@ namespace DrasaZa.controller
         public List<Ramal> ListRamal(Ramal objVO)
         {
             List<Ramal> listRamal = new List<Ramal>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                 new SqlParameter("@cod_ramal", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@nome", System.Data.SqlDbType.VarChar)
                 };
@@ -77,9 +78,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Runs even when ExecuteReader throws, closing whatever dr held from before.
-                dr.Close();
-                dr.Dispose();
+                // Runs even when ExecuteReader throws; dr is only closed if it was opened.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return listRamal;
@@ -110,7 +114,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                 new SqlParameter("@cod_ramal", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@nome", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@depto", System.Data.SqlDbType.VarChar),
@@ -153,7 +157,7 @@ namespace DrasaZa.controller
             {
                 // Both the code and the name are passed, so PR_RAMAL_EXCLUIR can match an entry on
                 // either one.
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                 new SqlParameter("@cod_ramal", System.Data.SqlDbType.VarChar),
                 new SqlParameter("@nome", System.Data.SqlDbType.VarChar)            
                 };
