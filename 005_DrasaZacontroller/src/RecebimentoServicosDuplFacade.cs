@@ -10,8 +10,8 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Singleton facade for the installment rows of a received service invoice. The one instance is
-    /// shared by every caller, so the parameter array and reader fields are shared state between
-    /// concurrent calls.
+    /// shared by every caller; the methods keep their parameter array and reader in locals, not in
+    /// the fields.
     /// </summary>
     public class RecebimentoServicosDuplFacade
     {
@@ -35,10 +35,12 @@ namespace DrasaZa.controller
         public List<RecebimentoServicosDupl> ListRecebimentoServicosDupl(RecebimentoServicosDupl objVO)
         {
             List<RecebimentoServicosDupl> list = new List<RecebimentoServicosDupl>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
-                // The field is reassigned on every call, so a second call running at the same time
-                // on the shared instance can replace it before ExecuteReader reads it.
+                // Locals to this call, so a second call running at the same time on the shared
+                // instance cannot replace them.
                 objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@fk_id_recbto_serv", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_recbto_serv;
@@ -55,10 +57,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws, dr keeps whatever the field held before, so this Close
-                // acts on an earlier reader or throws on null and hides the first exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws, dr is still null and there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return list;
         }
