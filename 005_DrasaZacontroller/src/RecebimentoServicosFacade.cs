@@ -9,8 +9,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade for received service invoices. The parameter array and reader are instance
-    /// fields on the one shared object, so overlapping calls can overwrite each other's values.
+    /// Singleton facade for received service invoices. Each call works on its own local parameter
+    /// array and reader, so overlapping calls on the one shared object do not share them.
     /// </summary>
     public class RecebimentoServicosFacade
     {
@@ -34,11 +34,12 @@ namespace DrasaZa.controller
         public List<RecebimentoServicos> ListNotaServicos(RecebimentoServicos objVO)
         {
             List<RecebimentoServicos> list = new List<RecebimentoServicos>();
+            NullableDataReader dr = null;
             try
             {
                 // The array size must match the number of parameters filled below; an unfilled
                 // slot stays null and reaches ExecuteReader as a null entry.
-                objSqlParameter = new SqlParameter[8];
+                SqlParameter[] objSqlParameter = new SqlParameter[8];
                 objSqlParameter[0] = new SqlParameter("@id_recbto_serv", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_recbto_serv;
 
@@ -75,11 +76,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Reached also when ExecuteReader throws; dr then still holds the reader of an
-                // earlier call, or null on the first call, and Close can throw and replace the
-                // original exception.
-                dr.Close();
-                dr.Dispose();
+                // Reached also when ExecuteReader throws; dr is then still null and is skipped.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return list;
         }
@@ -163,7 +165,7 @@ namespace DrasaZa.controller
             {
                 // 40 slots, one per parameter of the procedure; adding a parameter needs the size
                 // and every index kept in step.
-                objSqlParameter = new SqlParameter[40];
+                SqlParameter[] objSqlParameter = new SqlParameter[40];
 
                 objSqlParameter[0] = new SqlParameter("@id_recbto_serv", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id_recbto_serv;
