@@ -9,8 +9,8 @@ namespace DrasaZa.controller
 {
     /// <summary>
     /// Data-access facade for goods receipts, exposed through one static instance. Every method
-    /// overwrites the objSqlParameter and dr fields before using them, so no call depends on values
-    /// left by an earlier call.
+    /// uses its own local parameter array and reader, so no call depends on values left by an
+    /// earlier or concurrent call.
     /// </summary>
     public class RecebtoMercadoriaFacade
     {
@@ -34,10 +34,11 @@ namespace DrasaZa.controller
         public List<RecebtoMercadoria> ListRecebtoMercadoria(RecebtoMercadoria objVO)
         {
             List<RecebtoMercadoria> lRecebtoMercadoria = new List<RecebtoMercadoria>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.id; 
@@ -74,8 +75,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lRecebtoMercadoria;
         }
@@ -159,7 +163,7 @@ namespace DrasaZa.controller
             {
                 // The array size must equal the number of parameters filled in below (indices 0 to
                 // 68). An unfilled slot would leave a null entry in the array.
-                objSqlParameter = new SqlParameter[69];
+                SqlParameter[] objSqlParameter = new SqlParameter[69];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -395,7 +399,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
 
                 objSqlParameter[0] = new SqlParameter("@id", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -436,7 +440,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
 
                 // The receipt's own id is sent under the name @fk_id_receb.
                 objSqlParameter[0] = new SqlParameter("@fk_id_receb", SqlDbType.Int);
@@ -469,9 +473,10 @@ namespace DrasaZa.controller
         {
             // This list is never filled or returned.
             List<RecebtoMercadoria> lRecebtoMercadoria = new List<RecebtoMercadoria>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
@@ -501,8 +506,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
         }
 
@@ -605,6 +613,7 @@ namespace DrasaZa.controller
         /// </summary>
         public bool VerificarSeClienteEhFornecedorDaNFTerceiro(Int32 cod_emp, String nf_terceiro, String cnpj_clie)
         {
+            NullableDataReader dr = null;
             try
             {
 
@@ -615,7 +624,7 @@ namespace DrasaZa.controller
                                 "  AND material_terceiro = 'S' " +
                                 "  AND cnpj_forn = @cnpj_forn";
 
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = cod_emp;
