@@ -16,8 +16,8 @@ namespace DrasaZa.controller
         private static readonly RecebtoMercadoriaItensFacade objRecebtoMercadoriaItensFacade = new RecebtoMercadoriaItensFacade();
 
         /// <summary>
-        /// These fields belong to the single shared instance, so concurrent calls overwrite each
-        /// other's parameters and reader.
+        /// These fields belong to the single shared instance; the list method keeps its parameters
+        /// and reader in locals so concurrent calls do not share them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -40,6 +40,8 @@ namespace DrasaZa.controller
         public List<RecebtoMercadoriaItens> ListRecebtoMercadoriaItens(RecebtoMercadoria objVO)
         {
             List<RecebtoMercadoriaItens> dados = new List<RecebtoMercadoriaItens>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
 
@@ -69,11 +71,12 @@ namespace DrasaZa.controller
             finally
             {
 
-                // If ExecuteReader throws, dr still holds the previous call's reader or null, so
-                // this close can act on a stale reader or raise NullReferenceException over the
-                // original error.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws, dr is still null and there is nothing to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return dados;
