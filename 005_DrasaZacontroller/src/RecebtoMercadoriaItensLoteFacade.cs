@@ -39,11 +39,12 @@ namespace DrasaZa.controller
         public List<RecebtoMercadoriaItensLote> ListRecebtoMercadoriaItensLote(RecebtoMercadoriaItensLote objVO)
         {
             List<RecebtoMercadoriaItensLote> dados = new List<RecebtoMercadoriaItensLote>();
+            NullableDataReader dr = null;
             try
             {
                 // The array has four slots but only the first is filled; the other three stay null
                 // when the array is passed on.
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@fk_id_receb", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_receb;
 
@@ -63,10 +64,12 @@ namespace DrasaZa.controller
             finally
             {
 
-                // Runs even when ExecuteReader failed, in which case dr is the previous reader or
-                // null.
-                dr.Close();
-                dr.Dispose();
+                // Runs even when ExecuteReader failed, in which case dr is null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return dados;
