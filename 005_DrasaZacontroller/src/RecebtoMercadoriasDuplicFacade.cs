@@ -40,10 +40,11 @@ namespace DrasaZa.controller
         public List<RecebtoMercadoriasDuplic> ListRecebtoMercadoriasDuplic(RecebtoMercadoriasDuplic objVO)
         {
             List<RecebtoMercadoriasDuplic> dados = new List<RecebtoMercadoriasDuplic>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@fk_id_receb", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_receb;
                 
@@ -64,10 +65,12 @@ namespace DrasaZa.controller
             finally
             {
 
-                // Runs even when ExecuteReader failed, in which case dr is the previous reader or
-                // null.
-                dr.Close();
-                dr.Dispose();
+                // Runs even when ExecuteReader failed, in which case dr is still null.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return dados;
@@ -144,7 +147,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_id_receb", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_id_receb;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
