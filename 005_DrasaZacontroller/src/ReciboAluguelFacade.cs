@@ -10,18 +10,16 @@ namespace DrasaZa.controller
     public class ReciboAluguelFacade
     {
         /// <summary>
-        /// One instance serves every caller, so the fields below are shared; two concurrent calls
-        /// can overwrite each other's parameter array and reader.
+        /// One instance serves every caller; each method keeps its parameter array and reader in
+        /// locals, so concurrent calls do not share them.
         /// </summary>
         private static readonly ReciboAluguelFacade objReciboAluguelFacade = new ReciboAluguelFacade();
         /// <summary>
-        /// Reassigned at the start of every call, so it only holds the parameters of the most
-        /// recent call.
+        /// Not used by the methods, which declare their own local parameter array.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         /// <summary>
-        /// Kept as a field rather than a local, so the finally block of a list method closes
-        /// whatever reader was last assigned here.
+        /// Not used by the list method, which keeps its reader in a local.
         /// </summary>
         private NullableDataReader dr = null;
 
@@ -42,13 +40,14 @@ namespace DrasaZa.controller
         {
 
             List<ReciboAluguel> lista = new List<ReciboAluguel>();
+            NullableDataReader dr = null;
 
             try
             {
 
                 // The array size must match the number of filters filled below; a null slot left
                 // in it would fail when the parameters are attached to the command.
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
 
                 objSqlParameter[0] = new SqlParameter("@id", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
@@ -96,11 +95,12 @@ namespace DrasaZa.controller
             finally
             {
                 //Fechar o DataReader
-                dr.Close();
-                // If ExecuteReader threw before assigning, dr is still null or the previous call's
-                // reader, and Close here throws a NullReferenceException that replaces the
-                // original exception.
-                dr.Dispose();
+                // If ExecuteReader threw before assigning, dr is still null and is skipped.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return lista;
@@ -206,7 +206,7 @@ namespace DrasaZa.controller
 
                 // Twenty-four parameters; the count must track the slots filled below, up to index
                 // 23.
-                objSqlParameter = new SqlParameter[24];
+                SqlParameter[] objSqlParameter = new SqlParameter[24];
 
                 objSqlParameter[0] = new SqlParameter("@id", System.Data.SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.id;
