@@ -4,7 +4,7 @@ namespace DrasaZa.business
 {
     /// <summary>
     /// A sales representative (vendedor) with commission and bank data. data_pagto_* and
-    /// data_vencto_ini are filters of the commission reports.
+    /// data_vencto_* are filters of the commission reports.
     /// </summary>
     [Serializable]
     public class Representante
@@ -20,6 +20,7 @@ namespace DrasaZa.business
         private DateTime? _data_pagto_ini;
         private DateTime? _data_pagto_fim;
         private DateTime? _data_vencto_ini;
+        private DateTime? _data_vencto_fim;
         private string _ie_rg;
         private string _nome_abreviado;
         private string _nome_completo;
@@ -117,6 +118,12 @@ namespace DrasaZa.business
         {
             get { return _data_vencto_ini; }
             set { _data_vencto_ini = value; }
+        }
+
+        public DateTime? data_vencto_fim
+        {
+            get { return _data_vencto_fim; }
+            set { _data_vencto_fim = value; }
         }
 
         public string ie_rg

@@ -9,9 +9,9 @@ using DrasaZa.business;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton data-access facade for sales representatives. The single instance keeps the
-    /// parameter array and reader in instance fields, so calls running at the same time on
-    /// different threads share and overwrite them.
+    /// Singleton data-access facade for sales representatives. Each method keeps its parameter
+    /// array and reader in local variables, so calls running at the same time on different
+    /// threads do not share them.
     /// </summary>
     public class RepresentanteFacade
     {
@@ -21,7 +21,7 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly RepresentanteFacade objRepresentanteFacade;
         /// <summary>
-        /// Rebuilt by each method before use; it holds only the parameters of the most recent call.
+        /// Not used by the methods, which declare their own local parameter array and reader.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -48,11 +48,12 @@ namespace DrasaZa.controller
         {
             // An empty list, not null, is returned when the procedure yields no rows.
             List<Representante> objListaRepresentante = new List<Representante>();
+            NullableDataReader dr = null;
             try
             {
 
                 //Parametros recebidos pelo site
-                objSqlParameter = new SqlParameter[7];
+                SqlParameter[] objSqlParameter = new SqlParameter[7];
                 // Parameter names must match those declared by PR_REPRESENTANTE_LISTA, since
                 // ADO.NET binds stored procedure parameters by name, not by position.
                 objSqlParameter[0] = new SqlParameter("@cod_vendedor", SqlDbType.Int);
@@ -93,11 +94,13 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Runs even when ExecuteReader throws; in that case dr still holds the reader from
-                // an earlier call or null, so Close may act on a stale reader or throw
-                // NullReferenceException, hiding the first exception.
-                dr.Close();
-                dr.Dispose();
+                // Runs even when ExecuteReader throws; in that case dr is still null and is
+                // skipped.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
         }
@@ -235,12 +238,8 @@ namespace DrasaZa.controller
                             else
                             { sda.SelectCommand.Parameters.AddWithValue("@data_vencto_ini", DBNull.Value); }
 
-                            // The check and the value both use data_vencto_ini, so
-                            // @data_vencto_fim always receives the start date. With start 01/03
-                            // and end 31/03, the procedure gets 01/03 for both bounds.
-                            // data_vencto_fim is not read anywhere in this method.
-                            if ((objVO.data_vencto_ini) != null)
-                            { sda.SelectCommand.Parameters.AddWithValue("@data_vencto_fim", objVO.data_vencto_ini); }
+                            if ((objVO.data_vencto_fim) != null)
+                            { sda.SelectCommand.Parameters.AddWithValue("@data_vencto_fim", objVO.data_vencto_fim); }
                             else
                             { sda.SelectCommand.Parameters.AddWithValue("@data_vencto_fim", DBNull.Value); }
 
@@ -362,7 +361,7 @@ namespace DrasaZa.controller
             {
 
                 //Parametros recebidos pelo site
-                objSqlParameter = new SqlParameter[32];
+                SqlParameter[] objSqlParameter = new SqlParameter[32];
                 // The 32 entries must line up with the procedure's parameter list by name. Growing
                 // the array without filling a slot leaves a null entry in it.
                 objSqlParameter[0] = new SqlParameter("@cod_vendedor", SqlDbType.Int);
@@ -401,12 +400,11 @@ namespace DrasaZa.controller
                 objSqlParameter[16].Value = objVO.email;
                 objSqlParameter[17] = new SqlParameter("@obs", SqlDbType.VarChar);
                 objSqlParameter[17].Value = objVO.obs;
-                // criado_por and alterado_por are declared as DateTime here but are read as
-                // strings in PopulateObjectReader, so the value is converted when the command
-                // runs.
-                objSqlParameter[18] = new SqlParameter("@criado_por", SqlDbType.DateTime);
+                // criado_por and alterado_por are user names, sent as strings as they are read in
+                // PopulateObjectReader.
+                objSqlParameter[18] = new SqlParameter("@criado_por", SqlDbType.VarChar);
                 objSqlParameter[18].Value = objVO.criado_por;
-                objSqlParameter[19] = new SqlParameter("@alterado_por", SqlDbType.DateTime);
+                objSqlParameter[19] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
                 objSqlParameter[19].Value = objVO.alterado_por;
                 objSqlParameter[20] = new SqlParameter("@percent_comissao", SqlDbType.Decimal);
                 objSqlParameter[20].Value = objVO.percent_comissao;
@@ -474,7 +472,7 @@ namespace DrasaZa.controller
 
 
                 //Parametros recebidos pelo site
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_vendedor", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_vendedor;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
