@@ -341,7 +341,7 @@ namespace DrasaZa.controller
                 // existing id when saving a requisition that already exists.
                 objSqlParameter[10] = new SqlParameter("@id_requisicao", SqlDbType.Int);
                 objSqlParameter[10].Value = objVO.id_requisicao;
-                objSqlParameter[11] = new SqlParameter("@criado_por", SqlDbType.VarChar);
+                objSqlParameter[11] = new SqlParameter("@estornado_por", SqlDbType.VarChar);
                 objSqlParameter[11].Value = objVO.estornado_por;
 
                 objSqlParameter[12] = new SqlParameter("@status", SqlDbType.Char);
