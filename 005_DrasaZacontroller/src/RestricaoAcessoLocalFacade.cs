@@ -20,8 +20,8 @@ namespace DrasaZa.controller
         /// </summary>
         private static readonly RestricaoAcessoLocalFacade objRestricaoAcessoLocalFacade = new RestricaoAcessoLocalFacade();
         /// <summary>
-        /// These fields belong to the one shared instance, so every call overwrites the parameter
-        /// array and reader left by the previous call.
+        /// These fields belong to the one shared instance and are not used by the methods, which
+        /// keep their parameter arrays and reader in locals.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -48,13 +48,14 @@ namespace DrasaZa.controller
         /// </summary>
         public List<RestricaoAcessoLocal> ListRestricaoAcessoLocal(RestricaoAcessoLocal objVO)
         {
+            NullableDataReader dr = null;
             try
             {
                 List<RestricaoAcessoLocal> objRestricaoAcessoLocal = new List<RestricaoAcessoLocal>();
                 // Parameters are bound by name, so each name must match a parameter of
                 // PR_RESTRICAO_ACESSO_LOCAL_LISTA. The array index only has to stay within the
                 // declared length of 5.
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
                 objSqlParameter[1] = new SqlParameter("@cnpj_emp", SqlDbType.VarChar);
@@ -81,8 +82,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is closed and disposed on both the success and the failure path.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
         }
 
@@ -129,7 +133,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[14];
+                SqlParameter[] objSqlParameter = new SqlParameter[14];
 
                 objSqlParameter[0] = new SqlParameter("@cnpj_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cnpj_emp;
@@ -186,7 +190,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
 
                 objSqlParameter[0] = new SqlParameter("@cnpj_emp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cnpj_emp;
