@@ -90,8 +90,12 @@ namespace DrasaZa.Tests
                 fk_cod_emp = 1, serie_nf = "1", fk_cod_clie = cliente.cod_clie, fk_cod_pgto = 1, resp_frete = "0", total_prod = 80, total_nf = 80,
                 status = "1", finNFE = "4", sdt_saida = "16/12/2027", baixa_estoque = "S", criado_por = "admin", alterado_por = "admin",
                 relacao_produto = p.seq_cod_produto.ToString(), relacao_qtde = "2", relacao_vlrunitario = "40", relacao_cfop = "5102",
-                relacao_unidade = "UN", relacao_desconto = "1.5", relacao_origem = "2"
+                relacao_unidade = "UN", relacao_desconto = "1.5", relacao_origem = "2",
+                placa = "ABC1D23", uf_placa = "SP", adicionais = "Entregar no portao 2", peso_bruto = 12.5
             }));
+            // its vehicle plate, the plate's state, additional information and gross weight read back as saved
+            var salva = NotaFiscalFacade.Instance.ListNotaFiscal(new NotaFiscal { fk_cod_emp = 1, nf = nf }).Single();
+            Assert.Equal(("ABC1D23", "SP", "Entregar no portao 2", (double?)12.5), (salva.placa, salva.uf_placa, salva.adicionais, salva.peso_bruto));
             using (var tela = AbrirEmissao())
             {
                 tela.Digitar("txtNF", nf.ToString());
