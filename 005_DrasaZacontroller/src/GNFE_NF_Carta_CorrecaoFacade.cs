@@ -52,7 +52,7 @@ namespace DrasaZa.controller
             try
             {
                 // Define os parametros que serao passado para a procedure.
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
 
@@ -164,7 +164,7 @@ namespace DrasaZa.controller
             try
             {
                 // Define os parametros que serao passados para a procedure.
-                objSqlParameter = new SqlParameter[20];
+                SqlParameter[] objSqlParameter = new SqlParameter[20];
                 objSqlParameter[0] = new SqlParameter("@cod_empresa", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_empresa;
                 objSqlParameter[1] = new SqlParameter("@numr_nf", SqlDbType.Int);
