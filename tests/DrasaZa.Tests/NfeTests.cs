@@ -243,6 +243,14 @@ namespace DrasaZa.Tests
             Assert.Single(ProdutoFacade.Instance.ListProduto(new Produto { fk_cod_emp = 1, cod_produto = c2 }), p => p.cod_produto == c2);
         }
 
+        [Fact]
+        public void ImportacaoLooksUpTheSuppliersProductCodesAsOftenAsItHasItemsWithoutRunningOutOfConnections()
+        {
+            // one look-up per imported item; more look-ups than the connection pool's 100 connections
+            for (int i = 0; i < 120; i++)
+                FornecedorProdutosFacade.Instance.ListFornecedorProdutos(new FornecedorProdutos { fk_cod_forn = 1 });
+        }
+
         /// <summary>What the invoice service program leaves once it has the invoice authorised: its control record (item 1,
         /// protocol, access key) and the company's certificate; and its answers (cStat 135) to the invoice's event requests
         /// named (after the key), in Retorno beside Envio of the screens' folder C:\NFE\XML\<CNPJ>\ (under Mono, below the
