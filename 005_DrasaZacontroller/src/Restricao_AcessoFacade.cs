@@ -4,6 +4,7 @@ namespace DrasaZa.controller
     using System.Data;
     using System.Data.SqlClient;
     using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
     using System.Web;
     using System.Web.Security;
     using System.Web.UI;
@@ -16,8 +17,8 @@ namespace DrasaZa.controller
     public class Restricao_AcessoFacade
     {
         /// <summary>
-        /// Shared singleton. The conn field below is used by every method of this instance, so one
-        /// method closing it also affects any other caller using it at that moment.
+        /// Shared singleton. The conn field below is used by every method of this instance, so the
+        /// public methods are synchronized and only one caller uses it at a time.
         /// </summary>
         private static readonly Restricao_AcessoFacade objRestricao_AcessoFacade = new Restricao_AcessoFacade();
         private SqlParameter[] objSqlParameter;
@@ -48,6 +49,7 @@ namespace DrasaZa.controller
         /// <summary>
         /// Reads rows from PR_RESTRICAO_ACESSO_LISTA into typed objects over the shared connection.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public List<Restricao_Acesso> ListRestricaoAcesso(Restricao_Acesso objVO)
         {
             try
@@ -141,6 +143,7 @@ namespace DrasaZa.controller
         /// <summary>
         /// Returns the same listing as a DataSet. Each filter that is null is sent as DBNull.Value.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public DataSet ListaRestricaoAcesso(Restricao_Acesso objVO)
         {
             DataSet ds = new DataSet();
@@ -244,6 +247,7 @@ namespace DrasaZa.controller
         /// restriction flag, invoice allowance and flagWeb. The 20 parameter names must match
         /// PR_RESTRICAO_ACESSO_SALVAR.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public string SalvarRestricaoAcesso(Restricao_Acesso objVO)
         {
             try
@@ -329,6 +333,7 @@ namespace DrasaZa.controller
         /// Report data filtered only by package and restriction flag. A null filter is sent as
         /// NULL, following the same rule as in ListaRestricaoAcesso.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public DataSet RelatorioRestricaoAcesso(Restricao_Acesso objVO)
         {
             DataSet ds = new DataSet();
@@ -393,6 +398,7 @@ namespace DrasaZa.controller
         /// Opens only when the state is Closed, so a connection that is already open is reused as
         /// is.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public SqlConnection obterConnection()
         {
             if (conn.State == ConnectionState.Closed)
