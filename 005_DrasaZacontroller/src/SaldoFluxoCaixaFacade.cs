@@ -12,8 +12,8 @@ namespace DrasaZa.controller
     {
         private static readonly SaldoFluxoCaixaFacade objSaldoFluxoCaixaFacade;
         /// <summary>
-        /// These fields belong to the single shared instance, so every caller of every method uses
-        /// the same parameter array and reader.
+        /// These fields belong to the single shared instance. The list method keeps its own local
+        /// parameter array and reader instead of using them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private data.NullableDataReader dr;
@@ -46,26 +46,27 @@ namespace DrasaZa.controller
         public System.Collections.Generic.List<business.SaldoFluxoCaixa> ListaSaldoFluxoCaixa(business.SaldoFluxoCaixa objVO)
         {
             System.Collections.Generic.List<business.SaldoFluxoCaixa> objSaldoFluxoCaixaList = new System.Collections.Generic.List<business.SaldoFluxoCaixa>();
+            data.NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
 
                 objSqlParameter[1] = new SqlParameter("@fk_seq_banco", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.seq_banco;
 
-                // This list method assigns the values as they are, with none of the DBNull
-                // replacement the report methods use.
+                // This list method assigns the values as they are, except that an absent date is
+                // sent as DBNull, as the report methods do.
                 objSqlParameter[2] = new SqlParameter("@data_entrada_ini", SqlDbType.VarChar);
 
                 // The date is turned into text and parsed back, then sent as eight digits in year,
                 // month, day order, so the procedure gets one fixed layout whatever the culture.
-                // When the date has no value its text is empty, and Parse throws FormatException.
-                objSqlParameter[2].Value = (System.DateTime.Parse(objVO.data_entrada_ini.ToString()).ToString("yyyyMMdd"));
+                // When the date has no value DBNull is sent instead.
+                objSqlParameter[2].Value = objVO.data_entrada_ini.HasValue ? (object)(System.DateTime.Parse(objVO.data_entrada_ini.ToString()).ToString("yyyyMMdd")) : DBNull.Value;
 
                 objSqlParameter[3] = new SqlParameter("@data_entrada_fim", SqlDbType.VarChar);
-                objSqlParameter[3].Value = (System.DateTime.Parse(objVO.data_entrada_fim.ToString()).ToString("yyyyMMdd"));
+                objSqlParameter[3].Value = objVO.data_entrada_fim.HasValue ? (object)(System.DateTime.Parse(objVO.data_entrada_fim.ToString()).ToString("yyyyMMdd")) : DBNull.Value;
 
 
                 objSqlParameter[4] = new SqlParameter("@fk_cod_cc", SqlDbType.VarChar);
@@ -88,8 +89,11 @@ namespace DrasaZa.controller
             finally
             {
                 // The reader is closed and disposed on both the success path and the failure path.
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objSaldoFluxoCaixaList;
         }
