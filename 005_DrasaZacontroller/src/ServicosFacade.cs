@@ -302,6 +302,10 @@ namespace DrasaZa.controller
                 conn.Close();
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
             return ds;
 
 
