@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     public class SituacaoTribut_CofinsFacade
     {
         /// <summary>
-        /// One shared instance serves every caller, so objSqlParameter and dr below are shared
-        /// state across all callers of this facade.
+        /// One shared instance serves every caller, so per-call state is kept in locals rather
+        /// than in the fields below.
         /// </summary>
         private static readonly SituacaoTribut_CofinsFacade objSituacaoTribut_CofinsFacade = new SituacaoTribut_CofinsFacade();
         private SqlParameter[] objSqlParameter;
@@ -41,6 +41,8 @@ namespace DrasaZa.controller
         public List<SituacaoTribut_Cofins> ListSituacaoTribut_Cofins(SituacaoTribut_Cofins objVO)
         {
             List<SituacaoTribut_Cofins> objListSituacaoTribut_Cofins = new List<SituacaoTribut_Cofins>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 objSqlParameter = new SqlParameter[2];
@@ -53,7 +55,7 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@descr", SqlDbType.VarChar);
                 objSqlParameter[1].Value = objVO.descr;
 
-                // The reader is stored in the shared field so the finally block can close it.
+                // The reader is stored in a local so the finally block can close it.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_SIT_TRIBUT_COFINS_LISTA", objSqlParameter);
 
                 while (dr.Read())
@@ -68,10 +70,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader failed before assigning dr, this line dereferences whatever dr
-                // held from an earlier call, or null on the first call.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader failed before assigning dr, there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objListSituacaoTribut_Cofins;
         }
