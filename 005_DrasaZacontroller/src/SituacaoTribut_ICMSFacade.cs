@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     public class SituacaoTribut_ICMSFacade
     {
         /// <summary>
-        /// One shared instance serves every caller, so the parameter array and reader fields are
-        /// shared by all callers.
+        /// One shared instance serves every caller; each call keeps its own parameter array and
+        /// reader in locals.
         /// </summary>
         private static readonly SituacaoTribut_ICMSFacade objSituacaoTribut_ICMSFacade = new SituacaoTribut_ICMSFacade();
         private SqlParameter[] objSqlParameter;
@@ -41,10 +41,11 @@ namespace DrasaZa.controller
         public List<SituacaoTribut_ICMS> ListSituacaoTribut_ICMS(SituacaoTribut_ICMS objVO)
         {
             List<SituacaoTribut_ICMS> objListSituacaoTribut_ICMS = new List<SituacaoTribut_ICMS>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
 
                 objSqlParameter[0] = new SqlParameter("@sit_tribut_icms", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.sit_tribut_icms;
@@ -75,10 +76,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw before assigning dr, this closes a reader left from an
-                // earlier call, or fails on null.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw before assigning dr, there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objListSituacaoTribut_ICMS;
         }
@@ -114,7 +117,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[12];
+                SqlParameter[] objSqlParameter = new SqlParameter[12];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_emp;
