@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     public class SituacaoTribut_IPIFacade
     {
         /// <summary>
-        /// One shared instance serves every caller, so objSqlParameter and dr are shared by all
-        /// callers.
+        /// One shared instance serves every caller, so per-call state is kept in locals rather
+        /// than in these fields.
         /// </summary>
         private static readonly SituacaoTribut_IPIFacade objSituacaoTribut_IPIFacade = new SituacaoTribut_IPIFacade();
         private SqlParameter[] objSqlParameter;
@@ -41,6 +41,8 @@ namespace DrasaZa.controller
         public List<SituacaoTribut_IPI> ListSituacaoTribut_IPI(SituacaoTribut_IPI objVO)
         {
             List<SituacaoTribut_IPI> objListSituacaoTribut_IPI = new List<SituacaoTribut_IPI>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
             try
             {
                 objSqlParameter = new SqlParameter[2];
@@ -65,10 +67,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw before assigning dr, this closes a reader left by an
-                // earlier call, or fails on null.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw before assigning dr, there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objListSituacaoTribut_IPI;
         }
