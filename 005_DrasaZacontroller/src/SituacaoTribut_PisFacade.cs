@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     public class SituacaoTribut_PisFacade
     {
         /// <summary>
-        /// One shared instance serves every caller, so objSqlParameter and dr are shared by all
-        /// callers.
+        /// One shared instance serves every caller, so per-call state is kept in locals rather
+        /// than in these fields.
         /// </summary>
         private static readonly SituacaoTribut_PisFacade objSituacaoTribut_PisFacade = new SituacaoTribut_PisFacade();
         private SqlParameter[] objSqlParameter;
@@ -41,9 +41,10 @@ namespace DrasaZa.controller
         public List<SituacaoTribut_Pis> ListSituacaoTribut_Pis(SituacaoTribut_Pis objVO)
         {
             List<SituacaoTribut_Pis> objListSituacaoTribut_Pis = new List<SituacaoTribut_Pis>();
+            NullableDataReader dr = null;
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@sit_tribut_pis", SqlDbType.Char);
                 objSqlParameter[0].Value = objVO.sit_tribut_pis;
@@ -65,10 +66,12 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw before assigning dr, this closes a reader left by an
-                // earlier call, or fails on null.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw before assigning dr, there is no reader to close.
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return objListSituacaoTribut_Pis;
         }
