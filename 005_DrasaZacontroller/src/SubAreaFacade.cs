@@ -14,8 +14,8 @@ namespace DrasaZa.controller
     public class SubAreaFacade
     {
         /// <summary>
-        /// One shared instance serves every caller, so the parameter array and reader fields are
-        /// shared by all callers.
+        /// One shared instance serves every caller, so each method keeps its own parameter array
+        /// and reader in locals rather than in the fields below.
         /// </summary>
         private static readonly SubAreaFacade objSubAreaFacade = new SubAreaFacade();
         private SqlParameter[] objSqlParameter;
@@ -41,10 +41,11 @@ namespace DrasaZa.controller
         public List<SubArea> ListSubArea(SubArea objVO)
         {
             List<SubArea> objListSubArea = new List<SubArea>();
+            NullableDataReader dr = null;
             try
             {
 
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
 
                 objSqlParameter[0] = new SqlParameter("@fk_seq_area", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_seq_area;
@@ -75,10 +76,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader threw before assigning dr, this closes a reader left by an
-                // earlier call, or fails on null.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader threw, dr is null and there is no reader to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return objListSubArea;
         }
@@ -111,7 +110,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
 
                 objSqlParameter[0] = new SqlParameter("@fk_seq_area", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_seq_area;
@@ -144,7 +143,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@fk_seq_area", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_seq_area;
