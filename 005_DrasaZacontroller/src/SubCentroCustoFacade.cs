@@ -18,8 +18,8 @@ namespace DrasaZa.controller
 
         private static readonly SubCentroCustoFacade objSubCentroCustoFacade = new SubCentroCustoFacade();
         /// <summary>
-        /// These fields are per instance, but the instance is shared, so concurrent requests
-        /// overwrite each other's parameter array and reader between assignment and use.
+        /// These fields are per instance, but the instance is shared, so each method declares its
+        /// own parameter array and reader locally instead of using them.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -36,10 +36,11 @@ namespace DrasaZa.controller
         public List<SubCentroCusto> ListSubCentroCusto(SubCentroCusto objVO)
         {
             List<SubCentroCusto> list = new List<SubCentroCusto>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                SqlParameter[] objSqlParameter = new SqlParameter[4];
                 objSqlParameter[0] = new SqlParameter("@sub_cod_cc", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.sub_cod_cc;
                 objSqlParameter[1] = new SqlParameter("@nome_cc", SqlDbType.VarChar);
@@ -65,11 +66,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If ExecuteReader throws, dr still holds the previous call's reader or null, so
-                // this Close can raise a NullReferenceException that replaces the original
-                // exception.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader throws, dr is still null and there is no reader to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return list;
         }
@@ -100,7 +98,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@sub_cod_cc", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.sub_cod_cc;
                 objSqlParameter[1] = new SqlParameter("@nome_cc", SqlDbType.VarChar);
@@ -131,7 +129,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[3];
+                SqlParameter[] objSqlParameter = new SqlParameter[3];
                 objSqlParameter[0] = new SqlParameter("@sub_cod_cc", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.sub_cod_cc;
                 objSqlParameter[1] = new SqlParameter("@fk_cod_cc", SqlDbType.VarChar);
