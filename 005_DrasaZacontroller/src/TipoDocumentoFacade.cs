@@ -19,7 +19,7 @@ namespace DrasaZa.controller
 
         private static readonly TipoDocumentoFacade objTipoDocumentoFacade = new TipoDocumentoFacade();
         /// <summary>
-        /// Shared mutable state on the single instance, so overlapping requests can interfere.
+        /// Fields on the single instance; each method works on locals of the same names.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -36,10 +36,11 @@ namespace DrasaZa.controller
         public List<TipoDocumento> ListTipoDocumento(TipoDocumento objVO)
         {
             List<TipoDocumento> list = new List<TipoDocumento>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_tipo_doc", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_tipo_doc;
                 objSqlParameter[1] = new SqlParameter("@dsc_tipo_doc", SqlDbType.VarChar);
@@ -67,10 +68,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // Throws a NullReferenceException here if the reader was never assigned, hiding
-                // the original error.
-                dr.Close();
-                dr.Dispose();
+                // If the reader was never assigned, there is nothing to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return list;
         }
@@ -156,7 +155,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[9];
+                SqlParameter[] objSqlParameter = new SqlParameter[9];
                 objSqlParameter[0] = new SqlParameter("@cod_tipo_doc", SqlDbType.Int);
                 // A null cod_tipo_doc is sent as a null parameter value, so the procedure sees it
                 // as omitted. The procedure decides whether that means insert.
@@ -195,7 +194,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 objSqlParameter[0] = new SqlParameter("@cod_tipo_doc", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_tipo_doc;
 
