@@ -18,7 +18,7 @@ namespace DrasaZa.controller
 
         private static readonly TipoPagamentoFacade objTipoPagamentoFacade = new TipoPagamentoFacade();
         /// <summary>
-        /// Shared fields on a singleton are overwritten by concurrent calls.
+        /// Fields on the singleton; each method works on locals of the same names instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -35,10 +35,11 @@ namespace DrasaZa.controller
         public List<TipoPagamento> ListTipoPagamento(TipoPagamento objVO)
         {
             List<TipoPagamento> list = new List<TipoPagamento>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_tipo_pagto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_tipo_pagto;
                 objSqlParameter[1] = new SqlParameter("@descr", SqlDbType.VarChar);
@@ -64,10 +65,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // A NullReferenceException here masks the real error when ExecuteReader failed
-                // before assigning dr.
-                dr.Close();
-                dr.Dispose();
+                // If ExecuteReader failed before assigning dr, there is no reader to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return list;
         }
@@ -90,7 +89,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                SqlParameter[] objSqlParameter = new SqlParameter[5];
                 objSqlParameter[0] = new SqlParameter("@cod_tipo_pagto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_tipo_pagto;
                 objSqlParameter[1] = new SqlParameter("@descr", SqlDbType.VarChar);
@@ -119,7 +118,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
                 objSqlParameter[0] = new SqlParameter("@cod_tipo_pagto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_tipo_pagto;
                 objSqlParameter[1] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
