@@ -18,7 +18,7 @@ namespace DrasaZa.controller
 
         private static readonly TipoPagamentoOperadorasFacade objTipoPagamentoOperadorasFacade = new TipoPagamentoOperadorasFacade();
         /// <summary>
-        /// Shared per-instance fields on a singleton, so concurrent calls can clash.
+        /// Fields on the singleton; the list method works on locals of the same names instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
@@ -35,6 +35,8 @@ namespace DrasaZa.controller
         public List<TipoPagamentoOperadoras> ListTipoPagamentoOperadoras(TipoPagamentoOperadoras objVO)
         {
             List<TipoPagamentoOperadoras> list = new List<TipoPagamentoOperadoras>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -60,10 +62,8 @@ namespace DrasaZa.controller
             }
             finally
             {
-                // If the reader was never opened, this throws a NullReferenceException and hides
-                // the original exception.
-                dr.Close();
-                dr.Dispose();
+                // If the reader was never opened, there is nothing to close.
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
             return list;
         }
