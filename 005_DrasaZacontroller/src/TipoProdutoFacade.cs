@@ -8,8 +8,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade for product types. The parameter array and reader are instance fields on
-    /// the one shared instance, so two calls running at once overwrite each other's state.
+    /// Singleton facade for product types. The list keeps its parameter array and reader in locals;
+    /// save and delete still build theirs in the instance field of the one shared instance.
     /// </summary>
     public class TipoProdutoFacade
     {
@@ -44,10 +44,11 @@ namespace DrasaZa.controller
         public List<TipoProduto> ListTipoProduto(TipoProduto objVO)
         {
             List<TipoProduto> objList = new List<TipoProduto>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@cod_tp_produto", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_tp_produto;
@@ -55,9 +56,8 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@dsc_tp_produto", SqlDbType.VarChar);
                 objSqlParameter[1].Value = objVO.dsc_tp_produto;
 
-                // The reader is kept in a field so the finally block can close it. If
-                // ExecuteReader throws, dr still holds the previous call's reader, or null on the
-                // first call.
+                // The reader is kept in a local so the finally block can close it. If
+                // ExecuteReader throws, dr stays null and there is nothing to close.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_TIPO_PRODUTO_LISTA", objSqlParameter);
                 while (dr.Read())
                     objList.Add(PopulateObjectReader(dr));
@@ -68,8 +68,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
 
             return objList;
