@@ -8,8 +8,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade for carrier contacts. The shared instance holds the parameter array and the
-    /// reader in fields, so it keeps per-call state across threads.
+    /// Singleton facade for carrier contacts. Each call builds its own parameter array and reader in
+    /// locals, so calls on the shared instance do not share per-call state across threads.
     /// </summary>
     public class TransportadoraContatosFacade
     {
@@ -41,10 +41,11 @@ namespace DrasaZa.controller
         public List<TransportadoraContato> ListTransportadoraContato(TransportadoraContato objVO)
         {
             List<TransportadoraContato> objList = new List<TransportadoraContato>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_transp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.fk_cod_transp;
@@ -52,8 +53,8 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@cod_contato", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.cod_contato;
 
-                // The finally block closes whatever reader this field holds. That depends on this
-                // assignment having succeeded.
+                // The finally block closes this reader. If the call throws before this assignment,
+                // dr is still null and there is nothing to close.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_TRANSPORTADORA_CONTATOS_LISTA", objSqlParameter);
                 while (dr.Read())
                     objList.Add(PopulateObjectReader(dr));
@@ -64,8 +65,7 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return objList;
@@ -99,7 +99,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[8];
+                SqlParameter[] objSqlParameter = new SqlParameter[8];
 
                 objSqlParameter[0] = new SqlParameter("@fk_cod_transp", SqlDbType.Int) { Value = obj.fk_cod_transp };
                 objSqlParameter[1] = new SqlParameter("@cod_contato", SqlDbType.Int) { Value = obj.cod_contato };
@@ -133,7 +133,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
                 //@fk_cod_transp int
                 objSqlParameter[0] = new SqlParameter("@fk_cod_transp", SqlDbType.Int) { Value = fk_cod_transp };
 
