@@ -8,8 +8,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton facade for carriers. The parameter array and reader are instance fields shared by
-    /// every caller of Instance.
+    /// Singleton facade for carriers. Each call builds its own parameter array and reader in locals,
+    /// so callers of Instance do not share per-call state.
     /// </summary>
     public class TransportadoraFacade
     {
@@ -41,10 +41,11 @@ namespace DrasaZa.controller
         public List<Transportadora> ListTransportadora(Transportadora objVO)
         {
             List<Transportadora> objList = new List<Transportadora>();
+            NullableDataReader dr = null;
 
             try
             {
-                objSqlParameter = new SqlParameter[6];
+                SqlParameter[] objSqlParameter = new SqlParameter[6];
 
                 objSqlParameter[0] = new SqlParameter("@cod_transp", SqlDbType.Int);
                 objSqlParameter[0].Value = objVO.cod_transp;
@@ -65,7 +66,7 @@ namespace DrasaZa.controller
                 objSqlParameter[5].Value = objVO.fk_adm_cli;
 
                 // The finally block closes this reader. If the call throws before this assignment,
-                // it closes an earlier reader or dereferences null.
+                // dr is still null and there is nothing to close.
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_TRANSPORTADORA_LISTA", objSqlParameter);
                 while (dr.Read())
                     objList.Add(PopulateObjectReader(dr));
@@ -76,8 +77,7 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
 
             return objList;
@@ -202,7 +202,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[24];
+                SqlParameter[] objSqlParameter = new SqlParameter[24];
 
                 objSqlParameter[0] = new SqlParameter("@nome_fant_transp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.nome_fant_transp;
@@ -300,7 +300,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[2];
+                SqlParameter[] objSqlParameter = new SqlParameter[2];
 
                 objSqlParameter[0] = new SqlParameter("@cnpj_transp", SqlDbType.VarChar);
                 objSqlParameter[0].Value = objVO.cnpj_transp;
@@ -391,11 +391,12 @@ namespace DrasaZa.controller
         /// </summary>
         public string ObterCidadeTransportadora(string cnpj_transp)
         {
+            NullableDataReader dr = null;
             try
             {
                 string strSQL = "Select b.nome_cida From [DrasaZa].[dbo].[transportadora] a Inner Join [DrasaZa].[dbo].[cidade] b on a.fk_cod_cida = b.cod_cida Where a.cnpj_transp = @cnpj_transp";
 
-                objSqlParameter = new SqlParameter[1];
+                SqlParameter[] objSqlParameter = new SqlParameter[1];
 
                 objSqlParameter[0] = new SqlParameter("@cnpj_transp", SqlDbType.VarChar);
                 // A null tax number is sent as DBNull. Under the = comparison that matches no row.
@@ -416,8 +417,7 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
             }
         }
 
