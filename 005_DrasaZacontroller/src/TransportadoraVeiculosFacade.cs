@@ -46,14 +46,15 @@ namespace DrasaZa.controller
         public List<TransportadoraVeiculo> ListTransportadoraVeiculo(TransportadoraVeiculo objVO)
         {
             List<TransportadoraVeiculo> objListaTransportadoraVeiculo = new List<TransportadoraVeiculo>();
+            NullableDataReader dr = null;
 
             try
             {
 
-                objSqlParameter = new SqlParameter[] {
+                SqlParameter[] objSqlParameter = new SqlParameter[] {
                                                new SqlParameter("@fk_cod_transp", SqlDbType.Int) { Value = objVO.fk_cod_transp },
                                                new SqlParameter("@item",SqlDbType.Int) {Value = objVO.item},
-                                               new SqlParameter("@fk_adm_cli", SqlDbType.Int) { Value = objVO.fk_adm_cli }};
+                                               new SqlParameter("@fk_adm_cli", SqlDbType.Int) { Value = (object)objVO.fk_adm_cli ?? DBNull.Value }};
 
 
 
@@ -76,8 +77,7 @@ namespace DrasaZa.controller
             finally
             {
 
-                dr.Close();
-                dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
 
             }
 
