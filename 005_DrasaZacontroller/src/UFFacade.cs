@@ -38,6 +38,7 @@ namespace DrasaZa.controller
         public List<UF> ListUF(UF objVO)
         {
             List<UF> objListaUF = new List<UF>();
+            NullableDataReader dr = null;
 
             try
             {
@@ -66,8 +67,7 @@ namespace DrasaZa.controller
             finally
             {
 
-                dr.Close();
-                dr.Dispose();
+                if (dr != null) { dr.Close(); dr.Dispose(); }
 
             }
 
