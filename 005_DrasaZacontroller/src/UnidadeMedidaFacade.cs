@@ -35,6 +35,8 @@ namespace DrasaZa.controller
         public List<UnidadeMedida> ListUnidadeMedida(UnidadeMedida objVO)
         {
             List<UnidadeMedida> objListaUnidadeMedida = new List<UnidadeMedida>();
+            SqlParameter[] objSqlParameter;
+            NullableDataReader dr = null;
 
             try
             {
@@ -65,8 +67,11 @@ namespace DrasaZa.controller
             finally
             {
 
-                dr.Close();
-                dr.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
 
             }
 
