@@ -167,7 +167,7 @@ namespace DrasaZa.controller
             try
             {
 
-                objSqlParameter = new SqlParameter[] { 
+                SqlParameter[] objSqlParameter = new SqlParameter[] { 
                                                new SqlParameter("@cod_unidade", SqlDbType.VarChar){ Value = objVO.cod_unidade },
                                                new SqlParameter("@nome_unidade", SqlDbType.VarChar){ Value = objVO.nome_unidade },
                                                new SqlParameter("@flag_inclusao", SqlDbType.Char){ Value = objVO.flag_inclusao },
@@ -199,7 +199,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[] { 
+                SqlParameter[] objSqlParameter = new SqlParameter[] { 
                                                new SqlParameter("@cod_unidade", SqlDbType.VarChar){ Value = objVO.cod_unidade },
                                                new SqlParameter("@fk_adm_cli", SqlDbType.Int){ Value = objVO.fk_adm_cli }};
 
