@@ -168,13 +168,14 @@ namespace VendaBalcao
                     _ret_seq_cod_produto = null;
                 }
 
+                DataRow linhaProduto = (dtgProdutos.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row;
                 try
                 {
                     // Tax and commission values are read from the DataTable row bound to the
                     // grid row, so they match whatever order the grid shows. On a
                     // missing column or a parse failure the catch leaves the field with its
                     // earlier value.
-                    _isento_icms = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["isento"].ToString();
+                    _isento_icms = linhaProduto["isento"].ToString();
                 }
                 catch
                 {
@@ -182,22 +183,14 @@ namespace VendaBalcao
 
                 try
                 {
-                    _isento_ipi = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["isento_ipi"].ToString();
+                    _isento_ipi = linhaProduto["isento_ipi"].ToString();
                 }
                 catch
                 {
                 }
                 try
                 {
-                    _sit_tributaria_ICMS = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["sit_tributaria_ICMS"].ToString();
-                }
-                catch
-                {
-                }
-
-                try
-                {
-                    _sit_tributaria_IPI = ((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["sit_tributaria_IPI"].ToString();
+                    _sit_tributaria_ICMS = linhaProduto["sit_tributaria_ICMS"].ToString();
                 }
                 catch
                 {
@@ -205,7 +198,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    _iva = Double.Parse(((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["iva"].ToString());
+                    _sit_tributaria_IPI = linhaProduto["sit_tributaria_IPI"].ToString();
                 }
                 catch
                 {
@@ -213,7 +206,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    _percent_comissao = Double.Parse(((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["percent_comissao"].ToString());
+                    _iva = Double.Parse(linhaProduto["iva"].ToString());
                 }
                 catch
                 {
@@ -221,7 +214,15 @@ namespace VendaBalcao
 
                 try
                 {
-                    _perc_comissao_gerente = Double.Parse(((DataRowView)dtgProdutos.Rows[e.RowIndex].DataBoundItem).Row["perc_comissao_gerente"].ToString());
+                    _percent_comissao = Double.Parse(linhaProduto["percent_comissao"].ToString());
+                }
+                catch
+                {
+                }
+
+                try
+                {
+                    _perc_comissao_gerente = Double.Parse(linhaProduto["perc_comissao_gerente"].ToString());
                 }
                 catch
                 {
@@ -488,9 +489,10 @@ namespace VendaBalcao
                 _ret_seq_cod_produto = string.Empty;
             }
 
+            DataRow linhaProduto = (dtgProdutos.Rows[RowIndex].DataBoundItem as DataRowView)?.Row;
             try
             {
-                _isento_icms = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["isento"].ToString();
+                _isento_icms = linhaProduto["isento"].ToString();
             }
             catch
             {
@@ -498,22 +500,14 @@ namespace VendaBalcao
 
             try
             {
-                _isento_ipi = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["isento_ipi"].ToString();
+                _isento_ipi = linhaProduto["isento_ipi"].ToString();
             }
             catch
             {
             }
             try
             {
-                _sit_tributaria_ICMS = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["sit_tributaria_ICMS"].ToString();
-            }
-            catch
-            {
-            }
-
-            try
-            {
-                _sit_tributaria_IPI = ((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["sit_tributaria_IPI"].ToString();
+                _sit_tributaria_ICMS = linhaProduto["sit_tributaria_ICMS"].ToString();
             }
             catch
             {
@@ -521,7 +515,7 @@ namespace VendaBalcao
 
             try
             {
-                _iva = Double.Parse(((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["iva"].ToString());
+                _sit_tributaria_IPI = linhaProduto["sit_tributaria_IPI"].ToString();
             }
             catch
             {
@@ -529,7 +523,7 @@ namespace VendaBalcao
 
             try
             {
-                _percent_comissao = Double.Parse(((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["percent_comissao"].ToString());
+                _iva = Double.Parse(linhaProduto["iva"].ToString());
             }
             catch
             {
@@ -537,7 +531,15 @@ namespace VendaBalcao
 
             try
             {
-                _perc_comissao_gerente = Double.Parse(((DataRowView)dtgProdutos.Rows[RowIndex].DataBoundItem).Row["perc_comissao_gerente"].ToString());
+                _percent_comissao = Double.Parse(linhaProduto["percent_comissao"].ToString());
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                _perc_comissao_gerente = Double.Parse(linhaProduto["perc_comissao_gerente"].ToString());
             }
             catch
             {

@@ -544,7 +544,7 @@ namespace VendaBalcao
                     MessageBox.Show("Erro ao carregar banco..." + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 // data_emissao may be empty, in which case the emission date box is left blank.
-                if (!string.IsNullOrEmpty(Convert.ToString(lstContasPagar[0].data_emissao)))
+                if (lstContasPagar[0].data_emissao.HasValue)
                     txtDtEmisLancto.Text = DateTime.Parse(lstContasPagar[0].data_emissao.ToString()).ToString("dd/MM/yyyy");
                 else
                     txtDtEmisLancto.Text = string.Empty;

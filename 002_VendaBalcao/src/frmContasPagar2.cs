@@ -65,7 +65,7 @@ namespace VendaBalcao
                     CarregarPlanoContas(lstContas[0].fk_cod_plano);
                 txtNotaFiscal.Text = lstContas[0].fk_nf;
                 // data_emissao may be empty, in which case the emission date box is left blank.
-                if (!string.IsNullOrEmpty(Convert.ToString(lstContas[0].data_emissao)))
+                if (lstContas[0].data_emissao.HasValue)
                     txtDtEmissao.Text =
                         DateTime.Parse(lstContas[0].data_emissao.ToString()).ToString("dd/MM/yyyy");
                 else

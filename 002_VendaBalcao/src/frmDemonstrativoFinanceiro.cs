@@ -729,7 +729,7 @@ namespace VendaBalcao
                 {
                     // Planning months are ordered by date, and the first and last after
                     // sorting are taken as the plan's extent.
-                    lstPlanningVO.Sort(delegate(PlanejamentoFinanceiroMesAMes c1, PlanejamentoFinanceiroMesAMes c2) { return DateTime.Parse(c1.periodo.ToString()).CompareTo(DateTime.Parse(c2.periodo.ToString())); });
+                    lstPlanningVO.Sort(delegate(PlanejamentoFinanceiroMesAMes c1, PlanejamentoFinanceiroMesAMes c2) { return Nullable.Compare<DateTime>(c1.periodo, c2.periodo); });
 
                     // The extent is widened to whole years: from January of the first plan year to
                     // 31 December of the last.

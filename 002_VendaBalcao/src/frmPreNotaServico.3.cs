@@ -31,7 +31,7 @@ namespace VendaBalcao
             // Each ref string is a parallel list: entry i of every string describes item i, joined
             // by "|". The consumer has to split all of them by the same index, so every field must
             // add exactly one entry per item, even when the item has no value.
-            int iItemDesc = 0;
+            bool bPrimeiraDesc = true;
             foreach (PreNotaItensServicos item in lstItemServicos)
             {
                 // Each field sits in its own try so that a failure on one property leaves the
@@ -52,7 +52,8 @@ namespace VendaBalcao
                     // When the first description is null, an empty entry is written, and every
                     // later item adds a separator, so later entries still line up. A description that
                     // contains "|" would add extra entries and shift every index after it.
-                    strRelacaoDescServicos += (iItemDesc++ == 0 && strRelacaoDescServicos == string.Empty) ? (item.desc_servico ?? string.Empty) : "|" + item.desc_servico;
+                    strRelacaoDescServicos += bPrimeiraDesc ? item.desc_servico : "|" + item.desc_servico;
+                    bPrimeiraDesc = false;
                 }
                 catch { }
 
