@@ -104,7 +104,7 @@ namespace VendaBalcao
                                 linha += Campo(clie.uf_com, 2); //Estado
                                 linha += string.IsNullOrEmpty(clie.cep_comr) ? new string(' ', 8) : clie.cep_comr.Trim().Length > 8 ? clie.cep_comr.Trim().Substring(0, 8).PadLeft(8, '0') : clie.cep_comr.Trim().PadLeft(8, '0');    //cep da cidade
                                 linha += string.IsNullOrEmpty(clie.ddd_comr) ? new string(' ', 4) : clie.ddd_comr.Trim().Length > 4 ? clie.ddd_comr.Trim().Substring(0, 4) : clie.ddd_comr.Trim().PadLeft(4, '0'); //ddd do fone1 do cliente
-                                linha += string.IsNullOrEmpty(clie.telefone_comr) ? new string(' ', 15) : Campo(clie.telefone_comr, 15);    //fone1 do cliente
+                                linha += Campo(clie.telefone_comr, 15);    //fone1 do cliente
                                 // The same cpf_cnpj_clie value feeds both the 14-wide CNPJ column
                                 // here and the 11-wide CPF column below, and only its trimmed
                                 // length picks one. Any other length, such as a formatted
@@ -165,7 +165,7 @@ namespace VendaBalcao
                                 linha += Campo(forn.uf, 2); //Estado
                                 linha += string.IsNullOrEmpty(forn.cep) ? new string(' ', 8) : forn.cep.Trim().Length > 8 ? forn.cep.Trim().Substring(0, 8).PadLeft(8, '0') : forn.cep.Trim().PadLeft(8, '0');    //cep da cidade
                                 linha += string.IsNullOrEmpty(forn.ddd) ? new string(' ', 4) : forn.ddd.Trim().Length > 4 ? forn.ddd.Trim().Substring(0, 4) : forn.ddd.Trim().PadLeft(4, '0'); //ddd do fone1 do fornecedor
-                                linha += string.IsNullOrEmpty(forn.telefone) ? new string(' ', 15) : Campo(forn.telefone, 15);    //fone1 do fornecedor
+                                linha += Campo(forn.telefone, 15);    //fone1 do fornecedor
                                 linha += (forn.cnpj_forn ?? "").Trim().Length == 14 ? forn.cnpj_forn.Trim() : new string(' ', 14); //cnpj do fornecedor tamanho 14
                                 linha += Campo(forn.ie_forn, 20); //Inscricao estadual do fornecedor
                                 // The municipal registration is always blank for suppliers.

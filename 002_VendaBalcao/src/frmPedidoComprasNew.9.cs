@@ -354,19 +354,18 @@ namespace VendaBalcao
 
                                             }
                                             catch { }
-                                        }
 
-                                        if (cboRespFrete.SelectedIndex == 0 || cboRespFrete.SelectedIndex == 4)
-                                        try
-                                        {
-                                            if (Double.Parse("0" + txtOutrasDesp.Text.Trim()) > 0)
+                                            try
                                             {
-                                                _Base += Double.Parse("0" + txtBaseICMS.Text.Trim()) + (Double.Parse("0" + txtQtde.Text.Trim()) * Double.Parse("0" + txtUnitario.Text.Trim()) - Double.Parse("0" + txtDescontoItem.Text.Trim())) / (RetornaVlrTotalProdutos() + Double.Parse("0" + txtQtde.Text.Trim()) * Double.Parse("0" + txtUnitario.Text.Trim()) - Double.Parse("0" + txtDescontoItem.Text.Trim())) * Double.Parse("0" + txtOutrasDesp.Text.Trim());
+                                                if (Double.Parse("0" + txtOutrasDesp.Text.Trim()) > 0)
+                                                {
+                                                    _Base += Double.Parse("0" + txtBaseICMS.Text.Trim()) + (Double.Parse("0" + txtQtde.Text.Trim()) * Double.Parse("0" + txtUnitario.Text.Trim()) - Double.Parse("0" + txtDescontoItem.Text.Trim())) / (RetornaVlrTotalProdutos() + Double.Parse("0" + txtQtde.Text.Trim()) * Double.Parse("0" + txtUnitario.Text.Trim()) - Double.Parse("0" + txtDescontoItem.Text.Trim())) * Double.Parse("0" + txtOutrasDesp.Text.Trim());
+
+                                                }
 
                                             }
-
+                                            catch { }
                                         }
-                                        catch { }
 
                                         txtBaseICMS.Text = _Base.ToString(_strFormatCasasDecimais);
                                     }
