@@ -13,8 +13,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Singleton over the stock-reservation procedures. It shares the same reader field across
-    /// every caller of Instance.
+    /// Singleton over the stock-reservation procedures. Each call keeps its parameter array in a
+    /// local; the objSqlParameter and dr fields are not used.
     /// </summary>
     public class EstoqueReservaFacade
     {
