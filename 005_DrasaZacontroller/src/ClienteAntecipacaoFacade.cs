@@ -57,8 +57,11 @@ namespace DrasaZa.controller
             }
             finally
             {
-                dr?.Close();
-                dr?.Dispose();
+                if (dr != null)
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             return lstRetorno;
         }
