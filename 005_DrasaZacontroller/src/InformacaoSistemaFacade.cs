@@ -16,8 +16,8 @@ namespace DrasaZa.controller
     public class InformacaoSistemaFacade
     {
         /// <summary>
-        /// One shared instance per application domain, so the parameter array and reader fields
-        /// below are shared by every caller of Instance.
+        /// One shared instance per application domain; ListInformacaoSistema keeps its parameter
+        /// array and reader in locals, not in the fields below.
         /// </summary>
         private static readonly InformacaoSistemaFacade objInformacaoSistemaFacade = new InformacaoSistemaFacade();
         private SqlParameter[] objSqlParameter;

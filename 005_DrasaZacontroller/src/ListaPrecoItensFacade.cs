@@ -10,8 +10,8 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Facade for the items of a price list. It is a shared single instance whose parameter and
-    /// reader fields are reused on every call.
+    /// Facade for the items of a price list. It is a shared single instance, and every call uses
+    /// its own local parameter array and reader.
     /// </summary>
     public class ListaPrecoItensFacade
     {

@@ -20,7 +20,8 @@ namespace DrasaZa.controller
         private static readonly PlanejamentoFinanceiroItensCentroCustoFacade objPlanejamentoFinanceiroItensCentroCustoFacade = new PlanejamentoFinanceiroItensCentroCustoFacade();
 
         /// <summary>
-        /// These fields are shared by all calls on the single instance.
+        /// These fields are shared by all calls on the single instance. The list method declares
+        /// its own local variables of the same names instead.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private DrasaZa.data.NullableDataReader dr;

@@ -16,8 +16,8 @@ namespace DrasaZa.controller
         #region Propriedades
 
         /// <summary>
-        /// Single shared instance, so its parameter and reader fields are shared across concurrent
-        /// callers.
+        /// Single shared instance; each method keeps its parameter array and reader in locals, so
+        /// concurrent callers do not share them.
         /// </summary>
         private static readonly RamalFacade objRamalFacade;
         private SqlParameter[] objSqlParameter;

@@ -16,8 +16,7 @@ namespace DrasaZa.controller
         private static readonly RecebtoMercadoriaItensLoteFacade objRecebtoMercadoriaItensLoteFacade = new RecebtoMercadoriaItensLoteFacade();
 
         /// <summary>
-        /// Shared across callers of the single instance, so concurrent calls can overwrite each
-        /// other's state.
+        /// Not used by the methods, which keep their parameter array and reader in locals.
         /// </summary>
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
