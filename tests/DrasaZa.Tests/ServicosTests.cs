@@ -133,7 +133,7 @@ namespace DrasaZa.Tests
                 tela.Clicar("btnCadastrarPV");
                 tela.Digitar("txtNrOS", os.ToString());
                 tela.Clicar("btnCarregar");
-                Assert.Equal(os, Assert.Single((List<OrdemServicos>)typeof(VendaBalcao.frmOrdemServico).GetField("lstOrdServicos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela.Form)).id);
+                Assert.Equal(os, Assert.Single(tela.Campo<List<OrdemServicos>>("lstOrdServicos")).id);
                 tela.Clicar("btnExcluir");
                 Assert.Empty(tela.Mensagens);
             }
