@@ -29,7 +29,7 @@ for i in $(seq 1 50); do grep -q listening data/sqlserver-standin.log && break; 
 
 case "${1:-}" in
   VendaBalcao)
-    exe=002_VendaBalcao/bin/Debug/VendaBalcao.exe
+    exe=VendaBalcao/bin/Debug/VendaBalcao.exe
     if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi ;;
   InstalacaoBasePDV)
     # Its Windows login (Integrated Security=SSPI) goes as NTLM (Debian's gss-ntlmssp) with the account of this file,
@@ -38,12 +38,12 @@ case "${1:-}" in
     # Without MONO_IOMAP its Windows paths are plain names of this folder (C:\PDV\, c:\PDV\ordem_execucao.txt): under
     # MONO_IOMAP Mono opens c:/PDV/... but still checks the names as written, so the update folder could not be found.
     env -u MONO_IOMAP LANG=C.UTF-8 NTLM_USER_FILE="$PWD/stubs/SqlServer/windows-account" \
-      mono 003_InstalacaoBasePDV/bin/Debug/InstalacaoBasePDV.exe ;;
+      mono InstalacaoBasePDV/bin/Debug/InstalacaoBasePDV.exe ;;
   UninfeExample)
     dotnet stubs/NFeService/bin/Debug/NFeService.dll 8085 > data/nfeservice-standin.log 2>&1 &
     pids+=($!)
     sleep 1
     # Its console writes UTF-8 as the installer's does (under the ungenerated pt_BR.UTF-8 Mono falls back to ASCII).
-    LANG=C.UTF-8 mono 001_uninfebrcomjallemexnfe/example/bin/Debug/UninfeExample.exe ;;
+    LANG=C.UTF-8 mono uninfe/example/bin/Debug/UninfeExample.exe ;;
   *) echo "usage: $0 VendaBalcao|InstalacaoBasePDV|UninfeExample"; exit 2 ;;
 esac

@@ -1,4 +1,4 @@
--- The SQL Server system catalog, as far as the installer (003_InstalacaoBasePDV) reads and writes it. Run at every start
+-- The SQL Server system catalog, as far as the installer (InstalacaoBasePDV) reads and writes it. Run at every start
 -- of the stand-in (after seed.sql on a new store): the tables are made when missing and keep what was recorded in them.
 -- SQL text naming sys.X reads sys_X; the installer's GRANT/CREATE LOGIN/CREATE USER/sp_… statements write these
 -- tables by the rules of statements.txt.

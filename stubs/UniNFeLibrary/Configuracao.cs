@@ -98,7 +98,7 @@ namespace UniNFeLibrary.Formulario
 
 namespace UniNFeLibrary.Classes.ConversaoXML
 {
-    // Imported by 002_VendaBalcao with 'using' only.
+    // Imported by VendaBalcao with 'using' only.
     internal static class NamespaceMarker
     {
     }
@@ -106,7 +106,7 @@ namespace UniNFeLibrary.Classes.ConversaoXML
 
 namespace UniNFeLibrary.Deps.Newtonsoft.Json
 {
-    // Imported by 002_VendaBalcao with 'using' only.
+    // Imported by VendaBalcao with 'using' only.
     internal static class NamespaceMarker
     {
     }

@@ -17,7 +17,7 @@ namespace DrasaZa.Tests
     {
         static string RunInstaller(string workingDirectory = null, string input = null)
         {
-            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(RepoPaths.Root, "003_InstalacaoBasePDV", "bin", "Debug", "InstalacaoBasePDV.exe") + "\"")
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(RepoPaths.Root, "InstalacaoBasePDV", "bin", "Debug", "InstalacaoBasePDV.exe") + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

@@ -23,7 +23,7 @@ namespace DrasaZa.Tests
         [Fact]
         public void StoredControlRecordIsReadBackAndAnUnknownInvoiceIsNotFound()
         {
-            var p = RepoPaths.Start("mono", "001_uninfebrcomjallemexnfe/example/bin/Debug/UninfeExample.exe http://127.0.0.1:" + Port + "/wsNFe.asmx");
+            var p = RepoPaths.Start("mono", "uninfe/example/bin/Debug/UninfeExample.exe http://127.0.0.1:" + Port + "/wsNFe.asmx");
             string output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
 

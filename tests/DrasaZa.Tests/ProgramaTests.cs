@@ -16,7 +16,7 @@ namespace DrasaZa.Tests
         public ProgramaTests()
         {
             dir = Path.Combine(Path.GetTempPath(), "vendabalcao-" + Guid.NewGuid().ToString("N"));
-            string bin = Path.Combine(RepoPaths.Root, "002_VendaBalcao", "bin", "Debug");
+            string bin = Path.Combine(RepoPaths.Root, "VendaBalcao", "bin", "Debug");
             Directory.CreateDirectory(dir);
             foreach (string f in Directory.GetFiles(bin))
                 File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
