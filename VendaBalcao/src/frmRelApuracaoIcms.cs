@@ -59,7 +59,7 @@ namespace VendaBalcao
             // Shares the query and data source name with the IPI form. Nothing here is caught, so
             // a failure propagates out of Load.
             DataSet ds = DrasaZa.controller.NotaFiscalFacade.Instance.ListaApuracaoIcmsIpi(BusNF);
-            Microsoft.Reporting.WinForms.ReportDataSource rpc = new ReportDataSource("ds_REL_APURACAO_ICMS_IPI", (DataTable)ds.Tables[0]);
+            Microsoft.Reporting.WinForms.ReportDataSource rpc = new ReportDataSource("ds_REL_APURACAO_ICMS_IPI", ds.Tables[0]);
 
             List<ReportParameter> par = new List<ReportParameter>();
             par.Add(new ReportParameter("periodo_consulta", "Periodo de Entrada: " + dtInicio.ToString("dd/MM/yyyy") + " a " + dtFim.ToString("dd/MM/yyyy")));

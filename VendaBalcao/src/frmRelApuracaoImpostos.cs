@@ -38,7 +38,7 @@ namespace VendaBalcao
                 DataSet dts = DrasaZa.controller.NotaFiscalFacade.Instance.ListarRelApuracaoCFOP(_objNFe);
                 // The name must match the dataset in the .rdlc; only the first table of the result
                 // is used.
-                Microsoft.Reporting.WinForms.ReportDataSource rpc = new ReportDataSource("dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS", (DataTable)dts.Tables[0]);
+                Microsoft.Reporting.WinForms.ReportDataSource rpc = new ReportDataSource("dsRelApuracaoImpostos_PR_REL_APURACAO_IMPOSTOS", dts.Tables[0]);
 
                 List<ReportParameter> par = new List<ReportParameter>();
 

@@ -57,7 +57,7 @@ namespace VendaBalcao
 				
 				// This name must match the dataset name declared inside the rdlc, or the report's
 				// data regions get no rows.
-				ReportDataSource data = new ReportDataSource("dsRelContasReceberLista_PR_CONTAS_RECEBER_LISTA", (DataTable) _dsContasReceberLista.Tables[0]);
+				ReportDataSource data = new ReportDataSource("dsRelContasReceberLista_PR_CONTAS_RECEBER_LISTA", _dsContasReceberLista.Tables[0]);
 				
                 List<ReportParameter> reportParameters = new List<ReportParameter>();
 				

@@ -135,7 +135,7 @@ namespace VendaBalcao
                 }
 
                 // The name must match the dataset declared in every one of the four rdlc layouts.
-                ReportDataSource data = new ReportDataSource("dsRelCliente_PR_REL_CLIENTE", (DataTable)ds.Tables[0]);
+                ReportDataSource data = new ReportDataSource("dsRelCliente_PR_REL_CLIENTE", ds.Tables[0]);
 
                 Empresa _empresa = new Empresa { cod_emp = _CodEmp };
                 var _listaEmpresa = new List<Empresa>();

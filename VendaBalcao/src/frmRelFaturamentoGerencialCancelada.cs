@@ -52,7 +52,7 @@ namespace VendaBalcao
                 DataSet dtsLoad = NotaFiscalFacade.Instance.ListarNotaFiscalRelGerencial(_objNFe);
 
                 //Cria Datasource Detalhe   
-                ReportDataSource dtlLoad = new ReportDataSource("dsRelFaturamentoGerencial_PR_REL_FATURAMENTO_GERENCIAL", (DataTable)dtsLoad.Tables[0]);
+                ReportDataSource dtlLoad = new ReportDataSource("dsRelFaturamentoGerencial_PR_REL_FATURAMENTO_GERENCIAL", dtsLoad.Tables[0]);
 
                 //Busca os dados da Empresa
                 List<ReportParameter> prms = new List<ReportParameter>();

@@ -59,7 +59,7 @@ namespace VendaBalcao
             DataSet dtsNota = NotaFiscalFacade.Instance.ListaNotaFiscalProdutoCliente(objNFe);
             // The name must match the dataset declared in the .rdlc. Only the first result table
             // is bound.
-            ReportDataSource dtl = new ReportDataSource("ds_RelFaturamentoProdutoCliente_PR_REL_FATURAMENTO_PRODUTO_CLIENTE", (DataTable)dtsNota.Tables[0]);
+            ReportDataSource dtl = new ReportDataSource("ds_RelFaturamentoProdutoCliente_PR_REL_FATURAMENTO_PRODUTO_CLIENTE", dtsNota.Tables[0]);
 
             List<ReportParameter> prms = new List<ReportParameter>();
             // In a custom format, "/" is replaced by the current culture's date separator, so the

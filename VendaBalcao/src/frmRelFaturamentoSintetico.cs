@@ -65,7 +65,7 @@ namespace VendaBalcao
             DataSet dtsNota = NotaFiscalFacade.Instance.ListaNotaFiscalPDV(objNFe);
             // The name must match the dataset declared in the .rdlc. Only the first result table
             // is bound.
-            ReportDataSource dtl = new ReportDataSource("ds_Nota_Fiscal_PR_REL_FATURAMENTO_PDV", (DataTable)dtsNota.Tables[0]);
+            ReportDataSource dtl = new ReportDataSource("ds_Nota_Fiscal_PR_REL_FATURAMENTO_PDV", dtsNota.Tables[0]);
 
             List<ReportParameter> prms = new List<ReportParameter>();
             // In a custom format, "/" is replaced by the current culture's date separator.

@@ -58,7 +58,7 @@ namespace VendaBalcao
                     _RelacaoFkCodTipoDoc, _TipoLancamento);
 
                 //Cria Datasource Detalhe   
-                ReportDataSource dtlLoad = new ReportDataSource("dsRelFinanceiroTipoDocumento_PR_REL_FINANCEIRO_TIPO_DOCUMENTO", (DataTable)dtsLoad.Tables[0]);
+                ReportDataSource dtlLoad = new ReportDataSource("dsRelFinanceiroTipoDocumento_PR_REL_FINANCEIRO_TIPO_DOCUMENTO", dtsLoad.Tables[0]);
 
                 //Busca os dados da Empresa
                 List<ReportParameter> prms = new List<ReportParameter>();

@@ -61,7 +61,7 @@ namespace VendaBalcao
                     // A proforma with no item rows is not printed at all.
                     if (_ds.Tables[0].Rows.Count > 0)
                     {
-                        ReportDataSource datasource_PR_PROFORMA_INVOICE_ITENS_LISTA = new ReportDataSource("dsRelProformaInvoiceCompras_PR_PROFORMA_INVOICE_ITENS_LISTA", (DataTable)_ds.Tables[0]);
+                        ReportDataSource datasource_PR_PROFORMA_INVOICE_ITENS_LISTA = new ReportDataSource("dsRelProformaInvoiceCompras_PR_PROFORMA_INVOICE_ITENS_LISTA", _ds.Tables[0]);
 
                         //---------------------------------------------------------
                         //Preenche parametros

@@ -63,7 +63,7 @@ namespace VendaBalcao
 
                 DataSet _dtsRel = RecebimentoServicosFacade.Instance.ListaRelImpostosRetidos(_objServ);
 
-                ReportDataSource datasource_PR_REL_IMPOSTOS_RETIDOS = new ReportDataSource("ds_Rel_Recebto_Servicos_Impostos_Retidos_PR_REL_IMPOSTOS_RETIDOS", (DataTable)_dtsRel.Tables[0]);
+                ReportDataSource datasource_PR_REL_IMPOSTOS_RETIDOS = new ReportDataSource("ds_Rel_Recebto_Servicos_Impostos_Retidos_PR_REL_IMPOSTOS_RETIDOS", _dtsRel.Tables[0]);
 
                 Empresa _objEmp = new Empresa();
                 _objEmp.cod_emp = _objServ.fk_cod_emp;
