@@ -198,7 +198,7 @@ namespace VendaBalcao
 
             #region Condição para enviar somente notas em digitação e rejeitadas.
 
-            _FiltroVenda.status = "1";            
+            _FiltroVenda.status = ((int)StatusNFServico.Cadastrada).ToString();            
             _FiltroVenda.nf_possivel_reenvio = "S";                                                                
 
             #endregion
