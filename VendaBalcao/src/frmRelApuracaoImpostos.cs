@@ -84,7 +84,7 @@ namespace VendaBalcao
                 par.Add(new ReportParameter("periodo", "Período: " + _objNFe.dt_emissao_ini.Value.ToString("dd/MM/yyyy") + " a " + _objNFe.dt_emissao_fim.Value.ToString("dd/MM/yyyy")));
 
                 double somaS = 0;
-                double soamE = 0;
+                double somaE = 0;
 
                  try
                 {
@@ -98,17 +98,17 @@ namespace VendaBalcao
 
                 try
                 {
-                    soamE = double.Parse(dts.Tables[0].Compute("SUM(base_faturamento)", "tipo = 'E' and cfop_servico = 'C'").ToString());
+                    somaE = double.Parse(dts.Tables[0].Compute("SUM(base_faturamento)", "tipo = 'E' and cfop_servico = 'C'").ToString());
                 }
                 catch
                 {
                 }
 
-                par.Add(new ReportParameter("soma_entrada", soamE.ToString()));
+                par.Add(new ReportParameter("soma_entrada", somaE.ToString()));
                 par.Add(new ReportParameter("soma_saida", somaS.ToString()));
                 // Exits minus entries: 1500.50 out and 400 in give 1100.5, written with the
                 // current culture's decimal separator.
-                par.Add(new ReportParameter("vlr_faturamento", ((somaS - soamE).ToString())));
+                par.Add(new ReportParameter("vlr_faturamento", ((somaS - somaE).ToString())));
 
                 // Lets the report load the logo from the file path in caminho_imagem.
                 reportViewer1.LocalReport.EnableExternalImages = true;

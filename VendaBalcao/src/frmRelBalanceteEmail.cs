@@ -88,11 +88,11 @@ namespace VendaBalcao
 
                 // This instance is never shown. CarregarRelatorio(true) fills _Caminho_Nome_Arq
                 // and _periodo_consuta.
-                VendaBalcao.frmRelBalancete ttela = new frmRelBalancete(this._CodEmp, this._Periodo);
+                VendaBalcao.frmRelBalancete relBalancete = new frmRelBalancete(this._CodEmp, this._Periodo);
 
                 try
                 {
-                    ttela.CarregarRelatorio(true);
+                    relBalancete.CarregarRelatorio(true);
                 }
                 catch (Exception ee)
                 {
@@ -101,21 +101,21 @@ namespace VendaBalcao
 
                 MailMessage MyMailMessage = new MailMessage();
 
-                Attachment anexo = new Attachment(ttela._Caminho_Nome_Arq);
+                Attachment anexo = new Attachment(relBalancete._Caminho_Nome_Arq);
                 MyMailMessage.Attachments.Add(anexo);
 
-                MyMailMessage.Subject = "Relatório de Balancete - " + ttela._periodo_consuta;
+                MyMailMessage.Subject = "Relatório de Balancete - " + relBalancete._periodo_consuta;
 
                 MyMailMessage.Body = "Segue cópia do Relatório de Balancete.\n\n" + empresaList[0].nome_emp;
                 MyMailMessage.Body += "\nDesenvolvido por www.fornecedor-sistemas.example";
 
                 MyMailMessage.From = new MailAddress(empresaList[0].conta_email);
 
-                foreach (String sstr in arrEmail)
+                foreach (String sEmail in arrEmail)
                 {
                     // Each comma-separated entry becomes one recipient. MailAddress throws on an
                     // address it cannot parse.
-                    MyMailMessage.To.Add(new MailAddress(sstr));
+                    MyMailMessage.To.Add(new MailAddress(sEmail));
                 }
 
                 // define os dados do SMPT

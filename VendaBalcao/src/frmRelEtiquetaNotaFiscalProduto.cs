@@ -42,7 +42,7 @@ namespace VendaBalcao
             DataSet dsListar = NotaFiscalFacade.Instance.ListarEtiquetaApoioProduto(this._objNE);
             // The name must match the dataset declared in the .rdlc. Only the first returned table
             // is bound.
-            ReportDataSource douReport = new ReportDataSource("dsRelEtiquetaNotaFiscalProduto_PR_REL_ETIQUETA_NF_PRODUTO", dsListar.Tables[0]);
+            ReportDataSource rds = new ReportDataSource("dsRelEtiquetaNotaFiscalProduto_PR_REL_ETIQUETA_NF_PRODUTO", dsListar.Tables[0]);
 
             var p = new List<ReportParameter>();
 
@@ -93,7 +93,7 @@ namespace VendaBalcao
             // Drops the source added in InitializeComponent, whose Value is null, so only the
             // label data is bound.
             reportViewer1.LocalReport.DataSources.Clear();
-            reportViewer1.LocalReport.DataSources.Add(douReport);
+            reportViewer1.LocalReport.DataSources.Add(rds);
             reportViewer1.LocalReport.Refresh();
         }
     }

@@ -79,7 +79,7 @@ namespace VendaBalcao
             dsListar.Tables.Clear();
             dsListar.Tables.Add(dv.ToTable());
 
-            ReportDataSource douReport = new ReportDataSource("ds_Nota_Fiscal_CFOP_PR_REL_NOTA_FISCAL_PDV_CFOP", dsListar.Tables[0]);
+            ReportDataSource rds = new ReportDataSource("ds_Nota_Fiscal_CFOP_PR_REL_NOTA_FISCAL_PDV_CFOP", dsListar.Tables[0]);
 
             var p = new List<ReportParameter>();
 
@@ -132,7 +132,7 @@ namespace VendaBalcao
             reportViewer1.LocalReport.ReportPath = "rpt_Rel_NotaFiscalClienteCFOP.rdlc";
             reportViewer1.ProcessingMode = ProcessingMode.Local;
             reportViewer1.LocalReport.DataSources.Clear();
-            reportViewer1.LocalReport.DataSources.Add(douReport);
+            reportViewer1.LocalReport.DataSources.Add(rds);
             reportViewer1.LocalReport.Refresh();
         }
         #endregion

@@ -68,7 +68,7 @@ namespace VendaBalcao
                 objNFe.exibir_no_rel = this._exibir_no_rel.ToString();
 
                 DataSet dsListar = NotaFiscalFacade.Instance.ListaNotaFiscalCliente(objNFe);
-                ReportDataSource douReport = new ReportDataSource("dsRelFaturamentoCliente_PR_REL_FATURAMENTO_CLIENTE", dsListar.Tables[0]);
+                ReportDataSource rds = new ReportDataSource("dsRelFaturamentoCliente_PR_REL_FATURAMENTO_CLIENTE", dsListar.Tables[0]);
 
                 Empresa _objEmpresa = new Empresa();
                 _objEmpresa.cod_emp = this._CodEmp;
@@ -125,7 +125,7 @@ namespace VendaBalcao
                 reportViewer1.ProcessingMode = ProcessingMode.Local;
                 // Clears any earlier source before binding the one dataset the report declares.
                 reportViewer1.LocalReport.DataSources.Clear();
-                reportViewer1.LocalReport.DataSources.Add(douReport);
+                reportViewer1.LocalReport.DataSources.Add(rds);
                 reportViewer1.LocalReport.Refresh();
             }
             catch (System.Exception ex)

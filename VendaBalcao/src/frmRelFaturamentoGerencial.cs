@@ -46,7 +46,7 @@ namespace VendaBalcao
                 reportViewer1.LocalReport.ReportPath = "rptRelFaturamentoGerencial.rdlc";
 
                 DataSet dsListar = NotaFiscalFacade.Instance.ListarNotaFiscalRelGerencial(_objNFe);
-                ReportDataSource douReport = new ReportDataSource("dsRelFaturamentoGerencial_PR_REL_FATURAMENTO_GERENCIAL", dsListar.Tables[0]);
+                ReportDataSource rds = new ReportDataSource("dsRelFaturamentoGerencial_PR_REL_FATURAMENTO_GERENCIAL", dsListar.Tables[0]);
 
                 var p = new List<ReportParameter>();
 
@@ -101,7 +101,7 @@ namespace VendaBalcao
                 reportViewer1.LocalReport.ReportPath = "rptRelFaturamentoGerencial.rdlc";
                 reportViewer1.ProcessingMode = ProcessingMode.Local;
                 reportViewer1.LocalReport.DataSources.Clear();
-                reportViewer1.LocalReport.DataSources.Add(douReport);
+                reportViewer1.LocalReport.DataSources.Add(rds);
                 reportViewer1.LocalReport.Refresh();
             }
             catch (System.Exception ex)

@@ -36,9 +36,9 @@ namespace VendaBalcao
             {
                 reportViewer1.LocalReport.ReportPath = "rpt_Vendas_Lucratividade.rdlc";
 
-                DataSet Dfs = NotaFiscalFacade.Instance.LucratividadeProdutosDS(objNotaFiscal);
+                DataSet ds = NotaFiscalFacade.Instance.LucratividadeProdutosDS(objNotaFiscal);
 
-                DataView dv = Dfs.Tables[0].DefaultView;
+                DataView dv = ds.Tables[0].DefaultView;
                 // ordenar_lucratividade true sorts profit ascending, false descending. Ties sort
                 // by product name A–Z, e.g. "lucratividade_produto DESC, nome_produto ASC".
                 dv.Sort = string.Format("lucratividade_produto {0}, nome_produto ASC", objNotaFiscal.ordenar_lucratividade ? "ASC" : "DESC");
@@ -46,10 +46,10 @@ namespace VendaBalcao
                 // The view's sort does not reorder the table itself. The table is swapped for a
                 // copy whose rows are in the view's order, so the report reads them already
                 // sorted.
-                Dfs.Tables.Clear();
-                Dfs.Tables.Add(dv.ToTable());
+                ds.Tables.Clear();
+                ds.Tables.Add(dv.ToTable());
 
-                ReportDataSource rds = new ReportDataSource("ds_RelLucratividadeProduto_PR_REL_PRODUTOS_MAIOR_LUCRATIVIDADE", Dfs.Tables[0]);
+                ReportDataSource rds = new ReportDataSource("ds_RelLucratividadeProduto_PR_REL_PRODUTOS_MAIOR_LUCRATIVIDADE", ds.Tables[0]);
 
                 Empresa obj = new Empresa();
                 obj.cod_emp = objNotaFiscal.fk_cod_emp;

@@ -40,10 +40,10 @@ namespace VendaBalcao
             {
                 reportViewer1.LocalReport.ReportPath = "rptRelVendasPorProduto.rdlc";
 
-                DataSet Dfs = NotaFiscalFacade.Instance.ListarVendasPorProduto(objNotaFiscal);
+                DataSet ds = NotaFiscalFacade.Instance.ListarVendasPorProduto(objNotaFiscal);
 
                 // The name must match the dataset name in rptRelVendasPorProduto.rdlc.
-                ReportDataSource rds = new ReportDataSource("dsRelVendasPorProduto_PR_REL_VENDAS_POR_PRODUTO", Dfs.Tables[0]);
+                ReportDataSource rds = new ReportDataSource("dsRelVendasPorProduto_PR_REL_VENDAS_POR_PRODUTO", ds.Tables[0]);
                 
                 Empresa obj = new Empresa();
                 obj.cod_emp = objNotaFiscal.fk_cod_emp;
