@@ -17,14 +17,14 @@ namespace VendaBalcao
             {
                 this.dtgItens.AutoGenerateColumns = false;
 
-                double ValorICMS = 0;
+                double ValorBruto = 0;
 
                 try
                 {
                     // Gross line amount is quantity times unit price. It feeds both the IPI value
                     // and the line total further down. If either box does not parse, it stays 0,
                     // so the new line gets a total of 0 rather than stopping the add.
-                    ValorICMS = double.Parse(this.txtQtde.Text.ToString()) * double.Parse(this.txtUnitario.Text.ToString());
+                    ValorBruto = double.Parse(this.txtQtde.Text.ToString()) * double.Parse(this.txtUnitario.Text.ToString());
                 }
                 catch
                 { }
@@ -38,134 +38,134 @@ namespace VendaBalcao
                 // the new line.
                 if (this.dtgItens.Rows.Count >= 1)
                 {
-                    DataRow dw7;
+                    DataRow dwExistente;
 
                     for (int i = 0; i < this.dtgItens.Rows.Count; i++)
                     {
-                        dw7 = dt.NewRow();
+                        dwExistente = dt.NewRow();
 
                         // Each cell is read in its own try block. A null Value throws on ToString,
                         // and a missing column throws on the name lookup. Either one only falls
                         // back to that field's default, and the rest of the row is still copied.
                         try
                         {
-                            dw7["nome_produto"] = this.dtgItens.Rows[i].Cells["nome_produto"].Value.ToString();
+                            dwExistente["nome_produto"] = this.dtgItens.Rows[i].Cells["nome_produto"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["nome_produto"] = "";
+                            dwExistente["nome_produto"] = "";
                         }
 
                         try
                         {
-                            dw7["cod_produto"] = this.dtgItens.Rows[i].Cells["cod_produto"].Value.ToString();
+                            dwExistente["cod_produto"] = this.dtgItens.Rows[i].Cells["cod_produto"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["cod_produto"] = "";
+                            dwExistente["cod_produto"] = "";
                         }
                         try
                         {
                             // Quantity is always kept with 3 decimal places. Money fields use
                             // _CasasDecimais instead.
-                            dw7["qtde"] = Utilitario.Instance.FormatarValorParaTexto(3, double.Parse(this.dtgItens.Rows[i].Cells["qtde"].Value.ToString()));
+                            dwExistente["qtde"] = Utilitario.Instance.FormatarValorParaTexto(3, double.Parse(this.dtgItens.Rows[i].Cells["qtde"].Value.ToString()));
                         }
                         catch
                         {
                             // An unreadable quantity is stored as null, not 0, so that row keeps
                             // an empty quantity.
-                            dw7["qtde"] = null;
+                            dwExistente["qtde"] = null;
                         }
                         try
                         {
-                            dw7["unitario"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(this.dtgItens.Rows[i].Cells["unitario"].Value.ToString()));
+                            dwExistente["unitario"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(this.dtgItens.Rows[i].Cells["unitario"].Value.ToString()));
                         }
                         catch
                         {
-                            dw7["unitario"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse("0"));
+                            dwExistente["unitario"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse("0"));
                         }
                         try
                         {
-                            dw7["perc_icems"] = this.dtgItens.Rows[i].Cells["perc_icems"].Value.ToString();
+                            dwExistente["perc_icems"] = this.dtgItens.Rows[i].Cells["perc_icems"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_icems"] = 0;
+                            dwExistente["perc_icems"] = 0;
                         }
                         try
                         {
-                            dw7["perc_icms_st"] = this.dtgItens.Rows[i].Cells["perc_icms_st"].Value.ToString();
+                            dwExistente["perc_icms_st"] = this.dtgItens.Rows[i].Cells["perc_icms_st"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_icms_st"] = 0;
+                            dwExistente["perc_icms_st"] = 0;
                         }
                         try
                         {
                             // Cell values are parsed with the current culture and then reformatted
                             // with group separators. For example, 1234.5 is written back as
                             // "1,234.50" under an en-US culture.
-                            dw7["vlr_icms"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_icms"].Value.ToString()).ToString("#,##0.00");
+                            dwExistente["vlr_icms"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_icms"].Value.ToString()).ToString("#,##0.00");
                         }
                         catch
                         {
-                            dw7["vlr_icms"] = 0;
+                            dwExistente["vlr_icms"] = 0;
                         }
                         try
                         {
-                            dw7["perc_ipi"] = this.dtgItens.Rows[i].Cells["perc_ipi"].Value.ToString();
+                            dwExistente["perc_ipi"] = this.dtgItens.Rows[i].Cells["perc_ipi"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_ipi"] = 0;
+                            dwExistente["perc_ipi"] = 0;
                         }
 
                         try
                         {
-                            dw7["vlr_ipi"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_ipi"].Value.ToString()).ToString("#,##0.00");
+                            dwExistente["vlr_ipi"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_ipi"].Value.ToString()).ToString("#,##0.00");
                         }
                         catch
                         {
-                            dw7["vlr_ipi"] = 0;
+                            dwExistente["vlr_ipi"] = 0;
                         }
 
                         try
                         {
-                            dw7["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(this.dtgItens.Rows[i].Cells["total"].Value.ToString()));
+                            dwExistente["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse(this.dtgItens.Rows[i].Cells["total"].Value.ToString()));
                         }
                         catch
                         {
-                            dw7["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse("0"));
+                            dwExistente["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, double.Parse("0"));
                         }
 
                         try
                         {
-                            dw7["cod_cfop"] = this.dtgItens.Rows[i].Cells["cod_cfop"].Value.ToString();
+                            dwExistente["cod_cfop"] = this.dtgItens.Rows[i].Cells["cod_cfop"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["cod_cfop"] = "";
+                            dwExistente["cod_cfop"] = "";
                         }
                         try
                         {
-                            dw7["fk_seq_cod_produto"] = this.dtgItens.Rows[i].Cells["fk_seq_cod_produto"].Value.ToString();
+                            dwExistente["fk_seq_cod_produto"] = this.dtgItens.Rows[i].Cells["fk_seq_cod_produto"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["fk_seq_cod_produto"] = null;
+                            dwExistente["fk_seq_cod_produto"] = null;
                         }
 
                         try
                         {
-                            dw7["fk_cod_kit"] = this.dtgItens.Rows[i].Cells["fk_cod_kit"].Value.ToString();
+                            dwExistente["fk_cod_kit"] = this.dtgItens.Rows[i].Cells["fk_cod_kit"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["fk_cod_kit"] = null;
+                            dwExistente["fk_cod_kit"] = null;
                         }
                         try
                         {
-                            dw7["cod_barras"] = this.dtgItens.Rows[i].Cells["cod_barras"].Value.ToString();
+                            dwExistente["cod_barras"] = this.dtgItens.Rows[i].Cells["cod_barras"].Value.ToString();
                         }
                         catch
                         { }
@@ -173,244 +173,244 @@ namespace VendaBalcao
                         try
                         {
                             // Discounts keep four decimal places. Other money values keep two.
-                            dw7["desconto"] = double.Parse(this.dtgItens.Rows[i].Cells["desconto"].Value.ToString()).ToString("#,##0.0000");
+                            dwExistente["desconto"] = double.Parse(this.dtgItens.Rows[i].Cells["desconto"].Value.ToString()).ToString("#,##0.0000");
                         }
                         catch
                         {
-                            dw7["desconto"] = 0;
+                            dwExistente["desconto"] = 0;
                         }
 
                         try
                         {
-                            dw7["base_icms_st"] = double.Parse(this.dtgItens.Rows[i].Cells["base_icms_st"].Value.ToString()).ToString("#,##0.00");
+                            dwExistente["base_icms_st"] = double.Parse(this.dtgItens.Rows[i].Cells["base_icms_st"].Value.ToString()).ToString("#,##0.00");
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["vlr_icms_st"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_icms_st"].Value.ToString()).ToString("#,##0.00");
+                            dwExistente["vlr_icms_st"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_icms_st"].Value.ToString()).ToString("#,##0.00");
                         }
                         catch
                         {
-                            dw7["vlr_icms_st"] = 0;
+                            dwExistente["vlr_icms_st"] = 0;
                         }
                         try
                         {
-                            dw7["sit_tributaria_ICMS"] = this.dtgItens.Rows[i].Cells["sit_tributaria_ICMS"].Value.ToString();
+                            dwExistente["sit_tributaria_ICMS"] = this.dtgItens.Rows[i].Cells["sit_tributaria_ICMS"].Value.ToString();
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["iva"] = double.Parse(this.dtgItens.Rows[i].Cells["iva"].Value.ToString()).ToString("#,##0.00");
+                            dwExistente["iva"] = double.Parse(this.dtgItens.Rows[i].Cells["iva"].Value.ToString()).ToString("#,##0.00");
                         }
                         catch
                         {
-                            dw7["iva"] = 0;
+                            dwExistente["iva"] = 0;
                         }
                         try
                         {
-                            dw7["origem"] = this.dtgItens.Rows[i].Cells["origem"].Value.ToString();
+                            dwExistente["origem"] = this.dtgItens.Rows[i].Cells["origem"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["origem"] = "0";
+                            dwExistente["origem"] = "0";
                         }
 
                         try
                         {
-                            dw7["perc_red_bc"] = this.dtgItens.Rows[i].Cells["perc_red_bc"].Value.ToString();
+                            dwExistente["perc_red_bc"] = this.dtgItens.Rows[i].Cells["perc_red_bc"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_red_bc"] = "0";
+                            dwExistente["perc_red_bc"] = "0";
                         }
                         try
                         {
-                            dw7["base_icms"] = this.dtgItens.Rows[i].Cells["base_icms"].Value.ToString();
+                            dwExistente["base_icms"] = this.dtgItens.Rows[i].Cells["base_icms"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["base_icms"] = "0";
+                            dwExistente["base_icms"] = "0";
                         }
 
                         // cod_produto was already copied near the top of the row. Here it is
                         // copied again, and this copy is the one that remains.
                         try
                         {
-                            dw7["cod_produto"] = this.dtgItens.Rows[i].Cells["cod_produto"].Value.ToString();
+                            dwExistente["cod_produto"] = this.dtgItens.Rows[i].Cells["cod_produto"].Value.ToString();
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["sit_tributaria_ipi"] = this.dtgItens.Rows[i].Cells["sit_tributaria_ipi"].Value.ToString();
+                            dwExistente["sit_tributaria_ipi"] = this.dtgItens.Rows[i].Cells["sit_tributaria_ipi"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["sit_tributaria_ipi"] = "0";
+                            dwExistente["sit_tributaria_ipi"] = "0";
                         }
                         try
                         {
-                            dw7["base_ipi"] = this.dtgItens.Rows[i].Cells["base_ipi"].Value.ToString();
+                            dwExistente["base_ipi"] = this.dtgItens.Rows[i].Cells["base_ipi"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["base_ipi"] = "0";
+                            dwExistente["base_ipi"] = "0";
                         }
                         // perc_ipi and vlr_ipi were already set earlier in the row. These later
                         // assignments take their place, and their fallback is the string "0".
                         try
                         {
-                            dw7["perc_ipi"] = this.dtgItens.Rows[i].Cells["perc_ipi"].Value.ToString();
+                            dwExistente["perc_ipi"] = this.dtgItens.Rows[i].Cells["perc_ipi"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_ipi"] = "0";
+                            dwExistente["perc_ipi"] = "0";
                         }
                         try
                         {
-                            dw7["vlr_ipi"] = this.dtgItens.Rows[i].Cells["vlr_ipi"].Value.ToString();
+                            dwExistente["vlr_ipi"] = this.dtgItens.Rows[i].Cells["vlr_ipi"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["vlr_ipi"] = "0";
+                            dwExistente["vlr_ipi"] = "0";
                         }
                         try
                         {
-                            dw7["sit_tributaria_pis"] = this.dtgItens.Rows[i].Cells["sit_tributaria_pis"].Value.ToString();
+                            dwExistente["sit_tributaria_pis"] = this.dtgItens.Rows[i].Cells["sit_tributaria_pis"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["sit_tributaria_pis"] = "0";
+                            dwExistente["sit_tributaria_pis"] = "0";
                         }
                         try
                         {
-                            dw7["vlr_aliq_pis"] = this.dtgItens.Rows[i].Cells["vlr_aliq_pis"].Value.ToString();
+                            dwExistente["vlr_aliq_pis"] = this.dtgItens.Rows[i].Cells["vlr_aliq_pis"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["vlr_aliq_pis"] = "0";
+                            dwExistente["vlr_aliq_pis"] = "0";
                         }
                         try
                         {
-                            dw7["base_pis"] = this.dtgItens.Rows[i].Cells["base_pis"].Value.ToString();
+                            dwExistente["base_pis"] = this.dtgItens.Rows[i].Cells["base_pis"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["base_pis"] = "0";
+                            dwExistente["base_pis"] = "0";
                         }
                         try
                         {
-                            dw7["perc_pis"] = this.dtgItens.Rows[i].Cells["perc_pis"].Value.ToString();
+                            dwExistente["perc_pis"] = this.dtgItens.Rows[i].Cells["perc_pis"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_pis"] = "0";
+                            dwExistente["perc_pis"] = "0";
                         }
                         try
                         {
-                            dw7["vlr_pis"] = this.dtgItens.Rows[i].Cells["vlr_pis"].Value.ToString();
+                            dwExistente["vlr_pis"] = this.dtgItens.Rows[i].Cells["vlr_pis"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["vlr_pis"] = "0";
+                            dwExistente["vlr_pis"] = "0";
                         }
                         try
                         {
-                            dw7["sit_tributaria_cofins"] = this.dtgItens.Rows[i].Cells["sit_tributaria_cofins"].Value.ToString();
+                            dwExistente["sit_tributaria_cofins"] = this.dtgItens.Rows[i].Cells["sit_tributaria_cofins"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["sit_tributaria_cofins"] = "0";
+                            dwExistente["sit_tributaria_cofins"] = "0";
                         }
                         try
                         {
-                            dw7["vlr_aliq_cofins"] = this.dtgItens.Rows[i].Cells["vlr_aliq_cofins"].Value.ToString();
+                            dwExistente["vlr_aliq_cofins"] = this.dtgItens.Rows[i].Cells["vlr_aliq_cofins"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["vlr_aliq_cofins"] = "0";
+                            dwExistente["vlr_aliq_cofins"] = "0";
                         }
                         try
                         {
-                            dw7["base_cofins"] = this.dtgItens.Rows[i].Cells["base_cofins"].Value.ToString();
+                            dwExistente["base_cofins"] = this.dtgItens.Rows[i].Cells["base_cofins"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["base_cofins"] = "0";
+                            dwExistente["base_cofins"] = "0";
                         }
                         try
                         {
-                            dw7["perc_cofins"] = this.dtgItens.Rows[i].Cells["perc_cofins"].Value.ToString();
+                            dwExistente["perc_cofins"] = this.dtgItens.Rows[i].Cells["perc_cofins"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["perc_cofins"] = "0";
+                            dwExistente["perc_cofins"] = "0";
                         }
                         try
                         {
-                            dw7["vlr_cofins"] = this.dtgItens.Rows[i].Cells["vlr_cofins"].Value.ToString();
+                            dwExistente["vlr_cofins"] = this.dtgItens.Rows[i].Cells["vlr_cofins"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["vlr_cofins"] = "0";
+                            dwExistente["vlr_cofins"] = "0";
                         }
 
                         try
                         {
-                            dw7["dt_entrega"] = this.dtgItens.Rows[i].Cells["dt_entrega"].Value.ToString();
+                            dwExistente["dt_entrega"] = this.dtgItens.Rows[i].Cells["dt_entrega"].Value.ToString();
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["qtde_confronto"] = this.dtgItens.Rows[i].Cells["qtde_confronto"].Value.ToString();
+                            dwExistente["qtde_confronto"] = this.dtgItens.Rows[i].Cells["qtde_confronto"].Value.ToString();
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["perc_comissao_gerente"] = this.dtgItens.Rows[i].Cells["perc_comissao_gerente"].Value.ToString();
+                            dwExistente["perc_comissao_gerente"] = this.dtgItens.Rows[i].Cells["perc_comissao_gerente"].Value.ToString();
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["perc_comissao_vendedor"] = this.dtgItens.Rows[i].Cells["perc_comissao_vendedor"].Value.ToString();
+                            dwExistente["perc_comissao_vendedor"] = this.dtgItens.Rows[i].Cells["perc_comissao_vendedor"].Value.ToString();
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["fk_id_estoque"] = this.dtgItens.Rows[i].Cells["fk_id_estoque"].Value.ToString();
+                            dwExistente["fk_id_estoque"] = this.dtgItens.Rows[i].Cells["fk_id_estoque"].Value.ToString();
                         }
                         catch
                         {
-                            dw7["fk_id_estoque"] = "0";
+                            dwExistente["fk_id_estoque"] = "0";
                         }
 
                         try
                         {
                             // Lines that do not come from a quote default to quote 0, item 1.
-                            dw7["fk_cod_orcamento"] = int.Parse(this.dtgItens.Rows[i].Cells["fk_cod_orcamento"].Value.ToString());
+                            dwExistente["fk_cod_orcamento"] = int.Parse(this.dtgItens.Rows[i].Cells["fk_cod_orcamento"].Value.ToString());
                         }
                         catch
                         {
-                            dw7["fk_cod_orcamento"] = int.Parse("0");
+                            dwExistente["fk_cod_orcamento"] = int.Parse("0");
                         }
                         try
                         {
-                            dw7["fk_item_orcamento"] = int.Parse(this.dtgItens.Rows[i].Cells["fk_item_orcamento"].Value.ToString());
+                            dwExistente["fk_item_orcamento"] = int.Parse(this.dtgItens.Rows[i].Cells["fk_item_orcamento"].Value.ToString());
                         }
                         catch
                         {
-                            dw7["fk_item_orcamento"] = int.Parse("1");
+                            dwExistente["fk_item_orcamento"] = int.Parse("1");
                         }
 
                         try
@@ -418,13 +418,13 @@ namespace VendaBalcao
                             // From here on, values are assigned raw, without parsing. A null cell
                             // Value then goes into the column as is, instead of throwing and
                             // falling into the catch.
-                            dw7["perc_desconto"] = this.dtgItens.Rows[i].Cells["perc_desconto"].Value;
+                            dwExistente["perc_desconto"] = this.dtgItens.Rows[i].Cells["perc_desconto"].Value;
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["status"] = this.dtgItens.Rows[i].Cells["status"].Value;
+                            dwExistente["status"] = this.dtgItens.Rows[i].Cells["status"].Value;
                         }
                         catch
                         { }
@@ -432,115 +432,115 @@ namespace VendaBalcao
                         // is the value that remains.
                         try
                         {
-                            dw7["perc_icms_st"] = this.dtgItens.Rows[i].Cells["perc_icms_st"].Value;
+                            dwExistente["perc_icms_st"] = this.dtgItens.Rows[i].Cells["perc_icms_st"].Value;
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["vlr_custo_produto"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_custo_produto"].Value.ToString());
+                            dwExistente["vlr_custo_produto"] = double.Parse(this.dtgItens.Rows[i].Cells["vlr_custo_produto"].Value.ToString());
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["perc_lucro"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro"].Value.ToString());
+                            dwExistente["perc_lucro"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro"].Value.ToString());
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["perc_lucro_ini"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro_ini"].Value.ToString());
+                            dwExistente["perc_lucro_ini"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro_ini"].Value.ToString());
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["perc_lucro_fim"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro_fim"].Value.ToString());
+                            dwExistente["perc_lucro_fim"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro_fim"].Value.ToString());
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["perc_lucro_fim"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro_fim"].Value.ToString());
+                            dwExistente["perc_lucro_fim"] = double.Parse(this.dtgItens.Rows[i].Cells["perc_lucro_fim"].Value.ToString());
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["obs_entrega"] = this.dtgItens.Rows[i].Cells["obs_entrega"].Value;
+                            dwExistente["obs_entrega"] = this.dtgItens.Rows[i].Cells["obs_entrega"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["fk_cod_unidade"] = this.dtgItens.Rows[i].Cells["fk_cod_unidade"].Value;
+                            dwExistente["fk_cod_unidade"] = this.dtgItens.Rows[i].Cells["fk_cod_unidade"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["fk_cod_cotacao"] = this.dtgItens.Rows[i].Cells["fk_cod_cotacao"].Value;
+                            dwExistente["fk_cod_cotacao"] = this.dtgItens.Rows[i].Cells["fk_cod_cotacao"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["fk_cod_item_cotacao"] = this.dtgItens.Rows[i].Cells["fk_cod_item_cotacao"].Value;
+                            dwExistente["fk_cod_item_cotacao"] = this.dtgItens.Rows[i].Cells["fk_cod_item_cotacao"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["tipo_baixa"] = this.dtgItens.Rows[i].Cells["tipo_baixa"].Value;
+                            dwExistente["tipo_baixa"] = this.dtgItens.Rows[i].Cells["tipo_baixa"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["dt_baixa"] = this.dtgItens.Rows[i].Cells["dt_baixa"].Value;
+                            dwExistente["dt_baixa"] = this.dtgItens.Rows[i].Cells["dt_baixa"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["baixado_por"] = this.dtgItens.Rows[i].Cells["baixado_por"].Value;
+                            dwExistente["baixado_por"] = this.dtgItens.Rows[i].Cells["baixado_por"].Value;
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["fk_numr_op"] = this.dtgItens.Rows[i].Cells["fk_numr_op"].Value;
+                            dwExistente["fk_numr_op"] = this.dtgItens.Rows[i].Cells["fk_numr_op"].Value;
                         }
                         catch
                         { }
 
                         try
                         {
-                            dw7["fk_cod_cc"] = this.dtgItens.Rows[i].Cells["fk_cod_cc"].Value;
+                            dwExistente["fk_cod_cc"] = this.dtgItens.Rows[i].Cells["fk_cod_cc"].Value;
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["fk_cod_sub_cc"] = this.dtgItens.Rows[i].Cells["fk_cod_sub_cc"].Value;
+                            dwExistente["fk_cod_sub_cc"] = this.dtgItens.Rows[i].Cells["fk_cod_sub_cc"].Value;
                         }
                         catch
                         { }
                         try
                         {
-                            dw7["qtde_recebida"] = this.dtgItens.Rows[i].Cells["qtde_recebida"].Value.ToString();
+                            dwExistente["qtde_recebida"] = this.dtgItens.Rows[i].Cells["qtde_recebida"].Value.ToString();
                         }
                         catch
                         { }
 
-                        dt.Rows.Add(dw7);
+                        dt.Rows.Add(dwExistente);
                     }
                 }
 
@@ -695,7 +695,7 @@ namespace VendaBalcao
                     // the IPI percentage over 100. For example, 10 units at 5.00 with a discount
                     // of 2.00 and IPI at 10 gives (50 - 2) * 10 / 100 = 4.80, formatted as "4,80"
                     // or "4.80" depending on the current culture.
-                    dw["vlr_ipi"] = double.Parse(((ValorICMS - double.Parse(this.txtDescontoItem.Text.ToString())) * double.Parse(this.txtp_ipi.Text.ToString()) / 100).ToString()).ToString("#,##0.00");
+                    dw["vlr_ipi"] = double.Parse(((ValorBruto - double.Parse(this.txtDescontoItem.Text.ToString())) * double.Parse(this.txtp_ipi.Text.ToString()) / 100).ToString()).ToString("#,##0.00");
                 }
                 catch
                 {
@@ -704,7 +704,7 @@ namespace VendaBalcao
 
                 try
                 {
-                    dw["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, ValorICMS);
+                    dw["total"] = Utilitario.Instance.FormatarValorParaTexto(_CasasDecimais, ValorBruto);
                 }
                 catch
                 {

@@ -8,13 +8,13 @@ namespace VendaBalcao
     {
         private void CalcularItensGrid(ref double total_produtos, ref double total_icms, ref double total_ipi)
         {
-            double num1 = 0.0;
-            double num2 = 0.0;
+            double total = 0.0;
+            double total_liquido = 0.0;
             total_produtos = 0.0;
             total_icms = 0.0;
             total_ipi = 0.0;
-            double num3 = 0.0;
-            bool flag = false;
+            double vlr_ipi = 0.0;
+            bool Nao_Soma_no_Total = false;
             if (dtgItens.Rows.Count >= 1)
             {
                 foreach (DataGridViewRow row in dtgItens.Rows)
@@ -31,11 +31,11 @@ namespace VendaBalcao
                     try
                     {
                         // Prefixing "0" makes an empty cell parse as zero. A negative value such
-                        // as "-5" becomes "0-5", which double.Parse rejects, so num2 keeps the
-                        // previous row's value. num2 holds the row total minus its discount, which
-                        // goes into the grand total num1.
-                        num2 = double.Parse("0" + row.Cells["total"].Value.ToString());
-                        num2 -= double.Parse("0" + row.Cells["desconto"].Value.ToString());
+                        // as "-5" becomes "0-5", which double.Parse rejects, so total_liquido keeps the
+                        // previous row's value. total_liquido holds the row total minus its discount, which
+                        // goes into the grand total.
+                        total_liquido = double.Parse("0" + row.Cells["total"].Value.ToString());
+                        total_liquido -= double.Parse("0" + row.Cells["desconto"].Value.ToString());
                     }
                     catch
                     {
@@ -43,11 +43,11 @@ namespace VendaBalcao
 
                     try
                     {
-                        // If vlr_ipi is empty or null, this throws before num3 is assigned, so
-                        // num3 keeps the previous row's value. num3 is never read afterwards in
+                        // If the vlr_ipi cell is empty or null, this throws before the local vlr_ipi is assigned, so
+                        // vlr_ipi keeps the previous row's value. vlr_ipi is never read afterwards in
                         // this method.
                         total_ipi = total_ipi + double.Parse(row.Cells["vlr_ipi"].Value.ToString());
-                        num3 = double.Parse(row.Cells["vlr_ipi"].Value.ToString());
+                        vlr_ipi = double.Parse(row.Cells["vlr_ipi"].Value.ToString());
                     }
                     catch
                     {
@@ -58,7 +58,7 @@ namespace VendaBalcao
                         // The grand total accumulates each row's net value (total minus discount)
                         // after rounding it to the configured number of decimals. This keeps the
                         // displayed sum consistent with the rounded per-row figures.
-                        num1 = num1 + double.Parse(num2.ToString(_strFormatCasasDecimais));
+                        total = total + double.Parse(total_liquido.ToString(_strFormatCasasDecimais));
                     }
                     catch
                     {
@@ -88,7 +88,7 @@ namespace VendaBalcao
                         {
                             try
                             {
-                                num1 += double.Parse(double.Parse(row.Cells["vlr_icms_st"].Value.ToString()).ToString(_strFormatCasasDecimais));
+                                total += double.Parse(double.Parse(row.Cells["vlr_icms_st"].Value.ToString()).ToString(_strFormatCasasDecimais));
                             }
                             catch
                             {
@@ -101,11 +101,11 @@ namespace VendaBalcao
 
                     try
                     {
-                        // flag is initialised to false and never changes in this method, so ICMS
+                        // Nao_Soma_no_Total is initialised to false and never changes in this method, so ICMS
                         // is always summed and IPI is always added below. ICMS goes only into
-                        // total_icms, not into num1, because it is included in the price rather
+                        // total_icms, not into the grand total, because it is included in the price rather
                         // than added to it.
-                        if (!flag)
+                        if (!Nao_Soma_no_Total)
                             total_icms = total_icms + double.Parse("0" + row.Cells["vlr_icms"].Value.ToString());
                     }
                     catch
@@ -115,8 +115,8 @@ namespace VendaBalcao
 
                 // IPI is added to the grand total once, from the rounded sum of the row vlr_ipi
                 // values, rather than row by row.
-                if (!flag)
-                    num1 += double.Parse(total_ipi.ToString(_strFormatCasasDecimais));
+                if (!Nao_Soma_no_Total)
+                    total += double.Parse(total_ipi.ToString(_strFormatCasasDecimais));
             }
             else
             {
@@ -127,10 +127,10 @@ namespace VendaBalcao
                 try
                 {
                     total_produtos = total_produtos + double.Parse((double.Parse(txtQtde.Text.ToString()) * double.Parse(txtUnitario.Text.ToString())).ToString(_strFormatCasasDecimais));
-                    num2 = double.Parse((double.Parse(txtQtde.Text.ToString()) * double.Parse(txtUnitario.Text.ToString()) - double.Parse(txtDescontoItem.Text.ToString())).ToString(_strFormatCasasDecimais));
-                    total_icms = total_icms + num2 * double.Parse(txtp_icms.Text.ToString()) / 100.0;
-                    total_ipi = total_ipi + num2 * double.Parse(txtp_ipi.Text.ToString()) / 100.0;
-                    num1 += double.Parse(num2.ToString(_strFormatCasasDecimais)) + double.Parse(total_ipi.ToString(_strFormatCasasDecimais));
+                    total_liquido = double.Parse((double.Parse(txtQtde.Text.ToString()) * double.Parse(txtUnitario.Text.ToString()) - double.Parse(txtDescontoItem.Text.ToString())).ToString(_strFormatCasasDecimais));
+                    total_icms = total_icms + total_liquido * double.Parse(txtp_icms.Text.ToString()) / 100.0;
+                    total_ipi = total_ipi + total_liquido * double.Parse(txtp_ipi.Text.ToString()) / 100.0;
+                    total += double.Parse(total_liquido.ToString(_strFormatCasasDecimais)) + double.Parse(total_ipi.ToString(_strFormatCasasDecimais));
                 }
                 catch
                 {
@@ -140,17 +140,17 @@ namespace VendaBalcao
             // Freight is added to the grand total only when cboRespFrete is at index 0 or 4. Other
             // costs and insurance are always added when positive. Text that decimal.Parse cannot
             // read throws out of this method, because these checks are not inside a try block.
-            if (txtValorFrete.Text.ToString() != string.Empty && decimal.Parse(txtValorFrete.Text.ToString()) > 0M && (cboRespFrete.SelectedIndex == 0 || cboRespFrete.SelectedIndex == 4) && !flag)
-                num1 += double.Parse(double.Parse(txtValorFrete.Text.ToString()).ToString(_strFormatCasasDecimais));
+            if (txtValorFrete.Text.ToString() != string.Empty && decimal.Parse(txtValorFrete.Text.ToString()) > 0M && (cboRespFrete.SelectedIndex == 0 || cboRespFrete.SelectedIndex == 4) && !Nao_Soma_no_Total)
+                total += double.Parse(double.Parse(txtValorFrete.Text.ToString()).ToString(_strFormatCasasDecimais));
             if (txtOutrasDesp.Text.ToString() != string.Empty && decimal.Parse(txtOutrasDesp.Text.ToString()) > 0M)
-                num1 += double.Parse(double.Parse(txtOutrasDesp.Text.ToString()).ToString(_strFormatCasasDecimais));
+                total += double.Parse(double.Parse(txtOutrasDesp.Text.ToString()).ToString(_strFormatCasasDecimais));
             if (txtValorSeguro.Text.ToString() != string.Empty && decimal.Parse(txtValorSeguro.Text.ToString()) > 0M)
-                num1 += double.Parse(double.Parse(txtValorSeguro.Text.ToString()).ToString(_strFormatCasasDecimais));
+                total += double.Parse(double.Parse(txtValorSeguro.Text.ToString()).ToString(_strFormatCasasDecimais));
             try
             {
                 // The grand total is always shown with two decimals, whatever
                 // _strFormatCasasDecimais is set to.
-                lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(2, num1);
+                lblTotalCupom.Text = Utilitario.Instance.FormatarValorParaTexto(2, total);
             }
             catch
             {

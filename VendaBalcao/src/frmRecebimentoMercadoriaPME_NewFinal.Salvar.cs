@@ -52,54 +52,54 @@ namespace VendaBalcao
                         // Each field is wrapped in its own empty catch, so a failing field skips
                         // only that one value. That list can then end up one position short, and
                         // later positions no longer line up with their items.
-                        string str1 = relacaoCFOP;
-                        string str2;
+                        string relacaoAnterior = relacaoCFOP;
+                        string novoValor;
                         // The separator is decided by whether this list is still empty, not by
                         // whether this is the first item.
                         if (relacaoCFOP != string.Empty)
-                            str2 = "|" + item.fk_cod_tipo.ToString();
+                            novoValor = "|" + item.fk_cod_tipo.ToString();
                         else
-                            str2 = item.fk_cod_tipo.ToString();
-                        relacaoCFOP = str1 + str2;
+                            novoValor = item.fk_cod_tipo.ToString();
+                        relacaoCFOP = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoProduto;
-                        string str2;
+                        string relacaoAnterior = relacaoProduto;
+                        string novoValor;
                         if (relacaoProduto != string.Empty)
-                            str2 = "|" + item.fk_seq_cod_produto.ToString();
+                            novoValor = "|" + item.fk_seq_cod_produto.ToString();
                         else
-                            str2 = item.fk_seq_cod_produto.ToString();
-                        relacaoProduto = str1 + str2;
+                            novoValor = item.fk_seq_cod_produto.ToString();
+                        relacaoProduto = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoQtde;
-                        string str2;
+                        string relacaoAnterior = relacaoQtde;
+                        string novoValor;
                         // Commas become dots so the receiver gets a dot decimal separator whatever
                         // the thread culture is. Group separators are not removed, so this only
                         // works while ToString emits none, as it does for plain double formatting.
                         if (relacaoQtde != string.Empty)
-                            str2 = "|" + item.qtde.ToString().Replace(',', '.');
+                            novoValor = "|" + item.qtde.ToString().Replace(',', '.');
                         else
-                            str2 = item.qtde.ToString().Replace(',', '.');
-                        relacaoQtde = str1 + str2;
+                            novoValor = item.qtde.ToString().Replace(',', '.');
+                        relacaoQtde = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoVlrUnitario;
-                        string str2;
+                        string relacaoAnterior = relacaoVlrUnitario;
+                        string novoValor;
                         if (relacaoVlrUnitario != string.Empty)
-                            str2 = "|" + item.unitario.ToString().Replace(',', '.');
+                            novoValor = "|" + item.unitario.ToString().Replace(',', '.');
                         else
-                            str2 = item.unitario.ToString().Replace(',', '.');
-                        relacaoVlrUnitario = str1 + str2;
+                            novoValor = item.unitario.ToString().Replace(',', '.');
+                        relacaoVlrUnitario = relacaoAnterior + novoValor;
                     }
                     catch { }
 
@@ -112,16 +112,16 @@ namespace VendaBalcao
 
                     try
                     {
-                        string str1 = relacaoBaseICMS;
-                        string str2;
+                        string relacaoAnterior = relacaoBaseICMS;
+                        string novoValor;
                         // A leading "0" is put in front of every numeric value. "12.5" becomes
                         // "012.5", which still parses to the same number, and a value printed as
                         // ".5" becomes "0.5". A negative value would become "0-5".
                         if (relacaoBaseICMS != string.Empty)
-                            str2 = "|0" + item.base_icms.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.base_icms.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.base_icms.ToString().Replace(',', '.');
-                        relacaoBaseICMS = str1 + str2;
+                            novoValor = "0" + item.base_icms.ToString().Replace(',', '.');
+                        relacaoBaseICMS = relacaoAnterior + novoValor;
                     }
                     catch
                     {
@@ -129,89 +129,89 @@ namespace VendaBalcao
 
                     try
                     {
-                        string str1 = relacaoPercICMS;
-                        string str2;
+                        string relacaoAnterior = relacaoPercICMS;
+                        string novoValor;
                         if (relacaoPercICMS != string.Empty)
-                            str2 = "|0" + item.perc_icms.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.perc_icms.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.perc_icms.ToString().Replace(',', '.');
-                        relacaoPercICMS = str1 + str2;
+                            novoValor = "0" + item.perc_icms.ToString().Replace(',', '.');
+                        relacaoPercICMS = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaovlrICMS;
-                        string str2;
+                        string relacaoAnterior = relacaovlrICMS;
+                        string novoValor;
                         if (relacaovlrICMS != string.Empty)
-                            str2 = "|0" + item.vlr_icms.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_icms.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_icms.ToString().Replace(',', '.');
-                        relacaovlrICMS = str1 + str2;
+                            novoValor = "0" + item.vlr_icms.ToString().Replace(',', '.');
+                        relacaovlrICMS = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoBaseICMSST;
-                        string str2;
+                        string relacaoAnterior = relacaoBaseICMSST;
+                        string novoValor;
                         if (relacaoBaseICMSST != string.Empty)
-                            str2 = "|0" + item.base_icms_st.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.base_icms_st.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.base_icms_st.ToString().Replace(',', '.');
-                        relacaoBaseICMSST = str1 + str2;
+                            novoValor = "0" + item.base_icms_st.ToString().Replace(',', '.');
+                        relacaoBaseICMSST = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoPercICMSST;
-                        string str2;
+                        string relacaoAnterior = relacaoPercICMSST;
+                        string novoValor;
                         if (relacaoPercICMSST != string.Empty)
-                            str2 = "|0" + item.perc_icms_st.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.perc_icms_st.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.perc_icms_st.ToString().Replace(',', '.');
-                        relacaoPercICMSST = str1 + str2;
+                            novoValor = "0" + item.perc_icms_st.ToString().Replace(',', '.');
+                        relacaoPercICMSST = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoICMSST;
-                        string str2;
+                        string relacaoAnterior = relacaoICMSST;
+                        string novoValor;
                         // Unlike its neighbours, the ICMS ST value gets no leading "0". An item
                         // with 7,25 sends "7.25".
                         if (relacaoICMSST != string.Empty)
-                            str2 = "|" + item.vlr_icms_st.ToString().Replace(',', '.');
+                            novoValor = "|" + item.vlr_icms_st.ToString().Replace(',', '.');
                         else
-                            str2 = item.vlr_icms_st.ToString().Replace(',', '.');
-                        relacaoICMSST = str1 + str2;
+                            novoValor = item.vlr_icms_st.ToString().Replace(',', '.');
+                        relacaoICMSST = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoPercRedBase;
-                        string str2;
+                        string relacaoAnterior = relacaoPercRedBase;
+                        string novoValor;
                         // Here the leading "0" is added only to the first item. Later items are
                         // appended as "|" plus the raw value, so "5" then "3" gives "05|3".
                         if (relacaoPercRedBase != string.Empty)
-                            str2 = "|" + item.perc_red_bc.ToString().Replace(',', '.');
+                            novoValor = "|" + item.perc_red_bc.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.perc_red_bc.ToString().Replace(',', '.');
-                        relacaoPercRedBase = str1 + str2;
+                            novoValor = "0" + item.perc_red_bc.ToString().Replace(',', '.');
+                        relacaoPercRedBase = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoIVA;
-                        string str2;
+                        string relacaoAnterior = relacaoIVA;
+                        string novoValor;
                         if (relacaoIVA != string.Empty)
-                            str2 = "|0" + item.iva.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.iva.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.iva.ToString().Replace(',', '.');
-                        relacaoIVA = str1 + str2;
+                            novoValor = "0" + item.iva.ToString().Replace(',', '.');
+                        relacaoIVA = relacaoAnterior + novoValor;
                     }
                     catch { }
 
@@ -222,37 +222,37 @@ namespace VendaBalcao
 
                     try
                     {
-                        string str1 = relacaoBaseIPI;
-                        string str2;
+                        string relacaoAnterior = relacaoBaseIPI;
+                        string novoValor;
                         if (relacaoBaseIPI != string.Empty)
-                            str2 = "|0" + item.base_ipi.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.base_ipi.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.base_ipi.ToString().Replace(',', '.');
-                        relacaoBaseIPI = str1 + str2;
+                            novoValor = "0" + item.base_ipi.ToString().Replace(',', '.');
+                        relacaoBaseIPI = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoPercIPI;
-                        string str2;
+                        string relacaoAnterior = relacaoPercIPI;
+                        string novoValor;
                         if (relacaoPercIPI != string.Empty)
-                            str2 = "|0" + item.perc_ipi.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.perc_ipi.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.perc_ipi.ToString().Replace(',', '.');
-                        relacaoPercIPI = str1 + str2;
+                            novoValor = "0" + item.perc_ipi.ToString().Replace(',', '.');
+                        relacaoPercIPI = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoVlrIPI;
-                        string str2;
+                        string relacaoAnterior = relacaoVlrIPI;
+                        string novoValor;
                         if (relacaoVlrIPI != string.Empty)
-                            str2 = "|0" + item.vlr_ipi.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_ipi.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_ipi.ToString().Replace(',', '.');
-                        relacaoVlrIPI = str1 + str2;
+                            novoValor = "0" + item.vlr_ipi.ToString().Replace(',', '.');
+                        relacaoVlrIPI = relacaoAnterior + novoValor;
                     }
                     catch { }
 
@@ -266,37 +266,37 @@ namespace VendaBalcao
 
                     try
                     {
-                        string str1 = relacaoBasePIS;
-                        string str2;
+                        string relacaoAnterior = relacaoBasePIS;
+                        string novoValor;
                         if (relacaoBasePIS != string.Empty)
-                            str2 = "|0" + item.base_pis.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.base_pis.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.base_pis.ToString().Replace(',', '.');
-                        relacaoBasePIS = str1 + str2;
+                            novoValor = "0" + item.base_pis.ToString().Replace(',', '.');
+                        relacaoBasePIS = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoPercPIS;
-                        string str2;
+                        string relacaoAnterior = relacaoPercPIS;
+                        string novoValor;
                         if (relacaoPercPIS != string.Empty)
-                            str2 = "|0" + item.perc_pis.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.perc_pis.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.perc_pis.ToString().Replace(',', '.');
-                        relacaoPercPIS = str1 + str2;
+                            novoValor = "0" + item.perc_pis.ToString().Replace(',', '.');
+                        relacaoPercPIS = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoVlrPis;
-                        string str2;
+                        string relacaoAnterior = relacaoVlrPis;
+                        string novoValor;
                         if (relacaoVlrPis != string.Empty)
-                            str2 = "|0" + item.vlr_pis.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_pis.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_pis.ToString().Replace(',', '.');
-                        relacaoVlrPis = str1 + str2;
+                            novoValor = "0" + item.vlr_pis.ToString().Replace(',', '.');
+                        relacaoVlrPis = relacaoAnterior + novoValor;
                     }
                     catch { }
 
@@ -308,97 +308,97 @@ namespace VendaBalcao
 
                     try
                     {
-                        string str1 = relacaoBaseCofins;
-                        string str2;
+                        string relacaoAnterior = relacaoBaseCofins;
+                        string novoValor;
                         if (relacaoBaseCofins != string.Empty)
-                            str2 = "|0" + item.base_cofins.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.base_cofins.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.base_cofins.ToString().Replace(',', '.');
-                        relacaoBaseCofins = str1 + str2;
+                            novoValor = "0" + item.base_cofins.ToString().Replace(',', '.');
+                        relacaoBaseCofins = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoPercCofins;
-                        string str2;
+                        string relacaoAnterior = relacaoPercCofins;
+                        string novoValor;
                         if (relacaoPercCofins != string.Empty)
-                            str2 = "|0" + item.perc_cofins.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.perc_cofins.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.perc_cofins.ToString().Replace(',', '.');
-                        relacaoPercCofins = str1 + str2;
+                            novoValor = "0" + item.perc_cofins.ToString().Replace(',', '.');
+                        relacaoPercCofins = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoVlrCofins;
-                        string str2;
+                        string relacaoAnterior = relacaoVlrCofins;
+                        string novoValor;
                         if (relacaoVlrCofins != string.Empty)
-                            str2 = "|0" + item.vlr_cofins.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_cofins.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_cofins.ToString().Replace(',', '.');
-                        relacaoVlrCofins = str1 + str2;
+                            novoValor = "0" + item.vlr_cofins.ToString().Replace(',', '.');
+                        relacaoVlrCofins = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoValorSeguroItem;
-                        string str2;
+                        string relacaoAnterior = relacaoValorSeguroItem;
+                        string novoValor;
                         if (relacaoValorSeguroItem != string.Empty)
-                            str2 = "|0" + item.vlr_seguro_item.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_seguro_item.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_seguro_item.ToString().Replace(',', '.');
-                        relacaoValorSeguroItem = str1 + str2;
+                            novoValor = "0" + item.vlr_seguro_item.ToString().Replace(',', '.');
+                        relacaoValorSeguroItem = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoValorFreteItem;
-                        string str2;
+                        string relacaoAnterior = relacaoValorFreteItem;
+                        string novoValor;
                         if (relacaoValorFreteItem != string.Empty)
-                            str2 = "|0" + item.vlr_frete_item.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_frete_item.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_frete_item.ToString().Replace(',', '.');
-                        relacaoValorFreteItem = str1 + str2;
+                            novoValor = "0" + item.vlr_frete_item.ToString().Replace(',', '.');
+                        relacaoValorFreteItem = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoOutrasDespItem;
-                        string str2;
+                        string relacaoAnterior = relacaoOutrasDespItem;
+                        string novoValor;
                         if (relacaoOutrasDespItem != string.Empty)
-                            str2 = "|0" + item.outras_desp_item.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.outras_desp_item.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.outras_desp_item.ToString().Replace(',', '.');
-                        relacaoOutrasDespItem = str1 + str2;
+                            novoValor = "0" + item.outras_desp_item.ToString().Replace(',', '.');
+                        relacaoOutrasDespItem = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoDescontoItem;
-                        string str2;
+                        string relacaoAnterior = relacaoDescontoItem;
+                        string novoValor;
                         if (relacaoDescontoItem != string.Empty)
-                            str2 = "|0" + item.desconto.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.desconto.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.desconto.ToString().Replace(',', '.');
-                        relacaoDescontoItem = str1 + str2;
+                            novoValor = "0" + item.desconto.ToString().Replace(',', '.');
+                        relacaoDescontoItem = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoTotalProd;
-                        string str2;
+                        string relacaoAnterior = relacaoTotalProd;
+                        string novoValor;
                         if (relacaoTotalProd != string.Empty)
-                            str2 = "|0" + item.total_prod.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.total_prod.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.total_prod.ToString().Replace(',', '.');
-                        relacaoTotalProd = str1 + str2;
+                            novoValor = "0" + item.total_prod.ToString().Replace(',', '.');
+                        relacaoTotalProd = relacaoAnterior + novoValor;
                     }
                     catch { }
 
@@ -427,37 +427,37 @@ namespace VendaBalcao
                     //Campos importados do XML
                     try
                     {
-                        string str1 = relacaoAliqReaisCofins;
-                        string str2;
+                        string relacaoAnterior = relacaoAliqReaisCofins;
+                        string novoValor;
                         if (relacaoAliqReaisCofins != string.Empty)
-                            str2 = "|0" + item.vlr_aliq_cofins.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_aliq_cofins.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_aliq_cofins.ToString().Replace(',', '.');
-                        relacaoAliqReaisCofins = str1 + str2;
+                            novoValor = "0" + item.vlr_aliq_cofins.ToString().Replace(',', '.');
+                        relacaoAliqReaisCofins = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoAliqReaisPis;
-                        string str2;
+                        string relacaoAnterior = relacaoAliqReaisPis;
+                        string novoValor;
                         if (relacaoAliqReaisPis != string.Empty)
-                            str2 = "|0" + item.vlr_aliq_pis.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_aliq_pis.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_aliq_pis.ToString().Replace(',', '.');
-                        relacaoAliqReaisPis = str1 + str2;
+                            novoValor = "0" + item.vlr_aliq_pis.ToString().Replace(',', '.');
+                        relacaoAliqReaisPis = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoCFOPEntrada;
-                        string str2;
+                        string relacaoAnterior = relacaoCFOPEntrada;
+                        string novoValor;
                         if (relacaoCFOPEntrada != string.Empty)
-                            str2 = "|" + item.fk_cod_tipo_entrada.ToString();
+                            novoValor = "|" + item.fk_cod_tipo_entrada.ToString();
                         else
-                            str2 = item.fk_cod_tipo_entrada.ToString();
-                        relacaoCFOPEntrada = str1 + str2;
+                            novoValor = item.fk_cod_tipo_entrada.ToString();
+                        relacaoCFOPEntrada = relacaoAnterior + novoValor;
                     }
                     catch { }
 
@@ -477,25 +477,25 @@ namespace VendaBalcao
 
                     try
                     {
-                        string str1 = relacaoPercRedBCST;
-                        string str2;
+                        string relacaoAnterior = relacaoPercRedBCST;
+                        string novoValor;
                         if (relacaoPercRedBCST != string.Empty)
-                            str2 = "|0" + item.pRedBCST.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.pRedBCST.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.pRedBCST.ToString().Replace(',', '.');
-                        relacaoPercRedBCST = str1 + str2;
+                            novoValor = "0" + item.pRedBCST.ToString().Replace(',', '.');
+                        relacaoPercRedBCST = relacaoAnterior + novoValor;
                     }
                     catch { }
 
                     try
                     {
-                        string str1 = relacaoVlrPauta;
-                        string str2;
+                        string relacaoAnterior = relacaoVlrPauta;
+                        string novoValor;
                         if (relacaoVlrPauta != string.Empty)
-                            str2 = "|0" + item.vlr_pauta.ToString().Replace(',', '.');
+                            novoValor = "|0" + item.vlr_pauta.ToString().Replace(',', '.');
                         else
-                            str2 = "0" + item.vlr_pauta.ToString().Replace(',', '.');
-                        relacaoVlrPauta = str1 + str2;
+                            novoValor = "0" + item.vlr_pauta.ToString().Replace(',', '.');
+                        relacaoVlrPauta = relacaoAnterior + novoValor;
                     }
                     catch { }
 
