@@ -95,7 +95,7 @@ namespace VendaBalcao
             if (MessageBox.Show("Confirma exclusão deste Pedido de Compras?", "Exclusão", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 PedidoCompras pedidoCompras = new PedidoCompras();
-                pedidoCompras.fk_cod_emp = (int)_CodEmp;
+                pedidoCompras.fk_cod_emp = _CodEmp;
                 pedidoCompras.cod_pedido = int.Parse(txtDocumento.Text.Trim());
 
                 string retorno = PedidoComprasFacade.Instance.ExcluirPedidoCompras(pedidoCompras);
@@ -132,7 +132,7 @@ namespace VendaBalcao
             {
                 // The master flag is true only when _UsuarioMaster is "S", in any case.
                 frmPedidoComprasNewSugestaoCompra frmSugCompra =
-                    new frmPedidoComprasNewSugestaoCompra((int)_CodEmp, (int)_CodForn,
+                    new frmPedidoComprasNewSugestaoCompra(_CodEmp, _CodForn,
                 RelacaoProdutosInclusosNoGrid(), _UsuarioMaster.ToUpper().Equals("S"));
                 // With nothing to suggest the suggestion closed (disposed) itself in its constructor: showing it
                 // then left this window disabled under Mono.
@@ -167,7 +167,7 @@ namespace VendaBalcao
             // A report opens only when a document number is present.
             if (!txtDocumento.Text.Equals(string.Empty))
             {
-                frmRelPedidoCompras frmRel = new frmRelPedidoCompras((int)_CodEmp, int.Parse(txtDocumento.Text),
+                frmRelPedidoCompras frmRel = new frmRelPedidoCompras(_CodEmp, int.Parse(txtDocumento.Text),
                     PedidoCompras.TipoRelPedidoCompras.Modelo_1_Padrao, false);
                 frmRel.ShowDialog();
             }
@@ -178,7 +178,7 @@ namespace VendaBalcao
         {
             if (!txtDocumento.Text.Equals(string.Empty))
             {
-                frmRelPedidoCompras frmRel = new frmRelPedidoCompras((int)_CodEmp, int.Parse(txtDocumento.Text),
+                frmRelPedidoCompras frmRel = new frmRelPedidoCompras(_CodEmp, int.Parse(txtDocumento.Text),
                     PedidoCompras.TipoRelPedidoCompras.Modelo_2_EspecificProd, false);
                 frmRel.ShowDialog();
             }
@@ -248,7 +248,7 @@ namespace VendaBalcao
             {
                 try
                 {
-                    FornecedorContatos forncontatos = new FornecedorContatos((int)_CodForn);
+                    FornecedorContatos forncontatos = new FornecedorContatos(_CodForn);
                     forncontatos.ativo = "S";
                     List<FornecedorContatos> lst = new List<FornecedorContatos>();
                     // The leading "..." entry with a null code lets the combo show no contact

@@ -32,7 +32,7 @@ namespace VendaBalcao
                     {
                         // The combo is bound by value, so the payment code is matched as trimmed
                         // text.
-                        cboCondPagto.SelectedValue = (string)lstPedido[0].seq_cod_pgto.ToString().Trim();
+                        cboCondPagto.SelectedValue = lstPedido[0].seq_cod_pgto.ToString().Trim();
                         try
                         {
                             // The freight responsibility is used directly as the combo index. A
