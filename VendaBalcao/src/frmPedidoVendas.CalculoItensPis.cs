@@ -122,8 +122,7 @@ namespace VendaBalcao
             {
                 Empresa empresa = new Empresa();
                 empresa.cod_emp = _CodEmp;
-                List<Empresa> lisEmpresa = EmpresaFacade.Instance.ListEmpresa(empresa);
-                return lisEmpresa[0].uf;
+                return EmpresaFacade.Instance.ListEmpresa(empresa)[0].uf;
             }
             catch
             {

@@ -660,8 +660,6 @@ namespace VendaBalcao
 
         private void modeloComProspeccao_Click(object sender, EventArgs e)
         {
-            int _CodEmp = this._CodEmp;
-            int _CasasDecimais = this._CasasDecimais;
             // Does nothing when there is no order number yet.
             int iCodPedido;
             if (!int.TryParse(txtDocumento.Text.Trim(), out iCodPedido)) return;
@@ -691,8 +689,6 @@ namespace VendaBalcao
 
         private void modelo8_Click(object sender, EventArgs e)
         {
-            int _CodEmp = this._CodEmp;
-            int _CasasDecimais = this._CasasDecimais;
             int iCodPedido;
             if (!int.TryParse(txtDocumento.Text.Trim(), out iCodPedido)) return;
             int? _CodPedido = iCodPedido;

@@ -471,8 +471,7 @@ namespace VendaBalcao
                         {
                             if (lstRecebto.Count > 0)
                             {
-                                int iIDReceb = int.Parse(lstRecebto[0].id.ToString());
-                                objItemRecebto.fk_id_receb = iIDReceb;
+                                objItemRecebto.fk_id_receb = int.Parse(lstRecebto[0].id.ToString());
                             }
                         }
 

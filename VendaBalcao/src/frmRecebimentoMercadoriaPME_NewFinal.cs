@@ -378,8 +378,7 @@ namespace VendaBalcao
                                 filtroPedItenComp.fk_cod_emp = _CodEmp;
                                 // With no supplier chosen, 0 is sent as the supplier filter.
                                 filtroPedItenComp.fk_cod_forn = _CodForn.HasValue ? _CodForn.GetValueOrDefault() : 0;
-                                PedidoItensCompras consultaPedido = filtroPedItenComp;
-                                List<PedidoItensCompras> lstPedItemComp = PedidoItensComprasFacade.Instance.ListRecebimentoMercadoria(consultaPedido);
+                                List<PedidoItensCompras> lstPedItemComp = PedidoItensComprasFacade.Instance.ListRecebimentoMercadoria(filtroPedItenComp);
                                 string status = PedidoCompras.StatusCompra.Encerrado.GetHashCode().ToString();
                                 // If the query still returns items for this order and item, the
                                 // status becomes FP rather than F.
