@@ -753,7 +753,7 @@ namespace VendaBalcao
                 dgvLote.DataSource = null;
                 dgvLote.Rows.Clear();
 
-                foreach (RecebtoMercadoriaItensLote mvl in lstAuxRecebtoLote)
+                foreach (RecebtoMercadoriaItensLote itemLote in lstAuxRecebtoLote)
                 {
                     DataGridViewRow row = new DataGridViewRow();
 
@@ -762,19 +762,19 @@ namespace VendaBalcao
                     row.Cells.AddRange(new DataGridViewCell[] { image_cell });
 
                     DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
-                    cell.Value = mvl.lote;
+                    cell.Value = itemLote.lote;
                     row.Cells.Add(cell);
 
                     cell = new DataGridViewTextBoxCell();
-                    try { cell.Value = DateTime.Parse(mvl.fabricacao.ToString()).ToShortDateString(); } catch { }
+                    try { cell.Value = DateTime.Parse(itemLote.fabricacao.ToString()).ToShortDateString(); } catch { }
                     row.Cells.Add(cell);
 
                     cell = new DataGridViewTextBoxCell();
-                    try { cell.Value = DateTime.Parse(mvl.validade.ToString()).ToShortDateString(); } catch { }
+                    try { cell.Value = DateTime.Parse(itemLote.validade.ToString()).ToShortDateString(); } catch { }
                     row.Cells.Add(cell);
 
                     cell = new DataGridViewTextBoxCell();
-                    cell.Value = mvl.qtde;
+                    cell.Value = itemLote.qtde;
                     row.Cells.Add(cell);
 
                     dgvLote.Rows.Add(row);
@@ -782,9 +782,9 @@ namespace VendaBalcao
                     // Rows.Count - 2 addresses the row just added, because the editable grid keeps
                     // a trailing new-row placeholder as its last row. Columns 5 to 7 are set after
                     // Rows.Add, since the row built above only has cells 0 to 4.
-                    try { dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[5].Value = mvl.fk_id_medida; } catch { }
-                    try { dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[6].Value = mvl.fk_id_cor; } catch { }
-                    try { dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[7].Value = mvl.fk_id_categoria; } catch { }
+                    try { dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[5].Value = itemLote.fk_id_medida; } catch { }
+                    try { dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[6].Value = itemLote.fk_id_cor; } catch { }
+                    try { dgvLote.Rows[dgvLote.Rows.Count - 2].Cells[7].Value = itemLote.fk_id_categoria; } catch { }
                 }
 
                 dgvLote.ReadOnly = false;
