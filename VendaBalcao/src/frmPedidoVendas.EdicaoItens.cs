@@ -956,12 +956,10 @@ namespace VendaBalcao
                     // combo gets its own list, so the selections stay independent.
                     foreach (Representante item in lstVend)
                     {
-                        Representante r2;
-                        r2 = item;
-                        listaVend.Add(r2);
-                        listaGerente.Add(r2);
-                        listaVend3.Add(r2);
-                        listaVend4.Add(r2);
+                        listaVend.Add(item);
+                        listaGerente.Add(item);
+                        listaVend3.Add(item);
+                        listaVend4.Add(item);
                     }
 
                     //Populando as combos
@@ -995,9 +993,7 @@ namespace VendaBalcao
                     {
                         foreach (Representante item in lstGerente)
                         {
-                            Representante r2;
-                            r2 = item;
-                            listaRepresentantes.Add(r2);
+                            listaRepresentantes.Add(item);
                         }
                     }
                     cboGerente.DataSource = listaRepresentantes;
