@@ -1,5 +1,5 @@
-// Designer part written for the form whose layout file was not in the first commit: it creates the
-// controls the other parts of the class declare and use, lays them out plainly and wires their handlers.
+// Designer part of the form: it creates the controls the other parts of the class declare and use,
+// lays them out plainly and wires their handlers.
 namespace VendaBalcao
 {
     partial class frmPreNotaServico
