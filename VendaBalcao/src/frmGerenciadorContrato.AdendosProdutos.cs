@@ -750,8 +750,7 @@ namespace VendaBalcao
                 // The sum is (quantity minus returned) times the unit price over all products. For
                 // example, 3 units at 10.00 with 1 returned gives 20.00, shown with two decimals
                 // in the current culture's format.
-                string teste = _produtoLista.Sum(x => (x.quantidade - x.quantidade_devolvida) * x.valor_unitario).ToString("n2");
-                return teste;
+                return _produtoLista.Sum(x => (x.quantidade - x.quantidade_devolvida) * x.valor_unitario).ToString("n2");
             }
             else
                 return (0).ToString("n2");

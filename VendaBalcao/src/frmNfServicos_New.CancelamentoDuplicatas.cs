@@ -796,7 +796,7 @@ namespace VendaBalcao
                 foreach (DataGridViewRow dgvRow in this.dtgDuplicatas.Rows)
                 {
                     //Obter total de duplicatas gerada na condição de pagamento
-                    dVlrDuplicatas += double.Parse(dgvRow.Cells[(int)dtgDuplicatas.Columns["vlr_parcela"].Index].Value.ToString());
+                    dVlrDuplicatas += double.Parse(dgvRow.Cells[dtgDuplicatas.Columns["vlr_parcela"].Index].Value.ToString());
                 }
 
                 this.lblTotalDuplicatas.Text = dVlrDuplicatas.ToString("#,##0.00");
@@ -825,7 +825,7 @@ namespace VendaBalcao
                     try
                     {
                         //Obter total de duplicatas gerada na condição de pagamento
-                        dVlrDuplicatas += double.Parse(dgvRow.Cells[(int)dtgDuplicatas.Columns["vlr_parcela"].Index].Value.ToString());
+                        dVlrDuplicatas += double.Parse(dgvRow.Cells[dtgDuplicatas.Columns["vlr_parcela"].Index].Value.ToString());
                     }
                     catch { }
                     #endregion
@@ -888,7 +888,7 @@ namespace VendaBalcao
                         try
                         {
                             //Obter total de duplicatas gerada na condição de pagamento
-                            dVlrDuplicatas += double.Parse(dgvRow.Cells[(int)dtgDuplicatas.Columns["vlr_parcela"].Index].Value.ToString());
+                            dVlrDuplicatas += double.Parse(dgvRow.Cells[dtgDuplicatas.Columns["vlr_parcela"].Index].Value.ToString());
                         }
                         catch { }
                         #endregion
