@@ -799,10 +799,9 @@ namespace VendaBalcao
                     }
                 }
 
-                // Status 3 is treated as the cancelled value here; any other status gets the
-                // "cadastrada" success message, so changing the StatusOS numbering changes which
-                // message appears.
-                if (status.GetHashCode().ToString() == "3")
+                // The cancelled status gets its own message; any other status gets the
+                // "cadastrada" success message.
+                if (status.GetHashCode().ToString() == ((int)StatusOS.Cancelado).ToString())
                 {
                     MessageBox.Show("Ordem de serviço cancelada com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

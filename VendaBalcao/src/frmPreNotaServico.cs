@@ -614,9 +614,9 @@ namespace VendaBalcao
                     }
                 }
 
-                // Status 3 is the cancelled status. Only the message differs, and the same save
-                // path stores it.
-                if (((int)status).ToString() == "3")
+                // For the cancelled status only the message differs, and the same save path
+                // stores it.
+                if (((int)status).ToString() == ((int)StatusPreNS.Cancelada).ToString())
                 {
                     MessageBox.Show("Recibo de serviço cancelado com sucesso!", "Informação...",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
