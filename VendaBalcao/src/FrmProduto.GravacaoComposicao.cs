@@ -707,9 +707,9 @@ namespace VendaBalcao
                 lstVO = new List<SituacaoTribut_IPI>(list);
 
                 List<SituacaoTribut_IPI> lstNovo = new List<SituacaoTribut_IPI>();
-                SituacaoTribut_IPI object1 = new SituacaoTribut_IPI();
-                object1.descr = "...";
-                lstNovo.Add(object1);
+                SituacaoTribut_IPI objTrib = new SituacaoTribut_IPI();
+                objTrib.descr = "...";
+                lstNovo.Add(objTrib);
 
                 foreach (SituacaoTribut_IPI obj in lstVO)
                 {
@@ -797,9 +797,9 @@ namespace VendaBalcao
                 lstVO = new List<SituacaoTribut_Pis>(list);
 
                 List<SituacaoTribut_Pis> lstNovo = new List<SituacaoTribut_Pis>();
-                SituacaoTribut_Pis object1 = new SituacaoTribut_Pis();
-                object1.descr = "...";
-                lstNovo.Add(object1);
+                SituacaoTribut_Pis objTrib = new SituacaoTribut_Pis();
+                objTrib.descr = "...";
+                lstNovo.Add(objTrib);
 
                 foreach (SituacaoTribut_Pis obj in lstVO)
                 {
@@ -829,9 +829,9 @@ namespace VendaBalcao
                 lstVO = new List<SituacaoTribut_Cofins>(list);
 
                 List<SituacaoTribut_Cofins> lstNovo = new List<SituacaoTribut_Cofins>();
-                SituacaoTribut_Cofins object1 = new SituacaoTribut_Cofins();
-                object1.descr = "...";
-                lstNovo.Add(object1);
+                SituacaoTribut_Cofins objTrib = new SituacaoTribut_Cofins();
+                objTrib.descr = "...";
+                lstNovo.Add(objTrib);
 
                 foreach (SituacaoTribut_Cofins obj in lstVO)
                 {

@@ -482,7 +482,7 @@ namespace VendaBalcao
 
             var listaContasReceberProduto = CarregarContasReceber(_clienteSelecionado.Value, txtContrato.Text, "P");
 
-            bool retono = true;
+            bool retorno = true;
 
             var dataReferencia = data;
 
@@ -551,9 +551,9 @@ namespace VendaBalcao
                 // the update branch, a failed insert stops the loop.
                 if (listaContasR.Count == 0)
                 {
-                    retono = GerarContasReceber(true, null, 1, novaData, valor, new ContasReceber(), complemento);
+                    retorno = GerarContasReceber(true, null, 1, novaData, valor, new ContasReceber(), complemento);
 
-                    if (!retono)
+                    if (!retorno)
                     {
                         MessageBox.Show("Erro ao salvar o Contas a Receber", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
@@ -567,9 +567,9 @@ namespace VendaBalcao
                     if (string.IsNullOrEmpty(modelContasReceberOld.fk_nf))
                         modelContasReceberOld.fk_nf = null;
 
-                    retono = GerarContasReceber(false, modelContasReceberOld.id_cta_receber, modelContasReceberOld.cod_dupl ?? 0, novaData, valor, modelContasReceberOld, complemento);
+                    retorno = GerarContasReceber(false, modelContasReceberOld.id_cta_receber, modelContasReceberOld.cod_dupl ?? 0, novaData, valor, modelContasReceberOld, complemento);
 
-                    if (!retono)
+                    if (!retorno)
                     {
                         MessageBox.Show("Erro ao salvar o Contas a Receber", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // The first failed update stops the loop, and months after it are not
@@ -583,7 +583,7 @@ namespace VendaBalcao
                 dataReferencia = dataReferencia.AddMonths(1);
             }
 
-            return retono;
+            return retorno;
         }
 
         private bool GerarContasReceber(bool incluir, int? contasReceberId, int parcela, DateTime vencimento, double valor, ContasReceber contasReceber, string complemento)

@@ -572,7 +572,7 @@ namespace VendaBalcao
             if(!this.chkCalculoManual.Checked)
             {
                 //Variáve de apoio
-                double dAux = 0;
+                double dBaseCalculo = 0;
                 #region Calcular Valor de ISS
                 //Calcular valor do produto
                 if (!string.IsNullOrEmpty(this.txtQtde.Text.Trim()) && !string.IsNullOrEmpty(this.txtUnitario.Text.Trim()))
@@ -581,11 +581,11 @@ namespace VendaBalcao
                     {
                         // The "0" prefix turns an empty field into "0" and leaves "12,5" as
                         // "012,5". A leading minus, as in "0-1", fails to parse, and that failure
-                        // is swallowed here, leaving dAux at 0. The products value is added only
+                        // is swallowed here, leaving dBaseCalculo at 0. The products value is added only
                         // when both quantity and unit price are filled.
-                        dAux = double.Parse("0" + this.txtQtde.Text.Trim()) * double.Parse("0" + this.txtUnitario.Text.Trim());
+                        dBaseCalculo = double.Parse("0" + this.txtQtde.Text.Trim()) * double.Parse("0" + this.txtUnitario.Text.Trim());
                         //Soma as mercadorias
-                        dAux += double.Parse("0" + this.txtVlrProdutos.Text);
+                        dBaseCalculo += double.Parse("0" + this.txtVlrProdutos.Text);
                     }
                     catch { }
                 }
@@ -597,8 +597,8 @@ namespace VendaBalcao
                     {
                         // The deduction is applied only when it does not exceed the base, so the
                         // base never goes negative through it.
-                        if (double.Parse("0" + this.txtVlrDeducao.Text.Trim()) <= dAux)
-                            dAux -= double.Parse("0" + this.txtVlrDeducao.Text.Trim());
+                        if (double.Parse("0" + this.txtVlrDeducao.Text.Trim()) <= dBaseCalculo)
+                            dBaseCalculo -= double.Parse("0" + this.txtVlrDeducao.Text.Trim());
                     }
                     catch { }
                 }
@@ -608,7 +608,7 @@ namespace VendaBalcao
                 {
                     if (!string.IsNullOrEmpty(this.txtPercPIS.Text.Trim()))
                     {
-                        this.txtVlrPis.Text = ((dAux * double.Parse("0" + this.txtPercPIS.Text.Trim())) / 100).ToString("0.00");
+                        this.txtVlrPis.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercPIS.Text.Trim())) / 100).ToString("0.00");
                     }
                 }
                 catch { }
@@ -618,7 +618,7 @@ namespace VendaBalcao
                 {
                     if (!string.IsNullOrEmpty(this.txtPercCofins.Text.Trim()))
                     {
-                        this.txtVlrCofins.Text = ((dAux * double.Parse("0" + this.txtPercCofins.Text.Trim())) / 100).ToString("0.00");
+                        this.txtVlrCofins.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercCofins.Text.Trim())) / 100).ToString("0.00");
                     }
                 }
                 catch { }
@@ -628,7 +628,7 @@ namespace VendaBalcao
                     //Calcular o ISS
                     if (!string.IsNullOrEmpty(this.txtPercISS.Text.Trim()))
                     {
-                        this.txtVlrISS.Text = ((dAux * double.Parse("0" + this.txtPercISS.Text.Trim())) / 100).ToString("0.00");
+                        this.txtVlrISS.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercISS.Text.Trim())) / 100).ToString("0.00");
                     }
                 }
                 catch { }
@@ -638,7 +638,7 @@ namespace VendaBalcao
                     //Calcular o PIS Retido
                     if (!string.IsNullOrEmpty(this.txtPercPISRet.Text.Trim()))
                     {
-                        this.txtVlrPISRet.Text = ((dAux * double.Parse("0" + this.txtPercPISRet.Text.Trim())) / 100).ToString("0.00");
+                        this.txtVlrPISRet.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercPISRet.Text.Trim())) / 100).ToString("0.00");
                     }
                 }
                 catch { }
@@ -648,7 +648,7 @@ namespace VendaBalcao
                     //Calcular o COFINS Retido
                     if (!string.IsNullOrEmpty(this.txtPercCofinsRet.Text.Trim()))
                     {
-                        this.txtVlrCofinsRet.Text = ((dAux * double.Parse("0" + this.txtPercCofinsRet.Text.Trim())) / 100).ToString("0.00");
+                        this.txtVlrCofinsRet.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercCofinsRet.Text.Trim())) / 100).ToString("0.00");
                     }
                 }
                 catch { }
@@ -659,25 +659,25 @@ namespace VendaBalcao
                     // The CSLL, INSS, ISS-withheld and IRPJ steps have no try, so an unparsable
                     // rate throws out to the caller. Fields after the failing one are left
                     // unchanged.
-                    this.txtVlrCSLLRet.Text = ((dAux * double.Parse("0" + this.txtPercCSLLRet.Text.Trim())) / 100).ToString("0.00");
+                    this.txtVlrCSLLRet.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercCSLLRet.Text.Trim())) / 100).ToString("0.00");
                 }
 
                 //Calcular o INSS Retido
                 if (!string.IsNullOrEmpty(this.txtPercINSSRet.Text.Trim()))
                 {
-                    this.txtVlrINSSRet.Text = ((dAux * double.Parse("0" + this.txtPercINSSRet.Text.Trim())) / 100).ToString("0.00");
+                    this.txtVlrINSSRet.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercINSSRet.Text.Trim())) / 100).ToString("0.00");
                 }
 
                 //Calcular o ISS Retido
                 if (!string.IsNullOrEmpty(this.txtPercISSRet.Text.Trim()))
                 {
-                    this.txtVlrISSRet.Text = ((dAux * double.Parse("0" + this.txtPercISSRet.Text.Trim())) / 100).ToString("0.00");
+                    this.txtVlrISSRet.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercISSRet.Text.Trim())) / 100).ToString("0.00");
                 }
 
                 //Calcular o IRPJ Retido
                 if (!string.IsNullOrEmpty(this.txtPercIRPJRet.Text.Trim()))
                 {
-                    this.txtVlrIRPJRet.Text = ((dAux * double.Parse("0" + this.txtPercIRPJRet.Text.Trim())) / 100).ToString("0.00");
+                    this.txtVlrIRPJRet.Text = ((dBaseCalculo * double.Parse("0" + this.txtPercIRPJRet.Text.Trim())) / 100).ToString("0.00");
                 }
                 #endregion
             }
