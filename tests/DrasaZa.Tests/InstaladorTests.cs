@@ -10,7 +10,7 @@ using Xunit;
 
 namespace DrasaZa.Tests
 {
-    // The installer (003) run as its user runs it (run.sh: its Windows login goes as NTLM with the stand-in's account
+    // The installer (InstalacaoBasePDV) run as its user runs it (run.sh: its Windows login goes as NTLM with the stand-in's account
     // file, its Windows paths are plain names without MONO_IOMAP), with its input given or closed. It names its server ".\INSTANCE": the SQL Server stand-in that the tests
     // started (build-and-test.sh, 127.0.0.1,14333) answers the instance lookup on UDP 127.0.0.1:1434 with its own port.
     public class InstaladorTests

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace DrasaZa.Tests
 {
-    // The NFe web service client (001) run through its example against the web service stand-in (stubs/NFeService),
+    // The NFe web service client (uninfe) run through its example against the web service stand-in (stubs/NFeService),
     // in a process of its own as the README runs it.
     public class NFeClientTests : IDisposable
     {

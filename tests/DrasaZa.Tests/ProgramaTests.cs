@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DrasaZa.Tests
 {
-    // The desktop program (002) started as its user starts it, under the X display the tests run in, and driven with
+    // The desktop program (VendaBalcao) started as its user starts it, under the X display the tests run in, and driven with
     // xdotool. Its configuration is pointed at the SQL Server stand-in of the tests.
     public class ProgramaTests : IDisposable
     {

@@ -14,7 +14,7 @@ using Microsoft.Reporting.WinForms;
 
 namespace DrasaZa.Tests
 {
-    // Drives a screen of the desktop program (002) in the tests' process, under the X display the tests run in: the
+    // Drives a screen of the desktop program (VendaBalcao) in the tests' process, under the X display the tests run in: the
     // screen is made with the arguments FrmPrincipal's menu handler gives it, after the logon's session state (user,
     // Brazilian culture as run.sh sets). An action's message boxes are answered and their texts kept; the dialogs and
     // report windows it opens are kept too.
