@@ -95,23 +95,19 @@ namespace DrasaZa.data
 
         public string StrConnectionStringRegistro()
         {
-            string StrConn = string.Empty;
-            
             try
 			{
                 RegistryKey _key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE", false);
                 // Any failure here (the SOFTWARE\PDV key or the CONNECTIONSTRING value is absent,
                 // so a null is dereferenced) is caught below and the configuration file is used
                 // instead.
-                StrConn = _key.OpenSubKey(@"PDV", false).GetValue("CONNECTIONSTRING").ToString();
-                return StrConn;
+                return _key.OpenSubKey(@"PDV", false).GetValue("CONNECTIONSTRING").ToString();
 			}
 			catch 
 			{
                 // Fallback source; the "getConnectionString" entry must exist in the configuration
                 // file, or the exception from this line reaches the caller.
-                StrConn = ConfigurationManager.ConnectionStrings["getConnectionString"].ToString();
-                return StrConn;
+                return ConfigurationManager.ConnectionStrings["getConnectionString"].ToString();
 			}
         }
     }
