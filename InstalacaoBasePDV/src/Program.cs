@@ -483,7 +483,7 @@ namespace InstalacaoBasePDV
 
                 while (!sr.EndOfStream)
                 {                   
-                    // The path is rebuilt from the base each time, because line 470 resets it. For
+                    // The path is rebuilt from the base each time, because the end of the loop resets it. For
                     // example, base "c:\PDV\" with a line " 001.sql " gives "c:\PDV\001.sql".
                     caminhoScript = caminhoScript + sr.ReadLine().Trim();
                     bool flgErroExecutarScript = false;
