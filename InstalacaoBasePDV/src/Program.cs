@@ -791,11 +791,11 @@ namespace InstalacaoBasePDV
             try
             {
                 Assembly _assembly;
-                Stream _imageStream;
+                Stream _resourceStream;
                 _assembly = Assembly.GetExecutingAssembly();
                 // The resource stream is fetched but not used. The script is read from the file
                 // path in Name.
-                _imageStream = _assembly.GetManifestResourceStream(Name);
+                _resourceStream = _assembly.GetManifestResourceStream(Name);
 
                 StreamReader sr = new StreamReader(Name);
                 string Script = string.Empty;
