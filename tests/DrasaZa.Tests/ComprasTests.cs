@@ -291,7 +291,7 @@ namespace DrasaZa.Tests
 
             var doPrimeiro = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, fk_cod_forn = f1 }));
             var item = Assert.Single(PedidoItensComprasFacade.Instance.ListPedidoItensCompras(new PedidoItensCompras { fk_cod_emp = 1, cod_pedido = doPrimeiro.cod_pedido }));
-            Assert.Equal((p2, 4.0, 3.0, 10.0, "0"), (item.fk_seq_cod_produto, item.qtde, item.unitario, (double)item.percent_ipi, doPrimeiro.status));
+            Assert.Equal((p2, 4.0, 3.0, 10.0, "0"), (item.fk_seq_cod_produto, item.qtde, item.unitario, item.percent_ipi, doPrimeiro.status));
             Assert.Equal(13.2, (double)doPrimeiro.total_pedido, 2);
             var doSegundo = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, fk_cod_forn = f2 }));
             item = Assert.Single(PedidoItensComprasFacade.Instance.ListPedidoItensCompras(new PedidoItensCompras { fk_cod_emp = 1, cod_pedido = doSegundo.cod_pedido }));
