@@ -139,7 +139,7 @@ namespace DrasaZa.controller
                 fk_cod_forn = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_forn"]),
                 fk_cod_func = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_func"]),
                 fk_cod_tipo_doc = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_tipo_doc"]),
-                tipo_pagto = (string)UtilitarioDBNull.Instance.DBNullString(dr["tipo_pagto"]),
+                tipo_pagto = UtilitarioDBNull.Instance.DBNullString(dr["tipo_pagto"]),
                 valorEstornoTit = UtilitarioDBNull.Instance.DBNullDouble(dr["valorEstornoTit"]),
                 fk_cheque_grupo_tit = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cheque_grupo_tit"]),
                 fk_cod_clie = UtilitarioDBNull.Instance.DBNullInt1(dr["fk_cod_clie"])

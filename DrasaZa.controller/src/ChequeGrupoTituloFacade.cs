@@ -150,13 +150,13 @@ namespace DrasaZa.controller
                 fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_emp"]),
                 valorTitulo = UtilitarioDBNull.Instance.DBNullDouble(dr["valorTitulo"]),
                 cod_dupl = UtilitarioDBNull.Instance.DBNullInt(dr["cod_dupl"]),
-                numr_dupl = (string)UtilitarioDBNull.Instance.DBNullString(dr["numr_dupl"]),
+                numr_dupl = UtilitarioDBNull.Instance.DBNullString(dr["numr_dupl"]),
                 flagEstornado = UtilitarioDBNull.Instance.DBNullInt1(dr["flagEstornado"]),
                 valorEstorno = UtilitarioDBNull.Instance.DBNullDouble(dr["valorEstorno"]),
                 id_cta_receber = UtilitarioDBNull.Instance.DBNullInt1(dr["id_cta_receber"]),
                 cod_dupl_rec = UtilitarioDBNull.Instance.DBNullInt(dr["cod_dupl_rec"]),
                 fk_cheque_grupo_orig = UtilitarioDBNull.Instance.DBNullInt1(dr["fk_cheque_grupo_orig"]),
-                criado_por = (string)UtilitarioDBNull.Instance.DBNullString(dr["criado_por"])
+                criado_por = UtilitarioDBNull.Instance.DBNullString(dr["criado_por"])
             };
 
             return objReturn;

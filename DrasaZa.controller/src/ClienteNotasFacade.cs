@@ -155,13 +155,13 @@ namespace DrasaZa.controller
             try
             {
                 ClienteNotas objVO = new ClienteNotas();
-                objVO.cnpj_empresa = UtilitarioDBNull.Instance.DBNullString((object)dr["cnpj_empresa"]);
-                try { objVO.nf = UtilitarioDBNull.Instance.DBNullInt1((object)dr["nf"]); }
+                objVO.cnpj_empresa = UtilitarioDBNull.Instance.DBNullString(dr["cnpj_empresa"]);
+                try { objVO.nf = UtilitarioDBNull.Instance.DBNullInt1(dr["nf"]); }
                 catch { }
-                objVO.dt_criacao = UtilitarioDBNull.Instance.DBNullDateTime((object)dr["dt_criacao"]);
-                try { objVO.cod_acao = UtilitarioDBNull.Instance.DBNullString((object)dr["cod_acao"]); }
+                objVO.dt_criacao = UtilitarioDBNull.Instance.DBNullDateTime(dr["dt_criacao"]);
+                try { objVO.cod_acao = UtilitarioDBNull.Instance.DBNullString(dr["cod_acao"]); }
                 catch { }
-                try { objVO.total_nf = UtilitarioDBNull.Instance.DBNullInt1((object)dr["total_nf"]); }
+                try { objVO.total_nf = UtilitarioDBNull.Instance.DBNullInt1(dr["total_nf"]); }
                 catch { }
 
                 return objVO;

@@ -118,12 +118,12 @@ namespace DrasaZa.controller
         private ContasPagarArquivo PopulateObjectReader(NullableDataReader dr)
         {
             ContasPagarArquivo objVO = new ContasPagarArquivo();
-            objVO.numr_dupl = UtilitarioDBNull.Instance.DBNullString((object)dr["numr_dupl"]);
-            objVO.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt((object)dr["fk_cod_emp"]);
-            objVO.cod_dupl = UtilitarioDBNull.Instance.DBNullInt((object)dr["cod_dupl"]);
-            objVO.id_cta_pagar = UtilitarioDBNull.Instance.DBNullInt1((object)dr["id_cta_pagar"]);
-            objVO.arquivoNome = UtilitarioDBNull.Instance.DBNullString((object)dr["arquivoNome"]);
-            objVO.arquivo = UtilitarioDBNull.Instance.DBNullString((object)dr["arquivo"]);
+            objVO.numr_dupl = UtilitarioDBNull.Instance.DBNullString(dr["numr_dupl"]);
+            objVO.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_emp"]);
+            objVO.cod_dupl = UtilitarioDBNull.Instance.DBNullInt(dr["cod_dupl"]);
+            objVO.id_cta_pagar = UtilitarioDBNull.Instance.DBNullInt1(dr["id_cta_pagar"]);
+            objVO.arquivoNome = UtilitarioDBNull.Instance.DBNullString(dr["arquivoNome"]);
+            objVO.arquivo = UtilitarioDBNull.Instance.DBNullString(dr["arquivo"]);
             return objVO;
         }
 

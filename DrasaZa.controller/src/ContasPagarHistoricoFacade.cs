@@ -128,16 +128,16 @@ namespace DrasaZa.controller
         private ContasPagarHistorico PopulateObjectReader(NullableDataReader dr)
         {
             ContasPagarHistorico objVO = new ContasPagarHistorico();
-            objVO.numr_dupl = UtilitarioDBNull.Instance.DBNullString((object)dr["numr_dupl"]);
-            objVO.cod_emp = UtilitarioDBNull.Instance.DBNullInt((object)dr["cod_emp"]);
-            objVO.cod_dupl = UtilitarioDBNull.Instance.DBNullInt((object)dr["cod_dupl"]);
-            objVO.id_cta_pagar = UtilitarioDBNull.Instance.DBNullInt((object)dr["id_cta_pagar"]);
-            objVO.data_anterior = UtilitarioDBNull.Instance.DBNullDateTime((object)dr["data_anterior"]);
-            objVO.cod_tipo_pagto_anterior = UtilitarioDBNull.Instance.DBNullInt((object)dr["cod_tipo_pagto_anterior"]);
-            objVO.data_historico = (DateTime)UtilitarioDBNull.Instance.DBNullDateTime((object)dr["data_historico"]);
-            objVO.usuario_historico = (String)UtilitarioDBNull.Instance.DBNullString((object)dr["usuario_historico"]);
-            objVO.dsc_forma_pagto = (String)UtilitarioDBNull.Instance.DBNullString((object)dr["dsc_forma_pagto"]);
-            objVO.parcela = UtilitarioDBNull.Instance.DBNullString((object)dr["parcela"]);
+            objVO.numr_dupl = UtilitarioDBNull.Instance.DBNullString(dr["numr_dupl"]);
+            objVO.cod_emp = UtilitarioDBNull.Instance.DBNullInt(dr["cod_emp"]);
+            objVO.cod_dupl = UtilitarioDBNull.Instance.DBNullInt(dr["cod_dupl"]);
+            objVO.id_cta_pagar = UtilitarioDBNull.Instance.DBNullInt(dr["id_cta_pagar"]);
+            objVO.data_anterior = UtilitarioDBNull.Instance.DBNullDateTime(dr["data_anterior"]);
+            objVO.cod_tipo_pagto_anterior = UtilitarioDBNull.Instance.DBNullInt(dr["cod_tipo_pagto_anterior"]);
+            objVO.data_historico = UtilitarioDBNull.Instance.DBNullDateTime(dr["data_historico"]);
+            objVO.usuario_historico = UtilitarioDBNull.Instance.DBNullString(dr["usuario_historico"]);
+            objVO.dsc_forma_pagto = UtilitarioDBNull.Instance.DBNullString(dr["dsc_forma_pagto"]);
+            objVO.parcela = UtilitarioDBNull.Instance.DBNullString(dr["parcela"]);
 
             if (!dr["valor_anterior"].Equals(DBNull.Value))
             {

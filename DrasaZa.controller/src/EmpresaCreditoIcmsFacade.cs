@@ -82,9 +82,9 @@ namespace DrasaZa.controller
         private EmpresaCreditoIcms PopulateObjectReader(NullableDataReader dr)
         {
             EmpresaCreditoIcms objVO = new EmpresaCreditoIcms();
-            objVO.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt((object)dr["fk_cod_emp"]);
-            objVO.inicio_vigencia = UtilitarioDBNull.Instance.DBNullDateTime((object)dr["inicio_vigencia"]);
-            objVO.percentual = UtilitarioDBNull.Instance.DBNullDouble((object)dr["percentual"]);
+            objVO.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_emp"]);
+            objVO.inicio_vigencia = UtilitarioDBNull.Instance.DBNullDateTime(dr["inicio_vigencia"]);
+            objVO.percentual = UtilitarioDBNull.Instance.DBNullDouble(dr["percentual"]);
 
 
             return objVO;

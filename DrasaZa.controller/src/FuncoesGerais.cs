@@ -1885,13 +1885,13 @@ namespace DrasaZa.controller
 
                 store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.OpenExistingOnly);
                 System.Security.Cryptography.X509Certificates.X509Certificate2Collection fcollection =
-                    (System.Security.Cryptography.X509Certificates.X509Certificate2Collection)store.Certificates;
+                    store.Certificates;
 
                 System.Security.Cryptography.X509Certificates.X509Certificate2Collection scollection =
                     fcollection.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindByTimeValid, System.DateTime.Now, false);
 
                 System.Security.Cryptography.X509Certificates.X509Certificate2Collection collection =
-                    (System.Security.Cryptography.X509Certificates.X509Certificate2Collection)scollection.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindByKeyUsage,
+                    scollection.Find(System.Security.Cryptography.X509Certificates.X509FindType.FindByKeyUsage,
                     System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature, false);
 
                 DataRow oRow;
