@@ -155,7 +155,7 @@ namespace DrasaZa.controller {
         /// </summary>
         private Cheque PopulateObjectReader(NullableDataReader dr)
         {
-            Cheque renda = new Cheque
+            return new Cheque
            {
                id = UtilitarioDBNull.Instance.DBNullInt(dr["id"]),
                tipoCheque = UtilitarioDBNull.Instance.DBNullInt(dr["tipoCheque"]),
@@ -195,7 +195,6 @@ namespace DrasaZa.controller {
                status = UtilitarioDBNull.Instance.DBNullString(dr["status"])
 
            };
-            return renda;
 
         }
 

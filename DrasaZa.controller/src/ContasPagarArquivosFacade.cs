@@ -158,8 +158,7 @@ namespace DrasaZa.controller
             }
             // InsertLineBreaks breaks the text every 76 characters. FromBase64String ignores those
             // breaks, so DecodeFile accepts this output.
-            string encodedData = System.Convert.ToBase64String(fileBytes, Base64FormattingOptions.InsertLineBreaks);
-            return encodedData;
+            return System.Convert.ToBase64String(fileBytes, Base64FormattingOptions.InsertLineBreaks);
         }
 
         public string DecodeFile(string fileName, string fileEncoded)

@@ -118,8 +118,7 @@ namespace DrasaZa.controller
                 // opens nor closes it.
                 SqlConnection conn = new SqlConnection(strconnection);
 
-                DataSet ds = DataExecuteCommad.ExecuteDataset(conn, CommandType.StoredProcedure, "PR_PEDIDO_ITENS_VENDAS_LISTA", objSqlParameter);
-                return ds;
+                return DataExecuteCommad.ExecuteDataset(conn, CommandType.StoredProcedure, "PR_PEDIDO_ITENS_VENDAS_LISTA", objSqlParameter);
 
             }
             catch (Exception ex) { throw ex; }
