@@ -1583,7 +1583,7 @@ namespace DrasaZa.controller
             {
                 // This mutates the caller's object: status stays "3" after the call, and every
                 // other field is saved as it stands through the full save procedure.
-                objVO.status = "3";
+                objVO.status = ((int)ContasReceber.StatusDuplicata.Cancelado).ToString();
                 return SalvarContasReceber(objVO);
             }
             catch (Exception ex)
@@ -1598,7 +1598,7 @@ namespace DrasaZa.controller
             {
                 // Settlement in full is the same full save with status forced to "2", so the
                 // caller must have already filled data_pagamento and valor_baixa on objVO.
-                objVO.status = "2";
+                objVO.status = ((int)ContasReceber.StatusDuplicata.Baixado).ToString();
                 return SalvarContasReceber(objVO);
             }
             catch (Exception ex)

@@ -577,7 +577,7 @@ namespace DrasaZa.controller
 			{
 				// Cancelling goes through the full save with status "3", so objVO must still hold
 				// every other order and item field. Anything left empty is saved as it stands.
-				objVO.status = "3";
+				objVO.status = ((int)PedidoCompras.StatusCompra.Cancelado).ToString();
 				return SalvarPedidoCompras(objVO);
 			}
 			catch (Exception exc)
