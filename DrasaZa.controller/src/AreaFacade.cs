@@ -154,7 +154,7 @@ namespace DrasaZa.controller
         /// </summary>
         public DataSet ObterDS(Area objVO)
         {
-            DataSet arrObj = new DataSet();
+            DataSet ds = new DataSet();
             string strConnectionString = DataConexao.Instance.StrConnectionString;
 
             try
@@ -196,7 +196,7 @@ namespace DrasaZa.controller
                                 da.SelectCommand.Parameters.AddWithValue("@fk_adm_cli", DBNull.Value);
                             }
 
-                            da.Fill(arrObj);
+                            da.Fill(ds);
                         }
                     }
                 }
@@ -206,7 +206,7 @@ namespace DrasaZa.controller
                 throw ex;
             }
 
-            return arrObj;
+            return ds;
         }
     }
 }

@@ -60,7 +60,7 @@ namespace DrasaZa.controller
 	/// </summary>
 	public List<DrasaZa.business.Cliente> ListCliente(DrasaZa.business.Cliente objVO)
         {
-                List<DrasaZa.business.Cliente> objHashtableCol = new List<DrasaZa.business.Cliente>();
+                List<DrasaZa.business.Cliente> objLista = new List<DrasaZa.business.Cliente>();
                 NullableDataReader dr = null;
                 try
                 {
@@ -131,7 +131,7 @@ namespace DrasaZa.controller
                                         // PopulateObjectReader reads many columns without a try
                                         // block. If one of those columns is absent, the whole call
                                         // fails and no partial list is returned.
-                                        objHashtableCol.Add(PopulateObjectReader(dr));
+                                        objLista.Add(PopulateObjectReader(dr));
                                 }
                         }
                         else
@@ -140,7 +140,7 @@ namespace DrasaZa.controller
                                 // other property of the Cliente stays at its default.
                                 while (dr.Read())
                                 {
-                                        objHashtableCol.Add(PopulateObjectReaderNFE(dr));
+                                        objLista.Add(PopulateObjectReaderNFE(dr));
                                 }
                         }
                 }
@@ -158,7 +158,7 @@ namespace DrasaZa.controller
                                 dr.Dispose();
                         }
                 }
-                return objHashtableCol;
+                return objLista;
         }
 
         /// <summary>

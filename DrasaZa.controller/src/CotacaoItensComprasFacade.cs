@@ -68,47 +68,47 @@ namespace DrasaZa.controller
                     {
                         cmd.CommandType = CommandType.StoredProcedure;
 
-                        using (SqlDataAdapter custDA = new SqlDataAdapter())
+                        using (SqlDataAdapter objAdapter = new SqlDataAdapter())
                         {
-                            custDA.SelectCommand = cmd;
+                            objAdapter.SelectCommand = cmd;
 
                             // An unset nullable is sent as DBNull. A parameter whose value is a
                             // null reference is not sent by ADO.NET, and the procedure would then
                             // have to supply a default.
                             if (objVO.cod_item_compras.HasValue)
-                                custDA.SelectCommand.Parameters.AddWithValue("@cod_item_compras", objVO.cod_item_compras);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_item_compras", objVO.cod_item_compras);
                             else
-                                custDA.SelectCommand.Parameters.AddWithValue("@cod_item_compras", DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_item_compras", DBNull.Value);
 
                             // Sent without a null check, so the company code is always part of the
                             // filter.
-                            custDA.SelectCommand.Parameters.AddWithValue("@fk_cod_emp", objVO.fk_cod_emp);
+                            objAdapter.SelectCommand.Parameters.AddWithValue("@fk_cod_emp", objVO.fk_cod_emp);
 
                             if (objVO.cod_cotacao.HasValue)
-                                custDA.SelectCommand.Parameters.AddWithValue("@cod_cotacao", objVO.cod_cotacao);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_cotacao", objVO.cod_cotacao);
                             else
-                                custDA.SelectCommand.Parameters.AddWithValue("@cod_cotacao", DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_cotacao", DBNull.Value);
 
                             // status is a string, so only null maps to DBNull here. An empty
                             // string is still sent as a value.
                             if (objVO.status != null)
-                                custDA.SelectCommand.Parameters.AddWithValue("@status", objVO.status);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@status", objVO.status);
                             else
-                                custDA.SelectCommand.Parameters.AddWithValue("@status", DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@status", DBNull.Value);
 
                             if (objVO.cod_pedido.HasValue)
-                                custDA.SelectCommand.Parameters.AddWithValue("@cod_pedido", objVO.cod_pedido);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_pedido", objVO.cod_pedido);
                             else
-                                custDA.SelectCommand.Parameters.AddWithValue("@cod_pedido", DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_pedido", DBNull.Value);
 
                             if (objVO.fk_seq_cod_produto.HasValue)
-                                custDA.SelectCommand.Parameters.AddWithValue("@fk_seq_cod_produto", objVO.fk_seq_cod_produto);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@fk_seq_cod_produto", objVO.fk_seq_cod_produto);
                             else
-                                custDA.SelectCommand.Parameters.AddWithValue("@fk_seq_cod_produto", DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@fk_seq_cod_produto", DBNull.Value);
 
                             // Fill opens the closed connection itself and closes it again when it
                             // finishes.
-                            custDA.Fill(ds);
+                            objAdapter.Fill(ds);
                         }
                     }
                 }

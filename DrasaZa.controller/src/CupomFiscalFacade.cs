@@ -268,12 +268,12 @@ namespace DrasaZa.controller
                 // The scalar is the first column of the first row the procedure returns. Its
                 // meaning is decided by the procedure, and this method only converts it to a
                 // string.
-                object x = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_SALVAR", objSqlParameter);
-                if (x != null)
+                object retorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_SALVAR", objSqlParameter);
+                if (retorno != null)
                 {
                     // ToString on a DBNull result gives an empty string, not null. Callers can
                     // therefore receive "" as well as null.
-                    return x.ToString();
+                    return retorno.ToString();
                 }
                 else
                 {
@@ -304,10 +304,10 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@cancelado_por", SqlDbType.VarChar);
                 objSqlParameter[2].Value = objVO.cancelado_por;
 
-                object x = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_CANCELAR", objSqlParameter);
-                if (x != null)
+                object retorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_CANCELAR", objSqlParameter);
+                if (retorno != null)
                 {
-                    return x.ToString();
+                    return retorno.ToString();
                 }
                 else
                 {
@@ -340,10 +340,10 @@ namespace DrasaZa.controller
                 objSqlParameter[2] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.VarChar);
                 objSqlParameter[2].Value = objVO.fk_seq_cod_produto;
 
-                object x = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_CANCELAR_ITEM", objSqlParameter);
-                if (x != null)
+                object retorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_CANCELAR_ITEM", objSqlParameter);
+                if (retorno != null)
                 {
-                    return x.ToString();
+                    return retorno.ToString();
                 }
                 else
                 {
@@ -746,13 +746,13 @@ namespace DrasaZa.controller
                 objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[1].Value = objVO.fk_cod_emp;
 
-                object x = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_IMPOSTOS_LISTA", objSqlParameter);
+                object retorno = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CUPOM_FISCAL_IMPOSTOS_LISTA", objSqlParameter);
                 try
                 {
                     // Parsing uses the current culture. A null scalar throws on ToString, and a
                     // DBNull becomes "", which fails to parse. Both cases end in the catch below
                     // and return 0.0.
-                    return Double.Parse(x.ToString());
+                    return Double.Parse(retorno.ToString());
                 }
                 catch
                 {

@@ -234,13 +234,13 @@ namespace DrasaZa.controller
                 objSqlParameter[15].Value = objVO.flag_retorno;
 
                 // ExecuteScalar gives the first column of the first row the procedure returns.
-                object retunValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_FOLLOW_UP_SALVAR", objSqlParameter);
+                object returnValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_FOLLOW_UP_SALVAR", objSqlParameter);
                 
                 // When the procedure returns no row, this method returns null. Otherwise it
                 // returns the value as text, such as an id 42 returned as "42".
-                if (retunValue != null)
+                if (returnValue != null)
                 {
-                    return retunValue.ToString();
+                    return returnValue.ToString();
                 }
                 else
                 {

@@ -202,33 +202,33 @@ namespace DrasaZa.controller
                     {
                         cmdSelect.CommandType = CommandType.StoredProcedure;
 
-                        using (SqlDataAdapter objModelo = new SqlDataAdapter())
+                        using (SqlDataAdapter objAdapter = new SqlDataAdapter())
                         {
-                            objModelo.SelectCommand = cmdSelect;
+                            objAdapter.SelectCommand = cmdSelect;
 
                             // A null filter is sent as DBNull.Value, because AddWithValue with a
                             // plain null does not pass the parameter as SQL NULL.
                             if (objVO.cod_grupo != null)
-                                objModelo.SelectCommand.Parameters.AddWithValue("@cod_grupo", objVO.cod_grupo);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_grupo", objVO.cod_grupo);
                             else
-                                objModelo.SelectCommand.Parameters.AddWithValue("@cod_grupo", System.DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@cod_grupo", System.DBNull.Value);
 
                             if (objVO.nome_grupo != null)
-                                objModelo.SelectCommand.Parameters.AddWithValue("@nome_grupo", objVO.nome_grupo);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@nome_grupo", objVO.nome_grupo);
                             else
-                                objModelo.SelectCommand.Parameters.AddWithValue("@nome_grupo", System.DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@nome_grupo", System.DBNull.Value);
 
                             // These null checks only have an effect if fk_adm_cli and fk_grupo_emp
                             // are nullable types.
                             if (objVO.fk_adm_cli != null)
-                                objModelo.SelectCommand.Parameters.AddWithValue("@fk_adm_cli", objVO.fk_adm_cli);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@fk_adm_cli", objVO.fk_adm_cli);
                             else
-                                objModelo.SelectCommand.Parameters.AddWithValue("@fk_adm_cli", System.DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@fk_adm_cli", System.DBNull.Value);
 
                             if (objVO.fk_grupo_emp != null)
-                                objModelo.SelectCommand.Parameters.AddWithValue("@fk_grupo_emp", objVO.fk_grupo_emp);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@fk_grupo_emp", objVO.fk_grupo_emp);
                             else
-                                objModelo.SelectCommand.Parameters.AddWithValue("@fk_grupo_emp", System.DBNull.Value);
+                                objAdapter.SelectCommand.Parameters.AddWithValue("@fk_grupo_emp", System.DBNull.Value);
 
                             // Constraints are switched off so that rows returned by the procedure
                             // are loaded as they come, without checks on the DataSet side.
@@ -245,7 +245,7 @@ namespace DrasaZa.controller
 
                             // The adapter opens and closes the connection itself, because the
                             // connection is closed when Fill is called.
-                            objModelo.Fill(objDados.Tables["tbGrupoProduto"]);
+                            objAdapter.Fill(objDados.Tables["tbGrupoProduto"]);
 
                             objDados.Tables["tbGrupoProduto"].EndLoadData();
                         }

@@ -94,9 +94,9 @@ namespace DrasaZa.controller
                 cm.Parameters.AddRange(objSqlParameter);
                 cm.Connection = conn;
                 
-                object returno = cm.ExecuteScalar();
+                object retorno = cm.ExecuteScalar();
 
-                if (returno == null)
+                if (retorno == null)
                 {
 
 

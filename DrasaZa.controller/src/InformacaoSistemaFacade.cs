@@ -104,7 +104,7 @@ namespace DrasaZa.controller
         {
             // Unlike the list methods, this opens its own connection from the connection string
             // and releases it through the using blocks.
-            DataSet arrObj = new DataSet();
+            DataSet ds = new DataSet();
             string strConnectionString = DataConexao.Instance.StrConnectionString;
 
             try
@@ -148,7 +148,7 @@ namespace DrasaZa.controller
 
                             // Fill opens and closes the connection itself and adds one table per
                             // result set returned.
-                            da.Fill(arrObj);
+                            da.Fill(ds);
                         }
                     }
                 }
@@ -158,7 +158,7 @@ namespace DrasaZa.controller
                 throw ex;
             }
 
-            return arrObj;
+            return ds;
         }
     }
 }

@@ -105,30 +105,30 @@ namespace DrasaZa.controller
         /// </summary>
         private ListaPrecoItens PopulateObjectReader(NullableDataReader dr)
         {
-            ListaPrecoItens listaPrecoItensOV = new ListaPrecoItens();
+            ListaPrecoItens listaPrecoItensVO = new ListaPrecoItens();
 
-            listaPrecoItensOV.fk_id_lista_preco =
+            listaPrecoItensVO.fk_id_lista_preco =
                     UtilitarioDBNull.Instance.DBNullInt(dr["fk_id_lista_preco"]);
 
-            listaPrecoItensOV.fk_seq_cod_produto = 
+            listaPrecoItensVO.fk_seq_cod_produto = 
                     UtilitarioDBNull.Instance.DBNullInt(dr["fk_seq_cod_produto"]);
 
-            listaPrecoItensOV.nome_produto = 
+            listaPrecoItensVO.nome_produto = 
                     UtilitarioDBNull.Instance.DBNullString(dr["nome_produto"]);
 
-            listaPrecoItensOV.cod_produto =
+            listaPrecoItensVO.cod_produto =
                     UtilitarioDBNull.Instance.DBNullString(dr["cod_produto"]);
 
-            listaPrecoItensOV.vlr_min = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_min"]);
-            listaPrecoItensOV.vlr_max = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_max"]);
-            listaPrecoItensOV.vlr_med = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_med"]);
-            listaPrecoItensOV.perc_comissao_min =
+            listaPrecoItensVO.vlr_min = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_min"]);
+            listaPrecoItensVO.vlr_max = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_max"]);
+            listaPrecoItensVO.vlr_med = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_med"]);
+            listaPrecoItensVO.perc_comissao_min =
                     UtilitarioDBNull.Instance.DBNullDouble(dr["perc_comissao_min"]);
 
-            listaPrecoItensOV.perc_comissao_med =
+            listaPrecoItensVO.perc_comissao_med =
                     UtilitarioDBNull.Instance.DBNullDouble(dr["perc_comissao_med"]);
 
-            listaPrecoItensOV.perc_comissao_max = 
+            listaPrecoItensVO.perc_comissao_max = 
                     UtilitarioDBNull.Instance.DBNullDouble(dr["perc_comissao_max"]);
             
             // Each of the remaining columns is read in its own empty try/catch. If a read throws,
@@ -136,37 +136,37 @@ namespace DrasaZa.controller
             // and the row still loads.
             try
             {
-                listaPrecoItensOV.perc_lucro_min =UtilitarioDBNull.Instance.DBNullDouble(dr["perc_lucro_min"]);
+                listaPrecoItensVO.perc_lucro_min =UtilitarioDBNull.Instance.DBNullDouble(dr["perc_lucro_min"]);
             }
             catch { }
             try
             {
-                listaPrecoItensOV.perc_lucro_med = UtilitarioDBNull.Instance.DBNullDouble(dr["perc_lucro_med"]);
+                listaPrecoItensVO.perc_lucro_med = UtilitarioDBNull.Instance.DBNullDouble(dr["perc_lucro_med"]);
             }
             catch { }
             try
             {
-                listaPrecoItensOV.perc_lucro_max = UtilitarioDBNull.Instance.DBNullDouble(dr["perc_lucro_max"]);
+                listaPrecoItensVO.perc_lucro_max = UtilitarioDBNull.Instance.DBNullDouble(dr["perc_lucro_max"]);
             }
             catch { }
             try
             {
-                listaPrecoItensOV.vlr_compra = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_compra"]);
+                listaPrecoItensVO.vlr_compra = UtilitarioDBNull.Instance.DBNullDouble(dr["vlr_compra"]);
             }
             catch { }
             try
             {
-                listaPrecoItensOV.dsc_lista = UtilitarioDBNull.Instance.DBNullString(dr["dsc_lista"]);
+                listaPrecoItensVO.dsc_lista = UtilitarioDBNull.Instance.DBNullString(dr["dsc_lista"]);
             }
             catch { }
             try
             {
                 // fk_adm_cli is also optional here, unlike in the other mappers, where it is
                 // required.
-                listaPrecoItensOV.fk_adm_cli = UtilitarioDBNull.Instance.DBNullInt1(dr["fk_adm_cli"]);
+                listaPrecoItensVO.fk_adm_cli = UtilitarioDBNull.Instance.DBNullInt1(dr["fk_adm_cli"]);
             }
             catch { }
-            return listaPrecoItensOV;
+            return listaPrecoItensVO;
         }
         #endregion
 

@@ -108,7 +108,7 @@ namespace DrasaZa.controller
         /// <param name="objVO">objvo de listaprecoitensqtde</param>
         public DataSet ObterDS(ListaPrecoItensQtde objVO)
         {
-            DataSet model = new DataSet();
+            DataSet ds = new DataSet();
             String connectionString = DataConexao.Instance.StrConnectionString;
             try
             {
@@ -151,7 +151,7 @@ namespace DrasaZa.controller
 
                             // Fill opens and closes the connection itself; the using blocks
                             // release command and connection.
-                            da.Fill(model);
+                            da.Fill(ds);
                         }
                     }
                 }
@@ -160,7 +160,7 @@ namespace DrasaZa.controller
             {
                 throw ex;
             }
-            return model;
+            return ds;
         }
 
 

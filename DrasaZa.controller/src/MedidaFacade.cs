@@ -155,7 +155,7 @@ namespace DrasaZa.controller
         public DataSet ObterDS(Medida objVO)
         {
             // Same query as ListMedida, but returned as an untyped DataSet.
-            DataSet model = new DataSet();
+            DataSet ds = new DataSet();
             String connectionString = DataConexao.Instance.StrConnectionString;
             try
             {
@@ -186,7 +186,7 @@ namespace DrasaZa.controller
                             else
                                 da.SelectCommand.Parameters.AddWithValue("@tamanho", DBNull.Value);
 
-                            da.Fill(model);
+                            da.Fill(ds);
                         }
                     }
                 }
@@ -195,7 +195,7 @@ namespace DrasaZa.controller
             {
                 throw ex;
             }
-            return model;
+            return ds;
         }
     }
 }

@@ -157,7 +157,7 @@ namespace DrasaZa.controller
         public DataSet ObterDS(Moeda objVO)
         {
             // DataSet form of ListMoeda, using the same procedure and filters.
-            DataSet model = new DataSet();
+            DataSet ds = new DataSet();
             String connectionString = DataConexao.Instance.StrConnectionString;
             try
             {
@@ -187,7 +187,7 @@ namespace DrasaZa.controller
                             else
                                 da.SelectCommand.Parameters.AddWithValue("@dsc_moeda", DBNull.Value);
 
-                            da.Fill(model);
+                            da.Fill(ds);
                         }
                     }
                 }
@@ -196,7 +196,7 @@ namespace DrasaZa.controller
             {
                 throw ex;
             }
-            return model;
+            return ds;
         }
 
     }

@@ -100,7 +100,7 @@ namespace DrasaZa.controller
         /// <param name="objVO">objvo de moedaindices</param>
         public DataSet ObterDS(MoedaIndices objVO)
         {
-            DataSet model = new DataSet();
+            DataSet ds = new DataSet();
             String connectionString = DataConexao.Instance.StrConnectionString;
             try
             {
@@ -129,7 +129,7 @@ namespace DrasaZa.controller
                             else
                                 da.SelectCommand.Parameters.AddWithValue("@dt_fim", DBNull.Value);
                             // The DataSet holds whatever result sets the procedure returns.
-                            da.Fill(model);
+                            da.Fill(ds);
                         }
                     }
                 }
@@ -138,7 +138,7 @@ namespace DrasaZa.controller
             {
                 throw ex;
             }
-            return model;
+            return ds;
         }
 
 

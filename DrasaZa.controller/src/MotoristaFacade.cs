@@ -76,23 +76,23 @@ namespace DrasaZa.controller
         }
 
         /// <summary>
-        /// Maps the current reader row to a Motorista. It reads from the parameter dt.
+        /// Maps the current reader row to a Motorista. It reads from the parameter dr.
         /// </summary>
-        private Motorista PopulateObjectReader(NullableDataReader dt)
+        private Motorista PopulateObjectReader(NullableDataReader dr)
         {
             
-            Motorista objTainf = new Motorista();
+            Motorista objMotorista = new Motorista();
 
 
             try
             {
                 // The DBNull helpers turn database NULLs into the property types of Motorista.
-                objTainf.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dt["fk_cod_emp"]);
-                objTainf.cod_motorista = UtilitarioDBNull.Instance.DBNullInt(dt["cod_motorista"]);
-                objTainf.nome_motorista = UtilitarioDBNull.Instance.DBNullString(dt["nome_motorista"]);
+                objMotorista.fk_cod_emp = UtilitarioDBNull.Instance.DBNullInt(dr["fk_cod_emp"]);
+                objMotorista.cod_motorista = UtilitarioDBNull.Instance.DBNullInt(dr["cod_motorista"]);
+                objMotorista.nome_motorista = UtilitarioDBNull.Instance.DBNullString(dr["nome_motorista"]);
     
 
-                return objTainf;
+                return objMotorista;
 
             }
             catch (Exception e) { throw e; }

@@ -13,11 +13,11 @@ namespace DrasaZa.controller
     /// </summary>
     public class NcmCestFacade
     {
-        private static readonly NcmCestFacade obNcmCestFacade;
+        private static readonly NcmCestFacade objNcmCestFacade;
         private SqlParameter[] objSqlParameter;
         private NullableDataReader dr;
 
-        static NcmCestFacade() { obNcmCestFacade = new NcmCestFacade(); }
+        static NcmCestFacade() { objNcmCestFacade = new NcmCestFacade(); }
 
         private NcmCestFacade() { }
 
@@ -25,7 +25,7 @@ namespace DrasaZa.controller
         {
             get
             {
-                return obNcmCestFacade;
+                return objNcmCestFacade;
             }
         }
 

@@ -42,7 +42,7 @@ namespace DrasaZa.controller
         public List<PedidoCompras> ListPedidoCompras(PedidoCompras objVO)
         {
 
-            List<PedidoCompras> objVODisciplina = new List<PedidoCompras>();
+            List<PedidoCompras> objLista = new List<PedidoCompras>();
             NullableDataReader dr = null;
             try
             {
@@ -80,7 +80,7 @@ namespace DrasaZa.controller
                 {
                     // Each row is mapped by PopulateObjectReader, which tolerates missing optional
                     // columns.
-                    objVODisciplina.Add(PopulateObjectReader(dr));
+                    objLista.Add(PopulateObjectReader(dr));
                 }
 
             }
@@ -97,7 +97,7 @@ namespace DrasaZa.controller
                 }
             }
 			
-            return objVODisciplina;
+            return objLista;
         }
 
         /// <summary>

@@ -121,10 +121,10 @@ namespace DrasaZa.controller
 
                 // This returns the first column of the first row. A missing row gives null, and
                 // anything else is returned as text.
-                object retunValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_PLANEJAMENTO_FINANCEIRO_SALVAR", objSqlParameter);
-                if (retunValue != null)
+                object returnValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_PLANEJAMENTO_FINANCEIRO_SALVAR", objSqlParameter);
+                if (returnValue != null)
                 {
-                    return retunValue.ToString();
+                    return returnValue.ToString();
                 }
                 else
                 {
@@ -148,10 +148,10 @@ namespace DrasaZa.controller
 
                 // The returned value is handled as in the save method: null when there is no row,
                 // text otherwise.
-                object retunValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_PLANEJAMENTO_FINANCEIRO_EXCLUIR", objSqlParameter);
-                if (retunValue != null)
+                object returnValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_PLANEJAMENTO_FINANCEIRO_EXCLUIR", objSqlParameter);
+                if (returnValue != null)
                 {
-                    return retunValue.ToString();
+                    return returnValue.ToString();
                 }
                 else
                 {

@@ -163,10 +163,10 @@ namespace DrasaZa.controller
                 
                 // This returns the first column of the first row. A missing row gives null, and
                 // anything else is returned as text.
-                object retunValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_PLANEJAMENTO_FINANCEIRO_ITENS_SALVAR", objSqlParameter);
-                if (retunValue != null)
+                object returnValue = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_PLANEJAMENTO_FINANCEIRO_ITENS_SALVAR", objSqlParameter);
+                if (returnValue != null)
                 {
-                    return retunValue.ToString();
+                    return returnValue.ToString();
                 }
                 else
                 {
