@@ -416,14 +416,14 @@ namespace VendaBalcao
                 // Two queries are run, one for settled titles and one for partly settled titles.
                 // The results are concatenated, so settled titles come first.
                 contasPagar.tipo_pagto = "CHEQUE";
-                contasPagar.status = "2"; //BAIXADO
+                contasPagar.status = ((int)DrasaZa.business.ContasPagar.Status.Baixado).ToString(); //BAIXADO
 
                 contasPagar.criado_por = _CodUsuario;
 
                 ListaContasPagarAux = DrasaZa.controller.ContasPagarFacade.Instance.ListContasPagar(contasPagar);
                 lstContasPagar.AddRange(ListaContasPagarAux);
 
-                contasPagar.status = "4"; //BAIXADO PARCIAL
+                contasPagar.status = ((int)DrasaZa.business.ContasPagar.Status.Baixado_Parcialmente).ToString(); //BAIXADO PARCIAL
 
                 contasPagar.criado_por = _CodUsuario;
                 
@@ -546,14 +546,14 @@ namespace VendaBalcao
                 // Two queries are run, one for settled titles and one for partly settled titles.
                 // The receivable search takes no due-date filters.
                 contasReceber.tipo_pagto = "CHEQUE";
-                contasReceber.status = "2"; //BAIXADO
+                contasReceber.status = ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Baixado).ToString(); //BAIXADO
 
                 contasReceber.criado_por = _CodUsuario;
 
                 ListaContasReceberAux = DrasaZa.controller.ContasReceberFacade.Instance.ListContasReceber(contasReceber);
                 lstContasReceber.AddRange(ListaContasReceberAux);
 
-                contasReceber.status = "4"; //BAIXADO PARCIAL
+                contasReceber.status = ((int)DrasaZa.business.ContasReceber.StatusDuplicata.Baixado_Parcialmente).ToString(); //BAIXADO PARCIAL
 
                 contasReceber.criado_por = _CodUsuario;
 
