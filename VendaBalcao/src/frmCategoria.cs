@@ -91,8 +91,7 @@ namespace VendaBalcao
                 {
                     objTipoPesquisa.categoria = this.txtDescrTipoFiltro.Text.Trim();
                 }
-                List<Categoria> objTipoProdutoRetorno = CategoriaFacade.Instance.ListCategoria(objTipoPesquisa);
-                categorias = new List<Categoria>(objTipoProdutoRetorno);
+                categorias = new List<Categoria>(CategoriaFacade.Instance.ListCategoria(objTipoPesquisa));
                 if (categorias.Count > -1)
                 {
                     // Without this the grid would add columns for every Categoria property. Only

@@ -628,8 +628,7 @@ namespace VendaBalcao
                 List<GrupoProduto> lista = new List<GrupoProduto>();
                 // On any error the combo is left unbound, and SelectedValue then stays null, so no
                 // group filter is sent.
-                List<GrupoProduto> listaRetorno = GrupoProdutoFacade.Instance.ListGrupoProduto(new GrupoProduto());
-                lista = new List<GrupoProduto>(listaRetorno);
+                lista = new List<GrupoProduto>(GrupoProdutoFacade.Instance.ListGrupoProduto(new GrupoProduto()));
                 List<GrupoProduto> listaRetorno2 = new List<GrupoProduto>();
                 GrupoProduto g1 = new GrupoProduto();
                 // Added first so the placeholder is the initial selection. Its cod_grupo is

@@ -130,8 +130,7 @@ namespace VendaBalcao {
         private void CarregarVendedor() {
             try {
                 List<Representante> _représentantes = new List<Representante>();
-                List<Representante> repres = RepresentanteFacade.Instance.ListRepresentante(new Representante());
-                _représentantes = new List<Representante>(repres);
+                _représentantes = new List<Representante>(RepresentanteFacade.Instance.ListRepresentante(new Representante()));
 
                 List<Representante> _novosrepre = new List<Representante>();
                 // The placeholder takes index 0, so real sellers start at index 1.

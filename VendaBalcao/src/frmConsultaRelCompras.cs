@@ -196,8 +196,7 @@ namespace VendaBalcao
             try {
                 List<GrupoProduto> lstFamilia = new List<GrupoProduto>();
                 // If loading fails, the error is swallowed and the family combo stays unbound.
-                List<GrupoProduto> lstTFamilia = GrupoProdutoFacade.Instance.ListGrupoProduto(new GrupoProduto());
-                lstFamilia = new List<GrupoProduto>(lstTFamilia);
+                lstFamilia = new List<GrupoProduto>(GrupoProdutoFacade.Instance.ListGrupoProduto(new GrupoProduto()));
                 List<GrupoProduto> lstFaml = new List<GrupoProduto>();
                 var objpCombobox = new GrupoProduto();
                 // This placeholder has no cod_grupo and must stay first, because the SelectedIndex
