@@ -84,14 +84,14 @@ namespace VendaBalcao
         {
             try
             {
-                Categoria objTipoPesquisa = new Categoria();
+                Categoria objCategoriaPesquisa = new Categoria();
                 List<Categoria> categorias = new List<Categoria>();
                 // A blank or whitespace-only filter leaves the categoria criterion unset.
                 if (!this.txtDescrTipoFiltro.Text.Trim().Equals(string.Empty))
                 {
-                    objTipoPesquisa.categoria = this.txtDescrTipoFiltro.Text.Trim();
+                    objCategoriaPesquisa.categoria = this.txtDescrTipoFiltro.Text.Trim();
                 }
-                categorias = new List<Categoria>(CategoriaFacade.Instance.ListCategoria(objTipoPesquisa));
+                categorias = new List<Categoria>(CategoriaFacade.Instance.ListCategoria(objCategoriaPesquisa));
                 if (categorias.Count > -1)
                 {
                     // Without this the grid would add columns for every Categoria property. Only

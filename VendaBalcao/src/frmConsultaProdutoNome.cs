@@ -635,9 +635,9 @@ namespace VendaBalcao
                 // whatever a new GrupoProduto holds, and that value is sent as the group filter.
                 g1.nome_grupo = "...";
                 listaRetorno2.Add(g1);
-                foreach (GrupoProduto emp in lista)
+                foreach (GrupoProduto grupo in lista)
                 {
-                    listaRetorno2.Add(emp);
+                    listaRetorno2.Add(grupo);
                 }
                 cboGrupoProduto.DisplayMember = "nome_grupo";
                 cboGrupoProduto.ValueMember = "cod_grupo";

@@ -129,8 +129,8 @@ namespace VendaBalcao {
 
         private void CarregarVendedor() {
             try {
-                List<Representante> _représentantes = new List<Representante>();
-                _représentantes = new List<Representante>(RepresentanteFacade.Instance.ListRepresentante(new Representante()));
+                List<Representante> representantes = new List<Representante>();
+                representantes = new List<Representante>(RepresentanteFacade.Instance.ListRepresentante(new Representante()));
 
                 List<Representante> _novosrepre = new List<Representante>();
                 // The placeholder takes index 0, so real sellers start at index 1.
@@ -138,7 +138,7 @@ namespace VendaBalcao {
                     nome_vendedor = "..."
                 };
                 _novosrepre.Add(objFirst);
-                foreach (Representante objj in _représentantes) {
+                foreach (Representante objj in representantes) {
                     _novosrepre.Add(objj);
                 }
 
@@ -196,13 +196,13 @@ namespace VendaBalcao {
         }
 
         private void CarregarComboUF(ComboBox cbo) {
-            List<UF> pro = UFFacade.Instance.ListUF(new UF());
+            List<UF> ufs = UFFacade.Instance.ListUF(new UF());
             List<UF> lstNova = new List<UF>();
             // The placeholder at index 0 is skipped by the SelectedIndex > 0 test, so it means no
             // state filter.
             UF objFirst = new UF { uf = "..." };
             lstNova.Add(objFirst);
-            foreach (var p in pro) {
+            foreach (var p in ufs) {
                 lstNova.Add(p);
             }
             cbo.DisplayMember = "uf";

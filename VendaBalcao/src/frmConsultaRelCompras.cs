@@ -203,8 +203,8 @@ namespace VendaBalcao
                 // > 0 checks depend on it.
                 objpCombobox.nome_grupo = "...";
                 lstFaml.Add(objpCombobox);
-                foreach (GrupoProduto lstFamilia1 in lstFamilia) {
-                    lstFaml.Add(lstFamilia1);
+                foreach (GrupoProduto familia in lstFamilia) {
+                    lstFaml.Add(familia);
                 }
                 this.cboFamiliaProd.DisplayMember = "nome_grupo";
                 this.cboFamiliaProd.ValueMember = "cod_grupo";

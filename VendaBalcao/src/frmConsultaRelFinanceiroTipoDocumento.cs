@@ -299,9 +299,9 @@ namespace VendaBalcao
                         List<TipoDocumento> lstSubItemDespesa = TipoDocumentoFacade.Instance.ListTipoDocumento(objSubItemDespesa);
                         if (lstSubItemDespesa.Count > 0)
                         {
-                            foreach (TipoDocumento objSubItemReceita2 in lstSubItemDespesa)
+                            foreach (TipoDocumento objSubItemDespesa2 in lstSubItemDespesa)
                             {
-                                TipoDocumento SubItemDespesa = objSubItemReceita2;
+                                TipoDocumento SubItemDespesa = objSubItemDespesa2;
                                 three = new TreeListNode(SubItemDespesa.dsc_tipo_doc);
                                 three.Checked = true;
                                 three.Tag = SubItemDespesa.cod_tipo_doc.ToString();
