@@ -71,8 +71,8 @@ namespace VendaBalcao
                     // list is reset just below, and without this they would be lost from the grid
                     // during a link with a balance.
                     if (lstContasPagar.Count > 0)
-                        lstContasPagarPedentes.AddRange(lstContasPagar.Where(c => c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Baixado).ToString() &&
-                                                        c.dsc_status != ((ContasPagar.Status)ContasPagar.Status.Cancelado_por_estorno).ToString()));
+                        lstContasPagarPedentes.AddRange(lstContasPagar.Where(c => c.dsc_status != ContasPagar.Status.Baixado.ToString() &&
+                                                        c.dsc_status != ContasPagar.Status.Cancelado_por_estorno.ToString()));
                 }
 
                 lstContasPagar = new List<ContasPagar>();

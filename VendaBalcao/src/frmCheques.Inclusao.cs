@@ -201,7 +201,7 @@ namespace VendaBalcao
                         // A title with nothing left to receive is offered the whole remaining
                         // balance instead, overriding any partial value computed above.
                         if (double.Parse(dtGrdContasReceber["valor_receber", e.RowIndex].Value.ToString()) == 0)
-                            valor = (double)this._Saldo;
+                            valor = this._Saldo;
 
                         frmContasReceberBaixa frmRecBaixa = new frmContasReceberBaixa(int.Parse(cboEmpContasReceber.SelectedValue.ToString()), lstContasReceber[e.RowIndex].numr_dupl,
                             int.Parse(dtGrdContasReceber["cod_dupl", e.RowIndex].Value.ToString().ToString()), this._CodUsuario, int.Parse(dtGrdContasReceber["id_cta_receber", e.RowIndex].Value.ToString()),

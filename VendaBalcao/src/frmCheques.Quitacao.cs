@@ -42,7 +42,7 @@ namespace VendaBalcao
 				decimal TotalValorPago = 0;
 				foreach (Cheque cn in listChequeAtualGrupo)
 				{
-					TotalValorPago += (decimal) cn.valor_pago;
+					TotalValorPago += cn.valor_pago;
 				}
 				TotalValorPago = TotalValorPago + decimal.Parse(dtGrdPesqLancto.Rows[row.Index].Cells["valor_pago"].Value.ToString());
 				
@@ -65,7 +65,7 @@ namespace VendaBalcao
 				decimal valorTotalPago = (decimal) 0.0;
 				foreach (Cheque cn in listChequeAtualGrupo)
 				{
-					valorTotalPago = valorTotalPago + (decimal) cn.valor_pago;
+					valorTotalPago = valorTotalPago + cn.valor_pago;
 				}
 				valorTotalPago = valorTotalPago + valor_pago;
 								
@@ -85,8 +85,7 @@ namespace VendaBalcao
 				objChequeAtualizar.fk_usuario_alteracao = userCurrent.Usuario.Id_Colaborador;
 						
 				
-				// The result is cast to bool, so a null result throws instead of stopping.
-				if (!(bool) ChequeFacade.Instance.FinalizarCheque(objChequeAtualizar))
+				if (!ChequeFacade.Instance.FinalizarCheque(objChequeAtualizar))
 				{
 					return;
 				}
@@ -109,7 +108,7 @@ namespace VendaBalcao
 				// finalized, leaving the group status unchanged.
 				if (listcp.Any(c => c.id_cta_pagar == obj.id_cta_pagar && c.qtde_de == obj.qtde_de && c.fk_cod_emp == obj.fk_cod_emp))
 				{
-					if (!(bool) ChequeFacade.Instance.UpdatePaymentDateContasPagarInstallment(objCP))
+					if (!ChequeFacade.Instance.UpdatePaymentDateContasPagarInstallment(objCP))
 					{
 						return;
 					}
@@ -126,7 +125,7 @@ namespace VendaBalcao
 				objAux = listGroup[0];				
 				objAux.situacao = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ? (int)EnumStatus.Pago: (int)EnumStatus.PagamentoParcial;
 				
-				if (!(bool) ChequeFacade.Instance.UpdateItemChequeGrupo(objAux)) {
+				if (!ChequeFacade.Instance.UpdateItemChequeGrupo(objAux)) {
 					return;
 				}
 				
@@ -155,7 +154,7 @@ namespace VendaBalcao
 				decimal TotalValorPago = 0;
 				foreach (Cheque cn in listChequeAtualGrupo)
 				{
-					TotalValorPago += (decimal) cn.valor_pago;
+					TotalValorPago += cn.valor_pago;
 				}
 				// Value of one instalment, e.g. 300 / 3 = 100.
 				decimal total_validacao = (decimal)listChequeAtualGrupo[0].valor / listChequeAtualGrupo[0].num_parc;
@@ -168,7 +167,7 @@ namespace VendaBalcao
 				}
 				
 				if (TotalValorPago < total_listagem)
-					total_listagem = (decimal)TotalValorPago;
+					total_listagem = TotalValorPago;
 				
 				//Proporcional a valor total do cheque, houve valor pago parcial?
 				decimal valorAPagarAtual = ((decimal) listChequeAtualGrupo[0].valor / listChequeAtualGrupo[0].num_parc) + valor_juros + valor_adicional - valor_desconto;
@@ -186,7 +185,7 @@ namespace VendaBalcao
 				decimal valorTotalPago = (decimal) 0.0;
 				foreach (Cheque cn in listChequeAtualGrupo)
 				{
-					valorTotalPago = valorTotalPago + (decimal) cn.valor_pago;
+					valorTotalPago = valorTotalPago + cn.valor_pago;
 				}
 				
 				// What is already paid never counts for more than one instalment.
@@ -234,7 +233,7 @@ namespace VendaBalcao
 					
 					if (total_valor_titulo == 0 || total_valor_titulo > total_listagem) {
 						//Calcula valor Parcial
-						decimal valorm3 = (decimal) Math.Round( valorAPagarAtual, 2, MidpointRounding.AwayFromZero);
+						decimal valorm3 = Math.Round( valorAPagarAtual, 2, MidpointRounding.AwayFromZero);
 						
 						decimal valorm4 = decimal.Parse(total_listagem.ToString());
 						
@@ -265,7 +264,7 @@ namespace VendaBalcao
 						UsuarioCurrent userCurrent = UsuarioCurrent.Instance;
 						objChequeAtualizar.fk_usuario_alteracao = userCurrent.Usuario.Id_Colaborador;
 								
-						if (!(bool) ChequeFacade.Instance.FinalizarCheque(objChequeAtualizar))
+						if (!ChequeFacade.Instance.FinalizarCheque(objChequeAtualizar))
 						{
 							return;
 						}
@@ -304,7 +303,7 @@ namespace VendaBalcao
 						UsuarioCurrent userCurrent = UsuarioCurrent.Instance;
 						objChequeAtualizar.fk_usuario_alteracao = userCurrent.Usuario.Id_Colaborador;
 								
-						if (!(bool) ChequeFacade.Instance.FinalizarCheque(objChequeAtualizar))
+						if (!ChequeFacade.Instance.FinalizarCheque(objChequeAtualizar))
 						{
 							return;
 						}		
@@ -323,7 +322,7 @@ namespace VendaBalcao
 				
 				if (listcr.Any(cr => cr.fk_cod_emp == objCR.fk_cod_emp && cr.id_cta_receber == objCR.id_cta_receber && cr.cod_dupl == objCR.cod_dupl))
 				{
-					if (!(bool) ChequeFacade.Instance.UpdatePaymentDateContasReceberInstallment(objCR))
+					if (!ChequeFacade.Instance.UpdatePaymentDateContasReceberInstallment(objCR))
 					{
 						return;
 					}
@@ -338,7 +337,7 @@ namespace VendaBalcao
 				objAux = listGroup[0];
 				objAux.situacao = valorTotalPago == (decimal)listChequeAtualGrupo[0].valor ? (int)EnumStatus.Pago: (int)EnumStatus.PagamentoParcial;
 				
-				if (!(bool) ChequeFacade.Instance.UpdateItemChequeGrupo(objAux)) {
+				if (!ChequeFacade.Instance.UpdateItemChequeGrupo(objAux)) {
 					return;
 				}
 			

@@ -17,7 +17,7 @@ namespace VendaBalcao
       // On insert the id is cleared and flag_inclusao is "S"; otherwise the loaded bill id is sent
       // with "N".
       ContasReceber contasReceber = new ContasReceber();
-      if ((int)this._acaoCodigo.GetValueOrDefault() == ((int) frmContasReceber2.CodAcao.Insert).GetHashCode() && this._acaoCodigo.HasValue)
+      if (this._acaoCodigo.GetValueOrDefault() == ((int) frmContasReceber2.CodAcao.Insert).GetHashCode() && this._acaoCodigo.HasValue)
       {
         contasReceber.flag_inclusao = "S";
         contasReceber.id_cta_receber = new int?();
@@ -48,7 +48,7 @@ namespace VendaBalcao
         if (this.cmbSubCentroDeCusto.SelectedIndex > 0)
           contasReceber1.fk_sub_cod_cc = this.cmbSubCentroDeCusto.SelectedValue.ToString();
       }
-      contasReceber1.t_desconto = this.rdbDescontoPercentual.Checked ? "P" : (this.rdbDescontoValor.Checked ? "V" : (string) null);
+      contasReceber1.t_desconto = this.rdbDescontoPercentual.Checked ? "P" : (this.rdbDescontoValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorDesconto.Text))
       {
         double result;
@@ -57,32 +57,31 @@ namespace VendaBalcao
         double.TryParse(this.txtValorDesconto.Text, out result);
         if (result < 0.0)
         {
-          int num = (int) MessageBox.Show("Valor de desconto inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show("Valor de desconto inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return false;
         }
       }
-      contasReceber1.t_juros = this.rdbJurosPercentual.Checked ? "P" : (this.rdbJurosValor.Checked ? "V" : (string) null);
+      contasReceber1.t_juros = this.rdbJurosPercentual.Checked ? "P" : (this.rdbJurosValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorJuros.Text.Trim()))
       {
         double result;
         double.TryParse(this.txtValorJuros.Text, out result);
         if (result < 0.0)
         {
-          int num = (int) MessageBox.Show("Valor de juros inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show("Valor de juros inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return false;
         }
       }
-      contasReceber1.t_multa = this.rdbMultaPercentual.Checked ? "P" : (this.rdbMultaValor.Checked ? "V" : (string) null);
+      contasReceber1.t_multa = this.rdbMultaPercentual.Checked ? "P" : (this.rdbMultaValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorMulta.Text.Trim()))
       {
         // double.Parse throws on text that is not a number. This happens before the try block
         // below, so the exception leaves Salvar instead of being shown as a message.
         contasReceber1.valor_multa = new double?(double.Parse(this.txtValorMulta.Text));
         double? valorMulta = contasReceber1.valor_multa;
-        double num = 0.0;
-        if (valorMulta.GetValueOrDefault() < num & valorMulta.HasValue)
+        if (valorMulta.GetValueOrDefault() < 0.0 & valorMulta.HasValue)
         {
-          int num1 = (int) MessageBox.Show("Valor de multa inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show("Valor de multa inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return false;
         }
       }
@@ -110,12 +109,12 @@ namespace VendaBalcao
         // Any exception from the save is shown to the user and turns into false, so the form is
         // not cleared.
         ContasReceberFacade.Instance.SalvarContasReceberFixas(contasReceber1);
-        int num = (int) MessageBox.Show("Registro salvo com sucesso", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show("Registro salvo com sucesso", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return true;
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show("Erro ao salvar... " + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("Erro ao salvar... " + ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return false;
       }
     }
@@ -124,17 +123,17 @@ namespace VendaBalcao
     {
       if (string.IsNullOrEmpty(this.txtValorTitulo.Text.Trim()))
       {
-        int num = (int) MessageBox.Show("Deve ser informado o Valor do Titulo!");
+        MessageBox.Show("Deve ser informado o Valor do Titulo!");
         this.txtValorTitulo.Focus();
       }
       else if (string.IsNullOrEmpty(this.txtDtPrimeiroVencto.Text.Trim().Replace("_", "").Replace("/", "").Trim()))
       {
-        int num = (int) MessageBox.Show("Deve ser informada a data do primeiro vencimento!");
+        MessageBox.Show("Deve ser informada a data do primeiro vencimento!");
         this.txtDtPrimeiroVencto.Focus();
       }
       else if (string.IsNullOrEmpty(this.txtQtdeParcelas.Text.Trim()))
       {
-        int num = (int) MessageBox.Show("Deve ser informada o número de parcelas!");
+        MessageBox.Show("Deve ser informada o número de parcelas!");
         this.txtQtdeParcelas.Focus();
       }
       else
@@ -167,30 +166,27 @@ namespace VendaBalcao
                 if (MessageBox.Show("Confirma a geração das parcelas? \n\nCaso este título já tenha parcelas, as que constam como Aberta serão excluídas.", "Gerar Parcelas?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
             }
-            this.dtgParcelas.DataSource = (object)null;
+            this.dtgParcelas.DataSource = null;
             List<ContasReceber> source2 = new List<ContasReceber>();
             int num1 = 0;
             // Counts instalments that are Pago or Baixado_Parcialmente. These are kept as they
             // are; all other existing instalments are left out of the new grid.
-            foreach (ContasReceber contasReceber1 in source1)
+            foreach (ContasReceber c in source1)
             {
-                ContasReceber c = contasReceber1;
                 if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                     ++num1;
             }
             // The total count is the requested new instalments plus the kept ones. With 2 kept and
             // quantidade 3 it is 5, and the new instalments are numbered 3 to 5.
             int num2 = quantidade + num1;
-            foreach (ContasReceber contasReceber1 in source1)
+            foreach (ContasReceber c in source1)
             {
-                ContasReceber c = contasReceber1;
                 if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     // The kept instalment is the same object from the fetched list. Only its
                     // qtde_parcelas is changed, to the new total.
-                    ContasReceber object4 = c;
-                    object4.qtde_parcelas = new int?(num2);
-                    source2.Add(object4);
+                    c.qtde_parcelas = new int?(num2);
+                    source2.Add(c);
                 }
             }
             try
@@ -222,11 +218,11 @@ namespace VendaBalcao
             }
             catch (Exception ex)
             {
-                int num3 = (int) MessageBox.Show("Erro: " + ex.Message, "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Erro: " + ex.Message, "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             this.dtgParcelas.AutoGenerateColumns = false;
-            this.dtgParcelas.DataSource = (object)source2;
+            this.dtgParcelas.DataSource = source2;
             this.dtgParcelas.Visible = true;
             // The count box keeps the requested number of new instalments, so pressing generate
             // again gives the same result.
@@ -313,8 +309,7 @@ namespace VendaBalcao
           // matches _duplicataCodigo gets it, and the other rows keep their own plan code. A
           // missing or zero plan code becomes the placeholder.
           int? actionCode = this._acaoCodigo;
-          int num1 = ((int) frmContasReceber2.CodAcao.Insert).GetHashCode();
-          if (actionCode.GetValueOrDefault() == num1 && actionCode.HasValue)
+          if (actionCode.GetValueOrDefault() == ((int) frmContasReceber2.CodAcao.Insert).GetHashCode() && actionCode.HasValue)
           {
             if (this._planoCodigo.HasValue && this._planoCodigo.GetValueOrDefault() != 0)
               contasReceber.relacao_fk_cod_plano += this._planoCodigo.ToString();
@@ -523,7 +518,7 @@ namespace VendaBalcao
       this.txtQtdeParcelas.Clear();
       this.txtVlrTotalTitulo.Clear();
       this.txtDtPrimeiroVencto.Clear();
-      this.dtgParcelas.DataSource = (object) null;
+      this.dtgParcelas.DataSource = null;
       this.txtObsLancto.Clear();
       this.cmbCentroDeCusto.SelectedIndex = -1;
       this.cmbSubCentroDeCusto.SelectedIndex = -1;
@@ -582,8 +577,8 @@ namespace VendaBalcao
           // the disabled icons.
           if (dataGridViewRow.Cells["status"].Value.ToString() != ((int) ContasReceber.StatusDuplicata.Aberto).GetHashCode().ToString())
           {
-            dataGridViewRow.Cells["baixar_dupl"].Value = (object) ResourceImages.Ico_Baixar_Dupl_Des;
-            dataGridViewRow.Cells["cancelar_dupl"].Value = (object) ResourceImages.Ico_Cancelar_Dupl_Des;
+            dataGridViewRow.Cells["baixar_dupl"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
+            dataGridViewRow.Cells["cancelar_dupl"].Value = ResourceImages.Ico_Cancelar_Dupl_Des;
           }
         }
         catch
@@ -605,8 +600,8 @@ namespace VendaBalcao
         {
           try
           {
-            dataGridViewRow.Cells["baixar_dupl"].Value = (object) ResourceImages.Ico_Baixar_Dupl_Des;
-            dataGridViewRow.Cells["cancelar_dupl"].Value = (object) ResourceImages.Ico_Cancelar_Dupl_Des;
+            dataGridViewRow.Cells["baixar_dupl"].Value = ResourceImages.Ico_Baixar_Dupl_Des;
+            dataGridViewRow.Cells["cancelar_dupl"].Value = ResourceImages.Ico_Cancelar_Dupl_Des;
           }
           catch
           {
@@ -672,7 +667,7 @@ namespace VendaBalcao
       {
         // Any error here, such as a null status cell, is shown with the caption "status" for that
         // row, and processing continues with the next row.
-        int num = (int) MessageBox.Show(ex.Message, "status");
+        MessageBox.Show(ex.Message, "status");
       }
     }
   }
