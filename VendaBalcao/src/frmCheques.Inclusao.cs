@@ -205,7 +205,7 @@ namespace VendaBalcao
 
                         frmContasReceberBaixa frmRecBaixa = new frmContasReceberBaixa(int.Parse(cboEmpContasReceber.SelectedValue.ToString()), lstContasReceber[e.RowIndex].numr_dupl,
                             int.Parse(dtGrdContasReceber["cod_dupl", e.RowIndex].Value.ToString().ToString()), this._CodUsuario, int.Parse(dtGrdContasReceber["id_cta_receber", e.RowIndex].Value.ToString()),
-                            2, valor, "CHEQUE");
+                            (int)TipoPagtoBaixa.Cheque, valor, "CHEQUE");
 
                         frmRecBaixa.ShowDialog();
 

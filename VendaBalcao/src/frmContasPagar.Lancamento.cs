@@ -92,7 +92,7 @@ namespace VendaBalcao
                     // Index 6 of the status combo means "overdue" and is sent as a separate flag.
                     // The other indexes are sent as the status code itself, so the combo order
                     // must match the status numbering.
-                    if (cboStatus.SelectedIndex == 6)
+                    if (cboStatus.SelectedIndex == (int)DrasaZa.business.ContasPagar.Status.Venceu)
                     {
                         objContasPagar.listar_vencidas = "S";
                     }

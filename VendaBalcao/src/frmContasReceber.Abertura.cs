@@ -467,7 +467,7 @@ namespace VendaBalcao
 
         #region Variáveis
 
-        int? _CodAcao = 1;
+        int? _CodAcao = (int)CodAcao.Insert;
         int? _CodClieLancto = null;
         int? _CodClieLanctoFiltro = null;
         int? _CodDupl = null;
