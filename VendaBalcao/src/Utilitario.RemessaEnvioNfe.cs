@@ -55,30 +55,30 @@ namespace VendaBalcao
 
                 if (banco.Codigo == 748) //Sicredi
                 {
-                    string sMch = "";
+                    string sMes = "";
                     string sDia = "";
                     // The month is written as one character for October through December: O, N and
                     // D. Earlier months are written as plain digits, 1 to 9.
                     switch (DateTime.Now.Month)
                     {
                         case 10:
-                            sMch = "O";
+                            sMes = "O";
                             break;
                         case 11:
-                            sMch = "N";
+                            sMes = "N";
                             break;
                         case 12:
-                            sMch = "D";
+                            sMes = "D";
                             break;
                         default:
-                            sMch = DateTime.Now.Month.ToString();
+                            sMes = DateTime.Now.Month.ToString();
                             break;
                     }
                     sDia = DateTime.Now.Day.ToString();
 
                     string _arqSicredi = string.Format("{0}{1}{2}",
                                                         cedente.ContaBancaria.Conta,
-                                                        sMch,
+                                                        sMes,
                                                         sDia);
 
                     // For bank 748 the generic name is replaced by account + month character +

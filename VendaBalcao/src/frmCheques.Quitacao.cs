@@ -233,13 +233,13 @@ namespace VendaBalcao
 					
 					if (total_valor_titulo == 0 || total_valor_titulo > total_listagem) {
 						//Calcula valor Parcial
-						decimal valorm3 = Math.Round( valorAPagarAtual, 2, MidpointRounding.AwayFromZero);
+						decimal valorDevidoArredondado = Math.Round( valorAPagarAtual, 2, MidpointRounding.AwayFromZero);
 						
-						decimal valorm4 = decimal.Parse(total_listagem.ToString());
+						decimal valorListado = decimal.Parse(total_listagem.ToString());
 						
 						// Accumulates the excess over the due amount rounded away from zero, e.g.
 						// 120.00 - 103.00 adds 17.00; a midpoint like 2.345 becomes 2.35.
-						valor_juros_credor += Math.Round((valorm4 - valorm3 ), 2, MidpointRounding.AwayFromZero);
+						valor_juros_credor += Math.Round((valorListado - valorDevidoArredondado ), 2, MidpointRounding.AwayFromZero);
 						
 						// The amount recorded as paid is the form's parcial value, not the excess
 						// computed above.
@@ -292,7 +292,7 @@ namespace VendaBalcao
 						
 						// An automatic discount for the unpaid part is set only when no discount,
 						// principal or accrual was entered.
-						if (valor_desconto == 0 && principalValue == 0 && valor_accrecency == 0)
+						if (valor_desconto == 0 && principalValue == 0 && valor_acrescimo == 0)
 						{
 							objChequeAtualizar.valor_desconto = Math.Round(total_validacao - total_lancar, 2, MidpointRounding.AwayFromZero);
 							descontoValue = Math.Round(decimal.Parse(objChequeAtualizar.valor_desconto.ToString()) , 2, MidpointRounding.AwayFromZero);

@@ -32,7 +32,7 @@ namespace VendaBalcao
         private decimal valor_juros_credor = 0;
         private decimal parcial = 0;
         private decimal principalValue = 0;
-        private decimal valor_accrecency = 0;
+        private decimal valor_acrescimo = 0;
         private decimal descontoValue = 0;
     }
 }

@@ -657,11 +657,11 @@ namespace VendaBalcao
             obj.id_antecipacao = idAntecipacao;
             obj.usuario_exclusao = _Login;
 
-            string pk;
-            pk = ClienteAntecipacaoFacade.Instance.Excluir(obj);
+            string retorno;
+            retorno = ClienteAntecipacaoFacade.Instance.Excluir(obj);
             // Excluir returns an empty string on success; any other text means the deletion did
             // not happen. The list is reloaded here, and the caller reloads it again.
-            if (string.IsNullOrEmpty(pk))
+            if (string.IsNullOrEmpty(retorno))
             {
                 CarregarListaAntecipacao();
                 return true;

@@ -212,11 +212,11 @@ namespace VendaBalcao
                     // The facade returns the record id as text. Anything that is not an integer is
                     // treated as an error message, prefixed with "." and shown after "Erro ao
                     // salvar... ".
-                    string outNum = ContasReceberFacade.Instance.SalvarContasReceberFixas(objVOContasReceber);
-                    int outInt;
-                    if (!int.TryParse(outNum, out outInt)) throw new Exception("." + outNum);
+                    string retornoSalvar = ContasReceberFacade.Instance.SalvarContasReceberFixas(objVOContasReceber);
+                    int idSalvo;
+                    if (!int.TryParse(retornoSalvar, out idSalvo)) throw new Exception("." + retornoSalvar);
                     // The returned id is kept so the form refers to the saved record.
-                    _id_cta_receber = outInt;
+                    _id_cta_receber = idSalvo;
                     MessageBox.Show("Registro salvo com sucesso", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // The settlement grid is emptied and hidden before the form is cleared and the

@@ -29,26 +29,26 @@ namespace VendaBalcao
       }
       // The instalment lists are built first, from the grid rows. The header fields are then set
       // on the same object that ProcessarParcelas returns.
-      ContasReceber contasReceber1 = this.ProcessarParcelas(contasReceber);
-      contasReceber1.fk_cod_emp = new int?(int.Parse(this.cmbEmpresaLancamento.SelectedValue.ToString()));
-      contasReceber1.fk_cod_clie = this._clienteCodigo;
-      contasReceber1.fk_cod_tipo_doc = this._tipoDocumentoCodigo;
-      contasReceber1.numr_dupl = this.txtTitulo.Text;
-      contasReceber1.numr_nfe = this.txtNotaFiscal.Text;
-      contasReceber1.fk_nf = this.txtNotaFiscal.Text;
-      contasReceber1.data_emissao = new DateTime?(DateTime.Parse(this.txtDtEmissao.Text));
+      ContasReceber contasReceberSalvar = this.ProcessarParcelas(contasReceber);
+      contasReceberSalvar.fk_cod_emp = new int?(int.Parse(this.cmbEmpresaLancamento.SelectedValue.ToString()));
+      contasReceberSalvar.fk_cod_clie = this._clienteCodigo;
+      contasReceberSalvar.fk_cod_tipo_doc = this._tipoDocumentoCodigo;
+      contasReceberSalvar.numr_dupl = this.txtTitulo.Text;
+      contasReceberSalvar.numr_nfe = this.txtNotaFiscal.Text;
+      contasReceberSalvar.fk_nf = this.txtNotaFiscal.Text;
+      contasReceberSalvar.data_emissao = new DateTime?(DateTime.Parse(this.txtDtEmissao.Text));
       // Index 0 of the bank and cost-centre combos is treated as no selection, so the field is
       // left unset.
       if (this.cmbBancoLancamento.SelectedIndex > 0)
-        contasReceber1.seq_banco = new int?(int.Parse(this.cmbBancoLancamento.SelectedValue.ToString()));
+        contasReceberSalvar.seq_banco = new int?(int.Parse(this.cmbBancoLancamento.SelectedValue.ToString()));
       if (this.cmbCentroDeCusto.SelectedIndex > 0)
       {
-        contasReceber1.fk_cod_cc = this.cmbCentroDeCusto.SelectedValue.ToString();
+        contasReceberSalvar.fk_cod_cc = this.cmbCentroDeCusto.SelectedValue.ToString();
         // A sub cost centre is only sent when a cost centre is also chosen.
         if (this.cmbSubCentroDeCusto.SelectedIndex > 0)
-          contasReceber1.fk_sub_cod_cc = this.cmbSubCentroDeCusto.SelectedValue.ToString();
+          contasReceberSalvar.fk_sub_cod_cc = this.cmbSubCentroDeCusto.SelectedValue.ToString();
       }
-      contasReceber1.t_desconto = this.rdbDescontoPercentual.Checked ? "P" : (this.rdbDescontoValor.Checked ? "V" : null);
+      contasReceberSalvar.t_desconto = this.rdbDescontoPercentual.Checked ? "P" : (this.rdbDescontoValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorDesconto.Text))
       {
         double result;
@@ -61,7 +61,7 @@ namespace VendaBalcao
           return false;
         }
       }
-      contasReceber1.t_juros = this.rdbJurosPercentual.Checked ? "P" : (this.rdbJurosValor.Checked ? "V" : null);
+      contasReceberSalvar.t_juros = this.rdbJurosPercentual.Checked ? "P" : (this.rdbJurosValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorJuros.Text.Trim()))
       {
         double result;
@@ -72,13 +72,13 @@ namespace VendaBalcao
           return false;
         }
       }
-      contasReceber1.t_multa = this.rdbMultaPercentual.Checked ? "P" : (this.rdbMultaValor.Checked ? "V" : null);
+      contasReceberSalvar.t_multa = this.rdbMultaPercentual.Checked ? "P" : (this.rdbMultaValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorMulta.Text.Trim()))
       {
         // double.Parse throws on text that is not a number. This happens before the try block
         // below, so the exception leaves Salvar instead of being shown as a message.
-        contasReceber1.valor_multa = new double?(double.Parse(this.txtValorMulta.Text));
-        double? valorMulta = contasReceber1.valor_multa;
+        contasReceberSalvar.valor_multa = new double?(double.Parse(this.txtValorMulta.Text));
+        double? valorMulta = contasReceberSalvar.valor_multa;
         if (valorMulta.GetValueOrDefault() < 0.0 & valorMulta.HasValue)
         {
           MessageBox.Show("Valor de multa inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -90,25 +90,25 @@ namespace VendaBalcao
         int result;
         // Text that fails to parse is stored as 0 days.
         int.TryParse(this.txtDiasDesconto.Text, out result);
-        contasReceber1.dias_desconto = new int?(result);
+        contasReceberSalvar.dias_desconto = new int?(result);
       }
       // An empty label means a new record, so the current user becomes creator. On edit the
       // creator shown in the label is kept and the current user is recorded as the one who changed
       // it.
       if (string.IsNullOrEmpty(this.lblCadastradoPor.Text))
       {
-        contasReceber1.criado_por = this._codUsuario;
+        contasReceberSalvar.criado_por = this._codUsuario;
       }
       else
       {
-        contasReceber1.criado_por = !string.IsNullOrEmpty(this.lblCadastradoPor.Text) ? this.lblCadastradoPor.Text : "master";
-        contasReceber1.alterado_por = this._codUsuario;
+        contasReceberSalvar.criado_por = !string.IsNullOrEmpty(this.lblCadastradoPor.Text) ? this.lblCadastradoPor.Text : "master";
+        contasReceberSalvar.alterado_por = this._codUsuario;
       }
       try
       {
         // Any exception from the save is shown to the user and turns into false, so the form is
         // not cleared.
-        ContasReceberFacade.Instance.SalvarContasReceberFixas(contasReceber1);
+        ContasReceberFacade.Instance.SalvarContasReceberFixas(contasReceberSalvar);
         MessageBox.Show("Registro salvo com sucesso", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return true;
       }
@@ -153,68 +153,68 @@ namespace VendaBalcao
             this.txtVlrTotalTitulo.Text = Convert.ToDouble((object)(double.Parse("0" + this.txtValorTitulo.Text) * double.Parse("0" + this.txtQtdeParcelas.Text))).ToString("#,##0.00");
 
             ContasReceber contasReceber = new ContasReceber();
-            List<ContasReceber> source1 = new List<ContasReceber>();
+            List<ContasReceber> parcelasExistentes = new List<ContasReceber>();
             contasReceber.numr_dupl = this.txtTitulo.Text;
             contasReceber.fk_cod_emp = new int?(int.Parse(this.cmbEmpresaLancamento.SelectedValue.ToString()));
             contasReceber.id_cta_receber = this._contasReceberId;
             // Existing instalments are only fetched when title number, company and bill id are all
-            // set. Otherwise source1 stays empty, nothing is kept and no confirmation is asked.
+            // set. Otherwise parcelasExistentes stays empty, nothing is kept and no confirmation is asked.
             if (!string.IsNullOrEmpty(contasReceber.numr_dupl) && contasReceber.fk_cod_emp.HasValue && contasReceber.id_cta_receber.HasValue)
-                source1 = ContasReceberFacade.Instance.ListContasReceber(contasReceber);
-            if (source1.Count > 0)
+                parcelasExistentes = ContasReceberFacade.Instance.ListContasReceber(contasReceber);
+            if (parcelasExistentes.Count > 0)
             {
                 if (MessageBox.Show("Confirma a geração das parcelas? \n\nCaso este título já tenha parcelas, as que constam como Aberta serão excluídas.", "Gerar Parcelas?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
             }
             this.dtgParcelas.DataSource = null;
-            List<ContasReceber> source2 = new List<ContasReceber>();
-            int num1 = 0;
+            List<ContasReceber> parcelas = new List<ContasReceber>();
+            int qtdeMantidas = 0;
             // Counts instalments that are Pago or Baixado_Parcialmente. These are kept as they
             // are; all other existing instalments are left out of the new grid.
-            foreach (ContasReceber c in source1)
+            foreach (ContasReceber parcelaExistente in parcelasExistentes)
             {
-                if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
-                    ++num1;
+                if (parcelaExistente.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || parcelaExistente.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
+                    ++qtdeMantidas;
             }
             // The total count is the requested new instalments plus the kept ones. With 2 kept and
             // quantidade 3 it is 5, and the new instalments are numbered 3 to 5.
-            int num2 = quantidade + num1;
-            foreach (ContasReceber c in source1)
+            int qtdeTotal = quantidade + qtdeMantidas;
+            foreach (ContasReceber parcelaExistente in parcelasExistentes)
             {
-                if (c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || c.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
+                if (parcelaExistente.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado).GetHashCode().ToString() || parcelaExistente.status.ToString() == ((int) ContasReceber.StatusDuplicata.Baixado_Parcialmente).GetHashCode().ToString())
                 {
                     // The kept instalment is the same object from the fetched list. Only its
                     // qtde_parcelas is changed, to the new total.
-                    c.qtde_parcelas = new int?(num2);
-                    source2.Add(c);
+                    parcelaExistente.qtde_parcelas = new int?(qtdeTotal);
+                    parcelas.Add(parcelaExistente);
                 }
             }
             try
             {
-                DateTime result = DateTime.Parse(this.txtDtPrimeiroVencto.Text.Trim());
+                DateTime vencimento = DateTime.Parse(this.txtDtPrimeiroVencto.Text.Trim());
                 // New instalment numbers continue right after the kept count. This assumes the
-                // kept instalments hold numbers 1..num1.
-                for (int index = num1 + 1; index <= num2; ++index)
+                // kept instalments hold numbers 1..qtdeMantidas.
+                for (int index = qtdeMantidas + 1; index <= qtdeTotal; ++index)
                 {
-                    ContasReceber object4 = new ContasReceber();
-                    object4.cod_dupl = new int?(index);
-                    object4.data_vencimento = new DateTime?(result);
+                    ContasReceber parcela = new ContasReceber();
+                    parcela.cod_dupl = new int?(index);
+                    parcela.data_vencimento = new DateTime?(vencimento);
                     // Each due date is one month after the previous one, not after the first date.
                     // AddMonths clamps to the month's last day, so a first date of 31 Jan gives
                     // 28/29 Feb and then the 28th/29th from then on.
-                    result = result.AddMonths(1);
+                    vencimento = vencimento.AddMonths(1);
                     // Every new instalment gets the same amount, the value in txtValorTitulo; the
                     // title value is not divided by the count.
-                    object4.valor_receber = new double?(double.Parse(this.txtValorTitulo.Text));
-                    object4.qtde_parcelas = new int?(num2);
-                    object4.dsc_status = ContasReceber.StatusDuplicata.Aberto.ToString();
-                    object4.status = ((int) ContasReceber.StatusDuplicata.Aberto).GetHashCode().ToString();
-                    source2.Add(object4);
+                    parcela.valor_receber = new double?(double.Parse(this.txtValorTitulo.Text));
+                    parcela.qtde_parcelas = new int?(qtdeTotal);
+                    parcela.dsc_status = ContasReceber.StatusDuplicata.Aberto.ToString();
+                    parcela.status = ((int) ContasReceber.StatusDuplicata.Aberto).GetHashCode().ToString();
+                    parcelas.Add(parcela);
                 }
                 // Rows with status "1" count their valor_receber, and every other row counts
                 // valor_baixa. Kept instalments therefore add what was received, not their face
                 // value.
-                this.txtVlrTotalTitulo.Text = Convert.ToDouble((object) source2.Sum<ContasReceber>((Func<ContasReceber, double?>)(P => P.status == "1" ? P.valor_receber : new double?(P.valor_baixa)))).ToString("#,##0.00");
+                this.txtVlrTotalTitulo.Text = Convert.ToDouble((object) parcelas.Sum<ContasReceber>((Func<ContasReceber, double?>)(P => P.status == "1" ? P.valor_receber : new double?(P.valor_baixa)))).ToString("#,##0.00");
             }
             catch (Exception ex)
             {
@@ -222,7 +222,7 @@ namespace VendaBalcao
                 return;
             }
             this.dtgParcelas.AutoGenerateColumns = false;
-            this.dtgParcelas.DataSource = source2;
+            this.dtgParcelas.DataSource = parcelas;
             this.dtgParcelas.Visible = true;
             // The count box keeps the requested number of new instalments, so pressing generate
             // again gives the same result.
