@@ -275,7 +275,7 @@ namespace VendaBalcao
 
                             // When no lookup finds the bill, the settle controls follow the earlier
                             // entries and the entry is skipped. A later entry can show them again, because
-                            // line 403 sets them from mostraBotao, which only ever turns true.
+                            // the end of each found entry sets them from mostraBotao, which only ever turns true.
                             if (lstCR.Count <= 0)
                             {
                                 btnBaixarRet.Visible = mostraBotao;

@@ -145,11 +145,11 @@ namespace VendaBalcao
         try
         {
             // Prefixing "0" lets an empty box parse as zero. The value is then rewritten with
-            // thousands separators and two decimals, so the later parses at 135 and 178 read this
-            // formatted text back.
+            // thousands separators and two decimals, so the later parses read this formatted text
+            // back.
             this.txtValorTitulo.Text = double.Parse(("0" + this.txtValorTitulo.Text)).ToString("#,##0.00");
             // This provisional total is instalment value times requested count, for example 150.00
-            // × 4 = 600.00. It is overwritten at 184 once the grid has been built.
+            // × 4 = 600.00. It is overwritten once the grid has been built.
             this.txtVlrTotalTitulo.Text = Convert.ToDouble((object)(double.Parse("0" + this.txtValorTitulo.Text) * double.Parse("0" + this.txtQtdeParcelas.Text))).ToString("#,##0.00");
 
             ContasReceber contasReceber = new ContasReceber();
