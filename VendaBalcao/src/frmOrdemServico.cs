@@ -801,7 +801,7 @@ namespace VendaBalcao
 
                 // The cancelled status gets its own message; any other status gets the
                 // "cadastrada" success message.
-                if (status.GetHashCode().ToString() == ((int)StatusOS.Cancelado).ToString())
+                if (status == StatusOS.Cancelado)
                 {
                     MessageBox.Show("Ordem de serviço cancelada com sucesso!", "Informação...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

@@ -616,7 +616,7 @@ namespace VendaBalcao
 
                 // For the cancelled status only the message differs, and the same save path
                 // stores it.
-                if (((int)status).ToString() == ((int)StatusPreNS.Cancelada).ToString())
+                if (status == StatusPreNS.Cancelada)
                 {
                     MessageBox.Show("Recibo de serviço cancelado com sucesso!", "Informação...",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
