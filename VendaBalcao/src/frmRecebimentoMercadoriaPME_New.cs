@@ -613,12 +613,13 @@ namespace VendaBalcao
         }
 
         /// <summary>
-        /// Only a finalised receipt can be reversed. The facade returns null on success or an error
-        /// text, which is turned into an exception so it is shown in the same message box.
+        /// Only a finalised receipt can be reversed; with no receipt loaded the status message is
+        /// shown. The facade returns null on success or an error text, which is turned into an
+        /// exception so it is shown in the same message box.
         /// </summary>
         private void btnEstornarRecebto_Click(object sender, EventArgs e)
         {
-            if (lstRecebto[0].status == ((int)RecebtoMercadoria.status_recebto_merc.F).GetHashCode().ToString())
+            if (lstRecebto.Count > 0 && lstRecebto[0].status == ((int)RecebtoMercadoria.status_recebto_merc.F).GetHashCode().ToString())
             {
                 try
                 {

@@ -76,6 +76,16 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OlderReceiptScreenRefusesToReverseBeforeAnyReceiptIsLoaded()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_New>(null, null, 1, null, 2))
+            {
+                tela.Clicar("btnEstornarRecebto");
+                Assert.Equal(new[] { "Recebimento em status que impede seu estorno!" }, tela.Mensagens);
+            }
+        }
+
+        [Fact]
         public void StockAdjustmentOffersTheMovementReasons()
         {
             using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
