@@ -604,18 +604,17 @@ namespace VendaBalcao
                                 // The substitution amount is the ST rate on the marked-up base
                                 // minus own ICMS on the unmarked base, e.g. 40,32 × 18 % − 28,80 ×
                                 // 12 % = 7,26 − 3,46 = 3,80.
-                                vlrFinalBaseST = vlrFinalBaseST + ((vlrBase) * Double.Parse("0" + txtICMSST.Text.Trim()) / 100) - ((vlrBaseComRed) * Double.Parse("0" + txtp_icms.Text.Trim()) / 100);
+                                vlrFinalBaseST = vlrFinalBaseST + ((vlrBase) * Double.Parse("0" + txtPercICMSST.Text.Trim()) / 100) - ((vlrBaseComRed) * Double.Parse("0" + txtp_icms.Text.Trim()) / 100);
                             }
                             else
                             {/*como o pauta ST não tem RA ST definida, o correto é calcular somente a diferença entre ICMS ST e ICMS*/
-                                vlrFinalBaseST = vlrFinalBaseST + ((pauta) * Double.Parse("0" + txtICMSST.Text.Trim()) / 100) - ((vlrBaseComRed) * Double.Parse("0" + txtp_icms.Text.Trim()) / 100);
+                                vlrFinalBaseST = vlrFinalBaseST + ((pauta) * Double.Parse("0" + txtPercICMSST.Text.Trim()) / 100) - ((vlrBaseComRed) * Double.Parse("0" + txtp_icms.Text.Trim()) / 100);
                             }
 
                             try
                             {
-                                // This overwrites the ST rate box with the computed amount, so
-                                // running the calculation a second time reads the amount as the
-                                // rate.
+                                // The amount goes to the ST value box; the rate stays in
+                                // txtPercICMSST for the next calculation.
                                 txtICMSST.Text = vlrFinalBaseST.ToString("0.00");
                             }
                             catch { }

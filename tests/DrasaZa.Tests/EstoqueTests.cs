@@ -76,6 +76,25 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ReceiptItemSubstitutionIcmsFollowsItsRateEachTimeTheQuantityChanges()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
+            {
+                tela.Digitar("txtSitTributICMS", "10");
+                tela.Digitar("txtVlrUnitario", "10,00");
+                tela.Digitar("txtp_icms", "12");
+                tela.Digitar("txtPercICMSST", "18");
+                tela.Digitar("txtIVA", "40");
+                // 100,00 with 40 % MVA is 140,00: 18 % of it less 12 % of 100,00
+                tela.Digitar("txtQtde", "10");
+                Assert.Equal("13,20", tela.Campo<TextBox>("txtICMSST").Text);
+                tela.Digitar("txtQtde", "5");
+                Assert.Equal("6,60", tela.Campo<TextBox>("txtICMSST").Text);
+                Assert.Equal("18", tela.Campo<TextBox>("txtPercICMSST").Text);
+            }
+        }
+
+        [Fact]
         public void OlderReceiptScreenRefusesToReverseBeforeAnyReceiptIsLoaded()
         {
             using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_New>(null, null, 1, null, 2))
