@@ -97,7 +97,7 @@ namespace VendaBalcao
                 }
                 catch (Exception erro)
                 {
-                    throw erro;
+                    System.Windows.Forms.MessageBox.Show("Erro ao baixar o item! Detalhe: " + erro.Message);
                 }
             }
         }
