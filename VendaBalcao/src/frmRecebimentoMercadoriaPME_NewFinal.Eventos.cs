@@ -37,8 +37,9 @@ namespace VendaBalcao
         private void btnEstornarRecebto_Click(object sender, EventArgs e)
         {
             // Status is stored as text holding the enum's numeric value, because GetHashCode on an
-            // enum returns its underlying integer. Only a finalised receipt (F) can be reversed.
-            if (lstRecebto[0].status == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.F.GetHashCode().ToString())
+            // enum returns its underlying integer. Only a finalised receipt (F) can be reversed; with
+            // no receipt loaded the status message is shown.
+            if (lstRecebto.Count > 0 && lstRecebto[0].status == DrasaZa.business.RecebtoMercadoria.status_recebto_merc.F.GetHashCode().ToString())
             {
                 try
                 {

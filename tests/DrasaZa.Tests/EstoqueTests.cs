@@ -95,9 +95,14 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void OlderReceiptScreenRefusesToReverseBeforeAnyReceiptIsLoaded()
+        public void ReceiptScreensRefuseToReverseBeforeAnyReceiptIsLoaded()
         {
             using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_New>(null, null, 1, null, 2))
+            {
+                tela.Clicar("btnEstornarRecebto");
+                Assert.Equal(new[] { "Recebimento em status que impede seu estorno!" }, tela.Mensagens);
+            }
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_NewFinal>(1, "admin", 2))
             {
                 tela.Clicar("btnEstornarRecebto");
                 Assert.Equal(new[] { "Recebimento em status que impede seu estorno!" }, tela.Mensagens);
