@@ -251,14 +251,15 @@ namespace VendaBalcao
 
         /// <summary>
         /// Collects one open instalment per selected contract for each type, service and then
-        /// product, and issues all slips in one call. It then stores each contract's next
-        /// last-issued date.
+        /// product, and issues each slip with its own bank and portfolio. It then stores each
+        /// contract's next last-issued date.
         /// </summary>
         private void btnGerarBoleto_Click(object sender, EventArgs e)
         {
             List<Dictionary<string, string>> ids = new List<Dictionary<string, string>>();
             List<ContasReceber> contasReceber = new List<ContasReceber>();
             List<BancoCarteira> bancoCarteiraList = new List<BancoCarteira>();
+            List<BancoCarteira> carteiras = new List<BancoCarteira>();
             try
             {
                 bool flagNenhum = true;
@@ -276,8 +277,8 @@ namespace VendaBalcao
                         }
 
                         string tipoPesquisa = "";
-                        // The first pass searches type "S" and the second type "P". A contract
-                        // whose search fails in either pass aborts the whole run.
+                        // The first pass searches type "S" and the second type "P". A pass with no
+                        // open instalment is skipped; any other failure aborts the whole run.
                         for (int i = 1; i <= 2; i++)
                         {
                             try
@@ -294,9 +295,8 @@ namespace VendaBalcao
                                 // With no previous slip, the earliest open instalment is taken.
                                 if (row.Cells["data_geracao_ultimo_boleto"].Value == null || string.IsNullOrEmpty(row.Cells["data_geracao_ultimo_boleto"].Value.ToString()))
                                 {
-                                    // First() throws when there is no open instalment. The inner
-                                    // catch reports it and returns before anything is issued.
-                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString()).OrderBy(x => x.data_vencimento).First();
+                                    // No open instalment leaves cr null, and the pass is skipped below.
+                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString()).OrderBy(x => x.data_vencimento).FirstOrDefault();
                                 }
                                 else
                                 {
@@ -305,8 +305,11 @@ namespace VendaBalcao
                                     // Only instalments due strictly after the last-issued date
                                     // qualify. The instalment that set that date is therefore
                                     // skipped next time.
-                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString()).Where(x => x.data_vencimento > dataUltimo).OrderBy(x => x.data_vencimento).First();
+                                    cr = lista.Where(x => x.status == ContasReceber.StatusDuplicata.Aberto.GetHashCode().ToString()).Where(x => x.data_vencimento > dataUltimo).OrderBy(x => x.data_vencimento).FirstOrDefault();
                                 }
+
+                                if (cr == null)
+                                    continue;
 
                                 // Any return from this loop happens before BoletoRemessa, so no
                                 // slips are issued and no dates are updated.
@@ -322,8 +325,8 @@ namespace VendaBalcao
                                     return;
                                 }
 
-                                // The list is replaced on every pass, and only the entry from the
-                                // last pass reaches BoletoRemessa.
+                                // The list is replaced on every pass. Its first entry is kept in
+                                // carteiras, in step with the instalment added below.
                                 bancoCarteiraList = DrasaZa.controller.BancoCarteiraFacade.Instance.ListBancoCarteira(new BancoCarteira { fk_seq_banco = cr.seq_banco, carteira = cr.carteira });
                                 if (bancoCarteiraList.Count == 0)
                                 {
@@ -345,9 +348,10 @@ namespace VendaBalcao
                                 cr.fk_id_tipo_pagto = tipoPagamento[0].cod_tipo_pagto;
                                 cr.tipo_pagto = tipoPagamento[0].descr;
 
-                                // The instalment and its contract id are added together, so the
-                                // two lists grow in step.
+                                // The instalment, its portfolio and its contract id are added
+                                // together, so the three lists grow in step.
                                 contasReceber.Add(cr);
+                                carteiras.Add(bancoCarteiraList[0]);
 
                                 Dictionary<string, string> dic = new Dictionary<string, string>();
                                 dic.Add("id", row.Cells["id"].Value.ToString());
@@ -372,9 +376,10 @@ namespace VendaBalcao
                     return;
                 }
 
-                // Every instalment goes into one call that uses the bank from the first instalment
-                // and the portfolio from the last pass.
-                Utilitario.Instance.BoletoRemessa(BoletoOuRemessa.Boleto, _empresaCodigo, (int)contasReceber[0].seq_banco, contasReceber, bancoCarteiraList[0], _login, null, false, 0);
+                // Each instalment goes into its own call, with its own bank and the portfolio
+                // found for it.
+                for (int i = 0; i < contasReceber.Count; i++)
+                    Utilitario.Instance.BoletoRemessa(BoletoOuRemessa.Boleto, _empresaCodigo, (int)contasReceber[i].seq_banco, new List<ContasReceber> { contasReceber[i] }, carteiras[i], _login, null, false, 0);
 
                 // Dates are recorded only after BoletoRemessa returns. A contract that gets both
                 // an "S" and a "P" instalment is updated twice, and the later entry in the list

@@ -62,6 +62,21 @@ namespace DrasaZa.Tests
             }));
         }
 
+        /// <summary>A wallet (carteira) of a bank, stored as the seed stores the seeded bank's: no screen saves wallets.</summary>
+        public static void Carteira(int banco, string carteira, string convenio)
+        {
+            using (var cn = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["getConnectionString"].ConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO BANCO_CARTEIRA (fk_seq_banco, carteira, protesta, remessa, convenio, variacao, nosso_numero_inicial, especie_documento) " +
+                "VALUES (@banco, @carteira, 'N', 'S', @convenio, '019', '1', 'DM')", cn))
+            {
+                cmd.Parameters.AddWithValue("@banco", banco);
+                cmd.Parameters.AddWithValue("@carteira", carteira);
+                cmd.Parameters.AddWithValue("@convenio", convenio);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>A current-account entry on a bank (0: cash), as frmContaCorrente sends one: evento "E" in, "S" out.</summary>
         public static void Lancamento(int banco, DateTime data, string evento, double valor, int? tipoDoc, string descricao, int? pagto = null)
         {

@@ -763,6 +763,79 @@ namespace DrasaZa.Tests
             }
         }
 
+        /// <summary>A contract of Gerenciador de Contrato of the customer with one service of the value given (none: 0) and one
+        /// product of the value given (none: 0), as its save hands them over; its id.</summary>
+        static int Contrato(string codigo, int cliente, double servico, double produto)
+        {
+            GerenciadorContratoFacade.Instance.Salvar(new GerenciadorContrato
+            {
+                fk_cod_emp = 1, fk_cod_clie = cliente, codigo = codigo, flag_inclusao = "S",
+                data_vencimento_primeiro = new DateTime(2027, 2, 10), data_vencimento = new DateTime(2028, 1, 10),
+                relacao_servico = servico > 0 ? "1" : null, relacao_valor = servico > 0 ? servico.ToString(System.Globalization.CultureInfo.InvariantCulture) : null,
+                relacao_seq_cod_produto = produto > 0 ? "1" : null, relacao_quantidade = produto > 0 ? "1" : null,
+                relacao_quantidade_devolvida = produto > 0 ? "0" : null, relacao_valor_unitario = produto > 0 ? produto.ToString(System.Globalization.CultureInfo.InvariantCulture) : null,
+            });
+            return GerenciadorContratoFacade.Instance.ListaContratos(new GerenciadorContrato { fk_cod_emp = 1, codigo = codigo })
+                .Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["id"])).Single();
+        }
+
+        /// <summary>An open installment of the contract's service ("S") or product ("P") receivable, on the bank and wallet
+        /// given, as the contract's save makes it.</summary>
+        static void ParcelaContrato(string codigo, string tipo, int cliente, double valor, int banco, string carteira) =>
+            Assert.Null(ContasReceberFacade.Instance.SalvarContasReceber(new ContasReceber
+            {
+                numr_dupl = codigo + "/CTR" + tipo, cod_dupl = 1, fk_cod_emp = 1, fk_cod_clie = cliente, data_emissao = new DateTime(2027, 2, 1),
+                data_vencimento = new DateTime(2027, 2, 10), valor_receber = valor, status = "1", seq_banco = banco, carteira = carteira,
+                criado_por = "admin", flag_inclusao = "S",
+            }));
+
+        /// <summary>Lists the contract on Gerenciador de Contrato, ticks it and presses Gerar boleto; the slip files written.</summary>
+        static string[] GerarBoletoDoContrato(Tela tela, string codigo)
+        {
+            tela.Digitar("txtFiltroCodigoContrato", codigo);
+            tela.Clicar("btnPesquisar");
+            tela.EditarCelula("dtgFiltro", "selecionar", 0);
+            tela.Clicar("btnGerarBoleto");
+            string pasta = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "Boletos");
+            return System.IO.Directory.Exists(pasta) ? System.IO.Directory.GetFiles(pasta).Where(a => a.Contains(codigo)).ToArray() : new string[0];
+        }
+
+        [Fact]
+        public void ContractWithServicesOnlyGetsItsBankSlip()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Contrato"));
+            string codigo = Dados.Fin("CT").Replace(" ", "");
+            TipoPagamentoFacade.Instance.SalvarTipoPagamento(new TipoPagamento { descr = Dados.Fin("Boleto"), ativo = "S", codigo_sefaz = "15" });
+            Contrato(codigo, cliente, 180, 0);
+            ParcelaContrato(codigo, "S", cliente, 180, 1, "17");
+            using (var tela = Tela.Abrir<VendaBalcao.frmGerenciadorContrato>(1, "admin"))
+            {
+                // the slip is written (no program here opens its HTML afterwards, so the run then reports "Access denied")
+                var boleto = Assert.Single(GerarBoletoDoContrato(tela, codigo));
+                Assert.DoesNotContain(tela.Mensagens, m => m.StartsWith("Erro ao preparar"));
+                Assert.Contains("180,00", System.IO.File.ReadAllText(boleto));
+            }
+        }
+
+        [Fact]
+        public void ContractSlipIsIssuedThroughItsOwnInstallmentsWallet()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Carteira"));
+            string codigo = Dados.Fin("CT").Replace(" ", "");
+            TipoPagamentoFacade.Instance.SalvarTipoPagamento(new TipoPagamento { descr = Dados.Fin("Boleto"), ativo = "S", codigo_sefaz = "15" });
+            int banco = Dados.Banco(Dados.Fin("Banco Contrato"), "4321", "54321");
+            Dados.Carteira(banco, "18", "7654321");
+            Contrato(codigo, cliente, 120, 60);
+            ParcelaContrato(codigo, "S", cliente, 120, 1, "17");
+            ParcelaContrato(codigo, "P", cliente, 60, banco, "18");
+            using (var tela = Tela.Abrir<VendaBalcao.frmGerenciadorContrato>(1, "admin"))
+            {
+                // the service installment's slip, the first issued, goes through the seeded bank's wallet 17
+                var boleto = GerarBoletoDoContrato(tela, codigo).Single(a => a.Contains("CTRS"));
+                Assert.Contains("Carteira</small><br/><b>17/", System.IO.File.ReadAllText(boleto));
+            }
+        }
+
         static string Nome(int codTipoDoc) => TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento(codTipoDoc)).Single().dsc_tipo_doc;
 
         /// <summary>Picks a plan in the plan list the statement opens (its Selecionar cell).</summary>
