@@ -105,8 +105,8 @@ namespace VendaBalcao
           // "Centro de Custo: Obras - Sub Centro de Custo: Norte" prints as a single line.
           filtros = "Contrato: " + rowCont.Rows[0]["codigo"].ToString();
           filtros += "\nData do Contrato: " + DateTime.Parse(rowCont.Rows[0]["data_vencimento_primeiro"].ToString()).ToString("dd/MM/yyyy");
-          if (rowCont.Rows[0]["data_vencimento_primeiro"] != null)
-            filtros += " - Data do Vencimento: " + DateTime.Parse(rowCont.Rows[0]["data_vencimento_primeiro"].ToString()).ToString("dd/MM/yyyy");
+          if (rowCont.Rows[0]["data_vencimento"] != DBNull.Value)
+            filtros += " - Data do Vencimento: " + DateTime.Parse(rowCont.Rows[0]["data_vencimento"].ToString()).ToString("dd/MM/yyyy");
           filtros += "\nCliente: " + rowCont.Rows[0]["razao_soc_clie"].ToString();
           filtros += "\nVendedor: " + rowCont.Rows[0]["nome_vendedor"].ToString();
           filtros += "\nCentro de Custo: " + rowCont.Rows[0]["nome_cc"].ToString();

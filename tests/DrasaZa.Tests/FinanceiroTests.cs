@@ -836,6 +836,18 @@ namespace DrasaZa.Tests
             }
         }
 
+        [Fact]
+        public void ContractAddendumReportShowsTheContractsDueDate()
+        {
+            int cliente = Dados.Cliente(Dados.Fin("Cliente Adendo"));
+            int id = Contrato(Dados.Fin("CTA").Replace(" ", ""), cliente, 90, 0);
+            using (var tela = Tela.Abrir<VendaBalcao.frmRelGerenciadorContratoAdendo>(1, new GerenciadorContratoAdendo { fk_contrato = id }))
+            {
+                Assert.Empty(tela.Mensagens);
+                Assert.Contains("Data do Contrato: 10/02/2027 - Data do Vencimento: 10/01/2028", Tela.Parametros(tela.Form)["informacao_contrato"]);
+            }
+        }
+
         static string Nome(int codTipoDoc) => TipoDocumentoFacade.Instance.ListTipoDocumento(new TipoDocumento(codTipoDoc)).Single().dsc_tipo_doc;
 
         /// <summary>Picks a plan in the plan list the statement opens (its Selecionar cell).</summary>
