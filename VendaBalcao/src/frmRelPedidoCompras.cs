@@ -149,18 +149,17 @@ namespace VendaBalcao {
                 //envia dados do cnpj da empresa para o relatório
                 try {
                     // A 14-digit value prints as 12.345.678/0001-95 and an 11-digit one as
-                    // 123.456.789-01. Other lengths add nothing in this block. Non-numeric text
+                    // 123.456.789-01. Any other length is printed as stored. Non-numeric text
                     // falls to the catch.
                     if (listEmp[0].cnpj_emp.Length == 14) {
                         listaParametros.Add(new ReportParameter("cnpj_empresa", String.Format("{0:00\\.000\\.000\\/####-##}", Convert.ToInt64(listEmp[0].cnpj_emp))));
                     } else if (listEmp[0].cnpj_emp.Length == 11) {
                         listaParametros.Add(new ReportParameter("cnpj_empresa", String.Format("{0:000\\.000\\.000\\-##}", Convert.ToInt64(listEmp[0].cnpj_emp))));
-                    }
+                    } else { listaParametros.Add(new ReportParameter("cnpj_empresa", listEmp[0].cnpj_emp)); }
                 } catch { listaParametros.Add(new ReportParameter("cnpj_empresa", string.Empty)); }
-                listaParametros.Add(new ReportParameter("cnpj_empresa", listEmp[0].cnpj_emp));
 
                 // Envia o e-mail da filial para o relatório
-                listaParametros.Add(new ReportParameter("endereco_empresa", listEmp[0].email_filial));
+                listaParametros.Add(new ReportParameter("email_filial", listEmp[0].email_filial));
 
                 //Envia o número do pedido definido pela empresa
                 listaParametros.Add(new ReportParameter("numr_form_pedido_compras", listEmp[0].numr_form_pedido_compras));

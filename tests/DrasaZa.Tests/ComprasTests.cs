@@ -349,9 +349,15 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 12.5, 40.0 }, itens.Select(r => double.Parse(r["unitario"].ToString())));
 
                 Dictionary<string, DataTable> relatorio = null;
-                tela.AoAbrirDialogo = f => relatorio = Tela.Relatorio(f);
+                Dictionary<string, string> parametros = null;
+                tela.AoAbrirDialogo = f => { relatorio = Tela.Relatorio(f); parametros = Tela.Parametros(f); };
                 tela.Clicar("btnSplitImprimir");
                 Assert.Empty(tela.Mensagens);
+                // the company's address and formatted CNPJ, and its branch e-mail under a name of its own
+                var empresa = EmpresaFacade.Instance.ListEmpresa(new Empresa { cod_emp = 1 })[0];
+                Assert.StartsWith(empresa.endereco + " " + empresa.numero, parametros["endereco_empresa"]);
+                Assert.Equal(System.Convert.ToInt64(empresa.cnpj_emp).ToString(@"00\.000\.000\/0000\-00"), parametros["cnpj_empresa"]);
+                Assert.Equal(empresa.email_filial, parametros["email_filial"]);
                 var linhas = relatorio["dsRelPedidoCompras_PR_PEDIDO_ITENS_COMPRAS_LISTA"].Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { "BROCA PED", "SERRA PED" }, linhas.Select(r => r["nome_produto"].ToString().Substring(0, 9)));
                 Assert.All(linhas, r => Assert.Equal(Dados.FornecedorDeCompras(forn).nome_fant_forn, r["nome_fant_forn"].ToString()));
