@@ -536,9 +536,18 @@ namespace VendaBalcao
             ClienteAntecipacao obj = new ClienteAntecipacao();
             obj.fk_cod_clie = _Cod_Clie;
             // double.Parse uses the current culture. The decimal key filter allows only digits and
-            // one comma, e.g. "150,75".
-            obj.valor_antecipacao = double.Parse(txtValorAntecipacao.Text);
-            obj.data_antecipacao = DateTime.Parse(txtDataAntecipacao.Text.Trim());
+            // one comma, e.g. "150,75". A lone comma or a partly filled date does not parse and is
+            // reported to the user.
+            try
+            {
+                obj.valor_antecipacao = double.Parse(txtValorAntecipacao.Text);
+                obj.data_antecipacao = DateTime.Parse(txtDataAntecipacao.Text.Trim());
+            }
+            catch
+            {
+                MessageBox.Show("Valor ou data da antecipação inválido!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             obj.usuario_lancamento = _Login;
 
             try
@@ -571,13 +580,13 @@ namespace VendaBalcao
             double creditos;
             for (int i = 0; i < listAntecipacao.Count; i++)
             {
-                // Both sums run over the whole list, so every row gets the same balance. For
-                // entries 100, 50 and -30: debitos = 150, creditos = -30, and saldo = 150 - (-30)
-                // = 180.
+                // Both sums run over the whole list, so every row gets the same balance. Credits
+                // are stored negative, so they are added: for entries 100, 50 and -30, debitos =
+                // 150, creditos = -30, and saldo = 150 + (-30) = 120.
                 debitos = listAntecipacao.Where(x => x.valor_antecipacao >= 0).Sum(x => x.valor_antecipacao);
                 creditos = listAntecipacao.Where(x => x.valor_antecipacao < 0).Sum(x => x.valor_antecipacao);
 
-                listAntecipacao[i].saldo = debitos - creditos;
+                listAntecipacao[i].saldo = debitos + creditos;
             }
             dtgItensAntecipacao.AutoGenerateColumns = false;
             dtgItensAntecipacao.DataSource = listAntecipacao;

@@ -1095,6 +1095,55 @@ namespace DrasaZa.Tests
             }
         }
 
+        // Cadastros > Cliente with the client of the name found and opened on its Antecipações tab.
+        static Tela AbrirAntecipacoes(string K)
+        {
+            var tela = Tela.Abrir<frmCliente>(1, "admin", 2);
+            var grade = tela.Campo<DataGridView>("dtGrdCliente");
+            tela.Digitar("txtNomeFiltro", K);
+            tela.Clicar("btnPesquisar");
+            tela.Executar(() => grade.CurrentCell = grade.Rows[0].Cells[3]);
+            tela.Chamar("dtGrdCliente_CellClick", grade, new DataGridViewCellEventArgs(3, 0));
+            tela.Executar(() => tela.Campo<TabControl>("tabControl1").SelectedTab = tela.Campo<TabPage>("antecipacaoTabPage"));
+            return tela;
+        }
+
+        [Fact]
+        public void ClienteAntecipacaoOfPartDateOrLoneCommaIsRefusedWithAMessage()
+        {
+            string K = M + "9V";
+            Dados.ClienteCadastro("Antecipa " + K, Dados.Cnpj("37" + M + "00001"));
+            using (var tela = AbrirAntecipacoes(K))
+            {
+                foreach (var (valor, data) in new[] { ("75,00", "121"), (",", "20122026") })
+                {
+                    tela.Digitar("txtValorAntecipacao", valor);
+                    tela.Digitar("txtDataAntecipacao", data);
+                    tela.Clicar("btnAdicionarAntecipacao");
+                    Assert.Equal(new[] { "Valor ou data da antecipação inválido!" }, tela.Mensagens);
+                }
+                Assert.Empty((List<ClienteAntecipacao>)tela.Campo<DataGridView>("dtgItensAntecipacao").DataSource);
+            }
+        }
+
+        [Fact]
+        public void ClienteAntecipacoesBalanceIsTheNetOfAdvancesAndCredits()
+        {
+            string K = M + "9W";
+            int cliente = Dados.ClienteCadastro("Antecipa " + K, Dados.Cnpj("38" + M + "00001"));
+            // a credit of 50,00, stored negative
+            DrasaZa.controller.ClienteAntecipacaoFacade.Instance.Salvar(new ClienteAntecipacao { fk_cod_clie = cliente, valor_antecipacao = -50,
+                data_antecipacao = new DateTime(2026, 12, 22), usuario_lancamento = "admin" });
+            using (var tela = AbrirAntecipacoes(K))
+            {
+                tela.Digitar("txtValorAntecipacao", "140,00");
+                tela.Digitar("txtDataAntecipacao", "15122026");
+                tela.Clicar("btnAdicionarAntecipacao");
+                var lista = (List<ClienteAntecipacao>)tela.Campo<DataGridView>("dtgItensAntecipacao").DataSource;
+                Assert.Equal(new[] { 90.0, 90.0 }, lista.Select(a => a.saldo));
+            }
+        }
+
         // Types a text's first letter into a list as the keyboard does (a drop-down list picks the first entry it starts).
         static void Teclar(Tela tela, string lista, char letra)
         {
