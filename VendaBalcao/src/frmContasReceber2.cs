@@ -60,6 +60,7 @@ namespace VendaBalcao
           MessageBox.Show("Valor de desconto inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return false;
         }
+        contasReceberSalvar.valor_desconto = new double?(result);
       }
       contasReceberSalvar.t_juros = this.rdbJurosPercentual.Checked ? "P" : (this.rdbJurosValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorJuros.Text.Trim()))
@@ -71,15 +72,16 @@ namespace VendaBalcao
           MessageBox.Show("Valor de juros inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return false;
         }
+        contasReceberSalvar.valor_juros = new double?(result);
       }
       contasReceberSalvar.t_multa = this.rdbMultaPercentual.Checked ? "P" : (this.rdbMultaValor.Checked ? "V" : null);
       if (!string.IsNullOrEmpty(this.txtValorMulta.Text.Trim()))
       {
-        // double.Parse throws on text that is not a number. This happens before the try block
-        // below, so the exception leaves Salvar instead of being shown as a message.
-        contasReceberSalvar.valor_multa = new double?(double.Parse(this.txtValorMulta.Text));
+        double result;
+        // Text that is not a number leaves no value and is refused as a negative value is.
+        contasReceberSalvar.valor_multa = double.TryParse(this.txtValorMulta.Text, out result) ? new double?(result) : new double?();
         double? valorMulta = contasReceberSalvar.valor_multa;
-        if (valorMulta.GetValueOrDefault() < 0.0 & valorMulta.HasValue)
+        if (valorMulta.GetValueOrDefault() < 0.0 | !valorMulta.HasValue)
         {
           MessageBox.Show("Valor de multa inválido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return false;

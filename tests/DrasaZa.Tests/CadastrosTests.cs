@@ -1052,17 +1052,25 @@ namespace DrasaZa.Tests
             };
             int id = int.Parse(DrasaZa.controller.ContasReceberFacade.Instance.SalvarContasReceberFixas(titulo));
             var pix = Dados.NfeFormaPagto(Dados.Fin("Pix"));
-            // the receivable of an advance, opened as Antecipações' edit icon opens it, saved with a form of payment picked in its second installment's cell
+            // the receivable of an advance, opened as Antecipações' edit icon opens it, saved with a form of payment picked in its second installment's cell,
+            // a discount, an interest and (once a fine typed with its currency sign is refused) a fine amount
             using (var tela = Tela.Abrir<frmContasReceber2>(1, "admin", 2, id, numr))
             {
                 Assert.Equal(nf, Texto(tela, "txtNotaFiscal"));
                 tela.EditarCelula("dtgParcelas", "fk_id_tipo_pagto", 1, pix.descr);
+                tela.Digitar("txtValorDesconto", "5,00");
+                tela.Digitar("txtValorJuros", "2,50");
+                tela.Digitar("txtValorMulta", "R$ 3,00");
+                tela.Clicar("btnSalvaLancto");
+                Assert.Equal(new[] { "Valor de multa inválido" }, tela.Mensagens);
+                tela.Digitar("txtValorMulta", "3,00");
                 tela.Clicar("btnSalvaLancto");
                 Assert.Contains("Registro salvo com sucesso", tela.Mensagens);
             }
             var parcelas = DrasaZa.controller.ContasReceberFacade.Instance.ListContasReceber(new ContasReceber { fk_cod_emp = 1, id_cta_receber = id });
             Assert.Equal(new[] { "1 7 " + nf, "2 7 " + nf }, parcelas.OrderBy(p => p.cod_dupl).Select(p => p.cod_dupl + " " + p.fk_cod_plano + " " + p.fk_nf));
             Assert.Equal(pix.cod_tipo_pagto, parcelas.Single(p => p.cod_dupl == 2).fk_id_tipo_pagto);
+            Assert.All(parcelas, p => Assert.Equal(new double?[] { 5, 2.5, 3 }, new[] { p.valor_desconto, p.valor_juros, p.valor_multa }));
         }
 
         [Fact]
