@@ -63,10 +63,9 @@ namespace VendaBalcao
                     return;
                 }
                     
-                // The client box is filled from the first row's NomeProspeccao, and only when
-                // filtering by client.
+                // The client box shows the client's trade name, and only when filtering by client.
                 if (_fkCodClie != 0)
-                    txtNomeFantClie.Text = lstProspeccao[0].NomeProspeccao;
+                    txtNomeFantClie.Text = ClienteFacade.Instance.ListCliente(new Cliente { cod_clie = _fkCodClie })[0].nome_fant_clie;
             }
             catch(Exception ex)
             {

@@ -131,6 +131,18 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ConsultaProspeccaoOfAClientShowsTheClientsName()
+        {
+            string K = M + "9P";
+            int cliente = Dados.ClienteCadastro("Cliente " + K, Dados.Cnpj("39" + M + "00001"));
+            // a contact of the client among the prospects
+            DrasaZa.controller.ProspeccaoFacade.Instance.SalvarProspeccao(new Prospeccao { CodCliente = cliente, NomeProspeccao = "Contato " + K,
+                RazaoSocialProspeccao = "Contato " + K, TipoProspeccao = "F", ativo = "S", FkCodEmp = 1, CriadoPor = "admin", AlteradoPor = "admin", FlagInclusao = "S" });
+            using (var tela = Tela.Abrir<frmConsultaProspeccao>(cliente))
+                Assert.Equal("Cliente " + K, Texto(tela, "txtNomeFantClie"));
+        }
+
+        [Fact]
         public void FormaDePagamento()
         {
             string K = M + "F";
