@@ -18,7 +18,7 @@ namespace VendaBalcao
 
         /// <summary>
         /// The report is built here, before the form is shown, so DSItens must be non-null with at
-        /// least one table. Load only refreshes the viewer.
+        /// least one table. Load refreshes the viewer; a report that failed to build closes once shown.
         /// </summary>
         public frmRelRastreamentoEstoque(int sCodEmp, string sLogin, DataSet DSItens, string sFiltro)
         {
@@ -121,7 +121,7 @@ namespace VendaBalcao
             catch
             {
                 MessageBox.Show("Ocorreu um erro ao gerar o relatório!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
+                this.Shown += delegate { Close(); };
             }
         }
     }

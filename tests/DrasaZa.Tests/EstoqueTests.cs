@@ -569,5 +569,31 @@ namespace DrasaZa.Tests
                 Assert.StartsWith("ORIGEM", doFornecedor["nome_fant_forn"].ToString());
             }
         }
+
+        [Fact]
+        public void ProductTracingPrintThatFailsToBuildShowsTheErrorAndTheScreenGoesOn()
+        {
+            // a movement kept under a company code whose company the store does not hold: the report finds no company
+            // for its heading
+            int empresa = 900000 + System.Environment.TickCount % 10000;
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("RASTREADO "));
+            string lote = Dados.CodigoEstoque("LT");
+            EstoqueFacade.Instance.SalvarEstoqueInserir(new Estoque { fk_cod_emp = empresa, fk_seq_cod_produto = a.seq_cod_produto,
+                tp_movimento = "MANUAL", entrada_saida = "E", qtde = 5, vlr_unitario = 1, lote = lote, fk_id_motivo_moviment_estoque = 1, criado_por = "admin" });
+            using (var principal = new Form { IsMdiContainer = true })
+            using (var tela = Tela.Abrir<VendaBalcao.frmEstoqueRastreamentoProduto>(empresa, "admin", 2))
+            {
+                // in the main window, as its menu opens it (the report opens in the same window)
+                tela.Executar(() => { principal.Show(); tela.Form.MdiParent = principal; });
+                tela.Digitar("txtLote", lote);
+                tela.Clicar("btnPesquisar");
+                tela.Clicar("btnImprimir");
+                Assert.Equal(new[] { "Ocorreu um erro ao gerar o relatório!" }, tela.Mensagens);
+                // the report window closed again
+                Assert.All(tela.Abertas, f => Assert.True(f.IsDisposed));
+                tela.Clicar("btnPesquisar");
+                Assert.Single(((DataTable)tela.Campo<DataGridView>("dtgRastreamento").DataSource).Rows);
+            }
+        }
 }
 }
