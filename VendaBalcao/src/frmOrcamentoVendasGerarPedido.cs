@@ -723,6 +723,9 @@ namespace VendaBalcao
 				// still formatted.
 				try
 				{
+					// A row of a new search has no tick yet; formatting it again keeps the user's tick.
+					bool bSemMarca = item.Cells["gerar_pedido"].Value == null;
+
 					if (item.Cells["qtde_disponivel"].Value == null)
 						item.Cells["qtde_disponivel"].Value = 0;
 					
@@ -945,9 +948,10 @@ namespace VendaBalcao
 						}
 					}
 
-					// When the form was opened for one quote, every row is ticked for the order.
-					// Rows with pode_gerar_pedido N are still skipped when the order is built.
-					if (_CodOrcamento.HasValue)
+					// When the form was opened for one quote, every row is ticked for the order when
+					// it is first formatted. Rows with pode_gerar_pedido N are still skipped when the
+					// order is built.
+					if (_CodOrcamento.HasValue && bSemMarca)
 						item.Cells["gerar_pedido"].Value = "S";
 				}
 				catch (Exception ex)

@@ -149,6 +149,39 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OrcamentoIntegralComOItemDesmarcadoSegueDesmarcadoDepoisDeEscolherOsLotesDeOutro()
+        {
+            var cli = Dados.ClienteFat("FAT LOTES CLIENTE");
+            var p1 = Dados.ProdutoFat("FAT LOTES PIA", 60);
+            var p2 = Dados.ProdutoFat("FAT LOTES RALO", 15);
+            Dados.CfopFat("5102", "VENDA DE MERCADORIA");
+            using (var tela = AbrirPedidoVendas(ConfigTelaFrmPedidoVendas.OrcamentoVendas))
+            {
+                Preencher(tela, cli, (p1, "2"), (p2, "1"));
+                tela.Clicar("btnSalvar");
+                tela.Respostas.Enqueue(DialogResult.Yes);
+                tela.Clicar("btnEfetivarPedido");
+                var dialogo = new List<string>();
+                tela.AoAbrirDialogo = f =>
+                {
+                    // the first item's quantities confirmed as they are in its list of produced lots (whichever watch
+                    // sees that dialog first)
+                    if (f is frmOrcamentoVendasGerarPedidoListaProduzidos) { Tela.De(f).Clicar("btnConfirmar"); return; }
+                    // the whole quote: the second item cleared by a click, then the first item's Qtde Produzida clicked
+                    // (its content click, which Mono's grid does not raise for a text cell), which formats the grid again
+                    var d = Tela.De(f);
+                    d.AoAbrirDialogo = tela.AoAbrirDialogo;
+                    d.EditarCelula("dtgOrcamentoItensVendas", "gerar_pedido", 1);
+                    d.Chamar("dtgOrcamentoItensVendas_CellContentClick", null, new DataGridViewCellEventArgs(8, 0));
+                    dialogo.AddRange(d.Clicar("btnGerarPedidoVendas").Mensagens);
+                };
+                tela.Clicar("btnCancelarPedido");
+                int ped = int.Parse(Assert.Single(dialogo.Concat(tela.Mensagens), m => m.StartsWith("Pedido de Vendas Nº")).Split(' ')[4]);
+                Assert.Equal(new[] { p1.cod_produto }, PedidoItensVendasFacade.Instance.ListaItensPedido(new PedidoItensVendas { fk_cod_emp = 1, cod_pedido = ped }).Select(i => i.cod_produto));
+            }
+        }
+
+        [Fact]
         public void PedidoDeVendasEfetivadoFicaUmSoEReabreComTotaisECondicao()
         {
             var cli = Dados.ClienteFat("FAT PED CLIENTE");
