@@ -173,6 +173,8 @@ namespace InstalacaoBasePDV
                                 {
                                     myConnection.Open();
                                 }
+                                // Opened on master: the procedures are listed and granted in DrasaZa.
+                                myConnection.ChangeDatabase("DrasaZa");
 
                                 // The generated GRANT rows go to a table of their own (filled into the
                                 // same DataSet they would join the count's table), each run as a command.
