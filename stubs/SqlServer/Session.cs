@@ -328,6 +328,9 @@ namespace SqlServerStandIn
                 Outcome outcome;
                 try
                 {
+                    // SQL Server refuses a call that names one parameter twice (names are matched without regard to case)
+                    var twice = ps.Where(p => p.Name.Length > 0).GroupBy(p => p.Name, StringComparer.OrdinalIgnoreCase).FirstOrDefault(g => g.Count() > 1);
+                    if (twice != null) throw new SqlError(8143, "Parameter '@" + twice.Key + "' was supplied multiple times.");
                     outcome = _engine.Call(_db, name, ps, _transaction != 0);
                 }
                 catch (SqlError e)
