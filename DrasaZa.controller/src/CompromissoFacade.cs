@@ -17,11 +17,13 @@ namespace DrasaZa.controller
         private static readonly CompromissoFacade objCompromissoFacade = new CompromissoFacade();
 
         /// <summary>
-        /// These fields are per-instance but the instance is shared, so concurrent requests
+        /// The instance is shared, so these fields are kept per thread: concurrent requests do not
         /// overwrite each other's parameter array and reader.
         /// </summary>
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr = null;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr = null;
 
         public static CompromissoFacade Instance
         {
@@ -46,22 +48,22 @@ namespace DrasaZa.controller
             
             try
             {
-                this.objSqlParameter = new SqlParameter[4];
-                this.objSqlParameter[0] = new SqlParameter("@cod_comprom", SqlDbType.Int);
-                this.objSqlParameter[0].Value = objVO.cod_comprom;
+                objSqlParameter = new SqlParameter[4];
+                objSqlParameter[0] = new SqlParameter("@cod_comprom", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.cod_comprom;
 
-                this.objSqlParameter[1] = new SqlParameter("@fk_login_user", SqlDbType.VarChar);
-                this.objSqlParameter[1].Value = objVO.fk_login_user;
+                objSqlParameter[1] = new SqlParameter("@fk_login_user", SqlDbType.VarChar);
+                objSqlParameter[1].Value = objVO.fk_login_user;
 
-                this.objSqlParameter[2] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
-                this.objSqlParameter[2].Value = objVO.fk_cod_emp;
+                objSqlParameter[2] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.fk_cod_emp;
 
-                this.objSqlParameter[3] = new SqlParameter("@data", SqlDbType.VarChar);
+                objSqlParameter[3] = new SqlParameter("@data", SqlDbType.VarChar);
                 // Formatting with yyyyMMdd gives a culture-independent text, e.g. the fifth of
                 // March 2024 becomes "20240305".
-                this.objSqlParameter[3].Value = objVO.data.ToString("yyyyMMdd");
+                objSqlParameter[3].Value = objVO.data.ToString("yyyyMMdd");
 
-                dr = DataExecuteNullableReader.Instance.ExecuteReader(System.Data.CommandType.StoredProcedure, "PR_COMPROMISSO_LISTA", this.objSqlParameter);
+                dr = DataExecuteNullableReader.Instance.ExecuteReader(System.Data.CommandType.StoredProcedure, "PR_COMPROMISSO_LISTA", objSqlParameter);
                 while (dr.Read())
                 {
                     objArrayList.Add(this.PopulateObjectReader(dr));
@@ -114,33 +116,33 @@ namespace DrasaZa.controller
         {
             try
             {
-                this.objSqlParameter = new SqlParameter[7];
+                objSqlParameter = new SqlParameter[7];
 
-                this.objSqlParameter[0] = new SqlParameter("@fk_login_user", SqlDbType.VarChar);
-                this.objSqlParameter[0].Value = objVO.fk_login_user;
+                objSqlParameter[0] = new SqlParameter("@fk_login_user", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.fk_login_user;
 
-                this.objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
-                this.objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
 
-                this.objSqlParameter[2] = new SqlParameter("@data", SqlDbType.VarChar);
-                this.objSqlParameter[2].Value = objVO.data.ToString("yyyyMMdd");
+                objSqlParameter[2] = new SqlParameter("@data", SqlDbType.VarChar);
+                objSqlParameter[2].Value = objVO.data.ToString("yyyyMMdd");
 
                 // Only the related fields are sent, so the procedure receives the data for the
                 // related appointment in these relacao_ parameters rather than in cod_comprom.
-                this.objSqlParameter[3] = new SqlParameter("@relacao_data", SqlDbType.DateTime);
-                this.objSqlParameter[3].Value = objVO.relacao_data;
+                objSqlParameter[3] = new SqlParameter("@relacao_data", SqlDbType.DateTime);
+                objSqlParameter[3].Value = objVO.relacao_data;
 
-                this.objSqlParameter[4] = new SqlParameter("@relacao_comprom", SqlDbType.VarChar);
-                this.objSqlParameter[4].Value = objVO.relacao_comprom;
+                objSqlParameter[4] = new SqlParameter("@relacao_comprom", SqlDbType.VarChar);
+                objSqlParameter[4].Value = objVO.relacao_comprom;
 
-                this.objSqlParameter[5] = new SqlParameter("@relacao_descr", SqlDbType.VarChar);
-                this.objSqlParameter[5].Value = objVO.relacao_descr;
+                objSqlParameter[5] = new SqlParameter("@relacao_descr", SqlDbType.VarChar);
+                objSqlParameter[5].Value = objVO.relacao_descr;
 
-                this.objSqlParameter[6] = new SqlParameter("@relacao_envia_email", SqlDbType.Char);
-                this.objSqlParameter[6].Value = objVO.relacao_envia_email;
+                objSqlParameter[6] = new SqlParameter("@relacao_envia_email", SqlDbType.Char);
+                objSqlParameter[6].Value = objVO.relacao_envia_email;
                 
                 object cod_comprom = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_COMPROMISSO_SALVAR",
-                                                                                this.objSqlParameter);
+                                                                                objSqlParameter);
 
                 if (cod_comprom != null)
                 {
@@ -166,19 +168,19 @@ namespace DrasaZa.controller
         {
             try
             {
-                this.objSqlParameter = new SqlParameter[3];
+                objSqlParameter = new SqlParameter[3];
 
-                this.objSqlParameter[0] = new SqlParameter("@fk_login_user", SqlDbType.VarChar);
-                this.objSqlParameter[0].Value = objVO.fk_login_user;
+                objSqlParameter[0] = new SqlParameter("@fk_login_user", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.fk_login_user;
 
-                this.objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
-                this.objSqlParameter[1].Value = objVO.fk_cod_emp;
+                objSqlParameter[1] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
+                objSqlParameter[1].Value = objVO.fk_cod_emp;
 
-                this.objSqlParameter[2] = new SqlParameter("@data", SqlDbType.VarChar);
-                this.objSqlParameter[2].Value = objVO.data.ToString("yyyyMMdd");
+                objSqlParameter[2] = new SqlParameter("@data", SqlDbType.VarChar);
+                objSqlParameter[2].Value = objVO.data.ToString("yyyyMMdd");
                 
                 object cod_comprom = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_COMPROMISSO_DIA_LISTA",
-                                                                                this.objSqlParameter);
+                                                                                objSqlParameter);
 
                 return cod_comprom.ToString();
             }
@@ -196,12 +198,12 @@ namespace DrasaZa.controller
         {
             try
             {
-                this.objSqlParameter = new SqlParameter[1];
-                this.objSqlParameter[0] = new SqlParameter("@cod_comprom", SqlDbType.VarChar);
-                this.objSqlParameter[0].Value = objVO.cod_comprom;
+                objSqlParameter = new SqlParameter[1];
+                objSqlParameter[0] = new SqlParameter("@cod_comprom", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.cod_comprom;
 
                 object cod_comprom = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_COMPROMISSO_ENVIO_CONFIRMAR",
-                                                                                this.objSqlParameter);
+                                                                                objSqlParameter);
 
                 if (cod_comprom != null)
                 {
