@@ -19,8 +19,10 @@ namespace DrasaZa.controller
         /// Built once when the type initialises, so every caller shares this object.
         /// </summary>
         static readonly ContabilizacaoFacade objContabilizacaoFacade = new ContabilizacaoFacade();
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr;
 
         /// <summary>
         /// Private so that no other instance can be created outside Instance.
