@@ -9,15 +9,17 @@ using DrasaZa.data;
 namespace DrasaZa.controller
 {
     /// <summary>
-    /// Data access for payment terms; one shared instance, so the parameter and reader fields are
-    /// shared across callers.
+    /// Data access for payment terms; one shared instance, whose parameter and reader fields are
+    /// kept per thread.
     /// </summary>
     public class CondicaoPagamentoFacade
     {
         private static readonly CondicaoPagamentoFacade objCondPagtoFacade = new CondicaoPagamentoFacade();
 
-        private SqlParameter[] objSqlParameter;
-        private NullableDataReader dr = null;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static NullableDataReader dr = null;
 
         public static CondicaoPagamentoFacade Instance
         {
@@ -42,17 +44,17 @@ namespace DrasaZa.controller
 
             try
             {
-                this.objSqlParameter = new SqlParameter[3];
-                this.objSqlParameter[0] = new SqlParameter("@cod_pgto", SqlDbType.Int);
-                this.objSqlParameter[0].Value = objVO.cod_pgto;
+                objSqlParameter = new SqlParameter[3];
+                objSqlParameter[0] = new SqlParameter("@cod_pgto", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.cod_pgto;
 
-                this.objSqlParameter[1] = new SqlParameter("@nome_pgto", SqlDbType.VarChar);
-                this.objSqlParameter[1].Value = objVO.nome_pgto;
+                objSqlParameter[1] = new SqlParameter("@nome_pgto", SqlDbType.VarChar);
+                objSqlParameter[1].Value = objVO.nome_pgto;
 
-                this.objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
-                this.objSqlParameter[2].Value = objVO.fk_adm_cli;
+                objSqlParameter[2] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
+                objSqlParameter[2].Value = objVO.fk_adm_cli;
 
-                dr = DataExecuteNullableReader.Instance.ExecuteReader(System.Data.CommandType.StoredProcedure, "PR_CONDICAO_PAGAMENTO_LISTA", this.objSqlParameter);
+                dr = DataExecuteNullableReader.Instance.ExecuteReader(System.Data.CommandType.StoredProcedure, "PR_CONDICAO_PAGAMENTO_LISTA", objSqlParameter);
                 while (dr.Read())
                 {
                     objArrayList.Add(this.PopulateObjectReader(dr));
@@ -112,45 +114,45 @@ namespace DrasaZa.controller
         {
             try
             {
-                this.objSqlParameter = new SqlParameter[10];
+                objSqlParameter = new SqlParameter[10];
 
-                this.objSqlParameter[0] = new SqlParameter("@cod_pgto", SqlDbType.VarChar);
-                this.objSqlParameter[0].Value = objVO.cod_pgto;
+                objSqlParameter[0] = new SqlParameter("@cod_pgto", SqlDbType.VarChar);
+                objSqlParameter[0].Value = objVO.cod_pgto;
 
-                this.objSqlParameter[1] = new SqlParameter("@nome_pgto", SqlDbType.VarChar);
-                this.objSqlParameter[1].Value = objVO.nome_pgto;
+                objSqlParameter[1] = new SqlParameter("@nome_pgto", SqlDbType.VarChar);
+                objSqlParameter[1].Value = objVO.nome_pgto;
 
-                this.objSqlParameter[2] = new SqlParameter("@criado_por", SqlDbType.VarChar);
-                this.objSqlParameter[2].Value = objVO.criado_por;
+                objSqlParameter[2] = new SqlParameter("@criado_por", SqlDbType.VarChar);
+                objSqlParameter[2].Value = objVO.criado_por;
 
-                this.objSqlParameter[3] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
-                this.objSqlParameter[3].Value = objVO.alterado_por;
+                objSqlParameter[3] = new SqlParameter("@alterado_por", SqlDbType.VarChar);
+                objSqlParameter[3].Value = objVO.alterado_por;
 
-                this.objSqlParameter[4] = new SqlParameter("@relacao_dias", SqlDbType.VarChar);
-                this.objSqlParameter[4].Value = objVOItem.relacao_dias;
+                objSqlParameter[4] = new SqlParameter("@relacao_dias", SqlDbType.VarChar);
+                objSqlParameter[4].Value = objVOItem.relacao_dias;
 
-                this.objSqlParameter[5] = new SqlParameter("@relacao_percentuais", SqlDbType.VarChar);
-                this.objSqlParameter[5].Value = objVOItem.relacao_percentuais;
+                objSqlParameter[5] = new SqlParameter("@relacao_percentuais", SqlDbType.VarChar);
+                objSqlParameter[5].Value = objVOItem.relacao_percentuais;
 
-                this.objSqlParameter[6] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
+                objSqlParameter[6] = new SqlParameter("@fk_adm_cli", SqlDbType.Int);
                 // The client code is taken from the item object, not from the payment term, so
                 // both must carry the same client.
-                this.objSqlParameter[6].Value = objVOItem.fk_adm_cli;
+                objSqlParameter[6].Value = objVOItem.fk_adm_cli;
 
-                this.objSqlParameter[7] = new SqlParameter("@qtd_parcelas", SqlDbType.Int);
-                this.objSqlParameter[7].Value = objVO.qtdParcelas;
+                objSqlParameter[7] = new SqlParameter("@qtd_parcelas", SqlDbType.Int);
+                objSqlParameter[7].Value = objVO.qtdParcelas;
 
-                this.objSqlParameter[8] = new SqlParameter("@vencimento_dia_fixo", SqlDbType.Int);
+                objSqlParameter[8] = new SqlParameter("@vencimento_dia_fixo", SqlDbType.Int);
                 // A bool is placed in an Int parameter; ADO.NET converts true to 1 and false to 0.
-                this.objSqlParameter[8].Value = objVO.vencimentoDiaFixo;
+                objSqlParameter[8].Value = objVO.vencimentoDiaFixo;
 
-                this.objSqlParameter[9] = new SqlParameter("@dia_fixo", SqlDbType.Int);
-                this.objSqlParameter[9].Value = objVO.diaFixo;
+                objSqlParameter[9] = new SqlParameter("@dia_fixo", SqlDbType.Int);
+                objSqlParameter[9].Value = objVO.diaFixo;
 
                 // The scalar result is discarded; the method returns true whenever no exception
                 // occurs.
                 object cod_pgto = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CONDICAO_PAGAMENTO_SALVAR",
-                                                                    this.objSqlParameter);
+                                                                    objSqlParameter);
             }
             catch (Exception ex)
             {
@@ -167,13 +169,13 @@ namespace DrasaZa.controller
         {
             try
             {
-                this.objSqlParameter = new SqlParameter[1];
+                objSqlParameter = new SqlParameter[1];
 
-                this.objSqlParameter[0] = new SqlParameter("@cod_pgto", SqlDbType.Int);
-                this.objSqlParameter[0].Value = objVO.cod_pgto;
+                objSqlParameter[0] = new SqlParameter("@cod_pgto", SqlDbType.Int);
+                objSqlParameter[0].Value = objVO.cod_pgto;
 
                 object cod_pgto = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_CONDICAO_PAGAMENTO_EXCLUIR",
-                                                                                this.objSqlParameter);
+                                                                                objSqlParameter);
 
                 if (cod_pgto != null)
                 {
