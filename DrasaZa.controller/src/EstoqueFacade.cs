@@ -25,13 +25,15 @@ namespace DrasaZa.controller
         /// Rebuilt from scratch at the start of every method that uses it, so no parameter survives
         /// from one call to the next.
         /// </summary>
-        private SqlParameter[] objSqlParameter;
+        [ThreadStatic]
+        private static SqlParameter[] objSqlParameter;
 
         /// <summary>
         /// Holds the reader of the list call in progress; each list method closes and disposes it
         /// before returning.
         /// </summary>
-        private NullableDataReader dr;
+        [ThreadStatic]
+        private static NullableDataReader dr;
 
         /// <summary>
         /// Private so that Instance is the only way to get the facade.
@@ -58,8 +60,8 @@ namespace DrasaZa.controller
         {
             get
             {
-                // The same object is returned on every call, so its fields are shared by all
-                // callers.
+                // The same object is returned on every call; its parameter array and reader are
+                // kept per thread, so callers on other threads do not share them.
                 return objEstoqueFacade;
             }
         }
@@ -962,8 +964,8 @@ namespace DrasaZa.controller
                 objSqlParameter[16] = new SqlParameter("@relacao_cor", SqlDbType.VarChar);
                 objSqlParameter[16].Value = objVO.relacao_cor;
 
-                objSqlParameter[17] = new SqlParameter("@relacao_cor", SqlDbType.VarChar);
-                objSqlParameter[17].Value = objVO.relacao_cor;
+                objSqlParameter[17] = new SqlParameter("@relacao_categoria", SqlDbType.VarChar);
+                objSqlParameter[17].Value = objVO.relacao_categoria;
 
                 objSqlParameter[18] = new SqlParameter("@relacao_tamanho", SqlDbType.VarChar);
                 objSqlParameter[18].Value = objVO.relacao_tamanho;
@@ -1981,7 +1983,7 @@ namespace DrasaZa.controller
 
             try
             {
-                objSqlParameter = new SqlParameter[5];
+                objSqlParameter = new SqlParameter[6];
 
                 // The flag is sent as Char, one character, ahead of the other filters.
                 objSqlParameter[0] = new SqlParameter("@flag_tipo_pesq", SqlDbType.Char);
@@ -1999,8 +2001,8 @@ namespace DrasaZa.controller
                 objSqlParameter[4] = new SqlParameter("@fk_cod_pedido", SqlDbType.Int);
                 objSqlParameter[4].Value = fk_cod_pedido;
 
-                objSqlParameter[4] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.Int);
-                objSqlParameter[4].Value = fk_seq_cod_produto;
+                objSqlParameter[5] = new SqlParameter("@fk_seq_cod_produto", SqlDbType.Int);
+                objSqlParameter[5].Value = fk_seq_cod_produto;
 
                 dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_ESTOQUE_LISTA_PME_LOTES", objSqlParameter);
 

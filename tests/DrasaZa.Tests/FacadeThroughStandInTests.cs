@@ -56,5 +56,15 @@ namespace DrasaZa.Tests
             Assert.Equal(((int)ContasPagar.Status.Baixado).ToString(), paid.status);
             Assert.Equal(100, paid.valor_pago);
         }
+
+        [Fact]
+        public void StockPositionSaveWithLotsIsAccepted()
+        {
+            EstoqueFacade.Instance.SalvarEstoquePME(new Estoque
+            {
+                fk_cod_emp = 1, fk_seq_cod_produto = 1, tp_movimento = "MANUAL", qtde = 3, entrada_saida = "E", emissao_nf_recebida = System.DateTime.Today,
+                relacao_lote = "FAC-L1", relacao_qtde = "3", relacao_cor = "AZUL", relacao_categoria = "A", relacao_tamanho = "M"
+            });
+        }
     }
 }
