@@ -690,7 +690,7 @@ namespace DrasaZa.controller
         {
             try
             {
-                objSqlParameter = new SqlParameter[4];
+                objSqlParameter = new SqlParameter[3];
                 // The relacao_* values are strings that hold several entries each. The procedure
                 // relies on their positions matching, so entry n in each list refers to the same
                 // product.
@@ -700,8 +700,6 @@ namespace DrasaZa.controller
                 objSqlParameter[1].Value = objVO.relacao_vlr_menor;
                 objSqlParameter[2] = new SqlParameter("@relacao_vlr_venda", SqlDbType.VarChar);
                 objSqlParameter[2].Value = objVO.relacao_vlr_venda;
-                objSqlParameter[3] = new SqlParameter("@relacao_vlr_venda", SqlDbType.VarChar);
-                objSqlParameter[3].Value = objVO.relacao_vlr_venda;
                
                
                 object objResult = DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(), "PR_ATUALIZAR_PRECO_VENDA_SALVAR", objSqlParameter);

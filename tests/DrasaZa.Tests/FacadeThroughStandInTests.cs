@@ -58,6 +58,15 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ProductPriceUpdateIsAccepted()
+        {
+            Assert.True(ProdutoFacade.Instance.AtualizarValoresProduto(new Produto
+            {
+                relacao_cod_produto = "FAC-P1|FAC-P2", relacao_vlr_menor = "8.50|3.00", relacao_vlr_venda = "12.00|4.50"
+            }));
+        }
+
+        [Fact]
         public void StockPositionSaveWithLotsIsAccepted()
         {
             EstoqueFacade.Instance.SalvarEstoquePME(new Estoque
