@@ -1,9 +1,10 @@
--- Stand-in for SQL Server: the company's contracts of Gerenciador de Contrato as their save stored them, with the totals
--- the screens read (total: the sum of the services' values, the relacao_valor list; total_produtos: the products still
--- out, (quantidade - quantidade_devolvida) * valor_unitario over the relacao_ lists; '|' between entries), the customer's,
--- seller's, cost centres' and areas' names, filtered by what the contract screen and its report send (id, code,
--- customer, seller, cost centres, areas, bank and wallet, a service of the contract, final due date period, services'
--- total range). One result set: the contract rows (carregar_itens adds no item sets here).
+-- Stand-in for Microsoft SQL Server: PR_CONTRATO_GERENCIADOR_LISTA (GerenciadorContratoFacade.ListaContratos,
+-- Financeiro > Gerenciador de Contrato and its addendum report): the company's contracts as their save stored them, with
+-- the totals the screens read (total: the sum of the services' values, the relacao_valor list; total_produtos: the
+-- products still out, (quantidade - quantidade_devolvida) * valor_unitario over the relacao_ lists; '|' between
+-- entries), the customer's, seller's, cost centres' and areas' names, filtered by what the contract screen and its report
+-- send (id, code, customer, seller, cost centres, areas, bank and wallet, a service of the contract, final due date
+-- period, services' total range). One result set: the contract rows (carregar_itens adds no item sets here).
 CREATE TABLE IF NOT EXISTS CONTRATO_GERENCIADOR (id INT, codigo VARCHAR(50), fk_cod_emp INT, fk_cod_clie INT,
   fk_cod_vendedor INT, fk_cod_cc VARCHAR(20), fk_sub_cod_cc VARCHAR(20), fk_seq_area INT, fk_seq_sub_area INT,
   fk_seq_banco INT, fk_carteira VARCHAR(20), data_vencimento_primeiro DATETIME, data_vencimento DATETIME,
