@@ -681,20 +681,25 @@ namespace DrasaZa.controller
         /// </summary>
         public bool SalvarOrdemProducaoItensComposicaoLote(List<OrdemProducaoItensComposicaoLote> lista)
         {
+            SqlConnection cn = new SqlConnection(DataConexao.Instance.StrConnectionString);
+            SqlTransaction tran = null;
             try
             {
+                // The delete and the inserts run in one transaction, so a failing insert leaves
+                // the lots saved before as they were.
+                cn.Open();
+                tran = cn.BeginTransaction();
                 //Deletando os lotes anteriores já gavados 
                 string sqlDelet = "Delete from [DrasaZa].[dbo].[ordem_producao_itens_composicao_por_lote] Where numr_op = @numr_op" +
-                                    "   And fk_cod_emp = " + lista[0].fk_cod_emp + 
-                                    "   And item_op = " + lista[0].item_op + 
-                                    "   And fk_seq_cod_produto = " + lista[0].fk_seq_cod_produto;
-                SqlParameter[] parametrosDelet = new SqlParameter[1];
-                parametrosDelet[0] = new SqlParameter("@numr_op", SqlDbType.VarChar);
-                parametrosDelet[0].Value = lista[0].numr_op ?? string.Empty;
-                // The delete is run through the reader helper, and the reader is closed right away
-                // because no rows are expected.
-                dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.Text, sqlDelet, parametrosDelet);
-                dr.Close();
+                                    "   And fk_cod_emp = @fk_cod_emp" +
+                                    "   And item_op = @item_op" +
+                                    "   And fk_seq_cod_produto = @fk_seq_cod_produto";
+                SqlCommand cmdDelet = new SqlCommand(sqlDelet, cn, tran);
+                cmdDelet.Parameters.Add("@numr_op", SqlDbType.VarChar).Value = lista[0].numr_op ?? string.Empty;
+                cmdDelet.Parameters.Add("@fk_cod_emp", SqlDbType.Int).Value = lista[0].fk_cod_emp;
+                cmdDelet.Parameters.Add("@item_op", SqlDbType.Int).Value = lista[0].item_op;
+                cmdDelet.Parameters.Add("@fk_seq_cod_produto", SqlDbType.Int).Value = lista[0].fk_seq_cod_produto;
+                cmdDelet.ExecuteNonQuery();
 
 
                 foreach (OrdemProducaoItensComposicaoLote prod in lista)
@@ -711,19 +716,22 @@ namespace DrasaZa.controller
                     parametrosInsert[2] = new SqlParameter("@criado_por", SqlDbType.VarChar);
                     parametrosInsert[2].Value = prod.criado_por ?? string.Empty;
 
-                    dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.Text, sqlInsert, parametrosInsert);
-                    dr.Close();
+                    SqlCommand cmdInsert = new SqlCommand(sqlInsert, cn, tran);
+                    cmdInsert.Parameters.AddRange(parametrosInsert);
+                    cmdInsert.ExecuteNonQuery();
                 }
+                tran.Commit();
                 return true;
             }
             catch
             {
+                // Not committed: the delete and the inserts already run are rolled back.
+                if (tran != null) tran.Dispose();
                 return false;
             }
             finally
             {
-                dr.Close();
-                dr.Dispose();
+                cn.Dispose();
             }
         }
 

@@ -61,5 +61,29 @@ namespace DrasaZa.Tests
                 Assert.Equal(new[] { 5m, 0m }, kardex.Select(r => Convert.ToDecimal(r["qtde_produzido"])));
             }
         }
+
+        [Fact]
+        public void LotesDeInsumoDeUmItemDaOrdemFicamComoEstavamQuandoUmaGravacaoFalha()
+        {
+            var chapa = Dados.ProdutoEstoque(Dados.CodigoEstoque("CHAPA LOTE OP "));
+            var mesa = Dados.ProdutoEstoque(Dados.CodigoEstoque("MESA LOTE OP "), composicao: (chapa, 2));
+            string op = OrdemProducaoFacade.Instance.SalvarOrdemProducao(new OrdemProducao
+            {
+                fk_cod_emp = 1, dt_criacao = DateTime.Now, criado_por = "admin", flag_inclusao = "S",
+                relacao_fk_seq_cod_produto = mesa.seq_cod_produto.ToString(), relacao_qtde = "10", relacao_status_item = "1"
+            });
+            int itemOp = OrdemProducaoItensFacade.Instance.ListOrdemProducaoItens(new OrdemProducaoItens { fk_cod_emp = 1, numr_op = op }).Single().item_op.Value;
+            OrdemProducaoItensComposicaoLote Lote(string lote, double? qtde) => new OrdemProducaoItensComposicaoLote
+                { numr_op = op, fk_cod_emp = 1, item_op = itemOp, fk_seq_cod_produto = chapa.seq_cod_produto.Value, lote = lote, qtde_consumida = qtde, criado_por = "admin" };
+            // the production order report shows the item's lots of inputs
+            string Lotes() => OrdemProducaoFacade.Instance.ListaOrdemProducaoRel(new OrdemProducao(1, op)).Tables[0].Rows[0]["lote_item_composicao"].ToString();
+
+            Assert.Equal("", Lotes());
+            Assert.True(OrdemProducaoFacade.Instance.SalvarOrdemProducaoItensComposicaoLote(new List<OrdemProducaoItensComposicaoLote> { Lote("L1", 4), Lote("L2", 6) }));
+            Assert.Equal("L1 / L2", Lotes());
+            // the second lot has no quantity, so its insert fails: the lots saved before stay
+            Assert.False(OrdemProducaoFacade.Instance.SalvarOrdemProducaoItensComposicaoLote(new List<OrdemProducaoItensComposicaoLote> { Lote("L3", 5), Lote("L4", null) }));
+            Assert.Equal("L1 / L2", Lotes());
+        }
     }
 }
