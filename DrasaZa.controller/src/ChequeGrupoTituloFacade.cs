@@ -191,9 +191,7 @@ namespace DrasaZa.controller
                 objSqlParameter[5] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
                 objSqlParameter[5].Value = objVO.fk_cod_emp;
 
-                // valorEstorno is sent as Int, so any fractional part of the value is not carried
-                // into this parameter as it is.
-                objSqlParameter[6] = new SqlParameter("@valorEstorno", SqlDbType.Int);
+                objSqlParameter[6] = new SqlParameter("@valorEstorno", SqlDbType.Decimal);
                 objSqlParameter[6].Value = objVO.valorEstorno;
 
                 objSqlParameter[7] = new SqlParameter("@id_cta_receber", SqlDbType.Int);

@@ -266,6 +266,17 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ChequeLinkKeepsTheCentsOfTheAmountReversed()
+        {
+            // Desvincular Cheque x Título saves the link again, by its id, with the amount reversed
+            int grupo = int.Parse(ChequeGrupoFacade.Instance.SalvarBanco(new ChequeGrupo { valorChequeGrupo = 150.75, saldoChequeGrupo = 0 }));
+            int id = Dados.TituloReceber(Dados.Fin("EST").Replace(" ", ""), Dados.Cliente(Dados.Fin("Cliente Estorno")), null, new DateTime(2040, 10, 1), 150.75);
+            int vinculo = int.Parse(ChequeGrupoTituloFacade.Instance.SalvarBanco(new ChequeGrupoTitulo { fk_cheque_grupo = grupo, fk_cod_emp = 1, id_cta_receber = id, cod_dupl_rec = 1 }));
+            ChequeGrupoTituloFacade.Instance.SalvarBanco(new ChequeGrupoTitulo { id = vinculo, fk_cheque_grupo = grupo, fk_cod_emp = 1, id_cta_receber = id, cod_dupl_rec = 1, valorEstorno = 150.75 });
+            Assert.Equal(150.75, Assert.Single(ChequeGrupoTituloFacade.Instance.ListCheque(new ChequeGrupoTitulo { fk_cheque_grupo = grupo })).valorEstorno);
+        }
+
+        [Fact]
         public void ReceivableSavedOnTheScreenIsListedAndItsBankSlipPrints()
         {
             string nome = Dados.Fin("Cliente Boleto");
