@@ -566,7 +566,7 @@ namespace DrasaZa.controller
         /// </summary>
         /// <param name="objVO">The fornecedor object (FornecedorVO) to be used to
         /// perform delete operation in DataBase.</param>
-        /// <returns>Always True; errors are ignored.</returns>
+        /// <returns>True; an error of the delete reaches the caller.</returns>
         public Boolean ExcluirFornecedor(Fornecedor objVO)
         {
             try
@@ -580,10 +580,9 @@ namespace DrasaZa.controller
                     DataExecuteScalar.Instance.ExecuteScalar(DataConexao.Instance.obterConnection(),
                     "PR_FORNECEDOR_EXCLUIR", objSqlParameter);
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
-
+                throw e;
             }
             return true;
         }
