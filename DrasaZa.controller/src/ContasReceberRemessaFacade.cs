@@ -33,7 +33,7 @@ namespace DrasaZa.controller
         }
 
         // CLASS METHODS:
-        public int ListContasReceberRemessaMaxNumrDoc()
+        public int ListContasReceberRemessaMaxNumrDoc(int fk_cod_emp)
 		{
 			// Starts at 1, but the value read from the first row replaces it whenever the reader
 			// yields that row.
@@ -43,9 +43,7 @@ namespace DrasaZa.controller
 			{
 				SqlParameter[] objSqlParameter = new SqlParameter[1];
 				objSqlParameter[0] = new SqlParameter("@fk_cod_emp", SqlDbType.Int);
-				// The company code is fixed at 3 here, so the number returned is always for that
-				// company regardless of caller.
-				objSqlParameter[0].Value = 3;
+				objSqlParameter[0].Value = fk_cod_emp;
 				
 				dr = DataExecuteNullableReader.Instance.ExecuteReader(CommandType.StoredProcedure, "PR_CONTAS_RECEBER_REMESSA_MAX_NUMR_DOC", objSqlParameter);
 				// The result of Read is not checked; the column read below assumes the procedure
