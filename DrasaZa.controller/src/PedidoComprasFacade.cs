@@ -593,9 +593,9 @@ namespace DrasaZa.controller
         {
             try
             {
-                // This also sets status "3" and saves the whole order, the same as
-                // CancelarPedidoCompras. Callers must pass a fully loaded objVO.
-                objVO.status = "3";
+                // This sets status "2" (closed) and saves the whole order, as
+                // CancelarPedidoCompras does. Callers must pass a fully loaded objVO.
+                objVO.status = ((int)PedidoCompras.StatusCompra.Encerrado).ToString();
                 return SalvarPedidoCompras(objVO);
             }
             catch (Exception exc)

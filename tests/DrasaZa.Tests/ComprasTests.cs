@@ -481,6 +481,17 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void PedidoBaixadoIsClosedNotCancelled()
+        {
+            int p = Dados.ProdutoCompras("PARAFUSO BX"), forn = Dados.FornecedorCompras("FERRAGENS BX");
+            int cod = Dados.PedidoCompras(forn, "1", (p, 10, 0.5));
+            var pedido = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, cod_pedido = cod }));
+            PedidoComprasFacade.Instance.BaixarPedidoCompras(pedido);
+            pedido = Assert.Single(PedidoComprasFacade.Instance.ListPedidoCompras(new PedidoCompras { fk_cod_emp = 1, cod_pedido = cod }));
+            Assert.Equal("2", pedido.status.ToString().Trim());
+        }
+
+        [Fact]
         public void PedidoReopenedSavesTheItemsLeftByExcluirAndEditar()
         {
             int p1 = Dados.ProdutoCompras("PREGO EXC"), p2 = Dados.ProdutoCompras("MARTELO EXC"), p3 = Dados.ProdutoCompras("ALICATE EXC");
