@@ -745,8 +745,10 @@ namespace DrasaZa.controller
                 objSqlParameter[20] = new SqlParameter("@vlr_unitario", SqlDbType.Decimal);
                 objSqlParameter[20].Value = objVO.vlr_unitario;
 
+                // A movement saved here comes from no production entry, so it has no production batch
+                // (PR_APONTAMENTO_PRODUCAO_SALVAR numbers those); its lot goes in @lote.
                 objSqlParameter[21] = new SqlParameter("@numr_lote_op", SqlDbType.VarChar);
-                objSqlParameter[21].Value = objVO.lote;
+                objSqlParameter[21].Value = DBNull.Value;
 
                 objSqlParameter[22] = new SqlParameter("@nf_entrada_terceiros", SqlDbType.Int);
                 // A null Value leaves this parameter out of the call, so the procedure's default
@@ -1135,7 +1137,7 @@ namespace DrasaZa.controller
                 objSqlParameter[2].Value = objVO.nf_recebida;
 
                 objSqlParameter[3] = new SqlParameter("@emissao_nf_recebida", SqlDbType.DateTime);
-                objSqlParameter[3].Value = objVO.emissao_nf_recebida;
+                objSqlParameter[3].Value = objVO.emissao_nf_recebida > DateTime.MinValue ? (object)objVO.emissao_nf_recebida : DBNull.Value;
 
                 objSqlParameter[4] = new SqlParameter("@status", SqlDbType.Char);
                 objSqlParameter[4].Value = objVO.status_temp;
@@ -1205,7 +1207,7 @@ namespace DrasaZa.controller
                             else
                                 da.SelectCommand.Parameters.AddWithValue("@nf_recebida", DBNull.Value);
 
-                            if (objVO.emissao_nf_recebida != null) da.SelectCommand.Parameters.AddWithValue("@emissao_nf_recebida", objVO.emissao_nf_recebida);
+                            da.SelectCommand.Parameters.AddWithValue("@emissao_nf_recebida", objVO.emissao_nf_recebida > DateTime.MinValue ? (object)objVO.emissao_nf_recebida : DBNull.Value);
 
                             if (objVO.status_temp != null)
                                 da.SelectCommand.Parameters.AddWithValue("@status", objVO.status_temp);
@@ -1805,7 +1807,7 @@ namespace DrasaZa.controller
                             else
                                 da.SelectCommand.Parameters.AddWithValue("@nf_recebida", DBNull.Value);
 
-                            if (objVO.emissao_nf_recebida != null) da.SelectCommand.Parameters.AddWithValue("@emissao_nf_recebida", objVO.emissao_nf_recebida);
+                            da.SelectCommand.Parameters.AddWithValue("@emissao_nf_recebida", objVO.emissao_nf_recebida > DateTime.MinValue ? (object)objVO.emissao_nf_recebida : DBNull.Value);
 
                             da.Fill(ds);
                         }

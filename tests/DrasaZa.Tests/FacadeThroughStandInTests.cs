@@ -75,5 +75,14 @@ namespace DrasaZa.Tests
                 relacao_lote = "FAC-L1", relacao_qtde = "3", relacao_cor = "AZUL", relacao_categoria = "A", relacao_tamanho = "M"
             });
         }
+
+        [Fact]
+        public void TemporaryStockAndItsInstallmentsListWithNoIssueDateGiven()
+        {
+            var filtro = new Estoque { fk_cod_emp = 1, nf_recebida = "FAC-NF1" };
+            Assert.Empty(EstoqueFacade.Instance.ListEstoqueTemp(filtro));
+            Assert.Empty(EstoqueFacade.Instance.ListaEstoqueTempDS(filtro).Tables[0].Rows);
+            Assert.Empty(EstoqueFacade.Instance.ListaEstoqueDuplicata(filtro).Tables[0].Rows);
+        }
     }
 }
