@@ -349,10 +349,10 @@ namespace VendaBalcao
                 if (chkUsarSaldo.Checked)
                 {
                     // At least one party or document filter is needed, because the balance query
-                    // would otherwise cover the whole company.
-                    if (_CodFornecedor == 0 && _CodFunc == 0 && _TipoDocto == 0 && string.IsNullOrEmpty(txtNFPagarFiltro.Text))
+                    // would otherwise cover the whole company (the NF is no filter of that query).
+                    if (_CodFornecedor == 0 && _CodFunc == 0 && _TipoDocto == 0)
                     {
-                        MessageBox.Show("Favor selecionar o Fornecedor, Funcionário, Documento ou NF!", "Atenção...",
+                        MessageBox.Show("Favor selecionar o Fornecedor, Funcionário ou Documento!", "Atenção...",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                         chkUsarSaldo.Checked = false;

@@ -277,6 +277,22 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void ChequeBalanceIsNotLoadedForTheInvoiceFilterAlone()
+        {
+            using (var tela = Tela.Abrir<VendaBalcao.frmCheques>(1, "admin", 2))
+            {
+                tela.Executar(() => tela.Campo<TabControl>("tabControleCheques").SelectedTab = tela.Campo<TabPage>("tabContasPagar"));
+                tela.Escolher("cboEmpContasPagar", "EMPRESA EXEMPLO");
+                tela.Digitar("txtNFPagarFiltro", "4711");
+                // the balance query takes no invoice number: it would load the whole company's balances
+                tela.Executar(() => tela.Campo<CheckBox>("chkUsarSaldo").Checked = true);
+                Assert.Equal(new[] { "Favor selecionar o Fornecedor, Funcionário ou Documento!" }, tela.Mensagens);
+                Assert.False(tela.Campo<CheckBox>("chkUsarSaldo").Checked);
+                Assert.Empty((List<ChequeGrupo>)tela.Campo("lstCGSaldo"));
+            }
+        }
+
+        [Fact]
         public void ReceivableSavedOnTheScreenIsListedAndItsBankSlipPrints()
         {
             string nome = Dados.Fin("Cliente Boleto");
