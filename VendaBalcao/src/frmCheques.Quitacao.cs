@@ -192,9 +192,8 @@ namespace VendaBalcao
 				if (valorTotalPago > total_validacao)
 					valorTotalPago = total_validacao;
 				
-				// Replaces the listed total computed above, which only fed the test at the due
-				// amount.
-				total_listagem = valorTotalPago;
+				// The listed total now also holds what is already paid.
+				total_listagem = total_listagem + valorTotalPago;
 				
 				if (checkpagamento.Checked && total_listagem != valorAPagarAtual && valor_desconto > 0)
 				{
