@@ -57,9 +57,8 @@ namespace VendaBalcao
 
             try
             {
-                // The payment condition code is also used as a list position rather than being
-                // matched by value.
-                cboCondPagto.SelectedIndex = int.Parse(receb.fk_cod_pagto.ToString());
+                // The payment condition is selected by its code.
+                cboCondPagto.SelectedValue = receb.fk_cod_pagto.ToString();
             }
             catch{}
 
@@ -623,12 +622,18 @@ namespace VendaBalcao
                 // While the receipt is open, the item is removed from the list and its fields go
                 // back to the form to be changed. Saving it again appends it as a new item. If the
                 // status cannot be read, for example because lstRecebto is null or empty, the item
-                // is removed anyway.
+                // is removed anyway. Otherwise the item is only shown: its batches go back to the
+                // list and nothing is renumbered.
                 try
                 {
                     if (lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
                     {
                         ExcluirItemGrid(iPos);
+                    }
+                    else
+                    {
+                        lstRecebtoLote.AddRange(lstAuxRecebtoLote.FindAll(n => n.item == iItem));
+                        return;
                     }
                 }
                 catch { ExcluirItemGrid(iPos); }

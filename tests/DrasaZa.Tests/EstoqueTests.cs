@@ -110,6 +110,46 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
+        public void OlderReceiptScreenShowsTheReceiptsOwnPaymentCondition()
+        {
+            // a condition deleted before the receipt's one: its code is no longer its place in the list
+            string apagada = Dados.CondicaoPagamentoEstoque(), nome = Dados.CondicaoPagamentoEstoque();
+            var condicoes = CondicaoPagamentoFacade.Instance.ListCondicaoPagamento(new CondicaoPagamento());
+            CondicaoPagamentoFacade.Instance.ExcluirCondicaoPagamento(condicoes.Single(c => c.nome_pgto == apagada));
+            string codigo = condicoes.Single(c => c.nome_pgto == nome).cod_pgto;
+            var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("CONDICAO "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN CONDICAO "));
+            int nf = (int)(System.DateTime.Now.Ticks % 1000000);
+            RecebtoMercadoriaFacade.Instance.SalvarRecebtoMercadoria(new RecebtoMercadoria
+            {
+                fk_cod_emp = 1, fk_cod_forn = fornecedor, nf = nf, emissao_nf = System.DateTime.Today, status = "1", resp_frete = "0",
+                despesa_compor_bc = "N", fk_cod_pagto = int.Parse(codigo), tot_produto = 20, vlr_tot_nf = 20,
+                relacaoProduto = p.seq_cod_produto.ToString(), relacaoQtde = "2", relacaoVlrUnitario = "10", relacaoTotalProd = "20", relacaoCFOP = Dados.CfopEntradaEstoque(),
+            });
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_New>(fornecedor, nf.ToString(), 1, System.DateTime.Today, "1", 2))
+            {
+                Assert.Equal(nome, tela.Campo<ComboBox>("cboCondPagto").Text);
+            }
+        }
+
+        [Fact]
+        public void OlderReceiptScreenShowsAFinalisedReceiptsItemAndKeepsTheItemsNumbers()
+        {
+            var a = Dados.ProdutoEstoque(Dados.CodigoEstoque("VISTO A "));
+            var b = Dados.ProdutoEstoque(Dados.CodigoEstoque("VISTO B "));
+            int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN VISTO "));
+            int id = Dados.RecebimentoCompras(fornecedor, (a.seq_cod_produto.Value, 3, 2, 0), (b.seq_cod_produto.Value, 1, 5, 0));
+            int nf = RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(new RecebtoMercadoria { fk_cod_emp = 1, id = id }).Single().nf.Value;
+            using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_New>(fornecedor, nf.ToString(), 1, null, null, 2))
+            {
+                // Editar on the first item of the finalised receipt only shows it
+                tela.Chamar("dtgItens_CellContentClick", tela.Campo<DataGridView>("dtgItens"), new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(a.cod_produto, tela.Campo<TextBox>("txtCodProduto").Text);
+                Assert.Equal(new[] { 1, 2 }, tela.Campo<List<RecebtoMercadoriaItens>>("lstItemRecebto").Select(i => i.item).ToArray());
+            }
+        }
+
+        [Fact]
         public void StockAdjustmentOffersTheMovementReasons()
         {
             using (var tela = Tela.Abrir<VendaBalcao.frmMovimentaEstoque>(1, "admin"))
