@@ -519,9 +519,8 @@ namespace VendaBalcao
                     cboCondPagto.Focus();
                     return;
                 }
-                // The combo index itself is stored as the payment-condition code, so the items in
-                // the list must stay in code order.
-                objRecebto.fk_cod_pagto = cboCondPagto.SelectedIndex;
+                // The chosen payment condition's code is stored.
+                objRecebto.fk_cod_pagto = int.Parse(cboCondPagto.SelectedValue.ToString());
                 try
                 {
                     objRecebto.material_terceiro = chkMaterialTerceiro.Checked ? "S" : "N";

@@ -110,7 +110,7 @@ namespace DrasaZa.Tests
         }
 
         [Fact]
-        public void OlderReceiptScreenShowsTheReceiptsOwnPaymentCondition()
+        public void OlderReceiptScreenShowsAndSavesTheReceiptsOwnPaymentCondition()
         {
             // a condition deleted before the receipt's one: its code is no longer its place in the list
             string apagada = Dados.CondicaoPagamentoEstoque(), nome = Dados.CondicaoPagamentoEstoque();
@@ -120,16 +120,19 @@ namespace DrasaZa.Tests
             var p = Dados.ProdutoEstoque(Dados.CodigoEstoque("CONDICAO "));
             int fornecedor = Dados.FornecedorEstoque(Dados.CodigoEstoque("FORN CONDICAO "));
             int nf = (int)(System.DateTime.Now.Ticks % 1000000);
-            RecebtoMercadoriaFacade.Instance.SalvarRecebtoMercadoria(new RecebtoMercadoria
+            int id = int.Parse(RecebtoMercadoriaFacade.Instance.SalvarRecebtoMercadoria(new RecebtoMercadoria
             {
                 fk_cod_emp = 1, fk_cod_forn = fornecedor, nf = nf, emissao_nf = System.DateTime.Today, status = "1", resp_frete = "0",
                 despesa_compor_bc = "N", fk_cod_pagto = int.Parse(codigo), tot_produto = 20, vlr_tot_nf = 20,
                 relacaoProduto = p.seq_cod_produto.ToString(), relacaoQtde = "2", relacaoVlrUnitario = "10", relacaoTotalProd = "20", relacaoCFOP = Dados.CfopEntradaEstoque(),
-            });
+            }));
             using (var tela = Tela.Abrir<VendaBalcao.frmRecebimentoMercadoriaPME_New>(fornecedor, nf.ToString(), 1, System.DateTime.Today, "1", 2))
             {
                 Assert.Equal(nome, tela.Campo<ComboBox>("cboCondPagto").Text);
+                tela.Clicar("btnSalvar");
+                Assert.Contains("Registro salvo com sucesso!", tela.Mensagens);
             }
+            Assert.Equal(int.Parse(codigo), RecebtoMercadoriaFacade.Instance.ListRecebtoMercadoria(new RecebtoMercadoria { fk_cod_emp = 1, id = id }).Single().fk_cod_pagto);
         }
 
         [Fact]
