@@ -496,10 +496,16 @@ namespace VendaBalcao
                 {
                     // The status is compared with the enum's numeric value as text. The item is
                     // removed only when the status matches. If no receipt is loaded, or reading
-                    // the status fails, the catch removes the item anyway.
+                    // the status fails, the catch removes the item anyway. Otherwise the item is
+                    // only shown: its lots go back to the list and nothing is renumbered.
                     if (this.lstRecebto[0].status == RecebtoMercadoria.status_recebto_merc.A.GetHashCode().ToString())
                     {
                         ExcluirItemGrid(iPos);
+                    }
+                    else
+                    {
+                        lstRecebtoLote.AddRange(lstAuxRecebtoLote.FindAll(delegate(RecebtoMercadoriaItensLote lrm) { return lrm.item == i_idPesquisa; }));
+                        return;
                     }
                 }
                 catch
