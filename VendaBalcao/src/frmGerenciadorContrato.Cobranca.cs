@@ -382,9 +382,9 @@ namespace VendaBalcao
                     Utilitario.Instance.BoletoRemessa(BoletoOuRemessa.Boleto, _empresaCodigo, (int)contasReceber[i].seq_banco, new List<ContasReceber> { contasReceber[i] }, carteiras[i], _login, null, false, 0);
 
                 // Dates are recorded only after BoletoRemessa returns. A contract that gets both
-                // an "S" and a "P" instalment is updated twice, and the later entry in the list
-                // wins.
-                foreach (Dictionary<string, string> d in ids)
+                // an "S" and a "P" instalment is updated in due-date order, so it keeps the later
+                // due date: the next run's cutoff passes over both slips issued now.
+                foreach (Dictionary<string, string> d in ids.OrderBy(x => DateTime.Parse(x["data"])))
                 {
                     DrasaZa.controller.GerenciadorContratoFacade.Instance.AtualziarDataGeracaoUltimoBoleto(int.Parse(d["id"]), _empresaCodigo, DateTime.Parse(d["data"]));
                 }
