@@ -691,14 +691,14 @@ namespace DrasaZa.controller
                 tran = cn.BeginTransaction();
                 //Deletando os lotes anteriores já gavados 
                 string sqlDelet = "Delete from [DrasaZa].[dbo].[ordem_producao_itens_composicao_por_lote] Where numr_op = @numr_op" +
-                                    "   And fk_cod_emp = @fk_cod_emp" +
-                                    "   And item_op = @item_op" +
-                                    "   And fk_seq_cod_produto = @fk_seq_cod_produto";
+                                    "   And fk_cod_emp = " + lista[0].fk_cod_emp + 
+                                    "   And item_op = " + lista[0].item_op + 
+                                    "   And fk_seq_cod_produto = " + lista[0].fk_seq_cod_produto;
+                SqlParameter[] parametrosDelet = new SqlParameter[1];
+                parametrosDelet[0] = new SqlParameter("@numr_op", SqlDbType.VarChar);
+                parametrosDelet[0].Value = lista[0].numr_op ?? string.Empty;
                 SqlCommand cmdDelet = new SqlCommand(sqlDelet, cn, tran);
-                cmdDelet.Parameters.Add("@numr_op", SqlDbType.VarChar).Value = lista[0].numr_op ?? string.Empty;
-                cmdDelet.Parameters.Add("@fk_cod_emp", SqlDbType.Int).Value = lista[0].fk_cod_emp;
-                cmdDelet.Parameters.Add("@item_op", SqlDbType.Int).Value = lista[0].item_op;
-                cmdDelet.Parameters.Add("@fk_seq_cod_produto", SqlDbType.Int).Value = lista[0].fk_seq_cod_produto;
+                cmdDelet.Parameters.AddRange(parametrosDelet);
                 cmdDelet.ExecuteNonQuery();
 
 
