@@ -198,8 +198,9 @@ namespace DrasaZa.Tests
             string id = EstoqueFacade.Instance.SalvarEstoqueInserir(new Estoque { fk_cod_emp = 1, fk_seq_cod_produto = p.seq_cod_produto,
                 tp_movimento = "MANUAL", entrada_saida = "E", qtde = 5, vlr_unitario = 2, lote = "L-07", fk_id_motivo_moviment_estoque = 1, criado_por = "admin" });
             using (var cn = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["getConnectionString"].ConnectionString))
-            using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT lote, numr_lote_op FROM ESTOQUE WHERE id = " + int.Parse(id), cn))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT lote, numr_lote_op FROM ESTOQUE WHERE id = @id", cn))
             {
+                cmd.Parameters.AddWithValue("@id", int.Parse(id));
                 cn.Open();
                 using (var dr = cmd.ExecuteReader())
                 {
